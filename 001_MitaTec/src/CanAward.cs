@@ -1,0 +1,11 @@
+using XmlData;
+
+/// <summary>
+/// Has is 0, so an unset CanAward field defaults to Has.
+/// </summary>
+public enum CanAward
+{
+    Has = 0,
+    unHas,
+    canHas
+}

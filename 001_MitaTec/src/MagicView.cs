@@ -1,0 +1,13 @@
+using UnityEngine;
+using MitaTec;
+
+public class MagicView : NewUIScollView
+{
+    /// <summary>
+    /// Always returns -1; the order comes from InitView's own sort.
+    /// </summary>
+    public override int CompareCard(object data1, object data2)
+    {
+        return -1;
+    }
+}

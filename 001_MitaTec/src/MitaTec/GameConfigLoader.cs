@@ -1,0 +1,56 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace MitaTec
+{
+    class GameConfigLoader
+    {
+        public static string s_NoticeContent = string.Empty;
+        const string s_GameConfigFile = "GameConfig.txt";
+
+        /// <summary>
+        /// Starts the download on the shared coroutine proxy and returns at once. Callers watch the
+        /// returned info to learn when it completes.
+        /// </summary>
+        public static ResAsyncInfo RequestGameConfig()
+        {
+            ResAsyncInfo oResAsyncInfo = new ResAsyncInfo();
+            oResAsyncInfo.CurCoroutine = CoroutineProxy.Instance.StartCoroutine(RequestGameConfigAsync(oResAsyncInfo));
+            return oResAsyncInfo;
+        }
+
+        static IEnumerator RequestGameConfigAsync(ResAsyncInfo info)
+        {
+            {
+                string url = GameConfig.s_NoticeConfigUrl;
+                WWW www = new WWW(url);
+                yield return www;
+
+                byte[] buffer;
+                Exception exception;
+                // On success the bytes are decoded to text, and only then is info marked
+                // completed.
+                if (ResSyncLoader.CheckError(www, out buffer, out exception))
+                {
+                    GameConfigLoader.s_NoticeContent = ResSyncLoader.GetString(buffer);
+                    info.Completed(true);
+                    www.Dispose();
+                }
+                else
+                {
+                    // The exception message is appended only when one was produced, because
+                    // CheckError can fail without one.
+                    string sLog = "[Network]GameConfig error:" + url;
+                    if (null != exception)
+                    {
+                        sLog = sLog + exception.Message;
+                    }
+                    DebugHelper.Assert(false, sLog);
+                    www.Dispose();
+                }
+            }
+        }
+    }
+}

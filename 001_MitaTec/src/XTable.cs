@@ -1,0 +1,86 @@
+using UnityEngine;
+
+public class EquipmentInfo
+{
+    public int starLv = 0;
+    public int strengthLv = 0;
+    public bool hasEquip = false;
+    public int id = 0;
+    public int level = 0;
+    public int propertyid = 0;
+
+    public GameObject equipSlot;
+    private UISprite Framesprite;
+
+    //背包装备与快捷装备传入自身orBag,否则传FightInfo
+    public void SetEquipmentInfo(int itemid, int itemlevel, int itempro, int type = 0)
+    {
+        // Only a positive id counts as equipped; zero or negative ids mark the slot empty.
+        hasEquip = itemid > 0 ? true : false;
+
+        id = itemid;
+        level = itemlevel;
+        propertyid = itempro;
+
+        // Type 0 draws in the equip-slot style and 1 in the FightInfo style. Any other type stores
+        // the fields without redrawing.
+        if (type == 0)
+        {
+            DFMItemIconUtils.Instance.SetItemInfo(ItemIconType.Equip_slot, equipSlot, id, -1);
+        }
+        else if(type == 1)
+        {
+            DFMItemIconUtils.Instance.SetItemInfo(ItemIconType.FightInfo_slot, equipSlot, id, -1);
+        }
+    }
+
+
+    public void SetFrameAndIcon(string frame)
+    {
+        UISprite _framesprite = equipSlot.GetComponent<UISprite>();
+        if (_framesprite != null)
+        {
+            _framesprite.spriteName = frame;
+        }
+    }
+
+    /// <summary>
+    /// lv goes only to the slot view; the level field keeps the value set by SetEquipmentInfo.
+    /// </summary>
+    public void UpdateItemSlotInfo(int starLv, int lv, int strengthLv)
+    {
+        this.starLv = starLv;
+        this.strengthLv = strengthLv;
+
+        if (equipSlot != null)
+        {
+            ItemSlotInfo _slotInfo = equipSlot.GetComponent<ItemSlotInfo>();
+
+            if (_slotInfo != null)
+            {
+                _slotInfo.UpdateView(starLv, lv, strengthLv, this.id);
+            }
+        }
+    }
+}
+
+/// <summary>
+/// 更换装备信息
+/// </summary>
+public class ChangeNewEquip
+{
+    public ulong guid;
+    public int id;
+    public int propertyid;
+    public float fightscore;
+    public int needlevel;
+
+    public ChangeNewEquip(ulong _guid, int itemid, int itempro, float score, int level)
+    {
+        guid = _guid;
+        id = itemid;
+        propertyid = itempro;
+        fightscore = score;
+        needlevel = level;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Internal
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class EmptyMarker
+    {
+
+    }
+}

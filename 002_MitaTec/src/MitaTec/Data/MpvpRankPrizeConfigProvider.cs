@@ -1,0 +1,6 @@
+namespace MitaTec.Data
+{
+    public sealed class MpvpRankPrizeConfigProvider
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace MitaTec
+{
+    public enum MagicOperationResult
+    {
+        /// <summary>
+        /// Successes are 0 and 1, failures run from 10 to 18, and Sync at 99 is neither.
+        /// </summary>
+        Succeed_Inlay = 0,      //魔石镶嵌成功
+        Succeed_Compound = 1,   //魔石合成成功
+
+        Failure = 10,           //错误
+        Failure_NotMagic = 11, //魔石不存在
+        Failure_NoneEquipPos = 12,  //装备位置不存在
+        Failure_NoneMagic = 13,  //镶嵌石头不存在
+        Failure_InvalidType = 14,   //类型不合法
+        Failure_InvalidPos = 15,    //位置不合法
+        Failure_LackMoney = 16,    //金币不足
+        Failure_LackMagic = 17,    //材料不足
+        Failure_BagOverflow = 18,   //背包不足
+        Sync = 99,              //用来表示同步的结果
+    }
+
+}

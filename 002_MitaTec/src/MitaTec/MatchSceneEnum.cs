@@ -1,0 +1,77 @@
+namespace MitaTec
+{
+    /// <summary>
+    /// Values are not declared in numeric order: MPVP is 3005 and Corps is 4041, yet both come
+    /// last. Moba and Partner continue from PlatForm_Defense at 4031.
+    /// </summary>
+    public enum MatchSceneEnum
+    {
+        /// <summary>
+        /// 普通讨伐 
+        /// </summary>
+        Gow = 3001,
+		
+        /// <summary>
+        /// 1v1 的天梯（天罚之门）
+        /// </summary>
+        Arena = 3002,
+
+        /// <summary>
+        /// 挑战
+        /// </summary>
+        Dare = 3003,
+
+        /// <summary>
+        /// 天赋副本
+        /// </summary>
+        TalentDungeon = 3004,
+
+        /// <summary>
+        /// 个人讨伐
+        /// </summary>
+        Expedition = 4001,
+
+
+        /// <summary>
+        /// 秘境试炼
+        /// </summary>
+        Attempt = 4011,
+
+        /// <summary>
+        /// 金币副本
+        /// </summary>
+        Gold = 4021,
+
+        /// <summary>
+        /// 天界推塔
+        /// </summary>
+        PlatForm_Defense = 4031,
+        Moba = 4032,
+        Partner = 4033,
+
+        /// <summary>
+        /// Pair, at 5011, is the only value in the 5000 range.
+        /// </summary>
+        Pair = 5011,
+
+        /// <summary>
+        /// 秘境
+        /// </summary>
+        SecretArea = 4051,
+
+        /// <summary>
+        /// 夺宝
+        /// </summary>
+        Loot = 4091,
+
+        /// <summary>
+        /// Mpvp  
+        /// </summary>
+        MPVP = 3005,
+
+        /// <summary>
+        /// 军团推关
+        /// </summary>
+        Corps = 4041,
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// One localized string, where m_Key names the string and m_String holds its text.
+    /// </summary>
+    public sealed class StrDictionary : IData2
+    {
+        public int m_Id;
+        public string m_Key;     // 字符串KEY值
+        public string m_String;  // 字符串内容
+
+        /// <summary>
+        /// Text holds m_String, whose column in DBC files is named "String". Records are raw copies
+        /// of this struct, 12 bytes.
+        /// </summary>
+        [StructLayout(LayoutKind.Auto, CharSet = CharSet.Ansi)]
+        struct StrDictionaryRecord
+        {
+            internal int Id;
+            internal int Key;
+            internal int Text;
+        }
+
+        public bool CollectDataFromDBC(DBC_Row node)
+        {
+            m_Id = DBCUtil.ExtractNumeric<int>(node, "ID", 0);
+            m_Key = DBCUtil.ExtractString(node, "Key", "");
+            m_String = DBCUtil.ExtractString(node, "String", "");
+            return true;
+        }
+
+        public bool CollectDataFromBinary(BinaryTable table, int index)
+        {
+            StrDictionaryRecord info = GetData(table, index);
+            m_Id = DBCUtil.ExtractInt(table, info.Id, 0);
+            m_Key = DBCUtil.ExtractString(table, info.Key, "");
+            m_String = DBCUtil.ExtractString(table, info.Text, "");
+            return true;
+        }
+
+        public void AddToBinary(BinaryTable table)
+        {
+            StrDictionaryRecord data;
+            data.Id = DBCUtil.SetValue(table, m_Id, 0);
+            data.Key = DBCUtil.SetValue(table, m_Key, "");
+            data.Text = DBCUtil.SetValue(table, m_String, "");
+            byte[] bin = ToBytes(data);
+            table.Records.Add(bin);
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        /// <summary>
+        /// The buffer must hold at least sizeof(StrDictionaryRecord) bytes. fixed pins it while the
+        /// record is copied out.
+        /// </summary>
+        private unsafe StrDictionaryRecord GetData(BinaryTable tab, int index)
+        {
+            byte[] buf = tab.Records[index];
+            fixed (byte* ptr = buf)
+            {
+                return *(StrDictionaryRecord*)ptr;
+            }
+        }
+
+        private unsafe static byte[] ToBytes(StrDictionaryRecord data)
+        {
+            byte[] buf = new byte[sizeof(StrDictionaryRecord)];
+            fixed (byte* ptr = buf)
+            {
+                StrDictionaryRecord* d = (StrDictionaryRecord*)ptr;
+                *d = data;
+            }
+            return buf;
+        }
+    }
+}

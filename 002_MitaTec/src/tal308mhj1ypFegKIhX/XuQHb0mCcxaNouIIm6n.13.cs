@@ -1,0 +1,441 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace tal308mhj1ypFegKIhX
+{
+    using System;
+    using System.Collections.Generic;
+    using MitaTec;
+    using SyleDor;
+    using oX7rlsm2cbaFFRPQC5I;
+    using IjJxOjmKP3WTAHajUiB;
+    using vTa6KjtcVqQpg83Cmor;
+
+    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+        /// <summary>
+        /// Creates a guild after a local diamond check. The name is passed through as given;
+        /// length, empty or null names are left to the server.
+        /// </summary>
+        private void CreateCorps(string corpsName) {
+            try {
+                // With no current role nothing is sent and no failure event is published, so the
+                // caller gets no feedback.
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                if (role == null) {
+                    return;
+                }
+                bool canAfford = true;
+                // Only the config with id 1 is consulted for the creation cost.
+                CorpsConfig config = CorpsConfigProvider.Instance.GetCorpsConfig(1);
+                // With no config for id 1 the check is skipped and the request is sent; the server
+                // is then the only cost check.
+                if (config != null && role.GoldTotal < config.CostDiamond) {
+                    canAfford = false;
+                }
+                if (canAfford) {
+                    RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsCreate);
+                    // Every request attaches the same two values to the header before sending, so
+                    // a change to this step has to be repeated in each method below.
+                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                    Msg_CL_CorpsCreate body = new Msg_CL_CorpsCreate();
+                    body.m_CorpsName = corpsName;
+                    request.Wqq1pptVeP = body;
+                    // The send is inside the try, so a failure while building or sending is only
+                    // logged and the caller sees no exception.
+                    Ilqis5oAK5(request);
+                } else {
+                    MitaTec.Network.CorpsOperateResult result = MitaTec.Network.CorpsOperateResult.Failure_Corps_CostError;
+                    GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24122), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(23920), new object[]{(int)result});
+                }
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        /// <summary>
+        /// Each request method below follows the same steps: build the request for one message id,
+        /// set the header, attach the body if the message has one, then send. Guids and ids are not
+        /// checked here.
+        /// </summary>
+        private void DissolveCorps(ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsDissolve);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsDissolve body = new Msg_CL_CorpsDissolve();
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void JoinCorps(ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsJoin);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsJoin body = new Msg_CL_CorpsJoin();
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void IndirectJoinCorps(ulong userGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsIndirectJoin);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsIndirectJoin body = new Msg_CL_CorpsIndirectJoin();
+                body.m_UserGuid = userGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void QuitCorps(ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsQuit);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsQuit body = new Msg_CL_CorpsQuit();
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void AgreeCorpsClaimer(ulong claimerGuid, ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsAgreeClaimer);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsAgreeClaimer body = new Msg_CL_CorpsAgreeClaimer();
+                body.m_ClaimerGuid = claimerGuid;
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void RefuseCorpsClaimer(ulong claimerGuid, ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsRefuseClaimer);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsRefuseClaimer body = new Msg_CL_CorpsRefuseClaimer();
+                body.m_ClaimerGuid = claimerGuid;
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void TransferCorps(ulong targetGuid, ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsTransfer);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsTransfer body = new Msg_CL_CorpsTransfer();
+                body.m_TargetGuid = targetGuid;
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        /// <summary>
+        /// Messages with no body carry only the id; the server works out the player and guild from
+        /// the session.
+        /// </summary>
+        private void SignUpCorpsBattle() {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.SignUpCorpsBattle);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void RequestMatchCorpsBattle() {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestMatchCorpsBattle);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void CancelMatchCorpsBattle() {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CancelMatchCorpsBattle);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void RequestSyncCorpsBattleInfo() {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestSyncCorpsBattleInfo);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void KickoutCorpsMember(ulong targetGuid, ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsKickout);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsKickout body = new Msg_CL_CorpsKickout();
+                body.m_TargetGuid = targetGuid;
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void AppointCorpsTitle(ulong targetGuid, CorpsTitle title, ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsAppoint);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_CorpsAppoint body = new Msg_CL_CorpsAppoint();
+                body.m_TargetGuid = targetGuid;
+                // The enum is sent as its integer value, so reordering or renumbering CorpsTitle
+                // changes what the server receives.
+                body.m_Title = (int)title;
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void QueryCorpsInfo(ulong corpsGuid) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.QueryCorpsInfo);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_QueryCorpsInfo body = new Msg_CL_QueryCorpsInfo();
+                body.m_CorpsGuid = corpsGuid;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        /// <summary>
+        /// start and count are sent unchanged; negative or zero values are not rejected here.
+        /// </summary>
+        private void QueryCorpsStar(int start, int count) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.QueryCorpsStar);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_QueryCorpsStar body = new Msg_CL_QueryCorpsStar();
+                body.m_Start = start;
+                body.m_Count = count;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void SetCorpsNotice(string content) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.SetCorpsNotice);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_SetCorpsNotice body = new Msg_CL_SetCorpsNotice();
+                body.m_Content = content;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        /// <summary>
+        /// Paged like QueryCorpsStar: start and count go to the server as given.
+        /// </summary>
+        private void QueryValidCorpsList(int start, int count) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.QueryValidCorpsList);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_QueryValidCorpsList body = new Msg_CL_QueryValidCorpsList();
+                body.m_Start = start;
+                body.m_Count = count;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void CorpsSignIn() {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsSignIn);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void CorpsClearRequest() {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CorpsClearRequest);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void QueryCorpsByName(string corpsName) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.QueryCorpsByName);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_QueryCorpsByName body = new Msg_CL_QueryCorpsByName();
+                // The search name goes into DimName, not a m_-prefixed field like the other
+                // bodies.
+                body.DimName = corpsName;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void OpenChapter(int chapterId) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.OpenCharpter);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_OpenCharpter body = new Msg_CL_OpenCharpter();
+                body.CharpterId = chapterId;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void ResetChapter(int chapterId) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.ResetCharpter);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_ResetCharpter body = new Msg_CL_ResetCharpter();
+                body.CharpterId = chapterId;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        private void StartCorpsTollgate(int chapterId, int sceneId) {
+            try {
+                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.StartCorpsTollgate);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                Msg_CL_StartCorpsTollgate body = new Msg_CL_StartCorpsTollgate();
+                // Note the body field is CarpterId here, while OpenChapter and ResetChapter use
+                // CharpterId.
+                body.CarpterId = chapterId;
+                body.SceneId = sceneId;
+                request.Wqq1pptVeP = body;
+                Ilqis5oAK5(request);
+            } catch (System.Exception ex) {
+                LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+        /// <summary>
+        /// Subscribes the lottery request handler before the response handlers are registered; both
+        /// must be in place before any draw is requested.
+        /// </summary>
+        private void InitLottery() {
+            GfxForLogicThread.EventForLogic.Subscribe<MitaTec.Network.RewardType, MitaTec.Network.LotteryType, long>(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24430), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction<MitaTec.Network.RewardType, MitaTec.Network.LotteryType, long>(KfuGBInTPw));
+            RegisterLotteryHandlers();
+        }
+        /// <summary>
+        /// Maps each response message id to its body type so incoming messages are deserialized
+        /// before the handler runs.
+        /// </summary>
+        private void RegisterLotteryHandlers() {
+            afQRzJSeQe(JsonMessageID.LuckyDraw, typeof(Msg_LC_DrawRewardResult), new Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(HandleDrawRewardResult));
+            afQRzJSeQe(JsonMessageID.SyncLotteryInfo, typeof(Msg_LC_SyncLotteryInfo), new Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(HandleSyncLotteryInfo));
+            afQRzJSeQe(JsonMessageID.SyncLotteryHint, typeof(Msg_LC_SyncLotteryHint), new Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(MKrGSrf8Tx));
+        }
+        private void HandleDrawRewardResult(RCAvcomQAU2fH6wAVfF message) {
+            // A body of the wrong type or a missing body ends the handler silently.
+            Msg_LC_DrawRewardResult msg = message.Wqq1pptVeP as Msg_LC_DrawRewardResult;
+            if (msg == null) {
+                return;
+            }
+            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            // Results that arrive before the role or its lottery map exists are dropped, not
+            // queued.
+            if (role == null || role.Lottery == null) {
+                return;
+            }
+            int m_Money = msg.m_Money;
+            int m_Diamond = msg.m_Diamond;
+            int m_DiamondCash = msg.m_DiamondCash;
+            int m_LotteryType = msg.m_LotteryType;
+            MitaTec.Network.LotteryOpResult result = (MitaTec.Network.LotteryOpResult)msg.m_Result;
+            // On any non-success result the role is left untouched and the event carries a null
+            // reward list; listeners must check the result before reading the rewards.
+            if (result == MitaTec.Network.LotteryOpResult.Success) {
+                // Currency is replaced with the server totals, not adjusted by a delta, so
+                // applying the same result twice leaves the same values.
+                role.Money = m_Money;
+                role.Gold = m_Diamond;
+                role.GoldCash = m_DiamondCash;
+                List<int> rewardIds = msg.m_RewardId;
+                // Clearing the map here means every later TryGetValue in this loop misses unless
+                // the same id appears twice in m_Lottery, so entries are rebuilt from the message
+                // and any id the server omits is dropped from the client state.
+                role.Lottery.Clear();
+                foreach (Msg_LC_DrawRewardResult.LotteryInfo info in msg.m_Lottery) {
+                    LotteryData data = null;
+                    // Only reached with a hit when m_Lottery repeats an id; the later entry then
+                    // overwrites the fields of the earlier one instead of throwing on a duplicate
+                    // Add.
+                    if (role.Lottery.TryGetValue(info.m_Id, out data)) {
+                        // ParseExact throws FormatException on a time string that does not match
+                        // the format, and nothing in this handler catches it, so the role would be
+                        // left with currency updated and the lottery map partly rebuilt.
+                        data.LastDrawTime = DateTime.ParseExact(info.m_LastDrawTime, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3310), null);
+                        data.IsShowHint = info.m_IsShowHint;
+                        data.CurFreeCount = info.m_CurFreeCount;
+                        data.SurplusTime = info.m_SurplusTime;
+                    } else {
+                        data = new LotteryData();
+                        data.LastDrawTime = DateTime.ParseExact(info.m_LastDrawTime, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3310), null);
+                        data.IsShowHint = info.m_IsShowHint;
+                        data.CurFreeCount = info.m_CurFreeCount;
+                        data.SurplusTime = info.m_SurplusTime;
+                        role.Lottery.Add(info.m_Id, data);
+                    }
+                }
+                // Both branches publish the same event with the lottery type first, the reward
+                // list second and the result third; subscribers depend on this order.
+                GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24462), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24510), new object[]{m_LotteryType, rewardIds, result});
+            } else {
+                GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24462), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24510), new object[]{m_LotteryType, null, result});
+            }
+        }
+        /// <summary>
+        /// Only the free count of a lottery already in the map is updated; an unknown id is
+        /// ignored, but the refresh event is still published.
+        /// </summary>
+        private void HandleSyncLotteryInfo(RCAvcomQAU2fH6wAVfF message) {
+            Msg_LC_SyncLotteryInfo msg = message.Wqq1pptVeP as Msg_LC_SyncLotteryInfo;
+            if (msg == null) {
+                return;
+            }
+            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            if (role == null || role.Lottery == null) {
+                return;
+            }
+            int lotteryId = msg.m_Id;
+            LotteryData data = null;
+            if (role.Lottery.TryGetValue(lotteryId, out data)) {
+                data.CurFreeCount = msg.m_CurFreeCount;
+            }
+            // Publishes with no arguments, so listeners must reread the state from the role.
+            GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24528), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24510), new object[0]);
+        }
+    }
+}

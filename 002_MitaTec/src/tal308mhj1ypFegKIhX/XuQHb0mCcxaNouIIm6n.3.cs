@@ -1,0 +1,600 @@
+namespace tal308mhj1ypFegKIhX {
+    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+        private void HandleChatRoleInfoReturn(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+            SyleDor.Msg_LC_ChatRoleInfoReturn protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_ChatRoleInfoReturn;
+            if (protoData == null) {
+                return;
+            }
+            MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5116), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(4964), new object[]{
+                protoData.m_TargetGuid,
+                protoData.m_TargetNickName,
+                protoData.m_TargetLevel,
+                protoData.m_TargetPower,
+                protoData.m_IsShield,
+                protoData.m_IsOnline,
+                protoData.m_HeroId});
+        }
+
+        private void HandleChatEquipInfoReturn(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+            SyleDor.Msg_LC_ChatEquipInfoReturn protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_ChatEquipInfoReturn;
+            if (protoData == null) {
+                return;
+            }
+            MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5158), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(4964), new object[]{protoData.m_TargetGuid});
+        }
+
+        private void HandleChatShieldListReturn(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+            SyleDor.Msg_LC_ChatShieldListReturn protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_ChatShieldListReturn;
+            if (protoData == null) {
+                return;
+            }
+            if (protoData != null) {
+                // With no current role the reply is dropped and the UI gets no event.
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null) {
+                    System.Collections.Generic.Dictionary<ulong, MitaTec.ChatUserShildInfo> shieldInfo = MitaTec.LobbyClient.Instance.CurrentRole.ChatShieldInfo;
+                    if(shieldInfo != null) {
+                        // The block list is rebuilt from scratch on every reply, so an empty or
+                        // missing list leaves it empty and still notifies the UI. Null entries are
+                        // skipped. For a repeated Guid the first entry wins, so Add never throws
+                        // on a duplicate key.
+                        shieldInfo.Clear();
+                        if(protoData.m_ShieldInfoList != null && protoData.m_ShieldInfoList.Count > 0) {
+                            shieldInfo.Clear();
+                            // The count is read once, before the loop.
+                            for (int count = protoData.m_ShieldInfoList.Count, i = 0; i < count; i++) {
+                                SyleDor.ChatShieldInfoForMsg info = protoData.m_ShieldInfoList[i];
+                                if (info != null && shieldInfo.ContainsKey(info.Guid) == false) {
+                                    MitaTec.ChatUserShildInfo userInfo = new MitaTec.ChatUserShildInfo();
+                                    userInfo.Guid = info.Guid;
+                                    userInfo.Nickname = info.Nickname;
+                                    userInfo.HeroId = info.HeroId;
+                                    userInfo.Level = info.Level;
+                                    userInfo.FightingScore = info.FightingScore;
+                                    userInfo.VipMedalId = info.VipMedalId;
+                                    userInfo.IsOnline = info.IsOnline;
+                                    shieldInfo.Add(info.Guid, userInfo);
+                                }
+                            }
+                        }
+                        MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5212), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520), new object[0]);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Resets all timers and state flags and leaves ticking disabled. The queue is stored
+        /// before anything else because every socket callback posts through it.
+        /// </summary>
+        internal void Init(MitaTec.IActionQueue queue) {
+            this.YfE1vigiNi = queue;
+            yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.aeWoWSXRVT();
+            XYxioU5hGQ();
+            menEG7B3hC();
+            pDEEXH1UBm();
+            PUxh3p4V8X();
+            jsAM51ViiP();
+            RoWE2T3MX4();
+            YF2Rpbtobr();
+            NMoGpyfBYa();
+            enkGxqyQam();
+            qDEhi5Xj26();
+            UxUhhodH3a();
+            oxpGLgXMFq();
+            this.IawhqEfO2N = true;
+            this.qeohzyYG53 = false;
+            this.mmuheZcLpd = false;
+            this.pcshUbpqY4 = false;
+            this.acM1dGLgjI = 0L;
+            this.m4D1I9qlgi = 0L;
+            this.yYM1yro8aU = 0L;
+            this.PLM1MhL0YH = 0L;
+            this.HJS1sYeURw = 0L;
+        }
+
+        internal void SetUrl(string url) {
+            try {
+                Hip1rliCCH = url;
+                // The socket is created with the URL, so changing the URL needs a new socket. A
+                // live connection is force-closed first so it does not linger on the old address.
+                if(IsConnected == true) {
+                    this.Disconnect(true);
+                }
+                CreateWebSocket();
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Warn(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+
+        internal void Connect() {
+            if(IsConnected == false) {
+                this.acM1dGLgjI = 0L;
+                this.m4D1I9qlgi = 0L;
+                this.yYM1yro8aU = 0L;
+                this.PLM1MhL0YH = 0L;
+                // These stamps must be reset before Open. A stale heartbeat stamp left from the
+                // previous session would trip the 20 s silence check as soon as the new connection
+                // is up. The connect stamp starts the 10 s retry and 45 s connecting timeouts.
+                this.HJS1sYeURw = MitaTec.TimeUtility.GetLocalMilliseconds();
+                MitaTec.TimeUtility.LobbyLastResponseTime = 0L;
+                MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5254), new object[]{HJS1sYeURw, Hip1rliCCH});
+                MitaTec.WorldSystem.Instance.WaitMatchSceneId = -1;
+                // Marks the connection as still in progress. Tick then checks only the 45 s
+                // timeout and sends no heartbeats until the flag is cleared.
+                this.mmuheZcLpd = true;
+                this.pcshUbpqY4 = false;
+                try {
+                    this.RZT1l6vcLm.Open();
+                }
+                catch(System.Exception ex) {
+                    MitaTec.LogSystem.Warn(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5350), new object[]{ex.Message, ex.StackTrace});
+                    this.CreateWebSocket();
+                    // A failed Open gets a fresh socket, and a zero stamp, so Tick retries on its
+                    // next pass rather than waiting 10 s.
+                    this.HJS1sYeURw = 0L;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs once per frame on the logic thread and does nothing while IawhqEfO2N is set. Init
+        /// and Logout set it, so no reconnect, heartbeat or queue poll happens until something
+        /// clears it. Every timer below compares a stored millisecond stamp plus a period against
+        /// the current time. A stamp of 0 therefore counts as long overdue and fires on the next
+        /// tick.
+        /// </summary>
+        internal void Tick() {
+            try {
+                if(IawhqEfO2N == false) {
+                    long curTime = MitaTec.TimeUtility.GetLocalMilliseconds();
+                    if(IsConnected == false) {
+                        // HJS1sYeURw holds the time of the last connect attempt. Ten seconds after
+                        // it, a socket that is still closed is handled by scene type. On the
+                        // server-select scene the client gives up and stops ticking. On
+                        // pure-client and field scenes it reconnects. On any other scene nothing
+                        // happens.
+                        if(HJS1sYeURw + 10000L < curTime) {
+                            if(MitaTec.WorldSystem.Instance.IsServerSelectScene() == true) {
+                                Disconnect(true);
+                                MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5434), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520), new object[0]);
+                                IawhqEfO2N = true;
+                                qeohzyYG53 = false;
+                            }
+                            else {
+                                if(MitaTec.WorldSystem.Instance.IsPureClientScene() == true) {
+                                    Disconnect(true);
+                                    Connect();
+                                    MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5504), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520), new object[]{true, 10f});
+                                }
+                                else {
+                                    if(MitaTec.WorldSystem.Instance.IsFieldScene() == true) {
+                                        Disconnect(true);
+                                        Connect();
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    else {
+                        // While queued for login, the queue position is polled every 5 s, and
+                        // heartbeats and timeouts are skipped.
+                        if(this.pcshUbpqY4 == true) {
+                            if(yYM1yro8aU + 5000L < curTime) {
+                                yYM1yro8aU = curTime;
+                                QueryQueueingCount();
+                            }
+                            if(PLM1MhL0YH + 1000L < curTime && NxV1RfQN5u > 0) {
+                                PLM1MhL0YH = curTime;
+                            }
+                        }
+                        else {
+                            if(qeohzyYG53 == true) {
+                                if(mmuheZcLpd == true) {
+                                    // A login that is still connecting 45 s after Connect is
+                                    // dropped with a soft close, which schedules a retry about 3 s
+                                    // later.
+                                    if(HJS1sYeURw + 45000L < curTime) {
+                                        MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5548), new object[]{curTime, HJS1sYeURw});
+                                        if(IsConnected == true) {
+                                            Disconnect();
+                                        }
+                                    }
+                                }
+                                else {
+                                    // A heartbeat goes out every 5 s, and acM1dGLgjI keeps the
+                                    // send time used for the round-trip measurement. m4D1I9qlgi is
+                                    // seeded on the first send so the silence check has a starting
+                                    // point. After that only replies move it.
+                                    if(acM1dGLgjI + 5000L < curTime) {
+                                        acM1dGLgjI = curTime;
+                                        if(m4D1I9qlgi == 0L) {
+                                            m4D1I9qlgi = curTime;
+                                        }
+                                        SendHeartbeat();
+                                    }
+                                    // If neither a seed nor a reply has moved the last-reply stamp
+                                    // for 20 s, about four missed heartbeats, the link is treated
+                                    // as dead. Resetting the stamp to 0 keeps the check from
+                                    // firing again until heartbeats restart.
+                                    if(m4D1I9qlgi > 0L && m4D1I9qlgi + 20000L < curTime) {
+                                        MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5706), new object[]{curTime, m4D1I9qlgi, acM1dGLgjI, HJS1sYeURw});
+                                        if(IsConnected == true) {
+                                            Disconnect();
+                                            m4D1I9qlgi = 0L;
+                                            MitaTec.TimeUtility.LobbyLastResponseTime = 0L;
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+
+        internal void Disconnect() {
+            Disconnect(false);
+        }
+
+        internal void Disconnect(bool isForce) {
+            try {
+                if(this.RZT1l6vcLm != null) {
+                    this.RZT1l6vcLm.Close(isForce);
+                    long curTime = MitaTec.TimeUtility.GetLocalMilliseconds();
+                    if(isForce == false) {
+                        // A soft close backdates the connect stamp by 7 s, so the 10 s reconnect
+                        // check in Tick fires about 3 s later instead of 10. For example, closing
+                        // at t=50000 stores 43000, and 43000 + 10000 < curTime first holds just
+                        // after t=53000. A forced close leaves the stamp alone, because its
+                        // callers either stop ticking or call Connect right away.
+                        this.HJS1sYeURw = curTime - 10000L + 3000L;
+                    }
+                }
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Warn(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5974), new object[]{ex.Message, ex.StackTrace});
+                CreateWebSocket();
+                // Zeroing the stamp makes the next Tick treat the reconnect as overdue and retry
+                // at once on the fresh socket.
+                this.HJS1sYeURw = 0L;
+            }
+        }
+
+        internal void QuitRoom(bool isQuitRoom) {
+            // With no role Guid there is nothing to quit, so no message is sent.
+            if(this.W9o11exkB2 != 0) {
+                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuitRoom);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                SyleDor.Msg_CL_QuitRoom protoData = new SyleDor.Msg_CL_QuitRoom();
+                protoData.m_IsQuitRoom = isQuitRoom;
+                msg.Wqq1pptVeP = protoData;
+                SendNodeMessage(msg);
+            }
+        }
+
+        internal void QuitPve() {
+            if(W9o11exkB2 != 0) {
+                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuitPve);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                SendNodeMessage(msg);
+            }
+        }
+
+        internal void Logout() {
+            // The role logout goes only when a role Guid is known. The account logout goes only
+            // when an account name is set. Either, both or neither may be sent.
+            if(W9o11exkB2 != 0) {
+                LitJson.JsonData logoutMsg = new LitJson.JsonData();
+                logoutMsg.SetJsonType(LitJson.JsonType.Object);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(logoutMsg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                SendJsonMessage(MitaTec.JsonMessageID.Logout, logoutMsg);
+            }
+            if(MitaTec.LobbyClient.Instance.AccountInfo.Account != string.Empty) {
+                LitJson.JsonData accountLogoutMsg = new LitJson.JsonData();
+                accountLogoutMsg.SetJsonType(LitJson.JsonType.Object);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(accountLogoutMsg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), this.zQT1ErYNV9);
+                SendJsonMessage(MitaTec.JsonMessageID.AccountLogout, accountLogoutMsg);
+            }
+            // Ticking and login stop before the close, so the idle-reconnect logic in Tick cannot
+            // reopen the connection after logout.
+            this.IawhqEfO2N = true;
+            this.qeohzyYG53 = false;
+            Disconnect();
+        }
+
+        internal void ChangeScene(int sceneId) {
+            MitaTec.SceneConfig cfg = MitaTec.SceneConfigProvider.Instance.GetSceneConfigById(sceneId);
+            // A scene config type of 0 is recorded as the role's city scene. The change-scene
+            // message is sent for every scene id, including ids with no config.
+            if(cfg != null && cfg.m_Type == 0) {
+                MitaTec.LobbyClient.Instance.CurrentRole.CitySceneId = sceneId;
+            }
+            oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ChangeScene);
+            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+            SyleDor.Msg_CL_ChangeScene protoData = new SyleDor.Msg_CL_ChangeScene();
+            protoData.m_SceneId = sceneId;
+            msg.Wqq1pptVeP = protoData;
+            SendNodeMessage(msg);
+        }
+
+        internal bool IsConnected {
+            get {
+                bool connected = false;
+                if(RZT1l6vcLm != null) {
+                    // Both checks are needed. The state can still read Open after the underlying
+                    // socket has dropped, and such a link would otherwise count as connected.
+                    connected = (RZT1l6vcLm.State == WebSocket4Net.WebSocketState.Open) && RZT1l6vcLm.IsSocketConnected;
+                }
+                return connected;
+            }
+        }
+
+        internal int QueueingCount {
+            get {
+                return this.NxV1RfQN5u;
+            }
+            set {
+                this.NxV1RfQN5u = value;
+            }
+        }
+
+        public bool IsQueueing {
+            get {
+                return this.pcshUbpqY4;
+            }
+            set {
+                this.pcshUbpqY4 = value;
+            }
+        }
+
+        internal bool IsConnecting {
+            get {
+                return this.mmuheZcLpd;
+            }
+            set {
+                this.mmuheZcLpd = value;
+            }
+        }
+
+        internal bool IsLogining {
+            get {
+                return this.qeohzyYG53;
+            }
+            set {
+                this.qeohzyYG53 = value;
+            }
+        }
+
+        internal ulong Guid {
+            get {
+                return this.W9o11exkB2;
+            }
+        }
+
+        /// <summary>
+        /// Returns false without sending when not connected or when Send throws. The caller must
+        /// treat false as not delivered.
+        /// </summary>
+        internal bool SendRawMessage(string str) {
+            bool ret = false;
+            try {
+                if(IsConnected == true) {
+                    this.RZT1l6vcLm.Send(str);
+                    ret = true;
+                    MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6082), new object[]{str});
+                }
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6116), new object[]{ex.Message, ex.StackTrace});
+            }
+            return ret;
+        }
+
+        private void QueryQueueingCount() {
+            LitJson.JsonData msg = new LitJson.JsonData();
+            msg.SetJsonType(LitJson.JsonType.Object);
+            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), this.zQT1ErYNV9);
+            SendJsonMessage(MitaTec.JsonMessageID.GetQueueingCount, msg);
+        }
+
+        private void SendHeartbeat() {
+            LitJson.JsonData msg = new LitJson.JsonData();
+            msg.SetJsonType(LitJson.JsonType.Object);
+            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+            SendJsonMessage(MitaTec.JsonMessageID.UserHeartbeat, msg);
+        }
+
+        private void HandleQueueingCountResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+            SyleDor.Msg_LC_QueueingCountResult protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_QueueingCountResult;
+            if(protoData != null) {
+                int queueingCount = protoData.m_QueueingCount;
+                // The UI event is published only when the position changes, so a reply repeating
+                // the same number makes no UI update.
+                if(queueingCount != Instance.QueueingCount) {
+                    Instance.QueueingCount = protoData.m_QueueingCount;
+                    MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6190), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520), new object[]{queueingCount});
+                }
+            }
+        }
+
+        private void HandleUserHeartbeat(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+            // Every reply refreshes the last-response stamp that the 20 s silence check in Tick
+            // reads.
+            this.m4D1I9qlgi = MitaTec.TimeUtility.GetLocalMilliseconds();
+            MitaTec.TimeUtility.LobbyLastResponseTime = this.m4D1I9qlgi;
+            // Round-trip time is measured from the most recent heartbeat send. A reply that
+            // arrives after a newer send gives zero or a negative value and is ignored.
+            long roundtripTime = this.m4D1I9qlgi - this.acM1dGLgjI;
+            if(roundtripTime > 0L) {
+                if(MitaTec.TimeUtility.LobbyAverageRoundtripTime == 0L) {
+                    MitaTec.TimeUtility.LobbyAverageRoundtripTime = roundtripTime;
+                }
+                else {
+                    // Exponential moving average weighting history 0.7 and the new sample 0.3. For
+                    // example, an average of 100 ms and a sample of 200 ms gives 130 ms. The first
+                    // positive sample seeds the average directly.
+                    MitaTec.TimeUtility.LobbyAverageRoundtripTime = (long) (MitaTec.TimeUtility.LobbyAverageRoundtripTime * 0.7F + roundtripTime * 0.3F);
+                }
+            }
+        }
+
+        private void RegisterMsgHandler(MitaTec.JsonMessageID id, Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs handler) {
+            yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.CDrogKFb39((int) (id), null, handler);
+        }
+
+        private void SendJsonMessage(MitaTec.JsonMessageID id, LitJson.JsonData msg) {
+            try {
+                yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.INqoN7hGtR((int) (id), msg);
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6226), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+
+        private void RegisterMsgHandler(MitaTec.JsonMessageID id, System.Type type, Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs handler) {
+            yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.CDrogKFb39((int) (id), type, handler);
+        }
+
+        private void SendNodeMessage(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+            try {
+                yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.v4soFCZDTE(msg);
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6226), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+
+        private void SendVersionVerify() {
+            LitJson.JsonData msg = new LitJson.JsonData();
+            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.aIa1nQpIdl(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6338), 16847361u);
+            SendJsonMessage(MitaTec.JsonMessageID.VersionVerify, msg);
+        }
+
+        private void HandleError(System.Exception ex) {
+            if (ex != null) {
+                MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6360), new object[]{ex.Message, ex.StackTrace});
+                // Any socket error triggers a soft close, which leads to a reconnect about 3 s
+                // later through Tick.
+                Disconnect();
+            }
+        }
+
+        private void HandleLog(string msg) {
+            MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6452), new object[]{msg});
+        }
+
+        private void HandleClosed() {
+            MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6512), new object[0]);
+        }
+
+        private void HandleMessage(string msg) {
+            if (msg != null) {
+                yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.KufokfDfGu(msg);
+            }
+        }
+
+        private void HandleData(byte[] data) {
+            MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6570), new object[]{MitaTec.Helper.BinToHex(data)});
+        }
+
+        private void CreateWebSocket() {
+            try {
+                this.RZT1l6vcLm = new WebSocket4Net.WebSocket(Hip1rliCCH);
+                this.RZT1l6vcLm.AllowUnstrustedCertificate = false;
+                // Library pings are off. Liveness comes from the application heartbeat in Tick,
+                // which also measures round-trip time.
+                this.RZT1l6vcLm.EnableAutoSendPing = false;
+                this.RZT1l6vcLm.AutoSendPingInterval = 10;
+                this.RZT1l6vcLm.Opened += new System.EventHandler(this.OnOpened);
+                this.RZT1l6vcLm.MessageReceived += new System.EventHandler<WebSocket4Net.MessageReceivedEventArgs>(this.OnMessageReceived);
+                this.RZT1l6vcLm.DataReceived += new System.EventHandler<WebSocket4Net.DataReceivedEventArgs>(this.OnDataReceived);
+                this.RZT1l6vcLm.Error += new System.EventHandler<SuperSocket.ClientEngine.ErrorEventArgs>(this.OnError);
+                this.RZT1l6vcLm.Log += new WebSocket4Net.LogHandler(this.OnLog);
+                this.RZT1l6vcLm.Closed += new System.EventHandler(this.OnClosed);
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Warn(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
+            }
+        }
+
+        /// <summary>
+        /// Socket events arrive on library threads. Each handler only queues work onto the action
+        /// queue from Init, so the real handling runs on the logic thread alongside Tick. Without a
+        /// queue the event is dropped.
+        /// </summary>
+        private void OnOpened(object sender, System.EventArgs e) {
+            if (YfE1vigiNi != null) {
+                // Version verification is the first message sent on every newly opened connection.
+                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction(SendVersionVerify), new object[0]);
+            }
+        }
+
+        private void OnError(object sender, SuperSocket.ClientEngine.ErrorEventArgs e) {
+            if(YfE1vigiNi != null) {
+                if(e != null) {
+                    YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<System.Exception>(HandleError), new object[]{e.Exception});
+                }
+            }
+        }
+
+        private void OnLog(object sender, string msg) {
+            this.YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<string>(HandleLog), new object[]{msg});
+        }
+
+        private void OnClosed(object sender, System.EventArgs e) {
+            if (YfE1vigiNi != null) {
+                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction(HandleClosed), new object[0]);
+            }
+        }
+
+        private void OnMessageReceived(object sender, WebSocket4Net.MessageReceivedEventArgs e) {
+            if (YfE1vigiNi != null) {
+                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<string>(HandleMessage), new object[]{e.Message});
+            }
+        }
+
+        private void OnDataReceived(object sender, WebSocket4Net.DataReceivedEventArgs e) {
+            if (YfE1vigiNi != null) {
+                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<byte[]>(HandleData), new object[]{e.Data});
+            }
+        }
+
+        /// <summary>
+        /// Returns the last IPv4 unicast address found across all adapters. If none is found it
+        /// returns the default string. If enumeration throws, it returns whatever was found before
+        /// the exception.
+        /// </summary>
+        private string GetIp() {
+            string ip = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3066);
+            try {
+                System.Net.NetworkInformation.NetworkInterface[] adapters = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
+                foreach (System.Net.NetworkInformation.NetworkInterface adapter in adapters) {
+                    if (adapter.Supports(System.Net.NetworkInformation.NetworkInterfaceComponent.IPv4)) {
+                        System.Net.NetworkInformation.UnicastIPAddressInformationCollection addresses = adapter.GetIPProperties().UnicastAddresses;
+                        if (addresses.Count > 0) {
+                            foreach (System.Net.NetworkInformation.UnicastIPAddressInformation address in addresses) {
+                                if (address.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork) {
+                                    ip = address.Address.ToString();
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch(System.Exception ex) {
+                MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6624), new object[]{ex.Message});
+            }
+            return ip;
+        }
+
+        internal static XuQHb0mCcxaNouIIm6n Instance {
+            get {
+                return RjG1317g6G;
+            }
+        }
+    }
+}

@@ -1,0 +1,547 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Security.Cryptography;
+using xn8Wwt5EXuvq2OJPgyd;
+namespace tal308mhj1ypFegKIhX {
+	internal sealed partial class XuQHb0mCcxaNouIIm6n {
+		/// <summary>
+		/// Unlike the later request methods, this one has no try/catch, so errors reach the caller.
+		/// </summary>
+		private void BuyArenaFightCount() {
+			oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+			oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ArenaBuyFightCount);
+			IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+			PUShnk1ssc().fHsh9Q9dOS());
+			SyleDor.Msg_CL_ArenaBuyFightCount protoData = new
+			SyleDor.Msg_CL_ArenaBuyFightCount();
+			message.Wqq1pptVeP = protoData;
+			Ilqis5oAK5(message);
+		}
+		
+		/// <summary>
+		/// Marks the local arena, talent dungeon or loot state as fighting. Only the arena and
+		/// talent dungeon branches notify the server; the loot branch changes local state only.
+		/// </summary>
+		private void BeginPvapFight() {
+			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (MitaTec.WorldSystem.Instance.IsPvapScene()) {
+				V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13652));
+				if (role.PvapSubType == MitaTec.PvapScene_SubType.kArena) {
+					// Tests role for null only after the PvapSubType read above, so a null role
+					// already fails there; the check in each branch guards just the calls below
+					// it.
+					if (role != null) {
+						role.ArenaStateInfo.BeginFight();
+						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arenaMessage = new
+						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ArenaBeginFight);
+						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(arenaMessage.UUI1OMxkm7,
+						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+						PUShnk1ssc().fHsh9Q9dOS());
+						SyleDor.Msg_CL_ArenaBeginFight arenaData = new
+						SyleDor.Msg_CL_ArenaBeginFight();
+						arenaMessage.Wqq1pptVeP = arenaData;
+						Ilqis5oAK5(arenaMessage);
+					}
+				} else if (role.PvapSubType == MitaTec.PvapScene_SubType.kTalentDungeon) {
+					if (role != null) {
+						role.TalentDungeon.BeginFight();
+						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF dungeonMessage = new
+						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.TDBeginFight);
+						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(dungeonMessage.UUI1OMxkm7,
+						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+						PUShnk1ssc().fHsh9Q9dOS());
+						SyleDor.Msg_CL_TDBeginFight dungeonData = new
+						SyleDor.Msg_CL_TDBeginFight();
+						dungeonMessage.Wqq1pptVeP = dungeonData;
+						Ilqis5oAK5(dungeonMessage);
+					}
+				}
+			} else if (MitaTec.WorldSystem.Instance.IsLootScene()) {
+				if (role != null) {
+					role.LootStateInfo.BeginFight();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Flags the current arena or talent dungeon state as checking its result. It does nothing
+		/// outside a PVAP scene or for other sub-types.
+		/// </summary>
+		private void MarkCheckingResult() {
+			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (role == null) {
+				return;
+			
+			}
+			if (MitaTec.WorldSystem.Instance.IsPvapScene()) {
+				if (role.PvapSubType == MitaTec.PvapScene_SubType.kArena) {
+					role.ArenaStateInfo.IsCheckingResult = true;
+				} else if (role.PvapSubType == MitaTec.PvapScene_SubType.kTalentDungeon) {
+					role.TalentDungeon.IsCheckingResult = true;
+				}
+			}
+		}
+		
+		private void QueryTDMatchGroup(bool isNext) {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QueryTDMatchGroup);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				SyleDor.Msg_CL_QueryTDMatchGroup protoData = new
+				SyleDor.Msg_CL_QueryTDMatchGroup();
+				// isNext is passed to the server unchanged and selects the next group rather than
+				// the current one.
+				protoData.IsNext = isNext;
+				message.Wqq1pptVeP = protoData;
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		private void QuerySkillInfos() {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuerySkillInfos);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				SyleDor.Msg_CL_RequestSkillInfos protoData = new
+				SyleDor.Msg_CL_RequestSkillInfos();
+				message.Wqq1pptVeP = protoData;
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		private void StartTDChallenge(ulong guid) {
+			try {
+				// Clears the last talent dungeon result before the match check, so it stays
+				// cleared even when the request is refused below.
+				MitaTec.LobbyClient.Instance.CurrentRole.TalentDungeon.LastChallengeResult = null;
+				// While WaitMatchSceneId is positive, the request is not sent. The interface gets
+				// error code -1 and the drop id is not saved.
+				if (MitaTec.WorldSystem.Instance.WaitMatchSceneId > 0) {
+					int errorCode = -1;
+					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13604),
+					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(10104),
+					errorCode);
+					return;
+				
+				}
+				MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+				if (role != null) {
+					role.TalentDungeon.SaveChallengeDropId(guid);
+				}
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartTDChallenge);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				SyleDor.Msg_CL_StartTDChallenge protoData = new
+				SyleDor.Msg_CL_StartTDChallenge();
+				protoData.Guid = guid;
+				message.Wqq1pptVeP = protoData;
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		private void BuyTDFightCount() {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.BuyTDFightCount);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				SyleDor.Msg_CL_BuyTDFightCount protoData = new
+				SyleDor.Msg_CL_BuyTDFightCount();
+				message.Wqq1pptVeP = protoData;
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		private void QueryFightingScoreRank() {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QueryFightingScoreRank);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				SyleDor.Msg_CLC_QueryFightingScoreRank protoData = new
+				SyleDor.Msg_CLC_QueryFightingScoreRank();
+				message.Wqq1pptVeP = protoData;
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		private void StartPartnerBattle(int indexId) {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartPartnerBattle);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				SyleDor.Msg_CL_StartPartnerBattle protoData = new
+				SyleDor.Msg_CL_StartPartnerBattle();
+				protoData.m_IndexId = indexId;
+				message.Wqq1pptVeP = protoData;
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		private void EndPartnerBattle(int battleResult) {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.EndPartnerBattle);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				SyleDor.Msg_CL_EndPartnerBattle protoData = new
+				SyleDor.Msg_CL_EndPartnerBattle();
+				protoData.m_BattleResult = battleResult;
+				// Reads CurrentRole without a null check; a null role throws, and the catch below
+				// logs it and sends nothing.
+				protoData.m_MatchKey = MitaTec.LobbyClient.Instance.CurrentRole.MatchKey;
+				message.Wqq1pptVeP = protoData;
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		/// <summary>
+		/// Sends only the message id; no proto payload is attached.
+		/// </summary>
+		private void BuyPartnerCombatTicket() {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.BuyPartnerCombatTicket);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		/// <summary>
+		/// Sends only the message id; no proto payload is attached.
+		/// </summary>
+		private void RefreshPartnerCombat() {
+			try {
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RefreshPartnerCombat);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
+				PUShnk1ssc().fHsh9Q9dOS());
+				Ilqis5oAK5(message);
+			}
+			catch (Exception ex) {
+				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
+				ex.Message,
+				ex.StackTrace);
+			}
+		}
+		
+		private void HandleVersionVerifyResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+			MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13680),
+			eLc1GvodaL,
+			VLs1hiA22O);
+			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
+			int flag = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13824));
+			MitaTec.GlobalVariables.Instance.ShopMask = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.rVGoXCeWG0(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13850));
+			string info = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13874));
+			// A non-zero result stops here. The flag, the login request and the info event below
+			// are reached only when result is 0.
+			if (result == 0) {
+				UE6ifUBrPU();
+				// Both branches raise a dialog using the same two text keys; the second event form
+				// adds three null arguments and a trailing true.
+				if (MitaTec.GlobalVariables.Instance.IsPublish) {
+					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13896),
+					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
+					Dict.Get(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13942)),
+					Dict.Get(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13992)));
+				
+				} else {
+					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14040),
+					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
+					Dict.Get(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13942)),
+					Dict.Get(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13992)),
+					null,
+					null,
+					null,
+					true);
+				}
+				return;
+			
+			}
+			if (flag == 0) {
+				MitaTec.GameControler.oed7nrMoAW().i5YIPlDNFap(false);
+			} else {
+				MitaTec.GameControler.oed7nrMoAW().i5YIPlDNFap(true);
+			}
+			// Login modes other than DirectLogin and FullAccount send no login request.
+			if (pBr1inCbBn == MitaTec.Network.LoginMode.DirectLogin) {
+				LitJson.JsonData directLoginData = new LitJson.JsonData();
+				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = zQT1ErYNV9;
+				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = AIP1mSi4ad;
+				BQsReUjBAH(MitaTec.JsonMessageID.DirectLogin,
+				directLoginData);
+			} else if (pBr1inCbBn == MitaTec.Network.LoginMode.FullAccount) {
+				LitJson.JsonData accountLoginData = new LitJson.JsonData();
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = zQT1ErYNV9;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12034)] = amc1VZ08dy;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12054)] = zFD1TwirkN;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12080)] = ekw171eIkw;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = AIP1mSi4ad;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12096)] = t9Z1ZKGUub;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12138)] = Myp18SK6Vp;
+				// Sends eLc1GvodaL when it is non-empty, otherwise the value from qk9i1B1yNX. A
+				// null eLc1GvodaL would throw here, and the log call at the top of this method
+				// reads the same field.
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12158)] = eLc1GvodaL.Length > 0? eLc1GvodaL:qk9i1B1yNX();
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12192)] = VLs1hiA22O;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12226)] = Wn21oM55OB;
+				// The account login request is sent only when zQT1ErYNV9 is non-null, yet the info
+				// event below is raised either way.
+				if (zQT1ErYNV9 != null) {
+					BQsReUjBAH(MitaTec.JsonMessageID.AccountLogin,
+					accountLoginData);
+				}
+			}
+			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14072),
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(4964),
+			info);
+		}
+		
+		private void HandleAccountLoginResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
+			string firstText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14102));
+			string secondText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14128));
+			string thirdText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14142));
+			int prefix = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14160));
+			PUShnk1ssc().B3thF84Ach(false);
+			// When qeohzyYG53 is set this reply goes down a separate path. On success it asks for
+			// the role list again without raising any interface event; on failure it returns
+			// before the result event at the end is published.
+			if (qeohzyYG53) {
+				if (result == 0) {
+					MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
+					oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF reconnectRoleList = new
+					oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleList);
+					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(reconnectRoleList.UUI1OMxkm7,
+					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
+					zQT1ErYNV9);
+					Ilqis5oAK5(reconnectRoleList);
+					return;
+				
+				}
+				// Results 6, 7 and 3 call knaRbxm2WH; every other non-zero result returns to the
+				// login screen.
+				if (result == 6 || result == 7 || result == 3) {
+					knaRbxm2WH();
+				} else {
+					MitaTec.WorldSystem.Instance.ReturnToLogin();
+				}
+				return;
+			
+			}
+			// Outside the qeohzyYG53 path, result 1 gets no extra handling, and every result,
+			// success included, falls through to the closing result event.
+			if (result == 0) {
+				MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6190),
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
+				- 1);
+				MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF roleListMessage = new
+				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleList);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(roleListMessage.UUI1OMxkm7,
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
+				zQT1ErYNV9);
+				Ilqis5oAK5(roleListMessage);
+			} else if (result != 1) {
+				if (result == 3) {
+					MitaTec.WorldSystem.Instance.VGhCXAa355(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13554));
+				} else if (result == 6) {
+					PUShnk1ssc().B3thF84Ach(true);
+					PUShnk1ssc().O0ghKpDJmy(- 1);
+				} else if (result == 7) {
+					UE6ifUBrPU();
+					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14040),
+					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
+					Dict.Get(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14182)),
+					Dict.Get(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13992)),
+					null,
+					null,
+					null,
+					true);
+				}
+			}
+			// Combines the reply's prefix with AIP1mSi4ad into one code, three decimal digits per
+			// part: prefix 12 with AIP1mSi4ad 5 gives 12005. An AIP1mSi4ad of 1000 or more would
+			// spill into the prefix digits.
+			int serverCode = prefix * 1000 + AIP1mSi4ad;
+			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14232),
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870),
+			result,
+			firstText,
+			secondText,
+			thirdText,
+			serverCode);
+		}
+		
+		/// <summary>
+		/// The account is stored only on success, but the result event is raised for every result.
+		/// </summary>
+		private void HandleAccountCheckResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
+			if (result == 0) {
+				MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
+			}
+			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14266),
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870),
+			result);
+		}
+		
+		/// <summary>
+		/// Does nothing at all if the payload is not a Msg_LC_RoleListResult; no event is raised.
+		/// </summary>
+		private void HandleRoleListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+			bool succeeded = false;
+			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			SyleDor.Msg_LC_RoleListResult protoData = message.Wqq1pptVeP as
+			SyleDor.Msg_LC_RoleListResult;
+			if (protoData != null) {
+				int result = protoData.m_Result;
+				// While qeohzyYG53 is set, this looks for W9o11exkB2 among the returned roles. If
+				// found, it enters that role directly; if not, it calls he5CSBrHqK. It always
+				// returns before the list is rebuilt.
+				if (qeohzyYG53) {
+					bool found = false;
+					if (protoData.m_UserInfos != null && protoData.m_UserInfos.Count > 0) {
+						int count = protoData.m_UserInfos.Count;
+						for (int i = 0; i < count; i++) {
+							if (W9o11exkB2 == protoData.m_UserInfos[i].m_UserGuid) {
+								found = true;
+								break;
+							
+							}
+						}
+					}
+					if (found) {
+						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF enterMessage = new
+						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleEnter);
+						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(enterMessage.UUI1OMxkm7,
+						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
+						MitaTec.LobbyClient.Instance.AccountInfo.Account);
+						SyleDor.Msg_CL_RoleEnter enterData = new
+						SyleDor.Msg_CL_RoleEnter();
+						enterData.m_Guid = W9o11exkB2;
+						enterMessage.Wqq1pptVeP = enterData;
+						Ilqis5oAK5(enterMessage);
+					} else {
+						MitaTec.WorldSystem.Instance.he5CSBrHqK();
+					}
+					return;
+				
+				}
+				if (result == 0) {
+					// Clears the player list before rebuilding it, so an empty or null m_UserInfos
+					// leaves it empty but still counts as success. m_UserInfoCount is read but not
+					// used.
+					MitaTec.LobbyClient.Instance.AccountInfo.Players.Clear();
+					int userInfoCount = protoData.m_UserInfoCount;
+					if (protoData.m_UserInfos != null && protoData.m_UserInfos.Count > 0) {
+						int count = protoData.m_UserInfos.Count;
+						for (int i = 0; i < count; i++) {
+							MitaTec.RoleInfo role = new
+							MitaTec.RoleInfo();
+							role.Guid = protoData.m_UserInfos[i].m_UserGuid;
+							role.Nickname = protoData.m_UserInfos[i].m_Nickname;
+							role.HeroId = protoData.m_UserInfos[i].m_HeroId;
+							role.Level = protoData.m_UserInfos[i].m_Level;
+							MitaTec.LobbyClient.Instance.AccountInfo.Players.Add(role);
+						}
+					}
+					succeeded = true;
+				} else {
+					succeeded = false;
+				}
+				MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14306),
+				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870),
+				succeeded);
+			}
+		}
+		
+		private void HandleNameListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+			List<string> names = new
+			List<string>();
+			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			LitJson.JsonData nameArray = jsonData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14346)];
+			// A missing or non-array entry raises an empty list; indexing a missing key may throw
+			// before this point.
+			if (nameArray.IsArray && nameArray.Count > 0) {
+				for (int i = 0; i < nameArray.Count; i++) {
+					names.Add(IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.EJH1BsyeqT(nameArray[i]));
+				}
+			}
+			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14372),
+			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870),
+			names);
+		}
+	
+	}
+
+}

@@ -1,0 +1,25 @@
+// Stand-in for the Unity engine (UnityEngine.Behaviour): a component that can be enabled and disabled.
+namespace UnityEngine
+{
+    public partial class Behaviour : Component
+    {
+        internal bool m_Enabled = true;
+
+        public bool enabled
+        {
+            get { return m_Enabled; }
+            set
+            {
+                if (m_Enabled == value)
+                    return;
+                m_Enabled = value;
+                EngineLoop.OnEnabledChanged(this);
+            }
+        }
+
+        public bool isActiveAndEnabled
+        {
+            get { return m_Enabled && m_GameObject != null && m_GameObject.activeInHierarchy; }
+        }
+    }
+}

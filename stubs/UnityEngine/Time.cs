@@ -1,0 +1,101 @@
+// Stand-in for the Unity engine (UnityEngine.Time): the clock advanced by EngineLoop.RunFrame.
+namespace UnityEngine
+{
+    public sealed partial class Time
+    {
+        private static float s_Time;
+        private static float s_UnscaledTime;
+        private static float s_DeltaTime;
+        private static float s_UnscaledDeltaTime;
+        private static float s_TimeScale = 1f;
+        private static float s_LevelLoadTime;
+        private static int s_FrameCount;
+        private static readonly System.Diagnostics.Stopwatch s_Clock = System.Diagnostics.Stopwatch.StartNew();
+
+        public static float time
+        {
+            get { return s_Time; }
+        }
+
+        public static float deltaTime
+        {
+            get { return s_DeltaTime; }
+        }
+
+        public static float unscaledTime
+        {
+            get { return s_UnscaledTime; }
+        }
+
+        public static float unscaledDeltaTime
+        {
+            get { return s_UnscaledDeltaTime; }
+        }
+
+        public static float smoothDeltaTime
+        {
+            get { return s_DeltaTime; }
+        }
+
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+
+        public static float maximumDeltaTime { get; set; } = 0.3333333f;
+
+        public static float timeScale
+        {
+            get { return s_TimeScale; }
+            set { s_TimeScale = value < 0f ? 0f : value; }
+        }
+
+        public static int frameCount
+        {
+            get { return s_FrameCount; }
+        }
+
+        public static float timeSinceLevelLoad
+        {
+            get { return s_Time - s_LevelLoadTime; }
+        }
+
+        // Real time since start: the wall clock, but never behind the frames already run (a test may run frames faster than real time).
+        public static float realtimeSinceStartup
+        {
+            get
+            {
+                float real = (float)s_Clock.Elapsed.TotalSeconds;
+                return real > s_UnscaledTime ? real : s_UnscaledTime;
+            }
+        }
+
+        internal static void BeginFrame(float deltaTime)
+        {
+            if (deltaTime < 0f)
+                deltaTime = 0f;
+            s_UnscaledDeltaTime = deltaTime;
+            s_UnscaledTime += deltaTime;
+            s_DeltaTime = deltaTime * s_TimeScale;
+            s_Time += s_DeltaTime;
+        }
+
+        internal static void EndFrame()
+        {
+            ++s_FrameCount;
+        }
+
+        internal static void OnLevelLoaded()
+        {
+            s_LevelLoadTime = s_Time;
+        }
+
+        internal static void ResetClock()
+        {
+            s_Time = 0f;
+            s_UnscaledTime = 0f;
+            s_DeltaTime = 0f;
+            s_UnscaledDeltaTime = 0f;
+            s_TimeScale = 1f;
+            s_LevelLoadTime = 0f;
+            s_Clock.Restart();
+        }
+    }
+}

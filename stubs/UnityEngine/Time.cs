@@ -75,11 +75,11 @@ namespace UnityEngine
             s_UnscaledTime += deltaTime;
             s_DeltaTime = deltaTime * s_TimeScale;
             s_Time += s_DeltaTime;
+            ++s_FrameCount;
         }
 
         internal static void EndFrame()
         {
-            ++s_FrameCount;
         }
 
         internal static void OnLevelLoaded()

@@ -193,6 +193,12 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in bt.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
+                    // The engine's own serializable classes (AnimationCurve) keep all their state.
+                    if (IsEngineType(bt))
+                    {
+                        f.SetValue(inst, CopyValue(f.GetValue(value), map, depth + 1, false));
+                        continue;
+                    }
                     if (!IsSerialized(f))
                         continue;
                     object v;

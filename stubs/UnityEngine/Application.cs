@@ -135,6 +135,43 @@ namespace UnityEngine
             Debug.Log("Application.OpenURL: " + url);
         }
 
+        // The scene changes at the end of the frame; see EngineLoop.ScenesPath.
+        public static void LoadLevel(string name)
+        {
+            EngineLoop.QueueLevel(name, false);
+        }
+
+        public static void LoadLevel(int index)
+        {
+            string name = EngineLoop.SceneNameAt(index);
+            if (name == null)
+            {
+                Debug.LogError("Application.LoadLevel: no level at index " + index);
+                return;
+            }
+            EngineLoop.QueueLevel(name, false);
+        }
+
+        public static AsyncOperation LoadLevelAsync(string levelName)
+        {
+            return EngineLoop.QueueLevel(levelName, false);
+        }
+
+        public static AsyncOperation LoadLevelAsync(int index)
+        {
+            return EngineLoop.QueueLevel(EngineLoop.SceneNameAt(index) ?? index.ToString(), false);
+        }
+
+        public static void LoadLevelAdditive(string name)
+        {
+            EngineLoop.QueueLevel(name, true);
+        }
+
+        public static AsyncOperation LoadLevelAdditiveAsync(string levelName)
+        {
+            return EngineLoop.QueueLevel(levelName, true);
+        }
+
         public static void Quit()
         {
             EngineLoop.RequestQuit();

@@ -66,6 +66,7 @@ namespace UnityEngine
 
             RunCoroutines(true);
             RunDestroys();
+            RunLevelLoads();
             Time.EndFrame();
         }
 
@@ -94,6 +95,7 @@ namespace UnityEngine
             s_Coroutines.Clear();
             s_Invokes.Clear();
             s_Destroys.Clear();
+            s_LevelRequests.Clear();
             lock (s_FrameCallbacks)
                 s_FrameCallbacks.Clear();
             Time.ResetClock();
@@ -151,7 +153,25 @@ namespace UnityEngine
         // ---- registration and activation ----
         internal static void Register(GameObject go)
         {
-            s_GameObjects.Add(go);
+            if (!go.m_IsAsset)
+                s_GameObjects.Add(go);
+        }
+
+        private static int s_BuildingAsset;
+
+        internal static bool BuildingAsset
+        {
+            get { return s_BuildingAsset > 0; }
+        }
+
+        internal static void BeginAsset()
+        {
+            ++s_BuildingAsset;
+        }
+
+        internal static void EndAsset()
+        {
+            --s_BuildingAsset;
         }
 
         internal static IEnumerable<GameObject> AllGameObjects()
@@ -162,7 +182,7 @@ namespace UnityEngine
         internal static void OnComponentAdded(Component c)
         {
             MonoBehaviour mb = c as MonoBehaviour;
-            if (mb == null)
+            if (mb == null || c.m_GameObject.m_IsAsset)
                 return;
             s_Behaviours.Add(mb);
             if (s_Suspended > 0)
@@ -214,7 +234,7 @@ namespace UnityEngine
         internal static void OnEnabledChanged(Behaviour b)
         {
             MonoBehaviour mb = b as MonoBehaviour;
-            if (mb == null || mb.m_Destroyed || mb.m_GameObject == null || s_Suspended > 0)
+            if (mb == null || mb.m_Destroyed || mb.m_GameObject == null || mb.m_GameObject.m_IsAsset || s_Suspended > 0)
                 return;
             if (b.m_Enabled)
             {
@@ -230,7 +250,7 @@ namespace UnityEngine
         // After SetActive or a change of parent: Awake/OnEnable for what became active, OnDisable for what did not stay so.
         internal static void RefreshActivation(GameObject go)
         {
-            if (s_Suspended > 0 || go.m_Destroyed)
+            if (s_Suspended > 0 || go.m_Destroyed || go.m_IsAsset)
                 return;
             bool active = go.activeInHierarchy;
             go.m_WasActiveInHierarchy = active;

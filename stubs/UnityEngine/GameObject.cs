@@ -10,6 +10,8 @@ namespace UnityEngine
         internal bool m_ActiveSelf = true;
         internal bool m_WasActiveInHierarchy;
         internal bool m_DontDestroyOnLoad;
+        // A prefab asset: outside the scene, never woken; Instantiate makes scene copies of it.
+        internal bool m_IsAsset;
         private Transform m_Transform;
         private int m_Layer;
         private string m_Tag = "Untagged";
@@ -26,6 +28,7 @@ namespace UnityEngine
             m_Transform.m_GameObject = this;
             m_Components.Add(m_Transform);
             m_WasActiveInHierarchy = true;
+            m_IsAsset = EngineLoop.BuildingAsset;
             EngineLoop.Register(this);
         }
 

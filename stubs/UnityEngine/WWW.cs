@@ -46,7 +46,16 @@ namespace UnityEngine
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
-            m_Task = Task.Run(() => Fetch(url, postData, headers));
+            // A local file is read at once; a download runs on a worker thread.
+            if (url != null && url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+            {
+                Fetch(url, postData, headers);
+                m_Task = Task.CompletedTask;
+            }
+            else
+            {
+                m_Task = Task.Run(() => Fetch(url, postData, headers));
+            }
         }
 
         private static Dictionary<string, string> ToDictionary(Hashtable headers)

@@ -1,0 +1,78 @@
+using System;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// 表现层（界面与引擎一侧）调用逻辑层的入口。表现层自己的事件通道是EventForGfx（界面之间直接发布，逻辑层经
+    /// GfxForLogicThread.PublishGfxEvent发布）；PublishLogicEvent与放入的动作进逻辑层的队列，在逻辑层的Tick（TickLogic）上执行。
+    /// </summary>
+    public static class LogicForGfxThread
+    {
+        /// <summary>
+        /// 表现层的事件通道
+        /// </summary>
+        public static PublishSubscribeSystem EventForGfx
+        {
+            get { return s_EventForGfx; }
+        }
+
+        /// <summary>
+        /// 向逻辑层的EventForLogic发布事件，在逻辑层的Tick上送达。
+        /// </summary>
+        public static void PublishLogicEvent(string ev_name, string group, params object[] args)
+        {
+            s_LogicActions.QueueActionWithDelegation(new MyAction<string, string, object[]>(PublishToLogic), ev_name, group, args);
+        }
+
+        public static void QueueLogicAction(MyAction action)
+        {
+            s_LogicActions.QueueAction(action);
+        }
+        public static void QueueLogicAction<T1>(MyAction<T1> action, T1 t1)
+        {
+            s_LogicActions.QueueActionWithDelegation(action, t1);
+        }
+        public static void QueueLogicAction<T1, T2>(MyAction<T1, T2> action, T1 t1, T2 t2)
+        {
+            s_LogicActions.QueueActionWithDelegation(action, t1, t2);
+        }
+        public static void QueueLogicAction<T1, T2, T3>(MyAction<T1, T2, T3> action, T1 t1, T2 t2, T3 t3)
+        {
+            s_LogicActions.QueueActionWithDelegation(action, t1, t2, t3);
+        }
+        public static void QueueLogicAction<T1, T2, T3, T4>(MyAction<T1, T2, T3, T4> action, T1 t1, T2 t2, T3 t3, T4 t4)
+        {
+            s_LogicActions.QueueActionWithDelegation(action, t1, t2, t3, t4);
+        }
+
+        /// <summary>
+        /// 逻辑层的Tick：执行表现层放入的事件与动作，返回执行的个数。
+        /// </summary>
+        public static int TickLogic()
+        {
+            return s_LogicActions.HandleActions(c_MaxActionsPerTick);
+        }
+
+        public static void LogicLog(string format, params object[] args)
+        {
+            LogSystem.Info(format, args);
+        }
+        public static void LogicErrorLog(string format, params object[] args)
+        {
+            LogSystem.Error(format, args);
+        }
+        public static void GfxErrorLog(string format, params object[] args)
+        {
+            LogSystem.Error(format, args);
+        }
+
+        private static void PublishToLogic(string ev_name, string group, object[] args)
+        {
+            GfxForLogicThread.EventForLogic.Publish(ev_name, group, args);
+        }
+
+        private const int c_MaxActionsPerTick = 4096;
+        private static PublishSubscribeSystem s_EventForGfx = new PublishSubscribeSystem();
+        private static ClientConcurrentActionProcessor s_LogicActions = new ClientConcurrentActionProcessor();
+    }
+}

@@ -1,0 +1,7 @@
+namespace MitaTec
+{
+    public enum Animation_Type
+    {
+        AT_Attack = 0,
+    }
+}

@@ -1,0 +1,7 @@
+namespace MitaTec
+{
+    public static class EGfxEventPriority
+    {
+        public const string Normal = "Normal";
+    }
+}

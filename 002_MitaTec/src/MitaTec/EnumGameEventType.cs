@@ -1,0 +1,7 @@
+namespace MitaTec
+{
+    public enum EnumGameEventType
+    {
+        LootOver = 1,
+    }
+}

@@ -924,7 +924,7 @@ namespace MitaTec
                         // repeats every tick.
                         if (!gateData.IsDelayRefreshed && time >= 3.9)
                         {
-                            GfxModule.GfxForLogicThread.PublishGfxEvent(EncodedStrings.Table.Get(43172), EncodedStrings.Table.Get(39646),
+                            GfxForLogicThread.PublishGfxEvent(EncodedStrings.Table.Get(43172), EncodedStrings.Table.Get(39646),
                                         "",
                                         1,
                                         playerGateData.ActiveTollgate + 1);
@@ -1077,7 +1077,7 @@ namespace MitaTec
                                             // next tollgate starts clean.
                                             e_info.UserDeadTime = TimeUtility.CurTimestamp;
 
-                                            GfxModule.GfxForLogicThread.PublishGfxEvent(EncodedStrings.Table.Get(43258), EncodedStrings.Table.Get(2520), false);
+                                            GfxForLogicThread.PublishGfxEvent(EncodedStrings.Table.Get(43258), EncodedStrings.Table.Get(2520), false);
                                         }
 
                                         double time = TimeUtility.CurTimestamp - e_info.UserDeadTime;
@@ -1106,7 +1106,7 @@ namespace MitaTec
                                                 // 0 while refreshes remain, 1 once FlushNum has
                                                 // reached 0.
                                                 int nFlash = td.FlushNum > 0 ? 0 : 1;
-                                                GfxModule.GfxForLogicThread.PublishGfxEvent(EncodedStrings.Table.Get(39614), EncodedStrings.Table.Get(39646), nFlash);
+                                                GfxForLogicThread.PublishGfxEvent(EncodedStrings.Table.Get(39614), EncodedStrings.Table.Get(39646), nFlash);
                                                 td.IsDoClear = true;
                                             }
 

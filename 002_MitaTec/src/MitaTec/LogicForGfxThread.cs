@@ -66,6 +66,45 @@ namespace MitaTec
             LogSystem.Error(format, args);
         }
 
+        /// <summary>
+        /// 加载界面的进度（0到1）、提示与版本信息：资源更新与场景加载写入，加载界面每帧读取。
+        /// LoadingTip为null且IsRandomLoadingTip时，加载界面从自己的提示里随机取一条。
+        /// </summary>
+        public static float LoadingProgress
+        {
+            get { return s_LoadingProgress; }
+        }
+        public static string LoadingTip
+        {
+            get { return s_LoadingTip; }
+        }
+        public static bool IsRandomLoadingTip
+        {
+            get { return s_IsRandomLoadingTip; }
+        }
+        public static string VersionInfo
+        {
+            get { return s_VersionInfo; }
+        }
+        public static void UpdateLoadingProgress(float progress)
+        {
+            s_LoadingProgress = progress;
+        }
+        public static void UpdateLoadingTip(string tip)
+        {
+            s_LoadingTip = tip;
+            s_IsRandomLoadingTip = false;
+        }
+        public static void UpdateRandomLoadingTip()
+        {
+            s_LoadingTip = null;
+            s_IsRandomLoadingTip = true;
+        }
+        public static void UpdateVersinoInfo(string info)
+        {
+            s_VersionInfo = info;
+        }
+
         private static void PublishToLogic(string ev_name, string group, object[] args)
         {
             GfxForLogicThread.EventForLogic.Publish(ev_name, group, args);
@@ -74,5 +113,9 @@ namespace MitaTec
         private const int c_MaxActionsPerTick = 4096;
         private static PublishSubscribeSystem s_EventForGfx = new PublishSubscribeSystem();
         private static ClientConcurrentActionProcessor s_LogicActions = new ClientConcurrentActionProcessor();
+        private static float s_LoadingProgress = 0;
+        private static string s_LoadingTip = null;
+        private static bool s_IsRandomLoadingTip = false;
+        private static string s_VersionInfo = string.Empty;
     }
 }

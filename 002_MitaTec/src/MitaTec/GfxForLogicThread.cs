@@ -8,7 +8,7 @@ namespace MitaTec
     /// 表现层采集的输入（按键、触摸、摇杆、鼠标）经这里交给逻辑线程，按键与触摸的处理函数在逻辑层的Tick上调用。
     /// 逻辑层自己的事件通道是EventForLogic，表现层经LogicForGfxThread.PublishLogicEvent向它发布。
     /// </summary>
-    public static class GfxForLogicThread
+    public static partial class GfxForLogicThread
     {
         public const string ModuleType_Unique = "Unique";
         public const string ModuleType_SPUI = "SPUI";

@@ -6,7 +6,7 @@ namespace MitaTec
     /// 表现层（界面与引擎一侧）调用逻辑层的入口。表现层自己的事件通道是EventForGfx（界面之间直接发布，逻辑层经
     /// GfxForLogicThread.PublishGfxEvent发布）；PublishLogicEvent与放入的动作进逻辑层的队列，在逻辑层的Tick（TickLogic）上执行。
     /// </summary>
-    public static class LogicForGfxThread
+    public static partial class LogicForGfxThread
     {
         /// <summary>
         /// 表现层的事件通道

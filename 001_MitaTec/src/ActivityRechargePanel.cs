@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using MitaTec;
-using Module.Log;
 
 /// <summary>
 /// Panel listing recharge-rebate events and daily first-recharge events as buttons in one grid,

@@ -1,4 +1,3 @@
-using XmlData;
 
 /// <summary>
 /// Byte-backed, so values fit 0 to 255; Normal is 0, Daily 1.

@@ -1,4 +1,3 @@
-using XmlData;
 
 /// <summary>
 /// Openned is 0, so an unset ButtonState reads as Openned, not Lock.

@@ -1,4 +1,3 @@
-using XmlData;
 
 /// <summary>
 /// Has is 0, so an unset CanAward field defaults to Has.

@@ -1,4 +1,3 @@
-using Com.Game.Module;
 using MitaTec;
 using MitaTec.Network;
 
@@ -83,7 +82,7 @@ public class ChaosTitle : UIBase
     {
         try
         {
-            RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+            RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
             if (null != roleInfo)
             {
                 if (null != lblScore)
@@ -132,7 +131,7 @@ public class ChaosTitle : UIBase
     {
         try
         {
-            RoleInfo info = LobbyClient.Instance.CurrentRole;
+            RoleInfo info = MitaTec.LobbyClient.Instance.CurrentRole;
             if (null != info)
             {
                 // Runs every frame, so the currency and bar labels follow role changes without any

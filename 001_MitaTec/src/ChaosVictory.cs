@@ -1,5 +1,4 @@
 using UnityEngine;
-using Com.Game.Module;
 using MitaTec;
 using MitaTec.Network;
 
@@ -82,7 +81,7 @@ public class ChaosVictory:UIBase
     {
         try
         {
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (null == role)
             {
                 // Any missing role, loot state or last result leaves the panel unfilled and skips
@@ -110,7 +109,7 @@ public class ChaosVictory:UIBase
 
     private void InitVictoryPanel(LootCombatInfo info)
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == role)
         {
             return;
@@ -202,7 +201,7 @@ public class ChaosVictory:UIBase
         {
             return;
         }
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == role)
         {
             return;

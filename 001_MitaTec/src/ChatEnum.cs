@@ -1,4 +1,3 @@
-using XmlData;
 
 /// <summary>
 /// 聊天消息类型

@@ -171,7 +171,7 @@ public class ChatHelper
         if (info.Type == ChatMsgType.CMT_PRIVATE)
         {
             // 自己发的
-            if (info.SenderGuid == LobbyClient.Instance.CurrentRole.Guid)
+            if (info.SenderGuid == MitaTec.LobbyClient.Instance.CurrentRole.Guid)
             {
                 if (isNeedChatType)
                 {
@@ -212,7 +212,7 @@ public class ChatHelper
         else
         {
             // 自己发的
-            if (info.SenderGuid == LobbyClient.Instance.CurrentRole.Guid)
+            if (info.SenderGuid == MitaTec.LobbyClient.Instance.CurrentRole.Guid)
             {
                 if (isNeedChatType)
                 {
@@ -288,7 +288,7 @@ public class ChatHelper
         nickName = content.Substring(1, spacePos - 1);
         msgContent = content.Substring(spacePos + 1);
 
-        if (nickName == LobbyClient.Instance.CurrentRole.Nickname)
+        if (nickName == MitaTec.LobbyClient.Instance.CurrentRole.Nickname)
         {
             return ChatMsgStatus.CMS_TargetSelf;
         }
@@ -405,7 +405,7 @@ public class ChatHelper
         {
             LogicForGfxThread.EventForGfx.Publish("ge_chat_ui_input_txt", "chat", ChatHelper.FormatPrivateChatPrefix(nickname), true);
         }
-        else if (targetGuid == LobbyClient.Instance.CurrentRole.Guid)
+        else if (targetGuid == MitaTec.LobbyClient.Instance.CurrentRole.Guid)
         {
             ChatHelper.SendScreeTipCenter("StrDictionary_String_964");
         }
@@ -629,11 +629,11 @@ public class ChatHelper
     /// <returns></returns>
     public static bool IsUserShield(ulong targetGuid)
     {
-        if (LobbyClient.Instance.CurrentRole == null || LobbyClient.Instance.CurrentRole.ChatShieldInfo.Count <= 0)
+        if (MitaTec.LobbyClient.Instance.CurrentRole == null || MitaTec.LobbyClient.Instance.CurrentRole.ChatShieldInfo.Count <= 0)
         {
             return false;
         }
-        Dictionary<ulong, ChatUserShildInfo> mapUserShilds = LobbyClient.Instance.CurrentRole.ChatShieldInfo;
+        Dictionary<ulong, ChatUserShildInfo> mapUserShilds = MitaTec.LobbyClient.Instance.CurrentRole.ChatShieldInfo;
         foreach (ChatUserShildInfo eachInfo in mapUserShilds.Values)
         {
             if (eachInfo.Guid == targetGuid)
@@ -652,10 +652,10 @@ public class ChatHelper
     /// </summary>
     public static bool IsNeedShowVoicePanel()
     {
-        if(LobbyClient.Instance.CurrentRole != null
-        && LobbyClient.Instance.CurrentRole.Group != null
-        && LobbyClient.Instance.CurrentRole.Group.Members != null
-        && LobbyClient.Instance.CurrentRole.Group.Members.Count > 0)
+        if(MitaTec.LobbyClient.Instance.CurrentRole != null
+        && MitaTec.LobbyClient.Instance.CurrentRole.Group != null
+        && MitaTec.LobbyClient.Instance.CurrentRole.Group.Members != null
+        && MitaTec.LobbyClient.Instance.CurrentRole.Group.Members.Count > 0)
         {
             return true;
         }
@@ -673,10 +673,10 @@ public class ChatHelper
     /// </summary>
     public static bool IsNeedAutoPlayVoice()
     {
-        if (LobbyClient.Instance.CurrentRole == null
-        || LobbyClient.Instance.CurrentRole.Group == null
-        || LobbyClient.Instance.CurrentRole.Group.Members == null
-        || LobbyClient.Instance.CurrentRole.Group.Members.Count == 0)
+        if (MitaTec.LobbyClient.Instance.CurrentRole == null
+        || MitaTec.LobbyClient.Instance.CurrentRole.Group == null
+        || MitaTec.LobbyClient.Instance.CurrentRole.Group.Members == null
+        || MitaTec.LobbyClient.Instance.CurrentRole.Group.Members.Count == 0)
         {
             return false;
         }

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using MitaTec;
 using MitaTec.Network;
-using DashFire.LogicSystem;
 
 /// <summary>
 /// Panel of actions on the player held in ChatSystem.Instance (CurTargetGuid and related fields);

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using MitaTec;
-using DashFire.LogicSystem;
 
 /// <summary>
 /// Voice-recording countdown: game audio is paused while it is shown, and recording is completed

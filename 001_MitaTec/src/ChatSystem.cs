@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using MitaTec;
 using MitaTec.Network;
-using DashFire.LogicSystem;
 
 public class ChatMsgInfo
 {
@@ -228,7 +227,7 @@ public class ChatSystem
         info.VoiceUrl = ChatHelper.GetVoiceUrl(content);
 
         // Voice clips from others start out unread; your own clips never do.
-        if (!string.IsNullOrEmpty(info.VoiceUrl) && senderGuid != LobbyClient.Instance.CurrentRole.Guid)
+        if (!string.IsNullOrEmpty(info.VoiceUrl) && senderGuid != MitaTec.LobbyClient.Instance.CurrentRole.Guid)
         {
             ChatVoice.UnreadVoiceSet.Add(info.VoiceUrl);
             // When auto-play applies to message type 3, any current playback is stopped and the UI
@@ -273,7 +272,7 @@ public class ChatSystem
 
                 // The tab tip is raised only for messages from someone else on tabs other than
                 // world and guild.
-                if (LobbyClient.Instance.CurrentRole != null && info.SenderGuid != LobbyClient.Instance.CurrentRole.Guid && type != ChatType.CT_WORLD && type != ChatType.CT_CORPS)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null && info.SenderGuid != MitaTec.LobbyClient.Instance.CurrentRole.Guid && type != ChatType.CT_WORLD && type != ChatType.CT_CORPS)
                 {
                     TabTipEnableList[(int)type] = true;
                     LogicForGfxThread.EventForGfx.Publish("ge_chat_ui_sync_tip", "chat");

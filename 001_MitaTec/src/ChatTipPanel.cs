@@ -1,7 +1,6 @@
 using UnityEngine;
 using MitaTec;
 using MitaTec.Network;
-using DashFire.LogicSystem;
 
 /// <summary>
 /// Pop-up showing team messages from one chosen sender (m_TargetGuid) for 5 seconds after each

@@ -282,7 +282,7 @@ public class ChatMainPanel : UIBase
         // Strips NGUI markup first, so input made only of symbols or color tags counts as blank.
         if (string.IsNullOrEmpty(tmpStr)) {ChatHelper.ShowChatStatusTip(ChatStatus.CS_CannotBeBlankSpace); return; }
 
-        RoleInfo tmpRole = LobbyClient.Instance.CurrentRole;
+        RoleInfo tmpRole = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == tmpRole) { return; }
                
         ChatMsgType tmpMsgType = ChatHelper.GetChatMsgType(ChatSystem.Instance.CurChatType);

@@ -408,7 +408,7 @@ public class ChatVoice : MonoBehaviour
                         m_CurRecordVoiceInfo.m_Status = VoiceStatus.NORMAL;
                         m_CurRecordVoiceInfo.m_VoiceServerUrl = voice_server_url;
                         // 发送聊天语音消息
-                        string voice_tag = ChatHelper.GetVoiceContent(LobbyClient.Instance.CurrentRole.Guid, m_RecordElapsed, voice_server_url);
+                        string voice_tag = ChatHelper.GetVoiceContent(MitaTec.LobbyClient.Instance.CurrentRole.Guid, m_RecordElapsed, voice_server_url);
                         LogicForGfxThread.PublishLogicEvent("ge_send_chat", "lobby", (int)m_CurRecordVoiceInfo.m_MsgType, m_CurRecordVoiceInfo.m_Nickname, voice_tag);
                         // 清理缓存
                         m_CurRecordVoiceInfo = null;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using MitaTec;
-using ScrollView;
 	
 /// <summary>
 /// Equipment list cell. The data passed in must be an EquipContainerCellData.

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using MitaTec;
-using ScrollView;
 
 /// <summary>
 /// itemCell is the item config id used for the icon and lookup. fightScore is the score change the

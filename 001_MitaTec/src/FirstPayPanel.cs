@@ -1,6 +1,5 @@
 using UnityEngine;
 using MitaTec;
-using Module.Log;
 using System;
 
 /// <summary>

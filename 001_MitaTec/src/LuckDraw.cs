@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using MitaTec;
-using Stage_Common;
 
 /// <summary>
 /// Daily-login prize wheel of 12 slots; the spin lights each slot in turn, slows, and stops on the

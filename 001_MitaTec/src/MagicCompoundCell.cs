@@ -1,5 +1,3 @@
-using ASGame;
-using ASUtils;
 using UnityEngine;
 
 /// <summary>

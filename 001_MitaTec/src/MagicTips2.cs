@@ -1,4 +1,3 @@
-using ASUtils;
 using System;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using MitaTec;
-using Stage_Common;
 
 public class MailAward : UIBase
 {

@@ -1,4 +1,3 @@
-using XmlData;
 
 /// <summary>
 /// Byte-backed; PVP is 0, so it is the default value.

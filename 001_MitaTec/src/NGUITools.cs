@@ -1,6 +1,5 @@
 using UnityEngine;
 using AnimationOrTween;
-using XmlData;
 using MitaTec;
 
 

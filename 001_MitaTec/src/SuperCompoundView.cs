@@ -1,27 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ProtoBuf;
-using Utage;
 
 using MitaTec;
 using MitaTec.Network;
-
-/// <summary>
-/// The numeric values are fixed, so tab values stored or sent elsewhere keep their meaning; new
-/// tabs need a new value and a case in IsTabItem.
-/// </summary>
-public enum SuperCompoundTab
-{
-    T_Refine   = 0,         // 精炼
-    T_Magic    = 1,         // 附魔
-    T_Gems     = 2,         // 宝石
-    T_EquipChip = 3,        // 装备碎片
-    T_Equipment = 4,        // 部队
-    T_Partner   = 5,        // 伙伴
-    T_other     = 6,        // 额外一个合成tab
-    T_TalentCard= 7,        //天赋合成
-
-}
 
 public class SuperCompoundView : NewUIBagScrollView<ItemDataInfo>
 {
@@ -100,7 +82,7 @@ public class SuperCompoundView : NewUIBagScrollView<ItemDataInfo>
         // from earlier tabs.
         m_gemsList.Clear();
         m_itemDataList.Clear();
-        RoleInfo curRoleInfo = LobbyClient.Instance.CurrentRole;
+        RoleInfo curRoleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null != curRoleInfo)
         {
             for (int i = 0; i < curRoleInfo.Items.Count; i++)

@@ -1,4 +1,3 @@
-using XmlData;
 
 public enum SystemNewTipType : byte
 {

@@ -416,7 +416,7 @@ public class TalentCardExchange : UIBase
 	private void InitTalentCard()
 	{
 		//获取装备天赋
-		RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+		RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
 		for (int i = 0; i < cardNum; i++)
 		{
 			TalentCard card = curRole.TalentManager.GetEquipedTalent((EquipSlot)i);
@@ -450,7 +450,7 @@ public class TalentCardExchange : UIBase
 		// Bag cards are rebuilt from scratch each time, so every TalentCardCombinSort and its
 		// combine flags are new objects.
 		m_bagCardList.Clear();
-		RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+		RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
 		if (curRole != null)
 		{
 			for (int i = 0; i < curRole.Items.Count; i++)

@@ -106,7 +106,7 @@ public class TalentCardInfoCombin : MonoBehaviour
 		// the bag view does the reverse.
 		HandlerTalentCardBtnType(TalentCardBtnType.LevelUp_p);
 		//卸下按钮栏
-		RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+		RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
 
 		// Assumes a current role exists; unlike the bag loader, there is no null check here.
 		TalentCard curCard = curRole.TalentManager.GetEquipedTalent(equipslot);
@@ -237,7 +237,7 @@ public class TalentCardInfoCombin : MonoBehaviour
 		// An equipped card keeps its slot for unequip and level up; bag cards get PART_INVALID.
 		m_slot = slot;
 		m_card = card;
-		RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+		RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
 
 		if (m_name != null)
 		{
@@ -319,7 +319,7 @@ public class TalentCardInfoCombin : MonoBehaviour
     /// <param name="card"></param>
     private void IsInLevelUp(TalentCard card)
     {
-        RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+        RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
         int sumLevel = 0;
         XSoulLevelConfig xslc = XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(card.Item.ItemId);
         if (xslc != null)

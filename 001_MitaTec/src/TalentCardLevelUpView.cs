@@ -1,5 +1,4 @@
 using MitaTec;
-using MitaTec.Network.Message;
 using UnityEngine;
 
 public class TalentCardLevelUpView : NewUIScollView

@@ -288,7 +288,7 @@ public class TrialIntro : UIBase
         {
             // 已解锁宝箱的最高难度就是在此场景中已经点击的最高难度
             MpveAwardInfo mpveInfo = null;
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             role.MpveAward.TryGetValue(sceneId, out mpveInfo);
             if (mpveInfo != null)
             {
@@ -432,7 +432,7 @@ public class TrialIntro : UIBase
     /// </summary>
     private void UpdateTimes()
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (role != null)
         {
             MpveAwardInfo mpveInfo = null;
@@ -566,7 +566,7 @@ public class TrialIntro : UIBase
     {
         NGUITools.SetActive(goHardBtns, true);
 
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 
         if (role != null)
         {
@@ -920,7 +920,7 @@ public class TrialIntro : UIBase
             return;
         }
 
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 
         GroupInfo group = role.Group;
 
@@ -1128,7 +1128,7 @@ public class TrialIntro : UIBase
         }
         else
         {
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 
             GroupInfo group = role.Group;
 
@@ -1191,7 +1191,7 @@ public class TrialIntro : UIBase
     /// </summary>
     private void UpdateBoxState()
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (role != null)
         {
             MpveAwardInfo mpveInfo = null;
@@ -1435,7 +1435,7 @@ public class TrialIntro : UIBase
     /// <param name="go"></param>
     private void extraDiamondBoxClick(GameObject go)
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (role != null)
         {
             int check = GetExtraDiamondBox();
@@ -1465,7 +1465,7 @@ public class TrialIntro : UIBase
     /// </summary>
     public void extraDiamondButtonClick()
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (role != null)
         {
             int check = GetExtraDiamondBox();
@@ -1493,7 +1493,7 @@ public class TrialIntro : UIBase
     {
         if (id == 1)
         {
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role != null)
             {
                 int check = GetExtraDiamondBox();
@@ -1583,7 +1583,7 @@ public class TrialIntro : UIBase
     /// <param name="go">被点中的宝箱GameObjct</param>
     public void OnClickBox(GameObject go)
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (role != null)
         {
             MpveAwardInfo mpveInfo = null;
@@ -1639,7 +1639,7 @@ public class TrialIntro : UIBase
     /// <returns></returns>
     bool IsItemBagEnough(int left)
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (role != null)
         {
             // The bag is taken to hold 128 items. Claims need at least 10 free slots, e.g. 118
@@ -1678,7 +1678,7 @@ public class TrialIntro : UIBase
 
     private void UpdateDrops(SceneDifficulty hardType)
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         List<int> idList = new List<int>();
 
         var config = MpveAwardUIConfigProvider.Instance.MpveAwardUIConfigMgr.GetData();

@@ -1,7 +1,6 @@
 using System;
 using MitaTec;
 using UnityEngine;
-using DashFire.DataCenter;
 
 
 /// <summary>

@@ -1,5 +1,4 @@
 using MitaTec;
-using DashFire.DataCenter;
 using UnityEngine;
 
 public class UIBagItemCell : UIBase

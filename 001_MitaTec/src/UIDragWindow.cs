@@ -1,5 +1,4 @@
 using UnityEngine;
-using GUIView;
 
 /// <summary>
 /// UIChildMgr is looked up in Awake to resolve child ids.

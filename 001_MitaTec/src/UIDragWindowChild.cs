@@ -1,5 +1,4 @@
 using UnityEngine;
-using GUIView;
 
 public class UIDragWindowChild : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using MitaTec;
-using Protocol;
 using System;
 using UnityEngine;
 

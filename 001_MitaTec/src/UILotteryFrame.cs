@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using UnityEngine;
-using Com.Game.Module;
 
 /// <summary>
 /// Prize-draw window; builds one entry per draw type from the role's lottery data and shows
@@ -111,7 +110,7 @@ public class UILotteryFrame : UIBase
 
     private void SetLotteryOfVipPlayerPrefData()
     {
-        RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+        RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == roleInfo)
         {
             return;
@@ -144,7 +143,7 @@ public class UILotteryFrame : UIBase
     
     private void RefreshLotteryData()
     {
-        RoleInfo roleinfo = LobbyClient.Instance.CurrentRole;
+        RoleInfo roleinfo = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == roleinfo || null == roleinfo.Lottery)
         {
             return;
@@ -380,7 +379,7 @@ public class UILotteryFrame : UIBase
     {
         // Entries are added as children each time this runs and never removed here, so it is meant
         // to run once per window start.
-        RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+        RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == roleInfo || null == roleInfo.Lottery)
         {
             return;
@@ -425,7 +424,7 @@ public class UILotteryFrame : UIBase
 
     private bool CanShowVipRewards()
     {
-        RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+        RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == roleInfo || null == roleInfo.Lottery)
         {
             return false;

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using MitaTec;
-using Stage_Common;
-using Scene_Manager;
 
 /// <summary>
 /// One draw box on the lottery screen: shows free-draw count or cooldown, costs for single and ten

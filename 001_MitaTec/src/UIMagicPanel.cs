@@ -1,4 +1,3 @@
-using ASUtils;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

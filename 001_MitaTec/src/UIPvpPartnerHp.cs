@@ -1,5 +1,4 @@
 using MitaTec;
-using Engine;
 using UnityEngine;
 
 public class UIPvpPartnerHp : UIBase

@@ -1,6 +1,5 @@
 using System;
 using MitaTec;
-using MitaTec.Network.Message;
 using UnityEngine;
 
 /// <summary>

@@ -92,7 +92,7 @@ public class UITalentDungeon : UIBase
     {
         try
         {
-            RoleInfo local = LobbyClient.Instance.CurrentRole;
+            RoleInfo local = MitaTec.LobbyClient.Instance.CurrentRole;
             if (null != local)
             {
                 m_MaxQueryCount = local.TalentDungeon.BaseConfig.QueryMaxCount;
@@ -109,7 +109,7 @@ public class UITalentDungeon : UIBase
             }
             else
             {
-                TalentDungeon dungeon = LobbyClient.Instance.CurrentRole.TalentDungeon;
+                TalentDungeon dungeon = MitaTec.LobbyClient.Instance.CurrentRole.TalentDungeon;
                 this.ShowTargetInfos(dungeon);
                 this.ShowFightCount(dungeon);
                 this.ShowQueryCost(dungeon);
@@ -194,7 +194,7 @@ public class UITalentDungeon : UIBase
 
     private bool IsChallengeSucces()
     {
-        RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+        RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == curRole) return false;
 
         // The reward shows only when the role just came back from this dungeon's scene and the
@@ -210,7 +210,7 @@ public class UITalentDungeon : UIBase
 
     private int GetChallengeDropId()
     {
-        RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+        RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null != curRole)
         {
             return curRole.TalentDungeon.ChallengeDropId;
@@ -234,7 +234,7 @@ public class UITalentDungeon : UIBase
     /// </summary>
     public bool CanBuyFightCount()
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 
         // m_MaxBuyCount is computed only in StartImpl. A VIP change while the window is open is
         // not reflected until it restarts.
@@ -251,7 +251,7 @@ public class UITalentDungeon : UIBase
     /// </summary>
     public void BuyFightCount()
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
         if (role != null && role.TalentDungeon.BuyFightCount < this.m_MaxBuyCount)
         {
             // The config for the next purchase is keyed by purchases already made plus one. The
@@ -294,7 +294,7 @@ public class UITalentDungeon : UIBase
         // Only button 1 sends the purchase. Any other button closes the dialog without effect.
         if (button == 1)
         {
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role != null && role.GoldTotal >= this.m_CurBuyCountCost)
             {
                 LogicForGfxThread.EventForGfx.Publish("wait_operation_result", "ui",new object[] { null, 10, null });
@@ -314,7 +314,7 @@ public class UITalentDungeon : UIBase
     {
         int max_buy_count = 0;
         int buy_count = 1;
-        RoleInfo curRole = LobbyClient.Instance.CurrentRole;
+        RoleInfo curRole = MitaTec.LobbyClient.Instance.CurrentRole;
         if (null == curRole)
         {
             return max_buy_count;
@@ -411,12 +411,12 @@ public class UITalentDungeon : UIBase
     /// </summary>
     public void QueryNextGroup()
     {
-        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 
         // Money is checked before the query count, so a role short on both sees the money message.
         if (null != role && role.Money >= role.TalentDungeon.QueryCost)
         {
-            if (LobbyClient.Instance.CurrentRole.TalentDungeon.QueryCount < m_MaxQueryCount)
+            if (MitaTec.LobbyClient.Instance.CurrentRole.TalentDungeon.QueryCount < m_MaxQueryCount)
             {
                 this.QueryGroup(true);
             }
@@ -470,7 +470,7 @@ public class UITalentDungeon : UIBase
         }
         else
         {
-            this.ShowFightCount(LobbyClient.Instance.CurrentRole.TalentDungeon);
+            this.ShowFightCount(MitaTec.LobbyClient.Instance.CurrentRole.TalentDungeon);
         }
     }
 
@@ -517,7 +517,7 @@ public class UITalentDungeon : UIBase
         LogicForGfxThread.EventForGfx.Publish("operation_result", "ui");
         if (result == (int)GeneralOperationResult.GOR_SUCCESS)
         {
-            TalentDungeon dungeon = LobbyClient.Instance.CurrentRole.TalentDungeon;
+            TalentDungeon dungeon = MitaTec.LobbyClient.Instance.CurrentRole.TalentDungeon;
             this.ShowTargetInfos(dungeon);
             this.ShowFightCount(dungeon);
             this.ShowQueryCost(dungeon);

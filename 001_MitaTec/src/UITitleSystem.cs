@@ -4,7 +4,6 @@ using UnityEngine;
 
 using MitaTec;
 using MitaTec.Network;
-using MitaTec.Network.Message;
 
 /// <summary>
 /// 称号系统界面
@@ -54,9 +53,9 @@ public class UITitleSystem : UIBase
     /// </summary>
     protected override void AwakeImpl()
     {
-        // Cached once. A later change of LobbyClient.Instance.CurrentRole is not seen by this
+        // Cached once. A later change of MitaTec.LobbyClient.Instance.CurrentRole is not seen by this
         // window.
-        m_RoleInfo = LobbyClient.Instance.CurrentRole;
+        m_RoleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
 
         if (null != btnUse)
         {

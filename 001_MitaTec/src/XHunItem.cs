@@ -1,5 +1,4 @@
 using UnityEngine;
-using x5game;
 
 public class XHunItem : UIBase
 {

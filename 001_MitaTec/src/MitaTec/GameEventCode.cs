@@ -1,6 +1,3 @@
-using MiniJSON;
-using PRIBEVIAUnityTool;
-using XmlData;
 
 namespace MitaTec
 {

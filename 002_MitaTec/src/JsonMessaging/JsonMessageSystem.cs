@@ -16,7 +16,7 @@ namespace JsonMessaging
 			LitJson.JsonData data = message.JsonData;
 			
 			Msg_LC_SecretAreaTrialResult result =  message.ProtoData  as Msg_LC_SecretAreaTrialResult;
-			RoleInfo role = LobbyClient.Instance.CurrentRole;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			if( result != null && role != null)
 			{
 				// A refresh resets all trial state and skips the result handling. The UI event
@@ -80,7 +80,7 @@ namespace JsonMessaging
 		#region 隐藏关奖励信息
 		private void HandleSecretAreaTrialAward(JsonMessage message )
 		{
-			RoleInfo role = LobbyClient.Instance.CurrentRole;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			LitJson.JsonData data = message.JsonData;
 			
 			Msg_LC_SecretAreaTrialAward msg =  message.ProtoData as Msg_LC_SecretAreaTrialAward;
@@ -111,7 +111,7 @@ namespace JsonMessaging
 		private void HandleDiamondExtraBuyBoxResult(JsonMessage message )
 		{
 			LitJson.JsonData data = message.JsonData;
-			RoleInfo role = LobbyClient.Instance.CurrentRole;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			Msg_LC_DiamondExtraBuyBoxResult result =  message.ProtoData  as Msg_LC_DiamondExtraBuyBoxResult;
 			if(role != null && result != null)
 			{
@@ -170,7 +170,7 @@ namespace JsonMessaging
 			LitJson.JsonData data = message.JsonData;
 			JsonDataHelper.GetUlong(data, "hYOg8Q4Evo7Hb8PtQK9");
 			
-			RoleInfo role = LobbyClient.Instance.CurrentRole;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			Msg_LC_MissionCompleted msg_completed =  message.ProtoData  as Msg_LC_MissionCompleted;
 			if (msg_completed != null)
 			{
@@ -189,7 +189,7 @@ namespace JsonMessaging
 			LitJson.JsonData data = message.JsonData;
 			JsonDataHelper.GetUlong(data, "hYOg8Q4Evo7Hb8PtQK9");
 			
-			RoleInfo role = LobbyClient.Instance.CurrentRole;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			{
 				if (role != null)
 				{
@@ -267,9 +267,9 @@ namespace JsonMessaging
 				int dareCount = msg.m_DareCount;
 				int awardCount = msg.m_AwardCount;
 				MpveAwardResult result = (MpveAwardResult)msg.m_Result;
-				if(result == MpveAwardResult.OK	&&	LobbyClient.Instance.CurrentRole != null)
+				if(result == MpveAwardResult.OK	&&	MitaTec.LobbyClient.Instance.CurrentRole != null)
 				{
-					RoleInfo role = LobbyClient.Instance.CurrentRole;
+					RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 					MpveAwardInfo info = null;
 					// A successful sweep with no local entry for the scene is logged and dropped,
 					// and no UI event is raised.

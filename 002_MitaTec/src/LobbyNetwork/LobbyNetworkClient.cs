@@ -22,7 +22,7 @@ namespace LobbyNetwork
 			}
 			if (msg_LC_SelectPartnerResult.m_ResultCode == 0)
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				if (currentRole != null)
 				{
 					// The list is cleared first so the reply's order and contents replace local
@@ -60,7 +60,7 @@ namespace LobbyNetwork
 			}
 			if (msg_LC_CancelSelectPartnerResult.m_ResultCode == 0)
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				if (currentRole != null)
 				{
 					currentRole.PartnerStateInfo.ClearActiveParnters();
@@ -96,7 +96,7 @@ namespace LobbyNetwork
 			}
 			if (msg_LC_PartnerEquipResult.m_ResultCode == 0)
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				if (currentRole != null)
 				{
 					// The item is removed even when the companion id is not found locally, so the
@@ -129,7 +129,7 @@ namespace LobbyNetwork
 		{
 			try
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerLevel);
@@ -160,7 +160,7 @@ namespace LobbyNetwork
 			{
 				return;
 			}
-			RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+			RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 			UserInfo userInfo = WorldSystem.Instance.PmpCrZ4b1r();
 			PartnerInfo partnerInfoById = currentRole != null ? currentRole.PartnerStateInfo.GetPartnerInfoById(msg_LC_UpgradePartnerLevelResult.m_PartnerId) : null;
 			// Without the local companion or user nothing is updated and the interface receives no
@@ -202,7 +202,7 @@ namespace LobbyNetwork
 		{
 			try
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerStage);
@@ -236,7 +236,7 @@ namespace LobbyNetwork
 			}
 			if (msg_LC_UpgradeParnerStageResult.m_ResultCode == 0)
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				PartnerInfo partnerInfoById = currentRole != null ? currentRole.PartnerStateInfo.GetPartnerInfoById(msg_LC_UpgradeParnerStageResult.m_PartnerId) : null;
 				if (partnerInfoById == null)
 				{
@@ -281,7 +281,7 @@ namespace LobbyNetwork
 			{
 				return;
 			}
-			RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+			RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 			if (currentRole != null)
 			{
 				currentRole.PartnerStateInfo.AddPartner(msg_LC_GetPartner.m_PartnerId, 1, 1);
@@ -299,7 +299,7 @@ namespace LobbyNetwork
 		{
 			try
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				if (currentRole != null && !currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.CompoundPartner);
@@ -333,7 +333,7 @@ namespace LobbyNetwork
 			}
 			if (msg_LC_CompoundPartnerResult.m_ResultCode == 0)
 			{
-				RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+				RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 				if (currentRole != null)
 				{
 					currentRole.PartnerStateInfo.AddPartner(msg_LC_CompoundPartnerResult.m_PartnerId, 1, 1);

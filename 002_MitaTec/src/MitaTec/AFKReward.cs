@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MitaTec.Network.Stamina;
-using ScG;
 
 namespace MitaTec
 {

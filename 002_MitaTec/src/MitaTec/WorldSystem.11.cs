@@ -1,6 +1,5 @@
 using System;
 using ScriptRuntime;
-using MitaTecSpatial;
 
 namespace MitaTec
 {

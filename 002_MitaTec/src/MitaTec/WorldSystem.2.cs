@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using SyleDor;
-using DashFireProfiling;
 using DashFireSpatial;
 
 

@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using MitaTec;
 using DashFireSpatial;
-using Wednesday;
 using ScriptRuntime;
 using SyleDor;
-using Define;
-using gameconfig;
-using CharacterProperties;
-using ItemSystem;
-using gamecore;
 
 namespace MitaTec
 {

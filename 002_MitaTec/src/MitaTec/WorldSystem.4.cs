@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using MitaTec;
 using DashFireSpatial;
 using GfxModule;
-using CameraSystem;
 using GfxModule.Skill;
 using ScriptRuntime;
-using ScriptRuntime.LevelControl;
-using ScriptRuntime.LevelControl.Endless;
 
 namespace MitaTec
 {

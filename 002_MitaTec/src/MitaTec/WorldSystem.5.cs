@@ -1,37 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using dashfire;
-using BehaviorSystem;
-using Common;
 using SyleDor;
-using DataContract;
-using DataDictionary;
-using DataTable;
 using MitaTec;
 using DashFireSpatial;
 using GfxModule;
-using GfxModule.Character;
 using GfxModule.Impact;
-using GfxModule.SceneLogic;
-using GfxModule.Skill;
-using GfxModule.UseSkill;
-using HighLevelFSM;
-using Logic.Skill;
-using LogicDataDefine;
-using Logic.Skill.Effect;
-using ResourceManager;
-using Scene;
 using ScriptRuntime;
-using ScriptSystem;
-using ScriptSystem.StoryTask;
-using ShareData;
-using BuffStatistisc;
-using Logic.Medal;
-using SocialContract;
 using UnityEngine;
 
-using ApolloService;
 
 namespace MitaTec
 {

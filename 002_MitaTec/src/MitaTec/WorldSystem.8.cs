@@ -1,8 +1,5 @@
 using GfxModule.Impact;
-using GfxModule.Scene;
 using GfxModule.Skill;
-using GfxModule.Skill.Classes;
-using GfxModule.State.Classes;
 using SyleDor;
 using System;
 using System.Collections.Generic;

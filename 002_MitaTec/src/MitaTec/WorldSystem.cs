@@ -1,34 +1,9 @@
 using System;
 using System.Collections.Generic;
-using BehaviorAction;
-using BehaviorTree;
-using GameLogic;
-using DataTable;
-using SoundEffect;
 using SyleDor;
-using FrameState;
-using HighlightUI;
-using CharacterState;
 using LobbyLogic;
-using Common;
-using QuestSystem;
-using Pathfinding;
 using StorySystem;
-using TriggerSystem;
-using Talent;
-using Partner;
-using Emblem;
-using Skill;
-using Hero;
-using Buff;
-using Attribute;
-using SkillSystem;
-using Utility;
 using DashFireSpatial;
-using EquipTalent;
-using Shop;
-using DashFire.FashionLogic;
-using AIExtension;
 
 namespace MitaTec
 {

@@ -23,7 +23,7 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role == null || role.Lottery == null)
             {
                 return;
@@ -46,7 +46,7 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (null == role)
                 {
                     return;
@@ -173,7 +173,7 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
                     RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.OpenDomain);
 
@@ -197,7 +197,7 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
                     RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.QueryLootInfo);
 
@@ -220,7 +220,7 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
                     RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.MatchLootTarget);
 
@@ -243,9 +243,9 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RoleInfo role = LobbyClient.Instance.CurrentRole;
+                    RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
                     RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.LootChangeDefenseOrder);
 
                     jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
@@ -270,9 +270,9 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RoleInfo role = LobbyClient.Instance.CurrentRole;
+                    RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 
                     role.LootStateInfo.IsEntityCreated.Clear();
                     // IsEntityCreated is rebuilt so that it has one false entry per LootOrder
@@ -312,9 +312,9 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            if (LobbyClient.Instance.CurrentRole != null)
+            if (MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
-                LootStateInfo lootStateInfo = LobbyClient.Instance.CurrentRole.LootStateInfo;
+                LootStateInfo lootStateInfo = MitaTec.LobbyClient.Instance.CurrentRole.LootStateInfo;
                 
                 RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.StartLoot);
 
@@ -340,9 +340,9 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            if (LobbyClient.Instance.CurrentRole != null)
+            if (MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
-                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
                 role.LootStateInfo.Key = msg.Info.Key;
                 // Local clock time of the last sync; used to judge how old the cached loot info
                 // is.
@@ -625,9 +625,9 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            if (LobbyClient.Instance.CurrentRole != null)
+            if (MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
-                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
                 bool isShow = true;
                 if (msg.Result == (int)LootOperateResult.LOR_Success)
                 {
@@ -690,7 +690,7 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             LootTargetInfo info = role.LootStateInfo.LootTarget;
             // A reply for a target other than the current one is logged and ignored, which guards
             // against late replies after a rematch.
@@ -703,14 +703,14 @@ namespace tal308mhj1ypFegKIhX
             role.LootStateInfo.StartLoot(info, msg.m_Sign);
             // The sign and property key from the server must be stored before the scene switch
             // that follows.
-            LobbyClient.Instance.PropertyKey = msg.m_Prime;
+            MitaTec.LobbyClient.Instance.PropertyKey = msg.m_Prime;
 
             GameControler.z8d763Hy80(4091);
         }
 
         void OverLoot()
         {
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role == null)
             {
                 return;

@@ -21,7 +21,7 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+            RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
             if (roleInfo != null)
             {
                 // Only the local role copy is updated; the UI refresh below is sent even when
@@ -46,7 +46,7 @@ namespace tal308mhj1ypFegKIhX
             // code and reward id so it can show failures.
             if (msg.m_ResultCode == 0)
             {
-                RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+                RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
                     roleInfo.UsedLoginDrawLotteryCount = msg.m_UsedLoginDrawLotteryCount;
@@ -63,7 +63,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_RequestSyncTimeResult msg = packet.Wqq1pptVeP as Msg_LC_RequestSyncTimeResult;
             if (msg != null)
             {
-                RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+                RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
                     // ParseExact throws a FormatException if the server string does not match the
@@ -83,7 +83,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_BuyPromotionItemResult msg = packet.Wqq1pptVeP as Msg_LC_BuyPromotionItemResult;
             if (msg != null)
             {
-                RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+                RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 // Balances are overwritten with server values whatever m_ResultCode is, so a
                 // failed purchase still resyncs diamonds and cash.
                 roleInfo.Gold = msg.m_Diamonds;
@@ -102,7 +102,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_PromotionShopChanged msg = packet.Wqq1pptVeP as Msg_LC_PromotionShopChanged;
             if (msg != null)
             {
-                RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+                RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 // Same format and parsing rule as the time sync handler; a shop change also moves
                 // the lobby clock.
                 DateTime serverTime = DateTime.ParseExact(msg.m_DateTime, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(4332), null);
@@ -116,7 +116,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_SyncBuyedPromotionItemCount msg = packet.Wqq1pptVeP as Msg_LC_SyncBuyedPromotionItemCount;
             // CurrentRole is read before the null check on msg and is used without its own null
             // check.
-            RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+            RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
             if (msg != null)
             {
                 //加入到限购列表
@@ -144,7 +144,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_AFKRewardExp msg = packet.Wqq1pptVeP as Msg_LC_AFKRewardExp;
             if (msg != null)
             {
-                RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+                RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 roleInfo.AFKRewardInfo.CanRewardExp = msg.m_Exp;
             }
         }
@@ -154,7 +154,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_AFKMpveChest msg = packet.Wqq1pptVeP as Msg_LC_AFKMpveChest;
             if (msg != null)
             {
-                RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+                RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 // The chest list is cleared and rebuilt from the message, so an empty m_Chests
                 // leaves the role with no chests.
                 roleInfo.AFKRewardInfo.ClearChest();
@@ -173,7 +173,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_GetAFKExpResult msg = packet.Wqq1pptVeP as Msg_LC_GetAFKExpResult;
             if (msg != null)
             {
-                RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+                RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 // The remaining claimable AFK experience is taken from the server whatever the
                 // result code; the role's total experience changes only on success.
                 roleInfo.AFKRewardInfo.CanRewardExp = msg.m_AFKExp;
@@ -232,7 +232,7 @@ namespace tal308mhj1ypFegKIhX
         //大厅->角色: 收到首次充值信息同步
         void uh9ROVYI9T(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
         {
-            RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+            RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
             // The message is passed on even if the cast fails, so the receiver gets null for a
             // mismatched payload.
             roleInfo.EveryDayFirstPayActivity.fHwIYpoRWM(arg.Wqq1pptVeP as Msg_LC_TodayFirstPaymentInfoMsg);
@@ -471,9 +471,9 @@ namespace tal308mhj1ypFegKIhX
             {
                 ulong targetGuid = msg.m_TargetGuid;
                 AddShieldResult result = (AddShieldResult)msg.m_Result;
-                if (result == AddShieldResult.Ok && LobbyClient.Instance.CurrentRole != null)
+                if (result == AddShieldResult.Ok && MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    Dictionary<ulong, ChatUserShildInfo> shieldInfo = LobbyClient.Instance.CurrentRole.ChatShieldInfo;
+                    Dictionary<ulong, ChatUserShildInfo> shieldInfo = MitaTec.LobbyClient.Instance.CurrentRole.ChatShieldInfo;
                     if (shieldInfo != null && msg.m_ShieldInfo != null)
                     {
                         ChatUserShildInfo info = null;
@@ -527,9 +527,9 @@ namespace tal308mhj1ypFegKIhX
 
             DelShieldResult result = (DelShieldResult)msg.m_Result;
             ulong targetGuid = msg.m_TargetGuid;
-            if (result == DelShieldResult.Ok && LobbyClient.Instance.CurrentRole != null)
+            if (result == DelShieldResult.Ok && MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
-                Dictionary<ulong, ChatUserShildInfo> shieldInfo = LobbyClient.Instance.CurrentRole.ChatShieldInfo;
+                Dictionary<ulong, ChatUserShildInfo> shieldInfo = MitaTec.LobbyClient.Instance.CurrentRole.ChatShieldInfo;
                 // Removal happens only on success; the UI event below is sent for every result so
                 // it can report failures too.
                 if (shieldInfo != null && shieldInfo.Count > 0 && shieldInfo.ContainsKey(targetGuid))

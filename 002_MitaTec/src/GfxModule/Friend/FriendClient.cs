@@ -5,7 +5,6 @@ namespace GfxModule.Friend
     using MitaTec;
     using MitaTec.Network;
     using SyleDor;
-    using Network;
 
     internal sealed partial class FriendClient
     {
@@ -132,9 +131,9 @@ namespace GfxModule.Friend
 
                 // Success with no current role goes to the else branch and is reported with guid
                 // 0.
-                if (result == AddFriendResult.Success && LobbyClient.Instance.CurrentRole !=null)
+                if (result == AddFriendResult.Success && MitaTec.LobbyClient.Instance.CurrentRole !=null)
                 {
-                    Dictionary<UInt64, FriendInfo> srcFriendInfo = LobbyClient.Instance.CurrentRole.Friends;
+                    Dictionary<UInt64, FriendInfo> srcFriendInfo = MitaTec.LobbyClient.Instance.CurrentRole.Friends;
                     // The cap of 40 gates only the local insert and the UI notice: on Success with
                     // 40 or more friends (or a null dictionary) the method falls through and
                     // publishes nothing.
@@ -245,10 +244,10 @@ namespace GfxModule.Friend
                 UInt64 targetGuid = resbody.m_TargetGuid;
                 DelFriendResult result = (DelFriendResult)resbody.m_Result;
 
-                if (result == DelFriendResult.Success && LobbyClient.Instance.CurrentRole!=null)
+                if (result == DelFriendResult.Success && MitaTec.LobbyClient.Instance.CurrentRole!=null)
                 {
                     // 1. 更新本地好友信息
-                    Dictionary<UInt64, FriendInfo> srcFriendInfo = LobbyClient.Instance.CurrentRole.Friends;
+                    Dictionary<UInt64, FriendInfo> srcFriendInfo = MitaTec.LobbyClient.Instance.CurrentRole.Friends;
                     // Removing a guid that is not present is skipped; the result is still sent to
                     // the UI below, whatever the result code.
                     if (srcFriendInfo != null && srcFriendInfo.Count > 0 && srcFriendInfo.ContainsKey(targetGuid))
@@ -294,10 +293,10 @@ namespace GfxModule.Friend
             Msg_LC_SyncFriendList resbody = msg.Body as Msg_LC_SyncFriendList;
             if (resbody != null)
             {
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
                     // 1. 更新好友信息
-                    Dictionary<UInt64, FriendInfo> srcFriendInfo = LobbyClient.Instance.CurrentRole.Friends;
+                    Dictionary<UInt64, FriendInfo> srcFriendInfo = MitaTec.LobbyClient.Instance.CurrentRole.Friends;
                     if (srcFriendInfo != null)
                     {
                         // An empty or null list from the server leaves the local friends untouched
@@ -419,7 +418,7 @@ namespace GfxModule.Friend
             {
                 // Unlike the other handlers there is no logged-in player check; only the current
                 // role and its friend list must exist.
-                RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
+                RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
 
                 if (currentRole != null && currentRole.Friends != null)
                 {
@@ -446,9 +445,9 @@ namespace GfxModule.Friend
             if (resbody != null)
             {
                 UInt64 guid = resbody.m_Guid;
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    Dictionary<UInt64, FriendInfo> friends = LobbyClient.Instance.CurrentRole.Friends;
+                    Dictionary<UInt64, FriendInfo> friends = MitaTec.LobbyClient.Instance.CurrentRole.Friends;
                     // Notices for guids not in the local list, or arriving while the list is
                     // empty, are dropped without a UI event.
                     if (friends != null && friends.Count > 0)
@@ -479,9 +478,9 @@ namespace GfxModule.Friend
             if (resbody != null)
             {
                 UInt64 guid = resbody.m_Guid;
-                if (LobbyClient.Instance.CurrentRole != null)
+                if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    Dictionary<UInt64, FriendInfo> friends = LobbyClient.Instance.CurrentRole.Friends;
+                    Dictionary<UInt64, FriendInfo> friends = MitaTec.LobbyClient.Instance.CurrentRole.Friends;
                     if (friends != null && friends.Count > 0)
                     {
                         FriendInfo friend = null;

@@ -1,0 +1,51 @@
+namespace MitaTec
+{
+    /// <summary>
+    /// Result of a corps request as the lobby sends it: the successes first, then the errors.
+    /// </summary>
+    public enum CorpsError
+    {
+        Create_Corps_SUCCESS = 0,
+        Operation_Agree_SUCCESS,
+        Operation_Apply_SUCCESS,
+        Operation_Appoint_SUCCESS,
+        Operation_Dismiss_SUCCESS,
+        Operation_KickOFF_SUCCESS,
+        Operation_QUIT_SUCCESS,
+        Operation_REFUSE_SUCCESS,
+        Operation_Recuit_SUCCESS,
+        Sign_Camp_SUCCESS,
+        AleadyInCrops,
+        CanNotDismiss,
+        CanNotRecuit,
+        CorpsOpErrClubForceOut,
+        CorpsOpErrClubFull,
+        CorpsOpErrNoBuildClubRight,
+        CorpsOpErrNoClubAlive,
+        CorpsOpErrNoClubRight,
+        CorpsOpErrNoCorps,
+        CropsAleadyFilled,
+        CropsNotExist,
+        CrossArea,
+        Exchange_Level_FAIL,
+        HimAleadyInCrops,
+        InsufficientFunds,
+        InvalidCorpName,
+        LevelNotEnough,
+        NameAlreadyExist,
+        NoCreateCrops,
+        NotOfficer,
+        OnePersonEnough,
+        OperationNotCrops,
+        OperationNotHirer,
+        Operation_ALeadyApply,
+        Operation_Busy,
+        Operation_CrossCampWithTmember_,
+        Operation_NoEnoughMoney,
+        Operation_OtherProcessing_,
+        Operation_TargetAleadApplyOtherCorp,
+        Operation_UnsupportedOperator,
+        RecruitLimit,
+        TooManyCrops,
+    }
+}

@@ -1,0 +1,13 @@
+namespace MitaTec
+{
+    /// <summary>
+    /// Kind of a scene drop.
+    /// </summary>
+    public enum DropOutType
+    {
+        GOLD = 0,
+        HP,
+        MP,
+        MULT_GOLD,
+    }
+}

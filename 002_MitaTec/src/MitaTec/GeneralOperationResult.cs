@@ -1,0 +1,50 @@
+namespace MitaTec
+{
+    /// <summary>
+    /// Result of a lobby operation (m_Result of the reply). Every success spelling is 0, so a reply of 0 reads as success under each name.
+    /// </summary>
+    public enum GeneralOperationResult
+    {
+        SUCCESS = 0,
+        GOR_SUCCESS = SUCCESS,
+        GOR_SUCCEED = SUCCESS,
+        GOR_SUCCED = SUCCESS,
+        GOR_Succeded = SUCCESS,
+        GOR_Succeeded = SUCCESS,
+        LC_Succeed = SUCCESS,
+        LogicResult_Success = SUCCESS,
+        GOR_ERROR = 1,
+        LC_Failure_Unknown = GOR_ERROR,
+        LogicResult_Fail = GOR_ERROR,
+        GOR_COST_ERROR = 2,
+        LC_Failure_CostError = GOR_COST_ERROR,
+        LC_Failure_Overflow = 3,
+        GOR_BAG_NOTENOUGHSPACE = LC_Failure_Overflow,
+        GOR_ITEM_BAG_UNENOUGH = LC_Failure_Overflow,
+        LC_Failure_InMatching = 4,
+        GOR_NOT_ENOUGH_MONEY = 5,
+        GOR_NOT_ENOUGH_RESOURCE = 6,
+        LogicResult_NeedItemNotEnough = GOR_NOT_ENOUGH_RESOURCE,
+        GOR_PLAYER_LEVEL_NOT_ENOUGH = 7,
+        LogicResult_ItemLevelNotEnough = 8,
+        GOR_STRENGTH_NOTENOUGH = 9,
+        GOR_ACCESS_DENIED = 10,
+        GOR_TIMES_EXCEED_LIMIT = 11,
+        GOR_NEW_SUCCESS = 12,
+        GOR_INHERIT_EXP = 13,
+        GOR_INHERIT_POINT = 14,
+        GOR_RESET_ATLANTIS_COUNT_FULL = 15,
+        GOR_FIRSTPAYREWARD_GOTED = 16,
+        GOR_VIP_LEVEL_AWARD_ALREADY_AWARDED = 17,
+        GOR_LOGIN_LOTTERY_NOT = 18,
+        GOR_Login_Lottery_Client_Need_UpDate = 19,
+        GOR_SERVER_NOT_SET = 20,
+        GOR_TEAM_INVITE_SENT = 21,
+        GOR_TALENTDUNGEON_MATCH_FIGHT_COUNT_NOT_ENOUGH = 22,
+        GOR_TD_BUY_FIGHT_COUNT_REACH_LIMIT = 23,
+        GOR_TD_MATCH_GROUP_QUERY_COUNT_EXHAUST = 24,
+        GOR_TD_MATCH_GROUP_QUERY_MONEY_NOT_ENOUGH = 25,
+        LOR_SCENE_UNAVAILABLE = 26,
+        LOR_NOT_ENOUGH_FOR_SWEEPT = 27,
+    }
+}

@@ -1,0 +1,12 @@
+namespace MitaTec
+{
+    /// <summary>
+    /// Kind of a friend query.
+    /// </summary>
+    public enum QueryType
+    {
+        ByName = 0,
+        ByGuid,
+        ByLevel,
+    }
+}

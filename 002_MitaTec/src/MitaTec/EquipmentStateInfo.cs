@@ -1,0 +1,158 @@
+namespace MitaTec
+{
+    /// <summary>
+    /// What a character wears in the fight: equipment, inlaid gems, magics (runes) and refining,
+    /// by equipment position. A change with isChanged set marks EquipmentChanged, which tells the
+    /// world to recalculate the attributes.
+    /// </summary>
+    public class EquipmentStateInfo
+    {
+        public const int c_EquipmentCapacity = RoleInfo.c_MaxEquipmentNum;
+
+        public bool EquipmentChanged
+        {
+            get { return m_EquipmentChanged; }
+            set { m_EquipmentChanged = value; }
+        }
+
+        public ItemDataInfo GetEquipmentData(int index)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity)
+            {
+                return m_EquipmentData[index];
+            }
+            return null;
+        }
+
+        public void SetEquipmentData(int index, ItemDataInfo info, bool isChanged)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity)
+            {
+                m_EquipmentData[index] = info;
+                if (isChanged)
+                {
+                    m_EquipmentChanged = true;
+                }
+            }
+        }
+
+        public void ResetEquipmentData(int index, bool isChanged)
+        {
+            SetEquipmentData(index, null, isChanged);
+        }
+
+        public void SetEquipStrengthLevel(int index, int level)
+        {
+            ItemDataInfo info = GetEquipmentData(index);
+            if (info != null)
+            {
+                info.StrengthLevel = level;
+                m_EquipmentChanged = true;
+            }
+        }
+
+        public void SetEquipEnhanceStarLevel(int index, int level)
+        {
+            ItemDataInfo info = GetEquipmentData(index);
+            if (info != null)
+            {
+                info.EnhanceStarLevel = level;
+                m_EquipmentChanged = true;
+            }
+        }
+
+        public ItemDataInfo GetGemData(int index, int slot)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity && slot >= 0 && slot < GemDataInfo.c_MaxSlotNum)
+            {
+                return m_GemData[index].Slots[slot];
+            }
+            return null;
+        }
+
+        public void InlayGem(int index, int slot, ItemDataInfo info, bool isChanged)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity && slot >= 0 && slot < GemDataInfo.c_MaxSlotNum)
+            {
+                m_GemData[index].Slots[slot] = info;
+                if (isChanged)
+                {
+                    m_EquipmentChanged = true;
+                }
+            }
+        }
+
+        public void EraseGem(int index, int slot)
+        {
+            InlayGem(index, slot, null, true);
+        }
+
+        public ItemDataInfo GetMagic(int index)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity)
+            {
+                return m_MagicData[index];
+            }
+            return null;
+        }
+
+        public void SetMagic(int index, ItemDataInfo info, bool isChanged)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity)
+            {
+                m_MagicData[index] = info;
+                if (isChanged)
+                {
+                    m_EquipmentChanged = true;
+                }
+            }
+        }
+
+        public RefineInfo GetRefine(int index)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity)
+            {
+                return m_RefineData[index];
+            }
+            return null;
+        }
+
+        public void SetRefine(int index, RefineInfo info, bool isChanged)
+        {
+            if (index >= 0 && index < c_EquipmentCapacity)
+            {
+                m_RefineData[index] = info;
+                if (isChanged)
+                {
+                    m_EquipmentChanged = true;
+                }
+            }
+        }
+
+        public void Reset()
+        {
+            for (int i = 0; i < c_EquipmentCapacity; ++i)
+            {
+                m_EquipmentData[i] = null;
+                m_MagicData[i] = null;
+                m_RefineData[i] = null;
+                m_GemData[i] = new GemDataInfo();
+            }
+            m_EquipmentChanged = true;
+        }
+
+        public EquipmentStateInfo()
+        {
+            for (int i = 0; i < c_EquipmentCapacity; ++i)
+            {
+                m_GemData[i] = new GemDataInfo();
+            }
+        }
+
+        private bool m_EquipmentChanged = false;
+        private ItemDataInfo[] m_EquipmentData = new ItemDataInfo[c_EquipmentCapacity];
+        private ItemDataInfo[] m_MagicData = new ItemDataInfo[c_EquipmentCapacity];
+        private RefineInfo[] m_RefineData = new RefineInfo[c_EquipmentCapacity];
+        private GemDataInfo[] m_GemData = new GemDataInfo[c_EquipmentCapacity];
+    }
+}

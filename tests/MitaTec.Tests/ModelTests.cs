@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    public class ModelTests
+    {
+        [Fact]
+        public void NpcTakingDamageDiesAtZeroHitPoints()
+        {
+            NpcInfo npc = new NpcInfo(7);
+            npc.GetActualProperty().SetHpMax(Operate_Type.OT_Absolute, 100);
+            npc.SetHp(Operate_Type.OT_Absolute, 100);
+
+            npc.SetHp(Operate_Type.OT_Relative, -60);
+            Assert.False(npc.IsDead());
+            Assert.Equal(40, npc.Hp);
+
+            npc.SetHp(Operate_Type.OT_Relative, -60);
+            Assert.True(npc.IsDead());
+            Assert.Equal(0, npc.Hp);
+        }
+
+        [Fact]
+        public void DoubleRageTalentDoublesTheRageCapOfItsOwner()
+        {
+            UserInfo user = new UserInfo(1);
+            user.GetActualProperty().SetRageMax(Operate_Type.OT_Absolute, 100);
+            TalentManager talents = new TalentManager();
+            TalentCard card = talents.EquipTalent(EquipSlot.SLOT_WEAPON, new ItemDataInfo(0) { ItemId = 1, Level = 1 });
+            card.AddAttribute(new DoubleRage());
+            user.TalentManager = talents;
+
+            TalentAttribute attr = user.TalentManager.GetTalentAttribute(AttributeId.kDoubleRage);
+            attr.Equip(user);
+            user.SetRage(Operate_Type.OT_Absolute, 150);
+            Assert.Equal(150, user.Rage);
+
+            attr.Unequip(user);
+            Assert.Equal(100, user.GetActualProperty().RageMax);
+        }
+
+        [Fact]
+        public void BagStacksByGuidAndDropsAnEmptiedStack()
+        {
+            RoleInfo role = new RoleInfo();
+            role.PileItemData(new ItemDataInfo(0) { ItemGuid = 11, ItemId = 500, ItemNum = 3 });
+            role.PileItemData(new ItemDataInfo(0) { ItemGuid = 11, ItemId = 500, ItemNum = 2 });
+            Assert.Single(role.Items);
+            Assert.Equal(5, role.GetItemData(500, 0).ItemNum);
+
+            role.DepartItemData(11UL, 5);
+            Assert.Null(role.GetItemData(11UL));
+            Assert.True(role.IsItemBagEnough(RoleInfo.c_MaxItemNum));
+        }
+    }
+}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Csv;
 
 namespace MitaTec
 {
@@ -20,13 +19,13 @@ namespace MitaTec
         public List<PrizeItemConfig> Items = null;
         public bool CollectDataFromDBC(DBC_Row node)
         {
-            this.FitBegin = global::Csv.DBCUtil.ExtractNumeric<Int32>(node ,"FitBegin", 0);
-            this.FitEnd = global::Csv.DBCUtil.ExtractNumeric<Int32>(node ,"FitEnd", 0);
-            this.Money = global::Csv.DBCUtil.ExtractNumeric<Int32>(node ,"Money", 0);
-            this.Gold = global::Csv.DBCUtil.ExtractNumeric<Int32>(node ,"Gold", 0);
-            this.ItemCount = global::Csv.DBCUtil.ExtractNumeric<Int32>(node ,"ItemCount", 0);
-            this.m_Item_1 = global::Csv.DBCUtil.ExtractString(node ,"Item_1", "");
-            this.m_Item_2 = global::Csv.DBCUtil.ExtractString(node ,"Item_2", "");
+            this.FitBegin = DBCUtil.ExtractNumeric<Int32>(node ,"FitBegin", 0);
+            this.FitEnd = DBCUtil.ExtractNumeric<Int32>(node ,"FitEnd", 0);
+            this.Money = DBCUtil.ExtractNumeric<Int32>(node ,"Money", 0);
+            this.Gold = DBCUtil.ExtractNumeric<Int32>(node ,"Gold", 0);
+            this.ItemCount = DBCUtil.ExtractNumeric<Int32>(node ,"ItemCount", 0);
+            this.m_Item_1 = DBCUtil.ExtractString(node ,"Item_1", "");
+            this.m_Item_2 = DBCUtil.ExtractString(node ,"Item_2", "");
             // Must run after every column is read, because it depends on ItemCount and both item
             // strings.
             this.ParseData();
@@ -36,13 +35,13 @@ namespace MitaTec
         public bool CollectDataFromBinary(BinaryTable table, int index)
         {
             var s = GetRecord(table, index);
-            this.FitBegin = global::Csv.DBCUtil.ExtractInt(table ,s.FitBeginValue, 0);
-            this.FitEnd = global::Csv.DBCUtil.ExtractInt(table ,s.FitEndValue, 0);
-            this.Money = global::Csv.DBCUtil.ExtractInt(table ,s.MoneyValue, 0);
-            this.Gold = global::Csv.DBCUtil.ExtractInt(table ,s.GoldValue, 0);
-            this.ItemCount = global::Csv.DBCUtil.ExtractInt(table ,s.ItemCountValue, 0);
-            this.m_Item_1 = global::Csv.DBCUtil.ExtractString(table ,s.Item1Value, "");
-            this.m_Item_2 = global::Csv.DBCUtil.ExtractString(table ,s.Item2Value, "");
+            this.FitBegin = DBCUtil.ExtractInt(table ,s.FitBeginValue, 0);
+            this.FitEnd = DBCUtil.ExtractInt(table ,s.FitEndValue, 0);
+            this.Money = DBCUtil.ExtractInt(table ,s.MoneyValue, 0);
+            this.Gold = DBCUtil.ExtractInt(table ,s.GoldValue, 0);
+            this.ItemCount = DBCUtil.ExtractInt(table ,s.ItemCountValue, 0);
+            this.m_Item_1 = DBCUtil.ExtractString(table ,s.Item1Value, "");
+            this.m_Item_2 = DBCUtil.ExtractString(table ,s.Item2Value, "");
             this.ParseData();
             return true;
         }
@@ -51,13 +50,13 @@ namespace MitaTec
         {
             var new_item = new  ArenaPrizeConfigRecord
             {
-                FitBeginValue = global::Csv.DBCUtil.SetValue(table, this.FitBegin, 0),
-                FitEndValue = global::Csv.DBCUtil.SetValue(table, this.FitEnd, 0),
-                MoneyValue = global::Csv.DBCUtil.SetValue(table, this.Money, 0),
-                GoldValue = global::Csv.DBCUtil.SetValue(table, this.Gold, 0),
-                ItemCountValue = global::Csv.DBCUtil.SetValue(table, this.ItemCount, 0),
-                Item1Value = global::Csv.DBCUtil.SetValue(table, this.m_Item_1, ""),
-                Item2Value = global::Csv.DBCUtil.SetValue(table, this.m_Item_2, ""),
+                FitBeginValue = DBCUtil.SetValue(table, this.FitBegin, 0),
+                FitEndValue = DBCUtil.SetValue(table, this.FitEnd, 0),
+                MoneyValue = DBCUtil.SetValue(table, this.Money, 0),
+                GoldValue = DBCUtil.SetValue(table, this.Gold, 0),
+                ItemCountValue = DBCUtil.SetValue(table, this.ItemCount, 0),
+                Item1Value = DBCUtil.SetValue(table, this.m_Item_1, ""),
+                Item2Value = DBCUtil.SetValue(table, this.m_Item_2, ""),
             };
             table.Records.Add(GetBytes(new_item));
         }

@@ -1,0 +1,7 @@
+namespace StorySystem
+{
+    public interface IStoryCommandFactory
+    {
+        IStoryCommand Create(ScriptableData.ISyntaxComponent commandConfig);
+    }
+}

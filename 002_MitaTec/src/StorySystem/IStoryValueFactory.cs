@@ -1,0 +1,7 @@
+namespace StorySystem
+{
+    public interface IStoryValueFactory<T>
+    {
+        IStoryValue<T> Build();
+    }
+}

@@ -1,5 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using MitaTec;
 using UnityEngine;
 using Xunit;
@@ -96,6 +98,78 @@ namespace MitaTec.Tests
             root.SetActive(false);
             EngineLoop.RunFrame(0.1f);
             Assert.Equal(3, steps);
+        }
+
+        private static string TempResources(params string[] nameAndJson)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mitatec-engine-" + System.Guid.NewGuid().ToString("N"));
+            for (int i = 0; i < nameAndJson.Length; i += 2)
+            {
+                string file = Path.Combine(dir, nameAndJson[i]);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, nameAndJson[i + 1]);
+            }
+            return dir;
+        }
+
+        [Fact]
+        public void PrefabFromResourcesIsCopiedWithItsBindings()
+        {
+            EngineLoop.Reset();
+            string dir = TempResources("UI/Window.prefab",
+                "{ \"name\": \"Window\", \"components\": [ { \"type\": \"UIChildMgr\", \"fields\": { \"childs\": [ { \"ref\": \"Ok\" }, { \"ref\": \"Panel/Title\" } ] } } ]," +
+                "  \"children\": [ { \"name\": \"Ok\", \"components\": [ { \"type\": \"UIChild\", \"fields\": { \"childId\": 1, \"childName\": \"ok\" } } ] }," +
+                "                { \"name\": \"Panel\", \"children\": [ { \"name\": \"Title\", \"active\": false, \"components\": [ { \"type\": \"UIChild\", \"fields\": { \"childId\": 2, \"childName\": \"title\" } } ] } ] } ] }");
+            Resources.RootPath = dir;
+            try
+            {
+                GameObject prefab = (GameObject)Resources.Load("UI/Window");
+                Assert.Null(GameObject.Find("Window"));   // a prefab is an asset, not a scene object
+
+                GameObject window = (GameObject)Object.Instantiate(prefab);
+                UIChildMgr mgr = window.GetComponent<UIChildMgr>();
+                MethodInfo byName = typeof(UIChildMgr).GetMethod("GetChildGameObject", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null);
+                MethodInfo byId = typeof(UIChildMgr).GetMethod("GetChildTransform", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int) }, null);
+
+                // The copy's list points at the copy's children, which keep their field values and state.
+                Assert.Same(window.transform.Find("Ok").gameObject, byName.Invoke(mgr, new object[] { "ok" }));
+                Transform title = (Transform)byId.Invoke(mgr, new object[] { 2 });
+                Assert.Same(window.transform.Find("Panel/Title"), title);
+                Assert.False(title.gameObject.activeSelf);
+                Assert.Null(byName.Invoke(mgr, new object[] { "cancel" }));
+                Assert.Same(prefab.transform.Find("Ok").gameObject, byName.Invoke(prefab.GetComponent<UIChildMgr>(), new object[] { "ok" }));
+            }
+            finally
+            {
+                Resources.RootPath = null;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void HorseUnitPlaysASourceAfterItsInterval()
+        {
+            EngineLoop.Reset();
+            string dir = TempResources("Models/Horse.prefab",
+                "{ \"name\": \"Horse\", \"components\": [ { \"type\": \"HorseUnit\", \"fields\": { \"PlayInterval\": 2, \"AudioVolume\": 0.5 } }," +
+                "  { \"type\": \"AudioSource\", \"fields\": { \"clip\": { \"asset\": \"Sound/neigh\" } } } ] }");
+            Resources.RootPath = dir;
+            try
+            {
+                GameObject horse = (GameObject)Object.Instantiate(Resources.Load("Models/Horse"));
+                AudioSource source = horse.GetComponent<AudioSource>();
+                Assert.NotNull(source.clip);               // the sound isn't there: a blank clip stands in
+                for (int i = 0; i < 16; ++i)
+                    EngineLoop.RunFrame(0.125f);           // Start ran in the first frame (0.125 s); now 2 s
+                Assert.Equal(1f, source.volume);
+                EngineLoop.RunFrame(0.125f);               // 2.125 s: the wait is over
+                Assert.Equal(0.5f, source.volume);
+            }
+            finally
+            {
+                Resources.RootPath = null;
+                Directory.Delete(dir, true);
+            }
         }
 
         private static IEnumerator Count(System.Action step)

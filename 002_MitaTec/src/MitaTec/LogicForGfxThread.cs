@@ -53,6 +53,14 @@ namespace MitaTec
             return s_LogicActions.HandleActions(c_MaxActionsPerTick);
         }
 
+        /// <summary>
+        /// 向逻辑层正在运行的剧情发消息（新手引导等），在逻辑层的Tick上送达。
+        /// </summary>
+        public static void SendStoryMessage(string msgId, params object[] args)
+        {
+            s_LogicActions.QueueActionWithDelegation(new MyAction<string, object[]>(SendMessageToStory), msgId, args);
+        }
+
         public static void LogicLog(string format, params object[] args)
         {
             LogSystem.Info(format, args);
@@ -105,6 +113,10 @@ namespace MitaTec
             s_VersionInfo = info;
         }
 
+        private static void SendMessageToStory(string msgId, object[] args)
+        {
+            StorySystem.StoryManager.Instance.SendMessage(msgId, args);
+        }
         private static void PublishToLogic(string ev_name, string group, object[] args)
         {
             GfxForLogicThread.EventForLogic.Publish(ev_name, group, args);

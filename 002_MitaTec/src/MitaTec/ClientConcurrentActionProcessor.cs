@@ -5,7 +5,7 @@ namespace MitaTec
     /// <summary>
     /// 客户端并发动作队列：任何线程都可以放入动作，动作只在拥有者调用HandleActions的线程上执行。
     /// </summary>
-    public class ClientConcurrentActionProcessor
+    public class ClientConcurrentActionProcessor : IActionQueue
     {
         public int CurActionNum
         {

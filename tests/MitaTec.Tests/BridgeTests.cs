@@ -46,4 +46,25 @@ namespace MitaTec.Tests
             Assert.Equal(new[] { 1, 3 }, ran);
         }
     }
+
+    [Collection("Story")]
+    public class BridgeStoryTests
+    {
+        [Fact]
+        public void StoryMessageFromAScreenReachesTheRunningStoryOnTheLogicTick()
+        {
+            RecordCommand.EnsureRegistered();
+            StorySystem.StoryConfigManager.Instance.LoadStoryText("story(9101)\n{\n  onmessage(\"bt_skillfinish\")\n  {\n    record(\"bt_sm\", $0);\n  };\n};", 77);
+            Assert.True(StorySystem.StoryManager.Instance.StartStory(9101, 77));
+            LogicForGfxThread.SendStoryMessage("bt_skillfinish", 5);
+            StorySystem.StoryManager.Instance.Tick();
+            Assert.Empty(RecordCommand.Take("bt_sm"));
+            LogicForGfxThread.TickLogic();
+            StorySystem.StoryManager.Instance.Tick();
+            var got = RecordCommand.Take("bt_sm");
+            StorySystem.StoryManager.Instance.StopStory(9101);
+            Assert.Single(got);
+            Assert.Equal(5, got[0][1]);
+        }
+    }
 }

@@ -832,7 +832,7 @@ internal sealed partial class NetworkManager
         Msg_LC_GmCode msg = e.Msg as Msg_LC_GmCode;
         if (null != msg)
         {
-            WorldSystem.Instance.ParseGMCode(msg.m_Content);
+            WorldSystem.Instance.HandleGmCommand(msg.m_Content);
         }
     }
 

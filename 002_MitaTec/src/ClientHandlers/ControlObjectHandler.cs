@@ -13,11 +13,11 @@ namespace ClientHandlers {
 			if (message == null) {
 				return;
 			}
-			MitaTec.CharacterInfo controller = MitaTec.WorldSystem.Instance.GetCharacterById(message.controller_id);
+			MitaTec.CharacterInfo controller = MitaTec.WorldSystem.Instance.GetCharacter(message.controller_id);
 			if (controller == null) {
 				return;
 			}
-			MitaTec.CharacterInfo controlled = MitaTec.WorldSystem.Instance.GetCharacterById(message.controlled_id);
+			MitaTec.CharacterInfo controlled = MitaTec.WorldSystem.Instance.GetCharacter(message.controlled_id);
 			if (message.control_or_release) {
 				// A link is made only when both characters exist and are alive. The controller
 				// then takes the controlled character's position and facing.

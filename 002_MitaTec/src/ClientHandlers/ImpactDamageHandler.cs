@@ -12,7 +12,7 @@ namespace ClientHandlers {
 		internal static void Execute(object msg, NetConnection conn) {
 			SyleDor.Msg_RC_ImpactDamage message = msg as SyleDor.Msg_RC_ImpactDamage;
 			if (message != null) {
-				MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.GetCharacterManager().GetCharacterInfoById(message.role_id);
+				MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.SceneInfo.GetCharacterInfoById(message.role_id);
 				if (target != null) {
 					// Deltas must be taken before SetHp overwrites Hp. For example, a local 500
 					// and a message hp of 420 give hpDelta -80.
@@ -38,7 +38,7 @@ namespace ClientHandlers {
 					// HP change.
 					UpdateSuperArmorShield(target, hpDelta);
 					if (isKilled) {
-						MitaTec.CharacterInfo attacker = MitaTec.WorldSystem.Instance.GetCharacterManager().GetCharacterInfoById(message.attacker_id);
+						MitaTec.CharacterInfo attacker = MitaTec.WorldSystem.Instance.SceneInfo.GetCharacterInfoById(message.attacker_id);
 						if (attacker != null) {
 							ApplyKillTalents(attacker);
 							// The kill prompt is shown only in this scene type and only when both
@@ -121,7 +121,7 @@ namespace ClientHandlers {
 			}
 			refresh.AddKillCount(killer);
 			// Only the local player gets the cooldown-reset UI events, one per skill slot A to E.
-			if (refresh.RefreshSkill(killer) && killer.GetId() == MitaTec.WorldSystem.Instance.GetPlayerSelfId()) {
+			if (refresh.RefreshSkill(killer) && killer.GetId() == MitaTec.WorldSystem.Instance.PlayerSelfId) {
 				// skillId is carried over between slots. If a slot has no head node, its event
 				// reuses the previous slot's id.
 				int skillId = -1;

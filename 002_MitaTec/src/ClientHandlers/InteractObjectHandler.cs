@@ -14,8 +14,8 @@ namespace ClientHandlers {
 			}
 			int initiatorId = message.initiator_id;
 			int receiverId = message.receiver_id;
-			MitaTec.UserInfo initiator = MitaTec.WorldSystem.Instance.GetCharacterById(initiatorId) as MitaTec.UserInfo;
-			MitaTec.NpcInfo receiver = MitaTec.WorldSystem.Instance.GetCharacterById(receiverId) as MitaTec.NpcInfo;
+			MitaTec.UserInfo initiator = MitaTec.WorldSystem.Instance.GetCharacter(initiatorId) as MitaTec.UserInfo;
+			MitaTec.NpcInfo receiver = MitaTec.WorldSystem.Instance.GetCharacter(receiverId) as MitaTec.NpcInfo;
 		}
 	}
 }

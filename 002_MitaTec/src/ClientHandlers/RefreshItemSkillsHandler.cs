@@ -8,7 +8,7 @@ namespace ClientHandlers {
 			if (message == null) {
 				return;
 			}
-			MitaTec.CharacterInfo character = MitaTec.WorldSystem.Instance.GetCharacterById(message.role_id);
+			MitaTec.CharacterInfo character = MitaTec.WorldSystem.Instance.GetCharacter(message.role_id);
 			if (character == null) {
 				return;
 			}

@@ -17,7 +17,7 @@ namespace ClientHandlers {
 			}
 			int skillId = MitaTec.SkillConfigProvider.Instance.SkillIndex2Id(message.skill_index_id);
 			int impactId = MitaTec.SkillConfigProvider.Instance.ImpactIndex2Id(message.impact_index_id);
-			MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.GetCharacterManager().GetCharacterInfoById(message.target_id);
+			MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.SceneInfo.GetCharacterInfoById(message.target_id);
 			if (target == null) {
 				MitaTec.LogSystem.Info(ProtectedStrings.Get(45688), new object[]{message.target_id});
 				return;
@@ -44,7 +44,7 @@ namespace ClientHandlers {
 			}
 			Vector3 senderPos = Vector3.Zero;
 			MitaTec.ProtoHelper.DecodePosition3D(message.sender_pos, out senderPos.X, out senderPos.Y, out senderPos.Z);
-			MitaTec.CharacterInfo sender = MitaTec.WorldSystem.Instance.GetCharacterById(message.sender_id);
+			MitaTec.CharacterInfo sender = MitaTec.WorldSystem.Instance.GetCharacter(message.sender_id);
 			MitaTec.ImpactSystem.Instance.SendImpactToCharacter(sender, impactId, message.target_id, skillId, message.duration, senderPos, MitaTec.ProtoHelper.DecodeFloat(message.sender_dir));
 		}
 	}

@@ -12,7 +12,7 @@ namespace ClientHandlers {
 			SyleDor.Msg_CRC_StopGfxImpact message = msg as SyleDor.Msg_CRC_StopGfxImpact;
 			if (message != null) {
 				int impactId = MitaTec.SkillConfigProvider.Instance.ImpactIndex2Id(message.impact_index_id);
-				MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.GetCharacterManager().GetCharacterInfoById(message.target_id);
+				MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.SceneInfo.GetCharacterInfoById(message.target_id);
 				if (target != null) {
 					CharacterViews.CharacterView targetView = GfxEntityManager.GetInstance().GetCharacterView(target.GetId());
 					if (targetView != null) {

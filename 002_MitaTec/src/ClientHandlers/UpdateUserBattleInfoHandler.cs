@@ -15,7 +15,7 @@ namespace ClientHandlers {
 			if (message == null) {
 				return;
 			}
-			MitaTec.CharacterInfo character = MitaTec.WorldSystem.Instance.GetCharacterById(message.role_id);
+			MitaTec.CharacterInfo character = MitaTec.WorldSystem.Instance.GetCharacter(message.role_id);
 			if (character == null) {
 				return;
 			}
@@ -88,7 +88,7 @@ namespace ClientHandlers {
 					}
 					character.ResetSkill();
 				}
-				if (character.GetId() == MitaTec.WorldSystem.Instance.GetPlayerSelfId()) {
+				if (character.GetId() == MitaTec.WorldSystem.Instance.PlayerSelfId) {
 					MitaTec.GfxForLogicThread.EventForLogic.Publish(ProtectedStrings.Get(7248), ProtectedStrings.Get(2520), new object[0]);
 				}
 			}

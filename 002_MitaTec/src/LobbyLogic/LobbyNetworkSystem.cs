@@ -5,7 +5,7 @@ namespace LobbyLogic {
     internal sealed partial class LobbyNetworkSystem {
         internal void RequestLiftSkill(int itemId) {
             try {
-                MitaTec.UserInfo ui = MitaTec.WorldSystem.Instance.GetSelfUserInfo();
+                MitaTec.UserInfo ui = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (ui == null) {
                     return;
                 }
@@ -26,7 +26,7 @@ namespace LobbyLogic {
 
         internal void RequestBuyStamina() {
             try {
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetSelfUserInfo();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null) {
                     return;
                 }
@@ -103,7 +103,7 @@ namespace LobbyLogic {
 
         internal void RequestAllExchangeGoods(int unionShopId) {
             try {
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetSelfUserInfo();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null) {
                     return;
                 }
@@ -121,7 +121,7 @@ namespace LobbyLogic {
 
         internal void RequestExchangeGoods(int exchangeId) {
             try {
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetSelfUserInfo();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null) {
                     return;
                 }
@@ -177,7 +177,7 @@ namespace LobbyLogic {
         /// </summary>
         internal void RequestRefreshExchange(int exchangeId, bool isInitiative) {
             try {
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetSelfUserInfo();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null) {
                     return;
                 }
@@ -209,12 +209,12 @@ namespace LobbyLogic {
 
                 bool isFinish = (finish == 0 ? false : true);
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetSelfUserInfo();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (roleInfo != null && userInfo != null) {
                     int targetheroHp = userInfo.Hp;
                     int targetheroEnergy = userInfo.Energy;
                     int targetpartnerHp = -1;
-                    MitaTec.CharacterInfo ch = MitaTec.WorldSystem.Instance.FindCharacter(userInfo.PartnerId);
+                    MitaTec.CharacterInfo ch = MitaTec.WorldSystem.Instance.GetCharacter(userInfo.PartnerId);
                     MitaTec.CharacterProperty prop = null;
                     if (ch != null) {
                         prop = ch.GetActualProperty();
@@ -371,14 +371,14 @@ namespace LobbyLogic {
                 BattleResults.BattleResultSystem.Instance().SetIsPve(false);
                 // CurrentRole is dereferenced without a null check on every path that changes
                 // scene.
-                MitaTec.WorldSystem.Instance.InvokeOn2Param(MitaTec.WorldSystem.Instance.ChangeScene, MitaTec.LobbyClient.Instance.CurrentRole.CitySceneId, true);
+                MitaTec.WorldSystem.Instance.QueueAction(MitaTec.WorldSystem.Instance.ChangeScene, MitaTec.LobbyClient.Instance.CurrentRole.CitySceneId, true);
                 return;
             }
 
             if (MitaTec.WorldSystem.Instance.IsMultiPveScene()) {
                 GetNetworkSystem().OnBattleEnd(succeed);
                 BattleResults.BattleResultSystem.Instance().SetIsPve(true);
-                MitaTec.WorldSystem.Instance.InvokeOn2Param(MitaTec.WorldSystem.Instance.ChangeScene, MitaTec.LobbyClient.Instance.CurrentRole.CitySceneId, true);
+                MitaTec.WorldSystem.Instance.QueueAction(MitaTec.WorldSystem.Instance.ChangeScene, MitaTec.LobbyClient.Instance.CurrentRole.CitySceneId, true);
                 return;
             }
 

@@ -289,7 +289,7 @@ namespace LobbyMessaging
                 // Partners are cleared before the result is checked, so on a non-zero result the
                 // list stays empty.
                 currentRole.ArenaStateInfo.FightPartners.Clear();
-                MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+                MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (result.Result == 0)
                 {
                     // On success the list holds exactly the partners in the reply.

@@ -32,7 +32,7 @@ namespace LobbyNetwork
 					{
 						currentRole.PartnerStateInfo.AddActivePartnerBack(msg_LC_SelectPartnerResult.m_Partners[i]);
 					}
-					UserInfo userInfo = WorldSystem.Instance.PmpCrZ4b1r();
+					UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 					if (userInfo != null)
 					{
 						// The user's companion data is refreshed before Calc so the recalculated
@@ -69,7 +69,7 @@ namespace LobbyNetwork
 					{
 						currentRole.PartnerStateInfo.AddActivePartnerBack(msg_LC_CancelSelectPartnerResult.m_Partners[i]);
 					}
-					UserInfo userInfo = WorldSystem.Instance.PmpCrZ4b1r();
+					UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 					if (userInfo != null)
 					{
 						userInfo.SetPartnerInfo(currentRole.PartnerStateInfo.GetActivePartners());
@@ -110,7 +110,7 @@ namespace LobbyNetwork
 				}
 			}
 			// Stats are recalculated whether or not the equip succeeded.
-			UserInfo userInfo = WorldSystem.Instance.PmpCrZ4b1r();
+			UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 			if (userInfo != null)
 			{
 				UserAttrCalculator.Calc(userInfo);
@@ -161,7 +161,7 @@ namespace LobbyNetwork
 				return;
 			}
 			RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
-			UserInfo userInfo = WorldSystem.Instance.PmpCrZ4b1r();
+			UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 			PartnerInfo partnerInfoById = currentRole != null ? currentRole.PartnerStateInfo.GetPartnerInfoById(msg_LC_UpgradePartnerLevelResult.m_PartnerId) : null;
 			// Without the local companion or user nothing is updated and the interface receives no
 			// event.
@@ -253,7 +253,7 @@ namespace LobbyNetwork
 					// Gold is subtracted with no floor, so a stale local balance can go negative.
 					currentRole.Money -= partnerStageUpConfig.GoldCost;
 				}
-				UserInfo userInfo = WorldSystem.Instance.PmpCrZ4b1r();
+				UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 				if (userInfo != null)
 				{
 					// Stats are not recalculated here; only the changed flag is set.

@@ -14,7 +14,7 @@ namespace MitaTec
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddItemResult(Package package)
         {
             // The add is ignored when no local player object exists, even if CurrentRole does.
-            UserInfo user = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -281,7 +281,7 @@ namespace MitaTec
         // 学习技能
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_LiftSkillResult(Package package)
         {
-            UserInfo user = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -390,7 +390,7 @@ namespace MitaTec
 
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_BuyStaminaResult(Package package)
         {
-            UserInfo user = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -602,7 +602,7 @@ namespace MitaTec
 
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UnlockLegacyResult(Package package)
         {
-            UserInfo user = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -666,7 +666,7 @@ namespace MitaTec
 
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UpgradeLegacyResult(Package package)
         {
-            UserInfo user = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -758,7 +758,7 @@ namespace MitaTec
 
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddXSoulExperienceResult(Package package)
         {
-            UserInfo user = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -817,7 +817,7 @@ namespace MitaTec
 
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_XSoulChangeShowModelResult(Package package)
         {
-            UserInfo user = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 LogSystem.Info("user == null", new object[0]);

@@ -18,7 +18,7 @@ namespace MitaTec
             if (msg == null)
                 return;
 
-            UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+            UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
             if (userInfo == null || userInfo.GetEquipmentStateInfo() == null)
                 return;
 
@@ -151,7 +151,7 @@ namespace MitaTec
 
             // Both the user info and its medal state must exist, because a successful result
             // writes to both below.
-            if ((WorldSystem.Instance.GetUserInfo() == null) || (WorldSystem.Instance.GetUserInfo().GetMedalStateInfo() == null))
+            if ((WorldSystem.Instance.GetLocalUserInfo() == null) || (WorldSystem.Instance.GetLocalUserInfo().GetMedalStateInfo() == null))
             {
                 return;
             }
@@ -177,8 +177,8 @@ namespace MitaTec
             VipMedalOpResult result = (VipMedalOpResult)msg.Result;
             if (VipMedalOpResult.Succeed == result)
             {
-                WorldSystem.Instance.GetUserInfo().SetVipMedalId(medalId);
-                WorldSystem.Instance.GetUserInfo().GetMedalStateInfo().SetMedalData(medalId, true);
+                WorldSystem.Instance.GetLocalUserInfo().SetVipMedalId(medalId);
+                WorldSystem.Instance.GetLocalUserInfo().GetMedalStateInfo().SetMedalData(medalId, true);
             }
 
             // 后续都是UI消息
@@ -223,9 +223,9 @@ namespace MitaTec
             if (LobbyClient.Instance.CurrentRole == null)
                 return;
 
-            if (WorldSystem.Instance.GetUserInfo() == null )
+            if (WorldSystem.Instance.GetLocalUserInfo() == null )
                 return;
-            if (WorldSystem.Instance.GetUserInfo().GetEquipmentStateInfo() == null)
+            if (WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo() == null)
                 return;
 
             int nEquipPos = msg.EquipPos;                                                       //操作的魔法装备位
@@ -264,7 +264,7 @@ namespace MitaTec
                     // state.
                     role.ReduceItemData(srcItemData);
                     role.SetMagicData(nEquipPos, srcItem);
-                    WorldSystem.Instance.GetUserInfo().GetEquipmentStateInfo().SetMagic(nEquipPos, srcItem, true);
+                    WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo().SetMagic(nEquipPos, srcItem, true);
                 }
                 else //没有镶嵌上道具，因此重刷
                 {
@@ -627,17 +627,17 @@ namespace MitaTec
 
                 if (RefineOperationResult.Succeed_LevelUp == result)
                 {
-                    if( WorldSystem.Instance.GetUserInfo() != null && WorldSystem.Instance.GetUserInfo().GetEquipmentStateInfo() != null)
+                    if( WorldSystem.Instance.GetLocalUserInfo() != null && WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo() != null)
                     {
                         // The user info's refine id is the lowest refine level across the role's
                         // slots, recomputed after the new data is stored above.
                         int refineId = role.GetMinRefineLevel();
-                        WorldSystem.Instance.GetUserInfo().SetRefineId(refineId);
+                        WorldSystem.Instance.GetLocalUserInfo().SetRefineId(refineId);
                         //重新转换数据，并且保存最新拷贝
                         RefineInfo refineInfo = role.GetRefineData(nEquipPos);
                         // The equipment state gets the refined slot's data read back from the
                         // role, so it holds what was just saved.
-                        WorldSystem.Instance.GetUserInfo().GetEquipmentStateInfo().SetRefine(nEquipPos, refineInfo, true);
+                        WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo().SetRefine(nEquipPos, refineInfo, true);
                     }
                 }
             }
@@ -706,7 +706,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null)
                 {
                     return;
@@ -737,7 +737,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null)
                 {
                     return;

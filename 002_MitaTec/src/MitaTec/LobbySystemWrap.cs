@@ -67,13 +67,13 @@ namespace MitaTec
             //判断操作是否成功
             if ((int)ErrorCodeCS.Succeed_ActiveTitle == content.m_OpResult)
             {
-                UserInfo userInfo = WorldSystem.Instance.GetClientPlayerInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo != null)
                     userInfo.SetTitleId(content.m_OpTitleId);
             }
             else if ((int)ErrorCodeCS.Succeed_DeactiveTitle == content.m_OpResult)
             {
-                UserInfo userInfo = WorldSystem.Instance.GetClientPlayerInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo != null)
                     userInfo.SetTitleId((int)CommonConst.Invalid_TitleId);
             }
@@ -136,7 +136,7 @@ namespace MitaTec
             if (LobbyClient.Instance.CurrentRole == null)
                 return;
 
-            var userInfo = WorldSystem.Instance.GetClientPlayerInfo();
+            var userInfo = WorldSystem.Instance.GetLocalUserInfo();
             // Inlay results need both the lobby role and the world player's equipment state. If
             // either is missing, the reply is ignored without notifying the interface.
             if (userInfo == null || userInfo.GetEquipmentStateInfo() == null)
@@ -201,7 +201,7 @@ namespace MitaTec
             if (LobbyClient.Instance.CurrentRole == null)
                 return;
 
-            var userInfo = WorldSystem.Instance.GetClientPlayerInfo();
+            var userInfo = WorldSystem.Instance.GetLocalUserInfo();
             if (userInfo == null || userInfo.GetEquipmentStateInfo() == null)
                 return;
 
@@ -367,7 +367,7 @@ namespace MitaTec
         private void OnSelectPartner()
         {
             RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
-            UserInfo userInfo = WorldSystem.Instance.GetClientPlayerInfo();
+            UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 
             if (roleInfo == null || userInfo == null)
                 return;
@@ -402,7 +402,7 @@ namespace MitaTec
 
             roleInfo.PartnerStateInfo.ActivePartnerHpPercent = hpPercent;
 
-            NpcInfo partnerNpcInfo = WorldSystem.Instance.AddClientPartner(userInfo, curPartner, hpPercent);
+            NpcInfo partnerNpcInfo = WorldSystem.Instance.CreateNpcFromRobot(userInfo, curPartner, hpPercent);
             if (partnerNpcInfo != null)
             {
                 // The spawned NPC id is stored as the player's partner id before the battle stats
@@ -436,7 +436,7 @@ namespace MitaTec
         private void OnSelectPartnerCallBack()
         {
             RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
-            UserInfo userInfo = WorldSystem.Instance.GetClientPlayerInfo();
+            UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
             // The current partner is read only when the player info exists, so the null check
             // below covers all three lookups.
             PartnerInfo curPartner = userInfo != null ? userInfo.GetCurPartner() : null;
@@ -457,11 +457,11 @@ namespace MitaTec
                     float hpPercent = roleInfo.SecretAreaTrialInfo.PartnerHp[(int)roleInfo.SecretAreaTrialInfo.SecretAreaFightNow] / 1000f;
                     // In the secret area the partner is also spawned at full health, the same as
                     // in other PvE scenes.
-                    partnerNpcInfo = WorldSystem.Instance.AddClientPartner(userInfo, curPartner, 1);
+                    partnerNpcInfo = WorldSystem.Instance.CreateNpcFromRobot(userInfo, curPartner, 1);
                 }
                 else
                 {
-                    partnerNpcInfo = WorldSystem.Instance.AddClientPartner(userInfo, curPartner, 1);
+                    partnerNpcInfo = WorldSystem.Instance.CreateNpcFromRobot(userInfo, curPartner, 1);
                 }
 
                 if (partnerNpcInfo != null)

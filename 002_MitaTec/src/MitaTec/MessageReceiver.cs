@@ -68,7 +68,7 @@ namespace MitaTec
 
             try
             {
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null)
                 {
                     return;
@@ -150,7 +150,7 @@ namespace MitaTec
             {
                 // The role is not null-checked here; with no current role the access throws and
                 // the exception is only logged, so no scene change happens.
-                WorldSystem.Instance.ChangeNextScene(LobbyClient.Instance.CurrentRole.CitySceneId);
+                WorldSystem.Instance.ChangeScene(LobbyClient.Instance.CurrentRole.CitySceneId);
             }
             catch (System.Exception ex)
             {
@@ -164,7 +164,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo theUser = WorldSystem.Instance.GetUserInfo();
+                UserInfo theUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (null == theUser)
                 {
                     return;
@@ -242,7 +242,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo theUser = WorldSystem.Instance.GetUserInfo();
+                UserInfo theUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (null == theUser)
                 {
                     return;
@@ -282,7 +282,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo theUser = WorldSystem.Instance.GetUserInfo();
+                UserInfo theUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (null == theUser)
                 {
                     return;
@@ -310,7 +310,7 @@ namespace MitaTec
             {
                 // The player lookup needs both a user and a current role; if either is missing the
                 // lookup is dropped silently.
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (null == userInfo)
                 {
                     return;
@@ -343,7 +343,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (null == userInfo)
                 {
                     return;
@@ -379,7 +379,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (null == userInfo)
                 {
                     return;
@@ -464,7 +464,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 // A score of zero or below is never sent.
                 if (null == userInfo || score <= 0.0f)
                 {
@@ -504,7 +504,7 @@ namespace MitaTec
         {
             try
             {
-                UserInfo userInfo = WorldSystem.Instance.GetUserInfo();
+                UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (null == userInfo)
                 {
                     return;

@@ -184,7 +184,7 @@ namespace MitaTec
                 }
                 return;
             }
-            var user = WorldSystem.Instance.PmpCrZ4b1r();
+            var user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -302,7 +302,7 @@ namespace MitaTec
         }
         private void StopAiCommand()
         {
-            var user = WorldSystem.Instance.PmpCrZ4b1r();
+            var user = WorldSystem.Instance.GetLocalUserInfo();
             if (user != null)
             {
                 var aiInfo = user.GetAiStateInfo();
@@ -352,7 +352,7 @@ namespace MitaTec
         /// </summary>
         private void UpdateJoystick()
         {
-            UserInfo a = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo a = WorldSystem.Instance.GetLocalUserInfo();
             if (a == null)
             {
                 return;
@@ -408,7 +408,7 @@ namespace MitaTec
             {
                 return;
             }
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -420,7 +420,7 @@ namespace MitaTec
                 PartnerInfo partnerInfo = user.GetCurPartner();
                 if (partnerInfo != null)
                 {
-                    NpcInfo partner = WorldSystem.Instance.E6HCTAlYtj(user, partnerInfo, 1.0f);
+                    NpcInfo partner = WorldSystem.Instance.CreateNpcFromRobot(user, partnerInfo, 1.0f);
                     if (partner != null)
                     {
                         user.PartnerId = partner.GetId();
@@ -518,7 +518,7 @@ namespace MitaTec
         }
         internal void PathToTarget(Vector3 target)
         {
-            var user = WorldSystem.Instance.PmpCrZ4b1r();
+            var user = WorldSystem.Instance.GetLocalUserInfo();
             if (user != null)
             {
                 // The target is added after the pathfinding result, so the last waypoint is always
@@ -543,7 +543,7 @@ namespace MitaTec
         }
         private void MoveTo(Vector3 targetPos)
         {
-            var user = WorldSystem.Instance.PmpCrZ4b1r();
+            var user = WorldSystem.Instance.GetLocalUserInfo();
             if (user != null)
             {
                 if (!user.IsDead())
@@ -644,7 +644,7 @@ namespace MitaTec
             // of being passed back to the caller that raised the event.
             try
             {
-                var user = WorldSystem.Instance.PmpCrZ4b1r();
+                var user = WorldSystem.Instance.GetLocalUserInfo();
                 if (user == null)
                 {
                     return;

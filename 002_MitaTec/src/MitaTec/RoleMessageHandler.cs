@@ -608,7 +608,7 @@ namespace MitaTec
                         }
                     }
 
-                    UserInfo userInfo = WorldSystem.Instance.GetSelfUserInfo();
+                    UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                     List<Teammate> teamMates = new List<Teammate>();
                     Teammate selfTeammate = new Teammate();
                     // Without user info the self entry is still sent, with default stats, so the
@@ -636,7 +636,7 @@ namespace MitaTec
                     teamMates.Add(selfTeammate);
 
                     //发送结算界面需求的消息
-                    long usedTime = TimeUtility.GetLocalMilliseconds() - WorldSystem.Instance.GetStartGameTime();
+                    long usedTime = TimeUtility.GetLocalMilliseconds() - WorldSystem.Instance.StartTime;
                     // Win flag and score are always 0 here; this stage reports only time,
                     // teammates and the single reward item.
                     GfxForLogicThread.PublishGfxEvent("EnterPartnerStageFinished", "LogicOnly", 0/*winFlag*/, 0/*winnterScore*/, (int)(usedTime / 1000.0f), teamMates, itemSeq, itemNum);

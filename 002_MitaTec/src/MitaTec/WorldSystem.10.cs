@@ -68,11 +68,11 @@ namespace MitaTec
                 }
             }
 
-            if (GetUserInfo() == null || tagetArenaTarget == null)
+            if (GetLocalUserInfo() == null || tagetArenaTarget == null)
             {
                 return;
             }
-            int ownLevel = GetUserInfo().GetLevel();
+            int ownLevel = GetLocalUserInfo().GetLevel();
             int targetLevel = tagetArenaTarget.Level;
 
             // PvpHp is added to 1, so a PvpHp of 0.2 raises the level curve by 20%. This must run
@@ -101,7 +101,7 @@ namespace MitaTec
             bool challengeResult = false;
             // The player's side is checked first. If both sides are wiped in the same tick, the
             // challenge counts as lost.
-            if (IsPartnersAllDead(GetUserInfo(), arenaInfo.CreatedPartners))
+            if (IsPartnersAllDead(GetLocalUserInfo(), arenaInfo.CreatedPartners))
             {
                 challengeResult = false;
                 arenaInfo.IsChallengeOver = true;
@@ -190,14 +190,14 @@ namespace MitaTec
             }
             int heroId = targetResult.HeroId;
 
-            UserInfo robotInfo = rfguHxO1jY.AddUser(heroId);
+            UserInfo robotInfo = m_UserMgr.AddUser(heroId);
             if (robotInfo != null)
             {
-                robotInfo.SceneContext = VSDuKB0NrQ;
+                robotInfo.SceneContext = m_SceneContext;
 
                 // Camp and position are set before level and gear. writePartnerPos later reads the
                 // robot's camp to place its partners.
-                SetupArenaPositions(Instance.GetUserInfo(), robotInfo);
+                SetupArenaPositions(Instance.GetLocalUserInfo(), robotInfo);
 
                 robotInfo.SetLevel(targetResult.Level);
 
@@ -207,9 +207,9 @@ namespace MitaTec
                 robotInfo.SetRefineId(targetResult.RefineId);
                 LogSystem.Info(EncodedStrings.Table.Get(43108), robotInfo.GetRefineId());
                 robotInfo.SkillController = new SkillControl.UserSkillController(robotInfo, GfxModule.Skill.GfxSkillSystem.Instance);
-                if (pxNuC7ewwD != null)
+                if (m_SpatialSystem != null)
                 {
-                    pxNuC7ewwD.AddObj(robotInfo.SpaceObject);
+                    m_SpatialSystem.AddObj(robotInfo.SpaceObject);
                 }
 
                 int skillCount;
@@ -478,7 +478,7 @@ namespace MitaTec
                     int index = 0;
                     foreach (PartnerInfo partnerInfo in targetResult.FightPartners)
                     {
-                        NpcInfo npc = CreatNPC(robotInfo, partnerInfo, 1f);
+                        NpcInfo npc = CreateNpcFromRobot(robotInfo, partnerInfo, 1f);
                         if (npc != null)
                         {
                             npc.IsArenaPartner = true;
@@ -500,7 +500,7 @@ namespace MitaTec
                     List<PartnerInfo> partners = targetResult.ActivePartners;
                     for (int i = 0; i < partners.Count; ++i)
                     {
-                        NpcInfo npc = CreatNPC(robotInfo, partners[i], 1f);
+                        NpcInfo npc = CreateNpcFromRobot(robotInfo, partners[i], 1f);
                         if (npc != null)
                         {
                             npc.IsArenaPartner = true;
@@ -557,7 +557,7 @@ namespace MitaTec
             if (roleInfo == null)
                 return;
             roleInfo.PartnerStateInfo.ActivePartnerHpPercent = 1.0f;
-            UserInfo user = Instance.GetUserInfo();
+            UserInfo user = Instance.GetLocalUserInfo();
             roleInfo.ArenaStateInfo.CreatedPartners.Clear();
             int index = 0;
             foreach (int id in roleInfo.ArenaStateInfo.FightPartners)
@@ -565,7 +565,7 @@ namespace MitaTec
                 // Assumes every id in FightPartners is known to PartnerStateInfo; partnerInfo.Id
                 // is read without a null check.
                 PartnerInfo partnerInfo = roleInfo.PartnerStateInfo.GetPartnerInfoById(id);
-                NpcInfo npc = CreatNPC(user, partnerInfo, 1f);
+                NpcInfo npc = CreateNpcFromRobot(user, partnerInfo, 1f);
                 if (npc != null)
                 {
                     npc.IsArenaPartner = true;
@@ -593,7 +593,7 @@ namespace MitaTec
         internal void SwitchUserToRobot()
         {
             //用pvap playerid将玩家退出pvap池
-            UserInfo user = GetUserInfo();
+            UserInfo user = GetLocalUserInfo();
             if (user != null)
             {
                 GridBarModule.GridBarManager.GetInstance().RemovePlayer(user.GetId());
@@ -899,7 +899,7 @@ namespace MitaTec
 
         void CheckExpeditionDelayRefresh()
         {
-            UserInfo user = GetUserInfo();
+            UserInfo user = GetLocalUserInfo();
             if (user == null)
             {
                 return;
@@ -972,7 +972,7 @@ namespace MitaTec
                             int rem_mp = e_info.Mp;
                             int rem_rage = e_info.Rage;
 
-                            UserInfo user = GetUserInfo();
+                            UserInfo user = GetLocalUserInfo();
                             int maxHp = user.GetActualProperty().HpMax;
                             int maxMp = user.GetActualProperty().EnergyMax;
                             // In player-type tollgates the maxima are divided back by the arena
@@ -1047,7 +1047,7 @@ namespace MitaTec
                                 int userId = 0;
                                 LinkedListNode<UserInfo> tmpuser;
                                 UserInfo info;
-                                for (tmpuser = rfguHxO1jY.Users.FirstValue; tmpuser != null; tmpuser = tmpuser.Next)
+                                for (tmpuser = m_UserMgr.Users.FirstValue; tmpuser != null; tmpuser = tmpuser.Next)
                                 {
                                     info = tmpuser.Value;
                                     if (info != null && info.Hp > 0)
@@ -1056,7 +1056,7 @@ namespace MitaTec
                                         ++usercount;
                                     }
                                 }
-                                UserInfo roleData = Instance.GetUserInfo();
+                                UserInfo roleData = Instance.GetLocalUserInfo();
 
                                 if (roleData != null)
                                 {

@@ -19,7 +19,7 @@ namespace MitaTec
 
             // A positive count means enemies are still alive, so the wait timer is neither started
             // nor advanced.
-            int count = tZB05sgHQ2();
+            int count = GetNpcNum();
             if (count > 0)
             {
                 return;
@@ -108,7 +108,7 @@ namespace MitaTec
         /// </summary>
         private void FlushExpeditionTollgate()
         {
-            UserInfo player = Instance.PmpCrZ4b1r();
+            UserInfo player = Instance.GetLocalUserInfo();
             if (player == null)
             {
                 return;
@@ -151,7 +151,7 @@ namespace MitaTec
                                     Data_Unit unitData = item.Value as Data_Unit;
                                     if (unitData.GetId() == unitId)
                                     {
-                                        NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unitData);
+                                        NpcInfo npcInfo = m_NpcMgr.AddNpc(unitData);
                                         if (npcInfo != null)
                                         {
                                             //生成的时候不要在同一点生成的最好。
@@ -173,7 +173,7 @@ namespace MitaTec
                                             // 添加到环
                                             euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
 
-                                            qKm0Vb2LjI(npcInfo, unitData.GetId());
+                                            InitNpcInfoTalkLib(npcInfo, unitData.GetId());
 
                                             // 提升属性
                                             int attrid = tollgateData.EnemyAttrList[i];
@@ -207,7 +207,7 @@ namespace MitaTec
                     {
                         int sceneId = GetCurSceneId();
                         int tollgate = expeditionInfo.ActiveTollgate;
-                        UserInfo playerinfo = PmpCrZ4b1r();
+                        UserInfo playerinfo = GetLocalUserInfo();
                         int hp = playerinfo.Hp;
                         int energy = playerinfo.Energy;
                         int rage = playerinfo.Rage;
@@ -248,7 +248,7 @@ namespace MitaTec
                         int partnerId = 0;
                         int partnerHp = 0;
 
-                        NpcInfo partner = UgAuxn2YAg.GetNpcInfo(player.PartnerId);
+                        NpcInfo partner = m_NpcMgr.GetNpcInfo(player.PartnerId);
                         if (partner != null)
                         {
                             partnerId = partner.GetLinkId();
@@ -394,7 +394,7 @@ namespace MitaTec
                                         Data_Unit unitData = item.Value as Data_Unit;
                                         if (unitData.GetId() == unitId)
                                         {
-                                            NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unitData);
+                                            NpcInfo npcInfo = m_NpcMgr.AddNpc(unitData);
                                             if (npcInfo != null)
                                             {
                                                 ExpeditionTollgateConfig config = ExpeditionTollgateConfigProvider.Instance.GetExpeditionTollgateConfig(expeditionInfo.ActiveTollgate + 1);
@@ -416,7 +416,7 @@ namespace MitaTec
                                                 // 添加到环
                                                 euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
 
-                                                qKm0Vb2LjI(npcInfo, unitData.GetId());
+                                                InitNpcInfoTalkLib(npcInfo, unitData.GetId());
 
                                                 // 提升属性
                                                 int attrid = tollgateData.EnemyAttrList[i];
@@ -444,13 +444,13 @@ namespace MitaTec
                             if (imageInfo != null)
                             {
                                 int unitId = imageInfo.HeroId;
-                                UserInfo userInfo = rfguHxO1jY.AddUser(unitId);
+                                UserInfo userInfo = m_UserMgr.AddUser(unitId);
                                 if (userInfo != null)
                                 {
                                     // The spawned object's id is stored back on the image data so
                                     // the mirror can be matched to it later.
                                     imageInfo.Guid = (ulong)userInfo.GetId();
-                                    userInfo.SceneContext = VSDuKB0NrQ;
+                                    userInfo.SceneContext = m_SceneContext;
                                     // Camp 2 puts the mirror on the side opposite the player.
                                     userInfo.SetCampId(2);
 
@@ -489,9 +489,9 @@ namespace MitaTec
                                     userInfo.SetRefineId(imageInfo.RefineId);
                                     userInfo.SkillController = new SyGC269n9fjw8cRZsVL.SEPa989ALPeFh0xjM6y(userInfo, GfxModule.Skill.GfxSkillSystem.Instance);
 
-                                    if (pxNuC7ewwD != null)
+                                    if (m_SpatialSystem != null)
                                     {
-                                        pxNuC7ewwD.AddObj(userInfo.SpaceObject);
+                                        m_SpatialSystem.AddObj(userInfo.SpaceObject);
                                     }
 
                                     // 清除随机性
@@ -752,7 +752,7 @@ namespace MitaTec
                         // All mirrors count as a single wave.
                         --tollgateData.FlushNum;
 
-                        m8j0G35Bvb();
+                        EnableAllNpcAi();
                     }
 
                     // Set for every stage type, including when nothing was spawned.
@@ -766,7 +766,7 @@ namespace MitaTec
         private void SetImageCoefficient(UserInfo imageInfo)
         {
             RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
-            UserInfo userInfo = PmpCrZ4b1r();
+            UserInfo userInfo = GetLocalUserInfo();
             if (userInfo == null)
             {
                 return;
@@ -774,7 +774,7 @@ namespace MitaTec
 
             int playerlvl = userInfo.GetLevel();
             int imagelvl = imageInfo.GetLevel();
-            imageInfo.HpMaxCoefficient = qmnAHqAGLD(playerlvl, imagelvl);
+            imageInfo.HpMaxCoefficient = CalcVipAreAve(playerlvl, imagelvl);
             imageInfo.EnergyMaxCoefficient = imageInfo.HpMaxCoefficient;
         }
 
@@ -876,7 +876,7 @@ namespace MitaTec
             }
             else
             {
-                Ya7t29Ho1w();
+                CreateCurrentMasterFromLobby();
             }
         }
         // 远征战斗的事件响应函数：战场加载结束
@@ -887,7 +887,7 @@ namespace MitaTec
             // Records the local load time in milliseconds.
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             //每次进远征都强制所有玩家飞回同一点
-            this.t3pC6krJ8E<int, bool, bool>(hFP0sxSRIB, LobbyClient.Instance.CurrentRole.CitySceneId, true);
+            this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);
         }
         // 远征战斗的事件响应函数：战场加载结束
         void OnExpeditionSceneLoadedEx(int ID)
@@ -896,7 +896,7 @@ namespace MitaTec
             // Differs from OnExpeditionSceneLoaded only in passing true to the second toggle.
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
-            this.t3pC6krJ8E<int, bool, bool>(hFP0sxSRIB, LobbyClient.Instance.CurrentRole.CitySceneId, true);
+            this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);
         }
         // 远征k级战斗的事件响应函数：战场加载结束
         void OnExpeditionKLevelSceneLoaded(int ID)
@@ -904,13 +904,13 @@ namespace MitaTec
             tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.PUShnk1ssc().nVtRYNYpBO(false);
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
-            this.t3pC6krJ8E<int, bool, bool>(hFP0sxSRIB, LobbyClient.Instance.CurrentRole.CitySceneId, true);
+            this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);
         }
 
         // 因为逻辑层不想把批处理代码维护，所以这里做了一步转换
         private static void OnLogicEvent(int id, string eventName, object[] o)
         {
-            Instance.VGhCXAa355(eventName, o);
+            Instance.PutMessageNoticeDict(eventName, o);
         }
 
         private class Wr8suTsGfUsHV8RWp4C

@@ -156,7 +156,7 @@ namespace MitaTec
         {
             try
             {
-                CharacterInfo tempCharacterInfo = GetInfoById(passSceneId);
+                CharacterInfo tempCharacterInfo = GetCharacter(passSceneId);
                 if (null != tempCharacterInfo)
                 {
                     InternalCharacterInfo tempInternalCharacterInfo = GameLogicAPI.Instance.GetCharactersOwnId(tempCharacterInfo.GetId());
@@ -183,7 +183,7 @@ namespace MitaTec
                 // character is needed for it.
                 if (coef >= 1)
                 {
-                    CharacterInfo ownInfo = GetCharacterById(id);
+                    CharacterInfo ownInfo = GetCharacter(id);
                     GameFramework.Phy.RigidCharacter csOwn = GameLogicAPI.Instance.GetCharactersOwnMe(id);
                     if (ownInfo != null && csOwn != null)
                     {
@@ -194,7 +194,7 @@ namespace MitaTec
                 }
                 else
                 {
-                    CharacterInfo ownInfo = GetCharacterById(id);
+                    CharacterInfo ownInfo = GetCharacter(id);
                     if (ownInfo != null)
                     {
                         ownInfo.Combat2IdleCoefficient = coef;
@@ -270,7 +270,7 @@ namespace MitaTec
             {
                 GfxForLogicThread.PublishGfxEvent("UI.Guide.TriggerGuide", "", new object[] { 5, 0, 0, 0 });
             }
-            oZqutcdabU.AddBattleStage();
+            m_AiSystem.AddBattleStage();
             WwBWGRsaCS = true;
         }
 
@@ -282,14 +282,14 @@ namespace MitaTec
         // 切换战斗操作逻辑
         private void OpenFightWorld()
         {
-            if (null == S1Duu3M6Jl)
+            if (null == m_PlayerSelf)
             {
                 return;
             }
 
             // The AI state is reset and synced before the new logic is chosen, so the server first
             // sees the cleared state.
-            UserAiStateInfo tempAIState = S1Duu3M6Jl.GetAiStateInfo();
+            UserAiStateInfo tempAIState = m_PlayerSelf.GetAiStateInfo();
             tempAIState.Reset();
             NetworkSystem.Instance.SyncAiState();
 
@@ -300,14 +300,14 @@ namespace MitaTec
             {
                 tempAIState.AiLogic = (int)AILogicType.AI_LOGIC_TYPE_CAMERA_CONTROL;
                 tempAIState.SceneId = GetCurSceneId();
-                S1Duu3M6Jl.SetAIEnable(true);
+                m_PlayerSelf.SetAIEnable(true);
             }
             else
             {
                 tempAIState.AiLogic = (int)AILogicType.AI_LOGIC_TYPE_USER_ORDINARY;
-                S1Duu3M6Jl.SetAIEnable(true);
+                m_PlayerSelf.SetAIEnable(true);
 
-                UserMovementStateInfo movementStateInfo = S1Duu3M6Jl.GetMovementStateInfo();
+                UserMovementStateInfo movementStateInfo = m_PlayerSelf.GetMovementStateInfo();
                 movementStateInfo.IsMoving = false;
             }
 
@@ -317,29 +317,29 @@ namespace MitaTec
 
         private void AngleStartMove()
         {
-            if (null == S1Duu3M6Jl)
+            if (null == m_PlayerSelf)
             {
                 return;
             }
 
-            UserAiStateInfo tempAIState = S1Duu3M6Jl.GetAiStateInfo();
+            UserAiStateInfo tempAIState = m_PlayerSelf.GetAiStateInfo();
             tempAIState.IsJoyStickMoving = true;
         }
 
         private void AngleStopMove()
         {
-            if (null == S1Duu3M6Jl)
+            if (null == m_PlayerSelf)
             {
                 return;
             }
 
-            UserAiStateInfo tempAIState = S1Duu3M6Jl.GetAiStateInfo();
+            UserAiStateInfo tempAIState = m_PlayerSelf.GetAiStateInfo();
             tempAIState.IsJoyStickMoving = false;
         }
 
         private void FightAutomatically()
         {
-            if (null == S1Duu3M6Jl)
+            if (null == m_PlayerSelf)
             {
                 return;
             }
@@ -348,13 +348,13 @@ namespace MitaTec
             // control is off.
             if (IsUserInCameraControlState())
             {
-                UserAiStateInfo tempAIState = S1Duu3M6Jl.GetAiStateInfo();
+                UserAiStateInfo tempAIState = m_PlayerSelf.GetAiStateInfo();
                 tempAIState.Reset();
                 tempAIState.AiLogic = (int)AILogicType.AI_LOGIC_TYPE_USER_ORDINARY;
 
-                S1Duu3M6Jl.SetAIEnable(true);
+                m_PlayerSelf.SetAIEnable(true);
 
-                UserMovementStateInfo movementStateInfo = S1Duu3M6Jl.GetMovementStateInfo();
+                UserMovementStateInfo movementStateInfo = m_PlayerSelf.GetMovementStateInfo();
                 movementStateInfo.IsMoving = false;
 
                 GfxForLogicThread.PublishGfxEvent("UI.Battle.BattleControll", "", new object[] { false }); // 通知前端进入/退出战斗模式
@@ -366,7 +366,7 @@ namespace MitaTec
         /// </summary>
         private void RefreshWithoutOperationTime()
         {
-            if (null == S1Duu3M6Jl)
+            if (null == m_PlayerSelf)
             {
                 return;
             }
@@ -375,7 +375,7 @@ namespace MitaTec
             // camera-control mode.
             if (IsUserInCameraControlState())
             {
-                UserAiStateInfo tempAIState = S1Duu3M6Jl.GetAiStateInfo();
+                UserAiStateInfo tempAIState = m_PlayerSelf.GetAiStateInfo();
                 tempAIState.PauseStartTime = TimeUtility.GetLocalMilliseconds();
             }
         }
@@ -405,12 +405,12 @@ namespace MitaTec
 
         private bool IsUserInCameraControlState()
         {
-            if (null != S1Duu3M6Jl)
+            if (null != m_PlayerSelf)
             {
-                UserAiStateInfo tempAIState = S1Duu3M6Jl.GetAiStateInfo();
+                UserAiStateInfo tempAIState = m_PlayerSelf.GetAiStateInfo();
                 // Both conditions must hold; disabled AI with camera-control logic still counts as
                 // not in camera control.
-                if (S1Duu3M6Jl.GetAIEnable() && tempAIState.AiLogic == (int)AILogicType.AI_LOGIC_TYPE_CAMERA_CONTROL)
+                if (m_PlayerSelf.GetAIEnable() && tempAIState.AiLogic == (int)AILogicType.AI_LOGIC_TYPE_CAMERA_CONTROL)
                 {
                     return true;
                 }
@@ -447,7 +447,7 @@ namespace MitaTec
 
                 // Each user's character is removed from game logic before its impacts are stopped.
                 // Impacts whose config ImpactType is 3 are left running.
-                for (LinkedListNode<UserInfo> userNode = rfguHxO1jY.Users.FirstValue; null != userNode; userNode = userNode.Next)
+                for (LinkedListNode<UserInfo> userNode = m_UserMgr.Users.FirstValue; null != userNode; userNode = userNode.Next)
                 {
                     UserInfo user = userNode.Value;
                     if (null != user)
@@ -465,7 +465,7 @@ namespace MitaTec
                     }
                 }
 
-                for (LinkedListNode<NpcInfo> npcNode = UgAuxn2YAg.Npcs.FirstValue; null != npcNode; npcNode = npcNode.Next)
+                for (LinkedListNode<NpcInfo> npcNode = m_NpcMgr.Npcs.FirstValue; null != npcNode; npcNode = npcNode.Next)
                 {
                     NpcInfo npc = npcNode.Value;
                     if (null != npc)
@@ -479,9 +479,9 @@ namespace MitaTec
 
                 // The managers are reset only after both loops have walked their lists, because
                 // the loops read the users and NPCs that Reset would clear.
-                rfguHxO1jY.Reset();
-                UgAuxn2YAg.Reset();
-                pxNuC7ewwD.Reset();
+                m_UserMgr.Reset();
+                m_NpcMgr.Reset();
+                m_SpatialSystem.Reset();
 
                 // An empty create message is sent last, after all local state is cleared, so the
                 // rebuild starts from empty managers.

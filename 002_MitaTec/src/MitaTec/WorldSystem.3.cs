@@ -25,10 +25,10 @@ namespace MitaTec
 
             // Caps the rest of Update to one pass per 40 ms, about 25 per second. As above, a
             // stored time in the future is accepted and reset rather than waited out.
-            if (TJduF9cBhp + 40 <= tickNow
-                || TJduF9cBhp > tickNow)
+            if (m_LastTickTime + 40 <= tickNow
+                || m_LastTickTime > tickNow)
             {
-                TJduF9cBhp = tickNow;
+                m_LastTickTime = tickNow;
             }
             else
             {
@@ -70,15 +70,15 @@ namespace MitaTec
                     AiXWpo66Ua = 0;
                     // There are three setup paths. The first sends Msg_CR_Observer, the second is
                     // local or PvE play, and the third may send Msg_CRC_Create to a room server.
-                    // Each path calls W5A0OMkxpy, and the order of calls within a path is kept as
+                    // Each path calls CreateLocalHostPlayer, and the order of calls within a path is kept as
                     // shown.
                     if (nsjuod0BGr())
                     {
-                        aqY0TRC6BV();
-                        W5A0OMkxpy();
+                        ClearLocalHostPlayer();
+                        CreateLocalHostPlayer();
                         // The user returned here gets a fixed level of 16 and a fixed HP of
                         // 999999.
-                        UserInfo info = cG2C3MfDNI(268435454, 1);
+                        UserInfo info = CreateHomeUser(268435454, 1);
                         if (null != info)
                         {
                             info.SetLevel(16);    //测试
@@ -91,14 +91,14 @@ namespace MitaTec
                     }
                     else if (IsPureClientScene() || IsPveScene())
                     {
-                        W5A0OMkxpy();
+                        CreateLocalHostPlayer();
                         if (IsExpeditionScene())
-                            GVMAkUZ3wC();
+                            FlushExpeditionTollgate();
                         else if (!IsLootScene())
-                            aBd0EvPpWF();
+                            InitScene();
                         if (IsSecretArea())
                         {
-                            UserInfo onlyUser = PmpCrZ4b1r();
+                            UserInfo onlyUser = GetLocalUserInfo();
                             RoleInfo role = LobbyClient.Instance.CurrentRole;
                             if ((onlyUser != null) && (role != null) && (onlyUser.GetActualProperty() != null))
                             {
@@ -120,14 +120,14 @@ namespace MitaTec
                             }
                         }
                         L33u5KG758.IhmW0TkI8J();
-                        nCT073gEF8();
-                        WtW0DYEnI1();
+                        InitStory();
+                        LoadSceneLogic();
                     }
                     else
                     {
-                        aqY0TRC6BV();
-                        W5A0OMkxpy();
-                        nCT073gEF8();
+                        ClearLocalHostPlayer();
+                        CreateLocalHostPlayer();
+                        InitStory();
                         if (IsRunWithRoomServer())
                         {
                             SyleDor.Msg_CRC_Create msg = new SyleDor.Msg_CRC_Create();
@@ -139,28 +139,28 @@ namespace MitaTec
                     // below runs in pure client scenes only.
                     if (IsPureClientScene())
                     {
-                        jW60NDbpux();
+                        HandleTargetDungeon();
                     }
-                    jFk0FSsJPy();
+                    CheckUserNetState();
                     if (IsPveScene() || IsPureClientScene())
                     {
                         if (!IsPvapScene())
                         {
-                            m8j0G35Bvb();
+                            EnableAllNpcAi();
                         }
                     }
                     L33u5KG758.SvrgxCanIE(false);
                     DFProfiler.Stop(DFPConst.Tick_AfterSceneLoad);
                 }
             }
-            // While this scene check is false, he5CSBrHqK runs once every 60 seconds. Between
+            // While this scene check is false, ReturnToLogin runs once every 60 seconds. Between
             // those runs the tick stops early once wtPu2JEKDf is more than 10 seconds old.
             if (!L33u5KG758.FgAgwNjKkT())
             {
                 if (tickNow > muLubqxVeU + 60 * 1000)
                 {
                     muLubqxVeU = tickNow;
-                    he5CSBrHqK();
+                    ReturnToLogin();
                 }
                 else
                 {
@@ -173,15 +173,15 @@ namespace MitaTec
             GvYu9rsn1Y.UTRgYZRnqn = TimeSnapshot.DoCheckPoint();
             // Handles at most 100 queued actions per pass, so a long backlog is spread over
             // several frames.
-            MINWrIHhg2.HandleActions(100);
+            m_DelayActionProcessor.HandleActions(100);
             if (L33u5KG758.FgAgwNjKkT())
             {
-                // jFk0FSsJPy runs again here every 10 seconds, in addition to its one-time call
+                // CheckUserNetState runs again here every 10 seconds, in addition to its one-time call
                 // during scene setup.
                 if (qXsunshsJQ + 10 * 1000 < tickNow)
                 {
                     qXsunshsJQ = tickNow;
-                    jFk0FSsJPy();
+                    CheckUserNetState();
                 }
 
                 euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().SpZoq13kaO();
@@ -194,57 +194,57 @@ namespace MitaTec
                 // The GvYu9rsn1Y fields store timing checkpoints between the stages of the tick.
                 // Keep each checkpoint next to the stage it measures.
                 GvYu9rsn1Y.MoygJLVAwK = TimeSnapshot.DoCheckPoint();
-                pxNuC7ewwD.Tick();
+                m_SpatialSystem.Tick();
                 GvYu9rsn1Y.wH8g9LJ2R0 = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene() && !IsLootScene())
                 {
-                    oZqutcdabU.AlwaysClientTick();
+                    m_AiSystem.AlwaysClientTick();
                 }
-                jF80kiyvfm();
-                KwT0Q15OeI();
-                DAfAKDIWp4();
-                d1NAXygSbP();
-                pWKt8mm0bm();
-                gd0ARxEVjs();
-                I8I0BfpAH9();
+                _Tick();
+                TickCharacters();
+                TickStateMachine();
+                TickActivityCircler();
+                TickWeekLimitActivityCircler();
+                TickTalentDungeon();
+                UpdateLootScene();
                 GvYu9rsn1Y.frRgqjPuEx = TimeSnapshot.DoCheckPoint();
-                pkR0xIFYHV();
+                UpdateUserForceImpact();
                 GvYu9rsn1Y.smSgUnmgKI = TimeSnapshot.DoCheckPoint();
-                tEX0An4xjg();
-                GgJ0CBKvjK();
-                // The exception is caught and logged so that a failure in MSD0KcDP8H does not skip
+                UpdateAutoFindRoadStuck();
+                UpdatePlayerForceFollow();
+                // The exception is caught and logged so that a failure in UpdateCameraState does not skip
                 // the remaining systems for this frame.
                 try
                 {
-                    MSD0KcDP8H();
+                    UpdateCameraState();
                 }
                 catch (Exception e)
                 {
                     LogSystem.Error("Exception:{0}\n{1}", e.Message, e.StackTrace);
                 }
                 GvYu9rsn1Y.UQ9geUYBs9 = TimeSnapshot.DoCheckPoint();
-                BO80XbPiRE();
+                CheckUserVectorCollision();
                 if (IsPureClientScene())
                 {
-                    vkg0PpaGPx();
+                    TickSendPosition();
                 }
                 if (IsPureClientScene() || IsPveScene())
                 {
                     if (!IsPvapScene() && !IsLootScene())
                     {
-                        ss80fPEYn6();
+                        TickRecover();
                     }
                 }
                 if (IsPveScene())
                 {
-                    x1W0SPJEYj();
+                    TickExpedition();
                 }
                 V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().QwHO4USaem();
                 K21esPjcswRZsPUcs9.T2BEGs8Hj63uplneUQ.abiycRy6El().h8Gysyor36();
                 GvYu9rsn1Y.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene())
                 {
-                    sFiu079DCl.Tick();
+                    m_SceneLogicSystem.Tick();
                 }
                 GvYu9rsn1Y.Ewygn8Gjhc = TimeSnapshot.DoCheckPoint();
                 long totalelapse = TimeSnapshot.End();
@@ -270,10 +270,10 @@ namespace MitaTec
             }
             if (!GlobalVariables.Instance.IsDebug)
             {
-                J2HCIR4Xnk(false);
+                UpdateCells(false);
                 return;
             }
-            J2HCIR4Xnk(true);
+            UpdateCells(true);
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace MitaTec
         {
             try
             {
-                y2Z0lFhkyn(s);
+                HandleGmCommand(s);
             }
             catch { }
         }
@@ -299,25 +299,25 @@ namespace MitaTec
                 if (A6du67T7PC)
                 {
                     LinkedListNode<UserInfo> user = null;
-                    user = hfducN7rdL().Users.FirstValue;
-                    // Looks for the remembered target id among the users, skipping S1Duu3M6Jl
+                    user = UserManager.Users.FirstValue;
+                    // Looks for the remembered target id among the users, skipping m_PlayerSelf
                     // itself.
                     while (user != null)
                     {
-                        if (user.Value != S1Duu3M6Jl && user.Value.GetId() == fvlujxEtu5)
+                        if (user.Value != m_PlayerSelf && user.Value.GetId() == fvlujxEtu5)
                         {
                             break;
                         }
                         user = user.Next;
                     }
                     // If the remembered target is gone, this falls back to the first user that is
-                    // not S1Duu3M6Jl. With no other users, nothing changes.
+                    // not m_PlayerSelf. With no other users, nothing changes.
                     if (user == null)
                     {
-                        user = hfducN7rdL().Users.FirstValue;
+                        user = UserManager.Users.FirstValue;
                         while (user != null)
                         {
-                            if (user.Value != S1Duu3M6Jl)
+                            if (user.Value != m_PlayerSelf)
                             {
                                 break;
                             }
@@ -351,13 +351,13 @@ namespace MitaTec
                 if (A6du67T7PC)
                 {
                     LinkedListNode<UserInfo> user = null;
-                    user = hfducN7rdL().Users.FirstValue;
+                    user = UserManager.Users.FirstValue;
                     while (user != null)
                     {
                         // Unlike SwitchTarget, this loop steps past the current target so that the
                         // next user is chosen. At the end of the list the fallback below wraps to
-                        // the first user that is not S1Duu3M6Jl.
-                        if (user.Value != S1Duu3M6Jl && user.Value.GetId() == fvlujxEtu5)
+                        // the first user that is not m_PlayerSelf.
+                        if (user.Value != m_PlayerSelf && user.Value.GetId() == fvlujxEtu5)
                         {
                             user = user.Next;
                             break;
@@ -366,10 +366,10 @@ namespace MitaTec
                     }
                     if (user == null)
                     {
-                        user = hfducN7rdL().Users.FirstValue;
+                        user = UserManager.Users.FirstValue;
                         while (user != null)
                         {
-                            if (user.Value != S1Duu3M6Jl)
+                            if (user.Value != m_PlayerSelf)
                             {
                                 break;
                             }
@@ -386,17 +386,17 @@ namespace MitaTec
                 return true;
             }
             bool bRet = false;
-            if (S1Duu3M6Jl != null)
+            if (m_PlayerSelf != null)
             {
-                int selfid = S1Duu3M6Jl.GetId();
+                int selfid = m_PlayerSelf.GetId();
 
                 int lockid = 0;
                 // Outside that mode, a lock exists only when the player has a ControlledObject.
                 // Only then is Msg_CRC_InteractObject sent, and only then does the method return
                 // true.
-                if (!bRet && null != S1Duu3M6Jl.ControlledObject)
+                if (!bRet && null != m_PlayerSelf.ControlledObject)
                 {
-                    lockid = S1Duu3M6Jl.ControlledObject.GetId();
+                    lockid = m_PlayerSelf.ControlledObject.GetId();
                     bRet = true;
                 }
                 if (bRet)
@@ -415,7 +415,7 @@ namespace MitaTec
             // retried later, so a PvP request is never handled mid-load.
             if (L33u5KG758 != null && !L33u5KG758.FgAgwNjKkT())
             {
-                this.cj1CCF2CYq<uint, string, int, int, int>(new MyAction<uint, string, int, int, int>(PkModeChange), mode, param, np, gId, sceneId);
+                this.QueueAction<uint, string, int, int, int>(new MyAction<uint, string, int, int, int>(PkModeChange), mode, param, np, gId, sceneId);
                 return;
             }
             SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(sceneId);
@@ -487,7 +487,7 @@ namespace MitaTec
                     }
                     bool isNeedResetHp = false;
                     // When leaving a pure client scene, the player's position and the scene id are
-                    // saved on CurrentRole. This reads S1Duu3M6Jl, so a player must exist here.
+                    // saved on CurrentRole. This reads m_PlayerSelf, so a player must exist here.
                     if (IsPureClientScene())
                     {
                         SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(resId);
@@ -495,7 +495,7 @@ namespace MitaTec
                         {
                             isNeedResetHp = true;
                         }
-                        LobbyClient.Instance.CurrentRole.LastPositionInMainCity = S1Duu3M6Jl.GetMovementStateInfo().GetPosition3D();
+                        LobbyClient.Instance.CurrentRole.LastPositionInMainCity = m_PlayerSelf.GetMovementStateInfo().GetPosition3D();
                         LobbyClient.Instance.CurrentRole.LastMainCityId = L33u5KG758.ResId;
                     }
                     // ayPuJH4c0u is reset to -1 unless the player goes from a pure client scene to
@@ -504,13 +504,13 @@ namespace MitaTec
                     {
                         ayPuJH4c0u = -1;
                     }
-                    CRT0iYY6Qu();
+                    InitWorld();
                     L33u5KG758.K2BWS8g3DG();
                     L33u5KG758 = null;
                 }
                 else
                 {
-                    CRT0iYY6Qu();
+                    InitWorld();
                 }
                 // Restarts the 60-second timer used by Update, so its first run for the new scene
                 // waits a full minute.
@@ -543,12 +543,12 @@ namespace MitaTec
                         SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(L33u5KG758.ResId);
                         // A missing block file becomes an empty string. The patch file name
                         // appends ".ast" to that name, and a null name just yields ".ast".
-                        pxNuC7ewwD.Init(sc.m_BlockInfoFile ?? "");
+                        m_SpatialSystem.Init(sc.m_BlockInfoFile ?? "");
 
-                        pxNuC7ewwD.LoadPatch(sc.m_BlockInfoFile + ".ast");
+                        m_SpatialSystem.LoadPatch(sc.m_BlockInfoFile + ".ast");
                         // The obstacle scale is the reciprocal of m_TiledDataScale. For example, a
                         // scale of 2 passes 0.5, and a scale of 0 divides to infinity in float.
-                        pxNuC7ewwD.LoadObstacle(sc.m_ObstacleFile ?? "", 1.0f / (float)sc.m_TiledDataScale);
+                        m_SpatialSystem.LoadObstacle(sc.m_ObstacleFile ?? "", 1.0f / (float)sc.m_TiledDataScale);
                         LogSystem.Info(@"#######zyzInfo:{0},", sc.m_BlockInfoFile ?? "");
                         LogSystem.Info(@"#######Eclipse_CreateDataSuccess:{0},", L33u5KG758.ResId);
                         DFProfiler.Stop(DFPConst.Tick_SceneLoad);
@@ -589,10 +589,10 @@ namespace MitaTec
             {
                 return;
             }
-            if (null != S1Duu3M6Jl)
+            if (null != m_PlayerSelf)
             {
-                float myX = S1Duu3M6Jl.GetMovementStateInfo().PositionX;
-                float myZ = S1Duu3M6Jl.GetMovementStateInfo().PositionZ;
+                float myX = m_PlayerSelf.GetMovementStateInfo().PositionX;
+                float myZ = m_PlayerSelf.GetMovementStateInfo().PositionZ;
                 // Coordinates under 10 are replaced by the player's own position plus an offset.
                 // Next(10) gives 0..9, so the offset is -5..4; for myX = 100 the result falls in
                 // 95..104.
@@ -608,9 +608,9 @@ namespace MitaTec
                 int uid;
                 // For a known observer, only the wanted facing is set here. Movement is requested
                 // through the named FindRemoteObserver call.
-                if (hQfuLchFW0.TryGetValue(aid, out uid))
+                if (m_GuidToObjId.TryGetValue(aid, out uid))
                 {
-                    UserInfo u = rfguHxO1jY.GetUserInfo(uid);
+                    UserInfo u = m_UserMgr.GetUserInfo(uid);
                     if (null != u)
                     {
                         MovementStateInfo mi = u.GetMovementStateInfo();
@@ -629,7 +629,7 @@ namespace MitaTec
                     for (int i = 0; i < 100; ++i)
                     {
                         uid = zutWy0BFwJ;
-                        if (null == rfguHxO1jY.GetUserInfo(uid))
+                        if (null == m_UserMgr.GetUserInfo(uid))
                         {
                             findNewUid = true;
                             break;
@@ -658,13 +658,13 @@ namespace MitaTec
                         {
                             roleId += 200;
                         }
-                        UserInfo u = cENC7nF5Wp(uid, roleId);
+                        UserInfo u = CreateUser(uid, roleId);
                         if (null != u)
                         {
                             // The aid-to-uid mapping is added only after the user has been
                             // created. A failed creation leaves no mapping, so the next update
                             // tries again.
-                            hQfuLchFW0.Add(aid, uid);
+                            m_GuidToObjId.Add(aid, uid);
                             u.SetCampId(3);
                             u.SetNickName(name);
                             u.SetTitleId(titleid);
@@ -712,10 +712,10 @@ namespace MitaTec
                 return;
             }
             int uid;
-            if (hQfuLchFW0.TryGetValue(aid, out uid))
+            if (m_GuidToObjId.TryGetValue(aid, out uid))
             {
-                hQfuLchFW0.Remove(aid);
-                UserInfo u = rfguHxO1jY.GetUserInfo(uid);
+                m_GuidToObjId.Remove(aid);
+                UserInfo u = m_UserMgr.GetUserInfo(uid);
                 // The counter is decremented only for users whose link id lies in 100..199, the
                 // band used by the +100 offset when the counter was incremented.
                 if (null != u && u.GetLinkId() >= 100 && u.GetLinkId() < 200)
@@ -731,7 +731,7 @@ namespace MitaTec
                 // The view is released before the user is removed, and the leave event is
                 // published while the view still exists.
                 euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().IleozrXNR3(uid);
-                rfguHxO1jY.RemoveUser(uid);
+                m_UserMgr.RemoveUser(uid);
             }
         }
 
@@ -741,10 +741,10 @@ namespace MitaTec
             {
                 return;
             }
-            if (null != S1Duu3M6Jl)
+            if (null != m_PlayerSelf)
             {
-                float myX = S1Duu3M6Jl.GetMovementStateInfo().PositionX;
-                float myZ = S1Duu3M6Jl.GetMovementStateInfo().PositionZ;
+                float myX = m_PlayerSelf.GetMovementStateInfo().PositionX;
+                float myZ = m_PlayerSelf.GetMovementStateInfo().PositionZ;
                 if (x < 10.0f)
                 {
                     x = myX + Helper.Random.Next(10) - 5;
@@ -754,9 +754,9 @@ namespace MitaTec
                     z = myZ + Helper.Random.Next(10) - 5;
                 }
                 int uid;
-                if (hQfuLchFW0.TryGetValue(aid, out uid))
+                if (m_GuidToObjId.TryGetValue(aid, out uid))
                 {
-                    UserInfo u = rfguHxO1jY.GetUserInfo(uid);
+                    UserInfo u = m_UserMgr.GetUserInfo(uid);
                     if (null != u)
                     {
                         MovementStateInfo mi = u.GetMovementStateInfo();
@@ -786,7 +786,7 @@ namespace MitaTec
             {
                 return;
             }
-            UserInfo myControlUser = PmpCrZ4b1r();
+            UserInfo myControlUser = GetLocalUserInfo();
             if (null != myControlUser)
             {
                 VZe9cP94ngmZmEEZjpr.zSbtpF95G0IwwnYCLov selfView = euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().r1SZdSZTCA(myControlUser.GetId());
@@ -796,7 +796,7 @@ namespace MitaTec
                     // Everyone else uses the second radius together with x2 and x3.
                     GfxForLogicThread.SetBlockedShader(selfView.rsO8ZiST2o(), radius1, x, y);
                 }
-                LinkedListDictionary<int, UserInfo> users = hfducN7rdL().Users;
+                LinkedListDictionary<int, UserInfo> users = UserManager.Users;
                 for (LinkedListNode<UserInfo> user = users.FirstValue; user != null; user = user.Next)
                 {
                     UserInfo u = user.Value;
@@ -816,7 +816,7 @@ namespace MitaTec
                         }
                     }
                 }
-                LinkedListDictionary<int, NpcInfo> pcs = PSiua0C3PG().Npcs;
+                LinkedListDictionary<int, NpcInfo> pcs = NpcManager.Npcs;
                 for (LinkedListNode<NpcInfo> npc = pcs.FirstValue; npc != null; npc = npc.Next)
                 {
                     NpcInfo n = npc.Value;

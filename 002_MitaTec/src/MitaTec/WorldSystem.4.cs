@@ -26,7 +26,7 @@ namespace MitaTec
             ClearAllGameActor();
 
             // 清场(清除所有角色，所有场景数据)
-            for (LinkedListNode<UserInfo> i = rfguHxO1jY.Users.FirstValue; i != null; i = i.Next)
+            for (LinkedListNode<UserInfo> i = m_UserMgr.Users.FirstValue; i != null; i = i.Next)
             {
                 // Null entries in the user list are skipped; the loop only drops the actor bound
                 // to each user id, the user itself goes with the manager reset below.
@@ -36,7 +36,7 @@ namespace MitaTec
                     GameActorManager.Instance.RemoveActor(user.GetId());
                 }
             }
-            for (LinkedListNode<NpcInfo> i = UgAuxn2YAg.Npcs.FirstValue; i != null; i = i.Next)
+            for (LinkedListNode<NpcInfo> i = m_NpcMgr.Npcs.FirstValue; i != null; i = i.Next)
             {
                 // Same pattern for NPCs, which live in a separate actor table and need
                 // RemoveNpcActor rather than RemoveActor.
@@ -50,18 +50,18 @@ namespace MitaTec
             LogSystem.Info("World.Clear ResetUniqueID");
             // The unique id counter is reset before the managers, so ids handed out after this
             // start fresh; CreateLocalHostPlayer relies on the host getting id 1.
-            VSDuKB0NrQ.ResetUniqueId();
-            rfguHxO1jY.Reset();
-            UgAuxn2YAg.Reset();
-            NFhuwLm1bF.Reset();
-            sFiu079DCl.Reset();
-            pxNuC7ewwD.Reset();
-            oZqutcdabU.Reset();
+            m_SceneContext.ResetUniqueId();
+            m_UserMgr.Reset();
+            m_NpcMgr.Reset();
+            m_SceneLogicInfoMgr.Reset();
+            m_SceneLogicSystem.Reset();
+            m_SpatialSystem.Reset();
+            m_AiSystem.Reset();
 
-            aU9uA6t2tM.Reset();
+            m_BlackBoard.Reset();
 
-            hQfuLchFW0.Clear();
-            tk8uqujvUZ = 0;
+            m_GuidToObjId.Clear();
+            m_LastSendTime = 0;
             vF1uU4fRAZ = 0;
             // Every counter here returns to zero except this one, which starts at 2 and
             // UZkWXbHR7M, which starts at -1; keep these starting values when adding fields.
@@ -291,7 +291,7 @@ namespace MitaTec
         /// </summary>
         internal void InitScene()
         {
-            Data_Scene scene = GetWorldMaster().GetActiveScene();
+            Data_Scene scene = GetRunningSceneLogicData().GetActiveScene();
 
             // 创建场景Unit
             foreach (KeyValuePair<int, object> i in scene.m_UnitMgr.GetData())
@@ -300,10 +300,10 @@ namespace MitaTec
 
                 if (unitData.m_IsEnable)
                 {
-                    NpcInfo npcInfo = UgAuxn2YAg.GetNpcInfoByUnitId(unitData.GetId());
+                    NpcInfo npcInfo = m_NpcMgr.GetNpcInfoByUnitId(unitData.GetId());
                     if (npcInfo==null)
                     {
-                        npcInfo = UgAuxn2YAg.AddNpc(unitData);
+                        npcInfo = m_NpcMgr.AddNpc(unitData);
                     }                                       
 
                     if (npcInfo != null)
@@ -324,7 +324,7 @@ namespace MitaTec
             try
             {
                 // 清除上一个MyHero
-                UserInfo oldMyHero = GetMyHero();
+                UserInfo oldMyHero = GetLocalUserInfo();
                 if (oldMyHero == null)
                     return;
 
@@ -375,9 +375,9 @@ namespace MitaTec
         internal void CreateLocalHostPlayer()
         {
             Instance.WaitMatchSceneId = -1;
-            eeSuNa0t70 = TimeUtility.GetLocalMilliseconds();
+            m_StartTime = TimeUtility.GetLocalMilliseconds();
 
-            UserInfo user = GetMyHero();
+            UserInfo user = GetLocalUserInfo();
             if (user != null)
             {
                 GameActorManager.Instance.RemoveActor(user.GetId());
@@ -652,17 +652,17 @@ namespace MitaTec
             }
 
             //创建场景已经存在的非动态怪
-            foreach (KeyValuePair<int, object> i in GetWorldMaster().GetActiveScene().m_UnitMgr.GetData())
+            foreach (KeyValuePair<int, object> i in GetRunningSceneLogicData().GetActiveScene().m_UnitMgr.GetData())
             {
                 // Unlike InitScene, monsters that already exist are left untouched here; only new
                 // ones get a skill controller and have their info sent to gfx.
                 Data_Unit unitData = i.Value as Data_Unit;
                 if (unitData.m_IsEnable)
                 {
-                    NpcInfo npcInfo = UgAuxn2YAg.GetNpcInfoByUnitId(unitData.GetId());
+                    NpcInfo npcInfo = m_NpcMgr.GetNpcInfoByUnitId(unitData.GetId());
                     if (npcInfo == null)
                     {
-                        npcInfo = UgAuxn2YAg.AddNpc(unitData);
+                        npcInfo = m_NpcMgr.AddNpc(unitData);
                         if (null != npcInfo)
                         {
                             npcInfo.SetAIEnable(true);
@@ -703,7 +703,7 @@ namespace MitaTec
         internal void CorrectAllGfxUserInfo()
         {
             List<GfxUserInfo> userList = new List<GfxUserInfo>();
-            LinkedListDictionary<int, UserInfo> users = GetUserManager().Users;
+            LinkedListDictionary<int, UserInfo> users = UserManager.Users;
             for (LinkedListNode<UserInfo> i = users.FirstValue; i != null; i = i.Next)
             {
                 UserInfo user = i.Value;
@@ -735,7 +735,7 @@ namespace MitaTec
         /// </summary>
         internal void CorrectGfxUserInfo(int id)
         {
-            UserInfo user = GetUserManager().GetUserInfo(id);
+            UserInfo user = UserManager.GetUserInfo(id);
             if (null!=user)
             {
                 GameActor target = GameActorManager.Instance.GetActor(user.GetId());
@@ -762,7 +762,7 @@ namespace MitaTec
         /// </summary>
         internal void CorrectGfxNpcInfo(int id)
         {
-            NpcInfo npc = GetNpcManager().GetNpcInfo(id);
+            NpcInfo npc = NpcManager.GetNpcInfo(id);
             if (null != npc)
             {
                 NpcActor target = GameActorManager.Instance.GetNpcActor(npc.GetId());

@@ -38,7 +38,7 @@ namespace MitaTec
                 }
                 // A missing owner ends the loop while keeping the previous link. A summon whose
                 // owner has despawned therefore resolves to that summon.
-                tempObj = Instance.FindCharacter(npcInfo.SummonOwnerId);
+                tempObj = Instance.GetCharacter(npcInfo.SummonOwnerId);
                 if (tempObj != null)
                 {
                     finalSummonOwner = tempObj;
@@ -60,7 +60,7 @@ namespace MitaTec
 
         int AdjustUserId(int userId)
         {
-            UserInfo userInfo = rfguHxO1jY.GetUserInfo(userId);
+            UserInfo userInfo = m_UserMgr.GetUserInfo(userId);
             if (userInfo != null)
             {
                 // A colliding id is multiplied by 10000 and given a random 0..99 suffix, then
@@ -78,7 +78,7 @@ namespace MitaTec
             {
                 return;
             }
-            Data_Unit data = GetCurScene().GetDataTable().GetUnit(unitId);
+            Data_Unit data = GetRunningSceneLogicData().GetDataTable().GetUnit(unitId);
             if (data != null)
             {
                 SimpleAnimation animation = AimObjectManager.GetInstance().GetAimObjectById(info.GetId()) as SimpleAnimation;
@@ -91,10 +91,10 @@ namespace MitaTec
 
         private void CreateCurrentMasterFromLobby()
         {
-            if (S1Duu3M6Jl != null)
+            if (m_PlayerSelf != null)
             {
-                AimObjectManager.GetInstance().CreateAimObject(YgvuWopLmV);
-                CreateFxList(YgvuWopLmV);
+                AimObjectManager.GetInstance().CreateAimObject(m_PlayerSelfId);
+                CreateFxList(m_PlayerSelfId);
             }
         }
 
@@ -129,7 +129,7 @@ namespace MitaTec
                 }
                 storySystem.LoadStories(1, new string[0]);
             }
-            SceneResource curScene = GetCurScene();
+            SceneResource curScene = GetRunningSceneLogicData();
             // Sets 100 and 102 are always loaded, empty when the scene has no logic DSL files, so
             // later lookups of those ids find a loaded set.
             if (curScene != null && curScene.GetSceneConfig().m_LogicDslFile != null)
@@ -154,31 +154,31 @@ namespace MitaTec
 
         private void LoadGmScriptFile()
         {
-            if (string.IsNullOrEmpty(PPqug40YkO))
+            if (string.IsNullOrEmpty(m_LocalStoryFile))
             {
                 return;
             }
-            if (File.Exists(PPqug40YkO))
+            if (File.Exists(m_LocalStoryFile))
             {
                 GmScriptSystem.GetInstance().Reset();
-                GmScriptSystem.GetInstance().LoadScriptFile(PPqug40YkO);
+                GmScriptSystem.GetInstance().LoadScriptFile(m_LocalStoryFile);
                 GmScriptSystem.GetInstance().Start(1);
                 return;
             }
             // A configured GM script path that does not exist is cleared so later calls stop
             // checking the file.
-            PPqug40YkO = "";
+            m_LocalStoryFile = "";
         }
 
         internal void SendGmCommand()
         {
-            if (string.IsNullOrEmpty(LgUukttXvO))
+            if (string.IsNullOrEmpty(m_RoomStoryFile))
             {
                 return;
             }
             Msg_CR_GmCommand gmCommand = new Msg_CR_GmCommand();
             gmCommand.type = 1;
-            gmCommand.content = LgUukttXvO;
+            gmCommand.content = m_RoomStoryFile;
             NetSystem.Instance.SendMessage(MessageDefine.Msg_CR_GmCommand, gmCommand);
         }
 
@@ -200,10 +200,10 @@ namespace MitaTec
             // The saved main-city position is restored only when returning to the same main city.
             // The pawn is moved as well, because setting the logic position alone leaves the
             // visual in place.
-            if (currentRole.LastMainCityId == L33u5KG758.ResId && S1Duu3M6Jl != null)
+            if (currentRole.LastMainCityId == L33u5KG758.ResId && m_PlayerSelf != null)
             {
-                S1Duu3M6Jl.GetMovementStateInfo().SetPosition(currentRole.LastPositionInMainCity);
-                AimObject aimObject = AimObjectManager.GetInstance().GetAimObjectById(YgvuWopLmV);
+                m_PlayerSelf.GetMovementStateInfo().SetPosition(currentRole.LastPositionInMainCity);
+                AimObject aimObject = AimObjectManager.GetInstance().GetAimObjectById(m_PlayerSelfId);
                 if (aimObject != null)
                 {
                     GfxForLogicThread.UpdateGameObjectLocalPosition2D(aimObject.GetAimObjectPawn(), currentRole.LastPositionInMainCity.X, currentRole.LastPositionInMainCity.Z);
@@ -230,13 +230,13 @@ namespace MitaTec
                 // treated as client logic.
                 if (cfg.m_IsClient)
                 {
-                    NFhuwLm1bF.AddSceneLogicInfo(cfg.GetId(), cfg);
+                    m_SceneLogicInfoMgr.AddSceneLogicInfo(cfg.GetId(), cfg);
                 }
                 else if (cfg.m_IsServer)
                 {
                     if (IsPureClientScene() || IsPveScene())
                     {
-                        NFhuwLm1bF.AddSceneLogicInfo(cfg.GetId(), cfg);
+                        m_SceneLogicInfoMgr.AddSceneLogicInfo(cfg.GetId(), cfg);
                     }
                 }
             }
@@ -250,11 +250,11 @@ namespace MitaTec
             if (WNQuQxAZjb + kCheckInterval < curTime)
             {
                 WNQuQxAZjb = curTime;
-                if (S1Duu3M6Jl != null)
+                if (m_PlayerSelf != null)
                 {
                     bool check = false;
-                    S1Duu3M6Jl.GetId();
-                    List<ISpaceObject> mateList = pxNuC7ewwD.GetObjectInCircle(S1Duu3M6Jl.GetMovementStateInfo().GetPosition3D(), 2f);
+                    m_PlayerSelf.GetId();
+                    List<ISpaceObject> mateList = m_SpatialSystem.GetObjectInCircle(m_PlayerSelf.GetMovementStateInfo().GetPosition3D(), 2f);
                     foreach (ISpaceObject tObject in mateList)
                     {
                         if (tObject != null)
@@ -262,7 +262,7 @@ namespace MitaTec
                             if (tObject.GetObjType() == SpatialObjType.kNPC)
                             {
                                 NpcInfo tNpc = tObject.RealObject as NpcInfo;
-                                if (tNpc != null && tNpc.OwnerId == S1Duu3M6Jl.GetId() && tNpc.NpcType == NpcType.NT_Teammate)
+                                if (tNpc != null && tNpc.OwnerId == m_PlayerSelf.GetId() && tNpc.NpcType == NpcType.NT_Teammate)
                                 {
                                     tObject.GetID();
                                     check = true;
@@ -331,15 +331,15 @@ namespace MitaTec
             }
             long curTime = TimeUtility.GetLocalMilliseconds();
             const int queryAreaWorldInterval = 1000;
-            if (curTime > tk8uqujvUZ + queryAreaWorldInterval)
+            if (curTime > m_LastSendTime + queryAreaWorldInterval)
             {
-                tk8uqujvUZ = curTime;
+                m_LastSendTime = curTime;
 
                 // This branch advances once per second, so the own position goes out every 10th
                 // tick, about every 10 s. The area-world query goes with it.
-                if (vF1uU4fRAZ % 10 == 0 && S1Duu3M6Jl != null)
+                if (vF1uU4fRAZ % 10 == 0 && m_PlayerSelf != null)
                 {
-                    MovementStateInfo posInfo = S1Duu3M6Jl.GetMovementStateInfo();
+                    MovementStateInfo posInfo = m_PlayerSelf.GetMovementStateInfo();
                     JsonMessage message = new JsonMessage(JsonMessageID.UpdatePosition);
                     JsonDataHelper.SetValue(message.m_JsonData, JsonMessageKeys.Account, LobbyConnection.GetInstance().GetAccount());
                     Msg_CL_UpdatePosition tPos = new Msg_CL_UpdatePosition();
@@ -351,11 +351,11 @@ namespace MitaTec
                     QueryAreaWorldPosInfo();
                 }
                 // Every 5th tick (about every 5 s) one mate's position is requested, cycling
-                // round-robin through hQfuLchFW0 so each mate is polled in turn.
+                // round-robin through m_GuidToObjId so each mate is polled in turn.
                 if (vF1uU4fRAZ % 5 == 0)
                 {
                     int curSel = 0;
-                    int MateCount = hQfuLchFW0.Count;
+                    int MateCount = m_GuidToObjId.Count;
                     if (MateCount > 0)
                     {
                         // Reset the cursor when the mate set has shrunk below it since the last
@@ -367,7 +367,7 @@ namespace MitaTec
                         }
                         // A dictionary cannot be indexed, so the loop counts entries to reach the
                         // cursor's position. The order depends on the dictionary's enumeration.
-                        foreach (var kvp in hQfuLchFW0)
+                        foreach (var kvp in m_GuidToObjId)
                         {
                             if (curSel == uNSueBQFvD)
                             {
@@ -394,7 +394,7 @@ namespace MitaTec
 
         void TickStateMachine()
         {
-            oZqutcdabU.Tick();
+            m_AiSystem.Tick();
             // The checkpoint time is recorded after the state machine tick, so the next
             // measurement covers the whole tick.
             GvYu9rsn1Y.m_LastCheckPointTime = TimeSnapshot.DoCheckPoint();
@@ -421,7 +421,7 @@ namespace MitaTec
             if (curTime > UDWWmJYrhc + 5000)
             {
                 UDWWmJYrhc = curTime;
-                for (LinkedListNode<UserInfo> current = rfguHxO1jY.Users.FirstValue; current != null; current = current.Next)
+                for (LinkedListNode<UserInfo> current = m_UserMgr.Users.FirstValue; current != null; current = current.Next)
                 {
                     UserInfo userInfo = current.Value;
                     if (userInfo.IsDead())
@@ -464,7 +464,7 @@ namespace MitaTec
                         }
                     }
                 }
-                for (LinkedListNode<NpcInfo> current = UgAuxn2YAg.Npcs.FirstValue; current != null; current = current.Next)
+                for (LinkedListNode<NpcInfo> current = m_NpcMgr.Npcs.FirstValue; current != null; current = current.Next)
                 {
                     NpcInfo npcInfo = current.Value;
                     if (npcInfo.IsDead())
@@ -503,7 +503,7 @@ namespace MitaTec
         void TickCharacters()
         {
             List<NpcInfo> deleteObjects = new List<NpcInfo>();
-            for (LinkedListNode<UserInfo> current = rfguHxO1jY.Users.FirstValue; current != null; current = current.Next)
+            for (LinkedListNode<UserInfo> current = m_UserMgr.Users.FirstValue; current != null; current = current.Next)
             {
                 UserInfo userInfo = current.Value;
                 if (userInfo.SkillController != null)
@@ -540,7 +540,7 @@ namespace MitaTec
                 Buff_CommonService(userInfo);
                 // DeadTime <= 0 marks a death not yet handled, so this block runs once per death
                 // for non-master users. The master is handled separately below.
-                if (userInfo.IsDead() && userInfo.GetId() != YgvuWopLmV && userInfo.DeadTime <= 0)
+                if (userInfo.IsDead() && userInfo.GetId() != m_PlayerSelfId && userInfo.DeadTime <= 0)
                 {
                     userInfo.DeadTime = TimeUtility.GetLocalMilliseconds();
                     List<NpcInfo> summonedObjeceList = userInfo.GetSkillStateInfo().GetSummonObject();
@@ -558,7 +558,7 @@ namespace MitaTec
                     }
                     if (!IsPvapScene())
                     {
-                        NpcInfo tPartner = GetNpcManager().GetNpcInfo(userInfo.PartnerId);
+                        NpcInfo tPartner = NpcManager.GetNpcInfo(userInfo.PartnerId);
                         if (tPartner != null)
                         {
                             tPartner.NeedDelete = true;
@@ -592,10 +592,10 @@ namespace MitaTec
                 }
                 deleteObjects.Clear();
             }
-            if (S1Duu3M6Jl != null)
+            if (m_PlayerSelf != null)
             {
                 long curTime = TimeUtility.GetLocalMilliseconds();
-                CombatStatisticInfo combatInfo = S1Duu3M6Jl.GetCombatStatisticInfo();
+                CombatStatisticInfo combatInfo = m_PlayerSelf.GetCombatStatisticInfo();
                 if (combatInfo != null)
                 {
                     if (combatInfo.MultiHitCount > 0)
@@ -610,7 +610,7 @@ namespace MitaTec
                     }
                 }
             }
-            UserInfo master = Instance.MasterUser();
+            UserInfo master = Instance.GetLocalUserInfo();
             // The master is tested by Hp <= 0 rather than IsDead().
             if (master != null && master.Hp <= 0)
             {
@@ -656,7 +656,7 @@ namespace MitaTec
                         {
                             GfxForLogicThread.PublishGfxEvent(ClientSystemGfx.ShowRespawnWithDiamondUI, ClientSystemGfx.PowerSystem, new object[0]);
                             string playerMessage = Dict.Get(DictionaryId.kPlayerBeKill);
-                            CharacterInfo attacker = FindCharacter(master.KillerId);
+                            CharacterInfo attacker = GetCharacter(master.KillerId);
                             NpcInfo attackNpc = null;
                             // Both checks apply: a user killer is named directly, and a summon
                             // NPC's kill is credited to its owning user. Anything else is reported
@@ -672,7 +672,7 @@ namespace MitaTec
                             {
                                 if(attackNpc.NpcType == NpcType.NT_Summon)
                                 {
-                                    attackUser = FindCharacter(attackNpc.OwnerId) as UserInfo;
+                                    attackUser = GetCharacter(attackNpc.OwnerId) as UserInfo;
                                 }
                             }
                             string players;
@@ -712,7 +712,7 @@ namespace MitaTec
                 // percent zeroed every tick while the master stays dead.
                 if (!IsPvapScene())
                 {
-                    NpcInfo tPartner = GetNpcManager().GetNpcInfo(master.PartnerId);
+                    NpcInfo tPartner = NpcManager.GetNpcInfo(master.PartnerId);
                     if (tPartner != null)
                     {
                         tPartner.NeedDelete = true;

@@ -21,7 +21,7 @@ namespace MitaTec
             List<NpcInfo> needDeleteNpc = new List<NpcInfo>();
             // Removal is deferred into these three lists because severing an NPC while walking the
             // linked list would break the node chain the loop depends on.
-            for (LinkedListNode<NpcInfo> it = this.UgAuxn2YAg.Npcs.FirstValue; it != null; it = it.Next)
+            for (LinkedListNode<NpcInfo> it = this.m_NpcMgr.Npcs.FirstValue; it != null; it = it.Next)
             {
                 NpcInfo currentNpc = it.Value;
 
@@ -49,7 +49,7 @@ namespace MitaTec
                 {
                     // Clearing the flag before syncing means each state change is sent once, and
                     // only by the owning player.
-                    if (currentNpc.IsGfxStateFlagChanged && currentNpc.OwnerId == GetOwnPlayerID())
+                    if (currentNpc.IsGfxStateFlagChanged && currentNpc.OwnerId == PlayerSelfId)
                     {
                         currentNpc.IsGfxStateFlagChanged = false;
                         NetworkSystem.Instance.SyncGfxStateFlag(currentNpc);
@@ -62,7 +62,7 @@ namespace MitaTec
                         currentNpc.DeadTime = TimeUtility.GetLocalMilliseconds();
                         // Only the owning client reports the dead flag, so the room server gets
                         // one notice per NPC, not one from every client.
-                        if (currentNpc.OwnerId == WorldSystem.Instance.GetOwnPlayerID())
+                        if (currentNpc.OwnerId == WorldSystem.Instance.PlayerSelfId)
                         {
                             NetworkSystem.Instance.SyncNpcDeadFlag(currentNpc.GetId());
                         }
@@ -182,7 +182,7 @@ namespace MitaTec
                     // Only the local player's active partner is tracked. When it dies, PartnerId
                     // is set to 0, which is what UpdatePlayerForceFollow later looks for before
                     // summoning the partner back.
-                    if (S1Duu3M6Jl != null && currentNpc.OwnerId == YgvuWopLmV && currentNpc.GetId() == S1Duu3M6Jl.PartnerId)
+                    if (m_PlayerSelf != null && currentNpc.OwnerId == m_PlayerSelfId && currentNpc.GetId() == m_PlayerSelf.PartnerId)
                     {
                         //更新伙伴hp
                         RoleInfo role = LobbyClient.Instance.CurrentRole;
@@ -205,7 +205,7 @@ namespace MitaTec
                                 }
                             }
 
-                            S1Duu3M6Jl.PartnerId = 0;
+                            m_PlayerSelf.PartnerId = 0;
                         }
                     }
                 }
@@ -366,7 +366,7 @@ namespace MitaTec
                 return;
             }
 
-            if (userInfo.GetId() == YgvuWopLmV)
+            if (userInfo.GetId() == m_PlayerSelfId)
             {
                 //发送能量不足提示
                 UserView gfxOperation = ViewManager.Instance.GetUserViewByID(userInfo.GetId());
@@ -381,7 +381,7 @@ namespace MitaTec
                             // avoids a square root. For example, IndicatorDis 5 compares against
                             // 25. With no enemies left, the indicator is shown with a direction of
                             // 0.
-                            int enemyCount = GetNpcCountRelation(S1Duu3M6Jl, CharacterRelation.RELATION_ENEMY);
+                            int enemyCount = GetNpcCountRelation(m_PlayerSelf, CharacterRelation.RELATION_ENEMY);
                             if (enemyCount <= 0)
                             {
                                 gfxOperation.ShowTargetPosDir(true, 0, 0);
@@ -390,7 +390,7 @@ namespace MitaTec
                             else if (enemyCount <= 3)
                             {
                                 float disSq = 0;
-                                NpcInfo nearstEnemyInfo = GetNearstNpcInRelation(S1Duu3M6Jl, CharacterRelation.RELATION_ENEMY, out disSq);
+                                NpcInfo nearstEnemyInfo = GetNearstNpcInRelation(m_PlayerSelf, CharacterRelation.RELATION_ENEMY, out disSq);
                                 if (nearstEnemyInfo != null)
                                 {
                                     if (disSq > (userInfo.IndicatorDis * userInfo.IndicatorDis))
@@ -462,19 +462,19 @@ namespace MitaTec
                 /// <summary>
                 /// 如果玩家在使用技能移动中，不适合进行位置矫正。
                 /// </summary>
-                if (null != S1Duu3M6Jl && !S1Duu3M6Jl.GetMovementStateInfo().IsSkillMoving)
+                if (null != m_PlayerSelf && !m_PlayerSelf.GetMovementStateInfo().IsSkillMoving)
                 {
-                    Vector3 position = S1Duu3M6Jl.GetMovementStateInfo().GetPosition3D();
+                    Vector3 position = m_PlayerSelf.GetMovementStateInfo().GetPosition3D();
                     Vector3 outPos = Vector3.Zero;
-                    if (S1Duu3M6Jl.SpatialSystem.AdjustToNearstWalkablePosition(position, ref outPos, PositionType.kRun))
+                    if (m_PlayerSelf.SpatialSystem.AdjustToNearstWalkablePosition(position, ref outPos, PositionType.kRun))
                     {
                         // The player is snapped only when the nearest walkable point is more than
                         // 3 units away (9 is the squared distance). Smaller offsets are left alone
                         // to avoid jitter.
                         if (Geometry.DistanceSquare(position, outPos) > 9.0f)
                         {
-                            S1Duu3M6Jl.GetMovementStateInfo().SetPosition(outPos.X, outPos.Y, outPos.Z);
-                            NpcView gfxNpc = ViewManager.Instance.GetNpcViewByID(S1Duu3M6Jl.GetId());
+                            m_PlayerSelf.GetMovementStateInfo().SetPosition(outPos.X, outPos.Y, outPos.Z);
+                            NpcView gfxNpc = ViewManager.Instance.GetNpcViewByID(m_PlayerSelf.GetId());
                             if(gfxNpc != null)
                             {
                                 // Only X and Z are pushed to the view, so the Gfx side keeps its
@@ -502,9 +502,9 @@ namespace MitaTec
                                 // whenever a player exists.
                                 if (Geometry.DistanceSquare(npcPos, outPos) > 4.0f)
                                 {
-                                    if (null != S1Duu3M6Jl)
+                                    if (null != m_PlayerSelf)
                                     {
-                                        outPos = S1Duu3M6Jl.GetMovementStateInfo().GetPosition3D();
+                                        outPos = m_PlayerSelf.GetMovementStateInfo().GetPosition3D();
                                     }
                                     npc.GetMovementStateInfo().SetPosition(outPos.X, outPos.Y, outPos.Z);
 
@@ -526,7 +526,7 @@ namespace MitaTec
             // O3uWvcwnAG disables all automatic camera switching.
             if (O3uWvcwnAG) return;
 
-            if (null == S1Duu3M6Jl)
+            if (null == m_PlayerSelf)
                 return;
 
             //判断战场类型
@@ -556,7 +556,7 @@ namespace MitaTec
                         FLAWEiSfGW = false;
                         x9TWcEbcSk = entity;
 
-                        CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(S1Duu3M6Jl.CurFormId);
+                        CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                         // A missing or inactive config leaves the state already updated without
                         // moving the camera, and returns before the later sections run.
                         if (cfg == null || cfg.IsActive == false)
@@ -611,7 +611,7 @@ namespace MitaTec
             // transition time of 10.
             if (FLAWEiSfGW && !(IsPureClientScene()))
             {
-                CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(S1Duu3M6Jl.CurFormId);
+                CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                 if (cfg == null || cfg.IsActive == false)
                 {
                     return;
@@ -662,7 +662,7 @@ namespace MitaTec
                 // alive, and only the main-city values are used.
                 if (NpcManager.HasCombatNpc() != x9TWcEbcSk)
                 {
-                    CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(S1Duu3M6Jl.CurFormId);
+                    CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                     if (cfg == null || cfg.IsActive == false)
                     {
                         return;
@@ -690,7 +690,7 @@ namespace MitaTec
 
         bool AbleToSwitchCameraState()
         {
-            UserView userview = ViewManager.Instance.GetUserViewByID(YgvuWopLmV);
+            UserView userview = ViewManager.Instance.GetUserViewByID(m_PlayerSelfId);
 
             if (null != userview)//是否正常
             {
@@ -702,7 +702,7 @@ namespace MitaTec
         void UpdatePlayerForceFollow()
         {
             RoleInfo roleinfo = LobbyClient.Instance.CurrentRole;
-            UserInfo userinfo = WorldSystem.Instance.GetSelfInfo();
+            UserInfo userinfo = WorldSystem.Instance.GetLocalUserInfo();
 
             if (roleinfo == null || userinfo == null)
             {
@@ -718,7 +718,7 @@ namespace MitaTec
 
             // A partner that still exists needs no recall. Only when the partner NPC is gone is
             // the AI pushed to change state, at most once every 3000 ms.
-            CharacterInfo initiativeCharater = WorldSystem.Instance.GetNpcInfo(userinfo.PartnerId);
+            CharacterInfo initiativeCharater = WorldSystem.Instance.NpcManager.GetNpcInfo(userinfo.PartnerId);
 
             if (null != initiativeCharater)
             {
@@ -742,7 +742,7 @@ namespace MitaTec
 
         internal void ResetPlayerIndex()
         {
-            UserInfo user = WorldSystem.Instance.GetSelfInfo();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
 
             if(user != null)
             {
@@ -754,7 +754,7 @@ namespace MitaTec
         {
             if (IsRunWithRoomServer())
             {
-                UserInfo info = GetSelfInfo();
+                UserInfo info = GetLocalUserInfo();
                 // A time counter is sent when either the Gfx clock (seconds, scaled to ms) or the
                 // local logic clock reaches its due time. Both deadlines move forward together, so
                 // one send covers both. A negative deadline turns this off.
@@ -780,14 +780,14 @@ namespace MitaTec
 
         void UpdateUserForceImpact()
         {            
-            for (LinkedListNode<NpcInfo> it = UgAuxn2YAg.Npcs.FirstValue; it != null; it = it.Next)
+            for (LinkedListNode<NpcInfo> it = m_NpcMgr.Npcs.FirstValue; it != null; it = it.Next)
             {
                 CharacterInfo chr = it.Value;
                 
                 ImpactSystem.Instance.Tick(chr);
             }
 
-            for (LinkedListNode<UserInfo> it = rfguHxO1jY.Users.FirstValue; it != null; it = it.Next)
+            for (LinkedListNode<UserInfo> it = m_UserMgr.Users.FirstValue; it != null; it = it.Next)
             {
                 CharacterInfo chr = it.Value;
 
@@ -797,7 +797,7 @@ namespace MitaTec
 
         private void CheckUserVectorCollision()
         {
-            UserInfo user = GetSelfInfo();
+            UserInfo user = GetLocalUserInfo();
             if (user != null && user.GetMovementStateInfo().IsMoving && user.GetMovementStateInfo().IsMoveMeetObstacle)
             {
                 long currTime = TimeUtility.GetLocalMilliseconds();
@@ -822,14 +822,14 @@ namespace MitaTec
             // More players are requested while fewer than 5 are loaded or the frame rate is at
             // least 26. Players are dropped only below 24 fps with more than 5 loaded. The gap
             // between 24 and 26 keeps the count from swinging back and forth.
-            if (hQfuLchFW0.Count < 5 || TimeUtility.GfxFps >= 26f)
+            if (m_GuidToObjId.Count < 5 || TimeUtility.GfxFps >= 26f)
             {
-                if (hQfuLchFW0.Count < jBXWslWCSu)
+                if (m_GuidToObjId.Count < jBXWslWCSu)
                 {
                     // At most 5 are requested per call. For example, a target of 12 with 4 loaded
                     // asks for 5, not 8. Already-loaded ids are sent so the lobby does not return
                     // them again.
-                    int loadNum = jBXWslWCSu - hQfuLchFW0.Count;
+                    int loadNum = jBXWslWCSu - m_GuidToObjId.Count;
                     if (loadNum > 5)
                         loadNum = 5;
 
@@ -838,35 +838,35 @@ namespace MitaTec
 
                     SyleDor.Msg_CL_RequestUsers msg = new SyleDor.Msg_CL_RequestUsers();
                     msg.m_Count = loadNum;
-                    msg.m_AlreadyExists.AddRange(hQfuLchFW0.Keys);
+                    msg.m_AlreadyExists.AddRange(m_GuidToObjId.Keys);
                     loadUser.Message = msg;
 
                     LobbyMessageDispatched.SendMessage(loadUser);
                 }
             }
-            else if (TimeUtility.GfxFps < 24f && hQfuLchFW0.Count > 5)
+            else if (TimeUtility.GfxFps < 24f && m_GuidToObjId.Count > 5)
             {
                 // The count is trimmed toward 5, dropping at most 5 per call. Ids are copied out
-                // first because RemoveFarAwayUser changes hQfuLchFW0, which cannot be modified
+                // first because RemoveFarAwayUser changes m_GuidToObjId, which cannot be modified
                 // while it is being enumerated.
-                int leaveNum = hQfuLchFW0.Count - 5;
+                int leaveNum = m_GuidToObjId.Count - 5;
                 if (leaveNum > 5)
                     leaveNum = 5;
 
-                foreach (var tem in hQfuLchFW0)
+                foreach (var tem in m_GuidToObjId)
                 {
-                    if (uR5uzlfA02.Count >= leaveNum)
+                    if (m_PendingGuids.Count >= leaveNum)
                         break;
-                    uR5uzlfA02.Add(tem.Key);
+                    m_PendingGuids.Add(tem.Key);
                 }
 
-                int removeCount = uR5uzlfA02.Count;
+                int removeCount = m_PendingGuids.Count;
                 for (int j = 0; j < removeCount; j++)
                 {
-                    ulong tem_id = uR5uzlfA02[j];
+                    ulong tem_id = m_PendingGuids[j];
                     RemoveFarAwayUser(tem_id);
                 }
-                uR5uzlfA02.Clear();
+                m_PendingGuids.Clear();
             }
         }
 

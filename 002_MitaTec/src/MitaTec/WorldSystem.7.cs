@@ -90,7 +90,7 @@ namespace MitaTec
         {
             int allNum = 0;
             
-            for (LinkedListNode<UserInfo> itr = rfguHxO1jY.Users.FirstValue; itr != null; itr = itr.Next)
+            for (LinkedListNode<UserInfo> itr = m_UserMgr.Users.FirstValue; itr != null; itr = itr.Next)
             {
                 UserInfo spaceObj = itr.Value;
                 
@@ -111,7 +111,7 @@ namespace MitaTec
             int allNum = 0;
             
 
-            for (LinkedListNode<NpcInfo> itr = UgAuxn2YAg.Npcs.FirstValue; itr != null; itr = itr.Next)
+            for (LinkedListNode<NpcInfo> itr = m_NpcMgr.Npcs.FirstValue; itr != null; itr = itr.Next)
             {
                 NpcInfo spaceObj = itr.Value;
                 if (spaceObj != null && spaceObj.EmptyBloodTime <= 0 && spaceObj.IsCombatNpc())
@@ -129,7 +129,7 @@ namespace MitaTec
         {
             int allNum = 0;
 
-            for (LinkedListNode<NpcInfo> itr = UgAuxn2YAg.Npcs.FirstValue; itr != null; itr = itr.Next)
+            for (LinkedListNode<NpcInfo> itr = m_NpcMgr.Npcs.FirstValue; itr != null; itr = itr.Next)
             {
                 NpcInfo spaceObj = itr.Value;
                 if (spaceObj != null && spaceObj.EmptyBloodTime <= 0 && spaceObj.NpcType == 8)
@@ -148,7 +148,7 @@ namespace MitaTec
         {
             int allNum = 0;
             
-            for (LinkedListNode <NpcInfo> itr = UgAuxn2YAg.Npcs.FirstValue; itr != null; itr = itr.Next)
+            for (LinkedListNode <NpcInfo> itr = m_NpcMgr.Npcs.FirstValue; itr != null; itr = itr.Next)
             {
                 NpcInfo spaceObj = itr.Value;
                 if (spaceObj != null && spaceObj.EmptyBloodTime <= 0 && spaceObj.IsCombatNpc()
@@ -167,7 +167,7 @@ namespace MitaTec
         {
             int allNum = 0;
 
-            for (LinkedListNode<NpcInfo> itr = UgAuxn2YAg.Npcs.FirstValue; itr != null; itr = itr.Next)
+            for (LinkedListNode<NpcInfo> itr = m_NpcMgr.Npcs.FirstValue; itr != null; itr = itr.Next)
             {
                 NpcInfo spaceObj = itr.Value;
                 if (spaceObj != null && spaceObj.EmptyBloodTime <= 0 && spaceObj.IsCombatNpc()
@@ -310,7 +310,7 @@ namespace MitaTec
             {
 
 
-                NpcInfo dropOut = GetNpcManager().AddNpc(unit);
+                NpcInfo dropOut = NpcManager.AddNpc(unit);
                 dropOut.GetMovementStateInfo().SetPosition(strutBase.GetMovementStateInfo().GetPosition3D());
                 dropOut.GetMovementStateInfo().SetFaceDir(0.0f);
                 dropOut.GetMovementStateInfo().IsMoving = false;
@@ -357,10 +357,10 @@ namespace MitaTec
         {
             if (!pStWRQV0A3)
             {
-                if (pxNuC7ewwD != null && S1Duu3M6Jl != null)
+                if (m_SpatialSystem != null && m_PlayerSelf != null)
                 {
 
-                    DashFireSpatial.CellManager cellManager = pxNuC7ewwD.GetCellManager();
+                    DashFireSpatial.CellManager cellManager = m_SpatialSystem.GetCellManager();
                     if (cellManager != null)
                     {
                         List<float> vertexBuffer = new List<float>();
@@ -459,13 +459,13 @@ namespace MitaTec
         internal CharacterInfo GetCharacter(int id)//:returns:DashFire::CharacterInfo
         {
             CharacterInfo character = null;
-            if (UgAuxn2YAg!=null)
+            if (m_NpcMgr!=null)
             {
-                character = UgAuxn2YAg.GetNpcInfo(id);
+                character = m_NpcMgr.GetNpcInfo(id);
             }
-            if (rfguHxO1jY != null&&character==null)
+            if (m_UserMgr != null&&character==null)
             {
-                character = rfguHxO1jY.GetUserInfo(id);
+                character = m_UserMgr.GetUserInfo(id);
             }
             return character;
         }
@@ -473,9 +473,9 @@ namespace MitaTec
         internal CharacterInfo GetCharacterByUnitId(int id)//:returns:DashFire::CharacterInfo
         {
             CharacterInfo character = null;
-            if (UgAuxn2YAg != null)
+            if (m_NpcMgr != null)
             {
-                character = UgAuxn2YAg.GetNpcInfoByUnitId(id);
+                character = m_NpcMgr.GetNpcInfoByUnitId(id);
             }
             
             return character;
@@ -483,7 +483,7 @@ namespace MitaTec
 
         internal UserInfo GetLocalUserInfo()//:returns:DashFire::UserInfo;//获得本地用户
         {
-            return S1Duu3M6Jl;
+            return m_PlayerSelf;
         }
 
         /// <summary>
@@ -492,8 +492,8 @@ namespace MitaTec
         /// </summary>
         internal void SetLocalUserInfo(UserInfo userInfo)//:setter localUserInfo(userInfo:DashFire::UserInfo)
         {
-            S1Duu3M6Jl = userInfo;
-            YgvuWopLmV = userInfo.GetId();
+            m_PlayerSelf = userInfo;
+            m_PlayerSelfId = userInfo.GetId();
         }
 
         /// <summary>
@@ -502,23 +502,23 @@ namespace MitaTec
         /// </summary>
         internal void RemoveCharacter(int characterId)//:void//删除角色(无论是自己还是其它玩家，还是NPC)
         {	
-            if (UgAuxn2YAg.Npcs.Contains(characterId))
+            if (m_NpcMgr.Npcs.Contains(characterId))
             {
-                UgAuxn2YAg.RemoveNpc(characterId);
+                m_NpcMgr.RemoveNpc(characterId);
             }
-            if (YgvuWopLmV == characterId)
+            if (m_PlayerSelfId == characterId)
             {
-                S1Duu3M6Jl = null;
+                m_PlayerSelf = null;
             }
             UserInfo user;
-            if (rfguHxO1jY.Users.TryGetValue(characterId, out user))
+            if (m_UserMgr.Users.TryGetValue(characterId, out user))
             {
-                if (pxNuC7ewwD != null && user != null)
+                if (m_SpatialSystem != null && user != null)
                 {
                     user.SceneContext = null;
-                    pxNuC7ewwD.RemoveObj(user.SpaceObject);
+                    m_SpatialSystem.RemoveObj(user.SpaceObject);
                 }
-                rfguHxO1jY.RemoveUser(characterId);
+                m_UserMgr.RemoveUser(characterId);
             }
             
         }
@@ -545,7 +545,7 @@ namespace MitaTec
             Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
             if (unit != null)
             {
-                NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unit); 
+                NpcInfo npcInfo = m_NpcMgr.AddNpc(unit); 
                 if (npcInfo != null)
                 {
                     npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
@@ -579,7 +579,7 @@ namespace MitaTec
                     cPos = unit.m_Pos * (1-fScale) +  unit.m_Pos2 * fScale;
                 }
 
-                NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unit);
+                NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
                 if (npcInfo != null)
                 {
                     npcInfo.GetMovementStateInfo().SetPosition(cPos);
@@ -602,7 +602,7 @@ namespace MitaTec
             Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
             if (unit != null)
             {
-                NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unit);
+                NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
                 if (npcInfo != null)
                 {
                     npcInfo.GetMovementStateInfo().SetPosition(x, y, z);
@@ -626,7 +626,7 @@ namespace MitaTec
             Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
             if (unit != null)
             {
-                npcInfo = UgAuxn2YAg.AddNpc(npcId, unit);
+                npcInfo = m_NpcMgr.AddNpc(npcId, unit);
                 if (npcInfo != null)
                 {
                     npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
@@ -646,7 +646,7 @@ namespace MitaTec
             unit.m_Id = -1;
             unit.m_LinkId = linkTableId;
 
-            NpcInfo npcInfo = UgAuxn2YAg.AddNpc(npcId, unit);
+            NpcInfo npcInfo = m_NpcMgr.AddNpc(npcId, unit);
 
             if (npcInfo != null)
             {
@@ -670,7 +670,7 @@ namespace MitaTec
             Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
             if (unit != null)
             {
-                NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unit);
+                NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
                 if (npcInfo != null)
                 {
                     npcId = npcInfo.GetId();
@@ -721,7 +721,7 @@ namespace MitaTec
             Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
             if (unit != null)
             {
-                NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unit);
+                NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
                 if (npcInfo != null)
                 {
                     npcId = npcInfo.GetId();
@@ -773,7 +773,7 @@ namespace MitaTec
             Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
             if (unit != null)
             {
-                NpcInfo npcInfo = UgAuxn2YAg.AddNpc(unit);
+                NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
                 if (npcInfo != null)
                 {
                     npcId = npcInfo.GetId();

@@ -34,7 +34,7 @@ namespace MitaTec
             unitData.m_IsEnable = true;
             // AddNpc may return null; in that case nothing below runs and null is returned to the
             // caller.
-            NpcInfo npc = WorldSystem.Instance.GetSceneContext().AddNpc(unitData);
+            NpcInfo npc = WorldSystem.Instance.SceneInfo.AddNpc(unitData);
             if (npc != null)
             {
                 // Attack-side stats use the inherit-attack percent and HP, energy and defences use
@@ -156,7 +156,7 @@ namespace MitaTec
         /// </summary>
         internal void PVE_ReLiveHome()
         {
-            UserInfo homeUser = GetHomeUser();
+            UserInfo homeUser = GetLocalUserInfo();
             if (homeUser != null)
             {
                 //初始化状态
@@ -228,10 +228,10 @@ namespace MitaTec
         {
             // The result and roleId are stored even when CreateUser returns null; HomeUser_Init
             // accepts null.
-            S1Duu3M6Jl = CreateUser(roleId, nPlayerID);
-            YgvuWopLmV = roleId;
-            HomeUser_Init(S1Duu3M6Jl);
-            return S1Duu3M6Jl;
+            m_PlayerSelf = CreateUser(roleId, nPlayerID);
+            m_PlayerSelfId = roleId;
+            HomeUser_Init(m_PlayerSelf);
+            return m_PlayerSelf;
         }
 
         /// <summary>
@@ -240,19 +240,19 @@ namespace MitaTec
         /// <param name="dwPlayerID"> 用户的ID, 由SERVER分配</param>
         internal UserInfo CreateUser(int uiInstId, int dwPlayerID)
         {
-            UserInfo pkUserInfo = rfguHxO1jY.AddUser(uiInstId, dwPlayerID);
+            UserInfo pkUserInfo = m_UserMgr.AddUser(uiInstId, dwPlayerID);
             if (pkUserInfo != null)
             {
                 // SceneContext is set before the skill controller is created and initialised.
-                pkUserInfo.SceneContext = VSDuKB0NrQ;
+                pkUserInfo.SceneContext = m_SceneContext;
                 //初始化技能控制器
                 pkUserInfo.SkillController = new SkillController(pkUserInfo, GfxSkillSystem.Instance);
                 //初始化特效
                 pkUserInfo.SkillController.Init();
                 //更新用户的空间索引
-                if (pxNuC7ewwD != null)
+                if (m_SpatialSystem != null)
                 {
-                    pxNuC7ewwD.AddObj(pkUserInfo.SpaceObject);
+                    m_SpatialSystem.AddObj(pkUserInfo.SpaceObject);
                 }
             }
             return pkUserInfo;
@@ -264,19 +264,19 @@ namespace MitaTec
         /// <param name="dwPlayerID"> 用户的ID, 由SERVER分配</param>
         internal UserInfo AddUser(int dwPlayerID)
         {
-            UserInfo pkUserInfo = rfguHxO1jY.AddUser(dwPlayerID);
+            UserInfo pkUserInfo = m_UserMgr.AddUser(dwPlayerID);
             if (pkUserInfo != null)
             {
                 // Same setup as CreateUser, for users added by player id only.
-                pkUserInfo.SceneContext = VSDuKB0NrQ;
+                pkUserInfo.SceneContext = m_SceneContext;
                 //初始化技能控制器
                 pkUserInfo.SkillController = new SkillController(pkUserInfo, GfxSkillSystem.Instance);
                 //初始化特效
                 pkUserInfo.SkillController.Init();
                 //更新用户的空间索引
-                if (pxNuC7ewwD != null)
+                if (m_SpatialSystem != null)
                 {
-                    pxNuC7ewwD.AddObj(pkUserInfo.SpaceObject);
+                    m_SpatialSystem.AddObj(pkUserInfo.SpaceObject);
                 }
             }
             return pkUserInfo;
@@ -294,7 +294,7 @@ namespace MitaTec
             // inside one.
             if (IsInWall() == false || bNoWhere)
             {
-                UserInfo pkHomeUser = S1Duu3M6Jl;
+                UserInfo pkHomeUser = m_PlayerSelf;
                 if (pkHomeUser != null)
                 {
                     MovementStateInfo pkMovInfo = pkHomeUser.GetMovementStateInfo();
@@ -539,8 +539,8 @@ namespace MitaTec
         #region Action，Func委托封装函数，可以传入0-16个参数
         internal void DelayExecuteAction(MyAction action)
         {
-            // Queued actions run later through MINWrIHhg2, not at the time of the call.
-            MINWrIHhg2.QueueAction(action);
+            // Queued actions run later through m_DelayActionProcessor, not at the time of the call.
+            m_DelayActionProcessor.QueueAction(action);
         }
 
         internal void DelayExecuteAction<T1>(MyAction<T1> action, T1 t1)

@@ -48,17 +48,17 @@ public partial class WorldSystem
     /// </summary>
     internal void QueueActionWithDelegation(Delegate action, params object[] args)
     {
-        if (MINWrIHhg2 != null)
+        if (m_DelayActionProcessor != null)
         {
-            MINWrIHhg2.QueueActionWithDelegation(action, args);
+            m_DelayActionProcessor.QueueActionWithDelegation(action, args);
         }
     }
 
     //当前主角ID，当ID为-1时，表示当前没有主角
     internal int PlayerSelfId
     {
-        get { return YgvuWopLmV; }
-        set { YgvuWopLmV = value; }
+        get { return m_PlayerSelfId; }
+        set { m_PlayerSelfId = value; }
     }
 
     internal int HeroId
@@ -81,32 +81,32 @@ public partial class WorldSystem
 
     internal SceneContextInfo SceneInfo
     {
-        get { return VSDuKB0NrQ; }
+        get { return m_SceneContext; }
     }
     internal ISpatialSystem SpatialSystem
     {
-        get { return pxNuC7ewwD; }
+        get { return m_SpatialSystem; }
     }
     internal SceneLogicInfoManager SceneLogicInfoManager
     {
-        get { return NFhuwLm1bF; }
+        get { return m_SceneLogicInfoMgr; }
     }
     internal NpcManager NpcManager
     {
-        get { return UgAuxn2YAg; }
+        get { return m_NpcMgr; }
     }
     internal UserManager UserManager
     {
-        get { return rfguHxO1jY; }
+        get { return m_UserMgr; }
     }
     internal long StartTime
     {
-        get { return eeSuNa0t70; }
+        get { return m_StartTime; }
         set
         {
-            eeSuNa0t70 = value;
+            m_StartTime = value;
             // Mirrors the start time into the scene context, so context users read the same value.
-            VSDuKB0NrQ.StartTime = eeSuNa0t70;
+            m_SceneContext.StartTime = m_StartTime;
         }
     }
     //英雄的开火状态，避免连击
@@ -176,35 +176,35 @@ public partial class WorldSystem
     {
         WCJuBiuVpA = new List<IWorldSystemFunc>();
         //处理Npc相关逻辑
-        UgAuxn2YAg = new NpcManager(256);
+        m_NpcMgr = new NpcManager(256);
         //处理User相关逻辑
-        rfguHxO1jY = new UserManager(16);
+        m_UserMgr = new UserManager(16);
         //特殊场景逻辑数据管理器
-        NFhuwLm1bF = new SceneLogicInfoManager(256);
+        m_SceneLogicInfoMgr = new SceneLogicInfoManager(256);
         //AI系统
-        oZqutcdabU = new AiSystem();
+        m_AiSystem = new AiSystem();
 
-        sFiu079DCl = new SceneLogicSystem();
+        m_SceneLogicSystem = new SceneLogicSystem();
 
-        pxNuC7ewwD = new DashFireSpatial.SpatialSystem();
+        m_SpatialSystem = new DashFireSpatial.SpatialSystem();
 
-        aU9uA6t2tM = new BlackBoard();
+        m_BlackBoard = new BlackBoard();
         //当前主角Id设置为-1
-        YgvuWopLmV = -1;
-        PPqug40YkO = "";
-        LgUukttXvO = "";
+        m_PlayerSelfId = -1;
+        m_LocalStoryFile = "";
+        m_RoomStoryFile = "";
 
-        VSDuKB0NrQ = new SceneContextInfo();
+        m_SceneContext = new SceneContextInfo();
         ayPuJH4c0u = -1;
         GvYu9rsn1Y = new WorldStateInfo();
-        hQfuLchFW0 = new Dictionary<ulong, int>();
-        uR5uzlfA02 = new List<ulong>();
+        m_GuidToObjId = new Dictionary<ulong, int>();
+        m_PendingGuids = new List<ulong>();
         // City user cap ranges from 5 up to 30 as PlayerNumPercent goes from 0 to 1. For example,
         // 0.4 gives 5 + 10 = 15.
         jBXWslWCSu = 5 + (int)(25f * GlobalVariables.Instance.PlayerNumPercent);
         zutWy0BFwJ = 2;
         VOSWiFyJbF = new List<int>();
-        MINWrIHhg2 = new ClientDelayActionProcessor();
+        m_DelayActionProcessor = new ClientDelayActionProcessor();
         x9TWcEbcSk = true;
         m_bDefaultActive = true;
         NE0WhBQMnp = 1010;
@@ -213,20 +213,20 @@ public partial class WorldSystem
         RQ1WlBmRqU = 1;
         UZkWXbHR7M = -1;
 
-        VSDuKB0NrQ.OnHighlightPrompt = HandleHighlightPrompt;
-        VSDuKB0NrQ.SpatialSystem = pxNuC7ewwD;
-        VSDuKB0NrQ.SceneLogicInfoManager = NFhuwLm1bF;
-        VSDuKB0NrQ.NpcManager = UgAuxn2YAg;
-        VSDuKB0NrQ.UserManager = rfguHxO1jY;
-        VSDuKB0NrQ.BlackBoard = aU9uA6t2tM;
+        m_SceneContext.OnHighlightPrompt = HandleHighlightPrompt;
+        m_SceneContext.SpatialSystem = m_SpatialSystem;
+        m_SceneContext.SceneLogicInfoManager = m_SceneLogicInfoMgr;
+        m_SceneContext.NpcManager = m_NpcMgr;
+        m_SceneContext.UserManager = m_UserMgr;
+        m_SceneContext.BlackBoard = m_BlackBoard;
 
         // Managers are wired to the shared context after it holds every subsystem, so they see
         // filled references.
-        UgAuxn2YAg.SetSceneContext(VSDuKB0NrQ);
-        NFhuwLm1bF.SetSceneContext(VSDuKB0NrQ);
-        oZqutcdabU.SetNpcManager(UgAuxn2YAg);
-        oZqutcdabU.SetUserManager(rfguHxO1jY);
-        sFiu079DCl.SetSceneLogicInfoManager(NFhuwLm1bF);
+        m_NpcMgr.SetSceneContext(m_SceneContext);
+        m_SceneLogicInfoMgr.SetSceneContext(m_SceneContext);
+        m_AiSystem.SetNpcManager(m_NpcMgr);
+        m_AiSystem.SetUserManager(m_UserMgr);
+        m_SceneLogicSystem.SetSceneLogicInfoManager(m_SceneLogicInfoMgr);
     }
 
     void UpdateLootScene()
@@ -331,8 +331,8 @@ public partial class WorldSystem
         // units stay idle.
         if (!lootInfo.IsLootOver && lootInfo.IsBeginFight)
         {
-            oZqutcdabU.Tick();
-            oZqutcdabU.AlwaysClientTick();
+            m_AiSystem.Tick();
+            m_AiSystem.AlwaysClientTick();
         }
 
         // Events are ticked before the result checks, so a LootOver published this tick is handled
@@ -440,7 +440,7 @@ public partial class WorldSystem
     {
         // Living users return to spawn, and dead users are parked. Only living Partner NPCs are
         // reset; other NPCs are left where they are.
-        for (LinkedListNode<UserInfo> node = rfguHxO1jY.Users.FirstValue; node != null; node = node.Next)
+        for (LinkedListNode<UserInfo> node = m_UserMgr.Users.FirstValue; node != null; node = node.Next)
         {
             UserInfo user = node.Value;
             if (user.Hp > 0)
@@ -453,7 +453,7 @@ public partial class WorldSystem
             }
         }
 
-        for (LinkedListNode<NpcInfo> node = UgAuxn2YAg.Npcs.FirstValue; node != null; node = node.Next)
+        for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
             if (npc.Hp > 0)
@@ -468,7 +468,7 @@ public partial class WorldSystem
 
     internal void EnableAllNpcAi()
     {
-        for (LinkedListNode<NpcInfo> node = UgAuxn2YAg.Npcs.FirstValue; node != null; node = node.Next)
+        for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
             npc.SetAIEnable(true);
@@ -481,7 +481,7 @@ public partial class WorldSystem
     /// </summary>
     int GetUserUnitId(int campId)
     {
-        for (LinkedListNode<UserInfo> node = rfguHxO1jY.Users.FirstValue; node != null; node = node.Next)
+        for (LinkedListNode<UserInfo> node = m_UserMgr.Users.FirstValue; node != null; node = node.Next)
         {
             UserInfo user = node.Value;
             if (user.GetCampId() == campId && user.Hp > 0)
@@ -494,7 +494,7 @@ public partial class WorldSystem
             }
         }
 
-        for (LinkedListNode<NpcInfo> node = UgAuxn2YAg.Npcs.FirstValue; node != null; node = node.Next)
+        for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
             if (npc.GetCampId() == campId && npc.Hp > 0 && npc.NpcType == (int)NpcType.Partner)
@@ -518,7 +518,7 @@ public partial class WorldSystem
     {
         int userAliveCount = 0;
 
-        for (LinkedListNode<UserInfo> node = rfguHxO1jY.Users.FirstValue; node != null; node = node.Next)
+        for (LinkedListNode<UserInfo> node = m_UserMgr.Users.FirstValue; node != null; node = node.Next)
         {
             UserInfo user = node.Value;
             if (user.GetCampId() == campId)
@@ -534,7 +534,7 @@ public partial class WorldSystem
             }   
         }
         
-        for (LinkedListNode<NpcInfo> node = UgAuxn2YAg.Npcs.FirstValue; node != null; node = node.Next)
+        for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
             if (npc.GetCampId() == campId && npc.NpcType == (int)NpcType.Partner && npc.Hp > 0)

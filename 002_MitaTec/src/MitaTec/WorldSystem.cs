@@ -207,7 +207,7 @@ namespace MitaTec
 			// 1f means full health, so every duel starts with partners at 100 percent no matter
 			// how an earlier fight left them.
 			a.PartnerStateInfo.ActivePartnerHpPercent = 1f;
-			UserInfo userInfo = this.GetPlayerSelf();
+			UserInfo userInfo = this.GetLocalUserInfo();
 			this.RefreshPartnerList(userInfo.GetId());
 			a.TalentDungeon.CreatedPartners.Clear();
 			// Placement slot index; it advances for every partner in the list, so slots follow
@@ -215,7 +215,7 @@ namespace MitaTec
 			int num = 0;
 			foreach (PartnerInfo current in userInfo.GetPartnerInfo())
 			{
-				NpcInfo npcInfo = this.CreatePartnerNpc(userInfo, current, 1f);
+				NpcInfo npcInfo = this.CreateNpcFromRobot(userInfo, current, 1f);
 				if (npcInfo != null)
 				{
 					npcInfo.IsArenaPartner = true;
@@ -245,7 +245,7 @@ namespace MitaTec
 				return;
 			}
 			bool flag = false;
-			if (this.IsTeamDead(this.GetPlayerSelf(), a.CreatedPartners))
+			if (this.IsTeamDead(this.GetLocalUserInfo(), a.CreatedPartners))
 			{
 				flag = false;
 				a.IsChallengeOver = true;
@@ -320,9 +320,9 @@ namespace MitaTec
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.GM_SET_SUMMON_TALENT_GEM, "WorldSystem", new MyAction(this.OnGmSetSummonTalentGem));
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.GM_SET_SUMMON_TALENT_GRID, "WorldSystem", new MyAction(this.OnGmSetSummonTalentGrid));
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.LOGIC_CHANGE_SCENE, "WorldSystem", new MyAction(this.ReturnToLogin));
-			GetNpcManager().OnDamage = new DamageDelegation(this.OnNpcDamage);
-			this.GetUserManager().OnDamage = new DamageDelegation(this.OnUserDamage);
-			this.GetUserManager().OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);
+			NpcManager.OnDamage = new DamageDelegation(this.OnNpcDamage);
+			this.UserManager.OnDamage = new DamageDelegation(this.OnUserDamage);
+			this.UserManager.OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);
 		}
 		
 		public bool GetLookAt(out float x, out float y, out float z)
@@ -349,12 +349,12 @@ namespace MitaTec
 		/// </summary>
 		private void OnUserDamage(int a, int b, bool c, bool d, int e, int f)
 		{
-			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacterById(b);
+			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacter(b);
 			if (this.IsPvpScene())
 			{
 				if (this.IsRelatedToPlayerOrPartner(b, a) && GlobalVariables.Instance.IsDamageNumOpen)
 				{
-					UserInfo userInfo = WorldSystem.Instance.GetCharacterById(a) as UserInfo;
+					UserInfo userInfo = WorldSystem.Instance.GetCharacter(a) as UserInfo;
 					if (userInfo != null)
 					{
 						userInfo.GetMovementStateInfo().GetPosition3D();
@@ -383,12 +383,12 @@ namespace MitaTec
 				}
 				return;
 			}
-			UserInfo userInfo2 = WorldSystem.Instance.GetCharacterById(a) as UserInfo;
+			UserInfo userInfo2 = WorldSystem.Instance.GetCharacter(a) as UserInfo;
 			if (userInfo2 != null)
 			{
 				// Damage stories fire only for the local player, and only in PvE or pure client
 				// scenes.
-				if (a == this.GetPlayerSelfId())
+				if (a == this.PlayerSelfId)
 				{
 					if (this.IsPveScene() || this.IsPureClientScene())
 					{
@@ -415,14 +415,14 @@ namespace MitaTec
 						}
 					}
 				}
-				if (a != this.GetPlayerSelfId())
+				if (a != this.PlayerSelfId)
 				{
 					if (this.IsMpvpScene() || this.IsCorpsBattleScene() || this.IsFieldScene())
 					{
 						CharacterInfo finalSummonOwner = this.GetFinalSummonOwner(characterInfo);
 						// The summon chain is followed to its final owner, so damage done by the
 						// player's summons also updates the target health bar.
-						if (finalSummonOwner != null && finalSummonOwner.GetId() == this.GetPlayerSelfId())
+						if (finalSummonOwner != null && finalSummonOwner.GetId() == this.PlayerSelfId)
 						{
 							GlobalCache.ActorManager.AddToAllEntityList(b);
 							WorldSystem.Instance.CurMpvpHealthBarUserId = a;
@@ -472,8 +472,8 @@ namespace MitaTec
 		/// </summary>
 		private void OnNpcDamage(int a, int b, bool c, bool d, int e, int f)
 		{
-			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacterById(b);
-			NpcInfo npcInfo = this.GetNpcManager().GetNpcInfo(a);
+			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacter(b);
+			NpcInfo npcInfo = this.NpcManager.GetNpcInfo(a);
 			if (npcInfo != null)
 			{
 				if (this.IsPveScene() || this.IsPureClientScene())
@@ -508,7 +508,7 @@ namespace MitaTec
 						num /= 2;
 					}
 					// The kill story fires only when the NPC is the last living enemy.
-					if (npcInfo.Hp + num <= 0 && this.GetLivingEnemyCount() == 1)
+					if (npcInfo.Hp + num <= 0 && this.GetNpcNum() == 1)
 					{
 						StoryManager.Instance.ActivateStoryByFlag(StoryListenFlagEnum.HeroKillTarget, new object[]
 						{
@@ -621,7 +621,7 @@ namespace MitaTec
 			else
 			{
 				// The result is used without a null check, so b must name a character that exists.
-				CharacterInfo characterInfo = this.GetCharacterById(b);
+				CharacterInfo characterInfo = this.GetCharacter(b);
 				if (characterInfo.CastUserInfo() != null)
 				{
 					result = true;
@@ -640,7 +640,7 @@ namespace MitaTec
 		
 		private void OnUserGainMoney(int a, int b)
 		{
-			UserInfo userInfo = WorldSystem.Instance.GetCharacterById(a) as UserInfo;
+			UserInfo userInfo = WorldSystem.Instance.GetCharacter(a) as UserInfo;
 			int num = -1;
 			ActorScale actorScale = GlobalCache.ActorManager.GetActorScale(a);
 			if (actorScale != null)
@@ -666,7 +666,7 @@ namespace MitaTec
 		{
 			try
 			{
-				UserInfo userInfo = WorldSystem.Instance.GetPlayerSelf();
+				UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 				if (userInfo != null)
 				{
 					if (MovementMode.Normal == (MovementMode)a)
@@ -694,7 +694,7 @@ namespace MitaTec
 		
 		private void OnSetCharacterMoveStatus(int a, int b)
 		{
-			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacterById(a);
+			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacter(a);
 			if (characterInfo != null)
 			{
 				if (MovementMode.Normal == (MovementMode)b)
@@ -809,13 +809,13 @@ namespace MitaTec
 						a = HomePath.GetAbsolutePath("FightPlanConfig/Story.xml");
 					}
 					this.m_LocalStoryFile = a;
-					this.LoadLocalStory();
+					this.LoadGmScriptFile();
 				}
 				else if (this.IsRunWithRoomServer())
 				{
 					// In room server scenes the path is passed on unchanged and the room loads it.
 					this.m_RoomStoryFile = a;
-					this.SendLoadStoryToRoom();
+					this.SendGmCommand();
 				}
 			}
 			catch (Exception ex)

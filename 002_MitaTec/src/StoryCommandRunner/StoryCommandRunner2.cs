@@ -326,7 +326,7 @@ namespace WorldResetCommands
     {
         protected override bool ExecCommand(StoryInstance instance, StoryValueParam _params, long currentTime)
         {
-            MitaTec.WorldSystem.Instance.lM2tnemTbe();
+            MitaTec.WorldSystem.Instance.InitWorld();
             return false;
         }
     }

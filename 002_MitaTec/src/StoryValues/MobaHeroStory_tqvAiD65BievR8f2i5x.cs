@@ -70,7 +70,7 @@ namespace StoryValues {
 		public int Flag => flag;
 		private void TryUpdateValue ( StorySystem.StoryInstance instance ) {
 			haveValue = true;
-			MitaTec.UserInfo user = MitaTec.WorldSystem.Instance.PmpCrZ4b1r ();
+			MitaTec.UserInfo user = MitaTec.WorldSystem.Instance.GetLocalUserInfo ();
 			if ( user != null ) {
 				// The debuff check runs only when no skill is activated.
 				value = user.GetSkillStateInfo ().IsSkillActivated () || user.GetSkillStateInfo ().IsDebuffActive ();

@@ -80,7 +80,7 @@ namespace aIGilN1gNAOy1nd6tQ5
       // than null.
       UserIdCollector impl = new UserIdCollector();
       impl.users = new List<object>();
-      WorldSystem.Instance.hfducN7rdL().Users.VisitValues(impl.AddUserId);
+      WorldSystem.Instance.UserManager.Users.VisitValues(impl.AddUserId);
       mHaveValue = true;
       mValue = impl.users;
     }

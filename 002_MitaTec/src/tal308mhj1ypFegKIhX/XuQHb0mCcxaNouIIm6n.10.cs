@@ -169,9 +169,9 @@ namespace tal308mhj1ypFegKIhX {
                 {
                     itemDataInfo.ItemGuid = msg_LC_EquipTalentCardResult.ItemGuid;
                     currentRole.TalentManager.EquipTalent((EquipSlot)msg_LC_EquipTalentCardResult.Slot, itemDataInfo);
-                    if (WorldSystem.Instance.Player != null)
+                    if (WorldSystem.Instance.GetLocalUserInfo() != null)
                     {
-                        UserAttrCalculator.Calc(WorldSystem.Instance.Player);
+                        UserAttrCalculator.Calc(WorldSystem.Instance.GetLocalUserInfo());
                     }
                 }
             }
@@ -198,9 +198,9 @@ namespace tal308mhj1ypFegKIhX {
             if (msg_CLC_UnequipTalentCard.Result == 0)
             {
                 TalentCard talentCard = LobbyClient.Instance.CurrentRole.TalentManager.UnequipTalent((EquipSlot)msg_CLC_UnequipTalentCard.Slot);
-                if (WorldSystem.Instance.Player != null)
+                if (WorldSystem.Instance.GetLocalUserInfo() != null)
                 {
-                    UserAttrCalculator.Calc(WorldSystem.Instance.Player);
+                    UserAttrCalculator.Calc(WorldSystem.Instance.GetLocalUserInfo());
                 }
                 if (talentCard != null)
                 {
@@ -245,9 +245,9 @@ namespace tal308mhj1ypFegKIhX {
                     itemDataInfo.ItemGuid = msg_CL_ExchangeTalentCard.ItemGuid;
                     currentRole.TalentManager.EquipTalent((EquipSlot)msg_CL_ExchangeTalentCard.Slot, itemDataInfo);
                 }
-                if (WorldSystem.Instance.Player != null)
+                if (WorldSystem.Instance.GetLocalUserInfo() != null)
                 {
-                    UserAttrCalculator.Calc(WorldSystem.Instance.Player);
+                    UserAttrCalculator.Calc(WorldSystem.Instance.GetLocalUserInfo());
                 }
             }
             GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(18304), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(9744), new object[]
@@ -301,9 +301,9 @@ namespace tal308mhj1ypFegKIhX {
                         }
                     }
                 }
-                if (WorldSystem.Instance.Player != null)
+                if (WorldSystem.Instance.GetLocalUserInfo() != null)
                 {
-                    UserAttrCalculator.Calc(WorldSystem.Instance.Player);
+                    UserAttrCalculator.Calc(WorldSystem.Instance.GetLocalUserInfo());
                 }
                 GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(15076), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12694), new object[]
 				{
@@ -351,7 +351,7 @@ namespace tal308mhj1ypFegKIhX {
         private 
         void RespEnhanceEquipStar(RCAvcomQAU2fH6wAVfF msg)
         {
-            UserInfo userInfo = WorldSystem.Instance.Player;
+            UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
             if (userInfo == null || userInfo.GetEquipmentStateInfo() == null)
             {
                 return;
@@ -452,7 +452,7 @@ namespace tal308mhj1ypFegKIhX {
         private 
         void RespEquipStrength(RCAvcomQAU2fH6wAVfF msg)
         {
-            UserInfo userInfo = WorldSystem.Instance.Player;
+            UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
             if (userInfo == null || userInfo.GetEquipmentStateInfo() == null)
             {
                 return;
@@ -561,7 +561,7 @@ namespace tal308mhj1ypFegKIhX {
             {
                 return;
             }
-            UserInfo userInfo = WorldSystem.Instance.Player;
+            UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
             if (userInfo == null)
             {
                 return;

@@ -184,7 +184,7 @@ namespace tal308mhj1ypFegKIhX
 		// 处理时装购买返回消息
 		private void HandleAwardFashionResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
 		{
-			MitaTec.UserInfo us = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+			MitaTec.UserInfo us = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
 			if (null == us || null == us.GetEquipmentStateInfo())
 			{
 				return;
@@ -231,7 +231,7 @@ namespace tal308mhj1ypFegKIhX
 			// 服装信息变更的特殊处理
 			if(MitaTec.FashionInfo.EnumFashionIndex.E_Fashion_Cloth == dress_index)
 			{
-				MitaTec.WorldSystem.Instance.SeR0mn4Gp6();
+				MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
 			}
 			else
 			{
@@ -321,7 +321,7 @@ namespace tal308mhj1ypFegKIhX
 				role.ReduceItemData(card_id, 0, 1);
 
 				// 设置同样的名字到世界
-				MitaTec.UserInfo aUser = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+				MitaTec.UserInfo aUser = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
 				if(null != aUser)
 				{
 					aUser.SetNickName(rev.m_Name);
@@ -453,7 +453,7 @@ namespace tal308mhj1ypFegKIhX
 				return;
 			}
 
-			MitaTec.UserInfo aUser = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+			MitaTec.UserInfo aUser = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
 			if(null == aUser)
 			{
 				return;

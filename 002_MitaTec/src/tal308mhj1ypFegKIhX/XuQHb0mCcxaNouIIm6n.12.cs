@@ -8,7 +8,7 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 // The request is silently dropped when PmpCrZ4b1r returns null, so no message is
                 // sent and nothing is logged.
                 if (userInfo == null)
@@ -36,7 +36,7 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null)
                 {
                     return;
@@ -60,7 +60,7 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+                MitaTec.UserInfo userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo == null)
                 {
                     return;

@@ -455,7 +455,7 @@ namespace tal308mhj1ypFegKIhX
         {
             // Results are ignored while there is no world player, before the payload is even
             // inspected.
-            UserInfo WorldMgrPlayer = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo WorldMgrPlayer = WorldSystem.Instance.GetLocalUserInfo();
             if (WorldMgrPlayer == null)
             {
                 return;

@@ -411,7 +411,7 @@ namespace tal308mhj1ypFegKIhX {
 				Ilqis5oAK5(roleListMessage);
 			} else if (result != 1) {
 				if (result == 3) {
-					MitaTec.WorldSystem.Instance.VGhCXAa355(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13554));
+					MitaTec.WorldSystem.Instance.PutMessageNoticeDict(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13554));
 				} else if (result == 6) {
 					PUShnk1ssc().B3thF84Ach(true);
 					PUShnk1ssc().O0ghKpDJmy(- 1);
@@ -492,7 +492,7 @@ namespace tal308mhj1ypFegKIhX {
 						enterMessage.Wqq1pptVeP = enterData;
 						Ilqis5oAK5(enterMessage);
 					} else {
-						MitaTec.WorldSystem.Instance.he5CSBrHqK();
+						MitaTec.WorldSystem.Instance.ReturnToLogin();
 					}
 					return;
 				

@@ -731,7 +731,7 @@ namespace tal308mhj1ypFegKIhX
 						sceneId = LobbyClient.Instance.CurrentRole.CitySceneId;
 					}
 					WorldSystem.Instance.CampId = 3;
-					WorldSystem.Instance.u5ktzIYOnp(sceneId);
+					WorldSystem.Instance.ChangeScene(sceneId);
 					qeohzyYG53 = true;
 					roleInfo.CheckBagFullAlert();
 				}

@@ -17,7 +17,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void ReLarUSF0y(RoleInfo role, int oldLevel)
         {
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
             if (role != null && oldLevel != role.Level)
@@ -313,7 +313,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void joWah4wof1(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
         {
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
             ushort msgId = packet.UUI1OMxkm7;
@@ -389,7 +389,7 @@ namespace tal308mhj1ypFegKIhX
                     LobbyClient.Instance.CurrentRole.MatchKey = msg.match_key;
                     LobbyClient.Instance.PropertyKey = msg.prime;
                     
-                    WorldSystem.Instance.cj1CCF2CYq<uint, string, int, int, int>(WorldSystem.Instance.ib2tedDCo3, key, serverIp, serverPort, campId, sceneType);
+                    WorldSystem.Instance.QueueAction<uint, string, int, int, int>(WorldSystem.Instance.PkModeChange, key, serverIp, serverPort, campId, sceneType);
                 }
                 else
                 {
@@ -405,7 +405,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void EIKao7UeRg(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
         {
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
             ushort msgId = packet.UUI1OMxkm7;
@@ -477,7 +477,7 @@ namespace tal308mhj1ypFegKIhX
         {
             GfxForLogicThread.PublishGfxEvent("MatchEquipmentPack", "GfxEventHandlerForUI", new object[] { false });
 
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null || user.GetEquipmentStateInfo() == null)
                 return;
 
@@ -614,7 +614,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void sw5a8Ys5Ed(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
         {
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null || user.GetEquipmentStateInfo() == null)
                 return;
 
@@ -672,7 +672,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void B3UaVQtZ64(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
         {
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
             ushort msgId = packet.UUI1OMxkm7;
@@ -738,7 +738,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void aRNaTlBkFh(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
         {
-            UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
             ushort msgId = packet.UUI1OMxkm7;

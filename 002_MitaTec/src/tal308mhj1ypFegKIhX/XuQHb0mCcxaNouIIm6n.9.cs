@@ -9,7 +9,7 @@ namespace tal308mhj1ypFegKIhX
     {
         private void HandleNewMailNotice(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
         {
-            var userInfo = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+            var userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
             // Without user info the notice is dropped before the JSON is read.
             if (userInfo == null)
             {
@@ -157,7 +157,7 @@ namespace tal308mhj1ypFegKIhX
                         expeditionInfo.LastAchievedSchedule = lastAchievedSchedule;
                         if (schedule == 0 && hp > 0)
                         {
-                            global::MitaTec.UserInfo userInfo = global::MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
+                            global::MitaTec.UserInfo userInfo = global::MitaTec.WorldSystem.Instance.GetLocalUserInfo();
                             if (userInfo != null)
                             {
                                 // These three fixed values replace the hp, mp and rage copied from

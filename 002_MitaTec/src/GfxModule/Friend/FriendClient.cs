@@ -60,7 +60,7 @@ namespace GfxModule.Friend
             // into the event dispatcher.
             try
             {
-                UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+                UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
                 // Without a logged-in player no request is sent and the caller gets no feedback.
                 if (currentUser == null)
                 {
@@ -91,7 +91,7 @@ namespace GfxModule.Friend
         {
             try
             {
-                UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+                UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (currentUser == null)
                 {
                     return;
@@ -115,7 +115,7 @@ namespace GfxModule.Friend
 
         private void OnAddFriendResult(NetMessageCLJson msg)
         {
-            UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
             if (currentUser == null)
             {
                 return;
@@ -184,7 +184,7 @@ namespace GfxModule.Friend
         {
             try
             {
-                UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+                UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (currentUser == null)
                 {
                     return;
@@ -210,7 +210,7 @@ namespace GfxModule.Friend
         {
             try
             {
-                UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+                UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (currentUser == null)
                 {
                     return;
@@ -232,7 +232,7 @@ namespace GfxModule.Friend
 
         private void OnDelFriendResult(NetMessageCLJson msg)
         {
-            UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
             if (currentUser == null)
             {
                 return;
@@ -266,7 +266,7 @@ namespace GfxModule.Friend
         {
             try
             {
-                UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+                UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (currentUser == null)
                 {
                     return;
@@ -284,7 +284,7 @@ namespace GfxModule.Friend
 
         private void OnSyncFriendList(NetMessageCLJson msg)
         {
-            UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
             if (currentUser == null)
             {
                 return;
@@ -347,7 +347,7 @@ namespace GfxModule.Friend
         {
             try
             {
-                UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+                UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (currentUser == null)
                 {
                     return;
@@ -375,7 +375,7 @@ namespace GfxModule.Friend
 
         private void OnQueryFriendInfoResult(NetMessageCLJson msg)
         {
-            UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
             if (currentUser == null)
             {
                 return;
@@ -435,7 +435,7 @@ namespace GfxModule.Friend
 
         private void OnFriendOnline(NetMessageCLJson msg)
         {
-            UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
             if (currentUser == null)
             {
                 return;
@@ -468,7 +468,7 @@ namespace GfxModule.Friend
 
         private void OnFriendOffline(NetMessageCLJson msg)
         {
-            UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+            UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
             if (currentUser == null)
             {
                 return;
@@ -540,7 +540,7 @@ namespace GfxModule.Friend
         {
             try
             {
-                UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
+                UserInfo currentUser = WorldSystem.Instance.GetLocalUserInfo();
                 if (currentUser == null)
                 {
                     return;

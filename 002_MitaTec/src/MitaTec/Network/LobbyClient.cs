@@ -116,8 +116,8 @@ namespace MitaTec.Network
 				// The updated skill layout is pushed back to the world only after every slot has
 				// been applied. Any exception, including a preset index out of range, is swallowed
 				// and this push is skipped.
-				var newUserInfo = WorldSystem.Instance.PmpCrZ4b1r();
-				WorldSystem.Instance.KPTCPQPIn3(newUserInfo);
+				var newUserInfo = WorldSystem.Instance.GetLocalUserInfo();
+				WorldSystem.Instance.SetupUserSkills(newUserInfo);
 			}
 			catch
 			{
@@ -550,7 +550,7 @@ namespace MitaTec.Network
 		{
 			// AI is switched off for every user, skipping null entries. An empty or null
 			// collection does nothing.
-			var userdic = WorldSystem.Instance.hfducN7rdL().Users;
+			var userdic = WorldSystem.Instance.UserManager.Users;
 			if(userdic != null && userdic.Count > 0)
 			{
 				for( LinkedListNode<UserInfo> iter = userdic.FirstValue; iter != null; iter = iter.Next)
@@ -623,7 +623,7 @@ namespace MitaTec.Network
                 }
                 else if (WorldSystem.Instance.IsPveScene() || WorldSystem.Instance.IsMultiPveScene())
                 {
-                    var mainUser = WorldSystem.Instance.PmpCrZ4b1r();
+                    var mainUser = WorldSystem.Instance.GetLocalUserInfo();
                     if (mainUser != null)
                     {
                         var combatStatisticsInfo = mainUser.GetCombatStatisticInfo();
@@ -651,7 +651,7 @@ namespace MitaTec.Network
                             msgMatch.m_Hp = mainUser.Hp;
                             msgMatch.m_Mp = mainUser.Energy;
                         }
-                        var BattleTollgate = WorldSystem.Instance.MVg0y6hPSY();
+                        var BattleTollgate = WorldSystem.Instance.GetRunningSceneLogicData();
                         float passedTime = MitaTec.LobbyClient.Instance.CurrentRole.PassedTime;
                         // This is false unless the tollgate's completed time is at least the
                         // role's passed time. With no tollgate data it stays false.

@@ -90,7 +90,7 @@ namespace Story.NpcCombatFlag
     {
       int id = mNpcId.Value;
       mHaveValue = true;
-      MitaTec.NpcInfo npc = MitaTec.WorldSystem.Instance.aAkCRIgAV2(id) as MitaTec.NpcInfo;
+      MitaTec.NpcInfo npc = MitaTec.WorldSystem.Instance.GetCharacter(id) as MitaTec.NpcInfo;
       // If the lookup returns null or something other than NpcInfo, mValue keeps its previous
       // content even though HaveValue is true.
       if (null != npc)

@@ -101,11 +101,11 @@ namespace Story.WorldValueByArg
       // Only the first parameter is read; any extra ones are ignored.
       if (mParamNum > 0)
       {
-        mValue = MitaTec.WorldSystem.Instance.KkP0q2Fvi4(IsServer.Value);
+        mValue = MitaTec.WorldSystem.Instance.GetNpcNumByCamp(IsServer.Value);
       }
       else
       {
-        mValue = MitaTec.WorldSystem.Instance.tZB05sgHQ2();
+        mValue = MitaTec.WorldSystem.Instance.GetNpcNum();
       }
     }
   }

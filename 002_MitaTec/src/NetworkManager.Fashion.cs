@@ -36,7 +36,7 @@ internal sealed partial class NetworkManager
 
     void OnMessage_LC_BuyFashionResult(NetClientEvent e)
     {
-        UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
+        UserInfo selfInfo = WorldSystem.Instance.GetLocalUserInfo();
         // The scene user and its equipment state are required up front; without them the handler
         // returns with no interface event, even for failures.
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
@@ -98,7 +98,7 @@ internal sealed partial class NetworkManager
                     // only refill the model of the actor found by the user's id.
                     if (eFashionIndex == FashionInfo.EnumFashionIndex.E_Fashion_Cloth)
                     {
-                        MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
+                        MitaTec.WorldSystem.Instance.ResetPlayerFashion();
                     }
                     else
                     {
@@ -155,7 +155,7 @@ internal sealed partial class NetworkManager
 
     void OnMessage_LC_MountFashionResult(NetClientEvent e)
     {
-        UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
+        UserInfo selfInfo = WorldSystem.Instance.GetLocalUserInfo();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
@@ -204,13 +204,13 @@ internal sealed partial class NetworkManager
                     // 根据角色id设置模型
                     selfInfo.SetUserModelByPlayerID(selfInfo.GetHeroID());
 
-                    MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
+                    MitaTec.WorldSystem.Instance.ResetPlayerFashion();
                 }
                 else
                 {
                     if (FashionInfo.EnumFashionIndex.E_Fashion_Cloth == eFashionIndex)
                     {
-                        MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
+                        MitaTec.WorldSystem.Instance.ResetPlayerFashion();
                     }
                     else
                     {
@@ -262,7 +262,7 @@ internal sealed partial class NetworkManager
 
     void OnMessage_LC_UnmountFashionResult(NetClientEvent e)
     {
-        UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
+        UserInfo selfInfo = WorldSystem.Instance.GetLocalUserInfo();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
@@ -303,7 +303,7 @@ internal sealed partial class NetworkManager
 
                 if (eFashionIndex == FashionInfo.EnumFashionIndex.E_Fashion_Cloth)
                 {
-                    MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
+                    MitaTec.WorldSystem.Instance.ResetPlayerFashion();
                 }
                 else
                 {
@@ -369,7 +369,7 @@ internal sealed partial class NetworkManager
     /// </summary>
     void OnMessage_LC_NoticeFashionOverdueSoon(NetClientEvent e)
     {
-        UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
+        UserInfo selfInfo = WorldSystem.Instance.GetLocalUserInfo();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
@@ -421,7 +421,7 @@ internal sealed partial class NetworkManager
         // model refresh is skipped in that case.
         role_info.RemoveFashion(msg.m_ItemID);
 
-        UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
+        UserInfo selfInfo = WorldSystem.Instance.GetLocalUserInfo();
         // Unlike the other handlers, this one does not require the scene user up front, so the
         // interface still gets the overdue event without it.
         if (null != selfInfo && null != selfInfo.GetEquipmentStateInfo())
@@ -430,7 +430,7 @@ internal sealed partial class NetworkManager
 
             if (eFashionIndex == FashionInfo.EnumFashionIndex.E_Fashion_Cloth)
             {
-                MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
+                MitaTec.WorldSystem.Instance.ResetPlayerFashion();
             }
             else
             {
@@ -593,7 +593,7 @@ internal sealed partial class NetworkManager
 
     void OnMessage_LC_SetFashionShowResult(NetClientEvent e)
     {
-        UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
+        UserInfo selfInfo = WorldSystem.Instance.GetLocalUserInfo();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
@@ -626,7 +626,7 @@ internal sealed partial class NetworkManager
                     // in the other handlers.
                     if (2 == msg.m_FashionPartType)
                     {
-                        MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
+                        MitaTec.WorldSystem.Instance.ResetPlayerFashion();
                     }
                     else
                     {

@@ -72,7 +72,7 @@ namespace ClientHandlers {
 							skill.Category = category;
 							character.GetSkillStateInfo().AddSkill(skill);
 							if (user != null) {
-								MitaTec.WorldSystem.Instance.NotifySkillChanged(user, skill.SkillId, category, skill.SkillLevel);
+								MitaTec.WorldSystem.Instance.SetUpgradeSkill(user, skill.SkillId, category, skill.SkillLevel);
 							}
 						}
 					}

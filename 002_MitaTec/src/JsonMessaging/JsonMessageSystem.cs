@@ -337,16 +337,16 @@ namespace JsonMessaging
 						// The player is spawned at the reported position and then moved to the
 						// offset one. Without the move call, a player spawned directly at the
 						// offset would appear far from its reported spot.
-						WorldSystem.Instance.AddRemoteRolePlayer(info.m_Guid, info.m_HeroId, info.m_Nick, info.m_X, info.m_Z, info.m_FaceDir,info.m_XSoulItemId,info.m_XSoulLevel,info.m_XSoulExp,info.m_XSoulShowLevel,info.m_WingItemId,info.m_WingLevel,info.m_DressedFashionClothId,info.m_DressedFashionWingId,info.m_DressedFashionWeaponId
+						WorldSystem.Instance.UpdateRemoteObserver(info.m_Guid, info.m_HeroId, info.m_Nick, info.m_X, info.m_Z, info.m_FaceDir,info.m_XSoulItemId,info.m_XSoulLevel,info.m_XSoulExp,info.m_XSoulShowLevel,info.m_WingItemId,info.m_WingLevel,info.m_DressedFashionClothId,info.m_DressedFashionWingId,info.m_DressedFashionWeaponId
 						                                        ,info.m_TitleId,info.m_VipMedalId, info.m_RefineId);
 						
-						WorldSystem.Instance.RemoteRolePlayerChangeCoord( info.m_Guid, x, z, info.m_FaceDir );
+						WorldSystem.Instance.UpdateRemoteObserver2( info.m_Guid, x, z, info.m_FaceDir );
 					}
 					else
 					{
 						// When the offset is small, the player is spawned directly at the offset
 						// position with no separate move.
-						WorldSystem.Instance.AddRemoteRolePlayer(info.m_Guid, info.m_HeroId, info.m_Nick, x, z, info.m_FaceDir,info.m_XSoulItemId,info.m_XSoulLevel,info.m_XSoulExp,info.m_XSoulShowLevel,info.m_WingItemId,info.m_WingLevel,info.m_DressedFashionClothId,info.m_DressedFashionWingId,info.m_DressedFashionWeaponId,info.m_TitleId,info.m_VipMedalId, info.m_RefineId);
+						WorldSystem.Instance.UpdateRemoteObserver(info.m_Guid, info.m_HeroId, info.m_Nick, x, z, info.m_FaceDir,info.m_XSoulItemId,info.m_XSoulLevel,info.m_XSoulExp,info.m_XSoulShowLevel,info.m_WingItemId,info.m_WingLevel,info.m_DressedFashionClothId,info.m_DressedFashionWingId,info.m_DressedFashionWeaponId,info.m_TitleId,info.m_VipMedalId, info.m_RefineId);
 					}
 				}
 			}
@@ -364,7 +364,7 @@ namespace JsonMessaging
 				// 请求的玩家已经不在请求区域里
 				if( msg.m_X < 0 || msg.m_Z < 0 )
 				{
-					WorldSystem.Instance.RemovePlayerById(msg.m_User);
+					WorldSystem.Instance.RemoveRemoteObserver(msg.m_User);
 				}
 				else
 				{
@@ -374,7 +374,7 @@ namespace JsonMessaging
 					// the displayed position never equals the reported one.
 					DelaySync( msg.m_X, msg.m_Z, out x, out z );
 					
-					WorldSystem.Instance.RemoteRolePlayerChangeCoord(msg.m_User, x, z, msg.m_FaceDir);
+					WorldSystem.Instance.UpdateRemoteObserver2(msg.m_User, x, z, msg.m_FaceDir);
 				}
 			}
 		}

@@ -579,7 +579,7 @@ namespace MitaTec
                         // and nothing else happens.
                         if (WorldSystem.Instance.IsPveScene())
                         {
-                            WorldSystem.Instance.ReBirthPve();
+                            WorldSystem.Instance.PVE_ReLiveHome();
                         }
                     }
                     else

@@ -422,7 +422,7 @@ namespace MitaTec
                 GfxForLogicThread.PublishGfxEvent("_.OnSelectPartnerResult", "Lobby", true, curPartner.Id);
                 // Auto fight restarts after a successful spawn so it can take the new partner into
                 // account.
-                WorldSystem.Instance.RestartAutoFight();
+                WorldSystem.Instance.FightAutomatically();
             }
             else
             {
@@ -478,7 +478,7 @@ namespace MitaTec
                     }
 
                     GfxForLogicThread.PublishGfxEvent("_.OnSelectPartnerResult", "Lobby", true, curPartner.Id);
-                    WorldSystem.Instance.RestartAutoFight();
+                    WorldSystem.Instance.FightAutomatically();
                 }
                 else
                 {

@@ -243,7 +243,7 @@ namespace MitaTec
 
                 // The load starts even when no current role exists; the challenge state is then
                 // simply not recorded.
-                WorldSystem.Instance.StartAsyncLoadOperate(3004);
+                WorldSystem.Instance.ChangeScene(3004);
             }
             else
             {
@@ -581,7 +581,7 @@ namespace MitaTec
                 LobbyClient.Instance.PropertyKey = partnerCombatData.m_HideAttrKey;
 
                 roleInfo.PartnerCombat.SelectedIndex = partnerCombatData.m_Index;
-                WorldSystem.Instance.StartAsyncLoadOperate(4033);
+                WorldSystem.Instance.ChangeScene(4033);
             }
             else
             {
@@ -647,7 +647,7 @@ namespace MitaTec
                     LogSystem.Error("Failed To End Partner Stage, Error Code:{0}", endResult.m_ResultCode);
                     // On a failed end the player is taken out of the scene and no result event is
                     // published.
-                    WorldSystem.Instance.LeaveCurrentScene();
+                    WorldSystem.Instance.HandleQuitRoom();
                 }
             }
         }

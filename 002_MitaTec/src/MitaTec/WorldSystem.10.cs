@@ -246,7 +246,7 @@ namespace MitaTec
                             skillInfo.Category = skillCategory;
                             robotInfo.GetSkillStateInfo().AddSkill(skillInfo);
 
-                            Instance.SetUserSkill(robotInfo, skillInfo.SkillId, skillCategory, skillInfo.SkillLevel);
+                            Instance.SetUpgradeSkill(robotInfo, skillInfo.SkillId, skillCategory, skillInfo.SkillLevel);
                         }
                     }
                 }
@@ -599,11 +599,11 @@ namespace MitaTec
                 GridBarModule.GridBarManager.GetInstance().RemovePlayer(user.GetId());
                 // The old player is removed from the grid bars before it is destroyed. The new bot
                 // is added back under id 1 at the end.
-                DestroyUserById(user.GetId());
+                RemoveCharacter(user.GetId());
             }
 
             //创建robot玩家
-            user = CreatBot(1, LobbyClient.Instance.CurrentRole.HeroId);
+            user = CreateUser(1, LobbyClient.Instance.CurrentRole.HeroId);
             user.SetAIEnable(true);
             user.SetCampId(Instance.CampId);
 
@@ -1085,14 +1085,14 @@ namespace MitaTec
                                         {
                                             if (time > 8)
                                             {
-                                                if (!td.IsPlayAnim && TryPlayExpeditionAnim())
+                                                if (!td.IsPlayAnim && PlayTollgateAnim())
                                                 {
                                                     td.IsPlayAnim = true;
                                                 }
                                             }
                                             else if (!td.IsPlayAnim)
                                             {
-                                                if (td.FlushNum <= 0 && TryPlayExpeditionAnim())
+                                                if (td.FlushNum <= 0 && PlayTollgateAnim())
                                                 {
                                                     td.IsPlayAnim = true;
                                                 }
@@ -1112,7 +1112,7 @@ namespace MitaTec
 
                                             if (TimeUtility.CurTimestamp - e_info.UserDeadTime > 7)
                                             {
-                                                FinishExpeditionTollgate();
+                                                FlushExpeditionTollgate();
                                                 e_info.UserDeadTime = -1;
                                             }
                                         }

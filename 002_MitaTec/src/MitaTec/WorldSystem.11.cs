@@ -527,7 +527,7 @@ namespace MitaTec
                                                 userInfo.GetSkillStateInfo().AddSkill(info);
 
                                                 // 技能随机性
-                                                Instance.PKFCBid1Qx(userInfo, info.SkillId, type, info.SkillLevel);
+                                                Instance.SetUpgradeSkill(userInfo, info.SkillId, type, info.SkillLevel);
                                             }
                                         }
                                     }

@@ -224,7 +224,7 @@ namespace MitaTec
             FLAWEiSfGW = true;
 
             // PVE场景并且为第一关则发送开始战斗消息
-            CombatSceneNode sceneNode = GetCurSceneNode();
+            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK sceneNode = GetRunningSceneLogicData();
             // The PVE start event is published only for scene config type 1 with subtype 0. The
             // first argument is 1 only for a positive state, so a negative state also sends 0.
             if (
@@ -337,7 +337,7 @@ namespace MitaTec
             tempAIState.IsJoyStickMoving = false;
         }
 
-        private void FightAutomatically()
+        internal void FightAutomatically()
         {
             if (null == m_PlayerSelf)
             {
@@ -420,10 +420,10 @@ namespace MitaTec
 
         private void HandleQuitBattle()
         {
-            QuitBattle();
+            HandleQuitRoom();
         }
 
-        private void HandleQuitRoom()
+        internal void HandleQuitRoom()
         {
             if (IsRunWithRoomServer())
             {
@@ -543,7 +543,7 @@ namespace MitaTec
         // 检查当前场景是否为服务器指定的目标场景
         internal void CheckTargetScene()
         {
-            CombatSceneNode sceneNode = GetCurSceneNode();
+            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK sceneNode = GetRunningSceneLogicData();
             if (null != sceneNode && sceneNode.IsSuccessEnter())
             {
                 // Being in the server's target scene in a room-server game means the client stayed

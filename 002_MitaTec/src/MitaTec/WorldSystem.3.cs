@@ -452,7 +452,7 @@ namespace MitaTec
         /// Returns true when the level is already current or its data was created. It returns false
         /// while a load or termination is pending, or on any exception, which is logged.
         /// </summary>
-        internal bool ChangeScene(int resId, bool isForce)
+        internal bool ChangeScene(int resId, bool isForce = false)
         {
             try
             {
@@ -698,7 +698,7 @@ namespace MitaTec
                                 u.SetDressedFashionShowHide(FashionInfo.EnumFashionIndex.E_Fashion_Weapon, false);
                             }
                             euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().cKaoedkOZK(uid);
-                            Ein0hZIPEI(uid);
+                            CreateFxList(uid);
                         }
                     }
                 }

@@ -381,7 +381,7 @@ namespace MitaTec
             if (user != null)
             {
                 GameActorManager.Instance.RemoveActor(user.GetId());
-                DestroyCharacter(user.GetId());
+                RemoveCharacter(user.GetId());
             }
 
             // Dereferences CurrentRole before the null check further down, so that check only

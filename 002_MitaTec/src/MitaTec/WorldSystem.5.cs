@@ -527,7 +527,7 @@ namespace MitaTec
                 {
                     // Graphics-state changes are sent only for the first user or characters owned
                     // by that user. Other users' flags stay set.
-                    if (userInfo.GetId() == GetFirstUserId() || userInfo.OwnerId == GetFirstUserId())
+                    if (userInfo.GetId() == PlayerSelfId || userInfo.OwnerId == PlayerSelfId)
                     {
                         userInfo.IsGfxStateFlagChanged = false;
                         NetSystem.Instance.NotifyGfxStateFlag(userInfo);
@@ -587,7 +587,7 @@ namespace MitaTec
             {
                 foreach (NpcInfo tNpcInfo in deleteObjects)
                 {
-                    RemoveNpc(tNpcInfo);
+                    RemoveCharacter(tNpcInfo.GetId());
                     NpcDieNotifyClient(tNpcInfo);
                 }
                 deleteObjects.Clear();

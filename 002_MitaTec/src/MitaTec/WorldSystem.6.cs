@@ -69,7 +69,7 @@ namespace MitaTec
                     }
                 }
 
-                if (currentNpc.IsBorning && _IsEnterNpcBorn(currentNpc))
+                if (currentNpc.IsBorning && IsNpcBorned(currentNpc))
                 {
                     currentNpc.IsBorning = false;
 
@@ -84,7 +84,7 @@ namespace MitaTec
                 }
 
                 // EmptyBloodTime acts as a one-shot latch. It is stamped right after the first
-                // dead frame, so the bar reset, death sound and DieNpc run only once per death.
+                // dead frame, so the bar reset, death sound and OnNpcDie run only once per death.
                 if (currentNpc.IsDead() && currentNpc.EmptyBloodTime <= 0)
                 {
                     NpcView gfxNpc = ViewManager.Instance.GetNpcViewByID(currentNpc.GetId());
@@ -107,7 +107,7 @@ namespace MitaTec
                     }
                     
                     currentNpc.EmptyBloodTime = TimeUtility.GetLocalMilliseconds();
-                    DieNpc(currentNpc);
+                    OnNpcDie(currentNpc);
                 }
 
                 // DeadTime <= 0 means the death has not been handled yet. Each branch below that
@@ -173,7 +173,7 @@ namespace MitaTec
                 // and then released on the same frame.
                 if (currentNpc.LifeEndTime > 0 && TimeUtility.GetLocalMilliseconds() > currentNpc.LifeEndTime)
                 {
-                    DieNpc(currentNpc);
+                    OnNpcDie(currentNpc);
                     needReleaseNpcList.Add(currentNpc);
                 }
 
@@ -381,7 +381,7 @@ namespace MitaTec
                             // avoids a square root. For example, IndicatorDis 5 compares against
                             // 25. With no enemies left, the indicator is shown with a direction of
                             // 0.
-                            int enemyCount = GetNpcCountRelation(m_PlayerSelf, CharacterRelation.RELATION_ENEMY);
+                            int enemyCount = GetNpcNumByRelation(m_PlayerSelf, CharacterRelation.RELATION_ENEMY);
                             if (enemyCount <= 0)
                             {
                                 gfxOperation.ShowTargetPosDir(true, 0, 0);
@@ -895,7 +895,7 @@ namespace MitaTec
 
             // Views and effects are released first. Dropping the reference here removes the NPC
             // from the list, which is why callers defer this call until after iteration.
-            WorldSystem.Instance.UnReferenceNpc(npc.GetId());
+            WorldSystem.Instance.RemoveCharacter(npc.GetId());
         }
 
         //释放unit相应的子物件 例如关闭loopeffect等

@@ -209,7 +209,7 @@ namespace MitaTec
 
             if (IsPureClientScene() || IsPveScene())
             {
-                bool is_killed_by_self = npcInfo.KillerId == Instance.GetHeroId();
+                bool is_killed_by_self = npcInfo.KillerId == Instance.PlayerSelfId;
                 if (!is_killed_by_self)
                 {
                     return;
@@ -542,7 +542,7 @@ namespace MitaTec
         internal int CreateNpc(int unitId)//:returns:int
         {
             int npcId = 0;
-            Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
+            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit); 
@@ -566,7 +566,7 @@ namespace MitaTec
         internal int CreateNpcEx(int unitId, float fScale)//:returns:int;//需要逐渐地创建与移动
         {
             int npcId = 0;
-            Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
+            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 Vector3 cPos;
@@ -599,7 +599,7 @@ namespace MitaTec
         internal int CreateNpcWithPos(int unitId, float x, float y, float z, float fDir)//:returns:int;//直接创建在指定的位置
         {
             int npcId = 0;
-            Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
+            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
@@ -623,7 +623,7 @@ namespace MitaTec
         internal NpcInfo CreateNpc(int npcId, int unitId)//:returns:NpcInfo;//供脚本使用的;
         {
             NpcInfo npcInfo = null;
-            Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
+            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 npcInfo = m_NpcMgr.AddNpc(npcId, unit);
@@ -667,7 +667,7 @@ namespace MitaTec
         internal int CreateNpcByConfigTableIdAsHardNess(int unitId, int linkTableId, int level)
         {
             int npcId = 0;
-            Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
+            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
@@ -718,7 +718,7 @@ namespace MitaTec
         internal int CreateNpcByConfigTableIdWithPosAsHardNess(int unitId, int linkTableId, int level, Vector3 pos, float fDir)
         {
             int npcId = 0;
-            Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
+            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
@@ -770,7 +770,7 @@ namespace MitaTec
         internal int CreateNpcWithPosAsHardNess(int unitId, int linkTableId, int level, Vector3 pos)
         {
             int npcId = 0;
-            Data_Unit unit = GetTableSystemManager().GetSceneUnitTable().GetUnit(unitId);
+            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);

@@ -12,6 +12,21 @@ public partial class WorldSystem
 {
     private bool m_bDefaultActive;
 
+    internal void QueueAction(MyAction action)
+    {
+        QueueActionWithDelegation(action, new object[] { });
+    }
+
+    internal void QueueAction<T1, T2, T3, T4, T5>(MyAction<T1, T2, T3, T4, T5> action, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5)
+    {
+        QueueActionWithDelegation(action, new object[] { t1, t2, t3, t4, t5 });
+    }
+
+    internal void QueueAction<T1, T2, R>(MyFunc<T1, T2, R> action, T1 t1, T2 t2)
+    {
+        QueueActionWithDelegation(action, new object[] { t1, t2 });
+    }
+
     internal void QueueAction<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, R>(MyFunc<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, R> action, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8, T9 t9, T10 t10, T11 t11)
     {
         QueueActionWithDelegation(action, new object[] { t1, t2, t3, t4, t5, t6, t7, t8, t9, t10, t11 });
@@ -646,7 +661,7 @@ public partial class WorldSystem
         int targetLevel = targetInfo.Level;
         // HP and energy maxima share one level-based factor from both sides' levels. It is applied
         // before UserAttrCalculator.Calc so that the attributes include it.
-        characterInfo.HpMaxCoefficient = GetAttributeEffect(heroLevel, targetLevel);
+        characterInfo.HpMaxCoefficient = CalcVipAreAve(heroLevel, targetLevel);
         characterInfo.EnergyMaxCoefficient = characterInfo.HpMaxCoefficient;
         return;
     }

@@ -132,6 +132,120 @@ namespace MitaTec
 		private int m_MaxComboCount;
 		
 		private static HighlightPromptDelegation s_OnHighlightPrompt;
+
+		// The running scene: its config, units and load state; null until ChangeScene.
+		private hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK L33u5KG758;
+
+		// Timing checkpoints of the stages of one Update pass.
+		private WorldStateInfo GvYu9rsn1Y;
+
+		// The scroll messages from the config and the week-limited activity counters.
+		private List<IWorldSystemFunc> WCJuBiuVpA;
+
+		// Ids of the debug cell meshes shown by UpdateCells.
+		private List<int> VOSWiFyJbF;
+
+		// Last time Update ran its 60-second network step.
+		private long IlPu4CXE41;
+
+		// Last time ReturnToLogin ran while the scene was not entered.
+		private long muLubqxVeU;
+
+		// Local time the current battle scene finished loading.
+		private long wtPu2JEKDf;
+
+		// Last time CheckUserNetState ran in its 10-second step.
+		private long qXsunshsJQ;
+
+		// Last time TickActivityCircler ran.
+		private long WNQuQxAZjb;
+
+		// Last time TickWeekLimitActivityCircler ran.
+		private long cvbuSINxik;
+
+		// Last time TickRecover applied a recovery step.
+		private long UDWWmJYrhc;
+
+		// Last time UpdateAutoFindRoadStuck checked the positions.
+		private long o5XWo29Xw2;
+
+		// Last time UpdatePlayerForceFollow asked the partner to follow.
+		private long t1cWa762uN;
+
+		// Last time CheckUserVectorCollision asked to stop a blocked move.
+		private long jKLWMjI5TL;
+
+		// Whether the camera is in its combat setting.
+		private bool x9TWcEbcSk;
+
+		// Forces UpdateCameraState to apply the camera setting (ForceUpdateCamerState).
+		private bool FLAWEiSfGW;
+
+		// Camera control set by SetCameraSate.
+		private bool O3uWvcwnAG;
+
+		// Whether the player was in camera-control AI when camera control was turned on.
+		private bool AgPW3om4SE;
+
+		// Set on entering a battle stage; lets the camera leave its combat setting once no combat NPC is alive.
+		private bool WwBWGRsaCS;
+
+		// IsStageClearing.
+		private bool WhbWDXipZh;
+
+		// Set when an NPC dies, read by _Tick.
+		private bool IY9WOvqdCU;
+
+		// HeroShootState: target switching by SwitchTarget and LockTarget.
+		private bool F5buYPQbWo;
+
+		// IsChangeWeapon.
+		private bool A6du67T7PC;
+
+		// IsHeroControlActive.
+		private bool lAdWIvoA15;
+
+		// Whether the debug cell meshes exist.
+		private bool pStWRQV0A3;
+
+		// CurDashIndex: id of the user SwitchTarget and LockTarget remember.
+		private int fvlujxEtu5;
+
+		// Next user id tried for a remote observer.
+		private int zutWy0BFwJ;
+
+		// Number of remote observers shown with their own looks.
+		private int IZLWdCTeTL;
+
+		// MaxCityUsers.
+		private int jBXWslWCSu;
+
+		// Step counter of TickSendPosition.
+		private int vF1uU4fRAZ;
+
+		// Which mate TickSendPosition asks the position of next.
+		private int uNSueBQFvD;
+
+		// Single-player scene that AdjustSceneId falls back to.
+		private int NE0WhBQMnp;
+
+		// CurMpvpHealthBarUserId.
+		private int UZkWXbHR7M;
+
+		// WaitMatchSceneId.
+		private int ayPuJH4c0u;
+
+		// SkillBufferId.
+		private int AiXWpo66Ua;
+
+		// CampId.
+		private int uEWW1gakGw;
+
+		private int GXWW8CwVid;
+
+		private int dmqWTg698j;
+
+		private int RQ1WlBmRqU;
 		
 		/// <summary>
 		/// Drives the talent dungeon duel each tick: it creates partners and the target once, runs
@@ -167,7 +281,7 @@ namespace MitaTec
 				// The opponent is built only after the local partners, and the second argument is
 				// false; the result is kept so later ticks can update it and check whether its
 				// team is dead.
-				talentDungeon.TargetInfo = this.CreateArenaTarget(talentDungeon.ChallengeTarget, false);
+				talentDungeon.TargetInfo = this.CreateArenaRobot(talentDungeon.ChallengeTarget, false);
 			}
 			// Until the fight begins, the target's fighting score is copied from the challenge
 			// data on every tick, so any change to it during the countdown shows up.
@@ -223,9 +337,9 @@ namespace MitaTec
 					// holding unique ids.
 					a.TalentDungeon.CreatedPartners.Add(current.Id, npcInfo);
 				}
-				this.PlacePartner(npcInfo, userInfo.GetCampId(), num);
+				this.writePartnerPos(npcInfo, userInfo.GetCampId(), num);
 				num++;
-				this.SyncNpcToGfx(npcInfo);
+				this.AddPartnerGridBar(npcInfo);
 			}
 			this.RefreshPartnerList(userInfo.GetId());
 		}
@@ -245,12 +359,12 @@ namespace MitaTec
 				return;
 			}
 			bool flag = false;
-			if (this.IsTeamDead(this.GetLocalUserInfo(), a.CreatedPartners))
+			if (this.IsPartnersAllDead(this.GetLocalUserInfo(), a.CreatedPartners))
 			{
 				flag = false;
 				a.IsChallengeOver = true;
 			}
-			else if (this.IsTeamDead(a.TargetInfo, a.ChallengeTarget.CreatedPartners))
+			else if (this.IsPartnersAllDead(a.TargetInfo, a.ChallengeTarget.CreatedPartners))
 			{
 				flag = true;
 				a.IsChallengeOver = true;
@@ -419,7 +533,7 @@ namespace MitaTec
 				{
 					if (this.IsMpvpScene() || this.IsCorpsBattleScene() || this.IsFieldScene())
 					{
-						CharacterInfo finalSummonOwner = this.GetFinalSummonOwner(characterInfo);
+						CharacterInfo finalSummonOwner = WorldSystem.GetFinalSummonOwner(characterInfo);
 						// The summon chain is followed to its final owner, so damage done by the
 						// player's summons also updates the target health bar.
 						if (finalSummonOwner != null && finalSummonOwner.GetId() == this.PlayerSelfId)

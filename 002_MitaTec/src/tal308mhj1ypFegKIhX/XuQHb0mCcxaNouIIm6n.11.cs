@@ -231,7 +231,7 @@ namespace tal308mhj1ypFegKIhX
 			// 服装信息变更的特殊处理
 			if(MitaTec.FashionInfo.EnumFashionIndex.E_Fashion_Cloth == dress_index)
 			{
-				MitaTec.WorldSystem.Instance.UpdateUserModelForPureClientScene();
+				MitaTec.WorldSystem.Instance.ResetPlayerFashion();
 			}
 			else
 			{

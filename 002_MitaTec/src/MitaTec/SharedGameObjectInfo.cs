@@ -1,10 +1,9 @@
 namespace MitaTec
 {
     /// <summary>
-    /// A character's state shared with the engine side: its game object, table id, hit points and
-    /// energy, as the head-up bars read them.
+    /// 表现层为每个角色对象保留的共享信息：界面按角色id读取血量、能量等，不必经过逻辑层。
     /// </summary>
-    public class SharedGameObjectInfo
+    public sealed class SharedGameObjectInfo
     {
         public int m_ActorId;
         public int LinkId;

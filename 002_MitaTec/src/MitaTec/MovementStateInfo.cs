@@ -1,3 +1,5 @@
+using ScriptRuntime;
+
 namespace MitaTec
 {
     /// <summary>
@@ -93,6 +95,41 @@ namespace MitaTec
             m_PositionZ = z;
         }
 
+        public Vector3 GetPosition3D()
+        {
+            return new Vector3(m_PositionX, m_PositionY, m_PositionZ);
+        }
+
+        public void SetPosition(Vector3 pos)
+        {
+            m_PositionX = pos.X;
+            m_PositionY = pos.Y;
+            m_PositionZ = pos.Z;
+        }
+
+        /// <summary>
+        /// The position on the ground plane: X and Z.
+        /// </summary>
+        public Vector2 GetPosition2D()
+        {
+            return new Vector2(m_PositionX, m_PositionZ);
+        }
+
+        public void SetPosition2D(Vector2 pos)
+        {
+            m_PositionX = pos.X;
+            m_PositionZ = pos.Y;
+        }
+
+        /// <summary>
+        /// Where the character is walking to.
+        /// </summary>
+        public Vector3 TargetPosition
+        {
+            get { return m_TargetPosition; }
+            set { m_TargetPosition = value; }
+        }
+
         public float GetFaceDir()
         {
             return m_FaceDir;
@@ -148,6 +185,7 @@ namespace MitaTec
             m_FaceDir = 0;
             m_WantFaceDir = 0;
             m_MoveDir = 0;
+            m_TargetPosition = Vector3.Zero;
         }
 
         private bool m_IsMoving = false;
@@ -162,5 +200,6 @@ namespace MitaTec
         private float m_FaceDir = 0;
         private float m_WantFaceDir = 0;
         private float m_MoveDir = 0;
+        private Vector3 m_TargetPosition = Vector3.Zero;
     }
 }

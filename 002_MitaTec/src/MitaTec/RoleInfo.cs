@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ScriptRuntime;
 
 namespace MitaTec
 {
@@ -17,6 +18,8 @@ namespace MitaTec
         public const int c_MaxEquipmentNum = 12;
         // 传承位置数
         public const int c_MaxLegacyNum = 4;
+        // 新手标记个数
+        public const int c_MaxNewbieFlagNum = 8;
 
         public RoleInfo()
         {
@@ -448,6 +451,437 @@ namespace MitaTec
         }
         #endregion
 
+        #region 角色状态
+        public string UserAccountId
+        {
+            get { return m_UserAccountId; }
+            set { m_UserAccountId = value; }
+        }
+
+        // 当前主城
+        public int CitySceneId
+        {
+            get { return m_CitySceneId; }
+            set { m_CitySceneId = value; }
+        }
+
+        public int LastMainCityId
+        {
+            get { return m_LastMainCityId; }
+            set { m_LastMainCityId = value; }
+        }
+
+        // 离开主城时的位置
+        public Vector3 LastPositionInMainCity
+        {
+            get { return m_LastPositionInMainCity; }
+            set { m_LastPositionInMainCity = value; }
+        }
+
+        public int NewBieGuideScene
+        {
+            get { return m_NewBieGuideScene; }
+            set { m_NewBieGuideScene = value; }
+        }
+
+        // 等待匹配的场景
+        public int WaitMatchSceneId
+        {
+            get { return m_WaitMatchSceneId; }
+            set { m_WaitMatchSceneId = value; }
+        }
+
+        public PvapScene_SubType PvapSubType
+        {
+            get { return m_PvapSubType; }
+            set { m_PvapSubType = value; }
+        }
+
+        public int MatchKey
+        {
+            get { return m_MatchKey; }
+            set { m_MatchKey = value; }
+        }
+
+        // 进入主城后要打开的界面，-1 表示无
+        public int TargetUI
+        {
+            get { return m_TargetUI; }
+            set { m_TargetUI = value; }
+        }
+
+        public int BuyMoneyCount
+        {
+            get { return m_BuyMoneyCount; }
+            set { m_BuyMoneyCount = value; }
+        }
+
+        // 签到
+        public int RestSignInCount
+        {
+            get { return m_RestSignInCount; }
+            set { m_RestSignInCount = value; }
+        }
+
+        public int SignInCountCurMonth
+        {
+            get { return m_SignInCountCurMonth; }
+            set { m_SignInCountCurMonth = value; }
+        }
+
+        // 登录奖励
+        public bool IsGetLoginReward
+        {
+            get { return m_IsGetLoginReward; }
+            set { m_IsGetLoginReward = value; }
+        }
+
+        public int SumLoginDayCount
+        {
+            get { return m_SumLoginDayCount; }
+            set { m_SumLoginDayCount = value; }
+        }
+
+        public int UsedLoginDrawLotteryCount
+        {
+            get { return m_UsedLoginDrawLotteryCount; }
+            set { m_UsedLoginDrawLotteryCount = value; }
+        }
+
+        public uint RecentLoginState
+        {
+            get { return m_RecentLoginState; }
+            set { m_RecentLoginState = value; }
+        }
+
+        // 今日在线时长（毫秒），从 OnlineDurationStartTime 起算
+        public int DailyOnLineDuration
+        {
+            get { return m_DailyOnLineDuration; }
+            set { m_DailyOnLineDuration = value; }
+        }
+
+        public DateTime OnlineDurationStartTime
+        {
+            get { return m_OnlineDurationStartTime; }
+            set { m_OnlineDurationStartTime = value; }
+        }
+
+        public float DiamondFashionCompoundCost
+        {
+            get { return m_DiamondFashionCompoundCost; }
+            set { m_DiamondFashionCompoundCost = value; }
+        }
+
+        // 刚升级，界面据此提示
+        public bool LevelUp
+        {
+            get { return m_LevelUp; }
+            set { m_LevelUp = value; }
+        }
+
+        public float PassedTime
+        {
+            get { return m_PassedTime; }
+            set { m_PassedTime = value; }
+        }
+
+        public long MpveStartTime
+        {
+            get { return m_MpveStartTime; }
+            set { m_MpveStartTime = value; }
+        }
+
+        public bool IsShowMedalHint
+        {
+            get { return m_IsShowMedalHint; }
+            set { m_IsShowMedalHint = value; }
+        }
+
+        // 军团
+        public ulong CorpsId
+        {
+            get { return m_CorpsId; }
+            set { m_CorpsId = value; }
+        }
+
+        public CorpsInfo Corps
+        {
+            get { return m_Corps; }
+            set { m_Corps = value; }
+        }
+
+        public bool IsAcquireCorpsSignInPrize
+        {
+            get { return m_IsAcquireCorpsSignInPrize; }
+            set { m_IsAcquireCorpsSignInPrize = value; }
+        }
+
+        public List<int> NewbieGuides
+        {
+            get { return m_NewbieGuides; }
+        }
+
+        public long[] NewbieFlag
+        {
+            get { return m_NewbieFlag; }
+        }
+
+        public long[] NewbieActionFlag
+        {
+            get { return m_NewbieActionFlag; }
+        }
+
+        public List<int> WeeklyLoginRewardRecord
+        {
+            get { return m_WeeklyLoginRewardRecord; }
+        }
+
+        public List<int> OnLineDurationRewardedIndex
+        {
+            get { return m_OnLineDurationRewardedIndex; }
+        }
+
+        public Dictionary<int, int> SceneInfo
+        {
+            get { return m_SceneInfo; }
+        }
+
+        public Dictionary<int, int> ScenesCompletedCountData
+        {
+            get { return m_ScenesCompletedCountData; }
+        }
+
+        public Dictionary<int, int> ResetEliteCountData
+        {
+            get { return m_ResetEliteCountData; }
+        }
+
+        public Dictionary<int, int> ExchangeGoodsDic
+        {
+            get { return m_ExchangeGoodsDic; }
+        }
+
+        public Dictionary<int, int> RefreshDic
+        {
+            get { return m_RefreshDic; }
+        }
+
+        public bool[] DiamondExtraBuyBox
+        {
+            get { return m_DiamondExtraBuyBox; }
+        }
+
+        public Dictionary<int, int> CorpsDareCount
+        {
+            get { return m_CorpsDareCount; }
+        }
+
+        public CorpsBattleInfo CorpsBattle
+        {
+            get { return m_CorpsBattle; }
+        }
+
+        public GroupInfo Group
+        {
+            get { return m_Group; }
+        }
+
+        public Dictionary<ulong, FriendInfo> Friends
+        {
+            get { return m_Friends; }
+        }
+
+        public Dictionary<ulong, ChatUserShildInfo> ChatShieldInfo
+        {
+            get { return m_ChatShieldInfo; }
+        }
+
+        public List<MailInfo> MailInfos
+        {
+            get { return m_MailInfos; }
+        }
+
+        public MorrowRewardInfo MorrowRewardInfo
+        {
+            get { return m_MorrowRewardInfo; }
+        }
+
+        public SecretAreaTrial SecretAreaTrialInfo
+        {
+            get { return m_SecretAreaTrialInfo; }
+        }
+
+        public Dictionary<int, LotteryData> Lottery
+        {
+            get { return m_Lottery; }
+        }
+
+        public InviteInfo MyInviteInfo
+        {
+            get { return m_MyInviteInfo; }
+        }
+
+        public ChapterAwardInfo ChapterAwards
+        {
+            get { return m_ChapterAwards; }
+        }
+
+        public GowInfo Gow
+        {
+            get { return m_Gow; }
+        }
+
+        public ArenaStateInfo ArenaStateInfo
+        {
+            get { return m_ArenaStateInfo; }
+        }
+
+        public PartnerStateInfo PartnerStateInfo
+        {
+            get { return m_PartnerStateInfo; }
+            set { m_PartnerStateInfo = value; }
+        }
+
+        public List<FightingScoreEntity> FightingScoreRank
+        {
+            get { return m_FightingScoreRank; }
+        }
+
+        public List<NewEquipInfo> NewEquipCache
+        {
+            get { return m_NewEquipCache; }
+        }
+
+        #endregion
+
+        #region 场景、新手引导与其他
+        /// <summary>
+        /// The best grade (stars) of a scene, 0 when it was never cleared.
+        /// </summary>
+        public int GetSceneInfo(int sceneId)
+        {
+            int grade = 0;
+            m_SceneInfo.TryGetValue(sceneId, out grade);
+            return grade;
+        }
+
+        public void SetSceneInfo(int sceneId, int grade)
+        {
+            m_SceneInfo[sceneId] = grade;
+        }
+
+        public int GetCompletedSceneCount(int sceneId)
+        {
+            int count = 0;
+            m_ScenesCompletedCountData.TryGetValue(sceneId, out count);
+            return count;
+        }
+
+        public void AddCompletedSceneCount(int sceneId, int count)
+        {
+            m_ScenesCompletedCountData[sceneId] = GetCompletedSceneCount(sceneId) + count;
+        }
+
+        // 精英关卡重置次数
+        public int GetResetEliteCount(int sceneId)
+        {
+            int count = 0;
+            m_ResetEliteCountData.TryGetValue(sceneId, out count);
+            return count;
+        }
+
+        public void SetResetEliteCount(int sceneId, int count)
+        {
+            m_ResetEliteCountData[sceneId] = count;
+        }
+
+        public void AddResetEliteCount(int sceneId)
+        {
+            m_ResetEliteCountData[sceneId] = GetResetEliteCount(sceneId) + 1;
+        }
+
+        public void ClearResetEliteCount()
+        {
+            m_ResetEliteCountData.Clear();
+        }
+
+        /// <summary>
+        /// A reset elite scene can be fought its full count again.
+        /// </summary>
+        public void ResetElite(int sceneId)
+        {
+            m_ScenesCompletedCountData.Remove(sceneId);
+        }
+
+        /// <summary>
+        /// The guide actions done, one bit per action id.
+        /// </summary>
+        public void SetActionFlag(long flag)
+        {
+            m_ActionFlag = flag;
+        }
+
+        public bool IsDoneGuideAction(int actionId)
+        {
+            if (actionId < 0 || actionId >= 64)
+            {
+                return false;
+            }
+            return (m_ActionFlag & (1L << actionId)) != 0;
+        }
+
+        public void RemoveMailByGuid(ulong guid)
+        {
+            m_MailInfos.RemoveAll(mail => mail != null && mail.m_MailGuid == guid);
+        }
+
+        public ExpeditionPlayerInfo GetExpeditionInfo()
+        {
+            return m_ExpeditionInfo;
+        }
+
+        /// <summary>
+        /// The expedition partner with this link id died: it carries no hit points into the next
+        /// tollgate.
+        /// </summary>
+        public void UpdateExpeditionPartnerHp(int linkId)
+        {
+            foreach (ExpeditionPartnerInfo partner in m_ExpeditionInfo.Partners)
+            {
+                if (partner != null && partner.Id == linkId)
+                {
+                    partner.Hp = 0;
+                }
+            }
+        }
+
+        public void AddToNewEquipCache(ulong guid, int itemId, int randomProperty)
+        {
+            NewEquipInfo info = new NewEquipInfo();
+            info.ItemGuid = guid;
+            info.ItemId = itemId;
+            info.RandomProperty = randomProperty;
+            m_NewEquipCache.Add(info);
+        }
+
+        public void ResetNewEquipCache()
+        {
+            m_NewEquipCache.Clear();
+        }
+
+        /// <summary>
+        /// Tells the screens when the bag is full.
+        /// </summary>
+        public void CheckBagFullAlert()
+        {
+            if (IsBagFull())
+            {
+                GfxForLogicThread.PublishGfxEvent("item_bag_alert", "bag", 0);
+            }
+        }
+        #endregion
+
         private ulong m_Guid;
         private string m_Nickname = "";
         private int m_HeroId;
@@ -473,5 +907,60 @@ namespace MitaTec
         private XSoulInfo<XSoulPartInfo> m_XSoulInfo = new XSoulInfo<XSoulPartInfo>();
         private List<SkillInfo> m_SkillInfos = new List<SkillInfo>();
         private TalentManager m_TalentManager = new TalentManager();
+        private string m_UserAccountId = "";
+        private int m_CitySceneId;
+        private int m_LastMainCityId;
+        private Vector3 m_LastPositionInMainCity;
+        private int m_NewBieGuideScene;
+        private int m_WaitMatchSceneId;
+        private PvapScene_SubType m_PvapSubType = PvapScene_SubType.kNone;
+        private int m_MatchKey;
+        private int m_TargetUI = -1;
+        private int m_BuyMoneyCount;
+        private int m_RestSignInCount;
+        private int m_SignInCountCurMonth;
+        private bool m_IsGetLoginReward;
+        private int m_SumLoginDayCount;
+        private int m_UsedLoginDrawLotteryCount;
+        private uint m_RecentLoginState;
+        private int m_DailyOnLineDuration;
+        private DateTime m_OnlineDurationStartTime;
+        private float m_DiamondFashionCompoundCost;
+        private bool m_LevelUp;
+        private float m_PassedTime;
+        private long m_MpveStartTime;
+        private bool m_IsShowMedalHint;
+        private ulong m_CorpsId;
+        private CorpsInfo m_Corps;
+        private bool m_IsAcquireCorpsSignInPrize;
+        private List<int> m_NewbieGuides = new List<int>();
+        private long[] m_NewbieFlag = new long[c_MaxNewbieFlagNum];
+        private long[] m_NewbieActionFlag = new long[c_MaxNewbieFlagNum];
+        private List<int> m_WeeklyLoginRewardRecord = new List<int>();
+        private List<int> m_OnLineDurationRewardedIndex = new List<int>();
+        private Dictionary<int, int> m_SceneInfo = new Dictionary<int, int>();
+        private Dictionary<int, int> m_ScenesCompletedCountData = new Dictionary<int, int>();
+        private Dictionary<int, int> m_ResetEliteCountData = new Dictionary<int, int>();
+        private Dictionary<int, int> m_ExchangeGoodsDic = new Dictionary<int, int>();
+        private Dictionary<int, int> m_RefreshDic = new Dictionary<int, int>();
+        private bool[] m_DiamondExtraBuyBox = new bool[3];
+        private Dictionary<int, int> m_CorpsDareCount = new Dictionary<int, int>();
+        private CorpsBattleInfo m_CorpsBattle = new CorpsBattleInfo();
+        private GroupInfo m_Group = new GroupInfo();
+        private Dictionary<ulong, FriendInfo> m_Friends = new Dictionary<ulong, FriendInfo>();
+        private Dictionary<ulong, ChatUserShildInfo> m_ChatShieldInfo = new Dictionary<ulong, ChatUserShildInfo>();
+        private List<MailInfo> m_MailInfos = new List<MailInfo>();
+        private MorrowRewardInfo m_MorrowRewardInfo = new MorrowRewardInfo();
+        private SecretAreaTrial m_SecretAreaTrialInfo = new SecretAreaTrial();
+        private Dictionary<int, LotteryData> m_Lottery = new Dictionary<int, LotteryData>();
+        private InviteInfo m_MyInviteInfo = new InviteInfo();
+        private ChapterAwardInfo m_ChapterAwards = new ChapterAwardInfo();
+        private GowInfo m_Gow = new GowInfo();
+        private ArenaStateInfo m_ArenaStateInfo = new ArenaStateInfo();
+        private PartnerStateInfo m_PartnerStateInfo = new PartnerStateInfo();
+        private List<FightingScoreEntity> m_FightingScoreRank = new List<FightingScoreEntity>();
+        private List<NewEquipInfo> m_NewEquipCache = new List<NewEquipInfo>();
+        private long m_ActionFlag;
+        private ExpeditionPlayerInfo m_ExpeditionInfo = new ExpeditionPlayerInfo();
     }
 }

@@ -219,6 +219,45 @@ namespace MitaTec
             }
         }
 
+        /// <summary>
+        /// The partners the player takes into this fight, in order.
+        /// </summary>
+        public void SetPartnerInfo(List<PartnerInfo> partners)
+        {
+            m_Partners = partners != null ? partners : new List<PartnerInfo>();
+            m_PartnerIndex = 0;
+            m_ParterChanged = true;
+        }
+
+        public List<PartnerInfo> GetPartnerInfo()
+        {
+            return m_Partners;
+        }
+
+        /// <summary>
+        /// The partner whose turn it is (PartnerIndex), or null when all have fought.
+        /// </summary>
+        public PartnerInfo GetCurPartner()
+        {
+            if (m_PartnerIndex >= 0 && m_PartnerIndex < m_Partners.Count)
+            {
+                return m_Partners[m_PartnerIndex];
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Puts the skills back to their start: no cooldown, nothing being cast.
+        /// </summary>
+        public void ResetSkill()
+        {
+            foreach (SkillInfo info in m_SkillStateInfo.GetAllSkill())
+            {
+                info.Refresh();
+            }
+            m_SkillStateInfo.SetCurSkillInfo((SkillInfo)null);
+        }
+
         public bool IsUnderControl()
         {
             return IsHaveStateFlag(CharacterState_Type.CST_Sleep) || IsHaveStateFlag(CharacterState_Type.CST_DisableMove);
@@ -244,6 +283,7 @@ namespace MitaTec
         private string m_Idle2CombatWeaponMoves = "";
         private int m_CurFormId;
         private int m_LastFormId;
+        private List<PartnerInfo> m_Partners = new List<PartnerInfo>();
         private List<MyAction<UserInfo>> m_PropertyInfoChangeCBs = new List<MyAction<UserInfo>>();
     }
 }

@@ -144,5 +144,161 @@ namespace MitaTec.Tests
             Assert.Contains("comment not closed", ParseError("a(); /* open"));
             Assert.Contains("';' expected", ParseError("a() b();"));
         }
+
+        private const string c_RunStory =
+            "story(7)\n" +
+            "{\n" +
+            "  local { @count(0); };\n" +
+            "  onmessage(\"start\")\n" +
+            "  {\n" +
+            "    assign(@count, add(@count, 1));\n" +
+            "    record(\"start\", @count, @@level);\n" +
+            "    wait(100);\n" +
+            "    record(\"waited\", @count);\n" +
+            "  };\n" +
+            "  onmessage(\"hit\")\n" +
+            "  {\n" +
+            "    if(gt($0, 10)) { record(\"big\", $0, $1); } elseif(eq($0, 0)) { record(\"zero\"); } else { record(\"small\", $0); };\n" +
+            "    localmessage(\"done\", mul($0, 2));\n" +
+            "  };\n" +
+            "  onmessage(\"done\")\n" +
+            "  {\n" +
+            "    record(\"done\", $0);\n" +
+            "    if(ge($0, 20)) { terminate(); };\n" +
+            "    record(\"after\", $0);\n" +
+            "  };\n" +
+            "};";
+
+        [Fact]
+        public void Story_LoadedAsTextStartsTakesMessagesAndTerminates()
+        {
+            RecordCommand.EnsureRegistered();
+            StoryConfigManager config = StoryConfigManager.NewInstance();
+            config.LoadStoryText(c_RunStory, 3);
+            Assert.Null(config.NewStoryInstance(7, 4));
+            StoryInstance story = config.NewStoryInstance(7, 3);
+            Dictionary<string, object> globals = new Dictionary<string, object>();
+            globals["@@level"] = 12;
+            story.GlobalVariables = globals;
+            story.Start();
+            story.Tick(1000);
+            object[] start = Assert.Single(RecordCommand.Take("start"));
+            Assert.Equal(new object[] { "start", 1, 12 }, start);
+            story.Tick(1099);
+            Assert.Empty(RecordCommand.Take("waited"));
+            story.Tick(1100);
+            Assert.Single(RecordCommand.Take("waited"));
+
+            // A small hit: the else branch, then a "done" message whose handler runs on in the same tick.
+            story.SendMessage("hit", 3, "x");
+            story.Tick(1200);
+            Assert.Equal(new object[] { "small", 3 }, Assert.Single(RecordCommand.Take("small")));
+            Assert.Equal(new object[] { "after", 6 }, Assert.Single(RecordCommand.Take("after")));
+            Assert.False(story.IsTerminated);
+
+            // Two messages queue for one handler and run one after another; the second ends the story.
+            story.SendMessage("hit", 0);
+            story.SendMessage("hit", 15, "y");
+            story.Tick(1300);
+            Assert.Single(RecordCommand.Take("zero"));
+            Assert.Empty(RecordCommand.Take("big"));
+            story.Tick(1400);
+            Assert.Equal(new object[] { "big", 15, "y" }, Assert.Single(RecordCommand.Take("big")));
+            Assert.True(story.IsTerminated);
+            Assert.Equal(new object[] { "done", 30 }, RecordCommand.Take("done")[2]);
+            Assert.Equal(2, RecordCommand.Take("after").Count);
+
+            // A second instance from the same config starts from its own first state.
+            StoryInstance again = config.NewStoryInstance(7, 3);
+            again.GlobalVariables = globals;
+            again.Start();
+            again.Tick(5000);
+            Assert.Equal(2, RecordCommand.Take("start").Count);
+            Assert.Equal(1, RecordCommand.Take("start")[1][1]);
+            RecordCommand.Records.Clear();
+        }
+
+        [Fact]
+        public void Story_ResetDropsRunningHandlersAndQueuedMessages()
+        {
+            RecordCommand.EnsureRegistered();
+            StoryConfigManager config = StoryConfigManager.NewInstance();
+            config.LoadStoryText("story(8){ onmessage(\"start\"){ wait(50); record(\"r8\"); }; onmessage(\"m\"){ record(\"m8\"); }; };", 0);
+            StoryInstance story = config.NewStoryInstance(8, 0);
+            story.Start();
+            story.Tick(0);
+            story.SendMessage("m");
+            story.Reset();
+            story.Tick(100);
+            Assert.Empty(RecordCommand.Take("r8"));
+            Assert.Empty(RecordCommand.Take("m8"));
+            story.Start();
+            story.Tick(200);
+            story.Tick(250);
+            Assert.Single(RecordCommand.Take("r8"));
+            RecordCommand.Records.Clear();
+        }
+
+        [Fact]
+        public void StoryManager_RunsTheSceneStoryFileOnWorldFlags()
+        {
+            HomePath.CurHomePath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Data");
+            StoryManager manager = StoryManager.Instance;
+            manager.ShieldAllStory();
+            StoryConfigManager.Instance.Clear();
+            manager.LoadStories(100, "Story/Scene/SceneStory.dsl");
+            Assert.NotNull(manager.GetStory(100));
+            manager.Tick();
+            Assert.Equal("running", manager.GetGlobalVariables()["@@SceneStoryState"]);
+
+            manager.ActivateStoryByFlag(StoryListenFlagEnum.HeroDamage, new object[] { 1, 2, -40, 0, 1, 99 });
+            manager.ActivateStoryByFlag(StoryListenFlagEnum.HeroDamage, new object[] { 1, 2, -10, 0, 0, 99 });
+            manager.Tick();
+            manager.Tick();
+            manager.ActivateStoryByFlag(StoryListenFlagEnum.BattleTimeOut, new object[0]);
+            manager.Tick();
+            Assert.Equal("timeout after 2 hits, 50 damage", manager.GetGlobalVariables()["@@SceneStoryState"]);
+            Assert.Null(manager.GetStory(100));
+
+            // A number flag starts the story of that id again, from the set it was loaded in.
+            manager.ActivateStoryByFlag(100, new string[0]);
+            Assert.NotNull(manager.GetStory(100));
+            manager.ShieldAllStory();
+            Assert.Equal(0, manager.ActiveCount);
+            StoryConfigManager.Instance.Clear();
+            manager.GetGlobalVariables().Clear();
+        }
+
+        [Fact]
+        public void Values_ConvertArgumentsAndMissingVariablesToTheParameterType()
+        {
+            StoryValue<int> fromText = new StoryValue<int>();
+            fromText.InitFromDsl(new ValueData("$0"));
+            fromText.Substitute(null, new object[] { "42.9" });
+            fromText.Evaluate(null);
+            Assert.Equal(42, fromText.Value);
+            Assert.True(StoryValueHelper.HaveArg(fromText.Flag));
+
+            StoryValue<int> missingArg = (StoryValue<int>)fromText.Clone();
+            missingArg.Substitute(null, new object[0]);
+            missingArg.Evaluate(null);
+            Assert.False(missingArg.HaveValue);
+            Assert.Equal(0, missingArg.Value);
+
+            StoryInstance instance = new StoryInstance();
+            instance.GlobalVariables = new Dictionary<string, object> { { "@Level", 9 } };
+            StoryValue<string> level = new StoryValue<string>();
+            level.InitFromDsl(new ValueData("@Level"));
+            level.Evaluate(instance);
+            Assert.Equal("9", level.Value);
+            instance.SetVariable("@Level", 3);
+            level.Evaluate(instance);
+            Assert.Equal("3", level.Value);
+            Assert.Equal(9, instance.GlobalVariables["@Level"]);
+
+            StoryValue<object> unknown = new StoryValue<object>();
+            unknown.InitFromDsl(Parse("f(nosuchvalue(1));").ScriptableDatas[0].First.Call.GetParam(0));
+            Assert.True(StoryValueHelper.IsConstant(unknown.Flag));
+        }
     }
 }

@@ -152,7 +152,7 @@ namespace MitaTec.Tests
             "  onmessage(\"start\")\n" +
             "  {\n" +
             "    assign(@count, add(@count, 1));\n" +
-            "    record(\"start\", @count, @@level);\n" +
+            "    record(\"start\", @count, @@level, #35208());\n" +
             "    wait(100);\n" +
             "    record(\"waited\", @count);\n" +
             "  };\n" +
@@ -180,10 +180,12 @@ namespace MitaTec.Tests
             Dictionary<string, object> globals = new Dictionary<string, object>();
             globals["@@level"] = 12;
             story.GlobalVariables = globals;
+            // #35208() is the first commit's GameTimeValue2 under its hidden name: the gfx time.
+            TimeUtility.GfxTime = 12.5f;
             story.Start();
             story.Tick(1000);
             object[] start = Assert.Single(RecordCommand.Take("start"));
-            Assert.Equal(new object[] { "start", 1, 12 }, start);
+            Assert.Equal(new object[] { "start", 1, 12, 12.5f }, start);
             story.Tick(1099);
             Assert.Empty(RecordCommand.Take("waited"));
             story.Tick(1100);

@@ -12,7 +12,6 @@ namespace StorySystem
         private List<StoryInstance> m_StoryLogicInfos = new List<StoryInstance>();
         private Dictionary<string, object> m_GlobalVariables = new Dictionary<string, object>();
         private object m_Context = null;
-        private System.Diagnostics.Stopwatch m_Clock = System.Diagnostics.Stopwatch.StartNew();
 
         /// <summary>
         /// What every started story gets as its Context (the world).
@@ -179,7 +178,7 @@ namespace StorySystem
         /// </summary>
         public void Tick()
         {
-            long currentTime = m_Clock.ElapsedMilliseconds;
+            long currentTime = MitaTec.TimeUtility.GetLocalMilliseconds();
             int count = m_StoryLogicInfos.Count;
             for (int i = count - 1; i >= 0; --i)
             {

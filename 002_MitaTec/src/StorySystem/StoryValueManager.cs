@@ -50,6 +50,7 @@ namespace StorySystem
         private StoryValueManager()
         {
             StoryOperatorValue.Register(this);
+            GameStoryValues.Register(this);
         }
 
         public static StoryValueManager Instance

@@ -1,0 +1,16 @@
+using StorySystem;
+
+namespace jaIpCcmk8xGBwQcPJaS
+{
+    /// <summary>
+    /// A GM story command, registered by StoryCommandRunner2 under the hidden name 1600. Nothing in
+    /// the tree tells what it did, so it takes no parameters and does nothing when run.
+    /// </summary>
+    internal sealed class RPOw81mXAXfGfMkmLSr : SimpleStoryCommandBase<RPOw81mXAXfGfMkmLSr, StoryValueParam>
+    {
+        protected override bool ExecCommand(StoryInstance instance, StoryValueParam _params, long currentTime)
+        {
+            return false;
+        }
+    }
+}

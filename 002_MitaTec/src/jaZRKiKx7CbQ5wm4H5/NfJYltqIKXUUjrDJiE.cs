@@ -1,0 +1,16 @@
+using StorySystem;
+
+namespace jaZRKiKx7CbQ5wm4H5
+{
+    /// <summary>
+    /// A GM story command, registered by StoryCommandRunner2 under the hidden name 1268. Nothing in
+    /// the tree tells what it did, so it takes no parameters and does nothing when run.
+    /// </summary>
+    internal sealed class NfJYltqIKXUUjrDJiE : SimpleStoryCommandBase<NfJYltqIKXUUjrDJiE, StoryValueParam>
+    {
+        protected override bool ExecCommand(StoryInstance instance, StoryValueParam _params, long currentTime)
+        {
+            return false;
+        }
+    }
+}

@@ -364,7 +364,7 @@ public class ItemProperty1 : UIBase
         }
 
         // The cost label shows the name of the shop's currency item.
-        ExchangeShop exchangeshop = ExchangeShopInfoProvider.Instance.GetExchangeShop(exchangeId);
+        ExchangeShop exchangeshop = ExchangeShopProvider.Instance.GetExchangeShop(exchangeId);
         if (null != exchangeshop)
         {
             ItemConfig currencyconfig = ItemConfigProvider.Instance.GetItemConfig(exchangeshop.m_Currency);
@@ -1635,7 +1635,7 @@ public class ItemProperty1 : UIBase
                         }
                         else
                         {
-                            ExchangeShop exchangeShop = ExchangeShopInfoProvider.Instance.GetExchangeShop(exchangedId);
+                            ExchangeShop exchangeShop = ExchangeShopProvider.Instance.GetExchangeShop(exchangedId);
                             if (exchangeShop != null)
                             {
                                 if (exchangeShop.m_Currency == ItemConfigProvider.Instance.GetGoldId())
@@ -1706,7 +1706,7 @@ public class ItemProperty1 : UIBase
         else
         {
             RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
-            ExchangeShop exchangeShop = ExchangeShopInfoProvider.Instance.GetExchangeShop(exchangedId);
+            ExchangeShop exchangeShop = ExchangeShopProvider.Instance.GetExchangeShop(exchangedId);
             if (roleInfo != null && null != exchangeShop)
             {
                 if (roleInfo.IsBagFull())

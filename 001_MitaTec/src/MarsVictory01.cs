@@ -266,7 +266,7 @@ public class MarsVictory01 : UIBase
     private GowRankConfig GetGowRankConfig(int rank_id)
     {
         GowRankConfig rankConfig = null;
-        foreach (GowRankConfig resultrankConfig in GowConfigProvider.Instance.GowRankConfigMgr.GetData())
+        foreach (GowRankConfig resultrankConfig in GowRankConfigProvider.Instance.GowRankConfigMgr.GetData())
         {
             if (resultrankConfig.m_RankId == rank_id)
             { rankConfig = resultrankConfig; break; }

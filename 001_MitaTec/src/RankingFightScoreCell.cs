@@ -213,7 +213,7 @@ public  class RankingFightScoreCell : NewViewSlot
     {
         MitaTec.GowRankConfig ret = null;
         foreach (MitaTec.GowRankConfig item in
-            MitaTec.GowConfigProvider.Instance.GowRankConfigMgr.GetData())
+            MitaTec.GowRankConfigProvider.Instance.GowRankConfigMgr.GetData())
         {
             if (item.m_RankId == rank_id)
             {

@@ -1,5 +1,3 @@
-using GamePlay.Action;
-using My.CooldownManager;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec;
 namespace MitaTec

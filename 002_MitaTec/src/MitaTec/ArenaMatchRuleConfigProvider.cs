@@ -1,4 +1,3 @@
-using Common.HomeLogic;
 
 namespace MitaTec
 {

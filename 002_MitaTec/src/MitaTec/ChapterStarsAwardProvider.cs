@@ -2,7 +2,6 @@ namespace MitaTec
 {
     using System;
     using System.Collections.Generic;
-    using Common;
     using UnityEngine;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace MitaTec
 {
-    using Common;
 
     /// <summary>
     /// Holds clickable NPC settings, loaded only by the client path shown here.

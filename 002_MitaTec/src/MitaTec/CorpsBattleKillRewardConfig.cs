@@ -1,4 +1,3 @@
-using Binding;
 using System.Runtime.InteropServices;
 
 namespace MitaTec

@@ -1,4 +1,3 @@
-using Binding;
 
 namespace MitaTec
 {

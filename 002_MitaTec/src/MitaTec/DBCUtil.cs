@@ -290,7 +290,7 @@ namespace MitaTec
         /// <summary>
         /// SetValue&lt;int&gt; / SetValue&lt;string&gt; 等显式泛型写法，按类型转到上面的重载
         /// </summary>
-        public static int SetValue<T>(BinaryTable table, T val, T def)
+        public static int SetValue<T>(BinaryTable table, T val, T def) where T : IConvertible
         {
             object v = val;
             object d = def;

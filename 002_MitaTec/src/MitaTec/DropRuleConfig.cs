@@ -65,7 +65,7 @@ namespace MitaTec
 			BaseDropPoolIdMage = DBCUtil.ExtractNumeric<int>(node, "Mage", 0);
 
 			//预生成基础掉落组GUNNER
-			BaseDropPoolIdGunner = DBCUtil.ExtractNumeric<int>(node, "Mage", 0);
+			BaseDropPoolIdGunner = DBCUtil.ExtractNumeric<int>(node, "Gunner", 0);
             Dic = DBCUtil.ExtractString(node, "备注", "");
 			ChatDic = DBCUtil.ExtractString(node, "Chat", "");
 			PostProcess();

@@ -1,4 +1,3 @@
-using table;
 using MitaTec;
 
 namespace MitaTec

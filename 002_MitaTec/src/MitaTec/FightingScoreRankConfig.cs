@@ -1,6 +1,5 @@
 using MitaTec;
 using System.Runtime.InteropServices;
-using table;
 
 namespace MitaTec
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 using Object = UnityEngine.Object;
 using System.Runtime.InteropServices;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Utility;
 using UnityEngine;
 
 namespace MitaTec

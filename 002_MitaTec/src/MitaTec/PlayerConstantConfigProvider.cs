@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MitaTec;
-using DataTable;
 
 namespace MitaTec
 {

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// 动作表。客户端只加载，不读其它列。
+    /// </summary>
+    public sealed class ActionConfig : IData2
+    {
+        public int Id = 0;
+
+        public bool CollectDataFromDBC(DBC_Row node)
+        {
+            Id = DBCUtil.ExtractNumeric<int>(node, "Id", 0);
+            return true;
+        }
+
+        public bool CollectDataFromBinary(BinaryTable table, int index)
+        {
+            ActionConfigRecord record = GetRecord(table, index);
+            Id = DBCUtil.ExtractInt(table, record.IdValue, 0);
+            return true;
+        }
+
+        public void AddToBinary(BinaryTable table)
+        {
+            ActionConfigRecord record = new ActionConfigRecord();
+            record.IdValue = DBCUtil.SetValue(table, Id, 0);
+            table.Records.Add(GetBytes(record));
+        }
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        /// <summary>
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// </summary>
+        [StructLayout(LayoutKind.Auto)]
+        private struct ActionConfigRecord
+        {
+            internal int IdValue;
+        }
+
+        private static unsafe ActionConfigRecord GetRecord(BinaryTable table, int index)
+        {
+            byte[] bytes = table.Records[index];
+            fixed (byte* p = bytes)
+            {
+                return *(ActionConfigRecord*)p;
+            }
+        }
+
+        private static unsafe byte[] GetBytes(ActionConfigRecord record)
+        {
+            byte[] bytes = new byte[sizeof(ActionConfigRecord)];
+            fixed (byte* p = bytes)
+            {
+                *(ActionConfigRecord*)p = record;
+            }
+            return bytes;
+        }
+    }
+}

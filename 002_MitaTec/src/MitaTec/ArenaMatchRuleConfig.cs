@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// 竞技场匹配规则表（服务器）。
+    /// </summary>
+    public sealed class ArenaMatchRuleConfig : IData2
+    {
+        public int m_Id = 0;
+
+        public bool CollectDataFromDBC(DBC_Row node)
+        {
+            m_Id = DBCUtil.ExtractNumeric<int>(node, "Id", 0);
+            return true;
+        }
+
+        public bool CollectDataFromBinary(BinaryTable table, int index)
+        {
+            ArenaMatchRuleConfigRecord record = GetRecord(table, index);
+            m_Id = DBCUtil.ExtractInt(table, record.IdValue, 0);
+            return true;
+        }
+
+        public void AddToBinary(BinaryTable table)
+        {
+            ArenaMatchRuleConfigRecord record = new ArenaMatchRuleConfigRecord();
+            record.IdValue = DBCUtil.SetValue(table, m_Id, 0);
+            table.Records.Add(GetBytes(record));
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        /// <summary>
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// </summary>
+        [StructLayout(LayoutKind.Auto)]
+        private struct ArenaMatchRuleConfigRecord
+        {
+            internal int IdValue;
+        }
+
+        private static unsafe ArenaMatchRuleConfigRecord GetRecord(BinaryTable table, int index)
+        {
+            byte[] bytes = table.Records[index];
+            fixed (byte* p = bytes)
+            {
+                return *(ArenaMatchRuleConfigRecord*)p;
+            }
+        }
+
+        private static unsafe byte[] GetBytes(ArenaMatchRuleConfigRecord record)
+        {
+            byte[] bytes = new byte[sizeof(ArenaMatchRuleConfigRecord)];
+            fixed (byte* p = bytes)
+            {
+                *(ArenaMatchRuleConfigRecord*)p = record;
+            }
+            return bytes;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// 效果(impact)逻辑表。客户端只加载，不读其它列。
+    /// </summary>
+    public sealed class ImpactLogicData : IData2
+    {
+        public int Id = 0;
+
+        public bool CollectDataFromDBC(DBC_Row node)
+        {
+            Id = DBCUtil.ExtractNumeric<int>(node, "Id", 0);
+            return true;
+        }
+
+        public bool CollectDataFromBinary(BinaryTable table, int index)
+        {
+            ImpactLogicDataRecord record = GetRecord(table, index);
+            Id = DBCUtil.ExtractInt(table, record.IdValue, 0);
+            return true;
+        }
+
+        public void AddToBinary(BinaryTable table)
+        {
+            ImpactLogicDataRecord record = new ImpactLogicDataRecord();
+            record.IdValue = DBCUtil.SetValue(table, Id, 0);
+            table.Records.Add(GetBytes(record));
+        }
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        /// <summary>
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// </summary>
+        [StructLayout(LayoutKind.Auto)]
+        private struct ImpactLogicDataRecord
+        {
+            internal int IdValue;
+        }
+
+        private static unsafe ImpactLogicDataRecord GetRecord(BinaryTable table, int index)
+        {
+            byte[] bytes = table.Records[index];
+            fixed (byte* p = bytes)
+            {
+                return *(ImpactLogicDataRecord*)p;
+            }
+        }
+
+        private static unsafe byte[] GetBytes(ImpactLogicDataRecord record)
+        {
+            byte[] bytes = new byte[sizeof(ImpactLogicDataRecord)];
+            fixed (byte* p = bytes)
+            {
+                *(ImpactLogicDataRecord*)p = record;
+            }
+            return bytes;
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// 技能逻辑表的一行，按技能 id 取。
+    /// </summary>
+    public sealed class SkillLogicData : IData2
+    {
+        public int Id = 0;
+        public int NextSkillId = 0;
+        public int LiftSkillId = 0;
+        public List<int> LiftCostItemList;
+        public List<int> LiftCostItemNumList;
+        public List<int> FormRelativeSkills;
+        public int ShowScore = 0;
+        public string ShowIconName = "";
+        public string ShowAtlasPath = "";
+        public int m_ShowSkillType = 0;
+        public float CastTime = 0f;
+        public float NextInputTime = 0f;
+        public float LockInputTime = 0f;
+        public ShowSkillTypeEnum ShowSkillType;
+
+        public bool CollectDataFromDBC(DBC_Row node)
+        {
+            Id = DBCUtil.ExtractNumeric<int>(node, "Id", 0);
+            NextSkillId = DBCUtil.ExtractNumeric<int>(node, "NextSkillId", 0);
+            LiftSkillId = DBCUtil.ExtractNumeric<int>(node, "LiftSkillId", 0);
+            LiftCostItemList = DBCUtil.ExtractNumericList<int>(node, "LiftCostItemList", null);
+            LiftCostItemNumList = DBCUtil.ExtractNumericList<int>(node, "LiftCostItemNumList", null);
+            FormRelativeSkills = DBCUtil.ExtractNumericList<int>(node, "FormRelativeSkills", null);
+            ShowScore = DBCUtil.ExtractNumeric<int>(node, "ShowScore", 0);
+            ShowIconName = DBCUtil.ExtractString(node, "ShowIconName", "");
+            ShowAtlasPath = DBCUtil.ExtractString(node, "ShowAtlasPath", "");
+            m_ShowSkillType = DBCUtil.ExtractNumeric<int>(node, "ShowSkillType", 0);
+            CastTime = DBCUtil.ExtractNumeric<float>(node, "CastTime", 0f);
+            NextInputTime = DBCUtil.ExtractNumeric<float>(node, "NextInputTime", 0f);
+            LockInputTime = DBCUtil.ExtractNumeric<float>(node, "LockInputTime", 0f);
+            AfterCollect();
+            return true;
+        }
+
+        public bool CollectDataFromBinary(BinaryTable table, int index)
+        {
+            SkillLogicDataRecord record = GetRecord(table, index);
+            Id = DBCUtil.ExtractInt(table, record.IdValue, 0);
+            NextSkillId = DBCUtil.ExtractInt(table, record.NextSkillIdValue, 0);
+            LiftSkillId = DBCUtil.ExtractInt(table, record.LiftSkillIdValue, 0);
+            LiftCostItemList = DBCUtil.ExtractIntList(table, record.LiftCostItemListValue, null);
+            LiftCostItemNumList = DBCUtil.ExtractIntList(table, record.LiftCostItemNumListValue, null);
+            FormRelativeSkills = DBCUtil.ExtractIntList(table, record.FormRelativeSkillsValue, null);
+            ShowScore = DBCUtil.ExtractInt(table, record.ShowScoreValue, 0);
+            ShowIconName = DBCUtil.ExtractString(table, record.ShowIconNameValue, "");
+            ShowAtlasPath = DBCUtil.ExtractString(table, record.ShowAtlasPathValue, "");
+            m_ShowSkillType = DBCUtil.ExtractInt(table, record.ShowSkillTypeValue, 0);
+            CastTime = DBCUtil.ExtractFloat(table, record.CastTimeValue, 0f);
+            NextInputTime = DBCUtil.ExtractFloat(table, record.NextInputTimeValue, 0f);
+            LockInputTime = DBCUtil.ExtractFloat(table, record.LockInputTimeValue, 0f);
+            AfterCollect();
+            return true;
+        }
+
+        public void AddToBinary(BinaryTable table)
+        {
+            SkillLogicDataRecord record = new SkillLogicDataRecord();
+            record.IdValue = DBCUtil.SetValue(table, Id, 0);
+            record.NextSkillIdValue = DBCUtil.SetValue(table, NextSkillId, 0);
+            record.LiftSkillIdValue = DBCUtil.SetValue(table, LiftSkillId, 0);
+            record.LiftCostItemListValue = DBCUtil.SetValue(table, LiftCostItemList, (int[])null);
+            record.LiftCostItemNumListValue = DBCUtil.SetValue(table, LiftCostItemNumList, (int[])null);
+            record.FormRelativeSkillsValue = DBCUtil.SetValue(table, FormRelativeSkills, (int[])null);
+            record.ShowScoreValue = DBCUtil.SetValue(table, ShowScore, 0);
+            record.ShowIconNameValue = DBCUtil.SetValue(table, ShowIconName, "");
+            record.ShowAtlasPathValue = DBCUtil.SetValue(table, ShowAtlasPath, "");
+            record.ShowSkillTypeValue = DBCUtil.SetValue(table, m_ShowSkillType, 0);
+            record.CastTimeValue = DBCUtil.SetValue(table, CastTime, 0f);
+            record.NextInputTimeValue = DBCUtil.SetValue(table, NextInputTime, 0f);
+            record.LockInputTimeValue = DBCUtil.SetValue(table, LockInputTime, 0f);
+            table.Records.Add(GetBytes(record));
+        }
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        private void AfterCollect()
+        {
+            ShowSkillType = (ShowSkillTypeEnum)m_ShowSkillType;
+        }
+
+        /// <summary>
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// </summary>
+        [StructLayout(LayoutKind.Auto)]
+        private struct SkillLogicDataRecord
+        {
+            internal int IdValue;
+            internal int NextSkillIdValue;
+            internal int LiftSkillIdValue;
+            internal int LiftCostItemListValue;
+            internal int LiftCostItemNumListValue;
+            internal int FormRelativeSkillsValue;
+            internal int ShowScoreValue;
+            internal int ShowIconNameValue;
+            internal int ShowAtlasPathValue;
+            internal int ShowSkillTypeValue;
+            internal float CastTimeValue;
+            internal float NextInputTimeValue;
+            internal float LockInputTimeValue;
+        }
+
+        private static unsafe SkillLogicDataRecord GetRecord(BinaryTable table, int index)
+        {
+            byte[] bytes = table.Records[index];
+            fixed (byte* p = bytes)
+            {
+                return *(SkillLogicDataRecord*)p;
+            }
+        }
+
+        private static unsafe byte[] GetBytes(SkillLogicDataRecord record)
+        {
+            byte[] bytes = new byte[sizeof(SkillLogicDataRecord)];
+            fixed (byte* p = bytes)
+            {
+                *(SkillLogicDataRecord*)p = record;
+            }
+            return bytes;
+        }
+    }
+}

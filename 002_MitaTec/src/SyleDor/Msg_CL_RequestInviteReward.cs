@@ -1,0 +1,24 @@
+#pragma warning disable CS1591, CS0612, CS3021
+namespace SyleDor
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Msg_CL_RequestInviteReward")]
+  public partial class Msg_CL_RequestInviteReward : global::ProtoBuf.IExtensible
+  {
+    public Msg_CL_RequestInviteReward() {}
+
+    private int _m_RewardId = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"m_RewardId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int m_RewardId
+    {
+      get { return _m_RewardId; }
+      set { _m_RewardId = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}
+
+#pragma warning restore CS1591, CS0612, CS3021

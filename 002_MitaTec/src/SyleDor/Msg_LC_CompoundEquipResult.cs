@@ -1,0 +1,40 @@
+#pragma warning disable CS1591, CS0612, CS3021
+namespace SyleDor
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"Msg_LC_CompoundEquipResult")]
+  public partial class Msg_LC_CompoundEquipResult : global::ProtoBuf.IExtensible
+  {
+    public Msg_LC_CompoundEquipResult() {}
+
+    private int _m_Result = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"m_Result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int m_Result
+    {
+      get { return _m_Result; }
+      set { _m_Result = value; }
+    }
+    private int _m_PartId = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"m_PartId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int m_PartId
+    {
+      get { return _m_PartId; }
+      set { _m_PartId = value; }
+    }
+    private int _m_ItemId = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"m_ItemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int m_ItemId
+    {
+      get { return _m_ItemId; }
+      set { _m_ItemId = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}
+
+#pragma warning restore CS1591, CS0612, CS3021

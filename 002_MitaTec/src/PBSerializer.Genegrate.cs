@@ -386,7 +386,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 // Each teammate is written as its own length-delimited field-17 entry, one header
                 // per element, in list order.
                 global::ProtoBuf.SubItemToken token0 = ProtoWriter.StartSubItem(element0, writer);
-                QYcdJULmT3s(element0, writer);
+                Write_Msg_LC_StageClearResult_Teammate(element0, writer);
                 ProtoWriter.EndSubItem(token0, writer);
             }
         }
@@ -618,7 +618,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     // bounds the nested read, so EndSubItem must follow before the next element is
                     // read, or the reader's position is left inside the element.
                     global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
-                    global::SyleDor.Msg_LC_StageClearResult.MissionInfoForSync mission = t53dJqAiVlK(null, reader);
+                    global::SyleDor.Msg_LC_StageClearResult.MissionInfoForSync mission = Read_Msg_LC_StageClearResult_MissionInfoForSync(null, reader);
                     ProtoReader.EndSubItem(token, reader);
                     oneof0ms.Add(mission);
                 }
@@ -666,7 +666,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 int numFieldNumber0 = reader.FieldNumber;
                 do {
                     global::ProtoBuf.SubItemToken token0 = ProtoReader.StartSubItem(reader);
-                    global::SyleDor.Msg_LC_StageClearResult.Teammate teammate = VEYdJeyvwYf(null, reader);
+                    global::SyleDor.Msg_LC_StageClearResult.Teammate teammate = Read_Msg_LC_StageClearResult_Teammate(null, reader);
                     ProtoReader.EndSubItem(token0, reader);
                     oneof0ms0.Add(teammate);
                 }

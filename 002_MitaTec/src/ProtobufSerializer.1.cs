@@ -721,7 +721,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, b);
 			ProtoBuf.SubItemToken loc_token;
 			loc_token = ProtoBuf.ProtoWriter.StartSubItem(loc_cur_pos, b);
-			SSgdUrJJpx4(loc_cur_pos, b);
+			WritePosition(loc_cur_pos, b);
 			ProtoBuf.ProtoWriter.EndSubItem(loc_token, b);
 		}
 		float loc_face_direction;
@@ -830,7 +830,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 					// Position reader cannot consume fields that belong to this message;
 					// EndSubItem must follow to restore the outer limit.
 					ProtoBuf.SubItemToken loc_token = ProtoBuf.ProtoReader.StartSubItem(b);
-					SyleDor.Position loc_tmp2_SyleDor_Msg_RC_CreateNpc = kWNdUaapcDL(loc_tmp_cur_pos,b);
+					SyleDor.Position loc_tmp2_SyleDor_Msg_RC_CreateNpc = Merge10Method(loc_tmp_cur_pos,b);
 					ProtoBuf.ProtoReader.EndSubItem(loc_token, b);
 					SyleDor.Position loc_tmp_read_pos;
 					loc_tmp_read_pos = loc_tmp2_SyleDor_Msg_RC_CreateNpc;
@@ -990,7 +990,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, b);
 			ProtoBuf.SubItemToken loc_token;
 			loc_token = ProtoBuf.ProtoWriter.StartSubItem(loc_cur_pos, b);
-			SSgdUrJJpx4(loc_cur_pos, b);
+			WritePosition(loc_cur_pos, b);
 			ProtoBuf.ProtoWriter.EndSubItem(loc_token, b);
 		}
 		float loc_face_direction;

@@ -212,7 +212,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 				// be filled in. Every Start must be matched by an End, or the rest of the stream
 				// is corrupted.
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(entity, writer);
-				VredWRpXPFx(entity, writer);
+				WriteFightingScoreEntityMsg(entity, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -251,7 +251,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					// A null seed is passed so every element is a fresh instance, and no entity is
 					// merged into a previous one.
-					SyleDor.FightingScoreEntityMsg entity = YmWdWi2pmtj(null, reader);
+					SyleDor.FightingScoreEntityMsg entity = ReadFightingScoreEntityMsg(null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					list.Add(entity);
 				} while (reader.TryReadFieldHeader(fieldNumber));
@@ -295,7 +295,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 		else {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(battleResult, writer);
-			DhsdjrK2xJ6(battleResult, writer);
+			WriteMsg_LC_MpvpBattleResult(battleResult, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -328,7 +328,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 				// replacing it.
 				SyleDor.Msg_LC_MpvpBattleResult existing = message.BattleResult;
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-				SyleDor.Msg_LC_MpvpBattleResult read = xqudjaYqotp(existing, reader);
+				SyleDor.Msg_LC_MpvpBattleResult read = ReadMsg_LC_MpvpBattleResult(existing, reader);
 				ProtoBuf.ProtoReader.EndSubItem(token, reader);
 				SyleDor.Msg_LC_MpvpBattleResult battleResult = read;
 				// The nested result is assigned only when non-null, so an earlier value is never

@@ -319,7 +319,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                     // Passing null makes ReadAwardItemInfo create a fresh item for each entry, so
                     // entries never share an instance.
-                    SyleDor.EveryDayFirstPayConfigDataMsg.AwardItemInfo item = ReadAwardItemInfo(null, reader);
+                    SyleDor.EveryDayFirstPayConfigDataMsg.AwardItemInfo item = ReadAwardItemInfo((global::SyleDor.EveryDayFirstPayConfigDataMsg.AwardItemInfo)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     list.Add(item);
                 } while (reader.TryReadFieldHeader(intValue));

@@ -598,7 +598,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                         // The sub-item bounds ReadPosition to the nested bytes. EndSubItem checks
                         // that all of them were consumed before the outer loop continues.
                         var token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Position t_position = ReadPosition(r_position, source);
+                        global::SyleDor.Position t_position = Merge10Method(r_position, source);
                         ProtoReader.EndSubItem(token, source);
                         if (t_position != null)
                         {

@@ -330,7 +330,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 // prefix for wire type String covers exactly the bytes of one user entry. Writing
                 // the entry outside this pair would desynchronise readers.
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(current, writer);
-                WriteMpvpUserInfo(current, writer);
+                WriteMsgMpvpUserInfo(current, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -382,7 +382,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         // Each user entry is read with a null starting value, so ReadMpvpUserInfo
                         // makes a fresh object per entry. Entries are appended, never merged into
                         // existing ones.
-                        SyleDor.MsgMpvpUserInfo item = ReadMpvpUserInfo(null, source);
+                        SyleDor.MsgMpvpUserInfo item = ReadMsgMpvpUserInfo(null, source);
                         ProtoBuf.ProtoReader.EndSubItem(subItemToken, source);
                         listInstance.Add(item);
                     } while (source.TryReadFieldHeader(field));

@@ -129,7 +129,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				ProtoBuf.SubItemToken val = ProtoBuf.ProtoWriter.StartSubItem (((System.Object)fi5), writer);
 				// The friend info body is written by a separate member. Its field numbers must
 				// agree with the reader called at line 134.
-				Tl1dWrbEVYF (fi5, writer);
+				WriteFriendInfoForMsg (fi5, writer);
 							ProtoBuf.ProtoWriter.EndSubItem (val, writer);
 			}
 			int num2 = obj.m_Result;
@@ -161,7 +161,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					// stream is merged into the object read earlier instead of replacing it.
 					SyleDor.FriendInfoForMsg fi = obj.m_FriendInfo;
 					ProtoBuf.SubItemToken val = ProtoBuf.ProtoReader.StartSubItem (reader);
-					SyleDor.FriendInfoForMsg fi2 = hVPdWa9Xa1s (fi, reader);
+					SyleDor.FriendInfoForMsg fi2 = ReadFriendInfoForMsg (fi, reader);
 					ProtoBuf.ProtoReader.EndSubItem (val, reader);
 					SyleDor.FriendInfoForMsg fi3 = fi2;
 					// The current friend info is only replaced when the sub-reader returned an
@@ -536,7 +536,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					ProtoBuf.SubItemToken val = ProtoBuf.ProtoWriter.StartSubItem (((System.Object)ilm7), writer);
 					// The ItemLeftMsg body is written by a separate member. Its layout must agree
 					// with the reader called at line 511.
-					UUydWfmM4RX (ilm7, writer);
+					WriteItemLeftMsg (ilm7, writer);
 								ProtoBuf.ProtoWriter.EndSubItem (val, writer);
 				}
 			}
@@ -584,7 +584,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 						List<SyleDor.ItemLeftMsg> list2 = list;
 						ProtoBuf.SubItemToken val = ProtoBuf.ProtoReader.StartSubItem (reader);
 						// Each entry starts from null, so every ItemLeftMsg read is a new object.
-						SyleDor.ItemLeftMsg ilm = wlvdWScnFsx (null, reader);
+						SyleDor.ItemLeftMsg ilm = DeserializeItemLeftMsg (null, reader);
 						ProtoBuf.ProtoReader.EndSubItem (val, reader);
 						list2.Add (ilm);
 					} while (reader.TryReadFieldHeader (((int)num2)));

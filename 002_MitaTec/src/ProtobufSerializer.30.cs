@@ -820,7 +820,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         List<SyleDor.Msg_LC_DrawRewardResult.LotteryInfo> destination = m_Lottery;
                         ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
                         // Null is passed so that each record builds a new LotteryInfo.
-                        SyleDor.Msg_LC_DrawRewardResult.LotteryInfo lotteryInfo = TryDeserializeLotteryInfo(null, source);
+                        SyleDor.Msg_LC_DrawRewardResult.LotteryInfo lotteryInfo = ReadLotteryInfo(null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token2, source);
                         destination.Add(lotteryInfo);
                     }

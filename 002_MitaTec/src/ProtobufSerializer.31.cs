@@ -788,7 +788,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					// header per element.
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(current, writer);
-					VIMd2UVTiIG(current, writer);
+					Write7_Msg_LC_ExchangeGiftResult_giftitem(current, writer);
 					global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 				}
 			}

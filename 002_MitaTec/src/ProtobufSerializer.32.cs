@@ -117,7 +117,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			foreach (SyleDor.SkillDataInfo skill in skillInfo) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
 				SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(skill, writer);
-				WriteSkillDataInfo(skill, writer);
+				SkillDataInfoSerialize23Method(skill, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -127,7 +127,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			foreach (SyleDor.LegacyDataMsg legacy in legacyInfo) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
 				SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(legacy, writer);
-				WriteLegacyDataMsg(legacy, writer);
+				SerializeLegacyDataMsg(legacy, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -147,7 +147,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			foreach (SyleDor.XSoulDataMsg xSoul in xSouls) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
 				SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(xSoul, writer);
-				WriteXSoulDataMsg(xSoul, writer);
+				SerializeLengthPrefixedXSoulDataMsg(xSoul, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -157,7 +157,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			foreach (SyleDor.TalentDataMsg talent in talents) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
 				SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(talent, writer);
-				WriteTalentDataMsg(talent, writer);
+				TalentDataMsgSerialize24Method(talent, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -315,7 +315,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 				number = reader.FieldNumber;
 				do {
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					SyleDor.SkillDataInfo skill = ReadSkillDataInfo(null, reader);
+					SyleDor.SkillDataInfo skill = Merge23Method(null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					skillInfo.Add(skill);
 				}
@@ -335,7 +335,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 				number = reader.FieldNumber;
 				do {
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					SyleDor.LegacyDataMsg legacy = ReadLegacyDataMsg(null, reader);
+					SyleDor.LegacyDataMsg legacy = DeserializeLegacyDataMsg(null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					legacyInfo.Add(legacy);
 				}
@@ -375,7 +375,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 				number = reader.FieldNumber;
 				do {
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					SyleDor.XSoulDataMsg xSoul = ReadXSoulDataMsg(null, reader);
+					SyleDor.XSoulDataMsg xSoul = DeserializeLengthPrefixedXSoulDataMsg(null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					xSouls.Add(xSoul);
 				}
@@ -395,7 +395,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 				number = reader.FieldNumber;
 				do {
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					SyleDor.TalentDataMsg talent = ReadTalentDataMsg(null, reader);
+					SyleDor.TalentDataMsg talent = DeserializeLengthPrefixedTalentDataMsg(null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					talents.Add(talent);
 				}

@@ -133,7 +133,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             global::ProtoBuf.SubItemToken imageToken = global::ProtoBuf.ProtoReader.StartSubItem(b);
             // Passing null makes ReadImageDataMsg build a fresh instance for each element, so no
             // two entries share an object.
-            global::SyleDor.Msg_LC_ExpeditionResetResult.ImageDataMsg imageData = ReadImageDataMsg(null, b);
+            global::SyleDor.Msg_LC_ExpeditionResetResult.ImageDataMsg imageData = ReadExpeditionResetResultImageDataMsg(null, b);
             global::ProtoBuf.ProtoReader.EndSubItem(imageToken, b);
             userImageArray.Add(imageData);
           } while (b.TryReadFieldHeader(num2));

@@ -243,7 +243,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                             // Each element is read as its own nested message. Passing null makes
                             // the element reader create a fresh instance.
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            AwardItemInfo item = ReadAwardItemInfo(null, reader);
+                            AwardItemInfo item = ReadAwardItemInfo((global::SyleDor.AwardItemInfo)null, reader);
                             ProtoReader.EndSubItem(token, reader);
                             items.Add(item);
                         } while (reader.TryReadFieldHeader(field));

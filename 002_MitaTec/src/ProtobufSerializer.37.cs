@@ -50,7 +50,7 @@ private static SyleDor.Msg_LC_GmQueryUserByFuzzyNickname Deserialize(ProtoBuf.Pr
               // Each GmUserInfo is a length-prefixed sub-message. StartSubItem and EndSubItem must
               // stay paired, or the reader loses its position in the outer message.
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-              SyleDor.GmUserInfo val = Deserialize(source, default(SyleDor.GmUserInfo));
+              SyleDor.GmUserInfo val = ReadGmUserInfo(default(SyleDor.GmUserInfo), source);
               ProtoBuf.ProtoReader.EndSubItem(token, source);
               vals.Add(val);
             } while (source.TryReadFieldHeader(fieldNumber));

@@ -310,7 +310,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
                     // The nested body must be written strictly between the start and end tokens,
                     // or the length prefix would not match the bytes that follow it.
-                    Write_ItemDataMsg(item, writer);
+                    WriteItemDataMsg(item, writer);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
@@ -395,7 +395,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Passing null makes the nested reader create a new instance for each
                             // entry. Entries are never merged into one another.
-                            var item = Read_ItemDataMsg(null, reader);
+                            var item = ReadItemDataMsg(null, reader);
                             // EndSubItem must run before the next header is read so that the
                             // reader returns to the outer message position.
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -872,7 +872,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     // length-prefixed by the sub-item tokens.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
                     var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
-                    Write_ItemInfo_UseItem(item, writer);
+                    WriteItemInfoUseItem(item, writer);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
@@ -1004,7 +1004,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // A new ItemInfo_UseItem is created for each entry because null is
                             // passed in.
-                            var item = Read_ItemInfo_UseItem(null, reader);
+                            var item = ReadItemInfoUseItem(null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             list.Add(item);
                         }

@@ -442,7 +442,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
             // writes no field 6.
             ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(target, writer);
-            GotdWCXp120(target, writer);
+            SerializeLootInfoMsg(target, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
@@ -512,7 +512,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 // field-6 occurrences therefore merge rather than replace.
                 SyleDor.LootInfoMsg existingTarget = message.Target;
                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                SyleDor.LootInfoMsg readTarget = hBcdWA1hC80(existingTarget, reader);
+                SyleDor.LootInfoMsg readTarget = ReadLootInfoMsg(existingTarget, reader);
                 ProtoReader.EndSubItem(token, reader);
                 SyleDor.LootInfoMsg target = readTarget;
                 // Target is assigned only when the nested read yields an object, so a non-null

@@ -108,7 +108,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			{
 				ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(talentCard, writer);
-				WriteTalentDataMsg(talentCard, writer);
+				TalentDataMsgSerialize24Method(talentCard, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -328,7 +328,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				do
 				{
 					token = ProtoReader.StartSubItem(reader);
-					SyleDor.TalentDataMsg talentCard = ReadTalentDataMsg(null, reader);
+					SyleDor.TalentDataMsg talentCard = DeserializeLengthPrefixedTalentDataMsg(null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					talentCards.Add(talentCard);
 				}

@@ -518,7 +518,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 						// Passing null makes every entry a fresh AwardItemInfo. Even an empty
 						// entry adds a default item, because ReadAwardItemInfo never returns null.
-						SyleDor.Msg_LC_MpveAwardResult.AwardItemInfo item = ReadAwardItemInfo(null, reader);
+						SyleDor.Msg_LC_MpveAwardResult.AwardItemInfo item = ReadAwardItemInfo((global::SyleDor.Msg_LC_MpveAwardResult.AwardItemInfo)null, reader);
 						global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 						items.Add(item);
 					}

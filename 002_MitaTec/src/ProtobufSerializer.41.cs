@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-[ComVisible(true)]
 public sealed partial class ProtobufSerializer : TypeModel
 {
 	private static void WriteMsg_LC_MpvpBattleResult(SyleDor.Msg_LC_MpvpBattleResult message, ProtoWriter writer)
@@ -407,7 +406,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 			SubItemToken subItemToken = ProtoWriter.StartSubItem(looter, writer);
-			WriteLootEntityData(looter, writer);
+			SerializeLootEntityData(looter, writer);
 			ProtoWriter.EndSubItem(subItemToken, writer);
 		}
 		SyleDor.LootEntityData defender = message.Defender;
@@ -415,7 +414,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
 			SubItemToken subItemToken = ProtoWriter.StartSubItem(defender, writer);
-			WriteLootEntityData(defender, writer);
+			SerializeLootEntityData(defender, writer);
 			ProtoWriter.EndSubItem(subItemToken, writer);
 		}
 		bool isLootSuccess = message.IsLootSuccess;
@@ -459,7 +458,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				// of replacing it.
 				SyleDor.LootEntityData looter = message.Looter;
 				SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-				SyleDor.LootEntityData readLooter = ReadLootEntityData(looter, reader);
+				SyleDor.LootEntityData readLooter = DeserializeLootEntityData(looter, reader);
 				ProtoReader.EndSubItem(subItemToken, reader);
 				// The property is set only when the reader returns an object, so an existing
 				// Looter is never overwritten with null.
@@ -472,7 +471,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			{
 				SyleDor.LootEntityData defender = message.Defender;
 				SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-				SyleDor.LootEntityData readDefender = ReadLootEntityData(defender, reader);
+				SyleDor.LootEntityData readDefender = DeserializeLootEntityData(defender, reader);
 				ProtoReader.EndSubItem(subItemToken, reader);
 				if (readDefender != null)
 				{

@@ -325,7 +325,7 @@
                         // StartSubItem reserves the length prefix and EndSubItem fills it in, so
                         // the pair must always enclose exactly one nested Serialize call.
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                        Serialize(item, dest);
+                        RefineDataMsgSerialize17Method(item, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                     }
                 }
@@ -338,7 +338,7 @@
                     {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                        Serialize(item, dest);
+                        WriteItemDataMsg(item, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                     }
                 }
@@ -377,7 +377,7 @@
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Passing null makes the nested reader create a new object for every
                             // entry, even if a later entry repeats the same data.
-                            global::SyleDor.RefineDataMsg item = TryDeserializeObject(default(global::SyleDor.RefineDataMsg), source);
+                            global::SyleDor.RefineDataMsg item = Merge17Method(default(global::SyleDor.RefineDataMsg), source);
                             // EndSubItem must follow the nested read so the stream position lands
                             // exactly after the entry's length prefix.
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -395,7 +395,7 @@
                         do
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            global::SyleDor.ItemDataMsg item = TryDeserializeObject(default(global::SyleDor.ItemDataMsg), source);
+                            global::SyleDor.ItemDataMsg item = ReadItemDataMsg(default(global::SyleDor.ItemDataMsg), source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -432,7 +432,7 @@
                     {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                        Serialize(item, dest);
+                        WriteSyncCorpsInfo(item, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                     }
                 }
@@ -464,7 +464,7 @@
                         do
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            global::SyleDor.Msg_LC_SyncCorpsInfo item = TryDeserializeObject(default(global::SyleDor.Msg_LC_SyncCorpsInfo), source);
+                            global::SyleDor.Msg_LC_SyncCorpsInfo item = ReadSyncCorpsInfo(default(global::SyleDor.Msg_LC_SyncCorpsInfo), source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -529,7 +529,7 @@
                     {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                        Serialize(item, dest);
+                        SerializeLengthPrefixedTDMatchInfoMsg(item, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                     }
                 }
@@ -581,7 +581,7 @@
                         do
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            global::SyleDor.TDMatchInfoMsg item = TryDeserializeObject(default(global::SyleDor.TDMatchInfoMsg), source);
+                            global::SyleDor.TDMatchInfoMsg item = DeserializeLengthPrefixedTDMatchInfoMsg(default(global::SyleDor.TDMatchInfoMsg), source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -615,7 +615,7 @@
                     {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                        Serialize(item, dest);
+                        WriteFriendInfoForMsg(item, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                     }
                 }
@@ -643,7 +643,7 @@
                         do
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            global::SyleDor.FriendInfoForMsg item = TryDeserializeObject(default(global::SyleDor.FriendInfoForMsg), source);
+                            global::SyleDor.FriendInfoForMsg item = ReadFriendInfoForMsg(default(global::SyleDor.FriendInfoForMsg), source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }

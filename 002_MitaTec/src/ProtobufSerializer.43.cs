@@ -496,7 +496,7 @@ foreach (var item in sequence) {
 // write so its length prefix can be filled in.
 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-a1ZdWOWB7a0(item, dest);
+WriteItemDataMsg(item, dest);
 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 } 
 }
@@ -571,7 +571,7 @@ global::SyleDor.ItemDataMsg newItem = default(global::SyleDor.ItemDataMsg);
 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 // Each bag item is read into a fresh instance (null passed), scoped by the sub-item token. The
 // token must be ended even when the item is empty so the reader's length limit is restored.
-newItem = KpVdWpNlOyZ(null, source);
+newItem = ReadItemDataMsg(null, source);
 global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 
 BagItems.Add(newItem);
@@ -795,7 +795,7 @@ foreach (var item in sequence) {
 // Award items are nested sub-messages, one field-3 entry per element. A null list emits nothing.
 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-UMqdj5DOE3R(item, dest);
+WriteAwardItemInfo(item, dest);
 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 } 
 }

@@ -48,7 +48,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         // length-delimited sub-item and is always decoded into a fresh
                         // AwardItemInfo. Tag 3 appearing again later re-enters this case and
                         // appends more items.
-                        do { ProtoBuf.SubItemToken token_Items = ProtoBuf.ProtoReader.StartSubItem(reader); SyleDor.Msg_LC_RequestGowPrizeResult.AwardItemInfo s_Items = ReadAwardItemInfo(null, reader); ProtoBuf.ProtoReader.EndSubItem(token_Items, reader); arg_Items.Add(s_Items); } while (reader.TryReadFieldHeader(argNum_));
+                        do { ProtoBuf.SubItemToken token_Items = ProtoBuf.ProtoReader.StartSubItem(reader); SyleDor.Msg_LC_RequestGowPrizeResult.AwardItemInfo s_Items = ReadAwardItemInfo((global::SyleDor.Msg_LC_RequestGowPrizeResult.AwardItemInfo)null, reader); ProtoBuf.ProtoReader.EndSubItem(token_Items, reader); arg_Items.Add(s_Items); } while (reader.TryReadFieldHeader(argNum_));
                         break;
                 case 4:
                         if (value == null) { SyleDor.Msg_LC_RequestGowPrizeResult typed; ProtoBuf.ProtoReader.NoteObject(typed = new SyleDor.Msg_LC_RequestGowPrizeResult(), reader); value = typed; }

@@ -91,7 +91,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
             // The token returned here is handed to EndSubItem once the nested Write has finished,
             // and it is how the writer knows which sub-item to close.
             SubItemToken token = ProtoWriter.StartSubItem(gow, writer);
-            Write(gow, writer);
+            WriteGowDataMsg(gow, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         // Repeated scalar lists are written unpacked, with one header and one varint per element,
@@ -115,7 +115,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.ItemDataMsg item = bagItems[i];
                 ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteItemDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -127,7 +127,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.ItemDataMsg item = equipments[i];
                 ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteItemDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -137,7 +137,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.SkillDataInfo item = skillInfo[i];
                 ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                SkillDataInfoSerialize23Method(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -150,7 +150,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.MissionInfoForSync item = missions[i];
                 ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultMissionInfoForSync(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -160,7 +160,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.LegacyDataMsg item = legacys[i];
                 ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                SerializeLegacyDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -170,7 +170,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.SceneDataMsg item = sceneData[i];
                 ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultSceneDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -180,7 +180,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.ScenesCompletedCountDataMsg item = sceneCompletedCountData[i];
                 ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultScenesCompletedCountDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -190,7 +190,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.FriendInfoForMsg item = friends[i];
                 ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteFriendInfoForMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -200,7 +200,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.PartnerDataMsg item = partners[i];
                 ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WritePartnerDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -218,7 +218,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.XSoulDataMsg item = xSouls[i];
                 ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                SerializeLengthPrefixedXSoulDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -228,7 +228,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.ExchangeGoodsMsg item = exchanges[i];
                 ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultExchangeGoodsMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -266,7 +266,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.ExchangeRefreshMsg item = refreshExchangeNum[i];
                 ProtoWriter.WriteFieldHeader(32, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultExchangeRefreshMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -312,7 +312,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.TalentDataMsg item = equipTalents[i];
                 ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                TalentDataMsgSerialize24Method(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -327,7 +327,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.PaymentRebateDataMsg item = paymentRebates[i];
                 ProtoWriter.WriteFieldHeader(41, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WritePaymentRebateDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -337,7 +337,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_SyncMpveInfo item = mpveInfo[i];
                 ProtoWriter.WriteFieldHeader(42, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                Serialize(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -347,7 +347,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.GoodsPurchasedMsg item = goodsInfo[i];
                 ProtoWriter.WriteFieldHeader(43, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultGoodsPurchasedMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -371,7 +371,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.FashionMsg item = fashionInfo[i];
                 ProtoWriter.WriteFieldHeader(47, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteFashionMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -381,7 +381,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.LotteryInfo item = lottery[i];
                 ProtoWriter.WriteFieldHeader(48, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultLotteryInfo(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -395,14 +395,14 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if(partnerCombatInfo != null) {
             ProtoWriter.WriteFieldHeader(51, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(partnerCombatInfo, writer);
-            Write(partnerCombatInfo, writer);
+            WriteMsg_LC_PartnerCombatInfo(partnerCombatInfo, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         SyleDor.Msg_LC_SyncCorpsInfo corpsInfo = message.m_CorpsInfo;
         if(corpsInfo != null) {
             ProtoWriter.WriteFieldHeader(52, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(corpsInfo, writer);
-            Write(corpsInfo, writer);
+            WriteSyncCorpsInfo(corpsInfo, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         int secretAreaFought = message.m_SecretAreaFought;
@@ -444,14 +444,14 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if(morrowRewardInfo != null) {
             ProtoWriter.WriteFieldHeader(58, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(morrowRewardInfo, writer);
-            Write(morrowRewardInfo, writer);
+            WriteMorrowRewardInfo(morrowRewardInfo, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         SyleDor.FashionHideMsg fashionHide = message.m_FashionHide;
         if(fashionHide != null) {
             ProtoWriter.WriteFieldHeader(59, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(fashionHide, writer);
-            Write(fashionHide, writer);
+            WriteFashionHideMsg(fashionHide, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         uint recentLoginState = message.m_RecentLoginState;
@@ -478,7 +478,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.ResetEliteCountInfo item = resetEliteCount[i];
                 ProtoWriter.WriteFieldHeader(64, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultResetEliteCountInfo(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -501,7 +501,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.DareData item = corpsDareData[i];
                 ProtoWriter.WriteFieldHeader(67, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultDareData(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -518,7 +518,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.Msg_LC_RoleEnterResult.ChapterAwardMsg item = chapterAwardData[i];
                 ProtoWriter.WriteFieldHeader(69, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteRoleEnterResultChapterAwardMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -538,7 +538,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.TitleInfo item = titles[i];
                 ProtoWriter.WriteFieldHeader(71, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                SerializeLengthPrefixedTitleInfo(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -547,7 +547,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if(promotionShop != null) {
             ProtoWriter.WriteFieldHeader(72, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(promotionShop, writer);
-            Write(promotionShop, writer);
+            PromotionShopMsgSerialize13Method(promotionShop, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         int afkCanRewardExp = message.m_AFKCanRewardExp;
@@ -560,7 +560,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.AFKMpveChest item = afkChests[i];
                 ProtoWriter.WriteFieldHeader(74, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteAFKMpveChest(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -584,7 +584,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if(gems != null) {
             ProtoWriter.WriteFieldHeader(79, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(gems, writer);
-            Write(gems, writer);
+            WriteSyncGems(gems, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         int vipMedalId = message.m_VipMedalId;
@@ -597,7 +597,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if(magics != null) {
             ProtoWriter.WriteFieldHeader(82, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(magics, writer);
-            Write(magics, writer);
+            Serialize(magics, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         int goldCash = message.m_GoldCash;
@@ -609,7 +609,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.EveryDayFirstPayConfigDataMsg item = everyDayFirstPayConfigData[i];
                 ProtoWriter.WriteFieldHeader(84, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                WriteEveryDayFirstPayConfigDataMsg(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -617,7 +617,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if(todayFirstPaymentInfo != null) {
             ProtoWriter.WriteFieldHeader(85, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(todayFirstPaymentInfo, writer);
-            Write(todayFirstPaymentInfo, writer);
+            WriteMsg_LC_TodayFirstPaymentInfoMsg(todayFirstPaymentInfo, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
         // Written even when zero. Field 44 holds the related purchased-diamonds total.
@@ -632,7 +632,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                 SyleDor.RefineDataMsg item = refine[i];
                 ProtoWriter.WriteFieldHeader(87, global::ProtoBuf.WireType.String, writer);
                 SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-                Write(item, writer);
+                RefineDataMsgSerialize17Method(item, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
         }

@@ -178,7 +178,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.SkillDataInfo> SkillInfo_item = SkillInfo;
                         SubItemToken SkillInfo_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.SkillDataInfo SkillInfo_value = ReadSkillDataInfo(null, source);
+                        global::SyleDor.SkillDataInfo SkillInfo_value = Merge23Method(null, source);
                         ProtoReader.EndSubItem(SkillInfo_token, source);
                         SkillInfo_item.Add(SkillInfo_value);
                     } while (source.TryReadFieldHeader(SkillInfo_fieldNumber));
@@ -194,7 +194,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.MissionInfoForSync> Missions_item = Missions;
                         SubItemToken Missions_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.MissionInfoForSync Missions_value = ReadMissionInfoForSync(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.MissionInfoForSync Missions_value = ReadRoleEnterResultMissionInfoForSync(null, source);
                         ProtoReader.EndSubItem(Missions_token, source);
                         Missions_item.Add(Missions_value);
                     } while (source.TryReadFieldHeader(Missions_fieldNumber));
@@ -208,7 +208,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.LegacyDataMsg> Legacys_item = Legacys;
                         SubItemToken Legacys_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.LegacyDataMsg Legacys_value = ReadLegacyDataMsg(null, source);
+                        global::SyleDor.LegacyDataMsg Legacys_value = DeserializeLegacyDataMsg(null, source);
                         ProtoReader.EndSubItem(Legacys_token, source);
                         Legacys_item.Add(Legacys_value);
                     } while (source.TryReadFieldHeader(Legacys_fieldNumber));
@@ -222,7 +222,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.SceneDataMsg> SceneData_item = SceneData;
                         SubItemToken SceneData_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.SceneDataMsg SceneData_value = ReadSceneDataMsg(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.SceneDataMsg SceneData_value = ReadRoleEnterResultSceneDataMsg(null, source);
                         ProtoReader.EndSubItem(SceneData_token, source);
                         SceneData_item.Add(SceneData_value);
                     } while (source.TryReadFieldHeader(SceneData_fieldNumber));
@@ -236,7 +236,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.ScenesCompletedCountDataMsg> SceneCompletedCountData_item = SceneCompletedCountData;
                         SubItemToken SceneCompletedCountData_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.ScenesCompletedCountDataMsg SceneCompletedCountData_value = ReadScenesCompletedCountDataMsg(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.ScenesCompletedCountDataMsg SceneCompletedCountData_value = ReadRoleEnterResultScenesCompletedCountDataMsg(null, source);
                         ProtoReader.EndSubItem(SceneCompletedCountData_token, source);
                         SceneCompletedCountData_item.Add(SceneCompletedCountData_value);
                     } while (source.TryReadFieldHeader(SceneCompletedCountData_fieldNumber));
@@ -302,7 +302,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.XSoulDataMsg> XSouls_item = XSouls;
                         SubItemToken XSouls_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.XSoulDataMsg XSouls_value = ReadXSoulDataMsg(null, source);
+                        global::SyleDor.XSoulDataMsg XSouls_value = DeserializeLengthPrefixedXSoulDataMsg(null, source);
                         ProtoReader.EndSubItem(XSouls_token, source);
                         XSouls_item.Add(XSouls_value);
                     } while (source.TryReadFieldHeader(XSouls_fieldNumber));
@@ -316,7 +316,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.ExchangeGoodsMsg> Exchanges_item = Exchanges;
                         SubItemToken Exchanges_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.ExchangeGoodsMsg Exchanges_value = ReadExchangeGoodsMsg(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.ExchangeGoodsMsg Exchanges_value = ReadRoleEnterResultExchangeGoodsMsg(null, source);
                         ProtoReader.EndSubItem(Exchanges_token, source);
                         Exchanges_item.Add(Exchanges_value);
                     } while (source.TryReadFieldHeader(Exchanges_fieldNumber));
@@ -372,7 +372,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.ExchangeRefreshMsg> RefreshExchangeNum_item = RefreshExchangeNum;
                         SubItemToken RefreshExchangeNum_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.ExchangeRefreshMsg RefreshExchangeNum_value = ReadExchangeRefreshMsg(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.ExchangeRefreshMsg RefreshExchangeNum_value = ReadRoleEnterResultExchangeRefreshMsg(null, source);
                         ProtoReader.EndSubItem(RefreshExchangeNum_token, source);
                         RefreshExchangeNum_item.Add(RefreshExchangeNum_value);
                     } while (source.TryReadFieldHeader(RefreshExchangeNum_fieldNumber));
@@ -468,7 +468,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.TalentDataMsg> EquipTalents_item = EquipTalents;
                         SubItemToken EquipTalents_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.TalentDataMsg EquipTalents_value = ReadTalentDataMsg(null, source);
+                        global::SyleDor.TalentDataMsg EquipTalents_value = DeserializeLengthPrefixedTalentDataMsg(null, source);
                         ProtoReader.EndSubItem(EquipTalents_token, source);
                         EquipTalents_item.Add(EquipTalents_value);
                     } while (source.TryReadFieldHeader(EquipTalents_fieldNumber));
@@ -518,7 +518,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.GoodsPurchasedMsg> GoodsInfo_item = GoodsInfo;
                         SubItemToken GoodsInfo_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.GoodsPurchasedMsg GoodsInfo_value = ReadGoodsPurchasedMsg(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.GoodsPurchasedMsg GoodsInfo_value = ReadRoleEnterResultGoodsPurchasedMsg(null, source);
                         ProtoReader.EndSubItem(GoodsInfo_token, source);
                         GoodsInfo_item.Add(GoodsInfo_value);
                     } while (source.TryReadFieldHeader(GoodsInfo_fieldNumber));
@@ -576,7 +576,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.LotteryInfo> Lottery_item = Lottery;
                         SubItemToken Lottery_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.LotteryInfo Lottery_value = ReadLotteryInfo(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.LotteryInfo Lottery_value = ReadRoleEnterResultLotteryInfo(null, source);
                         ProtoReader.EndSubItem(Lottery_token, source);
                         Lottery_item.Add(Lottery_value);
                     } while (source.TryReadFieldHeader(Lottery_fieldNumber));
@@ -603,7 +603,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     // Merged into any existing m_CorpsInfo. A null result keeps the current value.
                     global::SyleDor.Msg_LC_SyncCorpsInfo Msg_LC_SyncCorpsInfo = instance.m_CorpsInfo;
                     SubItemToken Msg_LC_SyncCorpsInfo_token = ProtoReader.StartSubItem(source);
-                    global::SyleDor.Msg_LC_SyncCorpsInfo Msg_LC_SyncCorpsInfo_value = ReadMsg_LC_SyncCorpsInfo(Msg_LC_SyncCorpsInfo, source);
+                    global::SyleDor.Msg_LC_SyncCorpsInfo Msg_LC_SyncCorpsInfo_value = ReadSyncCorpsInfo(Msg_LC_SyncCorpsInfo, source);
                     ProtoReader.EndSubItem(Msg_LC_SyncCorpsInfo_token, source);
                     if (Msg_LC_SyncCorpsInfo_value != null) instance.m_CorpsInfo = Msg_LC_SyncCorpsInfo_value;
                     break;
@@ -749,7 +749,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.ResetEliteCountInfo> ResetEliteCount_item = ResetEliteCount;
                         SubItemToken ResetEliteCount_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.ResetEliteCountInfo ResetEliteCount_value = ReadResetEliteCountInfo(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.ResetEliteCountInfo ResetEliteCount_value = ReadRoleEnterResultResetEliteCountInfo(null, source);
                         ProtoReader.EndSubItem(ResetEliteCount_token, source);
                         ResetEliteCount_item.Add(ResetEliteCount_value);
                     } while (source.TryReadFieldHeader(ResetEliteCount_fieldNumber));
@@ -793,7 +793,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.DareData> CorpsDareData_item = CorpsDareData;
                         SubItemToken CorpsDareData_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.DareData CorpsDareData_value = ReadDareData(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.DareData CorpsDareData_value = ReadRoleEnterResultDareData(null, source);
                         ProtoReader.EndSubItem(CorpsDareData_token, source);
                         CorpsDareData_item.Add(CorpsDareData_value);
                     } while (source.TryReadFieldHeader(CorpsDareData_fieldNumber));
@@ -813,7 +813,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.Msg_LC_RoleEnterResult.ChapterAwardMsg> ChapterAwardData_item = ChapterAwardData;
                         SubItemToken ChapterAwardData_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.Msg_LC_RoleEnterResult.ChapterAwardMsg ChapterAwardData_value = ReadChapterAwardMsg(null, source);
+                        global::SyleDor.Msg_LC_RoleEnterResult.ChapterAwardMsg ChapterAwardData_value = ReadRoleEnterResultChapterAwardMsg(null, source);
                         ProtoReader.EndSubItem(ChapterAwardData_token, source);
                         ChapterAwardData_item.Add(ChapterAwardData_value);
                     } while (source.TryReadFieldHeader(ChapterAwardData_fieldNumber));
@@ -851,7 +851,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.TitleInfo> Titles_item = Titles;
                         SubItemToken Titles_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.TitleInfo Titles_value = ReadTitleInfo(null, source);
+                        global::SyleDor.TitleInfo Titles_value = DeserializeLengthPrefixedTitleInfo(null, source);
                         ProtoReader.EndSubItem(Titles_token, source);
                         Titles_item.Add(Titles_value);
                     } while (source.TryReadFieldHeader(Titles_fieldNumber));
@@ -861,7 +861,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     // Merged into any existing PromotionShop through the property.
                     global::SyleDor.PromotionShopMsg PromotionShopMsg = instance.PromotionShop;
                     SubItemToken PromotionShopMsg_token = ProtoReader.StartSubItem(source);
-                    global::SyleDor.PromotionShopMsg PromotionShopMsg_value = ReadPromotionShopMsg(PromotionShopMsg, source);
+                    global::SyleDor.PromotionShopMsg PromotionShopMsg_value = Merge13Method(PromotionShopMsg, source);
                     ProtoReader.EndSubItem(PromotionShopMsg_token, source);
                     if (PromotionShopMsg_value != null) instance.PromotionShop = PromotionShopMsg_value;
                     break;
@@ -908,7 +908,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     // their properties.
                     global::SyleDor.Msg_LC_SyncGems Msg_LC_SyncGems = instance.Gems;
                     SubItemToken Msg_LC_SyncGems_token = ProtoReader.StartSubItem(source);
-                    global::SyleDor.Msg_LC_SyncGems Msg_LC_SyncGems_value = ReadMsg_LC_SyncGems(Msg_LC_SyncGems, source);
+                    global::SyleDor.Msg_LC_SyncGems Msg_LC_SyncGems_value = ReadSyncGems(Msg_LC_SyncGems, source);
                     ProtoReader.EndSubItem(Msg_LC_SyncGems_token, source);
                     if (Msg_LC_SyncGems_value != null) instance.Gems = Msg_LC_SyncGems_value;
                     break;
@@ -924,7 +924,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     if (instance == null) { instance = new global::SyleDor.Msg_LC_RoleEnterResult(); ProtoReader.NoteObject(instance, source); }
                     global::SyleDor.Msg_LC_SyncMagics Msg_LC_SyncMagics = instance.Magics;
                     SubItemToken Msg_LC_SyncMagics_token = ProtoReader.StartSubItem(source);
-                    global::SyleDor.Msg_LC_SyncMagics Msg_LC_SyncMagics_value = ReadMsg_LC_SyncMagics(Msg_LC_SyncMagics, source);
+                    global::SyleDor.Msg_LC_SyncMagics Msg_LC_SyncMagics_value = Deserialize(Msg_LC_SyncMagics, source);
                     ProtoReader.EndSubItem(Msg_LC_SyncMagics_token, source);
                     if (Msg_LC_SyncMagics_value != null) instance.Magics = Msg_LC_SyncMagics_value;
                     break;
@@ -970,7 +970,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     {
                         List<global::SyleDor.RefineDataMsg> Refine_item = Refine;
                         SubItemToken Refine_token = ProtoReader.StartSubItem(source);
-                        global::SyleDor.RefineDataMsg Refine_value = ReadRefineDataMsg(null, source);
+                        global::SyleDor.RefineDataMsg Refine_value = Merge17Method(null, source);
                         ProtoReader.EndSubItem(Refine_token, source);
                         Refine_item.Add(Refine_value);
                     } while (source.TryReadFieldHeader(Refine_fieldNumber));

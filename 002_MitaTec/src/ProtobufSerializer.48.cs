@@ -1,4 +1,3 @@
-[System.Runtime.InteropServices.ComVisibleAttribute(true)]
 public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Writes a role list result. Fields go out in number order (1, 2, then every entry as field

@@ -151,7 +151,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     // what lets the writer fill in the element's length prefix once the element's
                     // bytes are known.
                     ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoWriter.StartSubItem(nested_, writer_);
-                    _WriteItemDataMsg(nested_, writer_);
+                    WriteItemDataMsg(nested_, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_, writer_);
                     } // while.
                 }
@@ -245,7 +245,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         // at the end of the outer message.
                         ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
                         // Null is passed, so every element becomes a new instance.
-                        global::SyleDor.ItemDataMsg item_ = _InitItemDataMsg(null, reader_);
+                        global::SyleDor.ItemDataMsg item_ = ReadItemDataMsg(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_, reader_);
                         v3.Add(item_);
                     } while(reader_.TryReadFieldHeader(num));
@@ -330,7 +330,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.ItemDataMsg nested_ = en_.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoWriter.StartSubItem(nested_, writer_);
-                    _WriteItemDataMsg(nested_, writer_);
+                    WriteItemDataMsg(nested_, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_, writer_);
                     } // while.
                 }
@@ -365,7 +365,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.ItemDataMsg item_ = _InitItemDataMsg(null, reader_);
+                        global::SyleDor.ItemDataMsg item_ = ReadItemDataMsg(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_, reader_);
                         v1.Add(item_);
                     } while(reader_.TryReadFieldHeader(num));
@@ -410,7 +410,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.BuyedItemMsg nested_ = en_.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoWriter.StartSubItem(nested_, writer_);
-                    _WriteBuyedItemMsg(nested_, writer_);
+                    WriteBuyedItemMsg(nested_, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_, writer_);
                     } // while.
                 }
@@ -422,7 +422,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.BuyedItemMsg nested_0 = en_0.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_0 = global::ProtoBuf.ProtoWriter.StartSubItem(nested_0, writer_);
-                    _WriteBuyedItemMsg(nested_0, writer_);
+                    WriteBuyedItemMsg(nested_0, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_0, writer_);
                     } // while.
                 }
@@ -457,7 +457,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.BuyedItemMsg item_ = _InitBuyedItemMsg(null, reader_);
+                        global::SyleDor.BuyedItemMsg item_ = ReadBuyedItemMsg(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_, reader_);
                         v1.Add(item_);
                     } while(reader_.TryReadFieldHeader(num));
@@ -482,7 +482,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num_0 = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_0 = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.BuyedItemMsg item_0 = _InitBuyedItemMsg(null, reader_);
+                        global::SyleDor.BuyedItemMsg item_0 = ReadBuyedItemMsg(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_0, reader_);
                         v2.Add(item_0);
                     } while(reader_.TryReadFieldHeader(num_0));
@@ -526,7 +526,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.LegacyDataMsg nested_ = en_.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoWriter.StartSubItem(nested_, writer_);
-                    _WriteLegacyDataMsg(nested_, writer_);
+                    SerializeLegacyDataMsg(nested_, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_, writer_);
                     } // while.
                 }
@@ -536,7 +536,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.SkillDataInfo nested_0 = en_0.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_0 = global::ProtoBuf.ProtoWriter.StartSubItem(nested_0, writer_);
-                    _WriteSkillDataInfo(nested_0, writer_);
+                    SkillDataInfoSerialize23Method(nested_0, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_0, writer_);
                     } // while.
                 }
@@ -546,7 +546,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.XSoulDataMsg nested_1 = en_1.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_1 = global::ProtoBuf.ProtoWriter.StartSubItem(nested_1, writer_);
-                    _WriteXSoulDataMsg(nested_1, writer_);
+                    SerializeLengthPrefixedXSoulDataMsg(nested_1, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_1, writer_);
                     } // while.
                 }
@@ -556,7 +556,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.ItemDataMsg nested_2 = en_2.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_2 = global::ProtoBuf.ProtoWriter.StartSubItem(nested_2, writer_);
-                    _WriteItemDataMsg(nested_2, writer_);
+                    WriteItemDataMsg(nested_2, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_2, writer_);
                     } // while.
                 }
@@ -566,7 +566,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.SelectedPartnerDataMsg nested_3 = en_3.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_3 = global::ProtoBuf.ProtoWriter.StartSubItem(nested_3, writer_);
-                    _WriteSelectedPartnerDataMsg(nested_3, writer_);
+                    SelectedPartnerDataMsgSerialize18Method(nested_3, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_3, writer_);
                     } // while.
                 }
@@ -611,7 +611,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.LegacyDataMsg item_ = _InitLegacyDataMsg(null, reader_);
+                        global::SyleDor.LegacyDataMsg item_ = DeserializeLegacyDataMsg(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_, reader_);
                         v1.Add(item_);
                     } while(reader_.TryReadFieldHeader(num));
@@ -634,7 +634,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num_0 = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_0 = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.SkillDataInfo item_0 = _InitSkillDataInfo(null, reader_);
+                        global::SyleDor.SkillDataInfo item_0 = Merge23Method(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_0, reader_);
                         v2.Add(item_0);
                     } while(reader_.TryReadFieldHeader(num_0));
@@ -657,7 +657,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num_1 = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_1 = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.XSoulDataMsg item_1 = _InitXSoulDataMsg(null, reader_);
+                        global::SyleDor.XSoulDataMsg item_1 = DeserializeLengthPrefixedXSoulDataMsg(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_1, reader_);
                         v3.Add(item_1);
                     } while(reader_.TryReadFieldHeader(num_1));
@@ -680,7 +680,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num_2 = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_2 = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.ItemDataMsg item_2 = _InitItemDataMsg(null, reader_);
+                        global::SyleDor.ItemDataMsg item_2 = ReadItemDataMsg(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_2, reader_);
                         v4.Add(item_2);
                     } while(reader_.TryReadFieldHeader(num_2));
@@ -703,7 +703,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     int num_3 = reader_.FieldNumber;
                     do {
                         ProtoBuf.SubItemToken token_3 = global::ProtoBuf.ProtoReader.StartSubItem(reader_);
-                        global::SyleDor.SelectedPartnerDataMsg item_3 = _InitSelectedPartnerDataMsg(null, reader_);
+                        global::SyleDor.SelectedPartnerDataMsg item_3 = Merge18Method(null, reader_);
                         ProtoBuf.ProtoReader.EndSubItem(token_3, reader_);
                         v5.Add(item_3);
                     } while(reader_.TryReadFieldHeader(num_3));
@@ -826,7 +826,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.Msg_CorpsFightInfo nested_ = en_.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_ = global::ProtoBuf.ProtoWriter.StartSubItem(nested_, writer_);
-                    _WriteCorpsFightInfo(nested_, writer_);
+                    WriteCorpsFightInfo(nested_, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_, writer_);
                     } // while.
                 }
@@ -836,7 +836,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.Msg_CorpsKillInfo nested_0 = en_0.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_0 = global::ProtoBuf.ProtoWriter.StartSubItem(nested_0, writer_);
-                    _WriteCorpsKillInfo(nested_0, writer_);
+                    WriteCorpsKillInfo(nested_0, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_0, writer_);
                     } // while.
                 }
@@ -846,7 +846,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         global::SyleDor.Msg_CorpsKillInfo nested_1 = en_1.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, writer_);
                     ProtoBuf.SubItemToken token_1 = global::ProtoBuf.ProtoWriter.StartSubItem(nested_1, writer_);
-                    _WriteCorpsKillInfo(nested_1, writer_);
+                    WriteCorpsKillInfo(nested_1, writer_);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_1, writer_);
                     } // while.
                 }

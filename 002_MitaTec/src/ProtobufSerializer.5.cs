@@ -1,4 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021
+using ProtoBuf.Meta;
 public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>
@@ -546,7 +547,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     // A null element inside a list is not checked here, so list contents are
                     // expected to be non-null.
                     var token_1 = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-                    SerializeItemDataMsg(obj, dest);
+                    WriteItemDataMsg(obj, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_1, dest);
                 }
             }
@@ -556,7 +557,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
                     var token_2 = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-                    SerializeSkillDataInfo(obj, dest);
+                    SkillDataInfoSerialize23Method(obj, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_2, dest);
                 }
             }
@@ -566,7 +567,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
                     var token_3 = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-                    SerializePartnerDataMsg(obj, dest);
+                    WritePartnerDataMsg(obj, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_3, dest);
                 }
             }
@@ -588,7 +589,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, dest);
                     var token_5 = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-                    SerializeXSoulDataMsg(obj, dest);
+                    SerializeLengthPrefixedXSoulDataMsg(obj, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_5, dest);
                 }
             }
@@ -598,7 +599,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, dest);
                     var token_6 = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-                    SerializeTalentDataMsg(obj, dest);
+                    TalentDataMsgSerialize24Method(obj, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_6, dest);
                 }
             }
@@ -626,7 +627,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, dest);
                     var token_7 = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-                    SerializeFashionSynMsg(obj, dest);
+                    WriteFashionSynMsg(obj, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_7, dest);
                 }
             }
@@ -648,7 +649,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.String, dest);
                     var token_8 = global::ProtoBuf.ProtoWriter.StartSubItem(obj, dest);
-                    SerializeGemInfo(obj, dest);
+                    WriteGemInfo(obj, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token_8, dest);
                 }
             }

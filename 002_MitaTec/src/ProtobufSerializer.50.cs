@@ -778,7 +778,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				global::SyleDor.Msg_LC_SyncCorpsInfo.Charpter.BattleInfo current2 = enumerator2.Current;
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
 				global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(current2, writer);
-				WriteCharpterBattleInfo(current2, writer);
+				WriteBattleInfo(current2, writer);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
 			}
 		}

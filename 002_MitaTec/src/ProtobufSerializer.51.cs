@@ -199,7 +199,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         // StartSubItem and EndSubItem must stay paired around the entry's body.
                         // The token fills in the length prefix once the body size is known.
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
-                        k1yd93BfI7y(item, writer);
+                        WriteSyncCorpsInfo(item, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                     }
                 }
@@ -266,7 +266,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Each entry is read into a new instance, because null is passed, and
                             // not into an existing list element.
-                            SyleDor.Msg_LC_SyncCorpsInfo item = qHSd9DlEmK0(null, reader);
+                            SyleDor.Msg_LC_SyncCorpsInfo item = ReadSyncCorpsInfo(null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             target.Add(item);
                         }
@@ -394,7 +394,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         // on that order to rebuild the list.
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
-                        Tl1dWrbEVYF(item, writer);
+                        WriteFriendInfoForMsg(item, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                     }
                 }
@@ -430,7 +430,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 {
                     System.Collections.Generic.List<SyleDor.FriendInfoForMsg> target = list;
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    SyleDor.FriendInfoForMsg item = hVPdWa9Xa1s(null, reader);
+                    SyleDor.FriendInfoForMsg item = ReadFriendInfoForMsg(null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     target.Add(item);
                 }
@@ -563,7 +563,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
-                        a1ZdWOWB7a0(item, writer);
+                        WriteItemDataMsg(item, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                     }
                 }
@@ -598,7 +598,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 {
                     System.Collections.Generic.List<SyleDor.ItemDataMsg> target = list;
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    SyleDor.ItemDataMsg item = KpVdWpNlOyZ(null, reader);
+                    SyleDor.ItemDataMsg item = ReadItemDataMsg(null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     target.Add(item);
                 }

@@ -610,7 +610,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 				// number, so the two numbers must not be swapped.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
 				token = ProtoBuf.ProtoWriter.StartSubItem(member, writer);
-				WriteUserInfoForGroup(member, writer);
+				Serialize(member, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -621,7 +621,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 			foreach (SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup confirm in list) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
 				token = ProtoBuf.ProtoWriter.StartSubItem(confirm, writer);
-				WriteUserInfoForGroup(confirm, writer);
+				Serialize(confirm, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -673,7 +673,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					// A new object is read for each entry, so duplicates in the input become
 					// separate list items.
-					SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup member = ReadUserInfoForGroup(null, reader);
+					SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup member = Deserialize((global::SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					list.Add(member);
 				} while ((reader.TryReadFieldHeader(number) == true));
@@ -692,7 +692,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 				number = reader.FieldNumber;
 				do {
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup confirm = ReadUserInfoForGroup(null, reader);
+					SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup confirm = Deserialize((global::SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					list.Add(confirm);
 				} while ((reader.TryReadFieldHeader(number) == true));

@@ -303,7 +303,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                                     // write. The token is what lets the writer fill in the length
                                     // prefix of the sub-message once its size is known.
                                     var token = ProtoBuf.ProtoWriter.StartSubItem(__val, dest);
-                                    Serialize(__val, dest);
+                                    SerializeLootHistoryData(__val, dest);
                                     ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                             }
                     }}}
@@ -328,7 +328,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 var key = source.FieldNumber;
                 do { global::System.Collections.Generic.List<global::SyleDor.LootHistoryData> __target = list;
                     var token = ProtoBuf.ProtoReader.StartSubItem(source);
-                    var __item = Deserialize((global::SyleDor.LootHistoryData)null, source);
+                    var __item = DeserializeLootHistoryData((global::SyleDor.LootHistoryData)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(token, source);
                     __target.Add(__item);
                 } while(source.TryReadFieldHeader(key)); }
@@ -352,7 +352,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
                     var token = ProtoBuf.ProtoWriter.StartSubItem(sObj, dest);
-                    Serialize(sObj, dest);
+                    SerializeLootInfoMsg(sObj, dest);
                     ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                 }}
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -369,7 +369,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                     // that instance instead of building a fresh one. If no bytes for the nested
                     // fields arrive, the returned instance is still non-null.
                     var __fld = obj.Info; var token = ProtoBuf.ProtoReader.StartSubItem(source);
-                    var __tmp =  Deserialize(__fld, source);
+                    var __tmp =  ReadLootInfoMsg(__fld, source);
                     ProtoBuf.ProtoReader.EndSubItem(token, source);
                     
                 {var __v = __tmp;
@@ -485,7 +485,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
                     
                                     var token = ProtoBuf.ProtoWriter.StartSubItem(__val, dest);
-                                    Serialize(__val, dest);
+                                    WriteItemDataMsg(__val, dest);
                                     ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                             }
                     }}}
@@ -510,7 +510,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 var key = source.FieldNumber;
                 do { global::System.Collections.Generic.List<global::SyleDor.ItemDataMsg> __target = list;
                     var token = ProtoBuf.ProtoReader.StartSubItem(source);
-                    var __item = Deserialize((global::SyleDor.ItemDataMsg)null, source);
+                    var __item = ReadItemDataMsg((global::SyleDor.ItemDataMsg)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(token, source);
                     __target.Add(__item);
                 } while(source.TryReadFieldHeader(key)); }

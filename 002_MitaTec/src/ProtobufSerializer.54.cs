@@ -526,7 +526,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
             foreach(global::SyleDor.TalentDataMsg talent in talentItems) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
                 token = global::ProtoBuf.ProtoWriter.StartSubItem(talent, writer);
-                WriteTalentDataMsg(talent, writer);
+                TalentDataMsgSerialize24Method(talent, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }
@@ -572,7 +572,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         } else {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, writer);
             token = global::ProtoBuf.ProtoWriter.StartSubItem(gems, writer);
-            WriteMsg_LC_SyncGems(gems, writer);
+            WriteSyncGems(gems, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
         // The magics message is nested inside field 15 and is skipped when it is null.
@@ -581,7 +581,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         } else {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, writer);
             token = global::ProtoBuf.ProtoWriter.StartSubItem(magics, writer);
-            WriteMsg_LC_SyncMagics(magics, writer);
+            Serialize(magics, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
         // Refines are written as repeated field 16, with one sub-item per entry.
@@ -592,7 +592,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
             foreach(global::SyleDor.RefineDataMsg refine in refineItems) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, writer);
                 token = global::ProtoBuf.ProtoWriter.StartSubItem(refine, writer);
-                WriteRefineDataMsg(refine, writer);
+                RefineDataMsgSerialize17Method(refine, writer);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
         }

@@ -170,7 +170,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 						{
 							List<TalentDataMsg> list = talentList;
 							token = ProtoReader.StartSubItem(reader);
-							TalentDataMsg item = ReadTalentDataMsg(null, reader);
+							TalentDataMsg item = DeserializeLengthPrefixedTalentDataMsg(null, reader);
 							ProtoReader.EndSubItem(token, reader);
 							list.Add(item);
 							if (!reader.TryReadFieldHeader(number))
@@ -274,7 +274,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 						// already held.
 						Msg_LC_SyncGems currentGems = message.m_Gems;
 						token = ProtoReader.StartSubItem(reader);
-						Msg_LC_SyncGems readGems = ReadMsg_LC_SyncGems(currentGems, reader);
+						Msg_LC_SyncGems readGems = ReadSyncGems(currentGems, reader);
 						ProtoReader.EndSubItem(token, reader);
 						Msg_LC_SyncGems gems = readGems;
 						if (gems != null)
@@ -292,7 +292,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 						}
 						Msg_LC_SyncMagics currentMagics = message.m_Magics;
 						token = ProtoReader.StartSubItem(reader);
-						Msg_LC_SyncMagics readMagics = ReadMsg_LC_SyncMagics(currentMagics, reader);
+						Msg_LC_SyncMagics readMagics = Deserialize(currentMagics, reader);
 						ProtoReader.EndSubItem(token, reader);
 						Msg_LC_SyncMagics magics = readMagics;
 						if (magics != null)
@@ -318,7 +318,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 						{
 							List<RefineDataMsg> list = refineList;
 							token = ProtoReader.StartSubItem(reader);
-							RefineDataMsg item = ReadRefineDataMsg(null, reader);
+							RefineDataMsg item = Merge17Method(null, reader);
 							ProtoReader.EndSubItem(token, reader);
 							list.Add(item);
 							if (!reader.TryReadFieldHeader(number))
@@ -571,7 +571,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				// StartSubItem reserves the length prefix, and EndSubItem fills it in once the
 				// element is written. Both are required for the reader's EndSubItem check to pass.
 				SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-				WriteRefineDataMsg(item, writer);
+				RefineDataMsgSerialize17Method(item, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -605,7 +605,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				{
 					List<RefineDataMsg> list = refines;
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					RefineDataMsg item = ReadRefineDataMsg(null, reader);
+					RefineDataMsg item = Merge17Method(null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					list.Add(item);
 					if (!reader.TryReadFieldHeader(number))
@@ -720,7 +720,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 				SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-				WriteSkillDataInfo(item, writer);
+				SkillDataInfoSerialize23Method(item, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -752,7 +752,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				{
 					List<SkillDataInfo> list = skills;
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					SkillDataInfo item = ReadSkillDataInfo(null, reader);
+					SkillDataInfo item = Merge23Method(null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					list.Add(item);
 					if (!reader.TryReadFieldHeader(number))
@@ -860,7 +860,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				// the lists above.
 				ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 				SubItemToken token = ProtoWriter.StartSubItem(item, writer);
-				WriteTitleInfo(item, writer);
+				SerializeLengthPrefixedTitleInfo(item, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 		}

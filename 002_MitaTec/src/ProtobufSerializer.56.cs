@@ -85,7 +85,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                     // Passing null makes ReadTitleInfo build a new TitleInfo for every entry, so
                     // entries never merge into one another.
-                    global::SyleDor.TitleInfo item = ProtobufSerializer.ReadTitleInfo(null, reader);
+                    global::SyleDor.TitleInfo item = ProtobufSerializer.DeserializeLengthPrefixedTitleInfo(null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     list.Add(item);
                 }
@@ -165,7 +165,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                 // called with this same token once the element has been written.
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
 
-                ProtobufSerializer.WriteMsg_LC_SyncCorpsInfo(item, writer);
+                ProtobufSerializer.WriteSyncCorpsInfo(item, writer);
 
                 ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 
@@ -263,7 +263,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                     // Each corps entry is decoded into a new object, because null is passed rather
                     // than an existing instance.
-                    global::SyleDor.Msg_LC_SyncCorpsInfo item = ProtobufSerializer.ReadMsg_LC_SyncCorpsInfo(null, reader);
+                    global::SyleDor.Msg_LC_SyncCorpsInfo item = ProtobufSerializer.ReadSyncCorpsInfo(null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     list.Add(item);
 

@@ -55,7 +55,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 						// EndSubItem must follow Read_Position, or the outer loop would resume
 						// mid-field.
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						global::SyleDor.Position position = Read_Position(value, reader);
+						global::SyleDor.Position position = Merge10Method(value, reader);
 						ProtoReader.EndSubItem(token, reader);
 						global::SyleDor.Position position2 = position;
 						if (position2 != null)
@@ -548,7 +548,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		{
 			ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
 			SubItemToken token = ProtoWriter.StartSubItem(cur_pos, writer);
-			Write_Position(cur_pos, writer);
+			WritePosition(cur_pos, writer);
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		ProtoWriter.AppendExtensionData(message, writer);
@@ -686,7 +686,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 						// filled position is updated in place.
 						global::SyleDor.Position value = message.cur_pos;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						global::SyleDor.Position position = Read_Position(value, reader);
+						global::SyleDor.Position position = Merge10Method(value, reader);
 						ProtoReader.EndSubItem(token, reader);
 						global::SyleDor.Position position2 = position;
 						if (position2 != null)
@@ -781,7 +781,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
 			SubItemToken token = ProtoWriter.StartSubItem(position, writer);
-			Write_Position(position, writer);
+			WritePosition(position, writer);
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		float face_dir = message.face_dir;

@@ -113,7 +113,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        SkillDataInfo skill = ReadSkillDataInfo(null, reader);
+                        SkillDataInfo skill = Merge23Method(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         skills.Add(skill);
                     } while (reader.TryReadFieldHeader(fieldNumber));
@@ -147,7 +147,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        LegacyDataMsg legacy = ReadLegacyDataMsg(null, reader);
+                        LegacyDataMsg legacy = DeserializeLegacyDataMsg(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         legacies.Add(legacy);
                     } while (reader.TryReadFieldHeader(fieldNumber));
@@ -164,7 +164,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        XSoulDataMsg soul = ReadXSoulDataMsg(null, reader);
+                        XSoulDataMsg soul = DeserializeLengthPrefixedXSoulDataMsg(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         souls.Add(soul);
                     } while (reader.TryReadFieldHeader(fieldNumber));
@@ -181,7 +181,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        TalentDataMsg talent = ReadTalentDataMsg(null, reader);
+                        TalentDataMsg talent = DeserializeLengthPrefixedTalentDataMsg(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         talents.Add(talent);
                     } while (reader.TryReadFieldHeader(fieldNumber));
@@ -264,7 +264,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        LootInfoMsg.GemInfo gem = ReadGemInfo(null, reader);
+                        LootInfoMsg.GemInfo gem = ReadGemInfo((global::SyleDor.LootInfoMsg.GemInfo)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         gems.Add(gem);
                     } while (reader.TryReadFieldHeader(fieldNumber));

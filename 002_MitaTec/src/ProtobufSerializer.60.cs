@@ -83,7 +83,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                             // repeated field-3 entries merge into one object.
                             SyleDor.Position position = obj.position;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            SyleDor.Position readPosition = ReadPosition(position, reader);
+                            SyleDor.Position readPosition = Merge10Method(position, reader);
                             // EndSubItem must be called with the token from the matching
                             // StartSubItem, after the nested read and before the next outer field
                             // header.

@@ -708,7 +708,7 @@
       if (pos != null) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
         global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoWriter.StartSubItem(pos, dest);
-        PositionSerializeWithCallbacks(pos, dest);
+        WritePosition(pos, dest);
         global::ProtoBuf.ProtoWriter.EndSubItem(token1, dest);
       }
       float num2 = (float)0;

@@ -392,7 +392,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoWriter.WriteFieldHeader(fieldNumber, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(user, writer);
-            WriteCorpsBattleUserInfo(user, writer);
+            WriteMsgCorpsBattleUserInfo(user, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
     }
@@ -448,7 +448,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             SubItemToken token = ProtoReader.StartSubItem(reader);
             // Passing null makes the nested reader build a fresh user object for every entry, so
             // list elements are never shared.
-            MsgCorpsBattleUserInfo user = ReadCorpsBattleUserInfo(null, reader);
+            MsgCorpsBattleUserInfo user = ReadMsgCorpsBattleUserInfo(null, reader);
             ProtoReader.EndSubItem(token, reader);
             users.Add(user);
         } while (reader.TryReadFieldHeader(fieldNumber));

@@ -45,7 +45,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 					// closes the nested record; the element's fields must be written between the
 					// two calls.
 					SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(i,dest);
-					Serialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_PresetInfo(i,dest);
+					Write_Msg_RC_UpdateUserBattleInfo_PresetInfo(i,dest);
 					ProtoBuf.ProtoWriter.EndSubItem(token,dest);
 				}
 			}
@@ -76,7 +76,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 					SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(i,dest);
-					Serialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_LegacyInfo(i,dest);
+					Write_Msg_RC_UpdateUserBattleInfo_LegacyInfo(i,dest);
 					ProtoBuf.ProtoWriter.EndSubItem(token,dest);
 				}
 			}
@@ -89,7 +89,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
 					SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(i,dest);
-					Serialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_XSoulDataInfo(i,dest);
+					Write_Msg_RC_UpdateUserBattleInfo_XSoulDataInfo(i,dest);
 					ProtoBuf.ProtoWriter.EndSubItem(token,dest);
 				}
 			}
@@ -102,7 +102,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
 					SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(i,dest);
-					Serialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_PartnerDataInfo(i,dest);
+					Write_Msg_RC_UpdateUserBattleInfo_PartnerDataInfo(i,dest);
 					ProtoBuf.ProtoWriter.EndSubItem(token,dest);
 				}
 			}
@@ -115,7 +115,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
 					SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(i,dest);
-					Serialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_TalentDataMsg(i,dest);
+					Write_Msg_RC_UpdateUserBattleInfo_TalentDataMsg(i,dest);
 					ProtoBuf.ProtoWriter.EndSubItem(token,dest);
 				}
 			}
@@ -224,7 +224,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 					var __substream = ProtoBuf.ProtoReader.StartSubItem(source);
 					// Passing null makes the nested reader build a new element for every record,
 					// so elements never share an instance.
-					var __subvalue = Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_PresetInfo(null,source);
+					var __subvalue = Read_Msg_RC_UpdateUserBattleInfo_PresetInfo(null,source);
 					ProtoBuf.ProtoReader.EndSubItem(__substream,source);
 					__item.Add(__subvalue);
 				}
@@ -283,7 +283,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					var __item = __list;
 					var __substream = ProtoBuf.ProtoReader.StartSubItem(source);
-					var __subvalue = Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_LegacyInfo(null,source);
+					var __subvalue = Read_Msg_RC_UpdateUserBattleInfo_LegacyInfo(null,source);
 					ProtoBuf.ProtoReader.EndSubItem(__substream,source);
 					__item.Add(__subvalue);
 				}
@@ -307,7 +307,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					var __item = __list;
 					var __substream = ProtoBuf.ProtoReader.StartSubItem(source);
-					var __subvalue = Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_XSoulDataInfo(null,source);
+					var __subvalue = Read_Msg_RC_UpdateUserBattleInfo_XSoulDataInfo(null,source);
 					ProtoBuf.ProtoReader.EndSubItem(__substream,source);
 					__item.Add(__subvalue);
 				}
@@ -331,7 +331,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					var __item = __list;
 					var __substream = ProtoBuf.ProtoReader.StartSubItem(source);
-					var __subvalue = Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_PartnerDataInfo(null,source);
+					var __subvalue = Read_Msg_RC_UpdateUserBattleInfo_PartnerDataInfo(null,source);
 					ProtoBuf.ProtoReader.EndSubItem(__substream,source);
 					__item.Add(__subvalue);
 				}
@@ -355,7 +355,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					var __item = __list;
 					var __substream = ProtoBuf.ProtoReader.StartSubItem(source);
-					var __subvalue = Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_TalentDataMsg(null,source);
+					var __subvalue = Read_Msg_RC_UpdateUserBattleInfo_TalentDataMsg(null,source);
 					ProtoBuf.ProtoReader.EndSubItem(__substream,source);
 					__item.Add(__subvalue);
 				}
@@ -403,7 +403,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				{
 					var __item = __list;
 					var __substream = ProtoBuf.ProtoReader.StartSubItem(source);
-					var __subvalue = Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_GemInfo(null,source);
+					var __subvalue = Read_Msg_RC_UpdateUserBattleInfo_GemInfo(null,source);
 					ProtoBuf.ProtoReader.EndSubItem(__substream,source);
 					__item.Add(__subvalue);
 				}

@@ -465,7 +465,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                 // Each bought item is written as its own length-delimited field-8 entry. An empty
                 // list writes nothing, so the reader then sees no field 8.
                 SubItemToken token2 = ProtoWriter.StartSubItem(value3, dest);
-                BuyedItemMsgSerialize3Method(value3, dest);
+                WriteBuyedItemMsg(value3, dest);
                 ProtoWriter.EndSubItem(token2, dest);
             }
         }
@@ -478,7 +478,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                 // Daily bought items use field 9 with the same nested layout as field 8. The two
                 // lists are kept apart only by their field number.
                 SubItemToken token3 = ProtoWriter.StartSubItem(value5, dest);
-                BuyedItemMsgSerialize3Method(value5, dest);
+                WriteBuyedItemMsg(value5, dest);
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
@@ -563,7 +563,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                                                     // existing one. StartSubItem and EndSubItem limit
                                                     // the child read to its length prefix. Without them,
                                                     // the child would consume the parent's later fields.
-                                                    SyleDor.BuyedItemMsg dailyItem = BuyedItemMsgDeserialize3Method(null, source);
+                                                    SyleDor.BuyedItemMsg dailyItem = ReadBuyedItemMsg(null, source);
                                                     ProtoReader.EndSubItem(token, source);
                                                     dailyBuyedItems.Add(dailyItem);
                                                 }
@@ -591,7 +591,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                                                 // Same pattern as field 9. Each field-8 entry
                                                 // becomes a new object, and the token keeps the
                                                 // child read inside its own length prefix.
-                                                SyleDor.BuyedItemMsg totalItem = BuyedItemMsgDeserialize3Method(null, source);
+                                                SyleDor.BuyedItemMsg totalItem = ReadBuyedItemMsg(null, source);
                                                 ProtoReader.EndSubItem(token2, source);
                                                 totalBuyedItems.Add(totalItem);
                                             }

@@ -13,7 +13,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     protected sealed override int GetKeyImpl(Type type)
     {
         int num;
-        if (BHWdUXp1NAI.TryGetValue(type, out num))
+        if (knownTypes.TryGetValue(type, out num))
         {
             return num;
         }

@@ -7,7 +7,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	/// <summary>
 	/// 反序列化
 	/// </summary>
-    protected internal sealed override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected sealed override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
 	
 		// The key picks the message type; each case hands the reader for that type the existing
@@ -21,1904 +21,1904 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			// reader then builds a new instance. A non-null value of another type throws
 			// InvalidCastException before anything is read from source.
 			case 0:
-				return SyleDor_AFKMpveChest((SyleDor.AFKMpveChest)value , source);
+				return ReadAFKMpveChest((SyleDor.AFKMpveChest)value , source);
 				
 			case 1:
-				return SyleDor_ArenaInfoMsg((SyleDor.ArenaInfoMsg)value , source);
+				return ReadArenaInfoMsg((SyleDor.ArenaInfoMsg)value , source);
 				
 			case 2:
 				// Nested types get their own key, separate from the outer message.
 				// ArenaInfoMsg.GemInfo is 2, right after ArenaInfoMsg at 1, so the reader for the
 				// outer message can delegate each embedded item back through this switch.
-				return SyleDor_ArenaInfoMsg_GemInfo((SyleDor.ArenaInfoMsg.GemInfo)value , source);
+				return ReadGemInfo((SyleDor.ArenaInfoMsg.GemInfo)value , source);
 				
 			case 3:
-				return SyleDor_AuctionInfo((SyleDor.AuctionInfo)value , source);
+				return ReadAuctionInfo((SyleDor.AuctionInfo)value , source);
 				
 			case 4:
-				return SyleDor_AwardItemInfo((SyleDor.AwardItemInfo)value , source);
+				return ReadAwardItemInfo((SyleDor.AwardItemInfo)value , source);
 				
 			case 5:
-				return SyleDor_BuyedItemMsg((SyleDor.BuyedItemMsg)value , source);
+				return ReadBuyedItemMsg((SyleDor.BuyedItemMsg)value , source);
 				
 			case 6:
-				return SyleDor_ChallengeEntityData((SyleDor.ChallengeEntityData)value , source);
+				return ReadChallengeEntityData((SyleDor.ChallengeEntityData)value , source);
 				
 			case 7:
-				return SyleDor_ChallengeInfoData((SyleDor.ChallengeInfoData)value , source);
+				return ReadChallengeInfoData((SyleDor.ChallengeInfoData)value , source);
 				
 			case 8:
-				return SyleDor_ChatShieldInfoForMsg((SyleDor.ChatShieldInfoForMsg)value , source);
+				return ReadChatShieldInfoForMsg((SyleDor.ChatShieldInfoForMsg)value , source);
 				
 			case 9:
-				return SyleDor_DamageInfoData((SyleDor.DamageInfoData)value , source);
+				return ReadDamageInfoData((SyleDor.DamageInfoData)value , source);
 				
 			case 10:
 				// EncodePosition and EncodePosition3D are distinct keys with distinct readers; a
 				// 2D position is never read through the 3D reader, or the reverse.
-				return SyleDor_EncodePosition((SyleDor.EncodePosition)value , source);
+				return ReadEncodePosition((SyleDor.EncodePosition)value , source);
 				
 			case 11:
-				return SyleDor_EncodePosition3D((SyleDor.EncodePosition3D)value , source);
+				return ReadEncodePosition3D((SyleDor.EncodePosition3D)value , source);
 				
 			case 12:
-				return SyleDor_EveryDayFirstPayConfigDataMsg((SyleDor.EveryDayFirstPayConfigDataMsg)value , source);
+				return ReadEveryDayFirstPayConfigDataMsg((SyleDor.EveryDayFirstPayConfigDataMsg)value , source);
 				
 			case 13:
-				return SyleDor_EveryDayFirstPayConfigDataMsg_AwardItemInfo((SyleDor.EveryDayFirstPayConfigDataMsg.AwardItemInfo)value , source);
+				return ReadAwardItemInfo((SyleDor.EveryDayFirstPayConfigDataMsg.AwardItemInfo)value , source);
 				
 			case 14:
-				return SyleDor_FashionHideMsg((SyleDor.FashionHideMsg)value , source);
+				return ReadFashionHideMsg((SyleDor.FashionHideMsg)value , source);
 				
 			case 15:
-				return SyleDor_FashionMsg((SyleDor.FashionMsg)value , source);
+				return ReadFashionMsg((SyleDor.FashionMsg)value , source);
 				
 			case 16:
-				return SyleDor_FashionSynMsg((SyleDor.FashionSynMsg)value , source);
+				return ReadFashionSynMsg((SyleDor.FashionSynMsg)value , source);
 				
 			case 17:
-				return SyleDor_FightingScoreEntityMsg((SyleDor.FightingScoreEntityMsg)value , source);
+				return ReadFightingScoreEntityMsg((SyleDor.FightingScoreEntityMsg)value , source);
 				
 			case 18:
-				return SyleDor_FriendInfoForMsg((SyleDor.FriendInfoForMsg)value , source);
+				return ReadFriendInfoForMsg((SyleDor.FriendInfoForMsg)value , source);
 				
 			case 19:
-				return SyleDor_GmProperty((SyleDor.GmProperty)value , source);
+				return ReadGmProperty((SyleDor.GmProperty)value , source);
 				
 			case 20:
 				// This case passes value without a cast, unlike almost every other case. The
 				// conversion of value is left to the reader itself, so adding a cast here would
 				// have to match that reader's parameter type.
-				return SyleDor_GmSendMail_RewardItem(value , source);
+				return ReadGmResultEnum(value , source);
 				
 			case 21:
 				// Like key 20, this case passes value uncast and leaves its conversion to the
 				// reader.
-				return SyleDor_GmUpdateDungeon_ScriptArg(value , source);
+				return ReadGmStateEnum(value , source);
 				
 			case 22:
-				return SyleDor_GmUserAttribute((SyleDor.GmUserAttribute)value , source);
+				return ReadGmUserAttribute((SyleDor.GmUserAttribute)value , source);
 				
 			case 23:
-				return SyleDor_GmUserBasic((SyleDor.GmUserBasic)value , source);
+				return ReadGmUserBasic((SyleDor.GmUserBasic)value , source);
 				
 			case 24:
-				return SyleDor_GmUserDetail((SyleDor.GmUserDetail)value , source);
+				return ReadGmUserDetail((SyleDor.GmUserDetail)value , source);
 				
 			case 25:
-				return SyleDor_GmUserInfo((SyleDor.GmUserInfo)value , source);
+				return ReadGmUserInfo((SyleDor.GmUserInfo)value , source);
 				
 			case 26:
-				return SyleDor_GowDataMsg((SyleDor.GowDataMsg)value , source);
+				return ReadGowDataMsg((SyleDor.GowDataMsg)value , source);
 				
 			case 27:
-				return SyleDor_ItemDataMsg((SyleDor.ItemDataMsg)value , source);
+				return ReadItemDataMsg((SyleDor.ItemDataMsg)value , source);
 				
 			case 28:
-				return SyleDor_ItemInfo_UseItem((SyleDor.ItemInfo_UseItem)value , source);
+				return ReadItemInfoUseItem((SyleDor.ItemInfo_UseItem)value , source);
 				
 			case 29:
-				return SyleDor_ItemLeftMsg((SyleDor.ItemLeftMsg)value , source);
+				return DeserializeItemLeftMsg((SyleDor.ItemLeftMsg)value , source);
 				
 			case 30:
-				return SyleDor_LegacyDataMsg((SyleDor.LegacyDataMsg)value , source);
+				return DeserializeLegacyDataMsg((SyleDor.LegacyDataMsg)value , source);
 				
 			case 31:
-				return SyleDor_LootEntityData((SyleDor.LootEntityData)value , source);
+				return DeserializeLootEntityData((SyleDor.LootEntityData)value , source);
 				
 			case 32:
-				return SyleDor_LootHistoryData((SyleDor.LootHistoryData)value , source);
+				return DeserializeLootHistoryData((SyleDor.LootHistoryData)value , source);
 				
 			case 33:
-				return SyleDor_LootInfoMsg((SyleDor.LootInfoMsg)value , source);
+				return ReadLootInfoMsg((SyleDor.LootInfoMsg)value , source);
 				
 			case 34:
-				return SyleDor_LootInfoMsg_GemInfo((SyleDor.LootInfoMsg.GemInfo)value , source);
+				return ReadGemInfo((SyleDor.LootInfoMsg.GemInfo)value , source);
 				
 			case 35:
-				return SyleDor_MorrowRewardInfo((SyleDor.MorrowRewardInfo)value , source);
+				return ReadMorrowRewardInfo((SyleDor.MorrowRewardInfo)value , source);
 				
 			case 36:
 				// Keys 36 to 215 cover the Msg_CL_ types and follow straight on from the plain
 				// message types. Their place in the key range comes only from the name order.
-				return SyleDor_Msg_CL_AcceptedDare((SyleDor.Msg_CL_AcceptedDare)value , source);
+				return ReadMsg_CL_AcceptedDare((SyleDor.Msg_CL_AcceptedDare)value , source);
 				
 			case 37:
-				return SyleDor_Msg_CL_ActiveTitle((SyleDor.Msg_CL_ActiveTitle)value , source);
+				return ReadMsg_CL_ActiveTitle((SyleDor.Msg_CL_ActiveTitle)value , source);
 				
 			case 38:
-				return SyleDor_Msg_CL_AddAssets((SyleDor.Msg_CL_AddAssets)value , source);
+				return ReadMsg_CL_AddAssets((SyleDor.Msg_CL_AddAssets)value , source);
 				
 			case 39:
-				return SyleDor_Msg_CL_AddFriend((SyleDor.Msg_CL_AddFriend)value , source);
+				return Msg_CL_AddFriend_Deserialize((SyleDor.Msg_CL_AddFriend)value , source);
 				
 			case 40:
-				return SyleDor_Msg_CL_AddTalentExperience((SyleDor.Msg_CL_AddTalentExperience)value , source);
+				return Msg_CL_AddTalentExperience_Deserialize((SyleDor.Msg_CL_AddTalentExperience)value , source);
 				
 			case 41:
-				return SyleDor_Msg_CL_AddXSoulExperience((SyleDor.Msg_CL_AddXSoulExperience)value , source);
+				return Msg_CL_AddXSoulExperience_Deserialize((SyleDor.Msg_CL_AddXSoulExperience)value , source);
 				
 			case 42:
-				return SyleDor_Msg_CL_ArenaBeginFight((SyleDor.Msg_CL_ArenaBeginFight)value , source);
+				return Msg_CL_ArenaBeginFight_Deserialize((SyleDor.Msg_CL_ArenaBeginFight)value , source);
 				
 			case 43:
-				return SyleDor_Msg_CL_ArenaBuyFightCount((SyleDor.Msg_CL_ArenaBuyFightCount)value , source);
+				return Msg_CL_ArenaBuyFightCount_Deserialize((SyleDor.Msg_CL_ArenaBuyFightCount)value , source);
 				
 			case 44:
-				return SyleDor_Msg_CL_ArenaChallengeOver((SyleDor.Msg_CL_ArenaChallengeOver)value , source);
+				return Msg_CL_ArenaChallengeOver_Deserialize((SyleDor.Msg_CL_ArenaChallengeOver)value , source);
 				
 			case 45:
-				return SyleDor_Msg_CL_ArenaChangePartner((SyleDor.Msg_CL_ArenaChangePartner)value , source);
+				return Msg_CL_ArenaChangePartner_Deserialize((SyleDor.Msg_CL_ArenaChangePartner)value , source);
 				
 			case 46:
-				return SyleDor_Msg_CL_ArenaQueryHistory((SyleDor.Msg_CL_ArenaQueryHistory)value , source);
+				return Msg_CL_ArenaQueryHistory_Deserialize((SyleDor.Msg_CL_ArenaQueryHistory)value , source);
 				
 			case 47:
-				return SyleDor_Msg_CL_ArenaQueryRank((SyleDor.Msg_CL_ArenaQueryRank)value , source);
+				return Msg_CL_ArenaQueryRank_Deserialize((SyleDor.Msg_CL_ArenaQueryRank)value , source);
 				
 			case 48:
-				return SyleDor_Msg_CL_ArenaStartChallenge((SyleDor.Msg_CL_ArenaStartChallenge)value , source);
+				return Msg_CL_ArenaStartChallenge_Deserialize((SyleDor.Msg_CL_ArenaStartChallenge)value , source);
 				
 			case 49:
-				return SyleDor_Msg_CL_AuctionBuy((SyleDor.Msg_CL_AuctionBuy)value , source);
+				return Msg_CL_AuctionBuy_Deserialize((SyleDor.Msg_CL_AuctionBuy)value , source);
 				
 			case 50:
-				return SyleDor_Msg_CL_AuctionQuery((SyleDor.Msg_CL_AuctionQuery)value , source);
+				return ReadMsg_CL_AuctionQuery((SyleDor.Msg_CL_AuctionQuery)value , source);
 				
 			case 51:
-				return SyleDor_Msg_CL_AuctionReceive((SyleDor.Msg_CL_AuctionReceive)value , source);
+				return ReadMsg_CL_AuctionReceive((SyleDor.Msg_CL_AuctionReceive)value , source);
 				
 			case 52:
-				return SyleDor_Msg_CL_AuctionSelfAuction((SyleDor.Msg_CL_AuctionSelfAuction)value , source);
+				return ReadMsg_CL_AuctionSelfAuction((SyleDor.Msg_CL_AuctionSelfAuction)value , source);
 				
 			case 53:
-				return SyleDor_Msg_CL_AuctionSell((SyleDor.Msg_CL_AuctionSell)value , source);
+				return ReadMsg_CL_AuctionSell((SyleDor.Msg_CL_AuctionSell)value , source);
 				
 			case 54:
-				return SyleDor_Msg_CL_AuctionUnshelve((SyleDor.Msg_CL_AuctionUnshelve)value , source);
+				return ReadMsg_CL_AuctionUnshelve((SyleDor.Msg_CL_AuctionUnshelve)value , source);
 				
 			case 55:
-				return SyleDor_Msg_CL_BuyEliteCount((SyleDor.Msg_CL_BuyEliteCount)value , source);
+				return ReadMsg_CL_BuyEliteCount((SyleDor.Msg_CL_BuyEliteCount)value , source);
 				
 			case 56:
-				return SyleDor_Msg_CL_BuyFashion((SyleDor.Msg_CL_BuyFashion)value , source);
+				return ReadMsg_CL_BuyFashion((SyleDor.Msg_CL_BuyFashion)value , source);
 				
 			case 57:
-				return SyleDor_Msg_CL_BuyPromotionItem((SyleDor.Msg_CL_BuyPromotionItem)value , source);
+				return ReadMsg_CL_BuyPromotionItem((SyleDor.Msg_CL_BuyPromotionItem)value , source);
 				
 			case 58:
-				return SyleDor_Msg_CL_BuyTDFightCount((SyleDor.Msg_CL_BuyTDFightCount)value , source);
+				return ReadMsg_CL_BuyTDFightCount((SyleDor.Msg_CL_BuyTDFightCount)value , source);
 				
 			case 59:
-				return SyleDor_Msg_CL_CancelMatch((SyleDor.Msg_CL_CancelMatch)value , source);
+				return ReadMsg_CL_CancelMatch((SyleDor.Msg_CL_CancelMatch)value , source);
 				
 			case 60:
-				return SyleDor_Msg_CL_CancelSelectPartner((SyleDor.Msg_CL_CancelSelectPartner)value , source);
+				return ReadMsg_CL_CancelSelectPartner((SyleDor.Msg_CL_CancelSelectPartner)value , source);
 				
 			case 61:
-				return SyleDor_Msg_CL_ChangeFieldRoom((SyleDor.Msg_CL_ChangeFieldRoom)value , source);
+				return ReadMsg_CL_ChangeFieldRoom((SyleDor.Msg_CL_ChangeFieldRoom)value , source);
 				
 			case 62:
-				return SyleDor_Msg_CL_ChangeScene((SyleDor.Msg_CL_ChangeScene)value , source);
+				return ReadMsg_CL_ChangeScene((SyleDor.Msg_CL_ChangeScene)value , source);
 				
 			case 63:
-				return SyleDor_Msg_CL_ChatAddShield((SyleDor.Msg_CL_ChatAddShield)value , source);
+				return ReadMsg_CL_ChatAddShield((SyleDor.Msg_CL_ChatAddShield)value , source);
 				
 			case 64:
-				return SyleDor_Msg_CL_ChatAddShieldByName((SyleDor.Msg_CL_ChatAddShieldByName)value , source);
+				return ReadMsg_CL_ChatAddShieldByName((SyleDor.Msg_CL_ChatAddShieldByName)value , source);
 				
 			case 65:
-				return SyleDor_Msg_CL_ChatDelShield((SyleDor.Msg_CL_ChatDelShield)value , source);
+				return Read_Msg_CL_ChatDelShield((SyleDor.Msg_CL_ChatDelShield)value , source);
 				
 			case 66:
-				return SyleDor_Msg_CL_CombinTalentCard((SyleDor.Msg_CL_CombinTalentCard)value , source);
+				return Read_Msg_CL_CombinTalentCard((SyleDor.Msg_CL_CombinTalentCard)value , source);
 				
 			case 67:
-				return SyleDor_Msg_CL_CombinTalentCardResult((SyleDor.Msg_CL_CombinTalentCardResult)value , source);
+				return Read_Msg_CL_CombinTalentCardResult((SyleDor.Msg_CL_CombinTalentCardResult)value , source);
 				
 			case 68:
-				return SyleDor_Msg_CL_CompoundEquip((SyleDor.Msg_CL_CompoundEquip)value , source);
+				return Read_Msg_CL_CompoundEquip((SyleDor.Msg_CL_CompoundEquip)value , source);
 				
 			case 69:
-				return SyleDor_Msg_CL_CompoundMagic((SyleDor.Msg_CL_CompoundMagic)value , source);
+				return Read_Msg_CL_CompoundMagic((SyleDor.Msg_CL_CompoundMagic)value , source);
 				
 			case 70:
-				return SyleDor_Msg_CL_CompoundPartner((SyleDor.Msg_CL_CompoundPartner)value , source);
+				return Read_Msg_CL_CompoundPartner((SyleDor.Msg_CL_CompoundPartner)value , source);
 				
 			case 71:
-				return SyleDor_Msg_CL_ConfirmFriend((SyleDor.Msg_CL_ConfirmFriend)value , source);
+				return Read_Msg_CL_ConfirmFriend((SyleDor.Msg_CL_ConfirmFriend)value , source);
 				
 			case 72:
-				return SyleDor_Msg_CL_ConfirmJoinGroup((SyleDor.Msg_CL_ConfirmJoinGroup)value , source);
+				return Read_Msg_CL_ConfirmJoinGroup((SyleDor.Msg_CL_ConfirmJoinGroup)value , source);
 				
 			case 73:
-				return SyleDor_Msg_CL_CorpsAgreeClaimer((SyleDor.Msg_CL_CorpsAgreeClaimer)value , source);
+				return Read_Msg_CL_CorpsAgreeClaimer((SyleDor.Msg_CL_CorpsAgreeClaimer)value , source);
 				
 			case 74:
-				return SyleDor_Msg_CL_CorpsAppoint((SyleDor.Msg_CL_CorpsAppoint)value , source);
+				return Read_Msg_CL_CorpsAppoint((SyleDor.Msg_CL_CorpsAppoint)value , source);
 				
 			case 75:
-				return SyleDor_Msg_CL_CorpsCreate((SyleDor.Msg_CL_CorpsCreate)value , source);
+				return Read_Msg_CL_CorpsCreate((SyleDor.Msg_CL_CorpsCreate)value , source);
 				
 			case 76:
-				return SyleDor_Msg_CL_CorpsDissolve((SyleDor.Msg_CL_CorpsDissolve)value , source);
+				return Read_Msg_CL_CorpsDissolve((SyleDor.Msg_CL_CorpsDissolve)value , source);
 				
 			case 77:
-				return SyleDor_Msg_CL_CorpsIndirectJoin((SyleDor.Msg_CL_CorpsIndirectJoin)value , source);
+				return Read_Msg_CL_CorpsIndirectJoin((SyleDor.Msg_CL_CorpsIndirectJoin)value , source);
 				
 			case 78:
-				return SyleDor_Msg_CL_CorpsJoin((SyleDor.Msg_CL_CorpsJoin)value , source);
+				return Read_Msg_CL_CorpsJoin((SyleDor.Msg_CL_CorpsJoin)value , source);
 				
 			case 79:
-				return SyleDor_Msg_CL_CorpsKickout((SyleDor.Msg_CL_CorpsKickout)value , source);
+				return Read_Msg_CL_CorpsKickout((SyleDor.Msg_CL_CorpsKickout)value , source);
 				
 			case 80:
-				return SyleDor_Msg_CL_CorpsQuit((SyleDor.Msg_CL_CorpsQuit)value , source);
+				return Read_Msg_CL_CorpsQuit((SyleDor.Msg_CL_CorpsQuit)value , source);
 				
 			case 81:
-				return SyleDor_Msg_CL_CorpsRefuseClaimer((SyleDor.Msg_CL_CorpsRefuseClaimer)value , source);
+				return Read_Msg_CL_CorpsRefuseClaimer((SyleDor.Msg_CL_CorpsRefuseClaimer)value , source);
 				
 			case 82:
-				return SyleDor_Msg_CL_CorpsTransfer((SyleDor.Msg_CL_CorpsTransfer)value , source);
+				return Read_Msg_CL_CorpsTransfer((SyleDor.Msg_CL_CorpsTransfer)value , source);
 				
 			case 83:
-				return SyleDor_Msg_CL_CostVitality((SyleDor.Msg_CL_CostVitality)value , source);
+				return Read_Msg_CL_CostVitality((SyleDor.Msg_CL_CostVitality)value , source);
 				
 			case 84:
-				return SyleDor_Msg_CL_DeleteFriend((SyleDor.Msg_CL_DeleteFriend)value , source);
+				return Read_Msg_CL_DeleteFriend((SyleDor.Msg_CL_DeleteFriend)value , source);
 				
 			case 85:
-				return SyleDor_Msg_CL_DeleteMail((SyleDor.Msg_CL_DeleteMail)value , source);
+				return Read_Msg_CL_DeleteMail((SyleDor.Msg_CL_DeleteMail)value , source);
 				
 			case 86:
-				return SyleDor_Msg_CL_DiamondExtraBuyBox((SyleDor.Msg_CL_DiamondExtraBuyBox)value , source);
+				return Read_Msg_CL_DiamondExtraBuyBox((SyleDor.Msg_CL_DiamondExtraBuyBox)value , source);
 				
 			case 87:
-				return SyleDor_Msg_CL_DiscardItem((SyleDor.Msg_CL_DiscardItem)value , source);
+				return Read_Msg_CL_DiscardItem((SyleDor.Msg_CL_DiscardItem)value , source);
 				
 			case 88:
-				return SyleDor_Msg_CL_DrawReward((SyleDor.Msg_CL_DrawReward)value , source);
+				return Read_Msg_CL_DrawReward((SyleDor.Msg_CL_DrawReward)value , source);
 				
 			case 89:
-				return SyleDor_Msg_CL_EndPartnerBattle((SyleDor.Msg_CL_EndPartnerBattle)value , source);
+				return Read_Msg_CL_EndPartnerBattle((SyleDor.Msg_CL_EndPartnerBattle)value , source);
 				
 			case 90:
-				return SyleDor_Msg_CL_EnterField((SyleDor.Msg_CL_EnterField)value , source);
+				return ReadEnterField((SyleDor.Msg_CL_EnterField)value , source);
 				
 			case 91:
-				return SyleDor_Msg_CL_EquipmentStrength((SyleDor.Msg_CL_EquipmentStrength)value , source);
+				return ReadEquipmentStrength((SyleDor.Msg_CL_EquipmentStrength)value , source);
 				
 			case 92:
-				return SyleDor_Msg_CL_EquipTalentCard((SyleDor.Msg_CL_EquipTalentCard)value , source);
+				return ReadEquipTalentCard((SyleDor.Msg_CL_EquipTalentCard)value , source);
 				
 			case 93:
-				return SyleDor_Msg_CL_EraseGem((SyleDor.Msg_CL_EraseGem)value , source);
+				return ReadEraseGem((SyleDor.Msg_CL_EraseGem)value , source);
 				
 			case 94:
-				return SyleDor_Msg_CL_EraseTitleHint((SyleDor.Msg_CL_EraseTitleHint)value , source);
+				return ReadEraseTitleHint((SyleDor.Msg_CL_EraseTitleHint)value , source);
 				
 			case 95:
-				return SyleDor_Msg_CL_ExchangeGift((SyleDor.Msg_CL_ExchangeGift)value , source);
+				return ReadExchangeGift((SyleDor.Msg_CL_ExchangeGift)value , source);
 				
 			case 96:
-				return SyleDor_Msg_CL_ExchangeGoods((SyleDor.Msg_CL_ExchangeGoods)value , source);
+				return ReadExchangeGoods((SyleDor.Msg_CL_ExchangeGoods)value , source);
 				
 			case 97:
-				return SyleDor_Msg_CL_ExchangeTalentCard((SyleDor.Msg_CL_ExchangeTalentCard)value , source);
+				return ReadExchangeTalentCard((SyleDor.Msg_CL_ExchangeTalentCard)value , source);
 				
 			case 98:
-				return SyleDor_Msg_CL_ExpeditionAward((SyleDor.Msg_CL_ExpeditionAward)value , source);
+				return ReadExpeditionAward((SyleDor.Msg_CL_ExpeditionAward)value , source);
 				
 			case 99:
-				return SyleDor_Msg_CL_ExpeditionReset((SyleDor.Msg_CL_ExpeditionReset)value , source);
+				return ReadExpeditionReset((SyleDor.Msg_CL_ExpeditionReset)value , source);
 				
 			case 100:
-				return SyleDor_Msg_CL_FinishExpedition((SyleDor.Msg_CL_FinishExpedition)value , source);
+				return ReadFinishExpedition((SyleDor.Msg_CL_FinishExpedition)value , source);
 				
 			case 101:
-				return SyleDor_Msg_CL_FinishMission((SyleDor.Msg_CL_FinishMission)value , source);
+				return ReadMsg_CL_FinishMission((SyleDor.Msg_CL_FinishMission)value , source);
 				
 			case 102:
-				return SyleDor_Msg_CL_GainVipReward((SyleDor.Msg_CL_GainVipReward)value , source);
+				return ReadMsg_CL_GainVipReward((SyleDor.Msg_CL_GainVipReward)value , source);
 				
 			case 103:
-				return SyleDor_Msg_CL_GetAFKMpveChest((SyleDor.Msg_CL_GetAFKMpveChest)value , source);
+				return ReadMsg_CL_GetAFKMpveChest((SyleDor.Msg_CL_GetAFKMpveChest)value , source);
 				
 			case 104:
-				return SyleDor_Msg_CL_GetAllExchangeGoods((SyleDor.Msg_CL_GetAllExchangeGoods)value , source);
+				return ReadMsg_CL_GetAllExchangeGoods((SyleDor.Msg_CL_GetAllExchangeGoods)value , source);
 				
 			case 105:
-				return SyleDor_Msg_CL_GetGowStarList((SyleDor.Msg_CL_GetGowStarList)value , source);
+				return ReadMsg_CL_GetGowStarList((SyleDor.Msg_CL_GetGowStarList)value , source);
 				
 			case 106:
-				return SyleDor_Msg_CL_GetLootAward((SyleDor.Msg_CL_GetLootAward)value , source);
+				return ReadMsg_CL_GetLootAward((SyleDor.Msg_CL_GetLootAward)value , source);
 				
 			case 107:
-				return SyleDor_Msg_CL_GetOnlineTimeReward((SyleDor.Msg_CL_GetOnlineTimeReward)value , source);
+				return ReadMsg_CL_GetOnlineTimeReward((SyleDor.Msg_CL_GetOnlineTimeReward)value , source);
 				
 			case 108:
-				return SyleDor_Msg_CL_GmAddExp((SyleDor.Msg_CL_GmAddExp)value , source);
+				return ReadMsg_CL_GmAddExp((SyleDor.Msg_CL_GmAddExp)value , source);
 				
 			case 109:
-				return SyleDor_Msg_CL_GmCode((SyleDor.Msg_CL_GmCode)value , source);
+				return ReadMsg_CL_GmCode((SyleDor.Msg_CL_GmCode)value , source);
 				
 			case 110:
-				return SyleDor_Msg_CL_GmForbidChat((SyleDor.Msg_CL_GmForbidChat)value , source);
+				return ReadMsg_CL_GmForbidChat((SyleDor.Msg_CL_GmForbidChat)value , source);
 				
 			case 111:
-				return SyleDor_Msg_CL_GmGeneralOperation((SyleDor.Msg_CL_GmGeneralOperation)value , source);
+				return ReadMsg_CL_GmGeneralOperation((SyleDor.Msg_CL_GmGeneralOperation)value , source);
 				
 			case 112:
-				return SyleDor_Msg_CL_GmHomeNotice((SyleDor.Msg_CL_GmHomeNotice)value , source);
+				return ReadMsg_CL_GmHomeNotice((SyleDor.Msg_CL_GmHomeNotice)value , source);
 				
 			case 113:
-				return SyleDor_Msg_CL_GmKickUser((SyleDor.Msg_CL_GmKickUser)value , source);
+				return ReadMsg_CL_GmKickUser((SyleDor.Msg_CL_GmKickUser)value , source);
 				
 			case 114:
-				return SyleDor_Msg_CL_GmLockUser((SyleDor.Msg_CL_GmLockUser)value , source);
+				return ReadGmLockUser((SyleDor.Msg_CL_GmLockUser)value , source);
 				
 			case 115:
-				return SyleDor_Msg_CL_GmPay((SyleDor.Msg_CL_GmPay)value , source);
+				return ReadGmPay((SyleDor.Msg_CL_GmPay)value , source);
 				
 			case 116:
-				return SyleDor_Msg_CL_GmQueryAccount((SyleDor.Msg_CL_GmQueryAccount)value , source);
+				return ReadGmQueryAccount((SyleDor.Msg_CL_GmQueryAccount)value , source);
 				
 			case 117:
-				return SyleDor_Msg_CL_GmQueryUserByFuzzyNickname((SyleDor.Msg_CL_GmQueryUserByFuzzyNickname)value , source);
+				return ReadGmQueryUserByFuzzyNickname((SyleDor.Msg_CL_GmQueryUserByFuzzyNickname)value , source);
 				
 			case 118:
-				return SyleDor_Msg_CL_GmQueryUserByGuid((SyleDor.Msg_CL_GmQueryUserByGuid)value , source);
+				return ReadGmQueryUserByGuid((SyleDor.Msg_CL_GmQueryUserByGuid)value , source);
 				
 			case 119:
-				return SyleDor_Msg_CL_GmQueryUserByNickname((SyleDor.Msg_CL_GmQueryUserByNickname)value , source);
+				return ReadGmQueryUserByNickname((SyleDor.Msg_CL_GmQueryUserByNickname)value , source);
 				
 			case 120:
-				return SyleDor_Msg_CL_GmRestorePayment((SyleDor.Msg_CL_GmRestorePayment)value , source);
+				return ReadGmRestorePayment((SyleDor.Msg_CL_GmRestorePayment)value , source);
 				
 			case 121:
-				return SyleDor_Msg_CL_GmUnlockUser((SyleDor.Msg_CL_GmUnlockUser)value , source);
+				return ReadGmUnlockUser((SyleDor.Msg_CL_GmUnlockUser)value , source);
 				
 			case 122:
-				return SyleDor_Msg_CL_GmUpdateMaxUserCount((SyleDor.Msg_CL_GmUpdateMaxUserCount)value , source);
+				return ReadGmUpdateMaxUserCount((SyleDor.Msg_CL_GmUpdateMaxUserCount)value , source);
 				
 			case 123:
-				return SyleDor_Msg_CL_InlayGem((SyleDor.Msg_CL_InlayGem)value , source);
+				return ReadInlayGem((SyleDor.Msg_CL_InlayGem)value , source);
 				
 			case 124:
-				return SyleDor_Msg_CL_InlayMagic((SyleDor.Msg_CL_InlayMagic)value , source);
+				return ReadInlayMagic((SyleDor.Msg_CL_InlayMagic)value , source);
 				
 			case 125:
-				return SyleDor_Msg_CL_InteractivePrize((SyleDor.Msg_CL_InteractivePrize)value , source);
+				return ReadMsg_CL_InteractivePrize((SyleDor.Msg_CL_InteractivePrize)value , source);
 				
 			case 126:
-				return SyleDor_Msg_CL_ItemCompoundRequest((SyleDor.Msg_CL_ItemCompoundRequest)value , source);
+				return ReadMsg_CL_ItemCompoundRequest((SyleDor.Msg_CL_ItemCompoundRequest)value , source);
 				
 			case 127:
-				return SyleDor_Msg_CL_ItemUseRequest((SyleDor.Msg_CL_ItemUseRequest)value , source);
+				return ReadMsg_CL_ItemUseRequest((SyleDor.Msg_CL_ItemUseRequest)value , source);
 				
 			case 128:
-				return SyleDor_Msg_CL_LiftSkill((SyleDor.Msg_CL_LiftSkill)value , source);
+				return ReadMsg_CL_LiftSkill((SyleDor.Msg_CL_LiftSkill)value , source);
 				
 			case 129:
-				return SyleDor_Msg_CL_LootMatchTarget((SyleDor.Msg_CL_LootMatchTarget)value , source);
+				return ReadMsg_CL_LootMatchTarget((SyleDor.Msg_CL_LootMatchTarget)value , source);
 				
 			case 130:
-				return SyleDor_Msg_CL_MountEquipment((SyleDor.Msg_CL_MountEquipment)value , source);
+				return ReadMsg_CL_MountEquipment((SyleDor.Msg_CL_MountEquipment)value , source);
 				
 			case 131:
-				return SyleDor_Msg_CL_MountFashion((SyleDor.Msg_CL_MountFashion)value , source);
+				return ReadMsg_CL_MountFashion((SyleDor.Msg_CL_MountFashion)value , source);
 				
 			case 132:
-				return SyleDor_Msg_CL_MountSkill((SyleDor.Msg_CL_MountSkill)value , source);
+				return ReadMsg_CL_MountSkill((SyleDor.Msg_CL_MountSkill)value , source);
 				
 			case 133:
-				return SyleDor_Msg_CL_OpenCharpter((SyleDor.Msg_CL_OpenCharpter)value , source);
+				return ReadMsg_CL_OpenCharpter((SyleDor.Msg_CL_OpenCharpter)value , source);
 				
 			case 134:
-				return SyleDor_Msg_CL_OpenDomain((SyleDor.Msg_CL_OpenDomain)value , source);
+				return ReadMsg_CL_OpenDomain((SyleDor.Msg_CL_OpenDomain)value , source);
 				
 			case 135:
-				return SyleDor_Msg_CL_OverLoot((SyleDor.Msg_CL_OverLoot)value , source);
+				return ReadMsg_CL_OverLoot((SyleDor.Msg_CL_OverLoot)value , source);
 				
 			case 136:
-				return SyleDor_Msg_CL_PartnerEquip((SyleDor.Msg_CL_PartnerEquip)value , source);
+				return ReadMsg_CL_PartnerEquip((SyleDor.Msg_CL_PartnerEquip)value , source);
 				
 			case 137:
-				return SyleDor_Msg_CL_PinviteTeam((SyleDor.Msg_CL_PinviteTeam)value , source);
+				return Read0((SyleDor.Msg_CL_PinviteTeam)value , source);
 				
 			case 138:
-				return SyleDor_Msg_CL_PublishNotice((SyleDor.Msg_CL_PublishNotice)value , source);
+				return Read1((SyleDor.Msg_CL_PublishNotice)value , source);
 				
 			case 139:
-				return SyleDor_Msg_CL_PushDelayData((SyleDor.Msg_CL_PushDelayData)value , source);
+				return Read2((SyleDor.Msg_CL_PushDelayData)value , source);
 				
 			case 140:
-				return SyleDor_Msg_CL_QueryArenaInfo((SyleDor.Msg_CL_QueryArenaInfo)value , source);
+				return Read3((SyleDor.Msg_CL_QueryArenaInfo)value , source);
 				
 			case 141:
-				return SyleDor_Msg_CL_QueryArenaMatchGroup((SyleDor.Msg_CL_QueryArenaMatchGroup)value , source);
+				return Read4((SyleDor.Msg_CL_QueryArenaMatchGroup)value , source);
 				
 			case 142:
-				return SyleDor_Msg_CL_QueryCorpsByName((SyleDor.Msg_CL_QueryCorpsByName)value , source);
+				return Read5((SyleDor.Msg_CL_QueryCorpsByName)value , source);
 				
 			case 143:
-				return SyleDor_Msg_CL_QueryCorpsInfo((SyleDor.Msg_CL_QueryCorpsInfo)value , source);
+				return Read6((SyleDor.Msg_CL_QueryCorpsInfo)value , source);
 				
 			case 144:
-				return SyleDor_Msg_CL_QueryCorpsStar((SyleDor.Msg_CL_QueryCorpsStar)value , source);
+				return Read7((SyleDor.Msg_CL_QueryCorpsStar)value , source);
 				
 			case 145:
-				return SyleDor_Msg_CL_QueryFriendInfo((SyleDor.Msg_CL_QueryFriendInfo)value , source);
+				return Read8((SyleDor.Msg_CL_QueryFriendInfo)value , source);
 				
 			case 146:
-				return SyleDor_Msg_CL_QueryLootInfo((SyleDor.Msg_CL_QueryLootInfo)value , source);
+				return Read9((SyleDor.Msg_CL_QueryLootInfo)value , source);
 				
 			case 147:
-				return SyleDor_Msg_CL_QueryTDMatchGroup((SyleDor.Msg_CL_QueryTDMatchGroup)value , source);
+				return Read10((SyleDor.Msg_CL_QueryTDMatchGroup)value , source);
 				
 			case 148:
-				return SyleDor_Msg_CL_QueryValidCorpsList((SyleDor.Msg_CL_QueryValidCorpsList)value , source);
+				return Read11((SyleDor.Msg_CL_QueryValidCorpsList)value , source);
 				
 			case 149:
-				return SyleDor_Msg_CL_QuitGroup((SyleDor.Msg_CL_QuitGroup)value , source);
+				return Read12((SyleDor.Msg_CL_QuitGroup)value , source);
 				
 			case 150:
-				return SyleDor_Msg_CL_QuitRoom((SyleDor.Msg_CL_QuitRoom)value , source);
+				return Read13((SyleDor.Msg_CL_QuitRoom)value , source);
 				
 			case 151:
-				return SyleDor_Msg_CL_ReadMail((SyleDor.Msg_CL_ReadMail)value , source);
+				return ReadMsg_CL_ReadMail((SyleDor.Msg_CL_ReadMail)value , source);
 				
 			case 152:
-				return SyleDor_Msg_CL_ReadPpvpRecord((SyleDor.Msg_CL_ReadPpvpRecord)value , source);
+				return ReadMsg_CL_ReadPpvpRecord((SyleDor.Msg_CL_ReadPpvpRecord)value , source);
 				
 			case 153:
-				return SyleDor_Msg_CL_ReceiveMail((SyleDor.Msg_CL_ReceiveMail)value , source);
+				return ReadMsg_CL_ReceiveMail((SyleDor.Msg_CL_ReceiveMail)value , source);
 				
 			case 154:
-				return SyleDor_Msg_CL_RecordNewbieFlag((SyleDor.Msg_CL_RecordNewbieFlag)value , source);
+				return ReadMsg_CL_RecordNewbieFlag((SyleDor.Msg_CL_RecordNewbieFlag)value , source);
 				
 			case 155:
-				return SyleDor_Msg_CL_RefineEquip((SyleDor.Msg_CL_RefineEquip)value , source);
+				return ReadMsg_CL_RefineEquip((SyleDor.Msg_CL_RefineEquip)value , source);
 				
 			case 156:
-				return SyleDor_Msg_CL_RefusedDare((SyleDor.Msg_CL_RefusedDare)value , source);
+				return ReadMsg_CL_RefusedDare((SyleDor.Msg_CL_RefusedDare)value , source);
 				
 			case 157:
-				return SyleDor_Msg_CL_RefuseGroupRequest((SyleDor.Msg_CL_RefuseGroupRequest)value , source);
+				return ReadMsg_CL_RefuseGroupRequest((SyleDor.Msg_CL_RefuseGroupRequest)value , source);
 				
 			case 158:
-				return SyleDor_Msg_CL_RequestChangeName((SyleDor.Msg_CL_RequestChangeName)value , source);
+				return ReadMsg_CL_RequestChangeName((SyleDor.Msg_CL_RequestChangeName)value , source);
 				
 			case 159:
-				return SyleDor_Msg_CL_RequestDare((SyleDor.Msg_CL_RequestDare)value , source);
+				return ReadMsg_CL_RequestDare((SyleDor.Msg_CL_RequestDare)value , source);
 				
 			case 160:
-				return SyleDor_Msg_CL_RequestDareByGuid((SyleDor.Msg_CL_RequestDareByGuid)value , source);
+				return ReadMsg_CL_RequestDareByGuid((SyleDor.Msg_CL_RequestDareByGuid)value , source);
 				
 			case 161:
-				return SyleDor_Msg_CL_RequestEnhanceEquipmentStar((SyleDor.Msg_CL_RequestEnhanceEquipmentStar)value , source);
+				return ReadMsg_CL_RequestEnhanceEquipmentStar((SyleDor.Msg_CL_RequestEnhanceEquipmentStar)value , source);
 				
 			case 162:
-				return SyleDor_Msg_CL_RequestExpedition((SyleDor.Msg_CL_RequestExpedition)value , source);
+				return ReadMsg_CL_RequestExpedition((SyleDor.Msg_CL_RequestExpedition)value , source);
 				
 			case 163:
-				return SyleDor_Msg_CL_RequestGowBattleResult((SyleDor.Msg_CL_RequestGowBattleResult)value , source);
+				return ReadMsg_CL_RequestGowBattleResult((SyleDor.Msg_CL_RequestGowBattleResult)value , source);
 				
 			case 164:
-				return SyleDor_Msg_CL_RequestHasNewPpvpRecord((SyleDor.Msg_CL_RequestHasNewPpvpRecord)value , source);
+				return ReadMsg_CL_RequestHasNewPpvpRecord((SyleDor.Msg_CL_RequestHasNewPpvpRecord)value , source);
 				
 			case 165:
-				return SyleDor_Msg_CL_RequestInvite((SyleDor.Msg_CL_RequestInvite)value , source);
+				return ReadMsg_CL_RequestInvite((SyleDor.Msg_CL_RequestInvite)value , source);
 				
 			case 166:
-				return SyleDor_Msg_CL_RequestInviteReward((SyleDor.Msg_CL_RequestInviteReward)value , source);
+				return ReadMsg_CL_RequestInviteReward((SyleDor.Msg_CL_RequestInviteReward)value , source);
 				
 			case 167:
-				return SyleDor_Msg_CL_RequestJoinGroup((SyleDor.Msg_CL_RequestJoinGroup)value , source);
+				return ReadMsgClRequestJoinGroup((SyleDor.Msg_CL_RequestJoinGroup)value , source);
 				
 			case 168:
-				return SyleDor_Msg_CL_RequestMatch((SyleDor.Msg_CL_RequestMatch)value , source);
+				return ReadMsgClRequestMatch((SyleDor.Msg_CL_RequestMatch)value , source);
 				
 			case 169:
-				return SyleDor_Msg_CL_RequestMpveAward((SyleDor.Msg_CL_RequestMpveAward)value , source);
+				return ReadMsgClRequestMpveAward((SyleDor.Msg_CL_RequestMpveAward)value , source);
 				
 			case 170:
-				return SyleDor_Msg_CL_RequestPlayerDetail((SyleDor.Msg_CL_RequestPlayerDetail)value , source);
+				return ReadMsgClRequestPlayerDetail((SyleDor.Msg_CL_RequestPlayerDetail)value , source);
 				
 			case 171:
-				return SyleDor_Msg_CL_RequestPlayerInfo((SyleDor.Msg_CL_RequestPlayerInfo)value , source);
+				return ReadMsgClRequestPlayerInfo((SyleDor.Msg_CL_RequestPlayerInfo)value , source);
 				
 			case 172:
-				return SyleDor_Msg_CL_RequestRefreshExchange((SyleDor.Msg_CL_RequestRefreshExchange)value , source);
+				return ReadMsgClRequestRefreshExchange((SyleDor.Msg_CL_RequestRefreshExchange)value , source);
 				
 			case 173:
-				return SyleDor_Msg_CL_RequestSkillInfos((SyleDor.Msg_CL_RequestSkillInfos)value , source);
+				return ReadMsgClRequestSkillInfos((SyleDor.Msg_CL_RequestSkillInfos)value , source);
 				
 			case 174:
-				return SyleDor_Msg_CL_RequestUserPosition((SyleDor.Msg_CL_RequestUserPosition)value , source);
+				return ReadMsgClRequestUserPosition((SyleDor.Msg_CL_RequestUserPosition)value , source);
 				
 			case 175:
-				return SyleDor_Msg_CL_RequestUsers((SyleDor.Msg_CL_RequestUsers)value , source);
+				return ReadMsgClRequestUsers((SyleDor.Msg_CL_RequestUsers)value , source);
 				
 			case 176:
-				return SyleDor_Msg_CL_RequireChatEquipInfo((SyleDor.Msg_CL_RequireChatEquipInfo)value , source);
+				return ReadMsgClRequireChatEquipInfo((SyleDor.Msg_CL_RequireChatEquipInfo)value , source);
 				
 			case 177:
-				return SyleDor_Msg_CL_RequireChatRoleInfo((SyleDor.Msg_CL_RequireChatRoleInfo)value , source);
+				return ReadMsgClRequireChatRoleInfo((SyleDor.Msg_CL_RequireChatRoleInfo)value , source);
 				
 			case 178:
-				return SyleDor_Msg_CL_RequireChatShieldList((SyleDor.Msg_CL_RequireChatShieldList)value , source);
+				return ReadMsgClRequireChatShieldList((SyleDor.Msg_CL_RequireChatShieldList)value , source);
 				
 			case 179:
-				return SyleDor_Msg_CL_ResetCharpter((SyleDor.Msg_CL_ResetCharpter)value , source);
+				return ReadMsgClResetCharpter((SyleDor.Msg_CL_ResetCharpter)value , source);
 				
 			case 180:
-				return SyleDor_Msg_CL_RoleEnter((SyleDor.Msg_CL_RoleEnter)value , source);
+				return ReadMsgClRoleEnter((SyleDor.Msg_CL_RoleEnter)value , source);
 				
 			case 181:
-				return SyleDor_Msg_CL_SecretAreaFightingInfo((SyleDor.Msg_CL_SecretAreaFightingInfo)value , source);
+				return Read((SyleDor.Msg_CL_SecretAreaFightingInfo)value , source);
 				
 			case 182:
-				return SyleDor_Msg_CL_SecretAreaTrial((SyleDor.Msg_CL_SecretAreaTrial)value , source);
+				return Read((SyleDor.Msg_CL_SecretAreaTrial)value , source);
 				
 			case 183:
-				return SyleDor_Msg_CL_SelectPartner((SyleDor.Msg_CL_SelectPartner)value , source);
+				return Read((SyleDor.Msg_CL_SelectPartner)value , source);
 				
 			case 184:
-				return SyleDor_Msg_CL_SellItem((SyleDor.Msg_CL_SellItem)value , source);
+				return Read((SyleDor.Msg_CL_SellItem)value , source);
 				
 			case 185:
-				return SyleDor_Msg_CL_SendChat((SyleDor.Msg_CL_SendChat)value , source);
+				return Read((SyleDor.Msg_CL_SendChat)value , source);
 				
 			case 186:
-				return SyleDor_Msg_CL_SetCorpsNotice((SyleDor.Msg_CL_SetCorpsNotice)value , source);
+				return Read((SyleDor.Msg_CL_SetCorpsNotice)value , source);
 				
 			case 187:
-				return SyleDor_Msg_CL_SetFashionShow((SyleDor.Msg_CL_SetFashionShow)value , source);
+				return Read((SyleDor.Msg_CL_SetFashionShow)value , source);
 				
 			case 188:
-				return SyleDor_Msg_CL_SetNewbieActionFlag((SyleDor.Msg_CL_SetNewbieActionFlag)value , source);
+				return Read((SyleDor.Msg_CL_SetNewbieActionFlag)value , source);
 				
 			case 189:
-				return SyleDor_Msg_CL_SetNewbieFlag((SyleDor.Msg_CL_SetNewbieFlag)value , source);
+				return Read((SyleDor.Msg_CL_SetNewbieFlag)value , source);
 				
 			case 190:
-				return SyleDor_Msg_CL_SignInAndGetReward((SyleDor.Msg_CL_SignInAndGetReward)value , source);
+				return Read((SyleDor.Msg_CL_SignInAndGetReward)value , source);
 				
 			case 191:
-				return SyleDor_Msg_CL_StageClear((SyleDor.Msg_CL_StageClear)value , source);
+				return Read((SyleDor.Msg_CL_StageClear)value , source);
 				
 			case 192:
-				return SyleDor_Msg_CL_StartCorpsTollgate((SyleDor.Msg_CL_StartCorpsTollgate)value , source);
+				return ReadMsgCLStartCorpsTollgate((SyleDor.Msg_CL_StartCorpsTollgate)value , source);
 				
 			case 193:
-				return SyleDor_Msg_CL_StartLoot((SyleDor.Msg_CL_StartLoot)value , source);
+				return ReadMsgCLStartLoot((SyleDor.Msg_CL_StartLoot)value , source);
 				
 			case 194:
-				return SyleDor_Msg_CL_StartMpve((SyleDor.Msg_CL_StartMpve)value , source);
+				return ReadMsgCLStartMpve((SyleDor.Msg_CL_StartMpve)value , source);
 				
 			case 195:
-				return SyleDor_Msg_CL_StartPartnerBattle((SyleDor.Msg_CL_StartPartnerBattle)value , source);
+				return ReadMsgCLStartPartnerBattle((SyleDor.Msg_CL_StartPartnerBattle)value , source);
 				
 			case 196:
-				return SyleDor_Msg_CL_StartTDChallenge((SyleDor.Msg_CL_StartTDChallenge)value , source);
+				return ReadMsgCLStartTDChallenge((SyleDor.Msg_CL_StartTDChallenge)value , source);
 				
 			case 197:
-				return SyleDor_Msg_CL_SwapSkill((SyleDor.Msg_CL_SwapSkill)value , source);
+				return ReadMsgCLSwapSkill((SyleDor.Msg_CL_SwapSkill)value , source);
 				
 			case 198:
-				return SyleDor_Msg_CL_SweepStage((SyleDor.Msg_CL_SweepStage)value , source);
+				return ReadMsgCLSweepStage((SyleDor.Msg_CL_SweepStage)value , source);
 				
 			case 199:
-				return SyleDor_Msg_CL_TDBeginFight((SyleDor.Msg_CL_TDBeginFight)value , source);
+				return ReadMsgCLTDBeginFight((SyleDor.Msg_CL_TDBeginFight)value , source);
 				
 			case 200:
-				return SyleDor_Msg_CL_TDChallengeOver((SyleDor.Msg_CL_TDChallengeOver)value , source);
+				return ReadMsgCLTDChallengeOver((SyleDor.Msg_CL_TDChallengeOver)value , source);
 				
 			case 201:
-				return SyleDor_Msg_CL_UnlockSkill((SyleDor.Msg_CL_UnlockSkill)value , source);
+				return ReadMsgCLUnlockSkill((SyleDor.Msg_CL_UnlockSkill)value , source);
 				
 			case 202:
-				return SyleDor_Msg_CL_UnmountEquipment((SyleDor.Msg_CL_UnmountEquipment)value , source);
+				return ReadMsgCLUnmountEquipment((SyleDor.Msg_CL_UnmountEquipment)value , source);
 				
 			case 203:
-				return SyleDor_Msg_CL_UnmountFashion((SyleDor.Msg_CL_UnmountFashion)value , source);
+				return ReadMsgCLUnmountFashion((SyleDor.Msg_CL_UnmountFashion)value , source);
 				
 			case 204:
-				return SyleDor_Msg_CL_UnmountSkill((SyleDor.Msg_CL_UnmountSkill)value , source);
+				return ReadMsgCLUnmountSkill((SyleDor.Msg_CL_UnmountSkill)value , source);
 				
 			case 205:
-				return SyleDor_Msg_CL_UpdateActivityUnlock((SyleDor.Msg_CL_UpdateActivityUnlock)value , source);
+				return ReadMsgCLUpdateActivityUnlock((SyleDor.Msg_CL_UpdateActivityUnlock)value , source);
 				
 			case 206:
-				return SyleDor_Msg_CL_UpdateFightingScore((SyleDor.Msg_CL_UpdateFightingScore)value , source);
+				return ReadMsgCLUpdateFightingScore((SyleDor.Msg_CL_UpdateFightingScore)value , source);
 				
 			case 207:
-				return SyleDor_Msg_CL_UpdatePosition((SyleDor.Msg_CL_UpdatePosition)value , source);
+				return ReadMsgCLUpdatePosition((SyleDor.Msg_CL_UpdatePosition)value , source);
 				
 			case 208:
-				return SyleDor_Msg_CL_UpgradeEquipBatch((SyleDor.Msg_CL_UpgradeEquipBatch)value , source);
+				return ReadMsgCLUpgradeEquipBatch((SyleDor.Msg_CL_UpgradeEquipBatch)value , source);
 				
 			case 209:
-				return SyleDor_Msg_CL_UpgradeItem((SyleDor.Msg_CL_UpgradeItem)value , source);
+				return ReadMsgCLUpgradeItem((SyleDor.Msg_CL_UpgradeItem)value , source);
 				
 			case 210:
-				return SyleDor_Msg_CL_UpgradeLegacy((SyleDor.Msg_CL_UpgradeLegacy)value , source);
+				return ReadMsgCLUpgradeLegacy((SyleDor.Msg_CL_UpgradeLegacy)value , source);
 				
 			case 211:
-				return SyleDor_Msg_CL_UpgradePartnerLevel((SyleDor.Msg_CL_UpgradePartnerLevel)value , source);
+				return ReadMsgCLUpgradePartnerLevel((SyleDor.Msg_CL_UpgradePartnerLevel)value , source);
 				
 			case 212:
-				return SyleDor_Msg_CL_UpgradePartnerStage((SyleDor.Msg_CL_UpgradePartnerStage)value , source);
+				return ReadMsgCLUpgradePartnerStage((SyleDor.Msg_CL_UpgradePartnerStage)value , source);
 				
 			case 213:
-				return SyleDor_Msg_CL_UpgradeSkill((SyleDor.Msg_CL_UpgradeSkill)value , source);
+				return ReadMsgCLUpgradeSkill((SyleDor.Msg_CL_UpgradeSkill)value , source);
 				
 			case 214:
-				return SyleDor_Msg_CL_UploadFPS((SyleDor.Msg_CL_UploadFPS)value , source);
+				return ReadMsgCLUploadFPS((SyleDor.Msg_CL_UploadFPS)value , source);
 				
 			case 215:
-				return SyleDor_Msg_CL_XSoulChangeShowModel((SyleDor.Msg_CL_XSoulChangeShowModel)value , source);
+				return ReadMsgCLXSoulChangeShowModel((SyleDor.Msg_CL_XSoulChangeShowModel)value , source);
 				
 			case 216:
 				// The Msg_CLC_ types sort after every Msg_CL_ type because '_' sorts before 'C' in
 				// ordinal order, which puts them at 216 to 222.
-				return SyleDor_Msg_CLC_CollectChapterAward((SyleDor.Msg_CLC_CollectChapterAward)value , source);
+				return ReadCollectChapterAward((SyleDor.Msg_CLC_CollectChapterAward)value , source);
 				
 			case 217:
-				return SyleDor_Msg_CLC_CollectGrowthFund((SyleDor.Msg_CLC_CollectGrowthFund)value , source);
+				return ReadCollectGrowthFund((SyleDor.Msg_CLC_CollectGrowthFund)value , source);
 				
 			case 218:
-				return SyleDor_Msg_CLC_QueryFightingScoreRank((SyleDor.Msg_CLC_QueryFightingScoreRank)value , source);
+				return ReadQueryFightingScoreRank((SyleDor.Msg_CLC_QueryFightingScoreRank)value , source);
 				
 			case 219:
-				return SyleDor_Msg_CLC_RequestMpvpBattleResult((SyleDor.Msg_CLC_RequestMpvpBattleResult)value , source);
+				return ReadRequestMpvpBattleResult((SyleDor.Msg_CLC_RequestMpvpBattleResult)value , source);
 				
 			case 220:
-				return SyleDor_Msg_CLC_StoryMessage((SyleDor.Msg_CLC_StoryMessage)value , source);
+				return ReadStoryMessage((SyleDor.Msg_CLC_StoryMessage)value , source);
 				
 			case 221:
 				// The MessageArg nested in Msg_CLC_StoryMessage has its own key here, 221. It is a
 				// different type from the MessageArg nested in Msg_CRC_StoryMessage, which is key
 				// 260, so the two are never read with each other's reader.
-				return SyleDor_Msg_CLC_StoryMessage_MessageArg((SyleDor.Msg_CLC_StoryMessage.MessageArg)value , source);
+				return ReadStoryMessageArg((SyleDor.Msg_CLC_StoryMessage.MessageArg)value , source);
 				
 			case 222:
-				return SyleDor_Msg_CLC_UnequipTalentCard((SyleDor.Msg_CLC_UnequipTalentCard)value , source);
+				return ReadUnequipTalentCard((SyleDor.Msg_CLC_UnequipTalentCard)value , source);
 				
 			case 223:
 				// Msg_CorpsFightInfo and Msg_CorpsKillInfo sit between the CLC and CR groups
 				// because of the same ordinal ordering of names.
-				return SyleDor_Msg_CorpsFightInfo((SyleDor.Msg_CorpsFightInfo)value , source);
+				return ReadCorpsFightInfo((SyleDor.Msg_CorpsFightInfo)value , source);
 				
 			case 224:
-				return SyleDor_Msg_CorpsKillInfo((SyleDor.Msg_CorpsKillInfo)value , source);
+				return ReadCorpsKillInfo((SyleDor.Msg_CorpsKillInfo)value , source);
 				
 			case 225:
-				return SyleDor_Msg_CR_DeleteDeadNpc((SyleDor.Msg_CR_DeleteDeadNpc)value , source);
+				return ReadDeleteDeadNpc((SyleDor.Msg_CR_DeleteDeadNpc)value , source);
 				
 			case 226:
-				return SyleDor_Msg_CR_DlgClosed((SyleDor.Msg_CR_DlgClosed)value , source);
+				return Read_Msg_CR_DlgClosed((SyleDor.Msg_CR_DlgClosed)value , source);
 				
 			case 227:
-				return SyleDor_Msg_CR_GfxControlMoveStart((SyleDor.Msg_CR_GfxControlMoveStart)value , source);
+				return Read_Msg_CR_GfxControlMoveStart((SyleDor.Msg_CR_GfxControlMoveStart)value , source);
 				
 			case 228:
-				return SyleDor_Msg_CR_GfxControlMoveStop((SyleDor.Msg_CR_GfxControlMoveStop)value , source);
+				return Read_Msg_CR_GfxControlMoveStop((SyleDor.Msg_CR_GfxControlMoveStop)value , source);
 				
 			case 229:
-				return SyleDor_Msg_CR_GiveUpBattle((SyleDor.Msg_CR_GiveUpBattle)value , source);
+				return Read_Msg_CR_GiveUpBattle((SyleDor.Msg_CR_GiveUpBattle)value , source);
 				
 			case 230:
-				return SyleDor_Msg_CR_GmCommand((SyleDor.Msg_CR_GmCommand)value , source);
+				return Read_Msg_CR_GmCommand((SyleDor.Msg_CR_GmCommand)value , source);
 				
 			case 231:
-				return SyleDor_Msg_CR_HitCountChanged((SyleDor.Msg_CR_HitCountChanged)value , source);
+				return Read_Msg_CR_HitCountChanged((SyleDor.Msg_CR_HitCountChanged)value , source);
 				
 			case 232:
-				return SyleDor_Msg_CR_Observer((SyleDor.Msg_CR_Observer)value , source);
+				return Read_Msg_CR_Observer((SyleDor.Msg_CR_Observer)value , source);
 				
 			case 233:
-				return SyleDor_Msg_CR_PickUpNpc((SyleDor.Msg_CR_PickUpNpc)value , source);
+				return Read_Msg_CR_PickUpNpc((SyleDor.Msg_CR_PickUpNpc)value , source);
 				
 			case 234:
-				return SyleDor_Msg_CR_Quit((SyleDor.Msg_CR_Quit)value , source);
+				return Read_Msg_CR_Quit((SyleDor.Msg_CR_Quit)value , source);
 				
 			case 235:
-				return SyleDor_Msg_CR_ShakeHands((SyleDor.Msg_CR_ShakeHands)value , source);
+				return Read_Msg_CR_ShakeHands((SyleDor.Msg_CR_ShakeHands)value , source);
 				
 			case 236:
-				return SyleDor_Msg_CR_SummonPartner((SyleDor.Msg_CR_SummonPartner)value , source);
+				return Read_Msg_CR_SummonPartner((SyleDor.Msg_CR_SummonPartner)value , source);
 				
 			case 237:
-				return SyleDor_Msg_CR_SwitchDebug((SyleDor.Msg_CR_SwitchDebug)value , source);
+				return Read_Msg_CR_SwitchDebug((SyleDor.Msg_CR_SwitchDebug)value , source);
 				
 			case 238:
-				return SyleDor_Msg_CR_SyncCharacterGfxState((SyleDor.Msg_CR_SyncCharacterGfxState)value , source);
+				return Read_Msg_CR_SyncCharacterGfxState((SyleDor.Msg_CR_SyncCharacterGfxState)value , source);
 				
 			case 239:
-				return SyleDor_Msg_CR_TimeCounter((SyleDor.Msg_CR_TimeCounter)value , source);
+				return Read_Msg_CR_TimeCounter((SyleDor.Msg_CR_TimeCounter)value , source);
 				
 			case 240:
-				return SyleDor_Msg_CR_UserMoveToAttack((SyleDor.Msg_CR_UserMoveToAttack)value , source);
+				return ReadMsg_CR_UserMoveToAttack((SyleDor.Msg_CR_UserMoveToAttack)value , source);
 				
 			case 241:
-				return SyleDor_Msg_CR_UserMoveToPos((SyleDor.Msg_CR_UserMoveToPos)value , source);
+				return ReadMsg_CR_UserMoveToPos((SyleDor.Msg_CR_UserMoveToPos)value , source);
 				
 			case 242:
 				// Msg_CRC_ types, 242 to 262, follow the Msg_CR_ types, 225 to 241, for the same
 				// reason that CLC follows CL.
-				return SyleDor_Msg_CRC_BreakSkill((SyleDor.Msg_CRC_BreakSkill)value , source);
+				return ReadMsg_CRC_BreakSkill((SyleDor.Msg_CRC_BreakSkill)value , source);
 				
 			case 243:
-				return SyleDor_Msg_CRC_ChangeForm((SyleDor.Msg_CRC_ChangeForm)value , source);
+				return ReadMsg_CRC_ChangeForm((SyleDor.Msg_CRC_ChangeForm)value , source);
 				
 			case 244:
-				return SyleDor_Msg_CRC_Create((SyleDor.Msg_CRC_Create)value , source);
+				return ReadMsg_CRC_Create((SyleDor.Msg_CRC_Create)value , source);
 				
 			case 245:
-				return SyleDor_Msg_CRC_Exit((SyleDor.Msg_CRC_Exit)value , source);
+				return ReadMsg_CRC_Exit((SyleDor.Msg_CRC_Exit)value , source);
 				
 			case 246:
-				return SyleDor_Msg_CRC_Face((SyleDor.Msg_CRC_Face)value , source);
+				return ReadMsg_CRC_Face((SyleDor.Msg_CRC_Face)value , source);
 				
 			case 247:
-				return SyleDor_Msg_CRC_InteractObject((SyleDor.Msg_CRC_InteractObject)value , source);
+				return ReadMsg_CRC_InteractObject((SyleDor.Msg_CRC_InteractObject)value , source);
 				
 			case 248:
-				return SyleDor_Msg_CRC_MoveMeetObstacle((SyleDor.Msg_CRC_MoveMeetObstacle)value , source);
+				return ReadMoveMeetObstacle((SyleDor.Msg_CRC_MoveMeetObstacle)value , source);
 				
 			case 249:
-				return SyleDor_Msg_CRC_MoveStart((SyleDor.Msg_CRC_MoveStart)value , source);
+				return ReadMoveStart((SyleDor.Msg_CRC_MoveStart)value , source);
 				
 			case 250:
-				return SyleDor_Msg_CRC_MoveStop((SyleDor.Msg_CRC_MoveStop)value , source);
+				return ReadMoveStop((SyleDor.Msg_CRC_MoveStop)value , source);
 				
 			case 251:
-				return SyleDor_Msg_CRC_MpvpRoomInfo((SyleDor.Msg_CRC_MpvpRoomInfo)value , source);
+				return ReadMpvpRoomInfo((SyleDor.Msg_CRC_MpvpRoomInfo)value , source);
 				
 			case 252:
-				return SyleDor_Msg_CRC_NpcStopSkill((SyleDor.Msg_CRC_NpcStopSkill)value , source);
+				return ReadNpcStopSkill((SyleDor.Msg_CRC_NpcStopSkill)value , source);
 				
 			case 253:
-				return SyleDor_Msg_CRC_PvpIsReady((SyleDor.Msg_CRC_PvpIsReady)value , source);
+				return ReadPvpIsReady((SyleDor.Msg_CRC_PvpIsReady)value , source);
 				
 			case 254:
-				return SyleDor_Msg_CRC_SendImpactToEntity((SyleDor.Msg_CRC_SendImpactToEntity)value , source);
+				return ReadSendImpactToEntity((SyleDor.Msg_CRC_SendImpactToEntity)value , source);
 				
 			case 255:
-				return SyleDor_Msg_CRC_SendImpactToEntityInPvp((SyleDor.Msg_CRC_SendImpactToEntityInPvp)value , source);
+				return ReadMsg_CRC_SendImpactToEntityInPvp((SyleDor.Msg_CRC_SendImpactToEntityInPvp)value , source);
 				
 			case 256:
-				return SyleDor_Msg_CRC_Skill((SyleDor.Msg_CRC_Skill)value , source);
+				return ReadMsg_CRC_Skill((SyleDor.Msg_CRC_Skill)value , source);
 				
 			case 257:
-				return SyleDor_Msg_CRC_StopGfxImpact((SyleDor.Msg_CRC_StopGfxImpact)value , source);
+				return ReadMsg_CRC_StopGfxImpact((SyleDor.Msg_CRC_StopGfxImpact)value , source);
 				
 			case 258:
-				return SyleDor_Msg_CRC_StopSkill((SyleDor.Msg_CRC_StopSkill)value , source);
+				return ReadMsg_CRC_StopSkill((SyleDor.Msg_CRC_StopSkill)value , source);
 				
 			case 259:
-				return SyleDor_Msg_CRC_StoryMessage((SyleDor.Msg_CRC_StoryMessage)value , source);
+				return ReadMsg_CRC_StoryMessage((SyleDor.Msg_CRC_StoryMessage)value , source);
 				
 			case 260:
-				return SyleDor_Msg_CRC_StoryMessage_MessageArg((SyleDor.Msg_CRC_StoryMessage.MessageArg)value , source);
+				return ReadMsg_CRC_StoryMessage_MessageArg((SyleDor.Msg_CRC_StoryMessage.MessageArg)value , source);
 				
 			case 261:
-				return SyleDor_Msg_CRC_SummonNpc((SyleDor.Msg_CRC_SummonNpc)value , source);
+				return ReadMsg_CRC_SummonNpc((SyleDor.Msg_CRC_SummonNpc)value , source);
 				
 			case 262:
-				return SyleDor_Msg_CRC_UserStopSkill((SyleDor.Msg_CRC_UserStopSkill)value , source);
+				return ReadMsg_CRC_UserStopSkill((SyleDor.Msg_CRC_UserStopSkill)value , source);
 				
 			case 263:
-				return SyleDor_Msg_LC_AddAssetsResult((SyleDor.Msg_LC_AddAssetsResult)value , source);
+				return ReadAddAssetsResult((SyleDor.Msg_LC_AddAssetsResult)value , source);
 				
 			case 264:
-				return SyleDor_Msg_LC_AddFriendResult((SyleDor.Msg_LC_AddFriendResult)value , source);
+				return ReadAddFriendResult((SyleDor.Msg_LC_AddFriendResult)value , source);
 				
 			case 265:
-				return SyleDor_Msg_LC_AddItemResult((SyleDor.Msg_LC_AddItemResult)value , source);
+				return ReadAddItemResult((SyleDor.Msg_LC_AddItemResult)value , source);
 				
 			case 266:
-				return SyleDor_Msg_LC_AddItemsResult((SyleDor.Msg_LC_AddItemsResult)value , source);
+				return ReadAddItemsResult((SyleDor.Msg_LC_AddItemsResult)value , source);
 				
 			case 267:
 				// The nested ItemInstance is read through its own key, 267, not as part of key
 				// 266. A change to either type needs only its own case here.
-				return SyleDor_Msg_LC_AddItemsResult_ItemInstance((SyleDor.Msg_LC_AddItemsResult.ItemInstance)value , source);
+				return ReadAddItemsResultItemInstance((SyleDor.Msg_LC_AddItemsResult.ItemInstance)value , source);
 				
 			case 268:
-				return SyleDor_Msg_LC_AddTalentExperienceResult((SyleDor.Msg_LC_AddTalentExperienceResult)value , source);
+				return ReadAddTalentExperienceResult((SyleDor.Msg_LC_AddTalentExperienceResult)value , source);
 				
 			case 269:
-				return SyleDor_Msg_LC_AddXSoulExperienceResult((SyleDor.Msg_LC_AddXSoulExperienceResult)value , source);
+				return ReadMsg_LC_AddXSoulExperienceResult((SyleDor.Msg_LC_AddXSoulExperienceResult)value , source);
 				
 			case 270:
-				return SyleDor_Msg_LC_AFKMpveChest((SyleDor.Msg_LC_AFKMpveChest)value , source);
+				return ReadMsg_LC_AFKMpveChest((SyleDor.Msg_LC_AFKMpveChest)value , source);
 				
 			case 271:
-				return SyleDor_Msg_LC_AFKRewardExp((SyleDor.Msg_LC_AFKRewardExp)value , source);
+				return ReadMsg_LC_AFKRewardExp((SyleDor.Msg_LC_AFKRewardExp)value , source);
 				
 			case 272:
-				return SyleDor_Msg_LC_ArenaBuyFightCountResult((SyleDor.Msg_LC_ArenaBuyFightCountResult)value , source);
+				return ReadMsg_LC_ArenaBuyFightCountResult((SyleDor.Msg_LC_ArenaBuyFightCountResult)value , source);
 				
 			case 273:
-				return SyleDor_Msg_LC_ArenaChallengeResult((SyleDor.Msg_LC_ArenaChallengeResult)value , source);
+				return ReadMsg_LC_ArenaChallengeResult((SyleDor.Msg_LC_ArenaChallengeResult)value , source);
 				
 			case 274:
-				return SyleDor_Msg_LC_ArenaChangePartnerResult((SyleDor.Msg_LC_ArenaChangePartnerResult)value , source);
+				return ReadMsg_LC_ArenaChangePartnerResult((SyleDor.Msg_LC_ArenaChangePartnerResult)value , source);
 				
 			case 275:
-				return SyleDor_Msg_LC_ArenaInfoResult((SyleDor.Msg_LC_ArenaInfoResult)value , source);
+				return ReadMsg_LC_ArenaInfoResult((SyleDor.Msg_LC_ArenaInfoResult)value , source);
 				
 			case 276:
-				return SyleDor_Msg_LC_ArenaMatchGroupResult((SyleDor.Msg_LC_ArenaMatchGroupResult)value , source);
+				return ReadMsg_LC_ArenaMatchGroupResult((SyleDor.Msg_LC_ArenaMatchGroupResult)value , source);
 				
 			case 277:
-				return SyleDor_Msg_LC_ArenaMatchGroupResult_MatchGroupData((SyleDor.Msg_LC_ArenaMatchGroupResult.MatchGroupData)value , source);
+				return ReadMatchGroupData((SyleDor.Msg_LC_ArenaMatchGroupResult.MatchGroupData)value , source);
 				
 			case 278:
-				return SyleDor_Msg_LC_ArenaQueryHistoryResult((SyleDor.Msg_LC_ArenaQueryHistoryResult)value , source);
+				return ReadMsg_LC_ArenaQueryHistoryResult((SyleDor.Msg_LC_ArenaQueryHistoryResult)value , source);
 				
 			case 279:
-				return SyleDor_Msg_LC_ArenaQueryRankResult((SyleDor.Msg_LC_ArenaQueryRankResult)value , source);
+				return ReadMsg_LC_ArenaQueryRankResult((SyleDor.Msg_LC_ArenaQueryRankResult)value , source);
 				
 			case 280:
-				return SyleDor_Msg_LC_ArenaStartCallengeResult((SyleDor.Msg_LC_ArenaStartCallengeResult)value , source);
+				return ReadMsg_LC_ArenaStartCallengeResult((SyleDor.Msg_LC_ArenaStartCallengeResult)value , source);
 				
 			case 281:
-				return SyleDor_Msg_LC_AuctionAuction((SyleDor.Msg_LC_AuctionAuction)value , source);
+				return ReadMsg_LC_AuctionAuction((SyleDor.Msg_LC_AuctionAuction)value , source);
 				
 			case 282:
-				return SyleDor_Msg_LC_AuctionOpResult((SyleDor.Msg_LC_AuctionOpResult)value , source);
+				return ReadMsg_LC_AuctionOpResult((SyleDor.Msg_LC_AuctionOpResult)value , source);
 				
 			case 283:
-				return SyleDor_Msg_LC_AuctionSelfAuction((SyleDor.Msg_LC_AuctionSelfAuction)value , source);
+				return ReadMsg_LC_AuctionSelfAuction((SyleDor.Msg_LC_AuctionSelfAuction)value , source);
 				
 			case 284:
-				return SyleDor_Msg_LC_AwardFashionResult((SyleDor.Msg_LC_AwardFashionResult)value , source);
+				return ReadMsg_LC_AwardFashionResult((SyleDor.Msg_LC_AwardFashionResult)value , source);
 				
 			case 285:
-				return SyleDor_Msg_LC_BuyEliteCountResult((SyleDor.Msg_LC_BuyEliteCountResult)value , source);
+				return ReadBuyEliteCountResult((SyleDor.Msg_LC_BuyEliteCountResult)value , source);
 				
 			case 286:
-				return SyleDor_Msg_LC_BuyFashionResult((SyleDor.Msg_LC_BuyFashionResult)value , source);
+				return ReadBuyFashionResult((SyleDor.Msg_LC_BuyFashionResult)value , source);
 				
 			case 287:
-				return SyleDor_Msg_LC_BuyGoodsSucceed((SyleDor.Msg_LC_BuyGoodsSucceed)value , source);
+				return ReadBuyGoodsSucceed((SyleDor.Msg_LC_BuyGoodsSucceed)value , source);
 				
 			case 288:
-				return SyleDor_Msg_LC_BuyLifeResult((SyleDor.Msg_LC_BuyLifeResult)value , source);
+				return ReadBuyLifeResult((SyleDor.Msg_LC_BuyLifeResult)value , source);
 				
 			case 289:
-				return SyleDor_Msg_LC_BuyPartnerCombatTicketResult((SyleDor.Msg_LC_BuyPartnerCombatTicketResult)value , source);
+				return ReadBuyPartnerCombatTicketResult((SyleDor.Msg_LC_BuyPartnerCombatTicketResult)value , source);
 				
 			case 290:
-				return SyleDor_Msg_LC_BuyPromotionItemResult((SyleDor.Msg_LC_BuyPromotionItemResult)value , source);
+				return ReadBuyPromotionItemResult((SyleDor.Msg_LC_BuyPromotionItemResult)value , source);
 				
 			case 291:
-				return SyleDor_Msg_LC_BuyStaminaResult((SyleDor.Msg_LC_BuyStaminaResult)value , source);
+				return ReadMsg_LC_BuyStaminaResult((SyleDor.Msg_LC_BuyStaminaResult)value , source);
 				
 			case 292:
-				return SyleDor_Msg_LC_BuyTDFightCountResult((SyleDor.Msg_LC_BuyTDFightCountResult)value , source);
+				return ReadMsg_LC_BuyTDFightCountResult((SyleDor.Msg_LC_BuyTDFightCountResult)value , source);
 				
 			case 293:
-				return SyleDor_Msg_LC_CancelMatchCorpsBattleResult((SyleDor.Msg_LC_CancelMatchCorpsBattleResult)value , source);
+				return ReadMsg_LC_CancelMatchCorpsBattleResult((SyleDor.Msg_LC_CancelMatchCorpsBattleResult)value , source);
 				
 			case 294:
-				return SyleDor_Msg_LC_CancelSelectPartnerResult((SyleDor.Msg_LC_CancelSelectPartnerResult)value , source);
+				return ReadMsg_LC_CancelSelectPartnerResult((SyleDor.Msg_LC_CancelSelectPartnerResult)value , source);
 				
 			case 295:
-				return SyleDor_Msg_LC_ChangeCaptain((SyleDor.Msg_LC_ChangeCaptain)value , source);
+				return ReadMsg_LC_ChangeCaptain((SyleDor.Msg_LC_ChangeCaptain)value , source);
 				
 			case 296:
-				return SyleDor_Msg_LC_ChatAddShieldResult((SyleDor.Msg_LC_ChatAddShieldResult)value , source);
+				return ReadMsg_LC_ChatAddShieldResult((SyleDor.Msg_LC_ChatAddShieldResult)value , source);
 				
 			case 297:
-				return SyleDor_Msg_LC_ChatDelShieldResult((SyleDor.Msg_LC_ChatDelShieldResult)value , source);
+				return ReadMsg_LC_ChatDelShieldResult((SyleDor.Msg_LC_ChatDelShieldResult)value , source);
 				
 			case 298:
-				return SyleDor_Msg_LC_ChatEquipInfoReturn((SyleDor.Msg_LC_ChatEquipInfoReturn)value , source);
+				return ReadMsg_LC_ChatEquipInfoReturn((SyleDor.Msg_LC_ChatEquipInfoReturn)value , source);
 				
 			case 299:
-				return SyleDor_Msg_LC_ChatResult((SyleDor.Msg_LC_ChatResult)value , source);
+				return ReadMsg_LC_ChatResult((SyleDor.Msg_LC_ChatResult)value , source);
 				
 			case 300:
-				return SyleDor_Msg_LC_ChatRoleInfoReturn((SyleDor.Msg_LC_ChatRoleInfoReturn)value , source);
+				return ReadMsg_LC_ChatRoleInfoReturn((SyleDor.Msg_LC_ChatRoleInfoReturn)value , source);
 				
 			case 301:
-				return SyleDor_Msg_LC_ChatShieldListReturn((SyleDor.Msg_LC_ChatShieldListReturn)value , source);
+				return ReadMsg_LC_ChatShieldListReturn((SyleDor.Msg_LC_ChatShieldListReturn)value , source);
 				
 			case 302:
-				return SyleDor_Msg_LC_ChatStatus((SyleDor.Msg_LC_ChatStatus)value , source);
+				return ReadMsg_LC_ChatStatus((SyleDor.Msg_LC_ChatStatus)value , source);
 				
 			case 303:
-				return SyleDor_Msg_LC_ChatWorldResult((SyleDor.Msg_LC_ChatWorldResult)value , source);
+				return ReadMsg_LC_ChatWorldResult((SyleDor.Msg_LC_ChatWorldResult)value , source);
 				
 			case 304:
-				return SyleDor_Msg_LC_CompoundEquipResult((SyleDor.Msg_LC_CompoundEquipResult)value , source);
+				return ReadMsg_LC_CompoundEquipResult((SyleDor.Msg_LC_CompoundEquipResult)value , source);
 				
 			case 305:
-				return SyleDor_Msg_LC_CompoundGem((SyleDor.Msg_LC_CompoundGem)value , source);
+				return ReadMsg_LC_CompoundGem((SyleDor.Msg_LC_CompoundGem)value , source);
 				
 			case 306:
-				return SyleDor_Msg_LC_CompoundMagic((SyleDor.Msg_LC_CompoundMagic)value , source);
+				return ReadMsg_LC_CompoundMagic((SyleDor.Msg_LC_CompoundMagic)value , source);
 				
 			case 307:
-				return SyleDor_Msg_LC_CompoundPartnerResult((SyleDor.Msg_LC_CompoundPartnerResult)value , source);
+				return ReadMsg_LC_CompoundPartnerResult((SyleDor.Msg_LC_CompoundPartnerResult)value , source);
 				
 			case 308:
-				return SyleDor_Msg_LC_ConfirmJoinGroupResult((SyleDor.Msg_LC_ConfirmJoinGroupResult)value , source);
+				return ReadMsg_LC_ConfirmJoinGroupResult((SyleDor.Msg_LC_ConfirmJoinGroupResult)value , source);
 				
 			case 309:
-				return SyleDor_Msg_LC_CorpsSignIn((SyleDor.Msg_LC_CorpsSignIn)value , source);
+				return TryDeserializeMsg_LC_CorpsSignIn((SyleDor.Msg_LC_CorpsSignIn)value , source);
 				
 			case 310:
-				return SyleDor_Msg_LC_DeleteMailResult((SyleDor.Msg_LC_DeleteMailResult)value , source);
+				return TryDeserializeMsg_LC_DeleteMailResult((SyleDor.Msg_LC_DeleteMailResult)value , source);
 				
 			case 311:
-				return SyleDor_Msg_LC_DelFriendResult((SyleDor.Msg_LC_DelFriendResult)value , source);
+				return TryDeserializeMsg_LC_DelFriendResult((SyleDor.Msg_LC_DelFriendResult)value , source);
 				
 			case 312:
-				return SyleDor_Msg_LC_DiamondExtraBuyBoxResult((SyleDor.Msg_LC_DiamondExtraBuyBoxResult)value , source);
+				return TryDeserializeMsg_LC_DiamondExtraBuyBoxResult((SyleDor.Msg_LC_DiamondExtraBuyBoxResult)value , source);
 				
 			case 313:
-				return SyleDor_Msg_LC_DiamondExtraBuyBoxResult_AwardItemInfo((SyleDor.Msg_LC_DiamondExtraBuyBoxResult.AwardItemInfo)value , source);
+				return TryDeserializeAwardItemInfo((SyleDor.Msg_LC_DiamondExtraBuyBoxResult.AwardItemInfo)value , source);
 				
 			case 314:
-				return SyleDor_Msg_LC_DiscardItemResult((SyleDor.Msg_LC_DiscardItemResult)value , source);
+				return TryDeserializeMsg_LC_DiscardItemResult((SyleDor.Msg_LC_DiscardItemResult)value , source);
 				
 			case 315:
-				return SyleDor_Msg_LC_DrawRewardResult((SyleDor.Msg_LC_DrawRewardResult)value , source);
+				return TryDeserializeMsg_LC_DrawRewardResult((SyleDor.Msg_LC_DrawRewardResult)value , source);
 				
 			case 316:
-				return SyleDor_Msg_LC_DrawRewardResult_LotteryInfo((SyleDor.Msg_LC_DrawRewardResult.LotteryInfo)value , source);
+				return ReadLotteryInfo((SyleDor.Msg_LC_DrawRewardResult.LotteryInfo)value , source);
 				
 			case 317:
-				return SyleDor_Msg_LC_EndPartnerBattleResult((SyleDor.Msg_LC_EndPartnerBattleResult)value , source);
+				return ReadEndPartnerBattleResult((SyleDor.Msg_LC_EndPartnerBattleResult)value , source);
 				
 			case 318:
-				return SyleDor_Msg_LC_EquipmentStrengthResult((SyleDor.Msg_LC_EquipmentStrengthResult)value , source);
+				return ReadEquipmentStrengthResult((SyleDor.Msg_LC_EquipmentStrengthResult)value , source);
 				
 			case 319:
-				return SyleDor_Msg_LC_EquipmentStrengthResult_DeleteItemInfo((SyleDor.Msg_LC_EquipmentStrengthResult.DeleteItemInfo)value , source);
+				return ReadDeleteItemInfo((SyleDor.Msg_LC_EquipmentStrengthResult.DeleteItemInfo)value , source);
 				
 			case 320:
-				return SyleDor_Msg_LC_EquipTalentCardResult((SyleDor.Msg_LC_EquipTalentCardResult)value , source);
+				return ReadEquipTalentCardResult((SyleDor.Msg_LC_EquipTalentCardResult)value , source);
 				
 			case 321:
-				return SyleDor_Msg_LC_EraseGem((SyleDor.Msg_LC_EraseGem)value , source);
+				return ReadEraseGem((SyleDor.Msg_LC_EraseGem)value , source);
 				
 			case 322:
-				return SyleDor_Msg_LC_ExchangeGiftResult((SyleDor.Msg_LC_ExchangeGiftResult)value , source);
+				return Read6_Msg_LC_ExchangeGiftResult((SyleDor.Msg_LC_ExchangeGiftResult)value , source);
 				
 			case 323:
-				return SyleDor_Msg_LC_ExchangeGiftResult_GiftItemInfo((SyleDor.Msg_LC_ExchangeGiftResult.GiftItemInfo)value , source);
+				return Read7_Msg_LC_ExchangeGiftResult_giftitem((SyleDor.Msg_LC_ExchangeGiftResult.GiftItemInfo)value , source);
 				
 			case 324:
-				return SyleDor_Msg_LC_ExchangeGoodsResult((SyleDor.Msg_LC_ExchangeGoodsResult)value , source);
+				return Read8_Msg_LC_ExchangeGoodsResult((SyleDor.Msg_LC_ExchangeGoodsResult)value , source);
 				
 			case 325:
-				return SyleDor_Msg_LC_ExpeditionAwardResult((SyleDor.Msg_LC_ExpeditionAwardResult)value , source);
+				return Read10_Msg_LC_ExpeditionAwardResult((SyleDor.Msg_LC_ExpeditionAwardResult)value , source);
 				
 			case 326:
-				return SyleDor_Msg_LC_ExpeditionAwardResult_AwardItemInfo((SyleDor.Msg_LC_ExpeditionAwardResult.AwardItemInfo)value , source);
+				return Read11_Msg_LC_ExpeditionAwardResult_items((SyleDor.Msg_LC_ExpeditionAwardResult.AwardItemInfo)value , source);
 				
 			case 327:
-				return SyleDor_Msg_LC_ExpeditionResetResult((SyleDor.Msg_LC_ExpeditionResetResult)value , source);
+				return Read12_Msg_LC_ExpeditionResetResult((SyleDor.Msg_LC_ExpeditionResetResult)value , source);
 				
 			case 328:
-				return SyleDor_Msg_LC_ExpeditionResetResult_ExpeditionPartner((SyleDor.Msg_LC_ExpeditionResetResult.ExpeditionPartner)value , source);
+				return ReadExpeditionResetResultPartner((SyleDor.Msg_LC_ExpeditionResetResult.ExpeditionPartner)value , source);
 				
 			case 329:
-				return SyleDor_Msg_LC_ExpeditionResetResult_ImageDataMsg((SyleDor.Msg_LC_ExpeditionResetResult.ImageDataMsg)value , source);
+				return ReadExpeditionResetResultImageDataMsg((SyleDor.Msg_LC_ExpeditionResetResult.ImageDataMsg)value , source);
 				
 			case 330:
 				// This type is nested three levels deep, so its name joins all three levels with
 				// underscores. The deeper the nesting, the longer the chain of names, but each
 				// level is still one key.
-				return SyleDor_Msg_LC_ExpeditionResetResult_ImageDataMsg_GemInfo((SyleDor.Msg_LC_ExpeditionResetResult.ImageDataMsg.GemInfo)value , source);
+				return ReadExpeditionResetResultGemInfo((SyleDor.Msg_LC_ExpeditionResetResult.ImageDataMsg.GemInfo)value , source);
 				
 			case 331:
-				return SyleDor_Msg_LC_ExpeditionResetResult_TollgateDataForMsg((SyleDor.Msg_LC_ExpeditionResetResult.TollgateDataForMsg)value , source);
+				return ReadTollgateDataForMsg((SyleDor.Msg_LC_ExpeditionResetResult.TollgateDataForMsg)value , source);
 				
 			case 332:
-				return SyleDor_Msg_LC_ExpeditionSweepResult((SyleDor.Msg_LC_ExpeditionSweepResult)value , source);
+				return ReadExpeditionSweepResult((SyleDor.Msg_LC_ExpeditionSweepResult)value , source);
 				
 			case 333:
-				return SyleDor_Msg_LC_FinishExpeditionResult((SyleDor.Msg_LC_FinishExpeditionResult)value , source);
+				return ReadFinishExpeditionResult((SyleDor.Msg_LC_FinishExpeditionResult)value , source);
 				
 			case 334:
-				return SyleDor_Msg_LC_FinishMissionResult((SyleDor.Msg_LC_FinishMissionResult)value , source);
+				return ReadFinishMissionResult((SyleDor.Msg_LC_FinishMissionResult)value , source);
 				
 			case 335:
-				return SyleDor_Msg_LC_FinishMissionResult_MissionInfoForSync((SyleDor.Msg_LC_FinishMissionResult.MissionInfoForSync)value , source);
+				return ReadMissionInfoForSync((SyleDor.Msg_LC_FinishMissionResult.MissionInfoForSync)value , source);
 				
 			case 336:
-				return SyleDor_Msg_LC_FriendOffline((SyleDor.Msg_LC_FriendOffline)value , source);
+				return ReadFriendOffline((SyleDor.Msg_LC_FriendOffline)value , source);
 				
 			case 337:
-				return SyleDor_Msg_LC_FriendOnline((SyleDor.Msg_LC_FriendOnline)value , source);
+				return ReadFriendOnline((SyleDor.Msg_LC_FriendOnline)value , source);
 				
 			case 338:
-				return SyleDor_Msg_LC_GainFirstPayRewardResult((SyleDor.Msg_LC_GainFirstPayRewardResult)value , source);
+				return ReadGainFirstPayRewardResult((SyleDor.Msg_LC_GainFirstPayRewardResult)value , source);
 				
 			case 339:
-				return SyleDor_Msg_LC_GainVipRewardResult((SyleDor.Msg_LC_GainVipRewardResult)value , source);
+				return ReadGainVipRewardResult((SyleDor.Msg_LC_GainVipRewardResult)value , source);
 				
 			case 340:
-				return SyleDor_Msg_LC_GetAFKExpResult((SyleDor.Msg_LC_GetAFKExpResult)value , source);
+				return ReadGetAFKExpResult((SyleDor.Msg_LC_GetAFKExpResult)value , source);
 				
 			case 341:
-				return SyleDor_Msg_LC_GetAFKMpveChestResult((SyleDor.Msg_LC_GetAFKMpveChestResult)value , source);
+				return ReadGetAFKMpveChestResult((SyleDor.Msg_LC_GetAFKMpveChestResult)value , source);
 				
 			case 342:
-				return SyleDor_Msg_LC_GetAllExchangeGoodsResult((SyleDor.Msg_LC_GetAllExchangeGoodsResult)value , source);
+				return ReadGetAllExchangeGoodsResult((SyleDor.Msg_LC_GetAllExchangeGoodsResult)value , source);
 				
 			case 343:
-				return SyleDor_Msg_LC_GetAllExchangeGoodsResult_GoodsItemInfo((SyleDor.Msg_LC_GetAllExchangeGoodsResult.GoodsItemInfo)value , source);
+				return ReadGoodsItemInfo((SyleDor.Msg_LC_GetAllExchangeGoodsResult.GoodsItemInfo)value , source);
 				
 			case 344:
 				// The type name GooodsItemBuyData is spelled this way in the message type itself.
 				// The reader name and the cast must use the same spelling, or this case will not
 				// compile.
-				return SyleDor_Msg_LC_GetAllExchangeGoodsResult_GooodsItemBuyData((SyleDor.Msg_LC_GetAllExchangeGoodsResult.GooodsItemBuyData)value , source);
+				return ReadGooodsItemBuyData((SyleDor.Msg_LC_GetAllExchangeGoodsResult.GooodsItemBuyData)value , source);
 				
 			case 345:
-				return SyleDor_Msg_LC_GetLoginLotteryResult((SyleDor.Msg_LC_GetLoginLotteryResult)value , source);
+				return ReadGetLoginLotteryResult((SyleDor.Msg_LC_GetLoginLotteryResult)value , source);
 				
 			case 346:
-				return SyleDor_Msg_LC_GetMorrowRewardResult((SyleDor.Msg_LC_GetMorrowRewardResult)value , source);
+				return ReadGetMorrowRewardResult((SyleDor.Msg_LC_GetMorrowRewardResult)value , source);
 				
 			case 347:
-				return SyleDor_Msg_LC_GetOnlineTimeRewardResult((SyleDor.Msg_LC_GetOnlineTimeRewardResult)value , source);
+				return ReadGetOnlineTimeRewardResult((SyleDor.Msg_LC_GetOnlineTimeRewardResult)value , source);
 				
 			case 348:
-				return SyleDor_Msg_LC_GetPartner((SyleDor.Msg_LC_GetPartner)value , source);
+				return ReadGetPartner((SyleDor.Msg_LC_GetPartner)value , source);
 				
 			case 349:
-				return SyleDor_Msg_LC_GmAddExp((SyleDor.Msg_LC_GmAddExp)value , source);
+				return ReadGmAddExp((SyleDor.Msg_LC_GmAddExp)value , source);
 				
 			case 350:
-				return SyleDor_Msg_LC_GmCode((SyleDor.Msg_LC_GmCode)value , source);
+				return ReadGmCode((SyleDor.Msg_LC_GmCode)value , source);
 				
 			case 351:
-				return SyleDor_Msg_LC_GmForbidChat((SyleDor.Msg_LC_GmForbidChat)value , source);
+				return ReadGmForbidChat((SyleDor.Msg_LC_GmForbidChat)value , source);
 				
 			case 352:
-				return SyleDor_Msg_LC_GmGeneralOperation((SyleDor.Msg_LC_GmGeneralOperation)value , source);
+				return ReadMsgLcGmGeneralOperation((SyleDor.Msg_LC_GmGeneralOperation)value , source);
 				
 			case 353:
-				return SyleDor_Msg_LC_GmHomeNotice((SyleDor.Msg_LC_GmHomeNotice)value , source);
+				return ReadMsgLcGmHomeNotice((SyleDor.Msg_LC_GmHomeNotice)value , source);
 				
 			case 354:
-				return SyleDor_Msg_LC_GmKickUser((SyleDor.Msg_LC_GmKickUser)value , source);
+				return ReadMsgLcGmKickUser((SyleDor.Msg_LC_GmKickUser)value , source);
 				
 			case 355:
-				return SyleDor_Msg_LC_GmLockUser((SyleDor.Msg_LC_GmLockUser)value , source);
+				return ReadMsgLcGmLockUser((SyleDor.Msg_LC_GmLockUser)value , source);
 				
 			case 356:
-				return SyleDor_Msg_LC_GmPayResult((SyleDor.Msg_LC_GmPayResult)value , source);
+				return ReadMsgLcGmPayResult((SyleDor.Msg_LC_GmPayResult)value , source);
 				
 			case 357:
-				return SyleDor_Msg_LC_GmQueryAccount((SyleDor.Msg_LC_GmQueryAccount)value , source);
+				return ReadMsgLcGmQueryAccount((SyleDor.Msg_LC_GmQueryAccount)value , source);
 				
 			case 358:
-				return SyleDor_Msg_LC_GmQueryUser((SyleDor.Msg_LC_GmQueryUser)value , source);
+				return ReadMsgLcGmQueryUser((SyleDor.Msg_LC_GmQueryUser)value , source);
 				
 			case 359:
-				return SyleDor_Msg_LC_GmQueryUserByFuzzyNickname((SyleDor.Msg_LC_GmQueryUserByFuzzyNickname)value , source);
+				return Deserialize(source, (SyleDor.Msg_LC_GmQueryUserByFuzzyNickname)value);
 				
 			case 360:
-				return SyleDor_Msg_LC_GmRestorePayment((SyleDor.Msg_LC_GmRestorePayment)value , source);
+				return Deserialize(source, (SyleDor.Msg_LC_GmRestorePayment)value);
 				
 			case 361:
-				return SyleDor_Msg_LC_GmUnlockUser((SyleDor.Msg_LC_GmUnlockUser)value , source);
+				return Deserialize(source, (SyleDor.Msg_LC_GmUnlockUser)value);
 				
 			case 362:
-				return SyleDor_Msg_LC_HasNewPpvpRecord((SyleDor.Msg_LC_HasNewPpvpRecord)value , source);
+				return Deserialize(source, (SyleDor.Msg_LC_HasNewPpvpRecord)value);
 				
 			case 363:
-				return SyleDor_Msg_LC_InlayGem((SyleDor.Msg_LC_InlayGem)value , source);
+				return Deserialize(source, (SyleDor.Msg_LC_InlayGem)value);
 				
 			case 364:
-				return SyleDor_Msg_LC_InlayMagic((SyleDor.Msg_LC_InlayMagic)value , source);
+				return Deserialize(source, (SyleDor.Msg_LC_InlayMagic)value);
 				
 			case 365:
-				return SyleDor_Msg_LC_InteractivePrize((SyleDor.Msg_LC_InteractivePrize)value , source);
+				return Deserialize(source, (SyleDor.Msg_LC_InteractivePrize)value);
 				
 			case 366:
-				return SyleDor_Msg_LC_InviteInfoAfterRoleEnter((SyleDor.Msg_LC_InviteInfoAfterRoleEnter)value , source);
+				return Read_Msg_LC_InviteInfoAfterRoleEnter((SyleDor.Msg_LC_InviteInfoAfterRoleEnter)value , source);
 				
 			case 367:
-				return SyleDor_Msg_LC_ItemCombine((SyleDor.Msg_LC_ItemCombine)value , source);
+				return Read_Msg_LC_ItemCombine((SyleDor.Msg_LC_ItemCombine)value , source);
 				
 			case 368:
-				return SyleDor_Msg_LC_ItemCombineResult((SyleDor.Msg_LC_ItemCombineResult)value , source);
+				return Read_Msg_LC_ItemCombineResult((SyleDor.Msg_LC_ItemCombineResult)value , source);
 				
 			case 369:
-				return SyleDor_Msg_LC_ItemCompoundResult((SyleDor.Msg_LC_ItemCompoundResult)value , source);
+				return Read_Msg_LC_ItemCompoundResult((SyleDor.Msg_LC_ItemCompoundResult)value , source);
 				
 			case 370:
-				return SyleDor_Msg_LC_ItemsGiveBack((SyleDor.Msg_LC_ItemsGiveBack)value , source);
+				return Read_Msg_LC_ItemsGiveBack((SyleDor.Msg_LC_ItemsGiveBack)value , source);
 				
 			case 371:
-				return SyleDor_Msg_LC_ItemsGiveBack_ItemInfo((SyleDor.Msg_LC_ItemsGiveBack.ItemInfo)value , source);
+				return Read_Msg_LC_ItemsGiveBack_ItemInfo((SyleDor.Msg_LC_ItemsGiveBack.ItemInfo)value , source);
 				
 			case 372:
-				return SyleDor_Msg_LC_ItemUseResult((SyleDor.Msg_LC_ItemUseResult)value , source);
+				return Read_Msg_LC_ItemUseResult((SyleDor.Msg_LC_ItemUseResult)value , source);
 				
 			case 373:
-				return SyleDor_Msg_LC_LackOfSpace((SyleDor.Msg_LC_LackOfSpace)value , source);
+				return ReadLackOfSpace((SyleDor.Msg_LC_LackOfSpace)value , source);
 				
 			case 374:
-				return SyleDor_Msg_LC_LiftSkillResult((SyleDor.Msg_LC_LiftSkillResult)value , source);
+				return ReadLiftSkillResult((SyleDor.Msg_LC_LiftSkillResult)value , source);
 				
 			case 375:
-				return SyleDor_Msg_LC_LootChangeDefenseOrder((SyleDor.Msg_LC_LootChangeDefenseOrder)value , source);
+				return ReadLootChangeDefenseOrder((SyleDor.Msg_LC_LootChangeDefenseOrder)value , source);
 				
 			case 376:
-				return SyleDor_Msg_LC_LootChangeLootOrder((SyleDor.Msg_LC_LootChangeLootOrder)value , source);
+				return ReadLootChangeLootOrder((SyleDor.Msg_LC_LootChangeLootOrder)value , source);
 				
 			case 377:
-				return SyleDor_Msg_LC_LootCostVitality((SyleDor.Msg_LC_LootCostVitality)value , source);
+				return ReadLootCostVitality((SyleDor.Msg_LC_LootCostVitality)value , source);
 				
 			case 378:
-				return SyleDor_Msg_LC_LootMatchResult((SyleDor.Msg_LC_LootMatchResult)value , source);
+				return ReadLootMatchResult((SyleDor.Msg_LC_LootMatchResult)value , source);
 				
 			case 379:
-				return SyleDor_Msg_LC_LootOpResult((SyleDor.Msg_LC_LootOpResult)value , source);
+				return ReadLootOpResult((SyleDor.Msg_LC_LootOpResult)value , source);
 				
 			case 380:
-				return SyleDor_Msg_LC_MatchResult((SyleDor.Msg_LC_MatchResult)value , source);
+				return ReadMatchResult((SyleDor.Msg_LC_MatchResult)value , source);
 				
 			case 381:
-				return SyleDor_Msg_LC_MidasTouchResult((SyleDor.Msg_LC_MidasTouchResult)value , source);
+				return ReadMidasTouchResult((SyleDor.Msg_LC_MidasTouchResult)value , source);
 				
 			case 382:
-				return SyleDor_Msg_LC_MissionCompleted((SyleDor.Msg_LC_MissionCompleted)value , source);
+				return ReadMissionCompleted((SyleDor.Msg_LC_MissionCompleted)value , source);
 				
 			case 383:
-				return SyleDor_Msg_LC_MorrowRewardActive((SyleDor.Msg_LC_MorrowRewardActive)value , source);
+				return ReadMorrowRewardActive((SyleDor.Msg_LC_MorrowRewardActive)value , source);
 				
 			case 384:
-				return SyleDor_Msg_LC_MountEquipmentResult((SyleDor.Msg_LC_MountEquipmentResult)value , source);
+				return ReadMountEquipmentResult((SyleDor.Msg_LC_MountEquipmentResult)value , source);
 				
 			case 385:
-				return SyleDor_Msg_LC_MountFashionResult((SyleDor.Msg_LC_MountFashionResult)value , source);
+				return ReadMountFashionResult((SyleDor.Msg_LC_MountFashionResult)value , source);
 				
 			case 386:
-				return SyleDor_Msg_LC_MountSkillResult((SyleDor.Msg_LC_MountSkillResult)value , source);
+				return ReadMountSkillResult((SyleDor.Msg_LC_MountSkillResult)value , source);
 				
 			case 387:
-				return SyleDor_Msg_LC_MpveAwardResult((SyleDor.Msg_LC_MpveAwardResult)value , source);
+				return ReadMpveAwardResult((SyleDor.Msg_LC_MpveAwardResult)value , source);
 				
 			case 388:
-				return SyleDor_Msg_LC_MpveAwardResult_AwardItemInfo((SyleDor.Msg_LC_MpveAwardResult.AwardItemInfo)value , source);
+				return ReadAwardItemInfo((SyleDor.Msg_LC_MpveAwardResult.AwardItemInfo)value , source);
 				
 			case 389:
-				return SyleDor_Msg_LC_MpveGeneralResult((SyleDor.Msg_LC_MpveGeneralResult)value , source);
+				return ReadMpveGeneralResult((SyleDor.Msg_LC_MpveGeneralResult)value , source);
 				
 			case 390:
-				return SyleDor_Msg_LC_MpvpBattleResult((SyleDor.Msg_LC_MpvpBattleResult)value , source);
+				return ReadMsg_LC_MpvpBattleResult((SyleDor.Msg_LC_MpvpBattleResult)value , source);
 				
 			case 391:
-				return SyleDor_Msg_LC_MpvpMatchResult((SyleDor.Msg_LC_MpvpMatchResult)value , source);
+				return ReadMsg_LC_MpvpMatchResult((SyleDor.Msg_LC_MpvpMatchResult)value , source);
 				
 			case 392:
-				return SyleDor_Msg_LC_MpvpUsersList((SyleDor.Msg_LC_MpvpUsersList)value , source);
+				return ReadMsg_LC_MpvpUsersList((SyleDor.Msg_LC_MpvpUsersList)value , source);
 				
 			case 393:
-				return SyleDor_Msg_LC_NoticeFashionOverdue((SyleDor.Msg_LC_NoticeFashionOverdue)value , source);
+				return ReadMsg_LC_NoticeFashionOverdue((SyleDor.Msg_LC_NoticeFashionOverdue)value , source);
 				
 			case 394:
-				return SyleDor_Msg_LC_NoticeFashionOverdueSoon((SyleDor.Msg_LC_NoticeFashionOverdueSoon)value , source);
+				return ReadMsg_LC_NoticeFashionOverdueSoon((SyleDor.Msg_LC_NoticeFashionOverdueSoon)value , source);
 				
 			case 395:
-				return SyleDor_Msg_LC_NoticePlayerOffline((SyleDor.Msg_LC_NoticePlayerOffline)value , source);
+				return ReadMsg_LC_NoticePlayerOffline((SyleDor.Msg_LC_NoticePlayerOffline)value , source);
 				
 			case 396:
-				return SyleDor_Msg_LC_OverLootResult((SyleDor.Msg_LC_OverLootResult)value , source);
+				return ReadMsg_LC_OverLootResult((SyleDor.Msg_LC_OverLootResult)value , source);
 				
 			case 397:
-				return SyleDor_Msg_LC_PartnerCombatInfo((SyleDor.Msg_LC_PartnerCombatInfo)value , source);
+				return ReadMsg_LC_PartnerCombatInfo((SyleDor.Msg_LC_PartnerCombatInfo)value , source);
 				
 			case 398:
-				return SyleDor_Msg_LC_PartnerEquipResult((SyleDor.Msg_LC_PartnerEquipResult)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_PartnerEquipResult)value , source);
 				
 			case 399:
-				return SyleDor_Msg_LC_PromotionShopChanged((SyleDor.Msg_LC_PromotionShopChanged)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_PromotionShopChanged)value , source);
 				
 			case 400:
-				return SyleDor_Msg_LC_PublishNotice((SyleDor.Msg_LC_PublishNotice)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_PublishNotice)value , source);
 				
 			case 401:
-				return SyleDor_Msg_LC_QueryCorpsByName((SyleDor.Msg_LC_QueryCorpsByName)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_QueryCorpsByName)value , source);
 				
 			case 402:
-				return SyleDor_Msg_LC_QueryFriendInfoResult((SyleDor.Msg_LC_QueryFriendInfoResult)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_QueryFriendInfoResult)value , source);
 				
 			case 403:
-				return SyleDor_Msg_LC_QueryTDMatchGroupResult((SyleDor.Msg_LC_QueryTDMatchGroupResult)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_QueryTDMatchGroupResult)value , source);
 				
 			case 404:
-				return SyleDor_Msg_LC_QueueingCountResult((SyleDor.Msg_LC_QueueingCountResult)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_QueueingCountResult)value , source);
 				
 			case 405:
-				return SyleDor_Msg_LC_RefineEquip((SyleDor.Msg_LC_RefineEquip)value , source);
+				return TryDeserializeObject((SyleDor.Msg_LC_RefineEquip)value , source);
 				
 			case 406:
-				return SyleDor_Msg_LC_RefreshExchangeResult((SyleDor.Msg_LC_RefreshExchangeResult)value , source);
+				return ReadRefreshExchangeResult((SyleDor.Msg_LC_RefreshExchangeResult)value , source);
 				
 			case 407:
-				return SyleDor_Msg_LC_RefreshPartnerCombatResult((SyleDor.Msg_LC_RefreshPartnerCombatResult)value , source);
+				return ReadRefreshPartnerCombatResult((SyleDor.Msg_LC_RefreshPartnerCombatResult)value , source);
 				
 			case 408:
-				return SyleDor_Msg_LC_RequestChangeNameResult((SyleDor.Msg_LC_RequestChangeNameResult)value , source);
+				return ReadRequestChangeNameResult((SyleDor.Msg_LC_RequestChangeNameResult)value , source);
 				
 			case 409:
-				return SyleDor_Msg_LC_RequestDare((SyleDor.Msg_LC_RequestDare)value , source);
+				return ReadRequestDare((SyleDor.Msg_LC_RequestDare)value , source);
 				
 			case 410:
-				return SyleDor_Msg_LC_RequestDareResult((SyleDor.Msg_LC_RequestDareResult)value , source);
+				return ReadRequestDareResult((SyleDor.Msg_LC_RequestDareResult)value , source);
 				
 			case 411:
-				return SyleDor_Msg_LC_RequestEnhanceEquipmentStar((SyleDor.Msg_LC_RequestEnhanceEquipmentStar)value , source);
+				return ReadRequestEnhanceEquipmentStar((SyleDor.Msg_LC_RequestEnhanceEquipmentStar)value , source);
 				
 			case 412:
-				return SyleDor_Msg_LC_RequestExpeditionResult((SyleDor.Msg_LC_RequestExpeditionResult)value , source);
+				return ReadRequestExpeditionResult((SyleDor.Msg_LC_RequestExpeditionResult)value , source);
 				
 			case 413:
-				return SyleDor_Msg_LC_RequestGowPrizeResult((SyleDor.Msg_LC_RequestGowPrizeResult)value , source);
+				return ReadRequestGowPrizeResult((SyleDor.Msg_LC_RequestGowPrizeResult)value , source);
 				
 			case 414:
-				return SyleDor_Msg_LC_RequestGowPrizeResult_AwardItemInfo((SyleDor.Msg_LC_RequestGowPrizeResult.AwardItemInfo)value , source);
+				return ReadAwardItemInfo((SyleDor.Msg_LC_RequestGowPrizeResult.AwardItemInfo)value , source);
 				
 			case 415:
-				return SyleDor_Msg_LC_RequestInviteResult((SyleDor.Msg_LC_RequestInviteResult)value , source);
+				return ReadRequestInviteResult((SyleDor.Msg_LC_RequestInviteResult)value , source);
 				
 			case 416:
-				return SyleDor_Msg_LC_RequestInviteRewardResult((SyleDor.Msg_LC_RequestInviteRewardResult)value , source);
+				return ReadRequestInviteRewardResult((SyleDor.Msg_LC_RequestInviteRewardResult)value , source);
 				
 			case 417:
-				return SyleDor_Msg_LC_RequestJoinGroupResult((SyleDor.Msg_LC_RequestJoinGroupResult)value , source);
+				return ReadRequestJoinGroupResult((SyleDor.Msg_LC_RequestJoinGroupResult)value , source);
 				
 			case 418:
-				return SyleDor_Msg_LC_RequestMatchCorpsBattleResult((SyleDor.Msg_LC_RequestMatchCorpsBattleResult)value , source);
+				return ReadRequestMatchCorpsBattleResult((SyleDor.Msg_LC_RequestMatchCorpsBattleResult)value , source);
 				
 			case 419:
-				return SyleDor_Msg_LC_RequestSyncTimeResult((SyleDor.Msg_LC_RequestSyncTimeResult)value , source);
+				return ReadRequestSyncTimeResult((SyleDor.Msg_LC_RequestSyncTimeResult)value , source);
 				
 			case 420:
-				return SyleDor_Msg_LC_RequestUserPositionResult((SyleDor.Msg_LC_RequestUserPositionResult)value , source);
+				return ReadRequestUserPositionResult((SyleDor.Msg_LC_RequestUserPositionResult)value , source);
 				
 			case 421:
-				return SyleDor_Msg_LC_RequestUsersResult((SyleDor.Msg_LC_RequestUsersResult)value , source);
+				return ReadRequestUsersResult((SyleDor.Msg_LC_RequestUsersResult)value , source);
 				
 			case 422:
-				return SyleDor_Msg_LC_RequestUsersResult_UserInfo((SyleDor.Msg_LC_RequestUsersResult.UserInfo)value , source);
+				return ReadUserInfo((SyleDor.Msg_LC_RequestUsersResult.UserInfo)value , source);
 				
 			case 423:
-				return SyleDor_Msg_LC_RoleEnterResult((SyleDor.Msg_LC_RoleEnterResult)value , source);
+				return ReadMsg_LC_RoleEnterResult((SyleDor.Msg_LC_RoleEnterResult)value , source);
 				
 			case 424:
 				// Msg_LC_RoleEnterResult has ten nested types, keys 424 to 433. Each one is read
 				// through this switch separately from the outer message at 423.
-				return SyleDor_Msg_LC_RoleEnterResult_ChapterAwardMsg((SyleDor.Msg_LC_RoleEnterResult.ChapterAwardMsg)value , source);
+				return ReadRoleEnterResultChapterAwardMsg((SyleDor.Msg_LC_RoleEnterResult.ChapterAwardMsg)value , source);
 				
 			case 425:
-				return SyleDor_Msg_LC_RoleEnterResult_DareData((SyleDor.Msg_LC_RoleEnterResult.DareData)value , source);
+				return ReadRoleEnterResultDareData((SyleDor.Msg_LC_RoleEnterResult.DareData)value , source);
 				
 			case 426:
-				return SyleDor_Msg_LC_RoleEnterResult_ExchangeGoodsMsg((SyleDor.Msg_LC_RoleEnterResult.ExchangeGoodsMsg)value , source);
+				return ReadRoleEnterResultExchangeGoodsMsg((SyleDor.Msg_LC_RoleEnterResult.ExchangeGoodsMsg)value , source);
 				
 			case 427:
-				return SyleDor_Msg_LC_RoleEnterResult_ExchangeRefreshMsg((SyleDor.Msg_LC_RoleEnterResult.ExchangeRefreshMsg)value , source);
+				return ReadRoleEnterResultExchangeRefreshMsg((SyleDor.Msg_LC_RoleEnterResult.ExchangeRefreshMsg)value , source);
 				
 			case 428:
-				return SyleDor_Msg_LC_RoleEnterResult_GoodsPurchasedMsg((SyleDor.Msg_LC_RoleEnterResult.GoodsPurchasedMsg)value , source);
+				return ReadRoleEnterResultGoodsPurchasedMsg((SyleDor.Msg_LC_RoleEnterResult.GoodsPurchasedMsg)value , source);
 				
 			case 429:
-				return SyleDor_Msg_LC_RoleEnterResult_LotteryInfo((SyleDor.Msg_LC_RoleEnterResult.LotteryInfo)value , source);
+				return ReadRoleEnterResultLotteryInfo((SyleDor.Msg_LC_RoleEnterResult.LotteryInfo)value , source);
 				
 			case 430:
-				return SyleDor_Msg_LC_RoleEnterResult_MissionInfoForSync((SyleDor.Msg_LC_RoleEnterResult.MissionInfoForSync)value , source);
+				return ReadRoleEnterResultMissionInfoForSync((SyleDor.Msg_LC_RoleEnterResult.MissionInfoForSync)value , source);
 				
 			case 431:
-				return SyleDor_Msg_LC_RoleEnterResult_ResetEliteCountInfo((SyleDor.Msg_LC_RoleEnterResult.ResetEliteCountInfo)value , source);
+				return ReadRoleEnterResultResetEliteCountInfo((SyleDor.Msg_LC_RoleEnterResult.ResetEliteCountInfo)value , source);
 				
 			case 432:
-				return SyleDor_Msg_LC_RoleEnterResult_SceneDataMsg((SyleDor.Msg_LC_RoleEnterResult.SceneDataMsg)value , source);
+				return ReadRoleEnterResultSceneDataMsg((SyleDor.Msg_LC_RoleEnterResult.SceneDataMsg)value , source);
 				
 			case 433:
-				return SyleDor_Msg_LC_RoleEnterResult_ScenesCompletedCountDataMsg((SyleDor.Msg_LC_RoleEnterResult.ScenesCompletedCountDataMsg)value , source);
+				return ReadRoleEnterResultScenesCompletedCountDataMsg((SyleDor.Msg_LC_RoleEnterResult.ScenesCompletedCountDataMsg)value , source);
 				
 			case 434:
-				return SyleDor_Msg_LC_RoleListResult((SyleDor.Msg_LC_RoleListResult)value , source);
+				return ReadRoleListResult((SyleDor.Msg_LC_RoleListResult)value , source);
 				
 			case 435:
-				return SyleDor_Msg_LC_RoleListResult_UserInfoForMessage((SyleDor.Msg_LC_RoleListResult.UserInfoForMessage)value , source);
+				return ReadUserInfoForMessage((SyleDor.Msg_LC_RoleListResult.UserInfoForMessage)value , source);
 				
 			case 436:
-				return SyleDor_Msg_LC_SecretAreaTrialAward((SyleDor.Msg_LC_SecretAreaTrialAward)value , source);
+				return ReadSecretAreaTrialAward((SyleDor.Msg_LC_SecretAreaTrialAward)value , source);
 				
 			case 437:
-				return SyleDor_Msg_LC_SecretAreaTrialResult((SyleDor.Msg_LC_SecretAreaTrialResult)value , source);
+				return ReadSecretAreaTrialResult((SyleDor.Msg_LC_SecretAreaTrialResult)value , source);
 				
 			case 438:
-				return SyleDor_Msg_LC_SelectPartnerResult((SyleDor.Msg_LC_SelectPartnerResult)value , source);
+				return ReadSelectPartnerResult((SyleDor.Msg_LC_SelectPartnerResult)value , source);
 				
 			case 439:
-				return SyleDor_Msg_LC_SellItemResult((SyleDor.Msg_LC_SellItemResult)value , source);
+				return ReadSellItemResult((SyleDor.Msg_LC_SellItemResult)value , source);
 				
 			case 440:
-				return SyleDor_Msg_LC_SendMail((SyleDor.Msg_LC_SendMail)value , source);
+				return ReadSendMail((SyleDor.Msg_LC_SendMail)value , source);
 				
 			case 441:
-				return SyleDor_Msg_LC_SendScreenTip((SyleDor.Msg_LC_SendScreenTip)value , source);
+				return ReadSendScreenTip((SyleDor.Msg_LC_SendScreenTip)value , source);
 				
 			case 442:
-				return SyleDor_Msg_LC_SetFashionShowResult((SyleDor.Msg_LC_SetFashionShowResult)value , source);
+				return ReadSetFashionShowResult((SyleDor.Msg_LC_SetFashionShowResult)value , source);
 				
 			case 443:
-				return SyleDor_Msg_LC_SignInAndGetRewardResult((SyleDor.Msg_LC_SignInAndGetRewardResult)value , source);
+				return ReadSignInAndGetRewardResult((SyleDor.Msg_LC_SignInAndGetRewardResult)value , source);
 				
 			case 444:
-				return SyleDor_Msg_LC_SignUpCorpsBattleResult((SyleDor.Msg_LC_SignUpCorpsBattleResult)value , source);
+				return ReadSignUpCorpsBattleResult((SyleDor.Msg_LC_SignUpCorpsBattleResult)value , source);
 				
 			case 445:
-				return SyleDor_Msg_LC_StageClearResult((SyleDor.Msg_LC_StageClearResult)value , source);
+				return ReadStageClearResult((SyleDor.Msg_LC_StageClearResult)value , source);
 				
 			case 446:
-				return SyleDor_Msg_LC_StageClearResult_MissionInfoForSync((SyleDor.Msg_LC_StageClearResult.MissionInfoForSync)value , source);
+				return Read_Msg_LC_StageClearResult_MissionInfoForSync((SyleDor.Msg_LC_StageClearResult.MissionInfoForSync)value , source);
 				
 			case 447:
-				return SyleDor_Msg_LC_StageClearResult_Teammate((SyleDor.Msg_LC_StageClearResult.Teammate)value , source);
+				return Read_Msg_LC_StageClearResult_Teammate((SyleDor.Msg_LC_StageClearResult.Teammate)value , source);
 				
 			case 448:
-				return SyleDor_Msg_LC_StartGameResult((SyleDor.Msg_LC_StartGameResult)value , source);
+				return Read_Msg_LC_StartGameResult((SyleDor.Msg_LC_StartGameResult)value , source);
 				
 			case 449:
-				return SyleDor_Msg_LC_StartLootResult((SyleDor.Msg_LC_StartLootResult)value , source);
+				return Read_Msg_LC_StartLootResult((SyleDor.Msg_LC_StartLootResult)value , source);
 				
 			case 450:
-				return SyleDor_Msg_LC_StartPartnerBattleResult((SyleDor.Msg_LC_StartPartnerBattleResult)value , source);
+				return Read_Msg_LC_StartPartnerBattleResult((SyleDor.Msg_LC_StartPartnerBattleResult)value , source);
 				
 			case 451:
-				return SyleDor_Msg_LC_StartTDChallengeResult((SyleDor.Msg_LC_StartTDChallengeResult)value , source);
+				return Read_Msg_LC_StartTDChallengeResult((SyleDor.Msg_LC_StartTDChallengeResult)value , source);
 				
 			case 452:
-				return SyleDor_Msg_LC_SwapSkillResult((SyleDor.Msg_LC_SwapSkillResult)value , source);
+				return _InitSwapSkillResult((SyleDor.Msg_LC_SwapSkillResult)value , source);
 				
 			case 453:
-				return SyleDor_Msg_LC_SweepStageResult((SyleDor.Msg_LC_SweepStageResult)value , source);
+				return _InitSweepStageResult((SyleDor.Msg_LC_SweepStageResult)value , source);
 				
 			case 454:
-				return SyleDor_Msg_LC_SyncBag((SyleDor.Msg_LC_SyncBag)value , source);
+				return _InitSyncBag((SyleDor.Msg_LC_SyncBag)value , source);
 				
 			case 455:
-				return SyleDor_Msg_LC_SyncBuyedPromotionItemCount((SyleDor.Msg_LC_SyncBuyedPromotionItemCount)value , source);
+				return _InitSyncBuyedPromotionItemCount((SyleDor.Msg_LC_SyncBuyedPromotionItemCount)value , source);
 				
 			case 456:
-				return SyleDor_Msg_LC_SyncCombatData((SyleDor.Msg_LC_SyncCombatData)value , source);
+				return _InitSyncCombatData((SyleDor.Msg_LC_SyncCombatData)value , source);
 				
 			case 457:
-				return SyleDor_Msg_LC_SyncCorpsBattleInfo((SyleDor.Msg_LC_SyncCorpsBattleInfo)value , source);
+				return ReadSyncCorpsBattleInfo((SyleDor.Msg_LC_SyncCorpsBattleInfo)value , source);
 				
 			case 458:
-				return SyleDor_Msg_LC_SyncCorpsDareCount((SyleDor.Msg_LC_SyncCorpsDareCount)value , source);
+				return ReadSyncCorpsDareCount((SyleDor.Msg_LC_SyncCorpsDareCount)value , source);
 				
 			case 459:
-				return SyleDor_Msg_LC_SyncCorpsDareCount_DareData((SyleDor.Msg_LC_SyncCorpsDareCount.DareData)value , source);
+				return ReadDareData((SyleDor.Msg_LC_SyncCorpsDareCount.DareData)value , source);
 				
 			case 460:
-				return SyleDor_Msg_LC_SyncCorpsInfo((SyleDor.Msg_LC_SyncCorpsInfo)value , source);
+				return ReadSyncCorpsInfo((SyleDor.Msg_LC_SyncCorpsInfo)value , source);
 				
 			case 461:
-				return SyleDor_Msg_LC_SyncCorpsInfo_Charpter((SyleDor.Msg_LC_SyncCorpsInfo.Charpter)value , source);
+				return ReadCharpter((SyleDor.Msg_LC_SyncCorpsInfo.Charpter)value , source);
 				
 			case 462:
 				// BattleInfo and TopInfo are nested inside Charpter, which is itself nested inside
 				// Msg_LC_SyncCorpsInfo. Each of the three levels keeps a separate key.
-				return SyleDor_Msg_LC_SyncCorpsInfo_Charpter_BattleInfo((SyleDor.Msg_LC_SyncCorpsInfo.Charpter.BattleInfo)value , source);
+				return ReadBattleInfo((SyleDor.Msg_LC_SyncCorpsInfo.Charpter.BattleInfo)value , source);
 				
 			case 463:
-				return SyleDor_Msg_LC_SyncCorpsInfo_Charpter_TopInfo((SyleDor.Msg_LC_SyncCorpsInfo.Charpter.TopInfo)value , source);
+				return ReadTopInfo((SyleDor.Msg_LC_SyncCorpsInfo.Charpter.TopInfo)value , source);
 				
 			case 464:
-				return SyleDor_Msg_LC_SyncCorpsInfo_CorpsClaimer((SyleDor.Msg_LC_SyncCorpsInfo.CorpsClaimer)value , source);
+				return ReadCorpsClaimer((SyleDor.Msg_LC_SyncCorpsInfo.CorpsClaimer)value , source);
 				
 			case 465:
-				return SyleDor_Msg_LC_SyncCorpsInfo_CorpsMember((SyleDor.Msg_LC_SyncCorpsInfo.CorpsMember)value , source);
+				return ReadCorpsMember((SyleDor.Msg_LC_SyncCorpsInfo.CorpsMember)value , source);
 				
 			case 466:
-				return SyleDor_Msg_LC_SyncCorpsOpResult((SyleDor.Msg_LC_SyncCorpsOpResult)value , source);
+				return ReadSyncCorpsOpResult((SyleDor.Msg_LC_SyncCorpsOpResult)value , source);
 				
 			case 467:
-				return SyleDor_Msg_LC_SyncCorpsStar((SyleDor.Msg_LC_SyncCorpsStar)value , source);
+				return ReadSyncCorpsStar((SyleDor.Msg_LC_SyncCorpsStar)value , source);
 				
 			case 468:
-				return SyleDor_Msg_LC_SyncFightingScore((SyleDor.Msg_LC_SyncFightingScore)value , source);
+				return ReadSyncFightingScore((SyleDor.Msg_LC_SyncFightingScore)value , source);
 				
 			case 469:
-				return SyleDor_Msg_LC_SyncFriendList((SyleDor.Msg_LC_SyncFriendList)value , source);
+				return ReadSyncFriendList((SyleDor.Msg_LC_SyncFriendList)value , source);
 				
 			case 470:
-				return SyleDor_Msg_LC_SyncGems((SyleDor.Msg_LC_SyncGems)value , source);
+				return ReadSyncGems((SyleDor.Msg_LC_SyncGems)value , source);
 				
 			case 471:
-				return SyleDor_Msg_LC_SyncGems_GemData((SyleDor.Msg_LC_SyncGems.GemData)value , source);
+				return ReadGemData((SyleDor.Msg_LC_SyncGems.GemData)value , source);
 				
 			case 472:
-				return SyleDor_Msg_LC_SyncGoldTollgateInfo((SyleDor.Msg_LC_SyncGoldTollgateInfo)value , source);
+				return ReadSyncGoldTollgateInfo((SyleDor.Msg_LC_SyncGoldTollgateInfo)value , source);
 				
 			case 473:
-				return SyleDor_Msg_LC_SyncGowBattleResult((SyleDor.Msg_LC_SyncGowBattleResult)value , source);
+				return ReadMsg_LC_SyncGowBattleResult((SyleDor.Msg_LC_SyncGowBattleResult)value , source);
 				
 			case 474:
-				return SyleDor_Msg_LC_SyncGowOtherInfo((SyleDor.Msg_LC_SyncGowOtherInfo)value , source);
+				return ReadMsg_LC_SyncGowOtherInfo((SyleDor.Msg_LC_SyncGowOtherInfo)value , source);
 				
 			case 475:
-				return SyleDor_Msg_LC_SyncGowRankInfo((SyleDor.Msg_LC_SyncGowRankInfo)value , source);
+				return ReadMsg_LC_SyncGowRankInfo((SyleDor.Msg_LC_SyncGowRankInfo)value , source);
 				
 			case 476:
-				return SyleDor_Msg_LC_SyncGowStarList((SyleDor.Msg_LC_SyncGowStarList)value , source);
+				return ReadMsg_LC_SyncGowStarList((SyleDor.Msg_LC_SyncGowStarList)value , source);
 				
 			case 477:
-				return SyleDor_Msg_LC_SyncGowStarList_GowStarInfoForMessage((SyleDor.Msg_LC_SyncGowStarList.GowStarInfoForMessage)value , source);
+				return ReadGowStarInfoForMessage((SyleDor.Msg_LC_SyncGowStarList.GowStarInfoForMessage)value , source);
 				
 			case 478:
-				return SyleDor_Msg_LC_SyncGroupUsers((SyleDor.Msg_LC_SyncGroupUsers)value , source);
+				return ReadMsg_LC_SyncGroupUsers((SyleDor.Msg_LC_SyncGroupUsers)value , source);
 				
 			case 479:
-				return SyleDor_Msg_LC_SyncGroupUsers_UserInfoForGroup((SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncGroupUsers.UserInfoForGroup)value , source);
 				
 			case 480:
-				return SyleDor_Msg_LC_SyncGuideFlag((SyleDor.Msg_LC_SyncGuideFlag)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncGuideFlag)value , source);
 				
 			case 481:
-				return SyleDor_Msg_LC_SyncHomeNotice((SyleDor.Msg_LC_SyncHomeNotice)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncHomeNotice)value , source);
 				
 			case 482:
-				return SyleDor_Msg_LC_SyncLeaveGroup((SyleDor.Msg_LC_SyncLeaveGroup)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncLeaveGroup)value , source);
 				
 			case 483:
-				return SyleDor_Msg_LC_SyncLootAward((SyleDor.Msg_LC_SyncLootAward)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncLootAward)value , source);
 				
 			case 484:
-				return SyleDor_Msg_LC_SyncLootHistory((SyleDor.Msg_LC_SyncLootHistory)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncLootHistory)value , source);
 				
 			case 485:
-				return SyleDor_Msg_LC_SyncLootInfo((SyleDor.Msg_LC_SyncLootInfo)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncLootInfo)value , source);
 				
 			case 486:
-				return SyleDor_Msg_LC_SyncLotteryHint((SyleDor.Msg_LC_SyncLotteryHint)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncLotteryHint)value , source);
 				
 			case 487:
-				return SyleDor_Msg_LC_SyncLotteryInfo((SyleDor.Msg_LC_SyncLotteryInfo)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncLotteryInfo)value , source);
 				
 			case 488:
-				return SyleDor_Msg_LC_SyncMagics((SyleDor.Msg_LC_SyncMagics)value , source);
+				return Deserialize((SyleDor.Msg_LC_SyncMagics)value , source);
 				
 			case 489:
-				return SyleDor_Msg_LC_SyncMpveInfo((SyleDor.Msg_LC_SyncMpveInfo)value , source);
+				return ReadMsg_LC_SyncMpveInfo((SyleDor.Msg_LC_SyncMpveInfo)value , source);
 				
 			case 490:
-				return SyleDor_Msg_LC_SyncNewbieActionFlag((SyleDor.Msg_LC_SyncNewbieActionFlag)value , source);
+				return ReadMsg_LC_SyncNewbieActionFlag((SyleDor.Msg_LC_SyncNewbieActionFlag)value , source);
 				
 			case 491:
-				return SyleDor_Msg_LC_SyncNewbieFlag((SyleDor.Msg_LC_SyncNewbieFlag)value , source);
+				return ReadMsg_LC_SyncNewbieFlag((SyleDor.Msg_LC_SyncNewbieFlag)value , source);
 				
 			case 492:
-				return SyleDor_Msg_LC_SyncNoticeContent((SyleDor.Msg_LC_SyncNoticeContent)value , source);
+				return ReadMsg_LC_SyncNoticeContent((SyleDor.Msg_LC_SyncNoticeContent)value , source);
 				
 			case 493:
-				return SyleDor_Msg_LC_SyncPinviteTeam((SyleDor.Msg_LC_SyncPinviteTeam)value , source);
+				return ReadMsg_LC_SyncPinviteTeam((SyleDor.Msg_LC_SyncPinviteTeam)value , source);
 				
 			case 494:
-				return SyleDor_Msg_LC_SyncPlayerDetail((SyleDor.Msg_LC_SyncPlayerDetail)value , source);
+				return ReadMsg_LC_SyncPlayerDetail((SyleDor.Msg_LC_SyncPlayerDetail)value , source);
 				
 			case 495:
-				return SyleDor_Msg_LC_SyncPlayerInfo((SyleDor.Msg_LC_SyncPlayerInfo)value , source);
+				return ReadMsg_LC_SyncPlayerInfo((SyleDor.Msg_LC_SyncPlayerInfo)value , source);
 				
 			case 496:
-				return SyleDor_Msg_LC_SyncRecentLoginState((SyleDor.Msg_LC_SyncRecentLoginState)value , source);
+				return ReadMsg_LC_SyncRecentLoginState((SyleDor.Msg_LC_SyncRecentLoginState)value , source);
 				
 			case 497:
-				return SyleDor_Msg_LC_SyncRefineInfo((SyleDor.Msg_LC_SyncRefineInfo)value , source);
+				return ReadMsg_LC_SyncRefineInfo((SyleDor.Msg_LC_SyncRefineInfo)value , source);
 				
 			case 498:
-				return SyleDor_Msg_LC_SyncSignInCount((SyleDor.Msg_LC_SyncSignInCount)value , source);
+				return ReadMsg_LC_SyncSignInCount((SyleDor.Msg_LC_SyncSignInCount)value , source);
 				
 			case 499:
-				return SyleDor_Msg_LC_SyncSkillInfos((SyleDor.Msg_LC_SyncSkillInfos)value , source);
+				return ReadMsg_LC_SyncSkillInfos((SyleDor.Msg_LC_SyncSkillInfos)value , source);
 				
 			case 500:
-				return SyleDor_Msg_LC_SyncStamina((SyleDor.Msg_LC_SyncStamina)value , source);
+				return ReadMsg_LC_SyncStamina((SyleDor.Msg_LC_SyncStamina)value , source);
 				
 			case 501:
-				return SyleDor_Msg_LC_SyncTitleOperate((SyleDor.Msg_LC_SyncTitleOperate)value , source);
+				return ReadMsg_LC_SyncTitleOperate((SyleDor.Msg_LC_SyncTitleOperate)value , source);
 				
 			case 502:
-				return SyleDor_Msg_LC_SyncValidCorpsList((SyleDor.Msg_LC_SyncValidCorpsList)value , source);
+				return ReadMsg_LC_SyncValidCorpsList((SyleDor.Msg_LC_SyncValidCorpsList)value , source);
 				
 			case 503:
-				return SyleDor_Msg_LC_SyncVigor((SyleDor.Msg_LC_SyncVigor)value , source);
+				return ReadMsg_LC_SyncVigor((SyleDor.Msg_LC_SyncVigor)value , source);
 				
 			case 504:
-				return SyleDor_Msg_LC_SyncVipMedal((SyleDor.Msg_LC_SyncVipMedal)value , source);
+				return ReadMsg_LC_SyncVipMedal((SyleDor.Msg_LC_SyncVipMedal)value , source);
 				
 			case 505:
-				return SyleDor_Msg_LC_SyncVitality((SyleDor.Msg_LC_SyncVitality)value , source);
+				return ReadMsg_LC_SyncVitality((SyleDor.Msg_LC_SyncVitality)value , source);
 				
 			case 506:
-				return SyleDor_Msg_LC_SystemChatWorldResult((SyleDor.Msg_LC_SystemChatWorldResult)value , source);
+				return ReadMsg_LC_SystemChatWorldResult((SyleDor.Msg_LC_SystemChatWorldResult)value , source);
 				
 			case 507:
-				return SyleDor_Msg_LC_TDChallengeResult((SyleDor.Msg_LC_TDChallengeResult)value , source);
+				return ReadMsg_LC_TDChallengeResult((SyleDor.Msg_LC_TDChallengeResult)value , source);
 				
 			case 508:
-				return SyleDor_Msg_LC_TodayFirstPaymentInfoMsg((SyleDor.Msg_LC_TodayFirstPaymentInfoMsg)value , source);
+				return ReadMsg_LC_TodayFirstPaymentInfoMsg((SyleDor.Msg_LC_TodayFirstPaymentInfoMsg)value , source);
 				
 			case 509:
-				return SyleDor_Msg_LC_UnlockLegacyResult((SyleDor.Msg_LC_UnlockLegacyResult)value , source);
+				return ReadMsg_LC_UnlockLegacyResult((SyleDor.Msg_LC_UnlockLegacyResult)value , source);
 				
 			case 510:
-				return SyleDor_Msg_LC_UnlockSkillResult((SyleDor.Msg_LC_UnlockSkillResult)value , source);
+				return ReadMsg_LC_UnlockSkillResult((SyleDor.Msg_LC_UnlockSkillResult)value , source);
 				
 			case 511:
-				return SyleDor_Msg_LC_UnmountEquipmentResult((SyleDor.Msg_LC_UnmountEquipmentResult)value , source);
+				return ReadMsg_LC_UnmountEquipmentResult((SyleDor.Msg_LC_UnmountEquipmentResult)value , source);
 				
 			case 512:
-				return SyleDor_Msg_LC_UnmountFashionResult((SyleDor.Msg_LC_UnmountFashionResult)value , source);
+				return ReadMsg_LC_UnmountFashionResult((SyleDor.Msg_LC_UnmountFashionResult)value , source);
 				
 			case 513:
-				return SyleDor_Msg_LC_UnmountSkillResult((SyleDor.Msg_LC_UnmountSkillResult)value , source);
+				return ReadMsg_LC_UnmountSkillResult((SyleDor.Msg_LC_UnmountSkillResult)value , source);
 				
 			case 514:
-				return SyleDor_Msg_LC_UpdateInviteInfo((SyleDor.Msg_LC_UpdateInviteInfo)value , source);
+				return ReadMsg_LC_UpdateInviteInfo((SyleDor.Msg_LC_UpdateInviteInfo)value , source);
 				
 			case 515:
-				return SyleDor_Msg_LC_UpgradeEquipBatch((SyleDor.Msg_LC_UpgradeEquipBatch)value , source);
+				return ReadMsg_LC_UpgradeEquipBatch((SyleDor.Msg_LC_UpgradeEquipBatch)value , source);
 				
 			case 516:
-				return SyleDor_Msg_LC_UpgradeItemResult((SyleDor.Msg_LC_UpgradeItemResult)value , source);
+				return ReadMsg_LC_UpgradeItemResult((SyleDor.Msg_LC_UpgradeItemResult)value , source);
 				
 			case 517:
-				return SyleDor_Msg_LC_UpgradeLegacyResult((SyleDor.Msg_LC_UpgradeLegacyResult)value , source);
+				return ReadMsg_LC_UpgradeLegacyResult((SyleDor.Msg_LC_UpgradeLegacyResult)value , source);
 				
 			case 518:
 				// The type name Msg_LC_UpgradeParnerStageResult is spelled this way in the message
 				// type itself. The spelling has to match exactly between the case, the reader name
 				// and the cast.
-				return SyleDor_Msg_LC_UpgradeParnerStageResult((SyleDor.Msg_LC_UpgradeParnerStageResult)value , source);
+				return ReadMsg_LC_UpgradeParnerStageResult((SyleDor.Msg_LC_UpgradeParnerStageResult)value , source);
 				
 			case 519:
-				return SyleDor_Msg_LC_UpgradePartnerLevelResult((SyleDor.Msg_LC_UpgradePartnerLevelResult)value , source);
+				return ReadMsg_LC_UpgradePartnerLevelResult((SyleDor.Msg_LC_UpgradePartnerLevelResult)value , source);
 				
 			case 520:
-				return SyleDor_Msg_LC_UpgradeSkillResult((SyleDor.Msg_LC_UpgradeSkillResult)value , source);
+				return ReadMsg_LC_UpgradeSkillResult((SyleDor.Msg_LC_UpgradeSkillResult)value , source);
 				
 			case 521:
-				return SyleDor_Msg_LC_UserLevelup((SyleDor.Msg_LC_UserLevelup)value , source);
+				return ReadMsg_LC_UserLevelup((SyleDor.Msg_LC_UserLevelup)value , source);
 				
 			case 522:
-				return SyleDor_Msg_LC_WeeklyLoginRewardResult((SyleDor.Msg_LC_WeeklyLoginRewardResult)value , source);
+				return ReadMsg_LC_WeeklyLoginRewardResult((SyleDor.Msg_LC_WeeklyLoginRewardResult)value , source);
 				
 			case 523:
-				return SyleDor_Msg_LC_XSoulChangeShowModelResult((SyleDor.Msg_LC_XSoulChangeShowModelResult)value , source);
+				return ReadMsg_LC_XSoulChangeShowModelResult((SyleDor.Msg_LC_XSoulChangeShowModelResult)value , source);
 				
 			case 524:
 				// Msg_Ping and Msg_Pong have no LC, RC or CL part in the name, so they sort here,
 				// between the Msg_LC_ and Msg_RC_ groups.
-				return SyleDor_Msg_Ping((SyleDor.Msg_Ping)value , source);
+				return ReadMsg_Ping((SyleDor.Msg_Ping)value , source);
 				
 			case 525:
-				return SyleDor_Msg_Pong((SyleDor.Msg_Pong)value , source);
+				return ReadMsg_Pong((SyleDor.Msg_Pong)value , source);
 				
 			case 526:
-				return SyleDor_Msg_RC_AddSkill((SyleDor.Msg_RC_AddSkill)value , source);
+				return ReadMsg_RC_AddSkill((SyleDor.Msg_RC_AddSkill)value , source);
 				
 			case 527:
-				return SyleDor_Msg_RC_AdjustPosition((SyleDor.Msg_RC_AdjustPosition)value , source);
+				return ReadMsg_RC_AdjustPosition((SyleDor.Msg_RC_AdjustPosition)value , source);
 				
 			case 528:
-				return SyleDor_Msg_RC_CameraDistance((SyleDor.Msg_RC_CameraDistance)value , source);
+				return ReadMsg_RC_CameraDistance((SyleDor.Msg_RC_CameraDistance)value , source);
 				
 			case 529:
-				return SyleDor_Msg_RC_CameraEnable((SyleDor.Msg_RC_CameraEnable)value , source);
+				return ReadMsg_RC_CameraEnable((SyleDor.Msg_RC_CameraEnable)value , source);
 				
 			case 530:
-				return SyleDor_Msg_RC_CameraFollow((SyleDor.Msg_RC_CameraFollow)value , source);
+				return grgdnWUpHb5((SyleDor.Msg_RC_CameraFollow)value , source);
 				
 			case 531:
-				return SyleDor_Msg_RC_CameraHeight((SyleDor.Msg_RC_CameraHeight)value , source);
+				return PvAdnkSf9eX((SyleDor.Msg_RC_CameraHeight)value , source);
 				
 			case 532:
-				return SyleDor_Msg_RC_CameraLookat((SyleDor.Msg_RC_CameraLookat)value , source);
+				return FX6dnQXV4E7((SyleDor.Msg_RC_CameraLookat)value , source);
 				
 			case 533:
-				return SyleDor_Msg_RC_CameraYaw((SyleDor.Msg_RC_CameraYaw)value , source);
+				return W1sdnFWneq5((SyleDor.Msg_RC_CameraYaw)value , source);
 				
 			case 534:
-				return SyleDor_Msg_RC_CampChanged((SyleDor.Msg_RC_CampChanged)value , source);
+				return lBqdnbceftx((SyleDor.Msg_RC_CampChanged)value , source);
 				
 			case 535:
-				return SyleDor_Msg_RC_ChangeScene((SyleDor.Msg_RC_ChangeScene)value , source);
+				return SpJdnYaNF5U((SyleDor.Msg_RC_ChangeScene)value , source);
 				
 			case 536:
-				return SyleDor_Msg_RC_ClientError((SyleDor.Msg_RC_ClientError)value , source);
+				return NfJdnj6l37Q((SyleDor.Msg_RC_ClientError)value , source);
 				
 			case 537:
-				return SyleDor_Msg_RC_ControlObject((SyleDor.Msg_RC_ControlObject)value , source);
+				return S4Edn9wiE9Q((SyleDor.Msg_RC_ControlObject)value , source);
 				
 			case 538:
-				return SyleDor_Msg_RC_CreateNpc((SyleDor.Msg_RC_CreateNpc)value , source);
+				return kHadnnPkMUL((SyleDor.Msg_RC_CreateNpc)value , source);
 				
 			case 539:
-				return SyleDor_Msg_RC_CreatePartner((SyleDor.Msg_RC_CreatePartner)value , source);
+				return Read_Msg_RC_CreatePartner((SyleDor.Msg_RC_CreatePartner)value , source);
 				
 			case 540:
-				return SyleDor_Msg_RC_Dead((SyleDor.Msg_RC_Dead)value , source);
+				return Read_Msg_RC_Dead((SyleDor.Msg_RC_Dead)value , source);
 				
 			case 541:
-				return SyleDor_Msg_RC_DebugSpaceInfo((SyleDor.Msg_RC_DebugSpaceInfo)value , source);
+				return Read_Msg_RC_DebugSpaceInfo((SyleDor.Msg_RC_DebugSpaceInfo)value , source);
 				
 			case 542:
 				// The nested type here has the same name as its outer type. The double name in the
 				// reader and the cast is how the nested DebugSpaceInfo is told apart from
 				// Msg_RC_DebugSpaceInfo, which is key 541.
-				return SyleDor_Msg_RC_DebugSpaceInfo_DebugSpaceInfo((SyleDor.Msg_RC_DebugSpaceInfo.DebugSpaceInfo)value , source);
+				return Read_DebugSpaceInfo((SyleDor.Msg_RC_DebugSpaceInfo.DebugSpaceInfo)value , source);
 				
 			case 543:
-				return SyleDor_Msg_RC_DestroyNpc((SyleDor.Msg_RC_DestroyNpc)value , source);
+				return Read_Msg_RC_DestroyNpc((SyleDor.Msg_RC_DestroyNpc)value , source);
 				
 			case 544:
-				return SyleDor_Msg_RC_Disappear((SyleDor.Msg_RC_Disappear)value , source);
+				return Read_Msg_RC_Disappear((SyleDor.Msg_RC_Disappear)value , source);
 				
 			case 545:
-				return SyleDor_Msg_RC_DropNpc((SyleDor.Msg_RC_DropNpc)value , source);
+				return Read_Msg_RC_DropNpc((SyleDor.Msg_RC_DropNpc)value , source);
 				
 			case 546:
-				return SyleDor_Msg_RC_EnableInput((SyleDor.Msg_RC_EnableInput)value , source);
+				return Read_Msg_RC_EnableInput((SyleDor.Msg_RC_EnableInput)value , source);
 				
 			case 547:
-				return SyleDor_Msg_RC_Enter((SyleDor.Msg_RC_Enter)value , source);
+				return ReadMsgRcEnter((SyleDor.Msg_RC_Enter)value , source);
 				
 			case 548:
-				return SyleDor_Msg_RC_HighlightPrompt((SyleDor.Msg_RC_HighlightPrompt)value , source);
+				return ReadMsgRcHighlightPrompt((SyleDor.Msg_RC_HighlightPrompt)value , source);
 				
 			case 549:
-				return SyleDor_Msg_RC_HpLossByTime((SyleDor.Msg_RC_HpLossByTime)value , source);
+				return ReadMsgRcHpLossByTime((SyleDor.Msg_RC_HpLossByTime)value , source);
 				
 			case 550:
-				return SyleDor_Msg_RC_ImpactDamage((SyleDor.Msg_RC_ImpactDamage)value , source);
+				return ReadMsgRcImpactDamage((SyleDor.Msg_RC_ImpactDamage)value , source);
 				
 			case 551:
-				return SyleDor_Msg_RC_ImpactRage((SyleDor.Msg_RC_ImpactRage)value , source);
+				return ReadMsgRcImpactRage((SyleDor.Msg_RC_ImpactRage)value , source);
 				
 			case 552:
-				return SyleDor_Msg_RC_LockFrame((SyleDor.Msg_RC_LockFrame)value , source);
+				return ReadMsgRcLockFrame((SyleDor.Msg_RC_LockFrame)value , source);
 				
 			case 553:
-				return SyleDor_Msg_RC_MissionCompleted((SyleDor.Msg_RC_MissionCompleted)value , source);
+				return ReadMsgRcMissionCompleted((SyleDor.Msg_RC_MissionCompleted)value , source);
 				
 			case 554:
-				return SyleDor_Msg_RC_MpvpStartBattle((SyleDor.Msg_RC_MpvpStartBattle)value , source);
+				return ReadMsgRcMpvpStartBattle((SyleDor.Msg_RC_MpvpStartBattle)value , source);
 				
 			case 555:
-				return SyleDor_Msg_RC_NpcDead((SyleDor.Msg_RC_NpcDead)value , source);
+				return ReadMsgRcNpcDead((SyleDor.Msg_RC_NpcDead)value , source);
 				
 			case 556:
-				return SyleDor_Msg_RC_NpcDisappear((SyleDor.Msg_RC_NpcDisappear)value , source);
+				return ReadMsgRcNpcDisappear((SyleDor.Msg_RC_NpcDisappear)value , source);
 				
 			case 557:
-				return SyleDor_Msg_RC_NpcEnter((SyleDor.Msg_RC_NpcEnter)value , source);
+				return ReadMsgRcNpcEnter((SyleDor.Msg_RC_NpcEnter)value , source);
 				
 			case 558:
-				return SyleDor_Msg_RC_NpcFace((SyleDor.Msg_RC_NpcFace)value , source);
+				return ReadMsgRcNpcFace((SyleDor.Msg_RC_NpcFace)value , source);
 				
 			case 559:
-				return SyleDor_Msg_RC_NpcMove((SyleDor.Msg_RC_NpcMove)value , source);
+				return Msg_RC_NpcMoveDeserializeWithCallbacks((SyleDor.Msg_RC_NpcMove)value , source);
 				
 			case 560:
-				return SyleDor_Msg_RC_NpcSkill((SyleDor.Msg_RC_NpcSkill)value , source);
+				return Msg_RC_NpcSkillDeserializeWithCallbacks((SyleDor.Msg_RC_NpcSkill)value , source);
 				
 			case 561:
-				return SyleDor_Msg_RC_PlayAnimation((SyleDor.Msg_RC_PlayAnimation)value , source);
+				return Msg_RC_PlayAnimationDeserializeWithCallbacks((SyleDor.Msg_RC_PlayAnimation)value , source);
 				
 			case 562:
-				return SyleDor_Msg_RC_PublishEvent((SyleDor.Msg_RC_PublishEvent)value , source);
+				return Msg_RC_PublishEventDeserializeWithCallbacks((SyleDor.Msg_RC_PublishEvent)value , source);
 				
 			case 563:
-				return SyleDor_Msg_RC_PublishEvent_EventArg((SyleDor.Msg_RC_PublishEvent.EventArg)value , source);
+				return Msg_RC_PublishEvent_EventArgDeserializeWithCallbacks((SyleDor.Msg_RC_PublishEvent.EventArg)value , source);
 				
 			case 564:
-				return SyleDor_Msg_RC_PvpIsAllReady((SyleDor.Msg_RC_PvpIsAllReady)value , source);
+				return Msg_RC_PvpIsAllReadyDeserializeWithCallbacks((SyleDor.Msg_RC_PvpIsAllReady)value , source);
 				
 			case 565:
-				return SyleDor_Msg_RC_RefreshItemSkills((SyleDor.Msg_RC_RefreshItemSkills)value , source);
+				return Msg_RC_RefreshItemSkillsDeserializeWithCallbacks((SyleDor.Msg_RC_RefreshItemSkills)value , source);
 				
 			case 566:
-				return SyleDor_Msg_RC_RefreshSkill((SyleDor.Msg_RC_RefreshSkill)value , source);
+				return Msg_RC_RefreshSkillDeserializeWithCallbacks((SyleDor.Msg_RC_RefreshSkill)value , source);
 				
 			case 567:
-				return SyleDor_Msg_RC_RemoveSkill((SyleDor.Msg_RC_RemoveSkill)value , source);
+				return Msg_RC_RemoveSkillDeserializeWithCallbacks((SyleDor.Msg_RC_RemoveSkill)value , source);
 				
 			case 568:
-				return SyleDor_Msg_RC_Revive((SyleDor.Msg_RC_Revive)value , source);
+				return ReadMsg_RC_Revive((SyleDor.Msg_RC_Revive)value , source);
 				
 			case 569:
-				return SyleDor_Msg_RC_ReviveWait((SyleDor.Msg_RC_ReviveWait)value , source);
+				return ReadMsg_RC_ReviveWait((SyleDor.Msg_RC_ReviveWait)value , source);
 				
 			case 570:
-				return SyleDor_Msg_RC_SendGfxMessage((SyleDor.Msg_RC_SendGfxMessage)value , source);
+				return ReadMsg_RC_SendGfxMessage((SyleDor.Msg_RC_SendGfxMessage)value , source);
 				
 			case 571:
-				return SyleDor_Msg_RC_SendGfxMessage_EventArg((SyleDor.Msg_RC_SendGfxMessage.EventArg)value , source);
+				return ReadMsg_RC_SendGfxMessage_EventArg((SyleDor.Msg_RC_SendGfxMessage.EventArg)value , source);
 				
 			case 572:
-				return SyleDor_Msg_RC_SendGfxMessageById((SyleDor.Msg_RC_SendGfxMessageById)value , source);
+				return ReadMsg_RC_SendGfxMessageById((SyleDor.Msg_RC_SendGfxMessageById)value , source);
 				
 			case 573:
-				return SyleDor_Msg_RC_SendGfxMessageById_EventArg((SyleDor.Msg_RC_SendGfxMessageById.EventArg)value , source);
+				return ReadMsg_RC_SendGfxMessageById_EventArg((SyleDor.Msg_RC_SendGfxMessageById.EventArg)value , source);
 				
 			case 574:
-				return SyleDor_Msg_RC_SetBlockedShader((SyleDor.Msg_RC_SetBlockedShader)value , source);
+				return ReadMsg_RC_SetBlockedShader((SyleDor.Msg_RC_SetBlockedShader)value , source);
 				
 			case 575:
-				return SyleDor_Msg_RC_SetCharacterActive((SyleDor.Msg_RC_SetCharacterActive)value , source);
+				return ReadMsg_RC_SetCharacterActive((SyleDor.Msg_RC_SetCharacterActive)value , source);
 				
 			case 576:
-				return SyleDor_Msg_RC_ShakeHands_Ret((SyleDor.Msg_RC_ShakeHands_Ret)value , source);
+				return ReadMsg_RC_ShakeHands_Ret((SyleDor.Msg_RC_ShakeHands_Ret)value , source);
 				
 			case 577:
 				// Like keys 20 and 21, this case passes value uncast and leaves its conversion to
 				// the reader.
-				return SyleDor_Msg_RC_ShowCombatData(value , source);
+				return ReadShakeHandsRetType(value , source);
 				
 			case 578:
-				return SyleDor_Msg_RC_ShowDlg((SyleDor.Msg_RC_ShowDlg)value , source);
+				return ReadShowDlg((SyleDor.Msg_RC_ShowDlg)value , source);
 				
 			case 579:
-				return SyleDor_Msg_RC_ShowUi((SyleDor.Msg_RC_ShowUi)value , source);
+				return ReadShowUi((SyleDor.Msg_RC_ShowUi)value , source);
 				
 			case 580:
-				return SyleDor_Msg_RC_ShowWall((SyleDor.Msg_RC_ShowWall)value , source);
+				return ReadShowWall((SyleDor.Msg_RC_ShowWall)value , source);
 				
 			case 581:
-				return SyleDor_Msg_RC_StartCountDown((SyleDor.Msg_RC_StartCountDown)value , source);
+				return ReadStartCountDown((SyleDor.Msg_RC_StartCountDown)value , source);
 				
 			case 582:
-				return SyleDor_Msg_RC_StopImpact((SyleDor.Msg_RC_StopImpact)value , source);
+				return ReadStopImpact((SyleDor.Msg_RC_StopImpact)value , source);
 				
 			case 583:
-				return SyleDor_Msg_RC_SyncCombatInfo((SyleDor.Msg_RC_SyncCombatInfo)value , source);
+				return ReadSyncCombatInfo((SyleDor.Msg_RC_SyncCombatInfo)value , source);
 				
 			case 584:
-				return SyleDor_Msg_RC_SyncCombatStatisticInfo((SyleDor.Msg_RC_SyncCombatStatisticInfo)value , source);
+				return ReadSyncCombatStatisticInfo((SyleDor.Msg_RC_SyncCombatStatisticInfo)value , source);
 				
 			case 585:
-				return SyleDor_Msg_RC_SyncCorpsBattleInfo((SyleDor.Msg_RC_SyncCorpsBattleInfo)value , source);
+				return ReadSyncCorpsBattleInfo((SyleDor.Msg_RC_SyncCorpsBattleInfo)value , source);
 				
 			case 586:
-				return SyleDor_Msg_RC_SyncNpcOwnerId((SyleDor.Msg_RC_SyncNpcOwnerId)value , source);
+				return ReadSyncNpcOwnerId((SyleDor.Msg_RC_SyncNpcOwnerId)value , source);
 				
 			case 587:
-				return SyleDor_Msg_RC_SyncProperty((SyleDor.Msg_RC_SyncProperty)value , source);
+				return ReadSyncProperty((SyleDor.Msg_RC_SyncProperty)value , source);
 				
 			case 588:
-				return SyleDor_Msg_RC_UpdateCoefficient((SyleDor.Msg_RC_UpdateCoefficient)value , source);
+				return ReadUpdateCoefficient((SyleDor.Msg_RC_UpdateCoefficient)value , source);
 				
 			case 589:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo((SyleDor.Msg_RC_UpdateUserBattleInfo)value , source);
+				return DeserializeMsg_RC_UpdateUserBattleInfo((SyleDor.Msg_RC_UpdateUserBattleInfo)value , source);
 				
 			case 590:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_EquipInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.EquipInfo)value , source);
+				return Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_EquipInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.EquipInfo)value , source);
 				
 			case 591:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_FashionMsg((SyleDor.Msg_RC_UpdateUserBattleInfo.FashionMsg)value , source);
+				return Deserialize__embedded_SyleDor_Msg_RC_UpdateUserBattleInfo_FashionMsg((SyleDor.Msg_RC_UpdateUserBattleInfo.FashionMsg)value , source);
 				
 			case 592:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_GemInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.GemInfo)value , source);
+				return Read_Msg_RC_UpdateUserBattleInfo_GemInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.GemInfo)value , source);
 				
 			case 593:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_LegacyInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.LegacyInfo)value , source);
+				return Read_Msg_RC_UpdateUserBattleInfo_LegacyInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.LegacyInfo)value , source);
 				
 			case 594:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_PartnerDataInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.PartnerDataInfo)value , source);
+				return Read_Msg_RC_UpdateUserBattleInfo_PartnerDataInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.PartnerDataInfo)value , source);
 				
 			case 595:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_PresetInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.PresetInfo)value , source);
+				return Read_Msg_RC_UpdateUserBattleInfo_PresetInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.PresetInfo)value , source);
 				
 			case 596:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_TalentDataMsg((SyleDor.Msg_RC_UpdateUserBattleInfo.TalentDataMsg)value , source);
+				return Read_Msg_RC_UpdateUserBattleInfo_TalentDataMsg((SyleDor.Msg_RC_UpdateUserBattleInfo.TalentDataMsg)value , source);
 				
 			case 597:
-				return SyleDor_Msg_RC_UpdateUserBattleInfo_XSoulDataInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.XSoulDataInfo)value , source);
+				return Read_Msg_RC_UpdateUserBattleInfo_XSoulDataInfo((SyleDor.Msg_RC_UpdateUserBattleInfo.XSoulDataInfo)value , source);
 				
 			case 598:
-				return SyleDor_Msg_RC_UserFace((SyleDor.Msg_RC_UserFace)value , source);
+				return Read_Msg_RC_UserFace((SyleDor.Msg_RC_UserFace)value , source);
 				
 			case 599:
-				return SyleDor_Msg_RC_UserMove((SyleDor.Msg_RC_UserMove)value , source);
+				return Read_Msg_RC_UserMove((SyleDor.Msg_RC_UserMove)value , source);
 				
 			case 600:
-				return SyleDor_Msg_RC_UserSkill((SyleDor.Msg_RC_UserSkill)value , source);
+				return ReadMsg_RC_UserSkill((SyleDor.Msg_RC_UserSkill)value , source);
 				
 			case 601:
 				// The Msg... types without an underscore sort after every Msg_ type, because '_'
 				// sorts before letters in ordinal order.
-				return SyleDor_MsgCorpsBattleUserInfo((SyleDor.MsgCorpsBattleUserInfo)value , source);
+				return ReadMsgCorpsBattleUserInfo((SyleDor.MsgCorpsBattleUserInfo)value , source);
 				
 			case 602:
-				return SyleDor_MsgMpvpUserInfo((SyleDor.MsgMpvpUserInfo)value , source);
+				return ReadMsgMpvpUserInfo((SyleDor.MsgMpvpUserInfo)value , source);
 				
 			case 603:
-				return SyleDor_MsgUserInfo((SyleDor.MsgUserInfo)value , source);
+				return ReadMsgUserInfo((SyleDor.MsgUserInfo)value , source);
 				
 			case 604:
-				return SyleDor_PartnerDataMsg((SyleDor.PartnerDataMsg)value , source);
+				return ReadPartnerDataMsg((SyleDor.PartnerDataMsg)value , source);
 				
 			case 605:
-				return SyleDor_PaymentRebateDataMsg((SyleDor.PaymentRebateDataMsg)value , source);
+				return ReadPaymentRebateDataMsg((SyleDor.PaymentRebateDataMsg)value , source);
 				
 			case 606:
-				return SyleDor_PaymentRebateDataMsg_AwardItemInfo((SyleDor.PaymentRebateDataMsg.AwardItemInfo)value , source);
+				return ReadAwardItemInfo((SyleDor.PaymentRebateDataMsg.AwardItemInfo)value , source);
 				
 			case 607:
 				// Position is a separate key from EncodePosition and EncodePosition3D, which are
 				// 10 and 11, and has its own reader.
-				return SyleDor_Position((SyleDor.Position)value , source);
+				return Merge10Method((SyleDor.Position)value , source);
 				
 			case 608:
-				return SyleDor_PromotionItemMsg((SyleDor.PromotionItemMsg)value , source);
+				return Merge12Method((SyleDor.PromotionItemMsg)value , source);
 				
 			case 609:
-				return SyleDor_PromotionShopMsg((SyleDor.PromotionShopMsg)value , source);
+				return Merge13Method((SyleDor.PromotionShopMsg)value , source);
 				
 			case 610:
-				return SyleDor_RefineDataMsg((SyleDor.RefineDataMsg)value , source);
+				return Merge17Method((SyleDor.RefineDataMsg)value , source);
 				
 			case 611:
-				return SyleDor_SelectedPartnerDataMsg((SyleDor.SelectedPartnerDataMsg)value , source);
+				return Merge18Method((SyleDor.SelectedPartnerDataMsg)value , source);
 				
 			case 612:
-				return SyleDor_SkillDataInfo((SyleDor.SkillDataInfo)value , source);
+				return Merge23Method((SyleDor.SkillDataInfo)value , source);
 				
 			case 613:
-				return SyleDor_TalentDataMsg((SyleDor.TalentDataMsg)value , source);
+				return DeserializeLengthPrefixedTalentDataMsg((SyleDor.TalentDataMsg)value , source);
 				
 			case 614:
-				return SyleDor_TDMatchInfoMsg((SyleDor.TDMatchInfoMsg)value , source);
+				return DeserializeLengthPrefixedTDMatchInfoMsg((SyleDor.TDMatchInfoMsg)value , source);
 				
 			case 615:
-				return SyleDor_TitleInfo((SyleDor.TitleInfo)value , source);
+				return DeserializeLengthPrefixedTitleInfo((SyleDor.TitleInfo)value , source);
 				
 			case 616:
 				// XSoulDataMsg, key 616, is the highest key. A key beyond it, or a negative one,
 				// falls to the default case.
-				return SyleDor_XSoulDataMsg((SyleDor.XSoulDataMsg)value , source);
+				return DeserializeLengthPrefixedXSoulDataMsg((SyleDor.XSoulDataMsg)value , source);
 				
 			// An unknown key returns null without reading anything from source. The caller gets no
 			// instance, and the bytes of that field stay unread.

@@ -6,31 +6,31 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         // default; a boxed value must be exactly this enum type or the unbox cast throws.
         if (value != null)
         {
-            return fvvdWGO6Y1N((SyleDor.GmResultEnum)value, reader);
+            return ReadGmResultEnum((SyleDor.GmResultEnum)value, reader);
         }
         // default of an enum is its zero value, even when no member is defined as zero.
         SyleDor.GmResultEnum defaultValue = default(SyleDor.GmResultEnum);
-        return fvvdWGO6Y1N(defaultValue, reader);
+        return ReadGmResultEnum(defaultValue, reader);
     }
 
     internal static object ReadGmStateEnum(object value, ProtoBuf.ProtoReader reader)
     {
         if (value != null)
         {
-            return tG2dW111D9f((SyleDor.GmStateEnum)value, reader);
+            return ReadGmStateEnum((SyleDor.GmStateEnum)value, reader);
         }
         SyleDor.GmStateEnum defaultValue = default(SyleDor.GmStateEnum);
-        return tG2dW111D9f(defaultValue, reader);
+        return ReadGmStateEnum(defaultValue, reader);
     }
 
     internal static object ReadShakeHandsRetType(object value, ProtoBuf.ProtoReader reader)
     {
         if (value != null)
         {
-            return h8KdqcWTgJh((SyleDor.Msg_RC_ShakeHands_Ret.RetType)value, reader);
+            return ReadShakeHandsRetType((SyleDor.Msg_RC_ShakeHands_Ret.RetType)value, reader);
         }
         SyleDor.Msg_RC_ShakeHands_Ret.RetType defaultValue = default(SyleDor.Msg_RC_ShakeHands_Ret.RetType);
-        return h8KdqcWTgJh(defaultValue, reader);
+        return ReadShakeHandsRetType(defaultValue, reader);
     }
 
     /// <summary>

@@ -110,7 +110,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                             // EndSubItem checks that the nested reader consumed exactly the
                             // length-prefixed bytes and restores the outer limit.
                             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            SyleDor.ItemDataMsg newValue = ProtobufSerializer.KpVdWpNlOyZ(oldValue, reader);
+                            SyleDor.ItemDataMsg newValue = ProtobufSerializer.ReadItemDataMsg(oldValue, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             if (newValue != null) {
                                 message.itemInfo = newValue;

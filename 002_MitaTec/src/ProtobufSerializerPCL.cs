@@ -325,7 +325,7 @@ if(instance == null) {
     instance = new global::SyleDor.Msg_LC_ExpeditionAwardResult();
     ProtoReader.NoteObject(instance, source);
 }
-var tmp2 = (instance.m_Items ?? (instance.m_Items = new List<global::SyleDor.Msg_LC_ExpeditionAwardResult.AwardItemInfo>()));
+var tmp2 = instance.m_Items;
 var field_tmp2 = source.FieldNumber;
 do { var tmpt2 = ProtoReader.StartSubItem(source); tmp2.Add(Read11_Msg_LC_ExpeditionAwardResult_items(null, source)); ProtoReader.EndSubItem(tmpt2, source); } 
 while(source.TryReadFieldHeader(field_tmp2));
@@ -456,7 +456,7 @@ ProtoWriter.WriteInt32(val, dest);
 if(instance.Tollgates != null) {
 ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
 var t = ProtoWriter.StartSubItem(instance.Tollgates, dest);
-Write0_Msg_LC_ExpeditionResetResult_Tollgates(instance.Tollgates, dest);
+WriteExpeditionResetResultTollgateDataForMsg(instance.Tollgates, dest);
 ProtoWriter.EndSubItem(t, dest);
 }
 {
@@ -564,7 +564,7 @@ if(instance == null) {
 // rather than replacing it. The result is only assigned when it is not null, which keeps a prior
 // value if the reader returns null.
 var tmp6 = instance.Tollgates;
-var tmpt6 = ProtoReader.StartSubItem(source); var tmpr6 = Read0_Msg_LC_ExpeditionResetResult_Tollgates(tmp6, source); ProtoReader.EndSubItem(tmpt6, source);
+var tmpt6 = ProtoReader.StartSubItem(source); var tmpr6 = ReadTollgateDataForMsg(tmp6, source); ProtoReader.EndSubItem(tmpt6, source);
 if(tmpr6 != null)
 {
   instance.Tollgates = tmpr6;
@@ -603,9 +603,9 @@ if(instance == null) {
 // Reading into a reused object therefore adds entries. The do/while takes consecutive field 10
 // entries in one pass, and a later non-adjacent field 10 reaches this case again and keeps
 // appending.
-var tmp10 = (instance.Partners ?? (instance.Partners = new List<global::SyleDor.Msg_LC_ExpeditionResetResult.ExpeditionPartner>()));
+var tmp10 = instance.Partners;
 var field_tmp10 = source.FieldNumber;
-do { var tmpt10 = ProtoReader.StartSubItem(source); tmp10.Add(Read13_Msg_LC_ExpeditionResetResult_Partners(null, source)); ProtoReader.EndSubItem(tmpt10, source); } 
+do { var tmpt10 = ProtoReader.StartSubItem(source); tmp10.Add(ReadExpeditionResetResultPartner(null, source)); ProtoReader.EndSubItem(tmpt10, source); } 
 while(source.TryReadFieldHeader(field_tmp10));
 continue;
 case 11:

@@ -531,7 +531,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                             // Each element starts from null so a fresh AwardItemInfo is built per
                             // entry; an empty sub-message still yields an item with default
                             // values.
-                            PaymentRebateDataMsg.AwardItemInfo item = ReadAwardItemInfo(null, reader);
+                            PaymentRebateDataMsg.AwardItemInfo item = ReadAwardItemInfo((global::SyleDor.PaymentRebateDataMsg.AwardItemInfo)null, reader);
                             // EndSubItem closes the length-delimited element; skipping it would
                             // leave the reader inside the nested item.
                             ProtoReader.EndSubItem(token, reader);

@@ -338,7 +338,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     // fill in the entry's length. Skipping either corrupts the framing of every
                     // later field.
                     var tok = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
-                    DamageInfoData_Serialize(item, writer);
+                    WriteDamageInfoData(item, writer);
                     global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
                 }
             }
@@ -352,7 +352,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
                     var tok = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
-                    DamageInfoData_Serialize(item, writer);
+                    WriteDamageInfoData(item, writer);
                     global::ProtoBuf.ProtoWriter.EndSubItem(tok, writer);
                 }
             }
@@ -405,7 +405,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                             var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Null is passed so each entry is deserialized into a new
                             // DamageInfoData instead of reusing an existing one.
-                            var val = DamageInfoData_Deserialize(null, reader);
+                            var val = ReadDamageInfoData(null, reader);
                             // EndSubItem must run before the next header is tried, or the reader
                             // would still be positioned inside the entry.
                             global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
@@ -422,7 +422,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                         do
                         {
                             var tok = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            var val = DamageInfoData_Deserialize(null, reader);
+                            var val = ReadDamageInfoData(null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                             list.Add(val);
                         } while (reader.TryReadFieldHeader(field0));

@@ -1,6 +1,5 @@
 #pragma warning disable 1591, 0612
 using ProtoBuf.Meta;
-[System.Runtime.InteropServices.ComVisible(true)]
 public sealed partial class ProtobufSerializer : TypeModel {
     /// <summary>
     /// Reads a MissionInfoForSync into obj, or into a new instance when obj is null. Fields may
@@ -638,7 +637,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
             // EndSubItem must follow Write_ArenaInfoMsg directly so the recorded length covers
             // exactly the ArenaInfoMsg bytes.
             ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(objValue, writer);
-            Write_ArenaInfoMsg(objValue, writer);
+            WriteArenaInfoMsg(objValue, writer);
             ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -726,7 +725,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                     // Read_ArenaInfoMsg inside the length of field 7, so the outer loop resumes at
                     // the next field of this message.
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    SyleDor.ArenaInfoMsg oldValue = Read_ArenaInfoMsg(objValue, reader);
+                    SyleDor.ArenaInfoMsg oldValue = ReadArenaInfoMsg(objValue, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     SyleDor.ArenaInfoMsg arenaInfoMsg;
                     // Only a non-null result replaces TargetInfo, so an existing opponent entry is

@@ -5,8 +5,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace SyleDor
-{
+using SyleDor;
     public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     {
 
@@ -93,7 +92,7 @@ namespace SyleDor
                             // ReadPosition to exactly its bytes, so its loop stops at the nested
                             // end and not at the end of the outer message.
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            SyleDor.Position position = ReadPosition(existing, reader);
+                            SyleDor.Position position = Merge10Method(existing, reader);
                             ProtoReader.EndSubItem(token, reader);
                             // Assigns only a non-null result, so a previously set position is
                             // never cleared by this step.
@@ -1036,6 +1035,5 @@ namespace SyleDor
         }
 
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,5 +1,4 @@
-namespace SyleDor
-{
+using SyleDor;
 
     public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     {
@@ -223,4 +222,3 @@ namespace SyleDor
             return value;
         }
     }
-}

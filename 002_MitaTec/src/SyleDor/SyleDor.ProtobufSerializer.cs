@@ -4,9 +4,7 @@ using System.Runtime.InteropServices;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace SyleDor
-{
-    [ComVisible(true)]
+using SyleDor;
     public sealed partial class ProtobufSerializer : TypeModel
     {
         private static readonly Dictionary<Type, int> knownTypes;
@@ -160,7 +158,7 @@ namespace SyleDor
                 {
                     ProtoWriter.WriteFieldHeader(9, WireType.String, writer);
                     token = ProtoWriter.StartSubItem(skill, writer);
-                    WriteSkillDataInfo(skill, writer);
+                    SkillDataInfoSerialize23Method(skill, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
@@ -184,7 +182,7 @@ namespace SyleDor
                 {
                     ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
                     token = ProtoWriter.StartSubItem(legacy, writer);
-                    WriteLegacyDataMsg(legacy, writer);
+                    SerializeLegacyDataMsg(legacy, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
@@ -195,7 +193,7 @@ namespace SyleDor
                 {
                     ProtoWriter.WriteFieldHeader(12, WireType.String, writer);
                     token = ProtoWriter.StartSubItem(xSoul, writer);
-                    WriteXSoulDataMsg(xSoul, writer);
+                    SerializeLengthPrefixedXSoulDataMsg(xSoul, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
@@ -206,7 +204,7 @@ namespace SyleDor
                 {
                     ProtoWriter.WriteFieldHeader(13, WireType.String, writer);
                     token = ProtoWriter.StartSubItem(talent, writer);
-                    WriteTalentDataMsg(talent, writer);
+                    TalentDataMsgSerialize24Method(talent, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
             }
@@ -419,7 +417,7 @@ namespace SyleDor
                     do
                     {
                         token = ProtoReader.StartSubItem(reader);
-                        SkillDataInfo skill = ReadSkillDataInfo(null, reader);
+                        SkillDataInfo skill = Merge23Method(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         activeSkills.Add(skill);
                     }
@@ -465,7 +463,7 @@ namespace SyleDor
                     do
                     {
                         token = ProtoReader.StartSubItem(reader);
-                        LegacyDataMsg legacy = ReadLegacyDataMsg(null, reader);
+                        LegacyDataMsg legacy = DeserializeLegacyDataMsg(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         legacyAttr.Add(legacy);
                     }
@@ -488,7 +486,7 @@ namespace SyleDor
                     do
                     {
                         token = ProtoReader.StartSubItem(reader);
-                        XSoulDataMsg xSoul = ReadXSoulDataMsg(null, reader);
+                        XSoulDataMsg xSoul = DeserializeLengthPrefixedXSoulDataMsg(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         xSouls.Add(xSoul);
                     }
@@ -511,7 +509,7 @@ namespace SyleDor
                     do
                     {
                         token = ProtoReader.StartSubItem(reader);
-                        TalentDataMsg talent = ReadTalentDataMsg(null, reader);
+                        TalentDataMsg talent = DeserializeLengthPrefixedTalentDataMsg(null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         talents.Add(talent);
                     }
@@ -567,7 +565,7 @@ namespace SyleDor
                     do
                     {
                         token = ProtoReader.StartSubItem(reader);
-                        ArenaInfoMsg.GemInfo gem = ReadGemInfo(null, reader);
+                        ArenaInfoMsg.GemInfo gem = ReadGemInfo((global::SyleDor.ArenaInfoMsg.GemInfo)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         gems.Add(gem);
                     }
@@ -802,4 +800,3 @@ namespace SyleDor
             ProtoWriter.AppendExtensionData(value, writer);
         }
     }
-}

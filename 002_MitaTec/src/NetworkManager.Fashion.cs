@@ -5,9 +5,9 @@ using MitaTec;
 using SyleDor;
 internal sealed partial class NetworkManager
 {
-    void OnMessage_LC_BuyEliteCountResult(NetClientEvent a)
+    void OnMessage_LC_BuyEliteCountResult(LobbyMessaging.LobbyJsonMessage a)
     {
-        Msg_LC_BuyEliteCountResult msg = a.Msg as Msg_LC_BuyEliteCountResult;
+        Msg_LC_BuyEliteCountResult msg = a.ProtoData as Msg_LC_BuyEliteCountResult;
         if (msg != null)
         {
             if (msg.m_ResultCode == 0)
@@ -34,7 +34,7 @@ internal sealed partial class NetworkManager
         }
     }
 
-    void OnMessage_LC_BuyFashionResult(NetClientEvent e)
+    void OnMessage_LC_BuyFashionResult(LobbyMessaging.LobbyJsonMessage e)
     {
         UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
         // The scene user and its equipment state are required up front; without them the handler
@@ -43,7 +43,7 @@ internal sealed partial class NetworkManager
         {
             return;
         }
-        Msg_LC_BuyFashionResult msg = e.Msg as Msg_LC_BuyFashionResult;
+        Msg_LC_BuyFashionResult msg = e.ProtoData as Msg_LC_BuyFashionResult;
         if (null == msg)
         {
             return;
@@ -153,14 +153,14 @@ internal sealed partial class NetworkManager
         }
     }
 
-    void OnMessage_LC_MountFashionResult(NetClientEvent e)
+    void OnMessage_LC_MountFashionResult(LobbyMessaging.LobbyJsonMessage e)
     {
         UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
         }
-        Msg_LC_MountFashionResult msg = e.Msg as Msg_LC_MountFashionResult;
+        Msg_LC_MountFashionResult msg = e.ProtoData as Msg_LC_MountFashionResult;
         if (null == msg)
         {
             return;
@@ -260,14 +260,14 @@ internal sealed partial class NetworkManager
         }
     }
 
-    void OnMessage_LC_UnmountFashionResult(NetClientEvent e)
+    void OnMessage_LC_UnmountFashionResult(LobbyMessaging.LobbyJsonMessage e)
     {
         UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
         }
-        Msg_LC_UnmountFashionResult msg = e.Msg as Msg_LC_UnmountFashionResult;
+        Msg_LC_UnmountFashionResult msg = e.ProtoData as Msg_LC_UnmountFashionResult;
         if (null == msg)
         {
             return;
@@ -367,23 +367,23 @@ internal sealed partial class NetworkManager
     /// The message is checked but nothing is done with it; no data changes and no interface event
     /// is sent.
     /// </summary>
-    void OnMessage_LC_NoticeFashionOverdueSoon(NetClientEvent e)
+    void OnMessage_LC_NoticeFashionOverdueSoon(LobbyMessaging.LobbyJsonMessage e)
     {
         UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
         }
-        Msg_LC_NoticeFashionOverdueSoon msg = e.Msg as Msg_LC_NoticeFashionOverdueSoon;
+        Msg_LC_NoticeFashionOverdueSoon msg = e.ProtoData as Msg_LC_NoticeFashionOverdueSoon;
         if (null == msg)
         {
             return;
         }
     }
 
-    void OnMessage_LC_NoticeFashionOverdue(NetClientEvent e)
+    void OnMessage_LC_NoticeFashionOverdue(LobbyMessaging.LobbyJsonMessage e)
     {
-        Msg_LC_NoticeFashionOverdue msg = e.Msg as Msg_LC_NoticeFashionOverdue;
+        Msg_LC_NoticeFashionOverdue msg = e.ProtoData as Msg_LC_NoticeFashionOverdue;
         if (null == msg)
         {
             return;
@@ -466,15 +466,15 @@ internal sealed partial class NetworkManager
     {
         try
         {
-            NetClientEvent msg = new NetClientEvent(JsonMessageID.BuyFashion);
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.BuyFashion);
 
             // The local player id is attached under the "guid" key; the request is sent as-is, and
             // any exception while building or sending is logged and not rethrown.
-            GFx.SetActorValue(msg.m_Values, "guid", m_LocalPlayerId);
+            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
             Msg_CL_BuyFashion msgDef = new Msg_CL_BuyFashion();
             msgDef.m_ItemID = nId;    // id
             msgDef.m_TimeType = nTimeType;  // 类型
-            msg.Msg = msgDef;
+            msg.ProtoData = msgDef;
 
             SendMessage(msg);
         }
@@ -491,13 +491,13 @@ internal sealed partial class NetworkManager
     {
         try
         {
-            NetClientEvent msg = new NetClientEvent(JsonMessageID.SetFashionShow);
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetFashionShow);
 
-            GFx.SetActorValue(msg.m_Values, "guid", m_LocalPlayerId);
+            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
             Msg_CL_SetFashionShow msgDef = new Msg_CL_SetFashionShow();
             msgDef.m_FashionPartType = nPart;
             msgDef.m_IsHide = bIsHide;              // 是否隐藏对应部件
-            msg.Msg = msgDef;
+            msg.ProtoData = msgDef;
 
             SendMessage(msg);
         }
@@ -527,12 +527,12 @@ internal sealed partial class NetworkManager
     {
         try
         {
-            NetClientEvent msg = new NetClientEvent(JsonMessageID.DressFashion);
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DressFashion);
 
-            GFx.SetActorValue(msg.m_Values, "guid", m_LocalPlayerId);
+            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
             Msg_CL_MountFashion msgDef = new Msg_CL_MountFashion();
             msgDef.m_FashionID = nFashionId;    // 时装编号
-            msg.Msg = msgDef;
+            msg.ProtoData = msgDef;
 
             SendMessage(msg);
         }
@@ -550,12 +550,12 @@ internal sealed partial class NetworkManager
     {
         try
         {
-            NetClientEvent msg = new NetClientEvent(JsonMessageID.UnmountFashion);
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UnmountFashion);
 
-            GFx.SetActorValue(msg.m_Values, "guid", m_LocalPlayerId);
+            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
             Msg_CL_UnmountFashion msgDef = new Msg_CL_UnmountFashion();
             msgDef.m_FashionID = nFashionId;    // 脱掉的时装编号
-            msg.Msg = msgDef;
+            msg.ProtoData = msgDef;
 
             SendMessage(msg);
         }
@@ -568,9 +568,9 @@ internal sealed partial class NetworkManager
     //=================================================================================
     // 体力消息
 
-    void OnMessage_LC_SyncVitality(NetClientEvent e)
+    void OnMessage_LC_SyncVitality(LobbyMessaging.LobbyJsonMessage e)
     {
-        Msg_LC_SyncVitality msg = e.Msg as Msg_LC_SyncVitality;
+        Msg_LC_SyncVitality msg = e.ProtoData as Msg_LC_SyncVitality;
         if (null == msg)
         {
             return;
@@ -591,14 +591,14 @@ internal sealed partial class NetworkManager
             });
     }
 
-    void OnMessage_LC_SetFashionShowResult(NetClientEvent e)
+    void OnMessage_LC_SetFashionShowResult(LobbyMessaging.LobbyJsonMessage e)
     {
         UserInfo selfInfo = WorldSystem.Instance.CreateOrGetUser();
         if (null == selfInfo || null == selfInfo.GetEquipmentStateInfo())
         {
             return;
         }
-        Msg_LC_SetFashionShowResult msg = e.Msg as Msg_LC_SetFashionShowResult;
+        Msg_LC_SetFashionShowResult msg = e.ProtoData as Msg_LC_SetFashionShowResult;
         if (null == msg)
         {
             return;
@@ -691,9 +691,9 @@ internal sealed partial class NetworkManager
             });
     }
 
-    void OnMessage_LC_SyncHomeNotice(NetClientEvent e)
+    void OnMessage_LC_SyncHomeNotice(LobbyMessaging.LobbyJsonMessage e)
     {
-        Msg_LC_SyncHomeNotice msg = e.Msg as Msg_LC_SyncHomeNotice;
+        Msg_LC_SyncHomeNotice msg = e.ProtoData as Msg_LC_SyncHomeNotice;
         if (null == msg)
         {
             return;
@@ -705,9 +705,9 @@ internal sealed partial class NetworkManager
             });
     }
 
-    void OnMessage_LC_SyncFightingScore(NetClientEvent e)
+    void OnMessage_LC_SyncFightingScore(LobbyMessaging.LobbyJsonMessage e)
     {
-        Msg_LC_SyncFightingScore msg = e.Msg as Msg_LC_SyncFightingScore;
+        Msg_LC_SyncFightingScore msg = e.ProtoData as Msg_LC_SyncFightingScore;
         if (null == msg)
         {
             return;
@@ -746,9 +746,9 @@ internal sealed partial class NetworkManager
     /// 打开继续挑战界面
     /// </summary>
     /// <param name="a"></param>
-    void OnMessage_LC_ItemsGiveBack(NetClientEvent a)
+    void OnMessage_LC_ItemsGiveBack(LobbyMessaging.LobbyJsonMessage a)
     {
-        Msg_LC_ItemsGiveBack msg = a.Msg as Msg_LC_ItemsGiveBack;
+        Msg_LC_ItemsGiveBack msg = a.ProtoData as Msg_LC_ItemsGiveBack;
         if (null == msg || null == msg.m_Items)
         {
             return;
@@ -776,9 +776,9 @@ internal sealed partial class NetworkManager
     /// <param name="a">
     /// A <see cref="NetClientEvent"/>
     /// </param>
-    void OnMessage_LC_StoryMessage(NetClientEvent a)
+    void OnMessage_LC_StoryMessage(LobbyMessaging.LobbyJsonMessage a)
     {
-        Msg_CLC_StoryMessage msg = a.Msg as Msg_CLC_StoryMessage;
+        Msg_CLC_StoryMessage msg = a.ProtoData as Msg_CLC_StoryMessage;
         if (null != msg)
         {
             try
@@ -827,9 +827,9 @@ internal sealed partial class NetworkManager
     //=================================================================================
     // gm命令
 
-    void OnMessage_LC_GmCode(NetClientEvent e)
+    void OnMessage_LC_GmCode(LobbyMessaging.LobbyJsonMessage e)
     {
-        Msg_LC_GmCode msg = e.Msg as Msg_LC_GmCode;
+        Msg_LC_GmCode msg = e.ProtoData as Msg_LC_GmCode;
         if (null != msg)
         {
             WorldSystem.Instance.ParseGMCode(msg.m_Content);
@@ -839,9 +839,9 @@ internal sealed partial class NetworkManager
     //=================================================================================
     // 回流邀请信息
 
-    void OnMessage_LC_InviteInfoAfterRoleEnter(NetClientEvent e)
+    void OnMessage_LC_InviteInfoAfterRoleEnter(LobbyMessaging.LobbyJsonMessage e)
     {
-        Msg_LC_InviteInfoAfterRoleEnter msg = e.Msg as Msg_LC_InviteInfoAfterRoleEnter;
+        Msg_LC_InviteInfoAfterRoleEnter msg = e.ProtoData as Msg_LC_InviteInfoAfterRoleEnter;
 
         RoleInfo role_info = LobbyClient.Instance.CurrentRole;
         if (null != role_info)

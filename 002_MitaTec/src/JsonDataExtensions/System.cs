@@ -243,7 +243,7 @@ namespace Messaging2
 		{
 			if (initialized)
 			{
-				oX7rlsm2cbaFFRPQC5I.Envelope envelope = ParseMessage(text);
+				LobbyMessaging.LobbyJsonMessage envelope = ParseMessage(text);
 				if (envelope != null)
 				{
 					Dispatch(envelope);
@@ -251,12 +251,12 @@ namespace Messaging2
 			}
 		}
 		// 调用注册的处理方法。
-		private static void Dispatch(oX7rlsm2cbaFFRPQC5I.Envelope envelope)
+		private static void Dispatch(LobbyMessaging.LobbyJsonMessage envelope)
 		{
 			// Ids outside the table, or without a handler, are dropped without logging.
-			if (initialized&& (envelope != null) && (0 <= envelope.rZ01DiV6Tq) && (envelope.rZ01DiV6Tq < slots.Length))
+			if (initialized&& (envelope != null) && (0 <= envelope.MessageId) && (envelope.MessageId < slots.Length))
 			{
-				Messaging.MessageHandler handler = slots[envelope.rZ01DiV6Tq].Handler;
+				Messaging.MessageHandler handler = slots[envelope.MessageId].Handler;
 				if (handler != null)
 				{
 					// A throwing handler is logged with its id, and the exception does not reach
@@ -268,7 +268,7 @@ namespace Messaging2
 					catch (Exception ex)
 					{
 						MitaTec.LogSystem.Error("派发数据创建消息时出现异常。{0}，{1}，{2}",
-							envelope.rZ01DiV6Tq,
+							envelope.MessageId,
 							ex.Message,
 							ex.StackTrace);
 					}
@@ -276,9 +276,9 @@ namespace Messaging2
 			}
 		}
 		// 将字符串转换为本地消息结构。
-		private static oX7rlsm2cbaFFRPQC5I.Envelope ParseMessage(string text)
+		private static LobbyMessaging.LobbyJsonMessage ParseMessage(string text)
 		{
-			oX7rlsm2cbaFFRPQC5I.Envelope result = null;
+			LobbyMessaging.LobbyJsonMessage result = null;
 			if (initialized)
 			{
 				try
@@ -297,12 +297,12 @@ namespace Messaging2
 						// Once the id parses, the envelope exists. A later failure in the JSON or
 						// payload step is logged, and the envelope is still returned with whatever
 						// fields were set by then.
-						result = new oX7rlsm2cbaFFRPQC5I.Envelope(messageId);
+						result = new LobbyMessaging.LobbyJsonMessage(messageId);
 						if (0 < secondBar)
 						{
 							string json = text.Substring(firstBar + 1, secondBar - firstBar - 1);
 							string payload = text.Substring(secondBar + 1);
-							result.UUI1OMxkm7 = LitJson.JsonMapper.ToObject(json);
+							result.Json = LitJson.JsonMapper.ToObject(json);
 							// The payload is decoded only when a type is registered for this id;
 							// otherwise it is ignored. An id outside 0..527 throws here and is
 							// handled by the catch below.
@@ -310,13 +310,13 @@ namespace Messaging2
 							if (payloadType != null)
 							{
 								byte[] bytes = System.Convert.FromBase64String(payload);
-								result.Wqq1pptVeP = GetSerializer().gwNdwO7BA(payloadType, bytes);
+								result.ProtoData = GetSerializer().gwNdwO7BA(payloadType, bytes);
 							}
 						}
 						else
 						{
 							string json = text.Substring(firstBar + 1);
-							result.UUI1OMxkm7 = LitJson.JsonMapper.ToObject(json);
+							result.Json = LitJson.JsonMapper.ToObject(json);
 						}
 					}
 				}
@@ -334,20 +334,20 @@ namespace Messaging2
 		// 压入虚拟机中的数据。
 		internal static bool       SendData(int messageId, LitJson.JsonData data)
 		{
-			oX7rlsm2cbaFFRPQC5I.Envelope envelope = new oX7rlsm2cbaFFRPQC5I.Envelope(messageId);
-			envelope.UUI1OMxkm7 = data;
+			LobbyMessaging.LobbyJsonMessage envelope = new LobbyMessaging.LobbyJsonMessage(messageId);
+			envelope.Json = data;
 			return Send(envelope);
 		}
 		// 压入虚拟机中的数据。
-		internal static bool       Send(oX7rlsm2cbaFFRPQC5I.Envelope envelope)
+		internal static bool       Send(LobbyMessaging.LobbyJsonMessage envelope)
 		{
 			// 将消息打包为字符串。
 			string text = PackMessage(envelope);
 			// Returns the bus's result for this single send.
-			return tal308mhj1ypFegKIhX.MessageBus.PUShnk1ssc().WZoR9fo8vh(text);
+			return tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.SendRawMessage(text);
 		}
 		// 发送指定消息。
-		internal static bool	   SendRepeated(oX7rlsm2cbaFFRPQC5I.Envelope envelope)
+		internal static bool	   SendRepeated(LobbyMessaging.LobbyJsonMessage envelope)
 		{
 			// 将消息打包为字符串。
 			string text = PackMessage(envelope);
@@ -355,25 +355,25 @@ namespace Messaging2
 			// always returns true.
 			for (int index = 0; index < 32; ++index)
 			{
-				tal308mhj1ypFegKIhX.MessageBus.PUShnk1ssc().WZoR9fo8vh(text);
+				tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.SendRawMessage(text);
 			}
 			return true;
 		}
 		// 数据打包的流程写在这里。
-		private static string	   PackMessage(oX7rlsm2cbaFFRPQC5I.Envelope envelope)
+		private static string	   PackMessage(LobbyMessaging.LobbyJsonMessage envelope)
 		{
 			StringBuilder builder = new StringBuilder();
 			// 写入指令
-			builder.Append(envelope.rZ01DiV6Tq);
+			builder.Append(envelope.MessageId);
 			// 添加主数据块
 			builder.Append('|');
-			builder.Append(LitJson.JsonMapper.ToJson(envelope.UUI1OMxkm7));
+			builder.Append(LitJson.JsonMapper.ToJson(envelope.Json));
 			// The payload section is written only when there is a payload, which matches the
 			// two-section form ParseMessage accepts. For example, id 7 with body {"a":1} and no
 			// payload packs as 7|{"a":1}.
-			if (envelope.Wqq1pptVeP != null)
+			if (envelope.ProtoData != null)
 			{
-				byte[] bytes = GetSerializer().KvVyJSbrM(envelope.Wqq1pptVeP);
+				byte[] bytes = GetSerializer().KvVyJSbrM(envelope.ProtoData);
 				builder.Append('|');
 				builder.Append(System.Convert.ToBase64String(bytes));
 			}

@@ -11,9 +11,9 @@ namespace JsonMessaging
 	internal sealed partial class JsonMessageSystem
 	{
 		#region 允许进入隐藏关卡结果
-		private void HandleSecretAreaTrialResult(JsonMessage message )
+		private void HandleSecretAreaTrialResult(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			
 			Msg_LC_SecretAreaTrialResult result =  message.ProtoData  as Msg_LC_SecretAreaTrialResult;
 			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -78,10 +78,10 @@ namespace JsonMessaging
 		
 		
 		#region 隐藏关奖励信息
-		private void HandleSecretAreaTrialAward(JsonMessage message )
+		private void HandleSecretAreaTrialAward(LobbyMessaging.LobbyJsonMessage message )
 		{
 			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			
 			Msg_LC_SecretAreaTrialAward msg =  message.ProtoData as Msg_LC_SecretAreaTrialAward;
 			if (role != null && msg != null)
@@ -108,9 +108,9 @@ namespace JsonMessaging
 		
 		
 		#region 钻石额外购买次数
-		private void HandleDiamondExtraBuyBoxResult(JsonMessage message )
+		private void HandleDiamondExtraBuyBoxResult(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			Msg_LC_DiamondExtraBuyBoxResult result =  message.ProtoData  as Msg_LC_DiamondExtraBuyBoxResult;
 			if(role != null && result != null)
@@ -165,9 +165,9 @@ namespace JsonMessaging
 		
 		
 		#region 完成任务
-		private void HandleMissionCompleted(JsonMessage message )
+		private void HandleMissionCompleted(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			JsonDataHelper.GetUlong(data, "hYOg8Q4Evo7Hb8PtQK9");
 			
 			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -184,9 +184,9 @@ namespace JsonMessaging
 		#endregion
 		
 		#region 当前可完成任务信息
-		private void HandleSyncMissionList(JsonMessage message )
+		private void HandleSyncMissionList(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			JsonDataHelper.GetUlong(data, "hYOg8Q4Evo7Hb8PtQK9");
 			
 			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -230,9 +230,9 @@ namespace JsonMessaging
 		#endregion
 		
 		#region 系统喇叭
-		private void HandleSyncNoticeContent(JsonMessage message )
+		private void HandleSyncNoticeContent(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			
 			Msg_LC_SyncNoticeContent msg =  message.ProtoData as Msg_LC_SyncNoticeContent;
 			if(msg != null)
@@ -254,9 +254,9 @@ namespace JsonMessaging
 		#endregion
 		
 		#region 无底深渊扫荡结果
-		private void HandleMpveAwardResult(JsonMessage message )
+		private void HandleMpveAwardResult(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			Msg_LC_MpveAwardResult msg =  message.ProtoData as Msg_LC_MpveAwardResult;
 			if(msg != null)
 			{
@@ -313,9 +313,9 @@ namespace JsonMessaging
 		#endregion
 		
 		#region 周围玩家位置信息
-		void HandleRequestUsersResult(JsonMessage message )
+		void HandleRequestUsersResult(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData;
+			LitJson.JsonData data = message.Json;
 			
 			Msg_LC_RequestUsersResult msg =  message.ProtoData  as Msg_LC_RequestUsersResult;
 			if(msg != null)
@@ -354,9 +354,9 @@ namespace JsonMessaging
 		#endregion
 
 		#region 其他玩家位置信息
-		void HandleRequestUserPositionResult(JsonMessage message )
+		void HandleRequestUserPositionResult(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData; 
+			LitJson.JsonData data = message.Json; 
 			
 			Msg_LC_RequestUserPositionResult msg =  message.ProtoData  as Msg_LC_RequestUserPositionResult;
 			if(msg != null)
@@ -407,9 +407,9 @@ namespace JsonMessaging
 		#endregion
 
 		#region 更改玩家卡片信息
-		private void HandleSyncPlayerInfo(JsonMessage message )
+		private void HandleSyncPlayerInfo(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData; 
+			LitJson.JsonData data = message.Json; 
 			
 			
 			Msg_LC_SyncPlayerInfo msg_user_info =  message.ProtoData as Msg_LC_SyncPlayerInfo;
@@ -424,9 +424,9 @@ namespace JsonMessaging
 				GfxForLogicThread.PublishGfxEvent("RequestPlayerInfo", "event_group_6", new object[] { nick, level, score, corpsId});
 			}
 		}
-		private void HandleSyncPlayerDetail(JsonMessage message )
+		private void HandleSyncPlayerDetail(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData; 
+			LitJson.JsonData data = message.Json; 
 			
 			Msg_LC_SyncPlayerDetail msg_user_detail =  message.ProtoData as Msg_LC_SyncPlayerDetail;
 			if(msg_user_detail != null)
@@ -604,9 +604,9 @@ namespace JsonMessaging
 		/// <summary>
 		/// The message body is not read. The event is raised with no arguments.
 		/// </summary>
-		private void HandleRequestPlayerFashionInfo(JsonMessage message )
+		private void HandleRequestPlayerFashionInfo(LobbyMessaging.LobbyJsonMessage message )
 		{
-			LitJson.JsonData data = message.JsonData; 
+			LitJson.JsonData data = message.Json; 
 			GfxForLogicThread.PublishGfxEvent("RequestPlayerFashionInfo", "event_group_6", new object[] { });
 		}
 		#region 体力查询
@@ -615,10 +615,10 @@ namespace JsonMessaging
 			// Send failures are logged and swallowed, so callers never see an exception.
 			try
 			{
-				JsonMessage sendmessage = new JsonMessage(JsonMessageID.RequestVigor);
+				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestVigor);
 				// Each outgoing request is stamped with W9o11exkB2 under the same key the incoming
 				// handlers read.
-				JsonDataHelper.SetUlong(sendmessage.JsonData, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 				SendMessage(sendmessage);
 			}
 			catch (Exception e)
@@ -637,8 +637,8 @@ namespace JsonMessaging
 		{
 			try
 			{
-				JsonMessage sendmessage = new JsonMessage(JsonMessageID.SetNewbieFlag);
-				JsonDataHelper.SetUlong(sendmessage.JsonData, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetNewbieFlag);
+				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 
 				Msg_CL_SetNewbieFlag msg = new Msg_CL_SetNewbieFlag();
 				msg.m_Bit = key;
@@ -664,8 +664,8 @@ namespace JsonMessaging
 		{
 			try
 			{
-				JsonMessage sendmessage = new JsonMessage(JsonMessageID.RecordNewbieFlag);
-				JsonDataHelper.SetUlong(sendmessage.JsonData, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RecordNewbieFlag);
+				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 
 				Msg_CL_RecordNewbieFlag msg = new Msg_CL_RecordNewbieFlag();
 				msg.m_Bit = key;
@@ -689,8 +689,8 @@ namespace JsonMessaging
 		{
 			try
 			{
-				JsonMessage sendmessage = new JsonMessage(JsonMessageID.UploadFPS);
-				JsonDataHelper.SetUlong(sendmessage.JsonData, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UploadFPS);
+				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 				Msg_CL_UploadFPS msg = new Msg_CL_UploadFPS();
 				msg.m_Fps = fps;
 				msg.m_Nickname = name;
@@ -712,8 +712,8 @@ namespace JsonMessaging
 		{
 			try
 			{
-				JsonMessage sendmessage = new JsonMessage(JsonMessageID.SetNewbieActionFlag);
-				JsonDataHelper.SetUlong(sendmessage.JsonData, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetNewbieActionFlag);
+				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 
 				Msg_CL_SetNewbieActionFlag msg = new Msg_CL_SetNewbieActionFlag();
 				msg.m_Bit = key;

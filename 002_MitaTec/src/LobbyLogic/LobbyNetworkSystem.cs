@@ -12,8 +12,8 @@ namespace LobbyLogic {
 
                 // Ids of zero or below are dropped silently, with no message and no event.
                 if (itemId > 0) {
-                    LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.LiftSkill);
-                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.LiftSkill);
+                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                     SyleDor.Msg_CL_LiftSkill lyricMsg = new SyleDor.Msg_CL_LiftSkill();
                     lyricMsg.m_SkillId = itemId;
                     msg.ProtoData = lyricMsg;
@@ -50,8 +50,8 @@ namespace LobbyLogic {
                                 MitaTec.GeneralOperationResult lcr = MitaTec.GeneralOperationResult.LC_Failure_CostError;
                                 MitaTec.GfxForLogicThread.PublishGfxEvent(StringData.StringTable.Get(7302), StringData.StringTable.Get(12992), lcr);
                             } else {
-                                LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.BuyStamina);
-                                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyStamina);
+                                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                                 SendLobbyMessage(msg);
                             }
                         }
@@ -89,8 +89,8 @@ namespace LobbyLogic {
                 }
 
                 if (enoughGold) {
-                    LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.MidasTouch);
-                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.MidasTouch);
+                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                     SendLobbyMessage(msg);
                 } else {
                     MitaTec.GeneralOperationResult lcr = MitaTec.GeneralOperationResult.LC_Failure_CostError;
@@ -108,8 +108,8 @@ namespace LobbyLogic {
                     return;
                 }
 
-                LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.GetAllExchangeGoods);
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.GetAllExchangeGoods);
+                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                 SyleDor.Msg_CL_GetAllExchangeGoods gReq = new SyleDor.Msg_CL_GetAllExchangeGoods();
                 gReq.m_ExchangeShopConfigId = unionShopId;
                 msg.ProtoData = gReq;
@@ -126,8 +126,8 @@ namespace LobbyLogic {
                     return;
                 }
 
-                LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.ExchangeGoods);
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ExchangeGoods);
+                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                 SyleDor.Msg_CL_ExchangeGoods gReq = new SyleDor.Msg_CL_ExchangeGoods();
                 gReq.m_ExchangeId = exchangeId;
                 msg.ProtoData = gReq;
@@ -182,8 +182,8 @@ namespace LobbyLogic {
                     return;
                 }
 
-                LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.RequestRefreshExchange);
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestRefreshExchange);
+                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                 SyleDor.Msg_CL_RequestRefreshExchange gReq = new SyleDor.Msg_CL_RequestRefreshExchange();
                 gReq.m_IsInitiative = isInitiative;
                 gReq.m_ExchangeShopConfigId = exchangeId;
@@ -228,8 +228,8 @@ namespace LobbyLogic {
 
                     MitaTec.CharacterProperty heroProp = userInfo.GetActualProperty();
                     if (MitaTec.WorldSystem.Instance.IsSecretArea() && heroProp != null) {
-                        LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.SecretAreaFightingInfo);
-                        LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                        LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.SecretAreaFightingInfo);
+                        LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                         SyleDor.Msg_CL_SecretAreaFightingInfo sgReq = new SyleDor.Msg_CL_SecretAreaFightingInfo();
                         sgReq.m_Difficulty = difficulty;
                         sgReq.m_Segment = segment;
@@ -317,8 +317,8 @@ namespace LobbyLogic {
         /// exceptions reach the caller.
         /// </summary>
         internal void RequestSecretAreaTrial(int difficulty, bool sweep, bool refresh) {
-            LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.SecretAreaTrial);
-            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.SecretAreaTrial);
+            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
             SyleDor.Msg_CL_SecretAreaTrial gReq = new SyleDor.Msg_CL_SecretAreaTrial();
             gReq.m_Difficulty = difficulty;
             gReq.m_Sweept = sweep;
@@ -332,8 +332,8 @@ namespace LobbyLogic {
         }
 
         internal void RequestDeleteMail(ulong mailGuid) {
-            LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.DeleteMail);
-            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.DeleteMail);
+            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
             SyleDor.Msg_CL_DeleteMail gReq = new SyleDor.Msg_CL_DeleteMail();
             gReq.m_MailGuid = mailGuid;
             msg.ProtoData = gReq;
@@ -341,14 +341,14 @@ namespace LobbyLogic {
         }
 
         internal void RequestActiveVipMedal() {
-            LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.ActiveVipMedal);
-            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ActiveVipMedal);
+            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
             SendLobbyMessage(msg);
         }
 
         internal void RequestDiamondExtraBuyBox(int sceneId, int gridIndex) {
-            LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.DiamondExtraBuyBox);
-            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.DiamondExtraBuyBox);
+            LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
             SyleDor.Msg_CL_DiamondExtraBuyBox gReq = new SyleDor.Msg_CL_DiamondExtraBuyBox();
             gReq.m_BoxPlace = gridIndex;
             gReq.m_SceneId = sceneId;
@@ -431,8 +431,8 @@ namespace LobbyLogic {
                         }
                     }
 
-                    LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.FinishExpedition);
-                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.FinishExpedition);
+                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                     SyleDor.Msg_CL_FinishExpedition gReq = new SyleDor.Msg_CL_FinishExpedition();
                     gReq.m_SceneId = sceneId;
                     gReq.m_TollgateNum = finishNum;
@@ -455,8 +455,8 @@ namespace LobbyLogic {
             try {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null) {
-                    LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.ExpeditionAward);
-                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ExpeditionAward);
+                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                     SyleDor.Msg_CL_ExpeditionAward gReq = new SyleDor.Msg_CL_ExpeditionAward();
                     gReq.m_TollgateNum = num;
                     msg.ProtoData = gReq;
@@ -469,11 +469,11 @@ namespace LobbyLogic {
 
         internal void RequestGowStarList(int start, int count) {
             try {
-                LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.GetGowStarList);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.GetGowStarList);
                 // This request and the expedition info query use the field W9o11exkB2 as the
                 // sequence value, instead of getting a new sequence number as the other requests
                 // do.
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), W9o11exkB2);
+                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), W9o11exkB2);
                 SyleDor.Msg_CL_GetGowStarList gReq = new SyleDor.Msg_CL_GetGowStarList();
                 gReq.m_Start = start;
                 gReq.m_Count = count;
@@ -486,8 +486,8 @@ namespace LobbyLogic {
 
         internal void RequestExpeditionInfo() {
             try {
-                LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.QueryExpeditionInfo);
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryExpeditionInfo);
+                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), W9o11exkB2);
                 SendLobbyMessage(msg);
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
@@ -498,8 +498,8 @@ namespace LobbyLogic {
             try {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null) {
-                    LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.FinishMission);
-                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.FinishMission);
+                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                     SyleDor.Msg_CL_FinishMission gReq = new SyleDor.Msg_CL_FinishMission();
                     // The tollgate number is sent as the mission id.
                     gReq.m_MissionId = tollgateNum;
@@ -515,8 +515,8 @@ namespace LobbyLogic {
             try {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null) {
-                    LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.ExpeditionFailure);
-                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ExpeditionFailure);
+                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                     SendLobbyMessage(msg);
                 }
             } catch (Exception ex) {
@@ -528,8 +528,8 @@ namespace LobbyLogic {
             try {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null) {
-                    LobbyMessages.JsonMessage msg = new LobbyMessages.JsonMessage(MitaTec.JsonMessageID.ExpeditionSweep);
-                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.JsonData, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ExpeditionSweep);
+                    LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
                     SendLobbyMessage(msg);
                 }
             } catch (Exception ex) {

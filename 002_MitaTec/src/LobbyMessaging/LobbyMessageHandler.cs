@@ -5,10 +5,10 @@ namespace LobbyMessaging
 
     internal sealed partial class LobbyMessageHandler
     {
-        private void HandleSyncVigor(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleSyncVigor(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncVigor vigor = message.Wqq1pptVeP as SyleDor.Msg_LC_SyncVigor;
+            _ = message.Json;
+            SyleDor.Msg_LC_SyncVigor vigor = message.ProtoData as SyleDor.Msg_LC_SyncVigor;
             if (vigor != null)
             {
                 int num = vigor.m_Vigor;
@@ -21,10 +21,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleSyncMpveInfo(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleSyncMpveInfo(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncMpveInfo info = message.Wqq1pptVeP as SyleDor.Msg_LC_SyncMpveInfo;
+            _ = message.Json;
+            SyleDor.Msg_LC_SyncMpveInfo info = message.ProtoData as SyleDor.Msg_LC_SyncMpveInfo;
             if (info != null)
             {
                 int sceneType = info.m_Type;
@@ -60,10 +60,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleSyncNewbieFlag(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleSyncNewbieFlag(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncNewbieFlag flag = message.Wqq1pptVeP as SyleDor.Msg_LC_SyncNewbieFlag;
+            _ = message.Json;
+            SyleDor.Msg_LC_SyncNewbieFlag flag = message.ProtoData as SyleDor.Msg_LC_SyncNewbieFlag;
             if (flag != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -82,10 +82,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleSyncNewbieActionFlag(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleSyncNewbieActionFlag(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncNewbieActionFlag flag = message.Wqq1pptVeP as SyleDor.Msg_LC_SyncNewbieActionFlag;
+            _ = message.Json;
+            SyleDor.Msg_LC_SyncNewbieActionFlag flag = message.ProtoData as SyleDor.Msg_LC_SyncNewbieActionFlag;
             if (flag != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -104,10 +104,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleSyncGuideFlag(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleSyncGuideFlag(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncGuideFlag flag = message.Wqq1pptVeP as SyleDor.Msg_LC_SyncGuideFlag;
+            _ = message.Json;
+            SyleDor.Msg_LC_SyncGuideFlag flag = message.ProtoData as SyleDor.Msg_LC_SyncGuideFlag;
             if (flag != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -119,10 +119,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaInfoResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaInfoResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_ArenaInfoResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaInfoResult;
+            _ = message.Json;
+            SyleDor.Msg_LC_ArenaInfoResult result = message.ProtoData as SyleDor.Msg_LC_ArenaInfoResult;
             if (result != null)
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
@@ -160,10 +160,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaMatchGroupResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaMatchGroupResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_ArenaMatchGroupResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaMatchGroupResult;
+            _ = message.Json;
+            SyleDor.Msg_LC_ArenaMatchGroupResult result = message.ProtoData as SyleDor.Msg_LC_ArenaMatchGroupResult;
             if (result != null)
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
@@ -189,10 +189,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaStartChallengeResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaStartChallengeResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_ArenaStartCallengeResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaStartCallengeResult;
+            _ = message.Json;
+            SyleDor.Msg_LC_ArenaStartCallengeResult result = message.ProtoData as SyleDor.Msg_LC_ArenaStartCallengeResult;
             if (result != null)
             {
                 // Any non-zero result code is a failure; the code is passed to the interface and
@@ -225,10 +225,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaChallengeResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaChallengeResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_ArenaChallengeResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaChallengeResult;
+            _ = message.Json;
+            SyleDor.Msg_LC_ArenaChallengeResult result = message.ProtoData as SyleDor.Msg_LC_ArenaChallengeResult;
             if (result != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -261,10 +261,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaQueryRankResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaQueryRankResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_ArenaQueryRankResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaQueryRankResult;
+            _ = message.Json;
+            SyleDor.Msg_LC_ArenaQueryRankResult result = message.ProtoData as SyleDor.Msg_LC_ArenaQueryRankResult;
             if (result != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -280,9 +280,9 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaChangePartnerResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaChangePartnerResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            SyleDor.Msg_LC_ArenaChangePartnerResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaChangePartnerResult;
+            SyleDor.Msg_LC_ArenaChangePartnerResult result = message.ProtoData as SyleDor.Msg_LC_ArenaChangePartnerResult;
             if (result != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -302,9 +302,9 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaQueryHistoryResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaQueryHistoryResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            SyleDor.Msg_LC_ArenaQueryHistoryResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaQueryHistoryResult;
+            SyleDor.Msg_LC_ArenaQueryHistoryResult result = message.ProtoData as SyleDor.Msg_LC_ArenaQueryHistoryResult;
             if (result != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -515,13 +515,13 @@ namespace LobbyMessaging
             return target;
         }
 
-        private void HandleCompoundEquipResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleCompoundEquipResult(LobbyMessaging.LobbyJsonMessage message)
         {
             // The first event goes out before the message is even checked, so it fires for every
             // reply.
             MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(0x314e), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(0x9d8), new object[] { false });
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_LC_CompoundEquipResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_CompoundEquipResult;
+            _ = message.Json;
+            SyleDor.Msg_LC_CompoundEquipResult result = message.ProtoData as SyleDor.Msg_LC_CompoundEquipResult;
             if (result != null)
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
@@ -571,10 +571,10 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleCombinTalentCardResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleCombinTalentCardResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            _ = message.UUI1OMxkm7;
-            SyleDor.Msg_CL_CombinTalentCardResult result = message.Wqq1pptVeP as SyleDor.Msg_CL_CombinTalentCardResult;
+            _ = message.Json;
+            SyleDor.Msg_CL_CombinTalentCardResult result = message.ProtoData as SyleDor.Msg_CL_CombinTalentCardResult;
             if (result != null)
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
@@ -601,9 +601,9 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleArenaBuyFightCountResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleArenaBuyFightCountResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            SyleDor.Msg_LC_ArenaBuyFightCountResult result = message.Wqq1pptVeP as SyleDor.Msg_LC_ArenaBuyFightCountResult;
+            SyleDor.Msg_LC_ArenaBuyFightCountResult result = message.ProtoData as SyleDor.Msg_LC_ArenaBuyFightCountResult;
             if (result != null)
             {
                 // State changes only on a zero result; the event below is sent either way with the
@@ -636,9 +636,9 @@ namespace LobbyMessaging
             }
         }
 
-        private void HandleSyncSkillInfos(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleSyncSkillInfos(LobbyMessaging.LobbyJsonMessage message)
         {
-            SyleDor.Msg_LC_SyncSkillInfos result = message.Wqq1pptVeP as SyleDor.Msg_LC_SyncSkillInfos;
+            SyleDor.Msg_LC_SyncSkillInfos result = message.ProtoData as SyleDor.Msg_LC_SyncSkillInfos;
             if (result != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;

@@ -11,7 +11,7 @@ namespace MitaTec
         #region 网络消息处理
 
         // 添加物品
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddItemResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddItemResult(LobbyMessaging.LobbyJsonMessage package)
         {
             // The add is ignored when no local player object exists, even if CurrentRole does.
             UserInfo user = WorldSystem.Instance.GetPlayerSelf();
@@ -19,8 +19,8 @@ namespace MitaTec
             {
                 return;
             }
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_AddItemResult msg = package.m_Package as SyleDor.Msg_LC_AddItemResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_AddItemResult msg = package.ProtoData as SyleDor.Msg_LC_AddItemResult;
             if (msg != null)
             {
                 int itemId = msg.m_ItemId;
@@ -88,10 +88,10 @@ namespace MitaTec
         /// gold-cash id reaches the bag path here, and it does not require the player object to
         /// exist.
         /// </summary>
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddItemsResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddItemsResult(LobbyMessaging.LobbyJsonMessage package)
         {
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_AddItemsResult msg = package.m_Package as SyleDor.Msg_LC_AddItemsResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_AddItemsResult msg = package.ProtoData as SyleDor.Msg_LC_AddItemsResult;
             if (msg != null)
             {
                 GeneralOperationResult generalOperationResult = (GeneralOperationResult)msg.m_Result;
@@ -279,15 +279,15 @@ namespace MitaTec
         }
 
         // 学习技能
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_LiftSkillResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_LiftSkillResult(LobbyMessaging.LobbyJsonMessage package)
         {
             UserInfo user = WorldSystem.Instance.GetPlayerSelf();
             if (user == null)
             {
                 return;
             }
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_LiftSkillResult msg = package.m_Package as SyleDor.Msg_LC_LiftSkillResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_LiftSkillResult msg = package.ProtoData as SyleDor.Msg_LC_LiftSkillResult;
             if (msg != null)
             {
                 int skillId = msg.m_SkillID;
@@ -388,15 +388,15 @@ namespace MitaTec
             }
         }
 
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_BuyStaminaResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_BuyStaminaResult(LobbyMessaging.LobbyJsonMessage package)
         {
             UserInfo user = WorldSystem.Instance.GetPlayerSelf();
             if (user == null)
             {
                 return;
             }
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_BuyStaminaResult msg = package.m_Package as SyleDor.Msg_LC_BuyStaminaResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_BuyStaminaResult msg = package.ProtoData as SyleDor.Msg_LC_BuyStaminaResult;
             if (msg != null)
             {
                 GeneralOperationResult generalOperationResult = (GeneralOperationResult)msg.m_Result;
@@ -427,10 +427,10 @@ namespace MitaTec
             }
         }
 
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_FinishMissionResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_FinishMissionResult(LobbyMessaging.LobbyJsonMessage package)
         {
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_FinishMissionResult msg = package.m_Package as SyleDor.Msg_LC_FinishMissionResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_FinishMissionResult msg = package.ProtoData as SyleDor.Msg_LC_FinishMissionResult;
             // Only result code 0 credits rewards. A null message also goes to the else branch,
             // which is why the code-42 check tests msg again.
             if (msg != null && msg.m_ResultCode == 0)
@@ -551,10 +551,10 @@ namespace MitaTec
             }
         }
 
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_BuyLifeResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_BuyLifeResult(LobbyMessaging.LobbyJsonMessage package)
         {
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_BuyLifeResult msg = package.m_Package as SyleDor.Msg_LC_BuyLifeResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_BuyLifeResult msg = package.ProtoData as SyleDor.Msg_LC_BuyLifeResult;
             if (msg != null)
             {
                 RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
@@ -600,15 +600,15 @@ namespace MitaTec
             }
         }
 
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UnlockLegacyResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UnlockLegacyResult(LobbyMessaging.LobbyJsonMessage package)
         {
             UserInfo user = WorldSystem.Instance.GetPlayerSelf();
             if (user == null)
             {
                 return;
             }
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_UnlockLegacyResult msg = package.m_Package as SyleDor.Msg_LC_UnlockLegacyResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_UnlockLegacyResult msg = package.ProtoData as SyleDor.Msg_LC_UnlockLegacyResult;
             if (msg != null)
             {
                 int index = msg.m_Index;
@@ -664,7 +664,7 @@ namespace MitaTec
             }
         }
 
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UpgradeLegacyResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UpgradeLegacyResult(LobbyMessaging.LobbyJsonMessage package)
         {
             UserInfo user = WorldSystem.Instance.GetPlayerSelf();
             if (user == null)
@@ -676,8 +676,8 @@ namespace MitaTec
             {
                 return;
             }
-            LitJson.JsonData jsonData = package.m_PackageData;
-            SyleDor.Msg_LC_UpgradeLegacyResult msg = package.m_Package as SyleDor.Msg_LC_UpgradeLegacyResult;
+            LitJson.JsonData jsonData = package.Json;
+            SyleDor.Msg_LC_UpgradeLegacyResult msg = package.ProtoData as SyleDor.Msg_LC_UpgradeLegacyResult;
             if (msg != null)
             {
                 int index = msg.m_Index;
@@ -756,14 +756,14 @@ namespace MitaTec
             }
         }
 
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddXSoulExperienceResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddXSoulExperienceResult(LobbyMessaging.LobbyJsonMessage package)
         {
             UserInfo user = WorldSystem.Instance.GetPlayerSelf();
             if (user == null)
             {
                 return;
             }
-            SyleDor.Msg_LC_AddXSoulExperienceResult msg = package.m_Package as SyleDor.Msg_LC_AddXSoulExperienceResult;
+            SyleDor.Msg_LC_AddXSoulExperienceResult msg = package.ProtoData as SyleDor.Msg_LC_AddXSoulExperienceResult;
             if (msg != null)
             {
                 GeneralOperationResult generalOperationResult = (GeneralOperationResult)msg.m_Result;
@@ -815,7 +815,7 @@ namespace MitaTec
             }
         }
 
-        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_XSoulChangeShowModelResult(Package package)
+        void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_XSoulChangeShowModelResult(LobbyMessaging.LobbyJsonMessage package)
         {
             UserInfo user = WorldSystem.Instance.GetPlayerSelf();
             if (user == null)
@@ -823,7 +823,7 @@ namespace MitaTec
                 LogSystem.Info("user == null", new object[0]);
                 return;
             }
-            SyleDor.Msg_LC_XSoulChangeShowModelResult msg = package.m_Package as SyleDor.Msg_LC_XSoulChangeShowModelResult;
+            SyleDor.Msg_LC_XSoulChangeShowModelResult msg = package.ProtoData as SyleDor.Msg_LC_XSoulChangeShowModelResult;
             if (msg != null)
             {
                 GeneralOperationResult generalOperationResult = (GeneralOperationResult)msg.m_Result;

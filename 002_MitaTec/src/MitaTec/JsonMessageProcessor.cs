@@ -12,9 +12,9 @@ namespace MitaTec
 	/// </summary>
     internal sealed partial class JsonMessageProcessor
 	{
-        internal void HandleItemCompoundResult(JsonMessage message)
+        internal void HandleItemCompoundResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_ItemCompoundResult msg = message.CSMessage as Msg_LC_ItemCompoundResult;
+            Msg_LC_ItemCompoundResult msg = message.ProtoData as Msg_LC_ItemCompoundResult;
             if (msg == null)
                 return;
 
@@ -141,9 +141,9 @@ namespace MitaTec
 		}
 
         //SyncVipMedal通知客户端当前的徽章Id
-        internal void HandleSyncVipMedal(JsonMessage message)
+        internal void HandleSyncVipMedal(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_SyncVipMedal msg = message.CSMessage as Msg_LC_SyncVipMedal;
+            Msg_LC_SyncVipMedal msg = message.ProtoData as Msg_LC_SyncVipMedal;
             if (msg == null)
             {
                 return;
@@ -193,17 +193,17 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.InlayMagic);
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.InlayMagic);
                 // Every request sets SequenceId before sending; here and in most requests it comes
                 // from W9o11exkB2.
-                JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", W9o11exkB2);
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
                 {
                     SyleDor.Msg_CL_InlayMagic msg = new SyleDor.Msg_CL_InlayMagic();
                     if (msg == null)
                         return;
                     msg.EquipPos = nEquipPos;
                     msg.ItemGuid = guid;
-                    loginMessage.CSMessage = msg;
+                    loginMessage.ProtoData = msg;
                     Send(loginMessage);
                 }
             }
@@ -214,9 +214,9 @@ namespace MitaTec
             }
         }
 
-        private void HandleInlayMagic(JsonMessage message)
+        private void HandleInlayMagic(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_InlayMagic msg = message.CSMessage as Msg_LC_InlayMagic;
+            Msg_LC_InlayMagic msg = message.ProtoData as Msg_LC_InlayMagic;
             if (msg == null)
                 return;
 
@@ -291,15 +291,15 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.CompoundMagic);
-                JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CompoundMagic);
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
                 {
                     SyleDor.Msg_CL_CompoundMagic msg = new SyleDor.Msg_CL_CompoundMagic();
                     if (msg == null)
                         return;
                     msg.MagicFirst = itemGuid1;
                     msg.MagicSecond = itemGuid2;
-                    loginMessage.CSMessage = msg;
+                    loginMessage.ProtoData = msg;
                     Send(loginMessage);
                 }
             }
@@ -310,9 +310,9 @@ namespace MitaTec
             }
         }
 
-        private void HandleCompoundMagic(JsonMessage message)
+        private void HandleCompoundMagic(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_CompoundMagic msg = message.CSMessage as Msg_LC_CompoundMagic;
+            Msg_LC_CompoundMagic msg = message.ProtoData as Msg_LC_CompoundMagic;
             if (msg == null)
                 return;
 
@@ -384,14 +384,14 @@ namespace MitaTec
                     return;
                 }
 
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.EraseVipMedalHint);
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.EraseVipMedalHint);
                 if (loginMessage != null)
                 {
                     // The hint flag is cleared locally as soon as the message is built, without
                     // waiting for a server reply.
                     role.IsShowMedalHint = false;
 
-                    JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
                     Send(loginMessage);
 
                     if (WorldSystem.Instance.IsPureClientScene())
@@ -413,15 +413,15 @@ namespace MitaTec
         {            
             try
             {
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.SyncHomeNotice);
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.SyncHomeNotice);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
                     SyleDor.Msg_LC_SyncHomeNotice msg = new SyleDor.Msg_LC_SyncHomeNotice();
                     if (msg == null)
                         return;
                     msg.m_Content = "";
-                    loginMessage.CSMessage = msg;
+                    loginMessage.ProtoData = msg;
                     Send(loginMessage);
                 }
             }
@@ -436,14 +436,14 @@ namespace MitaTec
 		{
 			try
 			{
-				JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.ItemCombine);
+				LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ItemCombine);
 				if (loginMessage != null)
 				{
-                    JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
 					SyleDor.Msg_LC_ItemCombine msg = new SyleDor.Msg_LC_ItemCombine();
 					msg.ItemGuidList.AddRange(itemGuidList);
                     msg.CombineTime = combineTime;
-					loginMessage.CSMessage = msg;
+					loginMessage.ProtoData = msg;
 					Send(loginMessage);
 				}
 			}
@@ -454,9 +454,9 @@ namespace MitaTec
 			}
 		}
 
-        private void HandleSyncBag(JsonMessage message)
+        private void HandleSyncBag(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_SyncBag msg = message.CSMessage as Msg_LC_SyncBag;
+            Msg_LC_SyncBag msg = message.ProtoData as Msg_LC_SyncBag;
             if (msg == null)
             {
                 return;
@@ -496,9 +496,9 @@ namespace MitaTec
             }
         }
 
-        private void HandleItemCombineResult(JsonMessage message)
+        private void HandleItemCombineResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_ItemCombineResult msg = message.CSMessage as Msg_LC_ItemCombineResult;
+            Msg_LC_ItemCombineResult msg = message.ProtoData as Msg_LC_ItemCombineResult;
             if (msg != null)
             {
                 // No null check on the role or its item list here, unlike the other handlers, so
@@ -544,16 +544,16 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.RefineEquip);
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefineEquip);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
                     {
                         SyleDor.Msg_CL_RefineEquip msg = new SyleDor.Msg_CL_RefineEquip();
                         if (msg == null)
                             return;
                         msg.EquipPos = nEquipPos;
-                        loginMessage.CSMessage = msg;
+                        loginMessage.ProtoData = msg;
                         Send(loginMessage);
                     }
                 }
@@ -565,9 +565,9 @@ namespace MitaTec
             }
         }
 
-        private void HandleRefineEquip(JsonMessage message)
+        private void HandleRefineEquip(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_RefineEquip msg = message.CSMessage as Msg_LC_RefineEquip;
+            Msg_LC_RefineEquip msg = message.ProtoData as Msg_LC_RefineEquip;
             if (msg == null)
                 return;
 
@@ -658,9 +658,9 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.RequestRefineInfo);
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestRefineInfo);
                 {
-                    JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
                     Send(loginMessage);
                 }
             }
@@ -675,9 +675,9 @@ namespace MitaTec
         /// 服务器的精炼基本信息处理
         /// </summary>
         /// <param name="message"></param>
-        private void HandleSyncRefineInfo(JsonMessage message)
+        private void HandleSyncRefineInfo(LobbyMessaging.LobbyJsonMessage message)
         {
-            SyleDor.Msg_LC_SyncRefineInfo msg = message.CSMessage as SyleDor.Msg_LC_SyncRefineInfo;
+            SyleDor.Msg_LC_SyncRefineInfo msg = message.ProtoData as SyleDor.Msg_LC_SyncRefineInfo;
             if (msg == null)
                 return;
 
@@ -718,12 +718,12 @@ namespace MitaTec
                     return;
                 }
 
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.RequestHasNewPpvpRecord);
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestHasNewPpvpRecord);
                 // The PvP record requests use the current user's guid as SequenceId instead of
                 // W9o11exkB2.
-                JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", GetCurrentUser().GetGuid());
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
                 SyleDor.Msg_CL_RequestHasNewPpvpRecord msg = new SyleDor.Msg_CL_RequestHasNewPpvpRecord();
-                loginMessage.CSMessage = msg;
+                loginMessage.ProtoData = msg;
                 Send(loginMessage);
             }
             catch (Exception e)
@@ -749,10 +749,10 @@ namespace MitaTec
                     return;
                 }
 
-                JsonMessage loginMessage = new JsonMessage(MitaTec.JsonMessageID.ReadPpvpRecord);
-                JsonMessageUtil.SetValue(loginMessage.JsonObject, "SequenceId", GetCurrentUser().GetGuid());
+                LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ReadPpvpRecord);
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
                 SyleDor.Msg_CL_ReadPpvpRecord msg = new SyleDor.Msg_CL_ReadPpvpRecord();
-                loginMessage.CSMessage = msg;
+                loginMessage.ProtoData = msg;
                 Send(loginMessage);
             }
             catch (Exception e)
@@ -762,9 +762,9 @@ namespace MitaTec
             }
         }
 
-        private void HandleHasNewPpvpRecord(JsonMessage message)
+        private void HandleHasNewPpvpRecord(LobbyMessaging.LobbyJsonMessage message)
         {
-            SyleDor.Msg_LC_HasNewPpvpRecord msg = message.CSMessage as SyleDor.Msg_LC_HasNewPpvpRecord;
+            SyleDor.Msg_LC_HasNewPpvpRecord msg = message.ProtoData as SyleDor.Msg_LC_HasNewPpvpRecord;
             if (msg != null)
             {
                 // This event uses EventChannel.Message, not the GfxMessage channel the other

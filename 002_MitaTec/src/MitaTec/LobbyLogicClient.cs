@@ -165,7 +165,7 @@ namespace MitaTec
 		}
 
 		// 在本地显示按名字查询到的军团
-		private void HandleCorps_QueryCorpsByName(LobbyMessage netMessage)
+		private void HandleCorps_QueryCorpsByName(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_QueryCorpsByName msg = netMessage.ProtoData as SyleDor.Msg_LC_QueryCorpsByName;
 			if (msg == null)
@@ -189,7 +189,7 @@ namespace MitaTec
 		}
 
 		// 在本地显示可以选择的军团
-		private void HandleCorps_QueryValidCorpsList(LobbyMessage netMessage)
+		private void HandleCorps_QueryValidCorpsList(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_SyncValidCorpsList msg = netMessage.ProtoData as SyleDor.Msg_LC_SyncValidCorpsList;
 			if (msg == null)
@@ -212,7 +212,7 @@ namespace MitaTec
 		}
 
 		// 在本地显示明星军团
-		private void HandleCorps_QueryCorpsStar(LobbyMessage netMessage)
+		private void HandleCorps_QueryCorpsStar(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_SyncCorpsStar msg = netMessage.ProtoData as SyleDor.Msg_LC_SyncCorpsStar;
 			if (msg == null)
@@ -232,7 +232,7 @@ namespace MitaTec
 		}
 
 		// 在本地显示军团信息
-		private void HandleCorps_QueryCorpsInfo(LobbyMessage netMessage)
+		private void HandleCorps_QueryCorpsInfo(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_SyncCorpsInfo msg = netMessage.ProtoData as SyleDor.Msg_LC_SyncCorpsInfo;
 			if (msg == null)
@@ -257,7 +257,7 @@ namespace MitaTec
 		}
 
 		// 重置军团签到状态
-		private void HandleCorps_ResetSignIn(LobbyMessage netMessage)
+		private void HandleCorps_ResetSignIn(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			RoleInfo player = LobbyClient.Instance.CurrentRole;
 			if (player == null || player.Corps == null)
@@ -270,7 +270,7 @@ namespace MitaTec
 		}
 
 		// 军团签到返回
-		private void HandleCorps_CorpsSignIn(LobbyMessage netMessage)
+		private void HandleCorps_CorpsSignIn(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_CorpsSignIn msg = netMessage.ProtoData as SyleDor.Msg_LC_CorpsSignIn;
 			if (msg == null)
@@ -291,7 +291,7 @@ namespace MitaTec
 		}
 
 		// 同步军团挑战次数
-		private void HandleCorps_DareCount(LobbyMessage netMessage)
+		private void HandleCorps_DareCount(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_SyncCorpsDareCount msg = netMessage.ProtoData as SyleDor.Msg_LC_SyncCorpsDareCount;
 			if (msg == null)
@@ -325,7 +325,7 @@ namespace MitaTec
 		}
 
 		// 军团操作结果
-		private void HandleCorps_OpResult(LobbyMessage netMessage)
+		private void HandleCorps_OpResult(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_SyncCorpsOpResult msg = netMessage.ProtoData as SyleDor.Msg_LC_SyncCorpsOpResult;
 			if (msg == null)
@@ -382,7 +382,7 @@ namespace MitaTec
 		}
 		
 		// #军团战# 报名返回消息处理
-		private void HandleCorps_SignUpCorpsBattleResult(LobbyMessage netMessage)
+		private void HandleCorps_SignUpCorpsBattleResult(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_SignUpCorpsBattleResult rsp = netMessage.ProtoData as SyleDor.Msg_LC_SignUpCorpsBattleResult;
 			if (rsp == null)
@@ -395,7 +395,7 @@ namespace MitaTec
 		}
 		
 		// #军团战# 请求匹配返回消息处理
-		private void HandleCorps_RequestMatchCorpsBattleResult(LobbyMessage netMessage)
+		private void HandleCorps_RequestMatchCorpsBattleResult(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_RequestMatchCorpsBattleResult rsp = netMessage.ProtoData as SyleDor.Msg_LC_RequestMatchCorpsBattleResult;
 			if (rsp == null)
@@ -413,7 +413,7 @@ namespace MitaTec
 		}
 		
 		// #军团战# 请求取消匹配返回消息处理
-		private void HandleCorps_CancelMatchCorpsBattleResult(LobbyMessage netMessage)
+		private void HandleCorps_CancelMatchCorpsBattleResult(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_CancelMatchCorpsBattleResult rsp = netMessage.ProtoData as SyleDor.Msg_LC_CancelMatchCorpsBattleResult;
 			if (rsp == null)
@@ -430,7 +430,7 @@ namespace MitaTec
 		}
 		
 		// #军团战# 军团战战况信息处理
-		private void HandleCorps_SyncCorpsBattleInfo(LobbyMessage netMessage)
+		private void HandleCorps_SyncCorpsBattleInfo(LobbyMessaging.LobbyJsonMessage netMessage)
 		{
 			SyleDor.Msg_LC_SyncCorpsBattleInfo rsp = netMessage.ProtoData as SyleDor.Msg_LC_SyncCorpsBattleInfo;
 			if (rsp == null)

@@ -15,11 +15,11 @@ namespace MitaTec
                 var msg1 = new Msg_CL_ActiveTitle();
                 msg1.m_TitleId = TitleId;
 
-                var packet = new SC_NetPacket(JsonMessageID.ActiveTitle);
+                var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ActiveTitle);
                 // The same named parameter is set on every outgoing packet before any content is
                 // attached.
-                NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
-                packet.Content = msg1;
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
+                packet.ProtoData = msg1;
                 SendPacket(packet);
             }
             catch (Exception ex)
@@ -33,8 +33,8 @@ namespace MitaTec
             try
             {
                 // This request carries no content. The message id alone identifies the operation.
-                var packet = new SC_NetPacket(JsonMessageID.DeactiveTitle);
-                NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DeactiveTitle);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                 SendPacket(packet);
             }
             catch (Exception ex)
@@ -44,9 +44,9 @@ namespace MitaTec
         }
 
         // 称号信息返回成功
-        private void OnSyncTitleOperate(SC_NetPacket packet)
+        private void OnSyncTitleOperate(LobbyMessaging.LobbyJsonMessage packet)
         {
-            var content = packet.Content as Msg_LC_SyncTitleOperate;
+            var content = packet.ProtoData as Msg_LC_SyncTitleOperate;
             if (content == null)
                 return;
 
@@ -108,9 +108,9 @@ namespace MitaTec
                 OnEvent_OnCompoundGemResult);
         }
 
-        private void OnEvent_OnRequestGems(SC_NetPacket packet)
+        private void OnEvent_OnRequestGems(LobbyMessaging.LobbyJsonMessage packet)
         {
-            var msg = (packet.Content as Msg_LC_SyncGems);
+            var msg = (packet.ProtoData as Msg_LC_SyncGems);
             if (msg == null)
                 return;
 
@@ -127,9 +127,9 @@ namespace MitaTec
             }
         }
 
-        private void OnEvent_OnInlayGemResult(SC_NetPacket packet)
+        private void OnEvent_OnInlayGemResult(LobbyMessaging.LobbyJsonMessage packet)
         {
-            var msg = packet.Content as Msg_LC_InlayGem;
+            var msg = packet.ProtoData as Msg_LC_InlayGem;
             if (msg == null)
                 return;
 
@@ -192,9 +192,9 @@ namespace MitaTec
             }
         }
 
-        private void OnEvent_OnEraseGemResult(SC_NetPacket packet)
+        private void OnEvent_OnEraseGemResult(LobbyMessaging.LobbyJsonMessage packet)
         {
-            var msg = packet.Content as Msg_LC_EraseGem;
+            var msg = packet.ProtoData as Msg_LC_EraseGem;
             if (msg == null)
                 return;
 
@@ -223,9 +223,9 @@ namespace MitaTec
             }
         }
 
-        private void OnEvent_OnCompoundGemResult(SC_NetPacket packet)
+        private void OnEvent_OnCompoundGemResult(LobbyMessaging.LobbyJsonMessage packet)
         {
-            var msg = packet.Content as Msg_LC_CompoundGem;
+            var msg = packet.ProtoData as Msg_LC_CompoundGem;
             if (msg == null)
                 return;
 
@@ -276,8 +276,8 @@ namespace MitaTec
         {
             try
             {
-                var packet = new SC_NetPacket(JsonMessageID.RequestGems);
-                NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGems);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                 SendPacket(packet);
             }
             catch (Exception ex)
@@ -290,13 +290,13 @@ namespace MitaTec
         {
             try
             {
-                var packet = new SC_NetPacket(JsonMessageID.InlayGem);
-                NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.InlayGem);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                 var msg = new Msg_CL_InlayGem();
                 msg.ItemGuid = itemGuid;
                 msg.EquipPos = equipPos;
                 msg.SlotPos = slotPos;
-                packet.Content = msg;
+                packet.ProtoData = msg;
                 SendPacket(packet);
             }
             catch (Exception ex)
@@ -309,12 +309,12 @@ namespace MitaTec
         {
             try
             {
-                var packet = new SC_NetPacket(JsonMessageID.EraseGem);
-                NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EraseGem);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                 var msg = new Msg_CL_EraseGem();
                 msg.EquipPos = equipPos;
                 msg.SlotPos = slotPos;
-                packet.Content = msg;
+                packet.ProtoData = msg;
                 SendPacket(packet);
             }
             catch (Exception ex)
@@ -327,8 +327,8 @@ namespace MitaTec
         {
             try
             {
-                var packet = new SC_NetPacket(JsonMessageID.CompoundGem);
-                NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CompoundGem);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                 SendPacket(packet);
             }
             catch (Exception ex)
@@ -502,11 +502,11 @@ namespace MitaTec
                 // nothing.
                 if (roleInfo != null)
                 {
-                    var packet = new SC_NetPacket(JsonMessageID.SelectPartner);
-                    NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                    var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SelectPartner);
+                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                     var msg = new Msg_CL_SelectPartner();
                     msg.m_PartnerId = PartnerId;
-                    packet.Content = msg;
+                    packet.ProtoData = msg;
                     SendPacket(packet);
                 }
             }
@@ -523,13 +523,13 @@ namespace MitaTec
                 RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
-                    var packet = new SC_NetPacket(JsonMessageID.CancelSelectPartner);
-                    NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                    var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelSelectPartner);
+                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                     // Cancelling uses the same message type as selecting. The server tells them
                     // apart by the CancelSelectPartner message id.
                     var msg = new Msg_CL_SelectPartner();
                     msg.m_PartnerId = PartnerId;
-                    packet.Content = msg;
+                    packet.ProtoData = msg;
                     SendPacket(packet);
                 }
             }
@@ -546,15 +546,15 @@ namespace MitaTec
                 RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
-                    var packet = new SC_NetPacket(JsonMessageID.PartnerEquip);
-                    NetParamsHelper.Set(packet.NetParams, StringTable.Get(3776), W9o11exkB2);
+                    var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.PartnerEquip);
+                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
                     var msg = new Msg_CL_PartnerEquip();
                     msg.m_PartnerId = PartnerId;
                     // The item guid and equip index go to the server as given. No local check is
                     // made that the item exists.
                     msg.m_ItemGuid = WingGuid;
                     msg.m_EquipIndex = WingPos;
-                    packet.Content = msg;
+                    packet.ProtoData = msg;
                     SendPacket(packet);
                 }
             }

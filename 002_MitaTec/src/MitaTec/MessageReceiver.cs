@@ -104,7 +104,7 @@ namespace MitaTec
             {
                 if (isTestMode)
                 {
-                    BObject JsonObject = new BObject(JsonMessageID.BuyLife);
+                    LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.BuyLife);
 
                     //UUID
                     JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -179,7 +179,7 @@ namespace MitaTec
 
                 // Every request below follows one layout: the UUID in NormalData and the typed
                 // message in BodyData at the Msg slot.
-                BObject JsonObject = new BObject(JsonMessageID.UpgradeLegacy);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpgradeLegacy);
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
@@ -217,7 +217,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.AddXSoulExperience);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddXSoulExperience);
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
@@ -262,7 +262,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.XSoulChangeShowModel);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.XSoulChangeShowModel);
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
@@ -288,7 +288,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.RequestMpveAward);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMpveAward);
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
@@ -322,7 +322,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.RequestPlayerInfo);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestPlayerInfo);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -355,7 +355,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.RequestPlayerDetail);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestPlayerDetail);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -385,7 +385,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.UpdateActivityUnlock);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpdateActivityUnlock);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -422,7 +422,7 @@ namespace MitaTec
         {
             try
             {
-                BObject JsonObject = new BObject(JsonMessageID.ReadMail);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ReadMail);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -443,7 +443,7 @@ namespace MitaTec
         {
             try
             {
-                BObject JsonObject = new BObject(JsonMessageID.ReceiveMail);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ReceiveMail);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = W9o11exkB2;
@@ -471,7 +471,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.UpdateFightingScore);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpdateFightingScore);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -510,7 +510,7 @@ namespace MitaTec
                     return;
                 }
 
-                BObject JsonObject = new BObject(JsonMessageID.ExpeditionReset);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ExpeditionReset);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -543,14 +543,14 @@ namespace MitaTec
             jsonData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
             SendMessage(JsonMessageID.GMResetDailyMissions, jsonData);
         }
-        private void RequestTestSaiYa(BObject JsonObject)
+        private void RequestTestSaiYa(LobbyMessaging.LobbyJsonMessage JsonObject)
         {
             WorldSystem.Instance.TriggerGameEvent("RaceCarGetMsg");
         }
         // 竞技场请求流程PB版本
         internal void RequestQueryArenaInfo()
         {
-            BObject jsonRequest = new BObject(MitaTec.JsonMessageID.QueryArenaInfo);
+            LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryArenaInfo);
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
             SyleDor.Msg_CL_QueryArenaInfo msg = new SyleDor.Msg_CL_QueryArenaInfo();
@@ -559,7 +559,7 @@ namespace MitaTec
         }
         internal void RequestQueryArenaMatchGroup()
         {
-            BObject jsonRequest = new BObject(MitaTec.JsonMessageID.QueryArenaMatchGroup);
+            LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryArenaMatchGroup);
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
             SyleDor.Msg_CL_QueryArenaMatchGroup msg = new SyleDor.Msg_CL_QueryArenaMatchGroup();
@@ -576,7 +576,7 @@ namespace MitaTec
                 GfxForLogicThread.PublishGfxEvent((int)GFX_EVENT_TYPE.GFX_EVENT_TYPE_ARENA_CHALLENSE_WAIT_RET, 0, new object[] { waitResult });
                 return;
             }
-            BObject jsonRequest = new BObject(MitaTec.JsonMessageID.ArenaStartChallenge);
+            LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaStartChallenge);
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
             SyleDor.Msg_CL_ArenaStartChallenge msg = new SyleDor.Msg_CL_ArenaStartChallenge();
@@ -591,7 +591,7 @@ namespace MitaTec
 
         void RequestQueryArenaRank()
         {
-            BObject jsonRequest = new BObject(MitaTec.JsonMessageID.ArenaQueryRank);
+            LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaQueryRank);
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
             SyleDor.Msg_CL_ArenaQueryRank msg = new SyleDor.Msg_CL_ArenaQueryRank();
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
@@ -600,7 +600,7 @@ namespace MitaTec
 
         void RequestChangePartnersInfo(int[] partners)
         {
-            BObject jsonRequest = new BObject(MitaTec.JsonMessageID.ArenaChangePartners);
+            LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaChangePartners);
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
             SyleDor.Msg_CL_ArenaChangePartner msg = new SyleDor.Msg_CL_ArenaChangePartner();
             // Partner ids are sent in the order given; a null array throws in AddRange and reaches
@@ -613,7 +613,7 @@ namespace MitaTec
 
         void RequestQueryArenaHistory()
         {
-            BObject jsonRequest = new BObject(MitaTec.JsonMessageID.ArenaQueryHistory);
+            LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaQueryHistory);
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
             SyleDor.Msg_CL_ArenaQueryHistory msg = new SyleDor.Msg_CL_ArenaQueryHistory();
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
@@ -633,7 +633,7 @@ namespace MitaTec
                     new object[] { true }
                     );
 
-                BObject JsonObject = new BObject(JsonMessageID.CompoundEquip);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CompoundEquip);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -657,7 +657,7 @@ namespace MitaTec
             try
             {
 
-                BObject JsonObject = new BObject(JsonMessageID.CompoundTalentCard);
+                LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CompoundTalentCard);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
@@ -686,7 +686,7 @@ namespace MitaTec
 
 				// No local check is made on the elite id; the server is left to accept or reject
 				// the purchase.
-				BObject JsonObject = new BObject(JsonMessageID.BuyEliteCount);
+				LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.BuyEliteCount);
 
                 //UUID
                 JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;

@@ -9,9 +9,9 @@ namespace MitaTec
     {
         #region 玩家角色相关
 
-        private void OnMsgSyncCombatData(JsonMessage msg)
+        private void OnMsgSyncCombatData(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_SyncCombatData syncCombat = msg.m_Body as SyleDor.Msg_LC_SyncCombatData;
+            SyleDor.Msg_LC_SyncCombatData syncCombat = msg.ProtoData as SyleDor.Msg_LC_SyncCombatData;
             if (syncCombat == null)
             {
                 return;
@@ -147,9 +147,9 @@ namespace MitaTec
 
         #region 天赋竞技相关
 
-        private void OnMsgQueryTDMatchGroup(JsonMessage msg)
+        private void OnMsgQueryTDMatchGroup(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_QueryTDMatchGroupResult res = msg.m_Body as SyleDor.Msg_LC_QueryTDMatchGroupResult;
+            SyleDor.Msg_LC_QueryTDMatchGroupResult res = msg.ProtoData as SyleDor.Msg_LC_QueryTDMatchGroupResult;
             if(res == null)
             {
                 return;
@@ -211,9 +211,9 @@ namespace MitaTec
             return res;
         }
 
-        private void OnMsgStartTDChallengeResult(JsonMessage msg)
+        private void OnMsgStartTDChallengeResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_StartTDChallengeResult res = msg.m_Body as SyleDor.Msg_LC_StartTDChallengeResult;
+            SyleDor.Msg_LC_StartTDChallengeResult res = msg.ProtoData as SyleDor.Msg_LC_StartTDChallengeResult;
             if(res == null)
             {
                 return;
@@ -252,9 +252,9 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgTDChallengeResult(JsonMessage msg)
+        private void OnMsgTDChallengeResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_TDChallengeResult res = msg.m_Body as SyleDor.Msg_LC_TDChallengeResult;
+            SyleDor.Msg_LC_TDChallengeResult res = msg.ProtoData as SyleDor.Msg_LC_TDChallengeResult;
             if(res == null)
             {
                 return;
@@ -275,9 +275,9 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgBuyTDFightCountResult(JsonMessage msg)
+        private void OnMsgBuyTDFightCountResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_BuyTDFightCountResult res = msg.m_Body as SyleDor.Msg_LC_BuyTDFightCountResult;
+            SyleDor.Msg_LC_BuyTDFightCountResult res = msg.ProtoData as SyleDor.Msg_LC_BuyTDFightCountResult;
             RoleInfo role = LobbyClient.Instance.CurrentRole;
             if(res == null || role == null)
             {
@@ -315,9 +315,9 @@ namespace MitaTec
 
         #region 战魂排行榜相关
 
-        private void OnMsgQueryFightingScoreRank(JsonMessage msg)
+        private void OnMsgQueryFightingScoreRank(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_CLC_QueryFightingScoreRank rankData = msg.m_Body as SyleDor.Msg_CLC_QueryFightingScoreRank;
+            SyleDor.Msg_CLC_QueryFightingScoreRank rankData = msg.ProtoData as SyleDor.Msg_CLC_QueryFightingScoreRank;
             RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
 
             if (rankData == null || roleInfo == null)
@@ -339,9 +339,9 @@ namespace MitaTec
 
         #region 出售物品
 
-        private void OnMsgSellItemResult(JsonMessage msg)
+        private void OnMsgSellItemResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_SellItemResult result = msg.m_Body as SyleDor.Msg_LC_SellItemResult;
+            SyleDor.Msg_LC_SellItemResult result = msg.ProtoData as SyleDor.Msg_LC_SellItemResult;
             RoleInfo role = LobbyClient.Instance.CurrentRole;
             if (result == null || role == null)
             {
@@ -387,9 +387,9 @@ namespace MitaTec
 
         #region 答题相关
 
-        private void OnMsgRequestDareResult(JsonMessage msg)
+        private void OnMsgRequestDareResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_RequestDareResult res = msg.m_Body as SyleDor.Msg_LC_RequestDareResult;
+            SyleDor.Msg_LC_RequestDareResult res = msg.ProtoData as SyleDor.Msg_LC_RequestDareResult;
             if (res == null)
             {
                 return;
@@ -397,9 +397,9 @@ namespace MitaTec
             GfxForLogicThread.PublishGfxEvent("RequestDareResult", "XianYu", res.m_Nickname, res.m_Result);
         }
 
-        private void OnMsgRequestGowPrizeResult(JsonMessage msg)
+        private void OnMsgRequestGowPrizeResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            JsonData jsonData = msg.m_JsonData;
+            JsonData jsonData = msg.Json;
             ulong guid = CommonFunc.GetJsonValue<ulong>(jsonData, JsonField.Role);
             RoleInfo role = LobbyClient.Instance.CurrentRole;
             // The prize flag is reset only when the message is addressed to this client's own role
@@ -411,9 +411,9 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgSyncGowPrizeStatus(JsonMessage msg)
+        private void OnMsgSyncGowPrizeStatus(LobbyMessaging.LobbyJsonMessage msg)
         {
-            JsonData jsonData = msg.m_JsonData;
+            JsonData jsonData = msg.Json;
             CommonFunc.GetJsonValue<ulong>(jsonData, JsonField.Role);
             GfxForLogicThread.PublishGfxEvent("RequestGowPrizeOfferlineResult", "Gow");
         }
@@ -422,8 +422,8 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage jm = new JsonMessage(JsonMessageID.RequestGowPrize);
-                CommonFunc.SetJsonValue(jm.m_JsonData, JsonField.Role, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGowPrize);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
                 SendToLobbyServer(jm);
             }
             catch (Exception ex)
@@ -440,12 +440,12 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage jm = new JsonMessage(JsonMessageID.EquipTalent);
-                CommonFunc.SetJsonValue(jm.m_JsonData, JsonField.Role, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EquipTalent);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
 
                 SyleDor.Msg_CL_EquipTalentCard msg = new SyleDor.Msg_CL_EquipTalentCard();
                 msg.ItemGuid = id;
-                jm.m_Body = msg;
+                jm.ProtoData = msg;
                 SendToLobbyServer(jm);
             }
             catch (Exception ex)
@@ -458,12 +458,12 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage jm = new JsonMessage(JsonMessageID.UnequipTalent);
-                CommonFunc.SetJsonValue(jm.m_JsonData, JsonField.Role, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UnequipTalent);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
 
                 SyleDor.Msg_CLC_UnequipTalentCard msg = new SyleDor.Msg_CLC_UnequipTalentCard();
                 msg.Slot = (int)slot;
-                jm.m_Body = msg;
+                jm.ProtoData = msg;
                 SendToLobbyServer(jm);
             }
             catch (Exception ex)
@@ -479,11 +479,11 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage jm = new JsonMessage(JsonMessageID.RequestDare);
-                CommonFunc.SetJsonValue(jm.m_JsonData, JsonField.Role, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestDare);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
                 SyleDor.Msg_CL_RequestDare msg = new SyleDor.Msg_CL_RequestDare();
                 msg.m_TargetNickname = content;
-                jm.m_Body = msg;
+                jm.ProtoData = msg;
                 SendToLobbyServer(jm);
             }
             catch (Exception ex)
@@ -496,11 +496,11 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage jm = new JsonMessage(JsonMessageID.RequestDareByGuid);
-                CommonFunc.SetJsonValue(jm.m_JsonData, JsonField.Role, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestDareByGuid);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
                 SyleDor.Msg_CL_RequestDareByGuid msg = new SyleDor.Msg_CL_RequestDareByGuid();
                 msg.m_TargetGuid = guid;
-                jm.m_Body = msg;
+                jm.ProtoData = msg;
                 SendToLobbyServer(jm);
             }
             catch (Exception ex)
@@ -509,14 +509,14 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgRequestDare(JsonMessage msg)
+        private void OnMsgRequestDare(LobbyMessaging.LobbyJsonMessage msg)
         {
             // Incoming dare requests are shown only in a pure client scene; in any other scene
             // they are ignored with no reply to the challenger.
             if (!WorldSystem.Instance.IsPureClientScene())
                 return;
 
-            SyleDor.Msg_LC_RequestDare res = msg.m_Body as SyleDor.Msg_LC_RequestDare;
+            SyleDor.Msg_LC_RequestDare res = msg.ProtoData as SyleDor.Msg_LC_RequestDare;
             if (res == null)
             {
                 return;
@@ -530,11 +530,11 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage jm = new JsonMessage(JsonMessageID.AcceptedDare);
-                CommonFunc.SetJsonValue(jm.m_JsonData, JsonField.Role, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AcceptedDare);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
                 SyleDor.Msg_CL_AcceptedDare msg = new SyleDor.Msg_CL_AcceptedDare();
                 msg.m_ChallengerNickname = content;
-                jm.m_Body = msg;
+                jm.ProtoData = msg;
                 SendToLobbyServer(jm);
             }
             catch (Exception ex)
@@ -547,11 +547,11 @@ namespace MitaTec
         {
             try
             {
-                JsonMessage jm = new JsonMessage(JsonMessageID.RefusedDare);
-                CommonFunc.SetJsonValue(jm.m_JsonData, JsonField.Role, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RefusedDare);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
                 SyleDor.Msg_CL_RefusedDare msg = new SyleDor.Msg_CL_RefusedDare();
                 msg.m_ChallengerNickname = content;
-                jm.m_Body = msg;
+                jm.ProtoData = msg;
                 SendToLobbyServer(jm);
             }
             catch (Exception ex)
@@ -564,9 +564,9 @@ namespace MitaTec
 
         #region 结伴作战
 
-        private void OnMsgStartPartnerBattle(JsonMessage msg)
+        private void OnMsgStartPartnerBattle(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_StartPartnerBattleResult partnerCombatData = msg.m_Body as SyleDor.Msg_LC_StartPartnerBattleResult;
+            SyleDor.Msg_LC_StartPartnerBattleResult partnerCombatData = msg.ProtoData as SyleDor.Msg_LC_StartPartnerBattleResult;
             if (partnerCombatData == null)
                 return;
 
@@ -589,9 +589,9 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgEndPartnerBattle(JsonMessage msg)
+        private void OnMsgEndPartnerBattle(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_EndPartnerBattleResult endResult = msg.m_Body as SyleDor.Msg_LC_EndPartnerBattleResult;
+            SyleDor.Msg_LC_EndPartnerBattleResult endResult = msg.ProtoData as SyleDor.Msg_LC_EndPartnerBattleResult;
             if (endResult != null)
             {
                 if (endResult.m_ResultCode == 0)
@@ -652,9 +652,9 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgBuyPartnerCombatTicket(JsonMessage msg)
+        private void OnMsgBuyPartnerCombatTicket(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_BuyPartnerCombatTicketResult response = msg.m_Body as SyleDor.Msg_LC_BuyPartnerCombatTicketResult;
+            SyleDor.Msg_LC_BuyPartnerCombatTicketResult response = msg.ProtoData as SyleDor.Msg_LC_BuyPartnerCombatTicketResult;
             if (response != null)
             {
                 if (response.m_ResultCode == 0)
@@ -671,9 +671,9 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgPartnerCombatInfo(JsonMessage msg)
+        private void OnMsgPartnerCombatInfo(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_PartnerCombatInfo partnerCombatInfo = msg.m_Body as SyleDor.Msg_LC_PartnerCombatInfo;
+            SyleDor.Msg_LC_PartnerCombatInfo partnerCombatInfo = msg.ProtoData as SyleDor.Msg_LC_PartnerCombatInfo;
             if (partnerCombatInfo != null)
             {
                 RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
@@ -694,9 +694,9 @@ namespace MitaTec
             }
         }
 
-        private void OnMsgRefreshPartnerCombatResult(JsonMessage msg)
+        private void OnMsgRefreshPartnerCombatResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            SyleDor.Msg_LC_RefreshPartnerCombatResult response = msg.m_Body as SyleDor.Msg_LC_RefreshPartnerCombatResult;
+            SyleDor.Msg_LC_RefreshPartnerCombatResult response = msg.ProtoData as SyleDor.Msg_LC_RefreshPartnerCombatResult;
             if (response != null)
             {
                 if (response.m_ResultCode == 0)

@@ -340,13 +340,13 @@ namespace MitaTec
                 if (vF1uU4fRAZ % 10 == 0 && S1Duu3M6Jl != null)
                 {
                     MovementStateInfo posInfo = S1Duu3M6Jl.GetMovementStateInfo();
-                    JsonMessage message = new JsonMessage(JsonMessageID.UpdatePosition);
-                    JsonDataHelper.SetValue(message.m_JsonData, JsonMessageKeys.Account, LobbyConnection.GetInstance().GetAccount());
+                    LobbyMessaging.LobbyJsonMessage message = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpdatePosition);
+                    JsonDataHelper.SetValue(message.Json, JsonMessageKeys.Account, LobbyConnection.GetInstance().GetAccount());
                     Msg_CL_UpdatePosition tPos = new Msg_CL_UpdatePosition();
                     tPos.m_X = posInfo.PositionX;
                     tPos.m_Z = posInfo.PositionZ;
                     tPos.m_FaceDir = posInfo.GetFaceDir();
-                    message.m_ProtoData = tPos;
+                    message.ProtoData = tPos;
                     LobbyMessageSender.Send(message);
                     QueryAreaWorldPosInfo();
                 }
@@ -372,12 +372,12 @@ namespace MitaTec
                             if (curSel == uNSueBQFvD)
                             {
                                 ulong userId = kvp.Key;
-                                JsonMessage request = new JsonMessage(JsonMessageID.RequestUserPosition);
-                                JsonDataHelper.SetValue(request.m_JsonData, JsonMessageKeys.Account,
+                                LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestUserPosition);
+                                JsonDataHelper.SetValue(request.Json, JsonMessageKeys.Account,
                                     LobbyConnection.GetInstance().GetAccount());
                                 Msg_CL_RequestUserPosition tPosition = new Msg_CL_RequestUserPosition();
                                 tPosition.m_User = userId;
-                                request.m_ProtoData = tPosition;
+                                request.ProtoData = tPosition;
                                 LobbyMessageSender.Send(request);
                             }
                             curSel++;

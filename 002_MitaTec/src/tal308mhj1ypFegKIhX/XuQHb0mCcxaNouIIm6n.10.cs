@@ -4,7 +4,6 @@ namespace tal308mhj1ypFegKIhX {
     using UnityEngine;
     using MitaTec;
     using SyleDor;
-    using oX7rlsm2cbaFFRPQC5I;
     using vTa6KjtcVqQpg83Cmor;
     using V4Icv69h2R5uQUWJHG9;
     using IjJxOjmKP3WTAHajUiB;
@@ -12,12 +11,12 @@ namespace tal308mhj1ypFegKIhX {
             private 
         void RequestChangeTalentCard(MitaTec.EquipSlot slot, UInt64 guid)
         {
-            RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.ExchangeTalentCard);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ExchangeTalentCard);
+            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
             Msg_CL_ExchangeTalentCard msg_CL_ExchangeTalentCard = new Msg_CL_ExchangeTalentCard();
             msg_CL_ExchangeTalentCard.Slot = (int)slot;
             msg_CL_ExchangeTalentCard.ItemGuid = guid;
-            request.Wqq1pptVeP = msg_CL_ExchangeTalentCard;
+            request.ProtoData = msg_CL_ExchangeTalentCard;
             this.Ilqis5oAK5(request);
         }
 
@@ -31,12 +30,12 @@ namespace tal308mhj1ypFegKIhX {
         {
             try
             {
-                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.AddTalentExperience);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddTalentExperience);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
                 Msg_CL_AddTalentExperience msg_CL_AddTalentExperience = new Msg_CL_AddTalentExperience();
                 msg_CL_AddTalentExperience.Slot = (int)slot;
                 msg_CL_AddTalentExperience.ItemGuid.AddRange(items);
-                request.Wqq1pptVeP = msg_CL_AddTalentExperience;
+                request.ProtoData = msg_CL_AddTalentExperience;
                 this.Ilqis5oAK5(request);
             }
             catch (Exception ex)
@@ -52,11 +51,11 @@ namespace tal308mhj1ypFegKIhX {
             private 
         void RequestGmPay(int nDiamonds)
         {
-            RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.GmPay);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.GmPay);
+            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
             Msg_CL_GmPay msg_CL_GmPay = new Msg_CL_GmPay();
             msg_CL_GmPay.m_Diamonds = nDiamonds;
-            request.Wqq1pptVeP = msg_CL_GmPay;
+            request.ProtoData = msg_CL_GmPay;
             this.Ilqis5oAK5(request);
         }
 
@@ -64,11 +63,11 @@ namespace tal308mhj1ypFegKIhX {
         private 
         void RequestGainVipReward(int vipLevel)
         {
-            RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.GainVipReward);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.GainVipReward);
+            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
             Msg_CL_GainVipReward msg_CL_GainVipReward = new Msg_CL_GainVipReward();
             msg_CL_GainVipReward.m_VipLevel = vipLevel;
-            request.Wqq1pptVeP = msg_CL_GainVipReward;
+            request.ProtoData = msg_CL_GainVipReward;
             this.Ilqis5oAK5(request);
         }
 
@@ -76,8 +75,8 @@ namespace tal308mhj1ypFegKIhX {
         private 
         void RequestGainFirstPayReward()
         {
-            RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.GainFirstPayReward);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.GainFirstPayReward);
+            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
             this.Ilqis5oAK5(request);
         }
 
@@ -105,9 +104,9 @@ namespace tal308mhj1ypFegKIhX {
             /// items into ItemDataInfo entries for the UI.
             /// </summary>
             private 
-        void RespRequestGowPrize(RCAvcomQAU2fH6wAVfF msg)
+        void RespRequestGowPrize(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_RequestGowPrizeResult msg_LC_RequestGowPrizeResult = msg.Wqq1pptVeP as Msg_LC_RequestGowPrizeResult;
+            Msg_LC_RequestGowPrizeResult msg_LC_RequestGowPrizeResult = msg.ProtoData as Msg_LC_RequestGowPrizeResult;
             if (msg_LC_RequestGowPrizeResult == null)
             {
                 return;
@@ -154,9 +153,9 @@ namespace tal308mhj1ypFegKIhX {
     /// server's guid. Attributes are recalculated only when a player object exists.
     /// </summary>
     private 
-        void RespEquipTalentCard(RCAvcomQAU2fH6wAVfF msg)
+        void RespEquipTalentCard(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_EquipTalentCardResult msg_LC_EquipTalentCardResult = msg.Wqq1pptVeP as Msg_LC_EquipTalentCardResult;
+            Msg_LC_EquipTalentCardResult msg_LC_EquipTalentCardResult = msg.ProtoData as Msg_LC_EquipTalentCardResult;
             if (msg_LC_EquipTalentCardResult == null)
             {
                 return;
@@ -188,9 +187,9 @@ namespace tal308mhj1ypFegKIhX {
         /// was already empty, only the attributes are recalculated.
         /// </summary>
         private 
-        void RespUnequipTalentCard(RCAvcomQAU2fH6wAVfF msg)
+        void RespUnequipTalentCard(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_CLC_UnequipTalentCard msg_CLC_UnequipTalentCard = msg.Wqq1pptVeP as Msg_CLC_UnequipTalentCard;
+            Msg_CLC_UnequipTalentCard msg_CLC_UnequipTalentCard = msg.ProtoData as Msg_CLC_UnequipTalentCard;
             if (msg_CLC_UnequipTalentCard == null)
             {
                 return;
@@ -219,9 +218,9 @@ namespace tal308mhj1ypFegKIhX {
         /// OldItemGuid and ItemGuid.
         /// </summary>
         private 
-        void RespExchangeTalentCard(RCAvcomQAU2fH6wAVfF msg)
+        void RespExchangeTalentCard(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_CL_ExchangeTalentCard msg_CL_ExchangeTalentCard = msg.Wqq1pptVeP as Msg_CL_ExchangeTalentCard;
+            Msg_CL_ExchangeTalentCard msg_CL_ExchangeTalentCard = msg.ProtoData as Msg_CL_ExchangeTalentCard;
             if (msg_CL_ExchangeTalentCard == null)
             {
                 return;
@@ -264,9 +263,9 @@ namespace tal308mhj1ypFegKIhX {
         /// empty when the result is not 0.
         /// </summary>
         private 
-        void RespAddTalentCardExp(RCAvcomQAU2fH6wAVfF msg)
+        void RespAddTalentCardExp(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_AddTalentExperienceResult msg_LC_AddTalentExperienceResult = msg.Wqq1pptVeP as Msg_LC_AddTalentExperienceResult;
+            Msg_LC_AddTalentExperienceResult msg_LC_AddTalentExperienceResult = msg.ProtoData as Msg_LC_AddTalentExperienceResult;
             if (msg_LC_AddTalentExperienceResult == null)
             {
                 return;
@@ -327,11 +326,11 @@ namespace tal308mhj1ypFegKIhX {
         {
             try
             {
-                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestEnhanceEquipmentStar);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestEnhanceEquipmentStar);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
                 Msg_CL_RequestEnhanceEquipmentStar msg_CL_RequestEnhanceEquipmentStar = new Msg_CL_RequestEnhanceEquipmentStar();
                 msg_CL_RequestEnhanceEquipmentStar.m_ItemID = itemGuid;
-                request.Wqq1pptVeP = msg_CL_RequestEnhanceEquipmentStar;
+                request.ProtoData = msg_CL_RequestEnhanceEquipmentStar;
                 this.Ilqis5oAK5(request);
             }
             catch (Exception ex)
@@ -349,14 +348,14 @@ namespace tal308mhj1ypFegKIhX {
         /// reply is dropped without an event.
         /// </summary>
         private 
-        void RespEnhanceEquipStar(RCAvcomQAU2fH6wAVfF msg)
+        void RespEnhanceEquipStar(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo userInfo = WorldSystem.Instance.Player;
             if (userInfo == null || userInfo.GetEquipmentStateInfo() == null)
             {
                 return;
             }
-            Msg_LC_RequestEnhanceEquipmentStar msg_LC_RequestEnhanceEquipmentStar = msg.Wqq1pptVeP as Msg_LC_RequestEnhanceEquipmentStar;
+            Msg_LC_RequestEnhanceEquipmentStar msg_LC_RequestEnhanceEquipmentStar = msg.ProtoData as Msg_LC_RequestEnhanceEquipmentStar;
             if (msg_LC_RequestEnhanceEquipmentStar == null)
             {
                 return;
@@ -427,12 +426,12 @@ namespace tal308mhj1ypFegKIhX {
         {
             try
             {
-                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.EquipmentStrength);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EquipmentStrength);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
                 Msg_CL_EquipmentStrength msg_CL_EquipmentStrength = new Msg_CL_EquipmentStrength();
                 msg_CL_EquipmentStrength.m_ItemID = itemGuid;
                 msg_CL_EquipmentStrength.m_IsProtected = isProtected;
-                request.Wqq1pptVeP = msg_CL_EquipmentStrength;
+                request.ProtoData = msg_CL_EquipmentStrength;
                 this.Ilqis5oAK5(request);
             }
             catch (Exception ex)
@@ -450,14 +449,14 @@ namespace tal308mhj1ypFegKIhX {
         /// bag equipment for the same wear part.
         /// </summary>
         private 
-        void RespEquipStrength(RCAvcomQAU2fH6wAVfF msg)
+        void RespEquipStrength(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo userInfo = WorldSystem.Instance.Player;
             if (userInfo == null || userInfo.GetEquipmentStateInfo() == null)
             {
                 return;
             }
-            Msg_LC_EquipmentStrengthResult msg_LC_EquipmentStrengthResult = msg.Wqq1pptVeP as Msg_LC_EquipmentStrengthResult;
+            Msg_LC_EquipmentStrengthResult msg_LC_EquipmentStrengthResult = msg.ProtoData as Msg_LC_EquipmentStrengthResult;
             if (msg_LC_EquipmentStrengthResult == null)
             {
                 return;
@@ -517,10 +516,10 @@ namespace tal308mhj1ypFegKIhX {
         {
             try
             {
-                RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.UpgradeEquipBatch);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpgradeEquipBatch);
+                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
                 Msg_CL_UpgradeEquipBatch msg_CL_UpgradeEquipBatch = new Msg_CL_UpgradeEquipBatch();
-                request.Wqq1pptVeP = msg_CL_UpgradeEquipBatch;
+                request.ProtoData = msg_CL_UpgradeEquipBatch;
                 this.Ilqis5oAK5(request);
             }
             catch (Exception ex)
@@ -534,9 +533,9 @@ namespace tal308mhj1ypFegKIhX {
         }
 
         private 
-        void RespSendScreenTip(RCAvcomQAU2fH6wAVfF msg)
+        void RespSendScreenTip(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_SendScreenTip msg_LC_SendScreenTip = msg.Wqq1pptVeP as Msg_LC_SendScreenTip;
+            Msg_LC_SendScreenTip msg_LC_SendScreenTip = msg.ProtoData as Msg_LC_SendScreenTip;
             if (msg_LC_SendScreenTip == null)
             {
                 return;
@@ -554,9 +553,9 @@ namespace tal308mhj1ypFegKIhX {
         /// matching bag items, then raises the result event whatever the outcome.
         /// </summary>
         private 
-        void RespUpgradeEquipBatch(RCAvcomQAU2fH6wAVfF msg)
+        void RespUpgradeEquipBatch(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_UpgradeEquipBatch msg_LC_UpgradeEquipBatch = msg.Wqq1pptVeP as Msg_LC_UpgradeEquipBatch;
+            Msg_LC_UpgradeEquipBatch msg_LC_UpgradeEquipBatch = msg.ProtoData as Msg_LC_UpgradeEquipBatch;
             if (msg_LC_UpgradeEquipBatch == null)
             {
                 return;
@@ -623,9 +622,9 @@ namespace tal308mhj1ypFegKIhX {
         /// takes the VIP level from the reply. No UI event is raised.
         /// </summary>
         private 
-        void RespGmPay(RCAvcomQAU2fH6wAVfF msg)
+        void RespGmPay(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_GmPayResult msg_LC_GmPayResult = msg.Wqq1pptVeP as Msg_LC_GmPayResult;
+            Msg_LC_GmPayResult msg_LC_GmPayResult = msg.ProtoData as Msg_LC_GmPayResult;
             if (msg_LC_GmPayResult != null)
             {
                 RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
@@ -640,9 +639,9 @@ namespace tal308mhj1ypFegKIhX {
         /// The UI event is raised for every code.
         /// </summary>
         private 
-        void RespGainVipReward(RCAvcomQAU2fH6wAVfF msg)
+        void RespGainVipReward(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_GainVipRewardResult msg_LC_GainVipRewardResult = msg.Wqq1pptVeP as Msg_LC_GainVipRewardResult;
+            Msg_LC_GainVipRewardResult msg_LC_GainVipRewardResult = msg.ProtoData as Msg_LC_GainVipRewardResult;
             if (msg_LC_GainVipRewardResult != null)
             {
                 if (msg_LC_GainVipRewardResult.m_ResultCode == 0)
@@ -667,9 +666,9 @@ namespace tal308mhj1ypFegKIhX {
         /// and loss counters map to the Amass fields.
         /// </summary>
         private 
-        void RespSyncGowRankInfo(RCAvcomQAU2fH6wAVfF msg)
+        void RespSyncGowRankInfo(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_SyncGowRankInfo msg_LC_SyncGowRankInfo = msg.Wqq1pptVeP as Msg_LC_SyncGowRankInfo;
+            Msg_LC_SyncGowRankInfo msg_LC_SyncGowRankInfo = msg.ProtoData as Msg_LC_SyncGowRankInfo;
             if (msg_LC_SyncGowRankInfo == null || msg_LC_SyncGowRankInfo.m_Gow == null)
             {
                 return;
@@ -692,9 +691,9 @@ namespace tal308mhj1ypFegKIhX {
         }
 
         private 
-        void RespSyncGowOtherInfo(RCAvcomQAU2fH6wAVfF msg)
+        void RespSyncGowOtherInfo(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_SyncGowOtherInfo msg_LC_SyncGowOtherInfo = msg.Wqq1pptVeP as Msg_LC_SyncGowOtherInfo;
+            Msg_LC_SyncGowOtherInfo msg_LC_SyncGowOtherInfo = msg.ProtoData as Msg_LC_SyncGowOtherInfo;
             if (msg_LC_SyncGowOtherInfo == null)
             {
                 return;
@@ -711,9 +710,9 @@ namespace tal308mhj1ypFegKIhX {
         /// The UI event is raised for every code.
         /// </summary>
         private 
-        void RespGainFirstPayReward(RCAvcomQAU2fH6wAVfF msg)
+        void RespGainFirstPayReward(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_GainFirstPayRewardResult msg_LC_GainFirstPayRewardResult = msg.Wqq1pptVeP as Msg_LC_GainFirstPayRewardResult;
+            Msg_LC_GainFirstPayRewardResult msg_LC_GainFirstPayRewardResult = msg.ProtoData as Msg_LC_GainFirstPayRewardResult;
             if (msg_LC_GainFirstPayRewardResult != null)
             {
                 if (msg_LC_GainFirstPayRewardResult.m_ResultCode == 0)
@@ -737,9 +736,9 @@ namespace tal308mhj1ypFegKIhX {
         /// counters, and the first-purchase logs. Then it raises an event for the UI.
         /// </summary>
         private 
-        void RespBuyGoodsSucceed(RCAvcomQAU2fH6wAVfF msg)
+        void RespBuyGoodsSucceed(LobbyMessaging.LobbyJsonMessage msg)
         {
-            Msg_LC_BuyGoodsSucceed msg_LC_BuyGoodsSucceed = msg.Wqq1pptVeP as Msg_LC_BuyGoodsSucceed;
+            Msg_LC_BuyGoodsSucceed msg_LC_BuyGoodsSucceed = msg.ProtoData as Msg_LC_BuyGoodsSucceed;
             if (msg_LC_BuyGoodsSucceed != null)
             {
                 RoleInfo currentRole = LobbyClient.Instance.CurrentRole;

@@ -7,9 +7,9 @@ namespace tal308mhj1ypFegKIhX
 	internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 		// 收到邀请请求结果
-		private void HandleRequestInviteResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleRequestInviteResult(LobbyMessaging.LobbyJsonMessage arg)
 		{
-			SyleDor.Msg_LC_RequestInviteResult rev = (arg.Wqq1pptVeP as SyleDor.Msg_LC_RequestInviteResult);
+			SyleDor.Msg_LC_RequestInviteResult rev = (arg.ProtoData as SyleDor.Msg_LC_RequestInviteResult);
 			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			// The invite is marked and the reward recorded only on result code 0; the interface is
 			// told of every result.
@@ -28,9 +28,9 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 领取奖励后的回调
-		private void HandleRequestInviteRewardResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleRequestInviteRewardResult(LobbyMessaging.LobbyJsonMessage arg)
 		{
-			SyleDor.Msg_LC_RequestInviteRewardResult rev = (arg.Wqq1pptVeP as SyleDor.Msg_LC_RequestInviteRewardResult);
+			SyleDor.Msg_LC_RequestInviteRewardResult rev = (arg.ProtoData as SyleDor.Msg_LC_RequestInviteRewardResult);
 			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			// Unlike the invite result handler, MyInviteInfo is not checked for null here.
 			if (null != role && rev.m_ResultCode == 0)
@@ -45,9 +45,9 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 收到更新的数量
-		private void HandleUpdateInviteInfo(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleUpdateInviteInfo(LobbyMessaging.LobbyJsonMessage arg)
 		{
-			SyleDor.Msg_LC_UpdateInviteInfo rev = (arg.Wqq1pptVeP as SyleDor.Msg_LC_UpdateInviteInfo);
+			SyleDor.Msg_LC_UpdateInviteInfo rev = (arg.ProtoData as SyleDor.Msg_LC_UpdateInviteInfo);
 			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			// The counts are replaced, not added to, so the server sends totals.
 			if (null != rev && null != role && null != role.MyInviteInfo)
@@ -65,14 +65,14 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestInvite);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestInvite);
 
 				// Every request is stamped with this value under the same key before sending; the
 				// growth fund and chapter requests use a different source for it.
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_RequestInvite msg = new SyleDor.Msg_CL_RequestInvite();
 				msg.m_InviteCode = inviteCode;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -86,12 +86,12 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestInviteReward);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestInviteReward);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_RequestInviteReward msg = new SyleDor.Msg_CL_RequestInviteReward();
 				msg.m_RewardId = rewardId;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -105,12 +105,12 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.CollectGrowthFund);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CollectGrowthFund);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.PUShnk1ssc().fHsh9Q9dOS());
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CLC_CollectGrowthFund msg = new SyleDor.Msg_CLC_CollectGrowthFund();
 				msg.LevelIndex = levelIndex;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -120,9 +120,9 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 成长基金领取结果
-		private void HandleCollectGrowthFund(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleCollectGrowthFund(LobbyMessaging.LobbyJsonMessage arg)
 		{
-			SyleDor.Msg_CLC_CollectGrowthFund rev = (arg.Wqq1pptVeP as SyleDor.Msg_CLC_CollectGrowthFund);
+			SyleDor.Msg_CLC_CollectGrowthFund rev = (arg.ProtoData as SyleDor.Msg_CLC_CollectGrowthFund);
 			if (null == rev)
 			{
 				return;
@@ -148,13 +148,13 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.CollectChapterAward);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CollectChapterAward);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.PUShnk1ssc().fHsh9Q9dOS());
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CLC_CollectChapterAward msg = new SyleDor.Msg_CLC_CollectChapterAward();
 				msg.Chapter = chapter;
 				msg.OrderId = orderId;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -164,9 +164,9 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 领取章节奖励结果
-		private void HandleCollectChapterAward(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleCollectChapterAward(LobbyMessaging.LobbyJsonMessage arg)
 		{
-			SyleDor.Msg_CLC_CollectChapterAward rev = (arg.Wqq1pptVeP as SyleDor.Msg_CLC_CollectChapterAward);
+			SyleDor.Msg_CLC_CollectChapterAward rev = (arg.ProtoData as SyleDor.Msg_CLC_CollectChapterAward);
 			if (null == rev)
 			{
 				return;
@@ -182,7 +182,7 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 处理时装购买返回消息
-		private void HandleAwardFashionResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleAwardFashionResult(LobbyMessaging.LobbyJsonMessage arg)
 		{
 			MitaTec.UserInfo us = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
 			if (null == us || null == us.GetEquipmentStateInfo())
@@ -190,7 +190,7 @@ namespace tal308mhj1ypFegKIhX
 				return;
 			}
 
-			SyleDor.Msg_LC_AwardFashionResult rev = (arg.Wqq1pptVeP as SyleDor.Msg_LC_AwardFashionResult);
+			SyleDor.Msg_LC_AwardFashionResult rev = (arg.ProtoData as SyleDor.Msg_LC_AwardFashionResult);
 			if(null == rev)
 			{
 				return;
@@ -259,7 +259,7 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 收到账户平台购买物品后的玩家充值处理
-		private void HandleRechargeNotify(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleRechargeNotify(LobbyMessaging.LobbyJsonMessage arg)
 		{
 			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			if(null != role)
@@ -270,7 +270,7 @@ namespace tal308mhj1ypFegKIhX
 			}
 		}
 
-		internal void HandleLobbyRefresh(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		internal void HandleLobbyRefresh(LobbyMessaging.LobbyJsonMessage arg)
 		{
 			// A pure client scene has no lobby state to refresh.
 			if (MitaTec.WorldSystem.Instance.IsPureClientScene())
@@ -280,9 +280,9 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 收到邮件空间不足的消息
-		private void HandleLackOfSpace(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleLackOfSpace(LobbyMessaging.LobbyJsonMessage arg)
 		{
-			SyleDor.Msg_LC_LackOfSpace rev = (arg.Wqq1pptVeP as SyleDor.Msg_LC_LackOfSpace);
+			SyleDor.Msg_LC_LackOfSpace rev = (arg.ProtoData as SyleDor.Msg_LC_LackOfSpace);
 			if(null == rev)
 			{
 				return;
@@ -305,9 +305,9 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 收到请求改变玩家名结果的消息
-		private void HandleRequestChangeNameResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		private void HandleRequestChangeNameResult(LobbyMessaging.LobbyJsonMessage arg)
 		{
-			SyleDor.Msg_LC_RequestChangeNameResult rev = arg.Wqq1pptVeP as SyleDor.Msg_LC_RequestChangeNameResult;
+			SyleDor.Msg_LC_RequestChangeNameResult rev = arg.ProtoData as SyleDor.Msg_LC_RequestChangeNameResult;
 			if(null != rev && 0 == rev.m_ResultCode)
 			{
 				// 改名成功，需要同步角色名
@@ -337,12 +337,12 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestChangeName);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestChangeName);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_RequestChangeName msg = new SyleDor.Msg_CL_RequestChangeName();
 				msg.m_Name = name;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -356,9 +356,9 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.PushDelayData);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.PushDelayData);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_PushDelayData delayData = new SyleDor.Msg_CL_PushDelayData();
 				long averageRoundtrip = 0;
 				// The round trip reported comes from the room server while in a room, otherwise
@@ -372,7 +372,7 @@ namespace tal308mhj1ypFegKIhX
 					averageRoundtrip = MitaTec.TimeUtility.LobbyAverageRoundtripTime;
 				}
 				delayData.m_RoundtripTime = averageRoundtrip;
-				data.Wqq1pptVeP = delayData;
+				data.ProtoData = delayData;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -386,13 +386,13 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.EnterField);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.EnterField);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_EnterField msg = new SyleDor.Msg_CL_EnterField();
 				msg.m_SceneId = sceneId;
 				msg.m_RoomId = roomId;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -406,13 +406,13 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ChangeFieldRoom);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ChangeFieldRoom);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_ChangeFieldRoom msg = new SyleDor.Msg_CL_ChangeFieldRoom();
 				msg.m_SceneId = sceneId;
 				msg.m_RoomId = roomId;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -426,16 +426,16 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestItemUse);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestItemUse);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_ItemUseRequest msg = new SyleDor.Msg_CL_ItemUseRequest();
 				if(null == msg)
 				{
 					return;
 				}
 				msg.m_ItemGuid = itemGuid;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)
@@ -445,7 +445,7 @@ namespace tal308mhj1ypFegKIhX
 		}
 
 		// 处理道具使用
-		internal void HandleItemUseResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+		internal void HandleItemUseResult(LobbyMessaging.LobbyJsonMessage arg)
 		{
 			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			if(null == role)
@@ -459,7 +459,7 @@ namespace tal308mhj1ypFegKIhX
 				return;
 			}
 
-			SyleDor.Msg_LC_ItemUseResult rev = (arg.Wqq1pptVeP as SyleDor.Msg_LC_ItemUseResult);
+			SyleDor.Msg_LC_ItemUseResult rev = (arg.ProtoData as SyleDor.Msg_LC_ItemUseResult);
 			if (null != rev)
 			{
 				int vip_level = rev.m_arg;
@@ -597,9 +597,9 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF data = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestItemCompound);
+				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestItemCompound);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
 				SyleDor.Msg_CL_ItemCompoundRequest msg = new SyleDor.Msg_CL_ItemCompoundRequest();
 				if(null == msg)
 				{
@@ -607,7 +607,7 @@ namespace tal308mhj1ypFegKIhX
 				}
 				msg.m_Source1 = source1;
 				msg.m_Source2 = source2;
-				data.Wqq1pptVeP = msg;
+				data.ProtoData = msg;
 				Ilqis5oAK5(data);
 			}
 			catch (System.Exception e)

@@ -15,13 +15,13 @@ namespace tal308mhj1ypFegKIhX
                 {
                     return;
                 }
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.PinviteTeam);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.PinviteTeam);
                 // The message header is filled from W9o11exkB2 and gc_GlobalMethod before the
                 // payload is attached. This order is repeated in every request method here.
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 SyleDor.Msg_CL_PinviteTeam protoMsg = new SyleDor.Msg_CL_PinviteTeam();
                 protoMsg.m_FirstNick = firstNick; protoMsg.m_SecondNick = secondNick;
-                msg.Wqq1pptVeP = protoMsg;
+                msg.ProtoData = protoMsg;
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -41,11 +41,11 @@ namespace tal308mhj1ypFegKIhX
                 {
                     return;
                 }
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestJoinGroup);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestJoinGroup);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 SyleDor.Msg_CL_RequestJoinGroup protoMsg = new SyleDor.Msg_CL_RequestJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
-                msg.Wqq1pptVeP = protoMsg;
+                msg.ProtoData = protoMsg;
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -65,11 +65,11 @@ namespace tal308mhj1ypFegKIhX
                 {
                     return;
                 }
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ConfirmJoinGroup);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ConfirmJoinGroup);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 SyleDor.Msg_CL_ConfirmJoinGroup protoMsg = new SyleDor.Msg_CL_ConfirmJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
-                msg.Wqq1pptVeP = protoMsg;
+                msg.ProtoData = protoMsg;
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -84,11 +84,11 @@ namespace tal308mhj1ypFegKIhX
             {
                 // Quit and refuse send without checking for a user info, unlike invite, join and
                 // confirm.
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuitGroup);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitGroup);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 SyleDor.Msg_CL_QuitGroup protoMsg = new SyleDor.Msg_CL_QuitGroup();
                 protoMsg.m_DropoutNick = dropoutNick;
-                msg.Wqq1pptVeP = protoMsg;
+                msg.ProtoData = protoMsg;
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -101,11 +101,11 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RefuseGroupRequest);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefuseGroupRequest);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 SyleDor.Msg_CL_RefuseGroupRequest protoMsg = new SyleDor.Msg_CL_RefuseGroupRequest();
                 protoMsg.m_RequesterGuid = requesterGuid;
-                msg.Wqq1pptVeP = protoMsg;
+                msg.ProtoData = protoMsg;
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -124,11 +124,11 @@ namespace tal308mhj1ypFegKIhX
                 // literals must stay equal or the guard stops working.
                 if (MitaTec.WorldSystem.Instance.WaitMatchSceneId != 3005)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestMatch);
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
+                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = 3005; protoMsg.m_SceneDifficulty = -1;
-                    msg.Wqq1pptVeP = protoMsg;
+                    msg.ProtoData = protoMsg;
                     Ilqis5oAK5(msg);
                     // The waiting scene is recorded after the send, on the client side, without
                     // waiting for a server reply. If the send throws, the catch runs first and the
@@ -152,11 +152,11 @@ namespace tal308mhj1ypFegKIhX
                 bool isPair = MitaTec.WorldSystem.Instance.IsPair();
                 if (!isPair)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestMatch);
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                    LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
+                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
-                    msg.Wqq1pptVeP = protoMsg;
+                    msg.ProtoData = protoMsg;
                     Ilqis5oAK5(msg);
                     MitaTec.WorldSystem.Instance.WaitMatchSceneId = sceneType;
                 }
@@ -177,8 +177,8 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartMpve);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 // The false flag asks the server to apply its fight-score warning.
@@ -186,7 +186,7 @@ namespace tal308mhj1ypFegKIhX
                 // it. Neither method sets WaitMatchSceneId; that is set when the MPVE result
                 // arrives.
                 protoMsg.m_IgnoreFightScoreWarn = false;
-                msg.Wqq1pptVeP = protoMsg;
+                msg.ProtoData = protoMsg;
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -199,12 +199,12 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartMpve);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 protoMsg.m_IgnoreFightScoreWarn = true;
-                msg.Wqq1pptVeP = protoMsg;
+                msg.ProtoData = protoMsg;
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -219,8 +219,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 // The group-info request carries a header and no payload, so the reply is expected
                 // to come back as a group-users sync.
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RequestGroupInfo);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestGroupInfo);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
                 Ilqis5oAK5(msg);
             }
             catch (Exception ex)
@@ -230,12 +230,12 @@ namespace tal308mhj1ypFegKIhX
         }
 
 
-        private void HandleRequestJoinGroupResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleRequestJoinGroupResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.UUI1OMxkm7;
+            ulong header = msg.Json;
             // A payload of another type makes the as-cast yield null, and the handler returns
             // without publishing any UI event.
-            SyleDor.Msg_LC_RequestJoinGroupResult protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_RequestJoinGroupResult;
+            SyleDor.Msg_LC_RequestJoinGroupResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_RequestJoinGroupResult;
             if (protoMsg == null)
             {
                 return;
@@ -245,10 +245,10 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.GfxForLogicThread.PublishGfxEvent(qFY1Uy9fTy.JBO1a5fB0OoMKYpcmER, qFY1Uy9fTy.WV01MosDpYUxUOzg85K, new object[] { nick, result });
         }
 
-        private void HandleConfirmJoinGroupResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleConfirmJoinGroupResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.UUI1OMxkm7;
-            SyleDor.Msg_LC_ConfirmJoinGroupResult protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_ConfirmJoinGroupResult;
+            ulong header = msg.Json;
+            SyleDor.Msg_LC_ConfirmJoinGroupResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_ConfirmJoinGroupResult;
             if (protoMsg == null)
             {
                 return;
@@ -257,7 +257,7 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.TeamOperateResult result = (MitaTec.TeamOperateResult)protoMsg.m_Result;
             MitaTec.GfxForLogicThread.PublishGfxEvent(qFY1Uy9fTy.cAG1eRleWgXcmSwQ0Ij, qFY1Uy9fTy.WV01MosDpYUxUOzg85K, new object[] { nick, result });
         }
-        private void HandleSyncLeaveGroup(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleSyncLeaveGroup(LobbyMessaging.LobbyJsonMessage msg)
         {
 
             // Role and group are checked before the payload, so a message that arrives with no
@@ -272,8 +272,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncLeaveGroup protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_SyncLeaveGroup;
+            ulong header = msg.Json;
+            SyleDor.Msg_LC_SyncLeaveGroup protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncLeaveGroup;
             if (protoMsg == null)
             {
                 return;
@@ -290,7 +290,7 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.GfxForLogicThread.PublishGfxEvent(qFY1Uy9fTy.ow3OYpCUMvcCstkU2Xg, qFY1Uy9fTy.WV01MosDpYUxUOzg85K, new object[] { groupNick, needTip, result });
         }
 
-        private void HandleChangeCaptain(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleChangeCaptain(LobbyMessaging.LobbyJsonMessage msg)
         {
             MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role == null)
@@ -302,8 +302,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.UUI1OMxkm7;
-            SyleDor.Msg_LC_ChangeCaptain protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_ChangeCaptain;
+            ulong header = msg.Json;
+            SyleDor.Msg_LC_ChangeCaptain protoMsg = msg.ProtoData as SyleDor.Msg_LC_ChangeCaptain;
             if (protoMsg == null)
             {
                 return;
@@ -318,7 +318,7 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        private void HandleSyncGroupUsers(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleSyncGroupUsers(LobbyMessaging.LobbyJsonMessage msg)
         {
             MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role == null)
@@ -330,8 +330,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncGroupUsers protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_SyncGroupUsers;
+            ulong header = msg.Json;
+            SyleDor.Msg_LC_SyncGroupUsers protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncGroupUsers;
             if (protoMsg == null)
             {
                 return;
@@ -371,7 +371,7 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.GfxForLogicThread.PublishGfxEvent(qFY1Uy9fTy.Ru71rHgp9jWoyT7QYff, qFY1Uy9fTy.WV01MosDpYUxUOzg85K, new object[] { group });
         }
 
-        private void HandleSyncPinviteTeam(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleSyncPinviteTeam(LobbyMessaging.LobbyJsonMessage msg)
         {
             MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role == null)
@@ -383,8 +383,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.UUI1OMxkm7;
-            SyleDor.Msg_LC_SyncPinviteTeam protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_SyncPinviteTeam;
+            ulong header = msg.Json;
+            SyleDor.Msg_LC_SyncPinviteTeam protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncPinviteTeam;
             if (protoMsg == null)
             {
                 return;
@@ -394,7 +394,7 @@ namespace tal308mhj1ypFegKIhX
             // rather than taken from a qFY1Uy9fTy field.
             MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(22674), qFY1Uy9fTy.WV01MosDpYUxUOzg85K, new object[] { sponsor, leaderNick });
         }
-        private void HandleGroupReset(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleGroupReset(LobbyMessaging.LobbyJsonMessage msg)
         {
             MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
             if (role == null)
@@ -414,10 +414,10 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.GfxForLogicThread.PublishGfxEvent(qFY1Uy9fTy.ow3OYpCUMvcCstkU2Xg, qFY1Uy9fTy.WV01MosDpYUxUOzg85K, new object[] { "", MitaTec.TeamOperateResult.OR_Succeed });
         }
 
-        private void HandleMpveGeneralResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        private void HandleMpveGeneralResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.UUI1OMxkm7;
-            SyleDor.Msg_LC_MpveGeneralResult protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_MpveGeneralResult;
+            ulong header = msg.Json;
+            SyleDor.Msg_LC_MpveGeneralResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_MpveGeneralResult;
             if (protoMsg == null)
             {
                 return;
@@ -441,10 +441,10 @@ namespace tal308mhj1ypFegKIhX
         }
 
 
-        internal void HandleMpvpMatchResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        internal void HandleMpvpMatchResult(LobbyMessaging.LobbyJsonMessage msg)
         {
 
-            SyleDor.Msg_LC_MpvpMatchResult protoMsg = msg.Wqq1pptVeP as SyleDor.Msg_LC_MpvpMatchResult;
+            SyleDor.Msg_LC_MpvpMatchResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_MpvpMatchResult;
             if (protoMsg == null)
             {
                 return;

@@ -3,8 +3,6 @@ using SyleDor;
 using MitaTec;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec.Network;
-using RCAvcomQAU2fH6wAVfF = oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF;
-using ELysJymHTvki6wJy1Fs = Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs;
 
 namespace tal308mhj1ypFegKIhX
 {
@@ -14,9 +12,9 @@ namespace tal308mhj1ypFegKIhX
     internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         // 同步抽奖提示标识
-        void HandleSyncLotteryHint(RCAvcomQAU2fH6wAVfF a)
+        void HandleSyncLotteryHint(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_SyncLotteryHint msg = a.Wqq1pptVeP as Msg_LC_SyncLotteryHint;
+            Msg_LC_SyncLotteryHint msg = a.ProtoData as Msg_LC_SyncLotteryHint;
 
             if (msg == null)
             {
@@ -83,9 +81,9 @@ namespace tal308mhj1ypFegKIhX
                 if (result == LotteryOpResult.Succeed)
                 {
                     // The request goes out only when the local cost check passed or was skipped.
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.LuckyDraw);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LuckyDraw);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
                     // 请求抽奖
                     Msg_CL_DrawReward drawReward = new Msg_CL_DrawReward();
@@ -94,7 +92,7 @@ namespace tal308mhj1ypFegKIhX
                     // The time value is passed through unchanged for the server to interpret.
                     drawReward.m_Time = time;
 
-                    jsonMessage.Wqq1pptVeP = drawReward;
+                    jsonMessage.ProtoData = drawReward;
                     Ilqis5oAK5(jsonMessage);
                 }
                 else
@@ -175,15 +173,15 @@ namespace tal308mhj1ypFegKIhX
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.OpenDomain);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.OpenDomain);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
                     Msg_CL_OpenDomain msg = new Msg_CL_OpenDomain();
                     msg.DomainType = domainType;
                     msg.Key = W9o11exkB2;
 
-                    jsonMessage.Wqq1pptVeP = msg;
+                    jsonMessage.ProtoData = msg;
                     Ilqis5oAK5(jsonMessage);
                 }
             }
@@ -199,14 +197,14 @@ namespace tal308mhj1ypFegKIhX
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.QueryLootInfo);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryLootInfo);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
                     Msg_CL_QueryLootInfo msg = new Msg_CL_QueryLootInfo();
                     msg.m_Key = W9o11exkB2;
 
-                    jsonMessage.Wqq1pptVeP = msg;
+                    jsonMessage.ProtoData = msg;
                     Ilqis5oAK5(jsonMessage);
                 }
             }
@@ -222,14 +220,14 @@ namespace tal308mhj1ypFegKIhX
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.MatchLootTarget);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.MatchLootTarget);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
                     Msg_CL_LootMatchTarget msg = new Msg_CL_LootMatchTarget();
                     msg.m_Key = W9o11exkB2;
 
-                    jsonMessage.Wqq1pptVeP = msg;
+                    jsonMessage.ProtoData = msg;
                     Ilqis5oAK5(jsonMessage);
                 }
             }
@@ -246,9 +244,9 @@ namespace tal308mhj1ypFegKIhX
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
                     RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.LootChangeDefenseOrder);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LootChangeDefenseOrder);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
                     Msg_LC_LootChangeDefenseOrder msg = new Msg_LC_LootChangeDefenseOrder();
                     // The defense order is sent exactly as it is currently held locally; nothing
@@ -256,7 +254,7 @@ namespace tal308mhj1ypFegKIhX
                     msg.Order.AddRange(role.LootStateInfo.FightOrder);
                     msg.Key = W9o11exkB2;
 
-                    jsonMessage.Wqq1pptVeP = msg;
+                    jsonMessage.ProtoData = msg;
                     Ilqis5oAK5(jsonMessage);
                 }
             }
@@ -283,15 +281,15 @@ namespace tal308mhj1ypFegKIhX
                         role.LootStateInfo.IsEntityCreated.Add(false);
                     }
 
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.LootChangeLootOrder);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LootChangeLootOrder);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
                     Msg_LC_LootChangeLootOrder msg = new Msg_LC_LootChangeLootOrder();
                     msg.Order.AddRange(role.LootStateInfo.LootOrder);
                     msg.Key = W9o11exkB2;
 
-                    jsonMessage.Wqq1pptVeP = msg;
+                    jsonMessage.ProtoData = msg;
                     Ilqis5oAK5(jsonMessage);
                 }
             }
@@ -316,9 +314,9 @@ namespace tal308mhj1ypFegKIhX
             {
                 LootStateInfo lootStateInfo = MitaTec.LobbyClient.Instance.CurrentRole.LootStateInfo;
                 
-                RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.StartLoot);
+                LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StartLoot);
 
-                jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
                 Msg_CL_StartLoot msg = new Msg_CL_StartLoot();
                 msg.SelfKey = W9o11exkB2;
@@ -326,15 +324,15 @@ namespace tal308mhj1ypFegKIhX
                 // that.
                 ulong targetKey = lootStateInfo.LootTarget == null ? 0 : lootStateInfo.LootTarget.Key;
                 msg.TargetKey = targetKey;
-                jsonMessage.Wqq1pptVeP = msg;
+                jsonMessage.ProtoData = msg;
 
                 Ilqis5oAK5(jsonMessage);
             }
         }
 
-        void HandleSyncLootInfo(RCAvcomQAU2fH6wAVfF a)
+        void HandleSyncLootInfo(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_SyncLootInfo msg = a.Wqq1pptVeP as Msg_LC_SyncLootInfo;
+            Msg_LC_SyncLootInfo msg = a.ProtoData as Msg_LC_SyncLootInfo;
             if (msg == null)
             {
                 return;
@@ -617,9 +615,9 @@ namespace tal308mhj1ypFegKIhX
             return info;
         }
 
-        void HandleLootMatchResult(RCAvcomQAU2fH6wAVfF a)
+        void HandleLootMatchResult(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_LootMatchResult msg = a.Wqq1pptVeP as Msg_LC_LootMatchResult;
+            Msg_LC_LootMatchResult msg = a.ProtoData as Msg_LC_LootMatchResult;
             if (msg == null)
             {
                 return;
@@ -672,9 +670,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void HandleStartLootResult(RCAvcomQAU2fH6wAVfF a)
+        void HandleStartLootResult(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_StartLootResult msg = a.Wqq1pptVeP as Msg_LC_StartLootResult;
+            Msg_LC_StartLootResult msg = a.ProtoData as Msg_LC_StartLootResult;
             if (msg == null)
             {
                 return;
@@ -716,9 +714,9 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.OverLoot);
+            LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.OverLoot);
 
-            jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+            jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
 
             Msg_CL_OverLoot msg = new Msg_CL_OverLoot();
             msg.IsSuccess = role.LootStateInfo.IsLootSuccess;
@@ -730,7 +728,7 @@ namespace tal308mhj1ypFegKIhX
             // The sign received at loot start is echoed back so the server can match this result
             // to that session.
             msg.Sign = role.LootStateInfo.Sign;
-            jsonMessage.Wqq1pptVeP = msg;
+            jsonMessage.ProtoData = msg;
 
             Ilqis5oAK5(jsonMessage);
         }

@@ -8,13 +8,13 @@ namespace tal308mhj1ypFegKIhX {
         void RequestLootHistory()
         {
             
-            oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF request = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.GetLootHistory
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.GetLootHistory
             );
             
 
             
             IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                request.UUI1OMxkm7,
+                request.Json,
             	vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
             	this.W9o11exkB2
             );
@@ -34,13 +34,13 @@ namespace tal308mhj1ypFegKIhX {
                 return;
 
             
-            oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF request = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.GetLootAward
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.GetLootAward
             );
             
 
             
             IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                request.UUI1OMxkm7,
+                request.Json,
             	vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
             	this.W9o11exkB2
             );
@@ -49,7 +49,7 @@ namespace tal308mhj1ypFegKIhX {
             // The message carries the key held by this object.
             SyleDor.Msg_CL_GetLootAward msg = new SyleDor.Msg_CL_GetLootAward();
             msg.m_Key = this.W9o11exkB2;
-            request.Wqq1pptVeP = msg;
+            request.ProtoData = msg;
             
 
             
@@ -64,13 +64,13 @@ namespace tal308mhj1ypFegKIhX {
                 return;
 
             
-            oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF request = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.LootCostVitality
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.LootCostVitality
             );
             
 
             
             IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                request.UUI1OMxkm7,
+                request.Json,
             	vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
             	this.W9o11exkB2
             );
@@ -78,7 +78,7 @@ namespace tal308mhj1ypFegKIhX {
             
             SyleDor.Msg_CL_CostVitality msg = new SyleDor.Msg_CL_CostVitality();
             msg.m_Key = this.W9o11exkB2;
-            request.Wqq1pptVeP = msg;
+            request.ProtoData = msg;
             
 
             
@@ -125,10 +125,10 @@ namespace tal308mhj1ypFegKIhX {
 			return combatInfo;
 		}
 
-		void HandleOverLootResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		void HandleOverLootResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             SyleDor.Msg_LC_OverLootResult result =
-                msg.Wqq1pptVeP as SyleDor.Msg_LC_OverLootResult;
+                msg.ProtoData as SyleDor.Msg_LC_OverLootResult;
             if (result == null)
             {
                 return;
@@ -191,10 +191,10 @@ namespace tal308mhj1ypFegKIhX {
 			return combatInfo;
 		}
 
-        void HandleSyncLootHistory(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        void HandleSyncLootHistory(LobbyMessaging.LobbyJsonMessage msg)
         {
             SyleDor.Msg_LC_SyncLootHistory syncHistory =
-                msg.Wqq1pptVeP as SyleDor.Msg_LC_SyncLootHistory;
+                msg.ProtoData as SyleDor.Msg_LC_SyncLootHistory;
             if (syncHistory == null)
             {
                 return;
@@ -228,10 +228,10 @@ namespace tal308mhj1ypFegKIhX {
             	vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), new object[0]		);
         }
 
-        void HandleLootCostVitality(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        void HandleLootCostVitality(LobbyMessaging.LobbyJsonMessage msg)
         {
             SyleDor.Msg_LC_LootCostVitality costResult =
-                msg.Wqq1pptVeP as SyleDor.Msg_LC_LootCostVitality;
+                msg.ProtoData as SyleDor.Msg_LC_LootCostVitality;
             if (costResult == null)
             {
                 return;
@@ -254,10 +254,10 @@ namespace tal308mhj1ypFegKIhX {
 				new object[] {(MitaTec.LootOperateResult)costResult.m_Result}		);
         }
 
-        void HandleSyncLootAward(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        void HandleSyncLootAward(LobbyMessaging.LobbyJsonMessage msg)
         {
             SyleDor.Msg_LC_SyncLootAward syncAward =
-                msg.Wqq1pptVeP as SyleDor.Msg_LC_SyncLootAward;
+                msg.ProtoData as SyleDor.Msg_LC_SyncLootAward;
             if (syncAward == null)
             {
                 return;
@@ -369,17 +369,17 @@ namespace tal308mhj1ypFegKIhX {
             
             this.afQRzJSeQe(MitaTec.JsonMessageID.AuctionQuery,
                 typeof(SyleDor.Msg_LC_AuctionAuction),
-                new Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleAuctionQueryResult));
+                new Messaging.MessageHandler(this.HandleAuctionQueryResult));
 
             
             this.afQRzJSeQe(MitaTec.JsonMessageID.AuctionSelfAuction,
                 typeof(SyleDor.Msg_LC_AuctionSelfAuction),
-                new Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleSelfAuctionResult));
+                new Messaging.MessageHandler(this.HandleSelfAuctionResult));
 
             
             this.afQRzJSeQe(MitaTec.JsonMessageID.AuctionOpResult,
                 typeof(SyleDor.Msg_LC_AuctionOpResult),
-                new Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleAuctionOpResult));
+                new Messaging.MessageHandler(this.HandleAuctionOpResult));
         }
 
         void RequestAuctionReceive(ulong auctionGuid)
@@ -392,12 +392,12 @@ namespace tal308mhj1ypFegKIhX {
                 // With no role loaded, the request is silently skipped.
                 if (roleInfo != null)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF req =
-                        new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.AuctionReceive
+                    LobbyMessaging.LobbyJsonMessage req =
+                        new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionReceive
                         );
 
                     IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                        req.UUI1OMxkm7,
+                        req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                         this.W9o11exkB2
                     );
@@ -406,7 +406,7 @@ namespace tal308mhj1ypFegKIhX {
                     SyleDor.Msg_CL_AuctionReceive MsgContent = new SyleDor.Msg_CL_AuctionReceive();
                     MsgContent.AuctionGuid = auctionGuid;
 
-                    req.Wqq1pptVeP = MsgContent;
+                    req.ProtoData = MsgContent;
 
                     this.Ilqis5oAK5(req);
 
@@ -426,12 +426,12 @@ namespace tal308mhj1ypFegKIhX {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF req =
-                        new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.AuctionUnshelve
+                    LobbyMessaging.LobbyJsonMessage req =
+                        new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionUnshelve
                         );
 
                     IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                        req.UUI1OMxkm7,
+                        req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                         this.W9o11exkB2
                     );
@@ -440,7 +440,7 @@ namespace tal308mhj1ypFegKIhX {
                     SyleDor.Msg_CL_AuctionUnshelve MsgContent = new SyleDor.Msg_CL_AuctionUnshelve();
                     MsgContent.AuctionGuid = auctionGuid;
 
-                    req.Wqq1pptVeP = MsgContent;
+                    req.ProtoData = MsgContent;
 
                     this.Ilqis5oAK5(req);
                 }
@@ -463,11 +463,11 @@ namespace tal308mhj1ypFegKIhX {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF req =
-                        new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.AuctionSell);
+                    LobbyMessaging.LobbyJsonMessage req =
+                        new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionSell);
 
                     IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                        req.UUI1OMxkm7,
+                        req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                         this.W9o11exkB2
                     );
@@ -479,7 +479,7 @@ namespace tal308mhj1ypFegKIhX {
                     MsgContent.ItemType = itemType;
                     MsgContent.Price = price;
 
-                    req.Wqq1pptVeP = MsgContent;
+                    req.ProtoData = MsgContent;
 
                     this.Ilqis5oAK5(req);
 
@@ -499,12 +499,12 @@ namespace tal308mhj1ypFegKIhX {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF req =
-                        new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(
+                    LobbyMessaging.LobbyJsonMessage req =
+                        new LobbyMessaging.LobbyJsonMessage(
                             MitaTec.JsonMessageID.AuctionSelfAuction);
 
                     IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                        req.UUI1OMxkm7,
+                        req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                         this.W9o11exkB2
                     );
@@ -512,7 +512,7 @@ namespace tal308mhj1ypFegKIhX {
 
                     SyleDor.Msg_CL_AuctionSelfAuction MsgContent =
                         new SyleDor.Msg_CL_AuctionSelfAuction();
-                    req.Wqq1pptVeP = MsgContent;
+                    req.ProtoData = MsgContent;
 
                     this.Ilqis5oAK5(req);
                 }
@@ -531,11 +531,11 @@ namespace tal308mhj1ypFegKIhX {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF req =
-                        new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.AuctionBuy);
+                    LobbyMessaging.LobbyJsonMessage req =
+                        new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionBuy);
 
                     IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                        req.UUI1OMxkm7,
+                        req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                         this.W9o11exkB2
                     );
@@ -544,7 +544,7 @@ namespace tal308mhj1ypFegKIhX {
                     SyleDor.Msg_CL_AuctionBuy MsgContent = new SyleDor.Msg_CL_AuctionBuy();
                     MsgContent.AuctionGuid = auctionGuid;
 
-                    req.Wqq1pptVeP = MsgContent;
+                    req.ProtoData = MsgContent;
 
                     this.Ilqis5oAK5(req);
                 }
@@ -563,11 +563,11 @@ namespace tal308mhj1ypFegKIhX {
                 MitaTec.RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
                 if (roleInfo != null)
                 {
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF req =
-                        new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.AuctionQuery);
+                    LobbyMessaging.LobbyJsonMessage req =
+                        new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionQuery);
 
                     IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                        req.UUI1OMxkm7,
+                        req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                         this.W9o11exkB2
                     );
@@ -579,7 +579,7 @@ namespace tal308mhj1ypFegKIhX {
                     MsgContent.ItemName = itemName;
                     MsgContent.PageNo = pageNo;
 
-                    req.Wqq1pptVeP = MsgContent;
+                    req.ProtoData = MsgContent;
 
                     this.Ilqis5oAK5(req);
                 }
@@ -591,10 +591,10 @@ namespace tal308mhj1ypFegKIhX {
             }
         }
 
-        void HandleAuctionQueryResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        void HandleAuctionQueryResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             SyleDor.Msg_LC_AuctionAuction auctionResult =
-                msg.Wqq1pptVeP as SyleDor.Msg_LC_AuctionAuction;
+                msg.ProtoData as SyleDor.Msg_LC_AuctionAuction;
             if (auctionResult != null)
             {
                 // A missing list ends handling with no UI event. An empty list still publishes an
@@ -649,10 +649,10 @@ namespace tal308mhj1ypFegKIhX {
             }
         }
 
-        void HandleSelfAuctionResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        void HandleSelfAuctionResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             SyleDor.Msg_LC_AuctionSelfAuction selfAuction =
-                msg.Wqq1pptVeP as SyleDor.Msg_LC_AuctionSelfAuction;
+                msg.ProtoData as SyleDor.Msg_LC_AuctionSelfAuction;
             if (selfAuction != null)
             {
                 // Same rule as the query reply: a null list gives no event, and an empty list
@@ -703,10 +703,10 @@ namespace tal308mhj1ypFegKIhX {
             }
         }
 
-        void HandleAuctionOpResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+        void HandleAuctionOpResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             SyleDor.Msg_LC_AuctionOpResult opResult =
-                msg.Wqq1pptVeP as SyleDor.Msg_LC_AuctionOpResult;
+                msg.ProtoData as SyleDor.Msg_LC_AuctionOpResult;
             if (opResult != null)
             {
                 // The role may be null here. Every case guards its own update, and the UI event
@@ -800,7 +800,7 @@ namespace tal308mhj1ypFegKIhX {
         {
             this.afQRzJSeQe(MitaTec.JsonMessageID.SyncTitleOperate,
                 typeof(SyleDor.Msg_LC_SyncTitleOperate),
-                new Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.AVohGXMMvn));
+                new Messaging.MessageHandler(this.AVohGXMMvn));
         }
 
         /// <summary>
@@ -810,11 +810,11 @@ namespace tal308mhj1ypFegKIhX {
         {
             try
             {
-                var req = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(
+                var req = new LobbyMessaging.LobbyJsonMessage(
                     MitaTec.JsonMessageID.RequestTitle);
                 
                 IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                    req.UUI1OMxkm7,
+                    req.Json,
                     vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                     this.W9o11exkB2
                 );
@@ -855,12 +855,12 @@ namespace tal308mhj1ypFegKIhX {
                     MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(25926),
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(26004), titleId);
 
-                    oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF req =
-                        new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(
+                    LobbyMessaging.LobbyJsonMessage req =
+                        new LobbyMessaging.LobbyJsonMessage(
                             MitaTec.JsonMessageID.EraseTitleHint);
                     
                     IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
-                        req.UUI1OMxkm7,
+                        req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
                         this.W9o11exkB2
                     );
@@ -868,7 +868,7 @@ namespace tal308mhj1ypFegKIhX {
 
                     SyleDor.Msg_CL_EraseTitleHint MsgContent = new SyleDor.Msg_CL_EraseTitleHint();
                     MsgContent.m_TitleId = titleId;
-                    req.Wqq1pptVeP = MsgContent;
+                    req.ProtoData = MsgContent;
 
                     this.Ilqis5oAK5(req);
                 }

@@ -13,9 +13,9 @@ namespace tal308mhj1ypFegKIhX
     sealed partial class XuQHb0mCcxaNouIIm6n
     {
         //收到大厅同步最后上线时的福利签到数据
-        void I2mRo8JwII(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void I2mRo8JwII(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_SyncRecentLoginState msg = packet.Wqq1pptVeP as Msg_LC_SyncRecentLoginState;
+            Msg_LC_SyncRecentLoginState msg = packet.ProtoData as Msg_LC_SyncRecentLoginState;
             if (msg == null)
             {
                 return;
@@ -34,9 +34,9 @@ namespace tal308mhj1ypFegKIhX
         }
 
         //请求领取累计登陆天数对应奖品的返回
-        void DaHRZyJr6K(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void DaHRZyJr6K(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_GetLoginLotteryResult msg = packet.Wqq1pptVeP as Msg_LC_GetLoginLotteryResult;
+            Msg_LC_GetLoginLotteryResult msg = packet.ProtoData as Msg_LC_GetLoginLotteryResult;
             if (msg == null)
             {
                 return;
@@ -58,9 +58,9 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.PublishGfxEvent("GetLoginLotteryResult", "Local", msg.m_ResultCode, msg.m_RewardId);
         }
 
-        void yjNR8yX8K3(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void yjNR8yX8K3(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_RequestSyncTimeResult msg = packet.Wqq1pptVeP as Msg_LC_RequestSyncTimeResult;
+            Msg_LC_RequestSyncTimeResult msg = packet.ProtoData as Msg_LC_RequestSyncTimeResult;
             if (msg != null)
             {
                 RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -78,9 +78,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void iRORVnP9Xb(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void iRORVnP9Xb(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_BuyPromotionItemResult msg = packet.Wqq1pptVeP as Msg_LC_BuyPromotionItemResult;
+            Msg_LC_BuyPromotionItemResult msg = packet.ProtoData as Msg_LC_BuyPromotionItemResult;
             if (msg != null)
             {
                 RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -97,9 +97,9 @@ namespace tal308mhj1ypFegKIhX
                 GfxForLogicThread.PublishGfxEvent("OnResultBuyPromotionItem", "Local", msg.m_ItemId, msg.m_ResultCode);
             }
         }
-        void jSpRTwE0tD(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void jSpRTwE0tD(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_PromotionShopChanged msg = packet.Wqq1pptVeP as Msg_LC_PromotionShopChanged;
+            Msg_LC_PromotionShopChanged msg = packet.ProtoData as Msg_LC_PromotionShopChanged;
             if (msg != null)
             {
                 RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -111,9 +111,9 @@ namespace tal308mhj1ypFegKIhX
                 GfxForLogicThread.PublishGfxEvent("OnServerPromotionShopChanged", "Local");
             }
         }
-        void CABR77lgeB(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void CABR77lgeB(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_SyncBuyedPromotionItemCount msg = packet.Wqq1pptVeP as Msg_LC_SyncBuyedPromotionItemCount;
+            Msg_LC_SyncBuyedPromotionItemCount msg = packet.ProtoData as Msg_LC_SyncBuyedPromotionItemCount;
             // CurrentRole is read before the null check on msg and is used without its own null
             // check.
             RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -139,9 +139,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void SL9RlhJuKc(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void SL9RlhJuKc(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_AFKRewardExp msg = packet.Wqq1pptVeP as Msg_LC_AFKRewardExp;
+            Msg_LC_AFKRewardExp msg = packet.ProtoData as Msg_LC_AFKRewardExp;
             if (msg != null)
             {
                 RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -149,9 +149,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void rovRvcqDYn(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void rovRvcqDYn(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_AFKMpveChest msg = packet.Wqq1pptVeP as Msg_LC_AFKMpveChest;
+            Msg_LC_AFKMpveChest msg = packet.ProtoData as Msg_LC_AFKMpveChest;
             if (msg != null)
             {
                 RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -168,9 +168,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void v0XR33tQiC(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void v0XR33tQiC(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_GetAFKExpResult msg = packet.Wqq1pptVeP as Msg_LC_GetAFKExpResult;
+            Msg_LC_GetAFKExpResult msg = packet.ProtoData as Msg_LC_GetAFKExpResult;
             if (msg != null)
             {
                 RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -187,9 +187,9 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.PublishGfxEvent("RefreshAFKReward", "Local", msg.m_ResultCode);
         }
 
-        void L8BRD5v7QM(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        void L8BRD5v7QM(LobbyMessaging.LobbyJsonMessage packet)
         {
-            Msg_LC_GetAFKMpveChestResult msg = packet.Wqq1pptVeP as Msg_LC_GetAFKMpveChestResult;
+            Msg_LC_GetAFKMpveChestResult msg = packet.ProtoData as Msg_LC_GetAFKMpveChestResult;
             List<int> rewardItemTypes = new List<int>();
             List<int> rewardItemNums = new List<int>();
 
@@ -230,12 +230,12 @@ namespace tal308mhj1ypFegKIhX
         }
 
         //大厅->角色: 收到首次充值信息同步
-        void uh9ROVYI9T(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+        void uh9ROVYI9T(LobbyMessaging.LobbyJsonMessage arg)
         {
             RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
             // The message is passed on even if the cast fails, so the receiver gets null for a
             // mismatched payload.
-            roleInfo.EveryDayFirstPayActivity.fHwIYpoRWM(arg.Wqq1pptVeP as Msg_LC_TodayFirstPaymentInfoMsg);
+            roleInfo.EveryDayFirstPayActivity.fHwIYpoRWM(arg.ProtoData as Msg_LC_TodayFirstPaymentInfoMsg);
         }
 
         private void YF2Rpbtobr()
@@ -273,15 +273,15 @@ namespace tal308mhj1ypFegKIhX
             // the event system.
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(JsonMessageID.SendChat);
+                LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SendChat);
                 // Every outgoing chat packet gets the same header field set before the payload is
                 // attached.
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 Msg_CL_SendChat msg = new Msg_CL_SendChat();
                 msg.m_Type = type;
                 msg.m_TargetNickName = targetName;
                 msg.m_Content = content;
-                packet.Wqq1pptVeP = msg;
+                packet.ProtoData = msg;
                 Ilqis5oAK5(packet);
             }
             catch (Exception e)
@@ -294,11 +294,11 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(JsonMessageID.ChatAddShield);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ChatAddShield);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 Msg_CL_ChatAddShield msg = new Msg_CL_ChatAddShield();
                 msg.m_TargetGuid = targetGuid;
-                packet.Wqq1pptVeP = msg;
+                packet.ProtoData = msg;
                 Ilqis5oAK5(packet);
             }
             catch (Exception e)
@@ -311,11 +311,11 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(JsonMessageID.ChatAddShieldByName);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ChatAddShieldByName);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 Msg_CL_ChatAddShieldByName msg = new Msg_CL_ChatAddShieldByName();
                 msg.m_TargetNickName = name;
-                packet.Wqq1pptVeP = msg;
+                packet.ProtoData = msg;
                 Ilqis5oAK5(packet);
             }
             catch (Exception e)
@@ -328,11 +328,11 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(JsonMessageID.ChatDelShield);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ChatDelShield);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 Msg_CL_ChatDelShield msg = new Msg_CL_ChatDelShield();
                 msg.m_TargetGuid = targetGuid;
-                packet.Wqq1pptVeP = msg;
+                packet.ProtoData = msg;
                 Ilqis5oAK5(packet);
             }
             catch (Exception e)
@@ -345,11 +345,11 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(JsonMessageID.RequireChatRoleInfo);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequireChatRoleInfo);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 Msg_CL_RequireChatRoleInfo msg = new Msg_CL_RequireChatRoleInfo();
                 msg.m_TargetGuid = targetGuid;
-                packet.Wqq1pptVeP = msg;
+                packet.ProtoData = msg;
                 Ilqis5oAK5(packet);
             }
             catch (Exception e)
@@ -362,11 +362,11 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(JsonMessageID.RequireChatEquipInfo);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequireChatEquipInfo);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 Msg_CL_RequireChatEquipInfo msg = new Msg_CL_RequireChatEquipInfo();
                 msg.m_TargetGuid = targetGuid;
-                packet.Wqq1pptVeP = msg;
+                packet.ProtoData = msg;
                 Ilqis5oAK5(packet);
             }
             catch (Exception e)
@@ -379,10 +379,10 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(JsonMessageID.RequireChatShieldList);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequireChatShieldList);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 Msg_CL_RequireChatShieldList msg = new Msg_CL_RequireChatShieldList();
-                packet.Wqq1pptVeP = msg;
+                packet.ProtoData = msg;
                 Ilqis5oAK5(packet);
             }
             catch (Exception e)
@@ -391,9 +391,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void HandleChatResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+        void HandleChatResult(LobbyMessaging.LobbyJsonMessage arg)
         {
-            Msg_LC_ChatResult msg = arg.Wqq1pptVeP as Msg_LC_ChatResult;
+            Msg_LC_ChatResult msg = arg.ProtoData as Msg_LC_ChatResult;
             if (msg == null)
             {
                 return;
@@ -404,9 +404,9 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_TargetGuid, msg.m_TargetNickName, msg.m_TargetHeroId, msg.m_TargetVipLevel, msg.m_Content);
         }
 
-        void HandleChatWorldResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+        void HandleChatWorldResult(LobbyMessaging.LobbyJsonMessage arg)
         {
-            Msg_LC_ChatWorldResult msg = arg.Wqq1pptVeP as Msg_LC_ChatWorldResult;
+            Msg_LC_ChatWorldResult msg = arg.ProtoData as Msg_LC_ChatWorldResult;
             if (msg == null)
             {
                 return;
@@ -424,9 +424,9 @@ namespace tal308mhj1ypFegKIhX
                 targetGuid, targetNickname, targetHeroId, targetVipLevel, msg.m_Content);
         }
 
-        void HandleSystemChatWorldResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+        void HandleSystemChatWorldResult(LobbyMessaging.LobbyJsonMessage arg)
         {
-            Msg_LC_SystemChatWorldResult msg = arg.Wqq1pptVeP as Msg_LC_SystemChatWorldResult;
+            Msg_LC_SystemChatWorldResult msg = arg.ProtoData as Msg_LC_SystemChatWorldResult;
             if (msg == null)
             {
                 return;
@@ -438,9 +438,9 @@ namespace tal308mhj1ypFegKIhX
                 5, 0ul, "", 0, 0, 0ul, "", 0, 0, msg.m_Content);
         }
 
-        void HandleChatStatus(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+        void HandleChatStatus(LobbyMessaging.LobbyJsonMessage arg)
         {
-            Msg_LC_ChatStatus msg = arg.Wqq1pptVeP as Msg_LC_ChatStatus;
+            Msg_LC_ChatStatus msg = arg.ProtoData as Msg_LC_ChatStatus;
             if (msg == null)
             {
                 return;
@@ -451,7 +451,7 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(4976), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(4964), (MitaTec.Network.ChatStatus)msg.m_Result);
         }
 
-        void HandleChatAddShieldResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+        void HandleChatAddShieldResult(LobbyMessaging.LobbyJsonMessage arg)
         {
             // Results are ignored while there is no world player, before the payload is even
             // inspected.
@@ -461,7 +461,7 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            Msg_LC_ChatAddShieldResult msg = arg.Wqq1pptVeP as Msg_LC_ChatAddShieldResult;
+            Msg_LC_ChatAddShieldResult msg = arg.ProtoData as Msg_LC_ChatAddShieldResult;
             if (msg == null)
             {
                 return;
@@ -517,9 +517,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void HandleChatDelShieldResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arg)
+        void HandleChatDelShieldResult(LobbyMessaging.LobbyJsonMessage arg)
         {
-            Msg_LC_ChatDelShieldResult msg = arg.Wqq1pptVeP as Msg_LC_ChatDelShieldResult;
+            Msg_LC_ChatDelShieldResult msg = arg.ProtoData as Msg_LC_ChatDelShieldResult;
             if (msg == null)
             {
                 return;

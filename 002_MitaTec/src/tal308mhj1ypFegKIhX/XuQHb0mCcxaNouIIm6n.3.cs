@@ -1,7 +1,7 @@
 namespace tal308mhj1ypFegKIhX {
     internal sealed partial class XuQHb0mCcxaNouIIm6n {
-        private void HandleChatRoleInfoReturn(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
-            SyleDor.Msg_LC_ChatRoleInfoReturn protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_ChatRoleInfoReturn;
+        private void HandleChatRoleInfoReturn(LobbyMessaging.LobbyJsonMessage msg) {
+            SyleDor.Msg_LC_ChatRoleInfoReturn protoData = msg.ProtoData as SyleDor.Msg_LC_ChatRoleInfoReturn;
             if (protoData == null) {
                 return;
             }
@@ -15,16 +15,16 @@ namespace tal308mhj1ypFegKIhX {
                 protoData.m_HeroId});
         }
 
-        private void HandleChatEquipInfoReturn(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
-            SyleDor.Msg_LC_ChatEquipInfoReturn protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_ChatEquipInfoReturn;
+        private void HandleChatEquipInfoReturn(LobbyMessaging.LobbyJsonMessage msg) {
+            SyleDor.Msg_LC_ChatEquipInfoReturn protoData = msg.ProtoData as SyleDor.Msg_LC_ChatEquipInfoReturn;
             if (protoData == null) {
                 return;
             }
             MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5158), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(4964), new object[]{protoData.m_TargetGuid});
         }
 
-        private void HandleChatShieldListReturn(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
-            SyleDor.Msg_LC_ChatShieldListReturn protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_ChatShieldListReturn;
+        private void HandleChatShieldListReturn(LobbyMessaging.LobbyJsonMessage msg) {
+            SyleDor.Msg_LC_ChatShieldListReturn protoData = msg.ProtoData as SyleDor.Msg_LC_ChatShieldListReturn;
             if (protoData == null) {
                 return;
             }
@@ -68,7 +68,7 @@ namespace tal308mhj1ypFegKIhX {
         /// </summary>
         internal void Init(MitaTec.IActionQueue queue) {
             this.YfE1vigiNi = queue;
-            yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.aeWoWSXRVT();
+            Messaging2.MessageRouter.EnsureInitialized();
             XYxioU5hGQ();
             menEG7B3hC();
             pDEEXH1UBm();
@@ -267,19 +267,19 @@ namespace tal308mhj1ypFegKIhX {
         internal void QuitRoom(bool isQuitRoom) {
             // With no role Guid there is nothing to quit, so no message is sent.
             if(this.W9o11exkB2 != 0) {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuitRoom);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitRoom);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 SyleDor.Msg_CL_QuitRoom protoData = new SyleDor.Msg_CL_QuitRoom();
                 protoData.m_IsQuitRoom = isQuitRoom;
-                msg.Wqq1pptVeP = protoData;
+                msg.ProtoData = protoData;
                 SendNodeMessage(msg);
             }
         }
 
         internal void QuitPve() {
             if(W9o11exkB2 != 0) {
-                oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuitPve);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitPve);
+                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
                 SendNodeMessage(msg);
             }
         }
@@ -313,11 +313,11 @@ namespace tal308mhj1ypFegKIhX {
             if(cfg != null && cfg.m_Type == 0) {
                 MitaTec.LobbyClient.Instance.CurrentRole.CitySceneId = sceneId;
             }
-            oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ChangeScene);
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+            LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ChangeScene);
+            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
             SyleDor.Msg_CL_ChangeScene protoData = new SyleDor.Msg_CL_ChangeScene();
             protoData.m_SceneId = sceneId;
-            msg.Wqq1pptVeP = protoData;
+            msg.ProtoData = protoData;
             SendNodeMessage(msg);
         }
 
@@ -408,8 +408,8 @@ namespace tal308mhj1ypFegKIhX {
             SendJsonMessage(MitaTec.JsonMessageID.UserHeartbeat, msg);
         }
 
-        private void HandleQueueingCountResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
-            SyleDor.Msg_LC_QueueingCountResult protoData = msg.Wqq1pptVeP as SyleDor.Msg_LC_QueueingCountResult;
+        private void HandleQueueingCountResult(LobbyMessaging.LobbyJsonMessage msg) {
+            SyleDor.Msg_LC_QueueingCountResult protoData = msg.ProtoData as SyleDor.Msg_LC_QueueingCountResult;
             if(protoData != null) {
                 int queueingCount = protoData.m_QueueingCount;
                 // The UI event is published only when the position changes, so a reply repeating
@@ -421,7 +421,7 @@ namespace tal308mhj1ypFegKIhX {
             }
         }
 
-        private void HandleUserHeartbeat(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+        private void HandleUserHeartbeat(LobbyMessaging.LobbyJsonMessage msg) {
             // Every reply refreshes the last-response stamp that the 20 s silence check in Tick
             // reads.
             this.m4D1I9qlgi = MitaTec.TimeUtility.GetLocalMilliseconds();
@@ -442,26 +442,26 @@ namespace tal308mhj1ypFegKIhX {
             }
         }
 
-        private void RegisterMsgHandler(MitaTec.JsonMessageID id, Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs handler) {
-            yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.CDrogKFb39((int) (id), null, handler);
+        private void RegisterMsgHandler(MitaTec.JsonMessageID id, Messaging.MessageHandler handler) {
+            Messaging2.MessageRouter.RegisterHandler((int) (id), null, handler);
         }
 
         private void SendJsonMessage(MitaTec.JsonMessageID id, LitJson.JsonData msg) {
             try {
-                yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.INqoN7hGtR((int) (id), msg);
+                Messaging2.MessageRouter.SendData((int) (id), msg);
             }
             catch(System.Exception ex) {
                 MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6226), new object[]{ex.Message, ex.StackTrace});
             }
         }
 
-        private void RegisterMsgHandler(MitaTec.JsonMessageID id, System.Type type, Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs handler) {
-            yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.CDrogKFb39((int) (id), type, handler);
+        private void RegisterMsgHandler(MitaTec.JsonMessageID id, System.Type type, Messaging.MessageHandler handler) {
+            Messaging2.MessageRouter.RegisterHandler((int) (id), type, handler);
         }
 
-        private void SendNodeMessage(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg) {
+        private void SendNodeMessage(LobbyMessaging.LobbyJsonMessage msg) {
             try {
-                yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.v4soFCZDTE(msg);
+                Messaging2.MessageRouter.Send(msg);
             }
             catch(System.Exception ex) {
                 MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6226), new object[]{ex.Message, ex.StackTrace});
@@ -493,7 +493,7 @@ namespace tal308mhj1ypFegKIhX {
 
         private void HandleMessage(string msg) {
             if (msg != null) {
-                yRr7grmviT3MWqIGYNn.Pr8RbFmVevWxbSgCT8T.KufokfDfGu(msg);
+                Messaging2.MessageRouter.DispatchMessage(msg);
             }
         }
 

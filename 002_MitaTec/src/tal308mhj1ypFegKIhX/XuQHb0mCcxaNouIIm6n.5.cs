@@ -9,14 +9,14 @@ namespace tal308mhj1ypFegKIhX {
 		/// Unlike the later request methods, this one has no try/catch, so errors reach the caller.
 		/// </summary>
 		private void BuyArenaFightCount() {
-			oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-			oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ArenaBuyFightCount);
-			IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+			LobbyMessaging.LobbyJsonMessage message = new
+			LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaBuyFightCount);
+			IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 			PUShnk1ssc().fHsh9Q9dOS());
 			SyleDor.Msg_CL_ArenaBuyFightCount protoData = new
 			SyleDor.Msg_CL_ArenaBuyFightCount();
-			message.Wqq1pptVeP = protoData;
+			message.ProtoData = protoData;
 			Ilqis5oAK5(message);
 		}
 		
@@ -34,27 +34,27 @@ namespace tal308mhj1ypFegKIhX {
 					// it.
 					if (role != null) {
 						role.ArenaStateInfo.BeginFight();
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arenaMessage = new
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ArenaBeginFight);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(arenaMessage.UUI1OMxkm7,
+						LobbyMessaging.LobbyJsonMessage arenaMessage = new
+						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaBeginFight);
+						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(arenaMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 						PUShnk1ssc().fHsh9Q9dOS());
 						SyleDor.Msg_CL_ArenaBeginFight arenaData = new
 						SyleDor.Msg_CL_ArenaBeginFight();
-						arenaMessage.Wqq1pptVeP = arenaData;
+						arenaMessage.ProtoData = arenaData;
 						Ilqis5oAK5(arenaMessage);
 					}
 				} else if (role.PvapSubType == MitaTec.PvapScene_SubType.kTalentDungeon) {
 					if (role != null) {
 						role.TalentDungeon.BeginFight();
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF dungeonMessage = new
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.TDBeginFight);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(dungeonMessage.UUI1OMxkm7,
+						LobbyMessaging.LobbyJsonMessage dungeonMessage = new
+						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.TDBeginFight);
+						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(dungeonMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 						PUShnk1ssc().fHsh9Q9dOS());
 						SyleDor.Msg_CL_TDBeginFight dungeonData = new
 						SyleDor.Msg_CL_TDBeginFight();
-						dungeonMessage.Wqq1pptVeP = dungeonData;
+						dungeonMessage.ProtoData = dungeonData;
 						Ilqis5oAK5(dungeonMessage);
 					}
 				}
@@ -86,9 +86,9 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void QueryTDMatchGroup(bool isNext) {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QueryTDMatchGroup);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryTDMatchGroup);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CL_QueryTDMatchGroup protoData = new
@@ -96,7 +96,7 @@ namespace tal308mhj1ypFegKIhX {
 				// isNext is passed to the server unchanged and selects the next group rather than
 				// the current one.
 				protoData.IsNext = isNext;
-				message.Wqq1pptVeP = protoData;
+				message.ProtoData = protoData;
 				Ilqis5oAK5(message);
 			}
 			catch (Exception ex) {
@@ -108,14 +108,14 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void QuerySkillInfos() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuerySkillInfos);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuerySkillInfos);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CL_RequestSkillInfos protoData = new
 				SyleDor.Msg_CL_RequestSkillInfos();
-				message.Wqq1pptVeP = protoData;
+				message.ProtoData = protoData;
 				Ilqis5oAK5(message);
 			}
 			catch (Exception ex) {
@@ -144,15 +144,15 @@ namespace tal308mhj1ypFegKIhX {
 				if (role != null) {
 					role.TalentDungeon.SaveChallengeDropId(guid);
 				}
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartTDChallenge);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartTDChallenge);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CL_StartTDChallenge protoData = new
 				SyleDor.Msg_CL_StartTDChallenge();
 				protoData.Guid = guid;
-				message.Wqq1pptVeP = protoData;
+				message.ProtoData = protoData;
 				Ilqis5oAK5(message);
 			}
 			catch (Exception ex) {
@@ -164,14 +164,14 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void BuyTDFightCount() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.BuyTDFightCount);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyTDFightCount);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CL_BuyTDFightCount protoData = new
 				SyleDor.Msg_CL_BuyTDFightCount();
-				message.Wqq1pptVeP = protoData;
+				message.ProtoData = protoData;
 				Ilqis5oAK5(message);
 			}
 			catch (Exception ex) {
@@ -183,14 +183,14 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void QueryFightingScoreRank() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QueryFightingScoreRank);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryFightingScoreRank);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CLC_QueryFightingScoreRank protoData = new
 				SyleDor.Msg_CLC_QueryFightingScoreRank();
-				message.Wqq1pptVeP = protoData;
+				message.ProtoData = protoData;
 				Ilqis5oAK5(message);
 			}
 			catch (Exception ex) {
@@ -202,15 +202,15 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void StartPartnerBattle(int indexId) {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartPartnerBattle);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartPartnerBattle);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CL_StartPartnerBattle protoData = new
 				SyleDor.Msg_CL_StartPartnerBattle();
 				protoData.m_IndexId = indexId;
-				message.Wqq1pptVeP = protoData;
+				message.ProtoData = protoData;
 				Ilqis5oAK5(message);
 			}
 			catch (Exception ex) {
@@ -222,9 +222,9 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void EndPartnerBattle(int battleResult) {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.EndPartnerBattle);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.EndPartnerBattle);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				SyleDor.Msg_CL_EndPartnerBattle protoData = new
@@ -233,7 +233,7 @@ namespace tal308mhj1ypFegKIhX {
 				// Reads CurrentRole without a null check; a null role throws, and the catch below
 				// logs it and sends nothing.
 				protoData.m_MatchKey = MitaTec.LobbyClient.Instance.CurrentRole.MatchKey;
-				message.Wqq1pptVeP = protoData;
+				message.ProtoData = protoData;
 				Ilqis5oAK5(message);
 			}
 			catch (Exception ex) {
@@ -248,9 +248,9 @@ namespace tal308mhj1ypFegKIhX {
 		/// </summary>
 		private void BuyPartnerCombatTicket() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.BuyPartnerCombatTicket);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyPartnerCombatTicket);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				Ilqis5oAK5(message);
@@ -267,9 +267,9 @@ namespace tal308mhj1ypFegKIhX {
 		/// </summary>
 		private void RefreshPartnerCombat() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RefreshPartnerCombat);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefreshPartnerCombat);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
 				PUShnk1ssc().fHsh9Q9dOS());
 				Ilqis5oAK5(message);
@@ -281,11 +281,11 @@ namespace tal308mhj1ypFegKIhX {
 			}
 		}
 		
-		private void HandleVersionVerifyResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+		private void HandleVersionVerifyResult(LobbyMessaging.LobbyJsonMessage message) {
 			MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13680),
 			eLc1GvodaL,
 			VLs1hiA22O);
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			LitJson.JsonData jsonData = message.Json;
 			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
 			int flag = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
@@ -358,8 +358,8 @@ namespace tal308mhj1ypFegKIhX {
 			info);
 		}
 		
-		private void HandleAccountLoginResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+		private void HandleAccountLoginResult(LobbyMessaging.LobbyJsonMessage message) {
+			LitJson.JsonData jsonData = message.Json;
 			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
 			string firstText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
@@ -377,9 +377,9 @@ namespace tal308mhj1ypFegKIhX {
 			if (qeohzyYG53) {
 				if (result == 0) {
 					MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
-					oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF reconnectRoleList = new
-					oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleList);
-					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(reconnectRoleList.UUI1OMxkm7,
+					LobbyMessaging.LobbyJsonMessage reconnectRoleList = new
+					LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleList);
+					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(reconnectRoleList.Json,
 					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
 					zQT1ErYNV9);
 					Ilqis5oAK5(reconnectRoleList);
@@ -403,9 +403,9 @@ namespace tal308mhj1ypFegKIhX {
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
 				- 1);
 				MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF roleListMessage = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleList);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(roleListMessage.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage roleListMessage = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleList);
+				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(roleListMessage.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
 				zQT1ErYNV9);
 				Ilqis5oAK5(roleListMessage);
@@ -443,8 +443,8 @@ namespace tal308mhj1ypFegKIhX {
 		/// <summary>
 		/// The account is stored only on success, but the result event is raised for every result.
 		/// </summary>
-		private void HandleAccountCheckResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+		private void HandleAccountCheckResult(LobbyMessaging.LobbyJsonMessage message) {
+			LitJson.JsonData jsonData = message.Json;
 			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
 			if (result == 0) {
@@ -458,10 +458,10 @@ namespace tal308mhj1ypFegKIhX {
 		/// <summary>
 		/// Does nothing at all if the payload is not a Msg_LC_RoleListResult; no event is raised.
 		/// </summary>
-		private void HandleRoleListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+		private void HandleRoleListResult(LobbyMessaging.LobbyJsonMessage message) {
 			bool succeeded = false;
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
-			SyleDor.Msg_LC_RoleListResult protoData = message.Wqq1pptVeP as
+			LitJson.JsonData jsonData = message.Json;
+			SyleDor.Msg_LC_RoleListResult protoData = message.ProtoData as
 			SyleDor.Msg_LC_RoleListResult;
 			if (protoData != null) {
 				int result = protoData.m_Result;
@@ -481,15 +481,15 @@ namespace tal308mhj1ypFegKIhX {
 						}
 					}
 					if (found) {
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF enterMessage = new
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleEnter);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(enterMessage.UUI1OMxkm7,
+						LobbyMessaging.LobbyJsonMessage enterMessage = new
+						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleEnter);
+						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(enterMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
 						MitaTec.LobbyClient.Instance.AccountInfo.Account);
 						SyleDor.Msg_CL_RoleEnter enterData = new
 						SyleDor.Msg_CL_RoleEnter();
 						enterData.m_Guid = W9o11exkB2;
-						enterMessage.Wqq1pptVeP = enterData;
+						enterMessage.ProtoData = enterData;
 						Ilqis5oAK5(enterMessage);
 					} else {
 						MitaTec.WorldSystem.Instance.he5CSBrHqK();
@@ -525,10 +525,10 @@ namespace tal308mhj1ypFegKIhX {
 			}
 		}
 		
-		private void HandleNameListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+		private void HandleNameListResult(LobbyMessaging.LobbyJsonMessage message) {
 			List<string> names = new
 			List<string>();
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			LitJson.JsonData jsonData = message.Json;
 			LitJson.JsonData nameArray = jsonData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14346)];
 			// A missing or non-array entry raises an empty list; indexing a missing key may throw
 			// before this point.

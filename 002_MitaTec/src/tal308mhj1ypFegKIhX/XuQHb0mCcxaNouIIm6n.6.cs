@@ -6,9 +6,9 @@ namespace tal308mhj1ypFegKIhX
         /// Handles the server's reply to a create-character request; the UI is told the result code
         /// on both success and failure.
         /// </summary>
-        private void OnCreateRoleResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void OnCreateRoleResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            LitJson.JsonData data = message.UUI1OMxkm7;
+            LitJson.JsonData data = message.Json;
             int resultCode = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(data, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
             // A result code of 0 is the only success; the character list changes only then.
             if (resultCode == 0)

@@ -1,4 +1,3 @@
-using oX7rlsm2cbaFFRPQC5I;
 using IjJxOjmKP3WTAHajUiB;
 using SyleDor;
 using vTa6KjtcVqQpg83Cmor;
@@ -13,14 +12,14 @@ namespace tal308mhj1ypFegKIhX
 	internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 		// 角色选择后收到的回应
-		private void qJ3aiBRXXV(RCAvcomQAU2fH6wAVfF message)
+		private void qJ3aiBRXXV(LobbyMessaging.LobbyJsonMessage message)
 		{
 			// The reply arrives as a JSON body plus a typed message; the role guid is read from
 			// the JSON, not from the typed message.
-			JsonData jsonData = message.UUI1OMxkm7;
+			JsonData jsonData = message.Json;
 			// Replies of any other message type are ignored entirely, so not even the result
 			// notification at the end is published.
-			Msg_LC_RoleEnterResult enterResult = message.Wqq1pptVeP as Msg_LC_RoleEnterResult;
+			Msg_LC_RoleEnterResult enterResult = message.ProtoData as Msg_LC_RoleEnterResult;
 			if (enterResult != null)
 			{
 				// Result 1 means retry: the enter request is resent after a pause. Result 0 means
@@ -39,11 +38,11 @@ namespace tal308mhj1ypFegKIhX
 					// Blocks the calling thread for two seconds before resending, so no other
 					// message on this thread is handled during the wait.
 					System.Threading.Thread.Sleep(2000);
-					RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RoleEnter);
-					aVQLkBmqKE5MRCEGqeD.Cd015na8d5(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), LobbyClient.Instance.AccountInfo.Account);
+					LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RoleEnter);
+					aVQLkBmqKE5MRCEGqeD.Cd015na8d5(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), LobbyClient.Instance.AccountInfo.Account);
 					Msg_CL_RoleEnter msg_CL_RoleEnter = new Msg_CL_RoleEnter();
 					msg_CL_RoleEnter.m_Guid = W9o11exkB2;
-					request.Wqq1pptVeP = msg_CL_RoleEnter;
+					request.ProtoData = msg_CL_RoleEnter;
 					Ilqis5oAK5(request);
 					LogSystem.Info(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14522), new object[]
         {

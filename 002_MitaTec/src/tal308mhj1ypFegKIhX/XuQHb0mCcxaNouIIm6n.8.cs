@@ -39,11 +39,11 @@ namespace tal308mhj1ypFegKIhX
         /// only success, time error and level error reach the interface. Any other result code is
         /// dropped without notice.
         /// </summary>
-        private void T7haaLLZJD(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void T7haaLLZJD(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_MatchResult msg =
-                packet.Wqq1pptVeP as Msg_LC_MatchResult;
+                packet.ProtoData as Msg_LC_MatchResult;
             if (msg != null)
             {
                 // Cleared before the result is checked, so a failed match also leaves no scene
@@ -87,11 +87,11 @@ namespace tal308mhj1ypFegKIhX
         /// Handles the reply to an expedition entry request. On success it enters the scene. On
         /// failure, or when there is no current role, the result code is shown as a tip.
         /// </summary>
-        private void NOsam0rfwe(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void NOsam0rfwe(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_RequestExpeditionResult msg =
-                packet.Wqq1pptVeP as Msg_LC_RequestExpeditionResult;
+                packet.ProtoData as Msg_LC_RequestExpeditionResult;
             if (msg != null)
             {
                 uint key = msg.m_Key;
@@ -130,11 +130,11 @@ namespace tal308mhj1ypFegKIhX
         /// tollgate skipped over is marked finished with its award still to be claimed. The result
         /// tip is shown whether the sweep succeeded or not.
         /// </summary>
-        private void adDacJUG5r(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void adDacJUG5r(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_ExpeditionSweepResult msg =
-                packet.Wqq1pptVeP as Msg_LC_ExpeditionSweepResult;
+                packet.ProtoData as Msg_LC_ExpeditionSweepResult;
             
             if (msg != null)
             {
@@ -191,11 +191,11 @@ namespace tal308mhj1ypFegKIhX
         /// expedition scene (sub type 2) and the server's count equals the local schedule. Any
         /// other reply is ignored silently.
         /// </summary>
-        private void ahiaEsfPjj(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void ahiaEsfPjj(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_FinishExpeditionResult msg =
-                packet.Wqq1pptVeP as Msg_LC_FinishExpeditionResult;
+                packet.ProtoData as Msg_LC_FinishExpeditionResult;
             if (msg != null)
             {
                 int sceneId = msg.m_SceneId;
@@ -249,11 +249,11 @@ namespace tal308mhj1ypFegKIhX
         /// Handles an award claim for one tollgate and sends the gained items to the expedition
         /// interface. On failure the two item arrays are null.
         /// </summary>
-        private void XDMaG2RMXD(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void XDMaG2RMXD(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_ExpeditionAwardResult msg =
-                packet.Wqq1pptVeP as Msg_LC_ExpeditionAwardResult;
+                packet.ProtoData as Msg_LC_ExpeditionAwardResult;
             if (msg != null)
             {
                 int schedule = msg.m_TollgateNum;
@@ -311,14 +311,14 @@ namespace tal308mhj1ypFegKIhX
         /// keeps the previous entries. The list is shown only in a pure client scene and only when
         /// it is not empty.
         /// </summary>
-        private void joWah4wof1(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void joWah4wof1(LobbyMessaging.LobbyJsonMessage packet)
         {
             UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
             if (user == null)
                 return;
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_SyncGowStarList msg =
-                packet.Wqq1pptVeP as Msg_LC_SyncGowStarList;
+                packet.ProtoData as Msg_LC_SyncGowStarList;
             if (msg != null && LobbyClient.Instance.CurrentRole != null)
             {
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
@@ -369,11 +369,11 @@ namespace tal308mhj1ypFegKIhX
         /// then connects with the given server address, camp and scene. Any other result is shown
         /// as a tip.
         /// </summary>
-        private void Kfta1L5qLi(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void Kfta1L5qLi(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_StartGameResult msg =
-            packet.Wqq1pptVeP as Msg_LC_StartGameResult;
+            packet.ProtoData as Msg_LC_StartGameResult;
             if (msg != null)
             {
                 MitaTec.GeneralOperationResult gresult = (MitaTec.GeneralOperationResult)msg.result;
@@ -403,14 +403,14 @@ namespace tal308mhj1ypFegKIhX
         /// skipped. The balances and the sale events change only when at least one item was
         /// removed.
         /// </summary>
-        private void EIKao7UeRg(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void EIKao7UeRg(LobbyMessaging.LobbyJsonMessage packet)
         {
             UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
             if (user == null)
                 return;
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_DiscardItemResult msg =
-                    packet.Wqq1pptVeP as Msg_LC_DiscardItemResult;
+                    packet.ProtoData as Msg_LC_DiscardItemResult;
             if (msg != null)
             {
                 List<ulong> itemGuids = msg.m_ItemGuids;
@@ -473,7 +473,7 @@ namespace tal308mhj1ypFegKIhX
         /// wearable in this slot and meet the level) before moving gear between the backpack and
         /// the slot.
         /// </summary>
-        private void iwWaZkV2gX(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void iwWaZkV2gX(LobbyMessaging.LobbyJsonMessage packet)
         {
             GfxForLogicThread.PublishGfxEvent("MatchEquipmentPack", "GfxEventHandlerForUI", new object[] { false });
 
@@ -481,9 +481,9 @@ namespace tal308mhj1ypFegKIhX
             if (user == null || user.GetEquipmentStateInfo() == null)
                 return;
 
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_MountEquipmentResult msg =
-                packet.Wqq1pptVeP as Msg_LC_MountEquipmentResult;
+                packet.ProtoData as Msg_LC_MountEquipmentResult;
             if (msg != null)
             {
                 ulong itemGuid = msg.m_ItemGuid;
@@ -612,15 +612,15 @@ namespace tal308mhj1ypFegKIhX
         /// interface is told the result unless the slot was already empty on success, in which case
         /// the handler returns early.
         /// </summary>
-        private void sw5a8Ys5Ed(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void sw5a8Ys5Ed(LobbyMessaging.LobbyJsonMessage packet)
         {
             UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
             if (user == null || user.GetEquipmentStateInfo() == null)
                 return;
 
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_UnmountEquipmentResult msg =
-            packet.Wqq1pptVeP as Msg_LC_UnmountEquipmentResult;
+            packet.ProtoData as Msg_LC_UnmountEquipmentResult;
             if (msg != null)
             {
                 int equipPos = msg.m_EquipPos;
@@ -670,14 +670,14 @@ namespace tal308mhj1ypFegKIhX
         /// whichever skill held it, then places the requested skill there. The interface is told
         /// only if that skill exists locally, or if the server reported a failure.
         /// </summary>
-        private void B3UaVQtZ64(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void B3UaVQtZ64(LobbyMessaging.LobbyJsonMessage packet)
         {
             UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
             if (user == null)
                 return;
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_MountSkillResult msg =
-                packet.Wqq1pptVeP as Msg_LC_MountSkillResult;
+                packet.ProtoData as Msg_LC_MountSkillResult;
             if (msg != null)
             {
                 if (LobbyClient.Instance.CurrentRole != null &&
@@ -736,14 +736,14 @@ namespace tal308mhj1ypFegKIhX
         /// slot. A success is reported only if some skill actually held the slot, while a failure
         /// is always reported.
         /// </summary>
-        private void aRNaTlBkFh(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF packet)
+        private void aRNaTlBkFh(LobbyMessaging.LobbyJsonMessage packet)
         {
             UserInfo user = WorldSystem.Instance.PmpCrZ4b1r();
             if (user == null)
                 return;
-            ushort msgId = packet.UUI1OMxkm7;
+            ushort msgId = packet.Json;
             Msg_LC_UnmountSkillResult msg =
-           packet.Wqq1pptVeP as Msg_LC_UnmountSkillResult;
+           packet.ProtoData as Msg_LC_UnmountSkillResult;
             if (msg != null)
             {
                 if (LobbyClient.Instance.CurrentRole != null &&

@@ -7,7 +7,7 @@ namespace tal308mhj1ypFegKIhX
 {
     internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
-        private void HandleNewMailNotice(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleNewMailNotice(LobbyMessaging.LobbyJsonMessage message)
         {
             var userInfo = MitaTec.WorldSystem.Instance.PmpCrZ4b1r();
             // Without user info the notice is dropped before the JSON is read.
@@ -15,7 +15,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            LitJson.JsonData jsonData = message.UUI1OMxkm7;
+            LitJson.JsonData jsonData = message.Json;
             IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             // The UI event is raised only in a pure client scene. Elsewhere the notice just reads
             // the payload.
@@ -24,9 +24,9 @@ namespace tal308mhj1ypFegKIhX
                 MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(15998), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16038), new object[0]);
             }
         }
-        private void HandleMailListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleMailListResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            LitJson.JsonData jsonData = message.UUI1OMxkm7;
+            LitJson.JsonData jsonData = message.Json;
             IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             JsonData jsonData2 = jsonData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16050)];
             if (MitaTec.LobbyClient.Instance.CurrentRole != null)
@@ -102,10 +102,10 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleExpeditionResetResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleExpeditionResetResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            LitJson.JsonData jdata = message.UUI1OMxkm7;
-            Msg_LC_ExpeditionResetResult msg_LC_ExpeditionResetResult = message.Wqq1pptVeP as Msg_LC_ExpeditionResetResult;
+            LitJson.JsonData jdata = message.Json;
+            Msg_LC_ExpeditionResetResult msg_LC_ExpeditionResetResult = message.ProtoData as Msg_LC_ExpeditionResetResult;
             if (msg_LC_ExpeditionResetResult != null)
             {
                 IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jdata, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
@@ -479,9 +479,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleMidasTouchResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleMidasTouchResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_MidasTouchResult msg_LC_MidasTouchResult = message.Wqq1pptVeP as Msg_LC_MidasTouchResult;
+            Msg_LC_MidasTouchResult msg_LC_MidasTouchResult = message.ProtoData as Msg_LC_MidasTouchResult;
             if (msg_LC_MidasTouchResult != null)
             {
                 int count = msg_LC_MidasTouchResult.m_Count;
@@ -503,9 +503,9 @@ namespace tal308mhj1ypFegKIhX
                 });
             }
         }
-        private void HandleGetAllExchangeGoodsResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleGetAllExchangeGoodsResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_GetAllExchangeGoodsResult msg_LC_GetAllExchangeGoodsResult = message.Wqq1pptVeP as Msg_LC_GetAllExchangeGoodsResult;
+            Msg_LC_GetAllExchangeGoodsResult msg_LC_GetAllExchangeGoodsResult = message.ProtoData as Msg_LC_GetAllExchangeGoodsResult;
             if (msg_LC_GetAllExchangeGoodsResult != null)
             {
                 var currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -564,9 +564,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleExchangeGoodsResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleExchangeGoodsResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_ExchangeGoodsResult msg_LC_ExchangeGoodsResult = message.Wqq1pptVeP as Msg_LC_ExchangeGoodsResult;
+            Msg_LC_ExchangeGoodsResult msg_LC_ExchangeGoodsResult = message.ProtoData as Msg_LC_ExchangeGoodsResult;
             if (msg_LC_ExchangeGoodsResult != null)
             {
                 int exchangeId = msg_LC_ExchangeGoodsResult.m_ExchangeId;
@@ -643,9 +643,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleRefreshExchangeResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleRefreshExchangeResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_RefreshExchangeResult msg_LC_RefreshExchangeResult = message.Wqq1pptVeP as Msg_LC_RefreshExchangeResult;
+            Msg_LC_RefreshExchangeResult msg_LC_RefreshExchangeResult = message.ProtoData as Msg_LC_RefreshExchangeResult;
             if (msg_LC_RefreshExchangeResult != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -722,9 +722,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleDeleteMailResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleDeleteMailResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_DeleteMailResult msg_LC_DeleteMailResult = message.Wqq1pptVeP as Msg_LC_DeleteMailResult;
+            Msg_LC_DeleteMailResult msg_LC_DeleteMailResult = message.ProtoData as Msg_LC_DeleteMailResult;
             if (msg_LC_DeleteMailResult != null)
             {
                 // Delete type 6 has its own event, which carries only the guid. Every other type

@@ -60,29 +60,29 @@ namespace tal308mhj1ypFegKIhX
 			// afQRzJSeQe takes a payload type, so the handler can read the typed payload from
 			// Wqq1pptVeP. kEnRUgCu5D takes none, so those handlers must not rely on a typed
 			// payload.
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SignInAndGetRewardResult, typeof(global::SyleDor.Msg_LC_SignInAndGetRewardResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleSignInAndGetRewardResult));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncSignInCount, typeof(global::SyleDor.Msg_LC_SyncSignInCount), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleSyncSignInCount));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.ExchangeGiftResult, typeof(global::SyleDor.Msg_LC_ExchangeGiftResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleExchangeGiftResult));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.WeeklyLoginRewardResult, typeof(global::SyleDor.Msg_LC_WeeklyLoginRewardResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleWeeklyLoginRewardResult));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SignInAndGetRewardResult, typeof(global::SyleDor.Msg_LC_SignInAndGetRewardResult), new Messaging.MessageHandler(this.HandleSignInAndGetRewardResult));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncSignInCount, typeof(global::SyleDor.Msg_LC_SyncSignInCount), new Messaging.MessageHandler(this.HandleSyncSignInCount));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.ExchangeGiftResult, typeof(global::SyleDor.Msg_LC_ExchangeGiftResult), new Messaging.MessageHandler(this.HandleExchangeGiftResult));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.WeeklyLoginRewardResult, typeof(global::SyleDor.Msg_LC_WeeklyLoginRewardResult), new Messaging.MessageHandler(this.HandleWeeklyLoginRewardResult));
 			// Reset notices are registered without a payload type. Their handlers only check the
 			// raw JSON or the current role.
-			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.ResetWeeklyLoginRewardData, new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleResetWeeklyLoginRewardData));
-			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.ResetOnlineTimeRewardData, new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleResetOnlineTimeRewardData));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetOnlineTimeRewardResult, typeof(global::SyleDor.Msg_LC_GetOnlineTimeRewardResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleGetOnlineTimeRewardResult));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.MorrowRewardActive, typeof(global::SyleDor.Msg_LC_MorrowRewardActive), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleMorrowRewardActive));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetMorrowRewardResult, typeof(global::SyleDor.Msg_LC_GetMorrowRewardResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleGetMorrowRewardResult));
-			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.NotifyMorrowReward, new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.HandleNotifyMorrowReward));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncRecentLoginState, typeof(global::SyleDor.Msg_LC_SyncRecentLoginState), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.I2mRo8JwII));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetLoginLotteryResult, typeof(global::SyleDor.Msg_LC_GetLoginLotteryResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.DaHRZyJr6K));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.RequestSyncTimeResult, typeof(global::SyleDor.Msg_LC_RequestSyncTimeResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.yjNR8yX8K3));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.RequestBuyPromotionItemResult, typeof(global::SyleDor.Msg_LC_BuyPromotionItemResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.iRORVnP9Xb));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.PromotionShopChanged, typeof(global::SyleDor.Msg_LC_PromotionShopChanged), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.jSpRTwE0tD));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncBuyedPromotionItemCount, typeof(global::SyleDor.Msg_LC_SyncBuyedPromotionItemCount), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.CABR77lgeB));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.AFKRewardExp, typeof(global::SyleDor.Msg_LC_AFKRewardExp), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.SL9RlhJuKc));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.AFKRewardChest, typeof(global::SyleDor.Msg_LC_AFKMpveChest), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.rovRvcqDYn));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetAFKMpveChestResult, typeof(global::SyleDor.Msg_LC_GetAFKMpveChestResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.L8BRD5v7QM));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetAFKEXpResult, typeof(global::SyleDor.Msg_LC_GetAFKExpResult), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.v0XR33tQiC));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncEveryDayFirstPaymentInfo, typeof(global::SyleDor.Msg_LC_TodayFirstPaymentInfoMsg), new global::tal308mhj1ypFegKIhX.Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs(this.uh9ROVYI9T));
+			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.ResetWeeklyLoginRewardData, new Messaging.MessageHandler(this.HandleResetWeeklyLoginRewardData));
+			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.ResetOnlineTimeRewardData, new Messaging.MessageHandler(this.HandleResetOnlineTimeRewardData));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetOnlineTimeRewardResult, typeof(global::SyleDor.Msg_LC_GetOnlineTimeRewardResult), new Messaging.MessageHandler(this.HandleGetOnlineTimeRewardResult));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.MorrowRewardActive, typeof(global::SyleDor.Msg_LC_MorrowRewardActive), new Messaging.MessageHandler(this.HandleMorrowRewardActive));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetMorrowRewardResult, typeof(global::SyleDor.Msg_LC_GetMorrowRewardResult), new Messaging.MessageHandler(this.HandleGetMorrowRewardResult));
+			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.NotifyMorrowReward, new Messaging.MessageHandler(this.HandleNotifyMorrowReward));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncRecentLoginState, typeof(global::SyleDor.Msg_LC_SyncRecentLoginState), new Messaging.MessageHandler(this.I2mRo8JwII));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetLoginLotteryResult, typeof(global::SyleDor.Msg_LC_GetLoginLotteryResult), new Messaging.MessageHandler(this.DaHRZyJr6K));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.RequestSyncTimeResult, typeof(global::SyleDor.Msg_LC_RequestSyncTimeResult), new Messaging.MessageHandler(this.yjNR8yX8K3));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.RequestBuyPromotionItemResult, typeof(global::SyleDor.Msg_LC_BuyPromotionItemResult), new Messaging.MessageHandler(this.iRORVnP9Xb));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.PromotionShopChanged, typeof(global::SyleDor.Msg_LC_PromotionShopChanged), new Messaging.MessageHandler(this.jSpRTwE0tD));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncBuyedPromotionItemCount, typeof(global::SyleDor.Msg_LC_SyncBuyedPromotionItemCount), new Messaging.MessageHandler(this.CABR77lgeB));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.AFKRewardExp, typeof(global::SyleDor.Msg_LC_AFKRewardExp), new Messaging.MessageHandler(this.SL9RlhJuKc));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.AFKRewardChest, typeof(global::SyleDor.Msg_LC_AFKMpveChest), new Messaging.MessageHandler(this.rovRvcqDYn));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetAFKMpveChestResult, typeof(global::SyleDor.Msg_LC_GetAFKMpveChestResult), new Messaging.MessageHandler(this.L8BRD5v7QM));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetAFKEXpResult, typeof(global::SyleDor.Msg_LC_GetAFKExpResult), new Messaging.MessageHandler(this.v0XR33tQiC));
+			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncEveryDayFirstPaymentInfo, typeof(global::SyleDor.Msg_LC_TodayFirstPaymentInfoMsg), new Messaging.MessageHandler(this.uh9ROVYI9T));
 		}
 		/// <summary>
 		/// Every request follows the same order: create the message, put the guid in the header,
@@ -93,12 +93,12 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.SignInAndGetReward);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.SignInAndGetReward);
 				// The guid goes into the JSON header as well as the body (line 85).
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_SignInAndGetReward msg_CL_SignInAndGetReward = new global::SyleDor.Msg_CL_SignInAndGetReward();
 				msg_CL_SignInAndGetReward.m_Guid = this.m_Guid;
-				msg.Wqq1pptVeP = msg_CL_SignInAndGetReward;
+				msg.ProtoData = msg_CL_SignInAndGetReward;
 				// The role state is not changed here. Local counters move only when the success
 				// reply arrives.
 				this.Ilqis5oAK5(msg);
@@ -116,8 +116,8 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.WeeklyLoginReward);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.WeeklyLoginReward);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -137,11 +137,11 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.GetOnlineTimeReward);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetOnlineTimeReward);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_GetOnlineTimeReward msg_CL_GetOnlineTimeReward = new global::SyleDor.Msg_CL_GetOnlineTimeReward();
 				msg_CL_GetOnlineTimeReward.m_Index = index;
-				msg.Wqq1pptVeP = msg_CL_GetOnlineTimeReward;
+				msg.ProtoData = msg_CL_GetOnlineTimeReward;
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -157,8 +157,8 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.GetMorrowReward);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetMorrowReward);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -174,8 +174,8 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.GetLoginLottery);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetLoginLottery);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -191,8 +191,8 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.RequestSyncTime);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.RequestSyncTime);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -208,11 +208,11 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.RequestBuyPromotionItem);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.RequestBuyPromotionItem);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_BuyPromotionItem msg_CL_BuyPromotionItem = new global::SyleDor.Msg_CL_BuyPromotionItem();
 				msg_CL_BuyPromotionItem.m_ItemId = itemId;
-				msg.Wqq1pptVeP = msg_CL_BuyPromotionItem;
+				msg.ProtoData = msg_CL_BuyPromotionItem;
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -228,8 +228,8 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.GetAFKExp);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetAFKExp);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -248,12 +248,12 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.GetAFKMpveChest);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetAFKMpveChest);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_GetAFKMpveChest msg_CL_GetAFKMpveChest = new global::SyleDor.Msg_CL_GetAFKMpveChest();
 				msg_CL_GetAFKMpveChest.m_Type = type;
 				msg_CL_GetAFKMpveChest.m_diff = diff;
-				msg.Wqq1pptVeP = msg_CL_GetAFKMpveChest;
+				msg.ProtoData = msg_CL_GetAFKMpveChest;
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -273,13 +273,13 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg = new oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(global::MitaTec.JsonMessageID.ExchangeGift);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.UUI1OMxkm7, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.PUShnk1ssc().fHsh9Q9dOS());
+				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.ExchangeGift);
+				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.PUShnk1ssc().fHsh9Q9dOS());
 				global::SyleDor.Msg_CL_ExchangeGift msg_CL_ExchangeGift = new global::SyleDor.Msg_CL_ExchangeGift();
 				// The code is sent unmodified. Empty or null codes are left to the server to
 				// reject.
 				msg_CL_ExchangeGift.m_GiftCode = giftCode;
-				msg.Wqq1pptVeP = msg_CL_ExchangeGift;
+				msg.ProtoData = msg_CL_ExchangeGift;
 				this.Ilqis5oAK5(msg);
 			}
 			catch (System.Exception exception)
@@ -295,9 +295,9 @@ namespace tal308mhj1ypFegKIhX
 		/// On result code 0 the counters are adjusted locally. The reply event is published for
 		/// every code, so the interface also sees failures.
 		/// </summary>
-		private void HandleSignInAndGetRewardResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleSignInAndGetRewardResult(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::SyleDor.Msg_LC_SignInAndGetRewardResult msg_LC_SignInAndGetRewardResult = msg.Wqq1pptVeP as global::SyleDor.Msg_LC_SignInAndGetRewardResult;
+			global::SyleDor.Msg_LC_SignInAndGetRewardResult msg_LC_SignInAndGetRewardResult = msg.ProtoData as global::SyleDor.Msg_LC_SignInAndGetRewardResult;
 			if (msg_LC_SignInAndGetRewardResult != null)
 			{
 				if (msg_LC_SignInAndGetRewardResult.m_ResultCode == 0)
@@ -322,9 +322,9 @@ namespace tal308mhj1ypFegKIhX
 		/// Takes the server's counts as authoritative. The refresh event fires only when a role
 		/// exists.
 		/// </summary>
-		private void HandleSyncSignInCount(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleSyncSignInCount(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::SyleDor.Msg_LC_SyncSignInCount msg_LC_SyncSignInCount = msg.Wqq1pptVeP as global::SyleDor.Msg_LC_SyncSignInCount;
+			global::SyleDor.Msg_LC_SyncSignInCount msg_LC_SyncSignInCount = msg.ProtoData as global::SyleDor.Msg_LC_SyncSignInCount;
 			if (msg_LC_SyncSignInCount != null)
 			{
 				global::MitaTec.RoleInfo currentRole = global::MitaTec.LobbyClient.Instance.CurrentRole;
@@ -340,9 +340,9 @@ namespace tal308mhj1ypFegKIhX
 		/// On success, today's index is marked claimed. Whatever the payload, exactly one result
 		/// event is published.
 		/// </summary>
-		private void HandleWeeklyLoginRewardResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleWeeklyLoginRewardResult(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::SyleDor.Msg_LC_WeeklyLoginRewardResult msg_LC_WeeklyLoginRewardResult = msg.Wqq1pptVeP as global::SyleDor.Msg_LC_WeeklyLoginRewardResult;
+			global::SyleDor.Msg_LC_WeeklyLoginRewardResult msg_LC_WeeklyLoginRewardResult = msg.ProtoData as global::SyleDor.Msg_LC_WeeklyLoginRewardResult;
 			if (msg_LC_WeeklyLoginRewardResult != null)
 			{
 				if (msg_LC_WeeklyLoginRewardResult.m_ResultCode == 0)
@@ -378,9 +378,9 @@ namespace tal308mhj1ypFegKIhX
 		/// Needs only a non-null raw JSON body. The flag is cleared so the weekly claim can be
 		/// requested again. WeeklyLoginRewardRecord is left as is.
 		/// </summary>
-		private void HandleResetWeeklyLoginRewardData(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleResetWeeklyLoginRewardData(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::LitJson.JsonData jsonData = msg.UUI1OMxkm7;
+			global::LitJson.JsonData jsonData = msg.Json;
 			if (jsonData != null)
 			{
 				global::MitaTec.RoleInfo currentRole = global::MitaTec.LobbyClient.Instance.CurrentRole;
@@ -394,9 +394,9 @@ namespace tal308mhj1ypFegKIhX
 		/// On success, records the claimed index, takes the server's duration and restarts the
 		/// local timer. Two events follow: the result, then a general refresh.
 		/// </summary>
-		private void HandleGetOnlineTimeRewardResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleGetOnlineTimeRewardResult(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::SyleDor.Msg_LC_GetOnlineTimeRewardResult msg_LC_GetOnlineTimeRewardResult = msg.Wqq1pptVeP as global::SyleDor.Msg_LC_GetOnlineTimeRewardResult;
+			global::SyleDor.Msg_LC_GetOnlineTimeRewardResult msg_LC_GetOnlineTimeRewardResult = msg.ProtoData as global::SyleDor.Msg_LC_GetOnlineTimeRewardResult;
 			global::MitaTec.RoleInfo currentRole = global::MitaTec.LobbyClient.Instance.CurrentRole;
 			if (msg_LC_GetOnlineTimeRewardResult != null)
 			{
@@ -430,9 +430,9 @@ namespace tal308mhj1ypFegKIhX
 		/// Requires both a role and a payload. It arms the reward, asks for the UI to be shown and
 		/// starts the countdown from the moment of receipt.
 		/// </summary>
-		private void HandleMorrowRewardActive(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleMorrowRewardActive(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::SyleDor.Msg_LC_MorrowRewardActive msg_LC_MorrowRewardActive = msg.Wqq1pptVeP as global::SyleDor.Msg_LC_MorrowRewardActive;
+			global::SyleDor.Msg_LC_MorrowRewardActive msg_LC_MorrowRewardActive = msg.ProtoData as global::SyleDor.Msg_LC_MorrowRewardActive;
 			global::MitaTec.RoleInfo currentRole = global::MitaTec.LobbyClient.Instance.CurrentRole;
 			if (currentRole != null && msg_LC_MorrowRewardActive != null)
 			{
@@ -449,7 +449,7 @@ namespace tal308mhj1ypFegKIhX
 		/// <summary>
 		/// Reads no payload. The notice alone makes the reward claimable.
 		/// </summary>
-		private void HandleNotifyMorrowReward(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleNotifyMorrowReward(LobbyMessaging.LobbyJsonMessage msg)
 		{
 			global::MitaTec.RoleInfo currentRole = global::MitaTec.LobbyClient.Instance.CurrentRole;
 			if (currentRole != null)
@@ -462,9 +462,9 @@ namespace tal308mhj1ypFegKIhX
 		/// Both flags are cleared only on code 0. After a failure the reward stays claimable and
 		/// active, so it can be retried.
 		/// </summary>
-		private void HandleGetMorrowRewardResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleGetMorrowRewardResult(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::SyleDor.Msg_LC_GetMorrowRewardResult msg_LC_GetMorrowRewardResult = msg.Wqq1pptVeP as global::SyleDor.Msg_LC_GetMorrowRewardResult;
+			global::SyleDor.Msg_LC_GetMorrowRewardResult msg_LC_GetMorrowRewardResult = msg.ProtoData as global::SyleDor.Msg_LC_GetMorrowRewardResult;
 			global::MitaTec.RoleInfo currentRole = global::MitaTec.LobbyClient.Instance.CurrentRole;
 			if (currentRole != null && msg_LC_GetMorrowRewardResult != null)
 			{
@@ -483,7 +483,7 @@ namespace tal308mhj1ypFegKIhX
 		/// Clears the day's progress and restarts the timer at now. The refresh event is published
 		/// even when no role exists.
 		/// </summary>
-		private void HandleResetOnlineTimeRewardData(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleResetOnlineTimeRewardData(LobbyMessaging.LobbyJsonMessage msg)
 		{
 			global::MitaTec.RoleInfo currentRole = global::MitaTec.LobbyClient.Instance.CurrentRole;
 			if (currentRole != null)
@@ -498,9 +498,9 @@ namespace tal308mhj1ypFegKIhX
 		/// Turns the gift reply into plain values for the interface. A missing payload publishes
 		/// nothing.
 		/// </summary>
-		private void HandleExchangeGiftResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF msg)
+		private void HandleExchangeGiftResult(LobbyMessaging.LobbyJsonMessage msg)
 		{
-			global::SyleDor.Msg_LC_ExchangeGiftResult msg_LC_ExchangeGiftResult = msg.Wqq1pptVeP as global::SyleDor.Msg_LC_ExchangeGiftResult;
+			global::SyleDor.Msg_LC_ExchangeGiftResult msg_LC_ExchangeGiftResult = msg.ProtoData as global::SyleDor.Msg_LC_ExchangeGiftResult;
 			if (msg_LC_ExchangeGiftResult == null)
 			{
 				return;

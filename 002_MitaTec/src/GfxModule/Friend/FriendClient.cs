@@ -67,13 +67,13 @@ namespace GfxModule.Friend
                     return;
                 }
 
-                NetMessageCLJson reqMessage = new NetMessageCLJson(JsonMessageID.AddFriend);
+                LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddFriend);
                 // The sender id is taken from W9o11exkB2 in every request of this class.
                 reqMessage.Header.Sender = W9o11exkB2;
 
                 Msg_CL_AddFriend reqBody = new Msg_CL_AddFriend();
                 reqBody.m_TargetGuid = friendGuid;
-                reqMessage.Body = reqBody;
+                reqMessage.ProtoData = reqBody;
 
                 this.SendMessageToLobbyServer(reqMessage);
             }
@@ -97,13 +97,13 @@ namespace GfxModule.Friend
                     return;
                 }
 
-                NetMessageCLJson reqMessage = new NetMessageCLJson(JsonMessageID.AddFriend);
+                LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddFriend);
                 // Same request id as adding by guid; only m_TargetNick is set here, so the server
                 // tells the two apart by which field is filled.
                 reqMessage.Header.Sender = W9o11exkB2;
                 Msg_CL_AddFriend reqBody = new Msg_CL_AddFriend();
                 reqBody.m_TargetNick = targetName;
-                reqMessage.Body = reqBody;
+                reqMessage.ProtoData = reqBody;
 
                 this.SendMessageToLobbyServer(reqMessage);
             }
@@ -113,7 +113,7 @@ namespace GfxModule.Friend
             }
         }
 
-        private void OnAddFriendResult(NetMessageCLJson msg)
+        private void OnAddFriendResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
             if (currentUser == null)
@@ -121,7 +121,7 @@ namespace GfxModule.Friend
                 return;
             }
 
-            Msg_LC_AddFriendResult resbody = msg.Body as Msg_LC_AddFriendResult;
+            Msg_LC_AddFriendResult resbody = msg.ProtoData as Msg_LC_AddFriendResult;
             if (resbody != null)
             {
                 string targetName = resbody.m_TargetNick;
@@ -192,11 +192,11 @@ namespace GfxModule.Friend
 
                 // Confirming only sends the request; the local list is updated later by whatever
                 // sync the server sends back.
-                NetMessageCLJson reqMessage = new NetMessageCLJson(JsonMessageID.ConfirmFriend);
+                LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ConfirmFriend);
                 reqMessage.Header.Sender = W9o11exkB2;
                 Msg_CL_ConfirmFriend reqBody = new Msg_CL_ConfirmFriend();
                 reqBody.m_TargetGuid = friendGuid;
-                reqMessage.Body = reqBody;
+                reqMessage.ProtoData = reqBody;
                 
                 this.SendMessageToLobbyServer(reqMessage);
             }
@@ -216,11 +216,11 @@ namespace GfxModule.Friend
                     return;
                 }
 
-                NetMessageCLJson reqMessage = new NetMessageCLJson(JsonMessageID.DelFriend);
+                LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DelFriend);
                 reqMessage.Header.Sender = W9o11exkB2;
                 Msg_CL_DeleteFriend reqBody = new Msg_CL_DeleteFriend();
                 reqBody.m_TargetGuid = friendGuid;
-                reqMessage.Body = reqBody;
+                reqMessage.ProtoData = reqBody;
 
                 this.SendMessageToLobbyServer(reqMessage);
             }
@@ -230,7 +230,7 @@ namespace GfxModule.Friend
             }
         }
 
-        private void OnDelFriendResult(NetMessageCLJson msg)
+        private void OnDelFriendResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
             if (currentUser == null)
@@ -238,7 +238,7 @@ namespace GfxModule.Friend
                 return;
             }
 
-            Msg_LC_DelFriendResult resbody = msg.Body as Msg_LC_DelFriendResult;
+            Msg_LC_DelFriendResult resbody = msg.ProtoData as Msg_LC_DelFriendResult;
             if (resbody != null)
             {
                 UInt64 targetGuid = resbody.m_TargetGuid;
@@ -272,7 +272,7 @@ namespace GfxModule.Friend
                     return;
                 }
 
-                NetMessageCLJson reqMessage = new NetMessageCLJson(JsonMessageID.FriendList);
+                LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.FriendList);
                 reqMessage.Header.Sender = W9o11exkB2;
                 this.SendMessageToLobbyServer(reqMessage);
             }
@@ -282,7 +282,7 @@ namespace GfxModule.Friend
             }
         }
 
-        private void OnSyncFriendList(NetMessageCLJson msg)
+        private void OnSyncFriendList(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
             if (currentUser == null)
@@ -290,7 +290,7 @@ namespace GfxModule.Friend
                 return;
             }
 
-            Msg_LC_SyncFriendList resbody = msg.Body as Msg_LC_SyncFriendList;
+            Msg_LC_SyncFriendList resbody = msg.ProtoData as Msg_LC_SyncFriendList;
             if (resbody != null)
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
@@ -353,7 +353,7 @@ namespace GfxModule.Friend
                     return;
                 }
 
-                NetMessageCLJson reqMessage = new NetMessageCLJson(JsonMessageID.QueryFriendInfo);
+                LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryFriendInfo);
                 reqMessage.Header.Sender = W9o11exkB2;
 
                 Msg_CL_QueryFriendInfo reqBody = new Msg_CL_QueryFriendInfo();
@@ -363,7 +363,7 @@ namespace GfxModule.Friend
                 reqBody.m_TargetScore = score;
                 reqBody.m_TargetFortune = fortune;
                 reqBody.m_TargetGender = gender;
-                reqMessage.Body = reqBody;
+                reqMessage.ProtoData = reqBody;
 
                 this.SendMessageToLobbyServer(reqMessage);
             }
@@ -373,7 +373,7 @@ namespace GfxModule.Friend
             }
         }
 
-        private void OnQueryFriendInfoResult(NetMessageCLJson msg)
+        private void OnQueryFriendInfoResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
             if (currentUser == null)
@@ -381,7 +381,7 @@ namespace GfxModule.Friend
                 return;
             }
 
-            Msg_LC_QueryFriendInfoResult resbody = msg.Body as Msg_LC_QueryFriendInfoResult;
+            Msg_LC_QueryFriendInfoResult resbody = msg.ProtoData as Msg_LC_QueryFriendInfoResult;
             if (resbody != null)
             {
                 List<FriendInfo> suggestInfo = new List<FriendInfo>();
@@ -433,7 +433,7 @@ namespace GfxModule.Friend
             }
         }
 
-        private void OnFriendOnline(NetMessageCLJson msg)
+        private void OnFriendOnline(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
             if (currentUser == null)
@@ -441,7 +441,7 @@ namespace GfxModule.Friend
                 return;
             }
 
-            Msg_LC_FriendOnline resbody = msg.Body as Msg_LC_FriendOnline;
+            Msg_LC_FriendOnline resbody = msg.ProtoData as Msg_LC_FriendOnline;
             if (resbody != null)
             {
                 UInt64 guid = resbody.m_Guid;
@@ -466,7 +466,7 @@ namespace GfxModule.Friend
             }
         }
 
-        private void OnFriendOffline(NetMessageCLJson msg)
+        private void OnFriendOffline(LobbyMessaging.LobbyJsonMessage msg)
         {
             UserInfo currentUser = WorldSystem.Instance.GetPlayerSelf();
             if (currentUser == null)
@@ -474,7 +474,7 @@ namespace GfxModule.Friend
                 return;
             }
 
-            Msg_LC_FriendOffline resbody = msg.Body as Msg_LC_FriendOffline;
+            Msg_LC_FriendOffline resbody = msg.ProtoData as Msg_LC_FriendOffline;
             if (resbody != null)
             {
                 UInt64 guid = resbody.m_Guid;
@@ -546,14 +546,14 @@ namespace GfxModule.Friend
                     return;
                 }
 
-                NetMessageCLJson reqMessage = new NetMessageCLJson(JsonMessageID.PinviteTeam);
+                LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.PinviteTeam);
                 reqMessage.Header.Sender = W9o11exkB2;
                 Msg_CL_PinviteTeam reqBody = new Msg_CL_PinviteTeam();
                 // The inviter is sent as m_FirstGuid and the target as m_SecondGuid; the same
                 // W9o11exkB2 value is also the header sender.
                 reqBody.m_FirstGuid = W9o11exkB2;
                 reqBody.m_SecondGuid = targetID;
-                reqMessage.Body = reqBody;
+                reqMessage.ProtoData = reqBody;
 
                 this.SendMessageToLobbyServer(reqMessage);
             }

@@ -5,7 +5,6 @@ using SyleDor;
 using LitJson;
 using V4Icv69h2R5uQUWJHG9;
 using TWQ16i9wPYnTp6KEr1x;
-using oX7rlsm2cbaFFRPQC5I;
 using IjJxOjmKP3WTAHajUiB;
 
 namespace MitaTec.Network
@@ -379,11 +378,11 @@ namespace MitaTec.Network
                 var info = MitaTec.LobbyClient.Instance.AccountInfo.Players[store];
                 if (info != null)
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RoleEnter);
-                    aVQLkBmqKE5MRCEGqeD.Cd015na8d5(JsonMessage.UUI1OMxkm7, "account", MitaTec.LobbyClient.Instance.AccountInfo.Account);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RoleEnter);
+                    aVQLkBmqKE5MRCEGqeD.Cd015na8d5(JsonMessage.Json, "account", MitaTec.LobbyClient.Instance.AccountInfo.Account);
                     var roleEnterMsg = new Msg_CL_RoleEnter();
                     roleEnterMsg.m_Guid = info.Guid;
-                    JsonMessage.Wqq1pptVeP = roleEnterMsg;
+                    JsonMessage.ProtoData = roleEnterMsg;
                     Ilqis5oAK5(JsonMessage);
                 }
             }
@@ -422,12 +421,12 @@ namespace MitaTec.Network
 				// config, does nothing.
 				if(sceneConfig != null && sceneConfig.m_SubType == 2)
 				{
-					var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestExpedition);
-					aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+					var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestExpedition);
+					aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
 					Msg_CL_RequestExpedition msgMatch = new Msg_CL_RequestExpedition();
 					msgMatch.m_SceneId = sceneId;
 					msgMatch.m_TollgateNum = tollgateNum;
-					JsonMessage.Wqq1pptVeP = msgMatch;
+					JsonMessage.ProtoData = msgMatch;
 					Ilqis5oAK5(JsonMessage);
 				}
 			}
@@ -488,11 +487,11 @@ namespace MitaTec.Network
                 }
                 else
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestMatch);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMatch);
+                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_RequestMatch msgMatch = new Msg_CL_RequestMatch();
                     msgMatch.m_SceneType = sceneType;
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                     // Recording the pending scene makes later RequestMatch and RequestExpedition
                     // calls refuse until CancelMatch resets it.
@@ -512,11 +511,11 @@ namespace MitaTec.Network
                 // does nothing.
                 if (WorldSystem.Instance.WaitMatchSceneId == (int)sceneType)
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CancelMatch);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelMatch);
+                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_CancelMatch msgMatch = new Msg_CL_CancelMatch();
                     msgMatch.m_SceneType = (int)sceneType;
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                     // -1 marks "not waiting", which satisfies the "> 0" checks elsewhere.
                     WorldSystem.Instance.WaitMatchSceneId = -1;
@@ -603,18 +602,18 @@ namespace MitaTec.Network
                 }
                 if (WorldSystem.Instance.IsMpvpScene())
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestMpvpBattleResult);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMpvpBattleResult);
+                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CLC_RequestMpvpBattleResult msgMatch = new Msg_CLC_RequestMpvpBattleResult();
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                 }
                 else if (WorldSystem.Instance.IsPvpScene())
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestGowBattleResult);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGowBattleResult);
+                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_RequestGowBattleResult msgMatch = new Msg_CL_RequestGowBattleResult();
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                 }
                 else if (WorldSystem.Instance.IsCorpsBattleScene())
@@ -627,8 +626,8 @@ namespace MitaTec.Network
                     if (mainUser != null)
                     {
                         var combatStatisticsInfo = mainUser.GetCombatStatisticInfo();
-                        var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.StageClear);
-                        aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                        var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StageClear);
+                        aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
                         Msg_CL_StageClear msgMatch = new Msg_CL_StageClear();
                         msgMatch.m_HitCount = combatStatisticsInfo.HitCount;
                         msgMatch.m_MaxMultHitCount = combatStatisticsInfo.MaxMultiHitCount;
@@ -665,7 +664,7 @@ namespace MitaTec.Network
                         }
                         msgMatch.m_Gold = mainUser.Money;
                         msgMatch.m_MatchKey = MitaTec.LobbyClient.Instance.CurrentRole.MatchKey;
-                        JsonMessage.Wqq1pptVeP = msgMatch;
+                        JsonMessage.ProtoData = msgMatch;
                         Ilqis5oAK5(JsonMessage);
                     }
                 }

@@ -133,7 +133,7 @@ namespace LobbyNetwork
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerLevel);
-					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
 					Msg_CL_UpgradePartnerLevel msg_CL_UpgradePartnerLevel = new Msg_CL_UpgradePartnerLevel();
 					msg_CL_UpgradePartnerLevel.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerLevel;
@@ -206,7 +206,7 @@ namespace LobbyNetwork
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerStage);
-					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
 					Msg_CL_UpgradePartnerStage msg_CL_UpgradePartnerStage = new Msg_CL_UpgradePartnerStage();
 					msg_CL_UpgradePartnerStage.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerStage;
@@ -303,7 +303,7 @@ namespace LobbyNetwork
 				if (currentRole != null && !currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.CompoundPartner);
-					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
 					Msg_CL_CompoundPartner msg_CL_CompoundPartner = new Msg_CL_CompoundPartner();
 					msg_CL_CompoundPartner.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_CompoundPartner;

@@ -20,7 +20,7 @@ namespace MitaTec
                 || IlPu4CXE41 > tickNow)
             {
                 IlPu4CXE41 = tickNow;
-                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.PUShnk1ssc().n0PcYAkm8X();
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.n0PcYAkm8X();
             }
 
             // Caps the rest of Update to one pass per 40 ms, about 25 per second. As above, a
@@ -539,7 +539,7 @@ namespace MitaTec
                         GfxForLogicThread.ModuleType_Unique);
                         }
 
-                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.PUShnk1ssc().csCRJPSHE4(resId);
+                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.csCRJPSHE4(resId);
                         SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(L33u5KG758.ResId);
                         // A missing block file becomes an empty string. The patch file name
                         // appends ".ast" to that name, and a null name just yields ".ast".

@@ -6,18 +6,17 @@ namespace tal308mhj1ypFegKIhX {
     using SyleDor;
     using vTa6KjtcVqQpg83Cmor;
     using V4Icv69h2R5uQUWJHG9;
-    using IjJxOjmKP3WTAHajUiB;
     internal sealed partial class XuQHb0mCcxaNouIIm6n {
             private 
         void RequestChangeTalentCard(MitaTec.EquipSlot slot, UInt64 guid)
         {
             LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ExchangeTalentCard);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
             Msg_CL_ExchangeTalentCard msg_CL_ExchangeTalentCard = new Msg_CL_ExchangeTalentCard();
             msg_CL_ExchangeTalentCard.Slot = (int)slot;
             msg_CL_ExchangeTalentCard.ItemGuid = guid;
             request.ProtoData = msg_CL_ExchangeTalentCard;
-            this.Ilqis5oAK5(request);
+            this.SendNodeMessage(request);
         }
 
     
@@ -31,12 +30,12 @@ namespace tal308mhj1ypFegKIhX {
             try
             {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddTalentExperience);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
                 Msg_CL_AddTalentExperience msg_CL_AddTalentExperience = new Msg_CL_AddTalentExperience();
                 msg_CL_AddTalentExperience.Slot = (int)slot;
                 msg_CL_AddTalentExperience.ItemGuid.AddRange(items);
                 request.ProtoData = msg_CL_AddTalentExperience;
-                this.Ilqis5oAK5(request);
+                this.SendNodeMessage(request);
             }
             catch (Exception ex)
             {
@@ -52,11 +51,11 @@ namespace tal308mhj1ypFegKIhX {
         void RequestGmPay(int nDiamonds)
         {
             LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.GmPay);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
             Msg_CL_GmPay msg_CL_GmPay = new Msg_CL_GmPay();
             msg_CL_GmPay.m_Diamonds = nDiamonds;
             request.ProtoData = msg_CL_GmPay;
-            this.Ilqis5oAK5(request);
+            this.SendNodeMessage(request);
         }
 
     
@@ -64,11 +63,11 @@ namespace tal308mhj1ypFegKIhX {
         void RequestGainVipReward(int vipLevel)
         {
             LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.GainVipReward);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
             Msg_CL_GainVipReward msg_CL_GainVipReward = new Msg_CL_GainVipReward();
             msg_CL_GainVipReward.m_VipLevel = vipLevel;
             request.ProtoData = msg_CL_GainVipReward;
-            this.Ilqis5oAK5(request);
+            this.SendNodeMessage(request);
         }
 
     
@@ -76,8 +75,8 @@ namespace tal308mhj1ypFegKIhX {
         void RequestGainFirstPayReward()
         {
             LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.GainFirstPayReward);
-            aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
-            this.Ilqis5oAK5(request);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+            this.SendNodeMessage(request);
         }
 
     
@@ -327,11 +326,11 @@ namespace tal308mhj1ypFegKIhX {
             try
             {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestEnhanceEquipmentStar);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
                 Msg_CL_RequestEnhanceEquipmentStar msg_CL_RequestEnhanceEquipmentStar = new Msg_CL_RequestEnhanceEquipmentStar();
                 msg_CL_RequestEnhanceEquipmentStar.m_ItemID = itemGuid;
                 request.ProtoData = msg_CL_RequestEnhanceEquipmentStar;
-                this.Ilqis5oAK5(request);
+                this.SendNodeMessage(request);
             }
             catch (Exception ex)
             {
@@ -427,12 +426,12 @@ namespace tal308mhj1ypFegKIhX {
             try
             {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EquipmentStrength);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
                 Msg_CL_EquipmentStrength msg_CL_EquipmentStrength = new Msg_CL_EquipmentStrength();
                 msg_CL_EquipmentStrength.m_ItemID = itemGuid;
                 msg_CL_EquipmentStrength.m_IsProtected = isProtected;
                 request.ProtoData = msg_CL_EquipmentStrength;
-                this.Ilqis5oAK5(request);
+                this.SendNodeMessage(request);
             }
             catch (Exception ex)
             {
@@ -517,10 +516,10 @@ namespace tal308mhj1ypFegKIhX {
             try
             {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpgradeEquipBatch);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
                 Msg_CL_UpgradeEquipBatch msg_CL_UpgradeEquipBatch = new Msg_CL_UpgradeEquipBatch();
                 request.ProtoData = msg_CL_UpgradeEquipBatch;
-                this.Ilqis5oAK5(request);
+                this.SendNodeMessage(request);
             }
             catch (Exception ex)
             {

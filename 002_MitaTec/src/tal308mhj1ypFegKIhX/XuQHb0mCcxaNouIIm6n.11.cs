@@ -69,11 +69,11 @@ namespace tal308mhj1ypFegKIhX
 
 				// Every request is stamped with this value under the same key before sending; the
 				// growth fund and chapter requests use a different source for it.
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_RequestInvite msg = new SyleDor.Msg_CL_RequestInvite();
 				msg.m_InviteCode = inviteCode;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -88,11 +88,11 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestInviteReward);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_RequestInviteReward msg = new SyleDor.Msg_CL_RequestInviteReward();
 				msg.m_RewardId = rewardId;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -107,11 +107,11 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CollectGrowthFund);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.PUShnk1ssc().fHsh9Q9dOS());
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), Instance.Guid);
 				SyleDor.Msg_CLC_CollectGrowthFund msg = new SyleDor.Msg_CLC_CollectGrowthFund();
 				msg.LevelIndex = levelIndex;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -150,12 +150,12 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CollectChapterAward);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.PUShnk1ssc().fHsh9Q9dOS());
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), Instance.Guid);
 				SyleDor.Msg_CLC_CollectChapterAward msg = new SyleDor.Msg_CLC_CollectChapterAward();
 				msg.Chapter = chapter;
 				msg.OrderId = orderId;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -339,11 +339,11 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestChangeName);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_RequestChangeName msg = new SyleDor.Msg_CL_RequestChangeName();
 				msg.m_Name = name;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -358,7 +358,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.PushDelayData);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_PushDelayData delayData = new SyleDor.Msg_CL_PushDelayData();
 				long averageRoundtrip = 0;
 				// The round trip reported comes from the room server while in a room, otherwise
@@ -373,7 +373,7 @@ namespace tal308mhj1ypFegKIhX
 				}
 				delayData.m_RoundtripTime = averageRoundtrip;
 				data.ProtoData = delayData;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -388,12 +388,12 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.EnterField);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_EnterField msg = new SyleDor.Msg_CL_EnterField();
 				msg.m_SceneId = sceneId;
 				msg.m_RoomId = roomId;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -408,12 +408,12 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ChangeFieldRoom);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_ChangeFieldRoom msg = new SyleDor.Msg_CL_ChangeFieldRoom();
 				msg.m_SceneId = sceneId;
 				msg.m_RoomId = roomId;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -428,7 +428,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestItemUse);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_ItemUseRequest msg = new SyleDor.Msg_CL_ItemUseRequest();
 				if(null == msg)
 				{
@@ -436,7 +436,7 @@ namespace tal308mhj1ypFegKIhX
 				}
 				msg.m_ItemGuid = itemGuid;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{
@@ -599,7 +599,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage data = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestItemCompound);
 
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(data.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3776 ), this.m_Guid);
 				SyleDor.Msg_CL_ItemCompoundRequest msg = new SyleDor.Msg_CL_ItemCompoundRequest();
 				if(null == msg)
 				{
@@ -608,7 +608,7 @@ namespace tal308mhj1ypFegKIhX
 				msg.m_Source1 = source1;
 				msg.m_Source2 = source2;
 				data.ProtoData = msg;
-				Ilqis5oAK5(data);
+				SendNodeMessage(data);
 			}
 			catch (System.Exception e)
 			{

@@ -16,13 +16,13 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.PinviteTeam);
-                // The message header is filled from W9o11exkB2 and gc_GlobalMethod before the
+                // The message header is filled from m_Guid and gc_GlobalMethod before the
                 // payload is attached. This order is repeated in every request method here.
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                 SyleDor.Msg_CL_PinviteTeam protoMsg = new SyleDor.Msg_CL_PinviteTeam();
                 protoMsg.m_FirstNick = firstNick; protoMsg.m_SecondNick = secondNick;
                 msg.ProtoData = protoMsg;
-                Ilqis5oAK5(msg);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {
@@ -42,11 +42,11 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestJoinGroup);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                 SyleDor.Msg_CL_RequestJoinGroup protoMsg = new SyleDor.Msg_CL_RequestJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
                 msg.ProtoData = protoMsg;
-                Ilqis5oAK5(msg);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {
@@ -66,11 +66,11 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ConfirmJoinGroup);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                 SyleDor.Msg_CL_ConfirmJoinGroup protoMsg = new SyleDor.Msg_CL_ConfirmJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
                 msg.ProtoData = protoMsg;
-                Ilqis5oAK5(msg);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {
@@ -85,11 +85,11 @@ namespace tal308mhj1ypFegKIhX
                 // Quit and refuse send without checking for a user info, unlike invite, join and
                 // confirm.
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitGroup);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                 SyleDor.Msg_CL_QuitGroup protoMsg = new SyleDor.Msg_CL_QuitGroup();
                 protoMsg.m_DropoutNick = dropoutNick;
                 msg.ProtoData = protoMsg;
-                Ilqis5oAK5(msg);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {
@@ -102,11 +102,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefuseGroupRequest);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                 SyleDor.Msg_CL_RefuseGroupRequest protoMsg = new SyleDor.Msg_CL_RefuseGroupRequest();
                 protoMsg.m_RequesterGuid = requesterGuid;
                 msg.ProtoData = protoMsg;
-                Ilqis5oAK5(msg);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {
@@ -125,11 +125,11 @@ namespace tal308mhj1ypFegKIhX
                 if (MitaTec.WorldSystem.Instance.WaitMatchSceneId != 3005)
                 {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = 3005; protoMsg.m_SceneDifficulty = -1;
                     msg.ProtoData = protoMsg;
-                    Ilqis5oAK5(msg);
+                    SendNodeMessage(msg);
                     // The waiting scene is recorded after the send, on the client side, without
                     // waiting for a server reply. If the send throws, the catch runs first and the
                     // waiting state is left untouched.
@@ -153,17 +153,17 @@ namespace tal308mhj1ypFegKIhX
                 if (!isPair)
                 {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                     msg.ProtoData = protoMsg;
-                    Ilqis5oAK5(msg);
+                    SendNodeMessage(msg);
                     MitaTec.WorldSystem.Instance.WaitMatchSceneId = sceneType;
                 }
                 else
                 {
                     // The second placeholder is filled with the difficulty argument.
-                    MitaTec.LogSystem.Warn("Request Match When User {0} In Group({1})", W9o11exkB2, difficulty);
+                    MitaTec.LogSystem.Warn("Request Match When User {0} In Group({1})", m_Guid, difficulty);
                 }
             }
             catch (Exception ex)
@@ -178,7 +178,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 // The false flag asks the server to apply its fight-score warning.
@@ -187,7 +187,7 @@ namespace tal308mhj1ypFegKIhX
                 // arrives.
                 protoMsg.m_IgnoreFightScoreWarn = false;
                 msg.ProtoData = protoMsg;
-                Ilqis5oAK5(msg);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {
@@ -200,12 +200,12 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 protoMsg.m_IgnoreFightScoreWarn = true;
                 msg.ProtoData = protoMsg;
-                Ilqis5oAK5(msg);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {
@@ -220,8 +220,8 @@ namespace tal308mhj1ypFegKIhX
                 // The group-info request carries a header and no payload, so the reply is expected
                 // to come back as a group-users sync.
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestGroupInfo);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, W9o11exkB2);
-                Ilqis5oAK5(msg);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                SendNodeMessage(msg);
             }
             catch (Exception ex)
             {

@@ -8,7 +8,6 @@ namespace tal308mhj1ypFegKIhX
     using System.Collections.Generic;
     using MitaTec;
     using SyleDor;
-    using IjJxOjmKP3WTAHajUiB;
     using vTa6KjtcVqQpg83Cmor;
 
     internal sealed partial class XuQHb0mCcxaNouIIm6n {
@@ -36,13 +35,13 @@ namespace tal308mhj1ypFegKIhX
                     LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsCreate);
                     // Every request attaches the same two values to the header before sending, so
                     // a change to this step has to be repeated in each method below.
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                     Msg_CL_CorpsCreate body = new Msg_CL_CorpsCreate();
                     body.m_CorpsName = corpsName;
                     request.ProtoData = body;
                     // The send is inside the try, so a failure while building or sending is only
                     // logged and the caller sees no exception.
-                    Ilqis5oAK5(request);
+                    SendNodeMessage(request);
                 } else {
                     MitaTec.Network.CorpsOperateResult result = MitaTec.Network.CorpsOperateResult.Failure_Corps_CostError;
                     GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24122), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(23920), new object[]{(int)result});
@@ -59,11 +58,11 @@ namespace tal308mhj1ypFegKIhX
         private void DissolveCorps(ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsDissolve);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsDissolve body = new Msg_CL_CorpsDissolve();
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -71,11 +70,11 @@ namespace tal308mhj1ypFegKIhX
         private void JoinCorps(ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsJoin);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsJoin body = new Msg_CL_CorpsJoin();
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -83,11 +82,11 @@ namespace tal308mhj1ypFegKIhX
         private void IndirectJoinCorps(ulong userGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsIndirectJoin);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsIndirectJoin body = new Msg_CL_CorpsIndirectJoin();
                 body.m_UserGuid = userGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -95,11 +94,11 @@ namespace tal308mhj1ypFegKIhX
         private void QuitCorps(ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsQuit);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsQuit body = new Msg_CL_CorpsQuit();
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -107,12 +106,12 @@ namespace tal308mhj1ypFegKIhX
         private void AgreeCorpsClaimer(ulong claimerGuid, ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsAgreeClaimer);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsAgreeClaimer body = new Msg_CL_CorpsAgreeClaimer();
                 body.m_ClaimerGuid = claimerGuid;
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -120,12 +119,12 @@ namespace tal308mhj1ypFegKIhX
         private void RefuseCorpsClaimer(ulong claimerGuid, ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsRefuseClaimer);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsRefuseClaimer body = new Msg_CL_CorpsRefuseClaimer();
                 body.m_ClaimerGuid = claimerGuid;
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -133,12 +132,12 @@ namespace tal308mhj1ypFegKIhX
         private void TransferCorps(ulong targetGuid, ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsTransfer);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsTransfer body = new Msg_CL_CorpsTransfer();
                 body.m_TargetGuid = targetGuid;
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -150,8 +149,8 @@ namespace tal308mhj1ypFegKIhX
         private void SignUpCorpsBattle() {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SignUpCorpsBattle);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
-                Ilqis5oAK5(request);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -159,8 +158,8 @@ namespace tal308mhj1ypFegKIhX
         private void RequestMatchCorpsBattle() {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMatchCorpsBattle);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
-                Ilqis5oAK5(request);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -168,8 +167,8 @@ namespace tal308mhj1ypFegKIhX
         private void CancelMatchCorpsBattle() {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelMatchCorpsBattle);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
-                Ilqis5oAK5(request);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -177,8 +176,8 @@ namespace tal308mhj1ypFegKIhX
         private void RequestSyncCorpsBattleInfo() {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestSyncCorpsBattleInfo);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
-                Ilqis5oAK5(request);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -186,12 +185,12 @@ namespace tal308mhj1ypFegKIhX
         private void KickoutCorpsMember(ulong targetGuid, ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsKickout);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsKickout body = new Msg_CL_CorpsKickout();
                 body.m_TargetGuid = targetGuid;
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -199,7 +198,7 @@ namespace tal308mhj1ypFegKIhX
         private void AppointCorpsTitle(ulong targetGuid, CorpsTitle title, ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsAppoint);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_CorpsAppoint body = new Msg_CL_CorpsAppoint();
                 body.m_TargetGuid = targetGuid;
                 // The enum is sent as its integer value, so reordering or renumbering CorpsTitle
@@ -207,7 +206,7 @@ namespace tal308mhj1ypFegKIhX
                 body.m_Title = (int)title;
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -215,11 +214,11 @@ namespace tal308mhj1ypFegKIhX
         private void QueryCorpsInfo(ulong corpsGuid) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryCorpsInfo);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_QueryCorpsInfo body = new Msg_CL_QueryCorpsInfo();
                 body.m_CorpsGuid = corpsGuid;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -230,12 +229,12 @@ namespace tal308mhj1ypFegKIhX
         private void QueryCorpsStar(int start, int count) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryCorpsStar);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_QueryCorpsStar body = new Msg_CL_QueryCorpsStar();
                 body.m_Start = start;
                 body.m_Count = count;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -243,11 +242,11 @@ namespace tal308mhj1ypFegKIhX
         private void SetCorpsNotice(string content) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetCorpsNotice);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_SetCorpsNotice body = new Msg_CL_SetCorpsNotice();
                 body.m_Content = content;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -258,12 +257,12 @@ namespace tal308mhj1ypFegKIhX
         private void QueryValidCorpsList(int start, int count) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryValidCorpsList);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_QueryValidCorpsList body = new Msg_CL_QueryValidCorpsList();
                 body.m_Start = start;
                 body.m_Count = count;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -271,8 +270,8 @@ namespace tal308mhj1ypFegKIhX
         private void CorpsSignIn() {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsSignIn);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
-                Ilqis5oAK5(request);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -280,8 +279,8 @@ namespace tal308mhj1ypFegKIhX
         private void CorpsClearRequest() {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CorpsClearRequest);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
-                Ilqis5oAK5(request);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -289,13 +288,13 @@ namespace tal308mhj1ypFegKIhX
         private void QueryCorpsByName(string corpsName) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryCorpsByName);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_QueryCorpsByName body = new Msg_CL_QueryCorpsByName();
                 // The search name goes into DimName, not a m_-prefixed field like the other
                 // bodies.
                 body.DimName = corpsName;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -303,11 +302,11 @@ namespace tal308mhj1ypFegKIhX
         private void OpenChapter(int chapterId) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.OpenCharpter);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_OpenCharpter body = new Msg_CL_OpenCharpter();
                 body.CharpterId = chapterId;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -315,11 +314,11 @@ namespace tal308mhj1ypFegKIhX
         private void ResetChapter(int chapterId) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ResetCharpter);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_ResetCharpter body = new Msg_CL_ResetCharpter();
                 body.CharpterId = chapterId;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -327,14 +326,14 @@ namespace tal308mhj1ypFegKIhX
         private void StartCorpsTollgate(int chapterId, int sceneId) {
             try {
                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StartCorpsTollgate);
-                aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_StartCorpsTollgate body = new Msg_CL_StartCorpsTollgate();
                 // Note the body field is CarpterId here, while OpenChapter and ResetChapter use
                 // CharpterId.
                 body.CarpterId = chapterId;
                 body.SceneId = sceneId;
                 request.ProtoData = body;
-                Ilqis5oAK5(request);
+                SendNodeMessage(request);
             } catch (System.Exception ex) {
                 LogSystem.Error(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
             }
@@ -352,9 +351,9 @@ namespace tal308mhj1ypFegKIhX
         /// before the handler runs.
         /// </summary>
         private void RegisterLotteryHandlers() {
-            afQRzJSeQe(JsonMessageID.LuckyDraw, typeof(Msg_LC_DrawRewardResult), new Messaging.MessageHandler(HandleDrawRewardResult));
-            afQRzJSeQe(JsonMessageID.SyncLotteryInfo, typeof(Msg_LC_SyncLotteryInfo), new Messaging.MessageHandler(HandleSyncLotteryInfo));
-            afQRzJSeQe(JsonMessageID.SyncLotteryHint, typeof(Msg_LC_SyncLotteryHint), new Messaging.MessageHandler(MKrGSrf8Tx));
+            RegisterMsgHandler(JsonMessageID.LuckyDraw, typeof(Msg_LC_DrawRewardResult), new Messaging.MessageHandler(HandleDrawRewardResult));
+            RegisterMsgHandler(JsonMessageID.SyncLotteryInfo, typeof(Msg_LC_SyncLotteryInfo), new Messaging.MessageHandler(HandleSyncLotteryInfo));
+            RegisterMsgHandler(JsonMessageID.SyncLotteryHint, typeof(Msg_LC_SyncLotteryHint), new Messaging.MessageHandler(HandleSyncLotteryHint));
         }
         private void HandleDrawRewardResult(LobbyMessaging.LobbyJsonMessage message) {
             // A body of the wrong type or a missing body ends the handler silently.

@@ -83,7 +83,7 @@ namespace tal308mhj1ypFegKIhX
                     // The request goes out only when the local cost check passed or was skipped.
                     LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LuckyDraw);
 
-                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     // 请求抽奖
                     Msg_CL_DrawReward drawReward = new Msg_CL_DrawReward();
@@ -93,7 +93,7 @@ namespace tal308mhj1ypFegKIhX
                     drawReward.m_Time = time;
 
                     jsonMessage.ProtoData = drawReward;
-                    Ilqis5oAK5(jsonMessage);
+                    SendNodeMessage(jsonMessage);
                 }
                 else
                 {
@@ -158,13 +158,13 @@ namespace tal308mhj1ypFegKIhX
         {
             // Each reply message id is tied to its expected payload type; handlers cast with 'as'
             // and ignore payloads of any other type.
-            afQRzJSeQe(JsonMessageID.QueryLootInfo, typeof(Msg_LC_SyncLootInfo), HandleSyncLootInfo);
-            afQRzJSeQe(JsonMessageID.MatchLootTarget, typeof(Msg_LC_LootMatchResult), HandleLootMatchResult);
-            afQRzJSeQe(JsonMessageID.StartLoot, typeof(Msg_LC_StartLootResult), HandleStartLootResult);
-            afQRzJSeQe(JsonMessageID.OverLoot, typeof(Msg_LC_OverLootResult), UPTGYnUPNc);
-            afQRzJSeQe(JsonMessageID.GetLootHistory, typeof(Msg_LC_SyncLootHistory), zYvGjKgBwk);
-            afQRzJSeQe(JsonMessageID.GetLootAward, typeof(Msg_LC_SyncLootAward), nR9G9tj8Oh);
-            afQRzJSeQe(JsonMessageID.LootCostVitality, typeof(Msg_LC_LootCostVitality), q9tGJHko43);
+            RegisterMsgHandler(JsonMessageID.QueryLootInfo, typeof(Msg_LC_SyncLootInfo), HandleSyncLootInfo);
+            RegisterMsgHandler(JsonMessageID.MatchLootTarget, typeof(Msg_LC_LootMatchResult), HandleLootMatchResult);
+            RegisterMsgHandler(JsonMessageID.StartLoot, typeof(Msg_LC_StartLootResult), HandleStartLootResult);
+            RegisterMsgHandler(JsonMessageID.OverLoot, typeof(Msg_LC_OverLootResult), UPTGYnUPNc);
+            RegisterMsgHandler(JsonMessageID.GetLootHistory, typeof(Msg_LC_SyncLootHistory), zYvGjKgBwk);
+            RegisterMsgHandler(JsonMessageID.GetLootAward, typeof(Msg_LC_SyncLootAward), nR9G9tj8Oh);
+            RegisterMsgHandler(JsonMessageID.LootCostVitality, typeof(Msg_LC_LootCostVitality), q9tGJHko43);
         }
 
         void OpenDomain(int domainType)
@@ -175,14 +175,14 @@ namespace tal308mhj1ypFegKIhX
                 {
                     LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.OpenDomain);
 
-                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_CL_OpenDomain msg = new Msg_CL_OpenDomain();
                     msg.DomainType = domainType;
-                    msg.Key = W9o11exkB2;
+                    msg.Key = m_Guid;
 
                     jsonMessage.ProtoData = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -199,13 +199,13 @@ namespace tal308mhj1ypFegKIhX
                 {
                     LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryLootInfo);
 
-                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_CL_QueryLootInfo msg = new Msg_CL_QueryLootInfo();
-                    msg.m_Key = W9o11exkB2;
+                    msg.m_Key = m_Guid;
 
                     jsonMessage.ProtoData = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -222,13 +222,13 @@ namespace tal308mhj1ypFegKIhX
                 {
                     LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.MatchLootTarget);
 
-                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_CL_LootMatchTarget msg = new Msg_CL_LootMatchTarget();
-                    msg.m_Key = W9o11exkB2;
+                    msg.m_Key = m_Guid;
 
                     jsonMessage.ProtoData = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -246,16 +246,16 @@ namespace tal308mhj1ypFegKIhX
                     RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
                     LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LootChangeDefenseOrder);
 
-                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_LC_LootChangeDefenseOrder msg = new Msg_LC_LootChangeDefenseOrder();
                     // The defense order is sent exactly as it is currently held locally; nothing
                     // here checks it against the partner list.
                     msg.Order.AddRange(role.LootStateInfo.FightOrder);
-                    msg.Key = W9o11exkB2;
+                    msg.Key = m_Guid;
 
                     jsonMessage.ProtoData = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -283,14 +283,14 @@ namespace tal308mhj1ypFegKIhX
 
                     LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LootChangeLootOrder);
 
-                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_LC_LootChangeLootOrder msg = new Msg_LC_LootChangeLootOrder();
                     msg.Order.AddRange(role.LootStateInfo.LootOrder);
-                    msg.Key = W9o11exkB2;
+                    msg.Key = m_Guid;
 
                     jsonMessage.ProtoData = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -316,17 +316,17 @@ namespace tal308mhj1ypFegKIhX
                 
                 LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StartLoot);
 
-                jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                 Msg_CL_StartLoot msg = new Msg_CL_StartLoot();
-                msg.SelfKey = W9o11exkB2;
+                msg.SelfKey = m_Guid;
                 // With no current target the key is sent as 0, and the server decides how to treat
                 // that.
                 ulong targetKey = lootStateInfo.LootTarget == null ? 0 : lootStateInfo.LootTarget.Key;
                 msg.TargetKey = targetKey;
                 jsonMessage.ProtoData = msg;
 
-                Ilqis5oAK5(jsonMessage);
+                SendNodeMessage(jsonMessage);
             }
         }
 
@@ -716,7 +716,7 @@ namespace tal308mhj1ypFegKIhX
 
             LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.OverLoot);
 
-            jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+            jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
             Msg_CL_OverLoot msg = new Msg_CL_OverLoot();
             msg.IsSuccess = role.LootStateInfo.IsLootSuccess;
@@ -730,7 +730,7 @@ namespace tal308mhj1ypFegKIhX
             msg.Sign = role.LootStateInfo.Sign;
             jsonMessage.ProtoData = msg;
 
-            Ilqis5oAK5(jsonMessage);
+            SendNodeMessage(jsonMessage);
         }
     } 
 }

@@ -13,16 +13,16 @@ namespace tal308mhj1ypFegKIhX {
             
 
             
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+            JsonDataExtensions.JsonDataExtensions2.SetULong(
                 request.Json,
             	vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-            	this.W9o11exkB2
+            	this.m_Guid
             );
             
 
             
             
-            Ilqis5oAK5(request);
+            SendNodeMessage(request);
         }
 
         void RequestLootAward()
@@ -39,22 +39,22 @@ namespace tal308mhj1ypFegKIhX {
             
 
             
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+            JsonDataExtensions.JsonDataExtensions2.SetULong(
                 request.Json,
             	vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-            	this.W9o11exkB2
+            	this.m_Guid
             );
             
             
             // The message carries the key held by this object.
             SyleDor.Msg_CL_GetLootAward msg = new SyleDor.Msg_CL_GetLootAward();
-            msg.m_Key = this.W9o11exkB2;
+            msg.m_Key = this.m_Guid;
             request.ProtoData = msg;
             
 
             
             
-            Ilqis5oAK5(request);
+            SendNodeMessage(request);
         }
 
         void RequestLootCostVitality()
@@ -69,21 +69,21 @@ namespace tal308mhj1ypFegKIhX {
             
 
             
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+            JsonDataExtensions.JsonDataExtensions2.SetULong(
                 request.Json,
             	vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-            	this.W9o11exkB2
+            	this.m_Guid
             );
             
             
             SyleDor.Msg_CL_CostVitality msg = new SyleDor.Msg_CL_CostVitality();
-            msg.m_Key = this.W9o11exkB2;
+            msg.m_Key = this.m_Guid;
             request.ProtoData = msg;
             
 
             
             
-            Ilqis5oAK5(request);
+            SendNodeMessage(request);
         }
 
         /// <summary>
@@ -367,17 +367,17 @@ namespace tal308mhj1ypFegKIhX {
         void RegisterAuctionMessageHandlers()
         {
             
-            this.afQRzJSeQe(MitaTec.JsonMessageID.AuctionQuery,
+            this.RegisterMsgHandler(MitaTec.JsonMessageID.AuctionQuery,
                 typeof(SyleDor.Msg_LC_AuctionAuction),
                 new Messaging.MessageHandler(this.HandleAuctionQueryResult));
 
             
-            this.afQRzJSeQe(MitaTec.JsonMessageID.AuctionSelfAuction,
+            this.RegisterMsgHandler(MitaTec.JsonMessageID.AuctionSelfAuction,
                 typeof(SyleDor.Msg_LC_AuctionSelfAuction),
                 new Messaging.MessageHandler(this.HandleSelfAuctionResult));
 
             
-            this.afQRzJSeQe(MitaTec.JsonMessageID.AuctionOpResult,
+            this.RegisterMsgHandler(MitaTec.JsonMessageID.AuctionOpResult,
                 typeof(SyleDor.Msg_LC_AuctionOpResult),
                 new Messaging.MessageHandler(this.HandleAuctionOpResult));
         }
@@ -396,10 +396,10 @@ namespace tal308mhj1ypFegKIhX {
                         new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionReceive
                         );
 
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(
                         req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                        this.W9o11exkB2
+                        this.m_Guid
                     );
                     
 
@@ -408,7 +408,7 @@ namespace tal308mhj1ypFegKIhX {
 
                     req.ProtoData = MsgContent;
 
-                    this.Ilqis5oAK5(req);
+                    this.SendNodeMessage(req);
 
                 }
             }
@@ -430,10 +430,10 @@ namespace tal308mhj1ypFegKIhX {
                         new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionUnshelve
                         );
 
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(
                         req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                        this.W9o11exkB2
+                        this.m_Guid
                     );
                     
 
@@ -442,7 +442,7 @@ namespace tal308mhj1ypFegKIhX {
 
                     req.ProtoData = MsgContent;
 
-                    this.Ilqis5oAK5(req);
+                    this.SendNodeMessage(req);
                 }
             }
             catch (Exception e)
@@ -466,10 +466,10 @@ namespace tal308mhj1ypFegKIhX {
                     LobbyMessaging.LobbyJsonMessage req =
                         new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionSell);
 
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(
                         req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                        this.W9o11exkB2
+                        this.m_Guid
                     );
                     
 
@@ -481,7 +481,7 @@ namespace tal308mhj1ypFegKIhX {
 
                     req.ProtoData = MsgContent;
 
-                    this.Ilqis5oAK5(req);
+                    this.SendNodeMessage(req);
 
                 }
             }
@@ -503,10 +503,10 @@ namespace tal308mhj1ypFegKIhX {
                         new LobbyMessaging.LobbyJsonMessage(
                             MitaTec.JsonMessageID.AuctionSelfAuction);
 
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(
                         req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                        this.W9o11exkB2
+                        this.m_Guid
                     );
                     
 
@@ -514,7 +514,7 @@ namespace tal308mhj1ypFegKIhX {
                         new SyleDor.Msg_CL_AuctionSelfAuction();
                     req.ProtoData = MsgContent;
 
-                    this.Ilqis5oAK5(req);
+                    this.SendNodeMessage(req);
                 }
             }
             catch (Exception e)
@@ -534,10 +534,10 @@ namespace tal308mhj1ypFegKIhX {
                     LobbyMessaging.LobbyJsonMessage req =
                         new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionBuy);
 
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(
                         req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                        this.W9o11exkB2
+                        this.m_Guid
                     );
                     
 
@@ -546,7 +546,7 @@ namespace tal308mhj1ypFegKIhX {
 
                     req.ProtoData = MsgContent;
 
-                    this.Ilqis5oAK5(req);
+                    this.SendNodeMessage(req);
                 }
             }
             catch (Exception e)
@@ -566,10 +566,10 @@ namespace tal308mhj1ypFegKIhX {
                     LobbyMessaging.LobbyJsonMessage req =
                         new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.AuctionQuery);
 
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(
                         req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                        this.W9o11exkB2
+                        this.m_Guid
                     );
                     
 
@@ -581,7 +581,7 @@ namespace tal308mhj1ypFegKIhX {
 
                     req.ProtoData = MsgContent;
 
-                    this.Ilqis5oAK5(req);
+                    this.SendNodeMessage(req);
                 }
             }
             catch (Exception e)
@@ -798,7 +798,7 @@ namespace tal308mhj1ypFegKIhX {
 
         void RegisterTitleMessageHandlers()
         {
-            this.afQRzJSeQe(MitaTec.JsonMessageID.SyncTitleOperate,
+            this.RegisterMsgHandler(MitaTec.JsonMessageID.SyncTitleOperate,
                 typeof(SyleDor.Msg_LC_SyncTitleOperate),
                 new Messaging.MessageHandler(this.AVohGXMMvn));
         }
@@ -813,14 +813,14 @@ namespace tal308mhj1ypFegKIhX {
                 var req = new LobbyMessaging.LobbyJsonMessage(
                     MitaTec.JsonMessageID.RequestTitle);
                 
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                JsonDataExtensions.JsonDataExtensions2.SetULong(
                     req.Json,
                     vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                    this.W9o11exkB2
+                    this.m_Guid
                 );
                 
 
-                this.Ilqis5oAK5(req);
+                this.SendNodeMessage(req);
             }
             catch (Exception e)
             {
@@ -859,10 +859,10 @@ namespace tal308mhj1ypFegKIhX {
                         new LobbyMessaging.LobbyJsonMessage(
                             MitaTec.JsonMessageID.EraseTitleHint);
                     
-                    IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(
                         req.Json,
                         vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-                        this.W9o11exkB2
+                        this.m_Guid
                     );
                     
 
@@ -870,7 +870,7 @@ namespace tal308mhj1ypFegKIhX {
                     MsgContent.m_TitleId = titleId;
                     req.ProtoData = MsgContent;
 
-                    this.Ilqis5oAK5(req);
+                    this.SendNodeMessage(req);
                 }
             }
             catch (Exception e)

@@ -256,15 +256,15 @@ namespace tal308mhj1ypFegKIhX
         {
             // Each message id is bound to its payload type so the dispatcher can build the right
             // message object before calling the handler.
-            afQRzJSeQe(JsonMessageID.ChatResult, typeof(Msg_LC_ChatResult), HandleChatResult);
-            afQRzJSeQe(JsonMessageID.ChatStatus, typeof(Msg_LC_ChatStatus), HandleChatStatus);
-            afQRzJSeQe(JsonMessageID.ChatAddShieldResult, typeof(Msg_LC_ChatAddShieldResult), HandleChatAddShieldResult);
-            afQRzJSeQe(JsonMessageID.ChatDelShieldResult, typeof(Msg_LC_ChatDelShieldResult), HandleChatDelShieldResult);
-            afQRzJSeQe(JsonMessageID.ChatRoleInfoReturn, typeof(Msg_LC_ChatRoleInfoReturn), nyoRgJ3cxN);
-            afQRzJSeQe(JsonMessageID.ChatEquipInfoReturn, typeof(Msg_LC_ChatEquipInfoReturn), itjRkh8IcD);
-            afQRzJSeQe(JsonMessageID.ChatShieldListReturn, typeof(Msg_LC_ChatShieldListReturn), jqiRKhmgox);
-            afQRzJSeQe(JsonMessageID.ChatWorldResult, typeof(Msg_LC_ChatWorldResult), HandleChatWorldResult);
-            afQRzJSeQe(JsonMessageID.SystemChatWorldResult, typeof(Msg_LC_SystemChatWorldResult), HandleSystemChatWorldResult);
+            RegisterMsgHandler(JsonMessageID.ChatResult, typeof(Msg_LC_ChatResult), HandleChatResult);
+            RegisterMsgHandler(JsonMessageID.ChatStatus, typeof(Msg_LC_ChatStatus), HandleChatStatus);
+            RegisterMsgHandler(JsonMessageID.ChatAddShieldResult, typeof(Msg_LC_ChatAddShieldResult), HandleChatAddShieldResult);
+            RegisterMsgHandler(JsonMessageID.ChatDelShieldResult, typeof(Msg_LC_ChatDelShieldResult), HandleChatDelShieldResult);
+            RegisterMsgHandler(JsonMessageID.ChatRoleInfoReturn, typeof(Msg_LC_ChatRoleInfoReturn), nyoRgJ3cxN);
+            RegisterMsgHandler(JsonMessageID.ChatEquipInfoReturn, typeof(Msg_LC_ChatEquipInfoReturn), itjRkh8IcD);
+            RegisterMsgHandler(JsonMessageID.ChatShieldListReturn, typeof(Msg_LC_ChatShieldListReturn), jqiRKhmgox);
+            RegisterMsgHandler(JsonMessageID.ChatWorldResult, typeof(Msg_LC_ChatWorldResult), HandleChatWorldResult);
+            RegisterMsgHandler(JsonMessageID.SystemChatWorldResult, typeof(Msg_LC_SystemChatWorldResult), HandleSystemChatWorldResult);
         }
 
         void SendChatMessage(int type, string targetName, string content)
@@ -276,13 +276,13 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SendChat);
                 // Every outgoing chat packet gets the same header field set before the payload is
                 // attached.
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_SendChat msg = new Msg_CL_SendChat();
                 msg.m_Type = type;
                 msg.m_TargetNickName = targetName;
                 msg.m_Content = content;
                 packet.ProtoData = msg;
-                Ilqis5oAK5(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception e)
             {
@@ -295,11 +295,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ChatAddShield);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_ChatAddShield msg = new Msg_CL_ChatAddShield();
                 msg.m_TargetGuid = targetGuid;
                 packet.ProtoData = msg;
-                Ilqis5oAK5(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception e)
             {
@@ -312,11 +312,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ChatAddShieldByName);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_ChatAddShieldByName msg = new Msg_CL_ChatAddShieldByName();
                 msg.m_TargetNickName = name;
                 packet.ProtoData = msg;
-                Ilqis5oAK5(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception e)
             {
@@ -329,11 +329,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ChatDelShield);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_ChatDelShield msg = new Msg_CL_ChatDelShield();
                 msg.m_TargetGuid = targetGuid;
                 packet.ProtoData = msg;
-                Ilqis5oAK5(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception e)
             {
@@ -346,11 +346,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequireChatRoleInfo);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_RequireChatRoleInfo msg = new Msg_CL_RequireChatRoleInfo();
                 msg.m_TargetGuid = targetGuid;
                 packet.ProtoData = msg;
-                Ilqis5oAK5(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception e)
             {
@@ -363,11 +363,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequireChatEquipInfo);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_RequireChatEquipInfo msg = new Msg_CL_RequireChatEquipInfo();
                 msg.m_TargetGuid = targetGuid;
                 packet.ProtoData = msg;
-                Ilqis5oAK5(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception e)
             {
@@ -380,10 +380,10 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequireChatShieldList);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_RequireChatShieldList msg = new Msg_CL_RequireChatShieldList();
                 packet.ProtoData = msg;
-                Ilqis5oAK5(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception e)
             {

@@ -67,7 +67,7 @@ namespace tal308mhj1ypFegKIhX {
         /// before anything else because every socket callback posts through it.
         /// </summary>
         internal void Init(MitaTec.IActionQueue queue) {
-            this.YfE1vigiNi = queue;
+            this.m_ActionQueue = queue;
             Messaging2.MessageRouter.EnsureInitialized();
             XYxioU5hGQ();
             menEG7B3hC();
@@ -81,20 +81,20 @@ namespace tal308mhj1ypFegKIhX {
             qDEhi5Xj26();
             UxUhhodH3a();
             oxpGLgXMFq();
-            this.IawhqEfO2N = true;
-            this.qeohzyYG53 = false;
-            this.mmuheZcLpd = false;
-            this.pcshUbpqY4 = false;
-            this.acM1dGLgjI = 0L;
-            this.m4D1I9qlgi = 0L;
-            this.yYM1yro8aU = 0L;
-            this.PLM1MhL0YH = 0L;
-            this.HJS1sYeURw = 0L;
+            this.m_Flag1 = true;
+            this.m_Flag2 = false;
+            this.m_Flag3 = false;
+            this.m_Flag4 = false;
+            this.m_LongValue1 = 0L;
+            this.m_LongValue2 = 0L;
+            this.m_LongValue3 = 0L;
+            this.m_LongValue4 = 0L;
+            this.m_LongValue5 = 0L;
         }
 
         internal void SetUrl(string url) {
             try {
-                Hip1rliCCH = url;
+                m_Text1 = url;
                 // The socket is created with the URL, so changing the URL needs a new socket. A
                 // live connection is force-closed first so it does not linger on the old address.
                 if(IsConnected == true) {
@@ -109,36 +109,36 @@ namespace tal308mhj1ypFegKIhX {
 
         internal void Connect() {
             if(IsConnected == false) {
-                this.acM1dGLgjI = 0L;
-                this.m4D1I9qlgi = 0L;
-                this.yYM1yro8aU = 0L;
-                this.PLM1MhL0YH = 0L;
+                this.m_LongValue1 = 0L;
+                this.m_LongValue2 = 0L;
+                this.m_LongValue3 = 0L;
+                this.m_LongValue4 = 0L;
                 // These stamps must be reset before Open. A stale heartbeat stamp left from the
                 // previous session would trip the 20 s silence check as soon as the new connection
                 // is up. The connect stamp starts the 10 s retry and 45 s connecting timeouts.
-                this.HJS1sYeURw = MitaTec.TimeUtility.GetLocalMilliseconds();
+                this.m_LongValue5 = MitaTec.TimeUtility.GetLocalMilliseconds();
                 MitaTec.TimeUtility.LobbyLastResponseTime = 0L;
-                MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5254), new object[]{HJS1sYeURw, Hip1rliCCH});
+                MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5254), new object[]{m_LongValue5, m_Text1});
                 MitaTec.WorldSystem.Instance.WaitMatchSceneId = -1;
                 // Marks the connection as still in progress. Tick then checks only the 45 s
                 // timeout and sends no heartbeats until the flag is cleared.
-                this.mmuheZcLpd = true;
-                this.pcshUbpqY4 = false;
+                this.m_Flag3 = true;
+                this.m_Flag4 = false;
                 try {
-                    this.RZT1l6vcLm.Open();
+                    this.m_WebSocket.Open();
                 }
                 catch(System.Exception ex) {
                     MitaTec.LogSystem.Warn(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5350), new object[]{ex.Message, ex.StackTrace});
                     this.CreateWebSocket();
                     // A failed Open gets a fresh socket, and a zero stamp, so Tick retries on its
                     // next pass rather than waiting 10 s.
-                    this.HJS1sYeURw = 0L;
+                    this.m_LongValue5 = 0L;
                 }
             }
         }
 
         /// <summary>
-        /// Runs once per frame on the logic thread and does nothing while IawhqEfO2N is set. Init
+        /// Runs once per frame on the logic thread and does nothing while m_Flag1 is set. Init
         /// and Logout set it, so no reconnect, heartbeat or queue poll happens until something
         /// clears it. Every timer below compares a stored millisecond stamp plus a period against
         /// the current time. A stamp of 0 therefore counts as long overdue and fires on the next
@@ -146,20 +146,20 @@ namespace tal308mhj1ypFegKIhX {
         /// </summary>
         internal void Tick() {
             try {
-                if(IawhqEfO2N == false) {
+                if(m_Flag1 == false) {
                     long curTime = MitaTec.TimeUtility.GetLocalMilliseconds();
                     if(IsConnected == false) {
-                        // HJS1sYeURw holds the time of the last connect attempt. Ten seconds after
+                        // m_LongValue5 holds the time of the last connect attempt. Ten seconds after
                         // it, a socket that is still closed is handled by scene type. On the
                         // server-select scene the client gives up and stops ticking. On
                         // pure-client and field scenes it reconnects. On any other scene nothing
                         // happens.
-                        if(HJS1sYeURw + 10000L < curTime) {
+                        if(m_LongValue5 + 10000L < curTime) {
                             if(MitaTec.WorldSystem.Instance.IsServerSelectScene() == true) {
                                 Disconnect(true);
                                 MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5434), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520), new object[0]);
-                                IawhqEfO2N = true;
-                                qeohzyYG53 = false;
+                                m_Flag1 = true;
+                                m_Flag2 = false;
                             }
                             else {
                                 if(MitaTec.WorldSystem.Instance.IsPureClientScene() == true) {
@@ -179,37 +179,37 @@ namespace tal308mhj1ypFegKIhX {
                     else {
                         // While queued for login, the queue position is polled every 5 s, and
                         // heartbeats and timeouts are skipped.
-                        if(this.pcshUbpqY4 == true) {
-                            if(yYM1yro8aU + 5000L < curTime) {
-                                yYM1yro8aU = curTime;
+                        if(this.m_Flag4 == true) {
+                            if(m_LongValue3 + 5000L < curTime) {
+                                m_LongValue3 = curTime;
                                 QueryQueueingCount();
                             }
-                            if(PLM1MhL0YH + 1000L < curTime && NxV1RfQN5u > 0) {
-                                PLM1MhL0YH = curTime;
+                            if(m_LongValue4 + 1000L < curTime && m_IntValue1 > 0) {
+                                m_LongValue4 = curTime;
                             }
                         }
                         else {
-                            if(qeohzyYG53 == true) {
-                                if(mmuheZcLpd == true) {
+                            if(m_Flag2 == true) {
+                                if(m_Flag3 == true) {
                                     // A login that is still connecting 45 s after Connect is
                                     // dropped with a soft close, which schedules a retry about 3 s
                                     // later.
-                                    if(HJS1sYeURw + 45000L < curTime) {
-                                        MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5548), new object[]{curTime, HJS1sYeURw});
+                                    if(m_LongValue5 + 45000L < curTime) {
+                                        MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5548), new object[]{curTime, m_LongValue5});
                                         if(IsConnected == true) {
                                             Disconnect();
                                         }
                                     }
                                 }
                                 else {
-                                    // A heartbeat goes out every 5 s, and acM1dGLgjI keeps the
-                                    // send time used for the round-trip measurement. m4D1I9qlgi is
+                                    // A heartbeat goes out every 5 s, and m_LongValue1 keeps the
+                                    // send time used for the round-trip measurement. m_LongValue2 is
                                     // seeded on the first send so the silence check has a starting
                                     // point. After that only replies move it.
-                                    if(acM1dGLgjI + 5000L < curTime) {
-                                        acM1dGLgjI = curTime;
-                                        if(m4D1I9qlgi == 0L) {
-                                            m4D1I9qlgi = curTime;
+                                    if(m_LongValue1 + 5000L < curTime) {
+                                        m_LongValue1 = curTime;
+                                        if(m_LongValue2 == 0L) {
+                                            m_LongValue2 = curTime;
                                         }
                                         SendHeartbeat();
                                     }
@@ -217,11 +217,11 @@ namespace tal308mhj1ypFegKIhX {
                                     // for 20 s, about four missed heartbeats, the link is treated
                                     // as dead. Resetting the stamp to 0 keeps the check from
                                     // firing again until heartbeats restart.
-                                    if(m4D1I9qlgi > 0L && m4D1I9qlgi + 20000L < curTime) {
-                                        MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5706), new object[]{curTime, m4D1I9qlgi, acM1dGLgjI, HJS1sYeURw});
+                                    if(m_LongValue2 > 0L && m_LongValue2 + 20000L < curTime) {
+                                        MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(5706), new object[]{curTime, m_LongValue2, m_LongValue1, m_LongValue5});
                                         if(IsConnected == true) {
                                             Disconnect();
-                                            m4D1I9qlgi = 0L;
+                                            m_LongValue2 = 0L;
                                             MitaTec.TimeUtility.LobbyLastResponseTime = 0L;
                                         }
                                     }
@@ -242,8 +242,8 @@ namespace tal308mhj1ypFegKIhX {
 
         internal void Disconnect(bool isForce) {
             try {
-                if(this.RZT1l6vcLm != null) {
-                    this.RZT1l6vcLm.Close(isForce);
+                if(this.m_WebSocket != null) {
+                    this.m_WebSocket.Close(isForce);
                     long curTime = MitaTec.TimeUtility.GetLocalMilliseconds();
                     if(isForce == false) {
                         // A soft close backdates the connect stamp by 7 s, so the 10 s reconnect
@@ -251,7 +251,7 @@ namespace tal308mhj1ypFegKIhX {
                         // at t=50000 stores 43000, and 43000 + 10000 < curTime first holds just
                         // after t=53000. A forced close leaves the stamp alone, because its
                         // callers either stop ticking or call Connect right away.
-                        this.HJS1sYeURw = curTime - 10000L + 3000L;
+                        this.m_LongValue5 = curTime - 10000L + 3000L;
                     }
                 }
             }
@@ -260,15 +260,15 @@ namespace tal308mhj1ypFegKIhX {
                 CreateWebSocket();
                 // Zeroing the stamp makes the next Tick treat the reconnect as overdue and retry
                 // at once on the fresh socket.
-                this.HJS1sYeURw = 0L;
+                this.m_LongValue5 = 0L;
             }
         }
 
         internal void QuitRoom(bool isQuitRoom) {
             // With no role Guid there is nothing to quit, so no message is sent.
-            if(this.W9o11exkB2 != 0) {
+            if(this.m_Guid != 0) {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitRoom);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_QuitRoom protoData = new SyleDor.Msg_CL_QuitRoom();
                 protoData.m_IsQuitRoom = isQuitRoom;
                 msg.ProtoData = protoData;
@@ -277,9 +277,9 @@ namespace tal308mhj1ypFegKIhX {
         }
 
         internal void QuitPve() {
-            if(W9o11exkB2 != 0) {
+            if(m_Guid != 0) {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitPve);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SendNodeMessage(msg);
             }
         }
@@ -287,22 +287,22 @@ namespace tal308mhj1ypFegKIhX {
         internal void Logout() {
             // The role logout goes only when a role Guid is known. The account logout goes only
             // when an account name is set. Either, both or neither may be sent.
-            if(W9o11exkB2 != 0) {
+            if(m_Guid != 0) {
                 LitJson.JsonData logoutMsg = new LitJson.JsonData();
                 logoutMsg.SetJsonType(LitJson.JsonType.Object);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(logoutMsg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(logoutMsg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
                 SendJsonMessage(MitaTec.JsonMessageID.Logout, logoutMsg);
             }
             if(MitaTec.LobbyClient.Instance.AccountInfo.Account != string.Empty) {
                 LitJson.JsonData accountLogoutMsg = new LitJson.JsonData();
                 accountLogoutMsg.SetJsonType(LitJson.JsonType.Object);
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(accountLogoutMsg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), this.zQT1ErYNV9);
+                JsonDataExtensions.JsonDataExtensions2.SetString(accountLogoutMsg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), this.m_Text2);
                 SendJsonMessage(MitaTec.JsonMessageID.AccountLogout, accountLogoutMsg);
             }
             // Ticking and login stop before the close, so the idle-reconnect logic in Tick cannot
             // reopen the connection after logout.
-            this.IawhqEfO2N = true;
-            this.qeohzyYG53 = false;
+            this.m_Flag1 = true;
+            this.m_Flag2 = false;
             Disconnect();
         }
 
@@ -314,7 +314,7 @@ namespace tal308mhj1ypFegKIhX {
                 MitaTec.LobbyClient.Instance.CurrentRole.CitySceneId = sceneId;
             }
             LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ChangeScene);
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
             SyleDor.Msg_CL_ChangeScene protoData = new SyleDor.Msg_CL_ChangeScene();
             protoData.m_SceneId = sceneId;
             msg.ProtoData = protoData;
@@ -324,10 +324,10 @@ namespace tal308mhj1ypFegKIhX {
         internal bool IsConnected {
             get {
                 bool connected = false;
-                if(RZT1l6vcLm != null) {
+                if(m_WebSocket != null) {
                     // Both checks are needed. The state can still read Open after the underlying
                     // socket has dropped, and such a link would otherwise count as connected.
-                    connected = (RZT1l6vcLm.State == WebSocket4Net.WebSocketState.Open) && RZT1l6vcLm.IsSocketConnected;
+                    connected = (m_WebSocket.State == WebSocket4Net.WebSocketState.Open) && m_WebSocket.IsSocketConnected;
                 }
                 return connected;
             }
@@ -335,43 +335,43 @@ namespace tal308mhj1ypFegKIhX {
 
         internal int QueueingCount {
             get {
-                return this.NxV1RfQN5u;
+                return this.m_IntValue1;
             }
             set {
-                this.NxV1RfQN5u = value;
+                this.m_IntValue1 = value;
             }
         }
 
         public bool IsQueueing {
             get {
-                return this.pcshUbpqY4;
+                return this.m_Flag4;
             }
             set {
-                this.pcshUbpqY4 = value;
+                this.m_Flag4 = value;
             }
         }
 
         internal bool IsConnecting {
             get {
-                return this.mmuheZcLpd;
+                return this.m_Flag3;
             }
             set {
-                this.mmuheZcLpd = value;
+                this.m_Flag3 = value;
             }
         }
 
         internal bool IsLogining {
             get {
-                return this.qeohzyYG53;
+                return this.m_Flag2;
             }
             set {
-                this.qeohzyYG53 = value;
+                this.m_Flag2 = value;
             }
         }
 
         internal ulong Guid {
             get {
-                return this.W9o11exkB2;
+                return this.m_Guid;
             }
         }
 
@@ -383,7 +383,7 @@ namespace tal308mhj1ypFegKIhX {
             bool ret = false;
             try {
                 if(IsConnected == true) {
-                    this.RZT1l6vcLm.Send(str);
+                    this.m_WebSocket.Send(str);
                     ret = true;
                     MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6082), new object[]{str});
                 }
@@ -397,14 +397,14 @@ namespace tal308mhj1ypFegKIhX {
         private void QueryQueueingCount() {
             LitJson.JsonData msg = new LitJson.JsonData();
             msg.SetJsonType(LitJson.JsonType.Object);
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), this.zQT1ErYNV9);
+            JsonDataExtensions.JsonDataExtensions2.SetString(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), this.m_Text2);
             SendJsonMessage(MitaTec.JsonMessageID.GetQueueingCount, msg);
         }
 
         private void SendHeartbeat() {
             LitJson.JsonData msg = new LitJson.JsonData();
             msg.SetJsonType(LitJson.JsonType.Object);
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), W9o11exkB2);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
             SendJsonMessage(MitaTec.JsonMessageID.UserHeartbeat, msg);
         }
 
@@ -424,11 +424,11 @@ namespace tal308mhj1ypFegKIhX {
         private void HandleUserHeartbeat(LobbyMessaging.LobbyJsonMessage msg) {
             // Every reply refreshes the last-response stamp that the 20 s silence check in Tick
             // reads.
-            this.m4D1I9qlgi = MitaTec.TimeUtility.GetLocalMilliseconds();
-            MitaTec.TimeUtility.LobbyLastResponseTime = this.m4D1I9qlgi;
+            this.m_LongValue2 = MitaTec.TimeUtility.GetLocalMilliseconds();
+            MitaTec.TimeUtility.LobbyLastResponseTime = this.m_LongValue2;
             // Round-trip time is measured from the most recent heartbeat send. A reply that
             // arrives after a newer send gives zero or a negative value and is ignored.
-            long roundtripTime = this.m4D1I9qlgi - this.acM1dGLgjI;
+            long roundtripTime = this.m_LongValue2 - this.m_LongValue1;
             if(roundtripTime > 0L) {
                 if(MitaTec.TimeUtility.LobbyAverageRoundtripTime == 0L) {
                     MitaTec.TimeUtility.LobbyAverageRoundtripTime = roundtripTime;
@@ -470,7 +470,7 @@ namespace tal308mhj1ypFegKIhX {
 
         private void SendVersionVerify() {
             LitJson.JsonData msg = new LitJson.JsonData();
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.aIa1nQpIdl(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6338), 16847361u);
+            JsonDataExtensions.JsonDataExtensions2.SetUInt(msg, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6338), 16847361u);
             SendJsonMessage(MitaTec.JsonMessageID.VersionVerify, msg);
         }
 
@@ -503,18 +503,18 @@ namespace tal308mhj1ypFegKIhX {
 
         private void CreateWebSocket() {
             try {
-                this.RZT1l6vcLm = new WebSocket4Net.WebSocket(Hip1rliCCH);
-                this.RZT1l6vcLm.AllowUnstrustedCertificate = false;
+                this.m_WebSocket = new WebSocket4Net.WebSocket(m_Text1);
+                this.m_WebSocket.AllowUnstrustedCertificate = false;
                 // Library pings are off. Liveness comes from the application heartbeat in Tick,
                 // which also measures round-trip time.
-                this.RZT1l6vcLm.EnableAutoSendPing = false;
-                this.RZT1l6vcLm.AutoSendPingInterval = 10;
-                this.RZT1l6vcLm.Opened += new System.EventHandler(this.OnOpened);
-                this.RZT1l6vcLm.MessageReceived += new System.EventHandler<WebSocket4Net.MessageReceivedEventArgs>(this.OnMessageReceived);
-                this.RZT1l6vcLm.DataReceived += new System.EventHandler<WebSocket4Net.DataReceivedEventArgs>(this.OnDataReceived);
-                this.RZT1l6vcLm.Error += new System.EventHandler<SuperSocket.ClientEngine.ErrorEventArgs>(this.OnError);
-                this.RZT1l6vcLm.Log += new WebSocket4Net.LogHandler(this.OnLog);
-                this.RZT1l6vcLm.Closed += new System.EventHandler(this.OnClosed);
+                this.m_WebSocket.EnableAutoSendPing = false;
+                this.m_WebSocket.AutoSendPingInterval = 10;
+                this.m_WebSocket.Opened += new System.EventHandler(this.OnOpened);
+                this.m_WebSocket.MessageReceived += new System.EventHandler<WebSocket4Net.MessageReceivedEventArgs>(this.OnMessageReceived);
+                this.m_WebSocket.DataReceived += new System.EventHandler<WebSocket4Net.DataReceivedEventArgs>(this.OnDataReceived);
+                this.m_WebSocket.Error += new System.EventHandler<SuperSocket.ClientEngine.ErrorEventArgs>(this.OnError);
+                this.m_WebSocket.Log += new WebSocket4Net.LogHandler(this.OnLog);
+                this.m_WebSocket.Closed += new System.EventHandler(this.OnClosed);
             }
             catch(System.Exception ex) {
                 MitaTec.LogSystem.Warn(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792), new object[]{ex.Message, ex.StackTrace});
@@ -527,39 +527,39 @@ namespace tal308mhj1ypFegKIhX {
         /// queue the event is dropped.
         /// </summary>
         private void OnOpened(object sender, System.EventArgs e) {
-            if (YfE1vigiNi != null) {
+            if (m_ActionQueue != null) {
                 // Version verification is the first message sent on every newly opened connection.
-                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction(SendVersionVerify), new object[0]);
+                m_ActionQueue.QueueActionWithDelegation(new MitaTec.MyAction(SendVersionVerify), new object[0]);
             }
         }
 
         private void OnError(object sender, SuperSocket.ClientEngine.ErrorEventArgs e) {
-            if(YfE1vigiNi != null) {
+            if(m_ActionQueue != null) {
                 if(e != null) {
-                    YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<System.Exception>(HandleError), new object[]{e.Exception});
+                    m_ActionQueue.QueueActionWithDelegation(new MitaTec.MyAction<System.Exception>(HandleError), new object[]{e.Exception});
                 }
             }
         }
 
         private void OnLog(object sender, string msg) {
-            this.YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<string>(HandleLog), new object[]{msg});
+            this.m_ActionQueue.QueueActionWithDelegation(new MitaTec.MyAction<string>(HandleLog), new object[]{msg});
         }
 
         private void OnClosed(object sender, System.EventArgs e) {
-            if (YfE1vigiNi != null) {
-                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction(HandleClosed), new object[0]);
+            if (m_ActionQueue != null) {
+                m_ActionQueue.QueueActionWithDelegation(new MitaTec.MyAction(HandleClosed), new object[0]);
             }
         }
 
         private void OnMessageReceived(object sender, WebSocket4Net.MessageReceivedEventArgs e) {
-            if (YfE1vigiNi != null) {
-                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<string>(HandleMessage), new object[]{e.Message});
+            if (m_ActionQueue != null) {
+                m_ActionQueue.QueueActionWithDelegation(new MitaTec.MyAction<string>(HandleMessage), new object[]{e.Message});
             }
         }
 
         private void OnDataReceived(object sender, WebSocket4Net.DataReceivedEventArgs e) {
-            if (YfE1vigiNi != null) {
-                YfE1vigiNi.QueueActionWithDelegation(new MitaTec.MyAction<byte[]>(HandleData), new object[]{e.Data});
+            if (m_ActionQueue != null) {
+                m_ActionQueue.QueueActionWithDelegation(new MitaTec.MyAction<byte[]>(HandleData), new object[]{e.Data});
             }
         }
 
@@ -593,7 +593,7 @@ namespace tal308mhj1ypFegKIhX {
 
         internal static XuQHb0mCcxaNouIIm6n Instance {
             get {
-                return RjG1317g6G;
+                return s_Instance;
             }
         }
     }

@@ -11,13 +11,13 @@ namespace tal308mhj1ypFegKIhX {
 		private void BuyArenaFightCount() {
 			LobbyMessaging.LobbyJsonMessage message = new
 			LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaBuyFightCount);
-			IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+			JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-			PUShnk1ssc().fHsh9Q9dOS());
+			Instance.Guid);
 			SyleDor.Msg_CL_ArenaBuyFightCount protoData = new
 			SyleDor.Msg_CL_ArenaBuyFightCount();
 			message.ProtoData = protoData;
-			Ilqis5oAK5(message);
+			SendNodeMessage(message);
 		}
 		
 		/// <summary>
@@ -36,26 +36,26 @@ namespace tal308mhj1ypFegKIhX {
 						role.ArenaStateInfo.BeginFight();
 						LobbyMessaging.LobbyJsonMessage arenaMessage = new
 						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaBeginFight);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(arenaMessage.Json,
+						JsonDataExtensions.JsonDataExtensions2.SetULong(arenaMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-						PUShnk1ssc().fHsh9Q9dOS());
+						Instance.Guid);
 						SyleDor.Msg_CL_ArenaBeginFight arenaData = new
 						SyleDor.Msg_CL_ArenaBeginFight();
 						arenaMessage.ProtoData = arenaData;
-						Ilqis5oAK5(arenaMessage);
+						SendNodeMessage(arenaMessage);
 					}
 				} else if (role.PvapSubType == MitaTec.PvapScene_SubType.kTalentDungeon) {
 					if (role != null) {
 						role.TalentDungeon.BeginFight();
 						LobbyMessaging.LobbyJsonMessage dungeonMessage = new
 						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.TDBeginFight);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(dungeonMessage.Json,
+						JsonDataExtensions.JsonDataExtensions2.SetULong(dungeonMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-						PUShnk1ssc().fHsh9Q9dOS());
+						Instance.Guid);
 						SyleDor.Msg_CL_TDBeginFight dungeonData = new
 						SyleDor.Msg_CL_TDBeginFight();
 						dungeonMessage.ProtoData = dungeonData;
-						Ilqis5oAK5(dungeonMessage);
+						SendNodeMessage(dungeonMessage);
 					}
 				}
 			} else if (MitaTec.WorldSystem.Instance.IsLootScene()) {
@@ -88,16 +88,16 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryTDMatchGroup);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_QueryTDMatchGroup protoData = new
 				SyleDor.Msg_CL_QueryTDMatchGroup();
 				// isNext is passed to the server unchanged and selects the next group rather than
 				// the current one.
 				protoData.IsNext = isNext;
 				message.ProtoData = protoData;
-				Ilqis5oAK5(message);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -110,13 +110,13 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuerySkillInfos);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_RequestSkillInfos protoData = new
 				SyleDor.Msg_CL_RequestSkillInfos();
 				message.ProtoData = protoData;
-				Ilqis5oAK5(message);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -146,14 +146,14 @@ namespace tal308mhj1ypFegKIhX {
 				}
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartTDChallenge);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_StartTDChallenge protoData = new
 				SyleDor.Msg_CL_StartTDChallenge();
 				protoData.Guid = guid;
 				message.ProtoData = protoData;
-				Ilqis5oAK5(message);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -166,13 +166,13 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyTDFightCount);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_BuyTDFightCount protoData = new
 				SyleDor.Msg_CL_BuyTDFightCount();
 				message.ProtoData = protoData;
-				Ilqis5oAK5(message);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -185,13 +185,13 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryFightingScoreRank);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CLC_QueryFightingScoreRank protoData = new
 				SyleDor.Msg_CLC_QueryFightingScoreRank();
 				message.ProtoData = protoData;
-				Ilqis5oAK5(message);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -204,14 +204,14 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartPartnerBattle);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_StartPartnerBattle protoData = new
 				SyleDor.Msg_CL_StartPartnerBattle();
 				protoData.m_IndexId = indexId;
 				message.ProtoData = protoData;
-				Ilqis5oAK5(message);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -224,9 +224,9 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.EndPartnerBattle);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_EndPartnerBattle protoData = new
 				SyleDor.Msg_CL_EndPartnerBattle();
 				protoData.m_BattleResult = battleResult;
@@ -234,7 +234,7 @@ namespace tal308mhj1ypFegKIhX {
 				// logs it and sends nothing.
 				protoData.m_MatchKey = MitaTec.LobbyClient.Instance.CurrentRole.MatchKey;
 				message.ProtoData = protoData;
-				Ilqis5oAK5(message);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -250,10 +250,10 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyPartnerCombatTicket);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
-				Ilqis5oAK5(message);
+				Instance.Guid);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -269,10 +269,10 @@ namespace tal308mhj1ypFegKIhX {
 			try {
 				LobbyMessaging.LobbyJsonMessage message = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefreshPartnerCombat);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
-				Ilqis5oAK5(message);
+				Instance.Guid);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -286,13 +286,13 @@ namespace tal308mhj1ypFegKIhX {
 			eLc1GvodaL,
 			VLs1hiA22O);
 			LitJson.JsonData jsonData = message.Json;
-			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			int result = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
-			int flag = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			int flag = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13824));
-			MitaTec.GlobalVariables.Instance.ShopMask = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.rVGoXCeWG0(jsonData,
+			MitaTec.GlobalVariables.Instance.ShopMask = JsonDataExtensions.JsonDataExtensions2.GetLong(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13850));
-			string info = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string info = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13874));
 			// A non-zero result stops here. The flag, the login request and the info event below
 			// are reached only when result is 0.
@@ -327,13 +327,13 @@ namespace tal308mhj1ypFegKIhX {
 			// Login modes other than DirectLogin and FullAccount send no login request.
 			if (pBr1inCbBn == MitaTec.Network.LoginMode.DirectLogin) {
 				LitJson.JsonData directLoginData = new LitJson.JsonData();
-				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = zQT1ErYNV9;
+				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = m_Text2;
 				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = AIP1mSi4ad;
-				BQsReUjBAH(MitaTec.JsonMessageID.DirectLogin,
+				SendJsonMessage(MitaTec.JsonMessageID.DirectLogin,
 				directLoginData);
 			} else if (pBr1inCbBn == MitaTec.Network.LoginMode.FullAccount) {
 				LitJson.JsonData accountLoginData = new LitJson.JsonData();
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = zQT1ErYNV9;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = m_Text2;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12034)] = amc1VZ08dy;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12054)] = zFD1TwirkN;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12080)] = ekw171eIkw;
@@ -346,10 +346,10 @@ namespace tal308mhj1ypFegKIhX {
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12158)] = eLc1GvodaL.Length > 0? eLc1GvodaL:qk9i1B1yNX();
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12192)] = VLs1hiA22O;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12226)] = Wn21oM55OB;
-				// The account login request is sent only when zQT1ErYNV9 is non-null, yet the info
+				// The account login request is sent only when m_Text2 is non-null, yet the info
 				// event below is raised either way.
-				if (zQT1ErYNV9 != null) {
-					BQsReUjBAH(MitaTec.JsonMessageID.AccountLogin,
+				if (m_Text2 != null) {
+					SendJsonMessage(MitaTec.JsonMessageID.AccountLogin,
 					accountLoginData);
 				}
 			}
@@ -360,29 +360,29 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void HandleAccountLoginResult(LobbyMessaging.LobbyJsonMessage message) {
 			LitJson.JsonData jsonData = message.Json;
-			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			int result = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
-			string firstText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string firstText = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14102));
-			string secondText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string secondText = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14128));
-			string thirdText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string thirdText = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14142));
-			int prefix = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			int prefix = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14160));
-			PUShnk1ssc().B3thF84Ach(false);
-			// When qeohzyYG53 is set this reply goes down a separate path. On success it asks for
+			Instance.B3thF84Ach(false);
+			// When m_Flag2 is set this reply goes down a separate path. On success it asks for
 			// the role list again without raising any interface event; on failure it returns
 			// before the result event at the end is published.
-			if (qeohzyYG53) {
+			if (m_Flag2) {
 				if (result == 0) {
-					MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
+					MitaTec.LobbyClient.Instance.AccountInfo.Account = m_Text2;
 					LobbyMessaging.LobbyJsonMessage reconnectRoleList = new
 					LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleList);
-					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(reconnectRoleList.Json,
+					JsonDataExtensions.JsonDataExtensions2.SetString(reconnectRoleList.Json,
 					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
-					zQT1ErYNV9);
-					Ilqis5oAK5(reconnectRoleList);
+					m_Text2);
+					SendNodeMessage(reconnectRoleList);
 					return;
 				
 				}
@@ -396,25 +396,25 @@ namespace tal308mhj1ypFegKIhX {
 				return;
 			
 			}
-			// Outside the qeohzyYG53 path, result 1 gets no extra handling, and every result,
+			// Outside the m_Flag2 path, result 1 gets no extra handling, and every result,
 			// success included, falls through to the closing result event.
 			if (result == 0) {
 				MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6190),
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
 				- 1);
-				MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
+				MitaTec.LobbyClient.Instance.AccountInfo.Account = m_Text2;
 				LobbyMessaging.LobbyJsonMessage roleListMessage = new
 				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleList);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(roleListMessage.Json,
+				JsonDataExtensions.JsonDataExtensions2.SetString(roleListMessage.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
-				zQT1ErYNV9);
-				Ilqis5oAK5(roleListMessage);
+				m_Text2);
+				SendNodeMessage(roleListMessage);
 			} else if (result != 1) {
 				if (result == 3) {
 					MitaTec.WorldSystem.Instance.PutMessageNoticeDict(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13554));
 				} else if (result == 6) {
-					PUShnk1ssc().B3thF84Ach(true);
-					PUShnk1ssc().O0ghKpDJmy(- 1);
+					Instance.B3thF84Ach(true);
+					Instance.O0ghKpDJmy(- 1);
 				} else if (result == 7) {
 					UE6ifUBrPU();
 					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14040),
@@ -445,10 +445,10 @@ namespace tal308mhj1ypFegKIhX {
 		/// </summary>
 		private void HandleAccountCheckResult(LobbyMessaging.LobbyJsonMessage message) {
 			LitJson.JsonData jsonData = message.Json;
-			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			int result = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
 			if (result == 0) {
-				MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
+				MitaTec.LobbyClient.Instance.AccountInfo.Account = m_Text2;
 			}
 			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14266),
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870),
@@ -465,15 +465,15 @@ namespace tal308mhj1ypFegKIhX {
 			SyleDor.Msg_LC_RoleListResult;
 			if (protoData != null) {
 				int result = protoData.m_Result;
-				// While qeohzyYG53 is set, this looks for W9o11exkB2 among the returned roles. If
+				// While m_Flag2 is set, this looks for m_Guid among the returned roles. If
 				// found, it enters that role directly; if not, it calls he5CSBrHqK. It always
 				// returns before the list is rebuilt.
-				if (qeohzyYG53) {
+				if (m_Flag2) {
 					bool found = false;
 					if (protoData.m_UserInfos != null && protoData.m_UserInfos.Count > 0) {
 						int count = protoData.m_UserInfos.Count;
 						for (int i = 0; i < count; i++) {
-							if (W9o11exkB2 == protoData.m_UserInfos[i].m_UserGuid) {
+							if (m_Guid == protoData.m_UserInfos[i].m_UserGuid) {
 								found = true;
 								break;
 							
@@ -483,14 +483,14 @@ namespace tal308mhj1ypFegKIhX {
 					if (found) {
 						LobbyMessaging.LobbyJsonMessage enterMessage = new
 						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleEnter);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(enterMessage.Json,
+						JsonDataExtensions.JsonDataExtensions2.SetString(enterMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
 						MitaTec.LobbyClient.Instance.AccountInfo.Account);
 						SyleDor.Msg_CL_RoleEnter enterData = new
 						SyleDor.Msg_CL_RoleEnter();
-						enterData.m_Guid = W9o11exkB2;
+						enterData.m_Guid = m_Guid;
 						enterMessage.ProtoData = enterData;
-						Ilqis5oAK5(enterMessage);
+						SendNodeMessage(enterMessage);
 					} else {
 						MitaTec.WorldSystem.Instance.ReturnToLogin();
 					}
@@ -534,7 +534,7 @@ namespace tal308mhj1ypFegKIhX {
 			// before this point.
 			if (nameArray.IsArray && nameArray.Count > 0) {
 				for (int i = 0; i < nameArray.Count; i++) {
-					names.Add(IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.EJH1BsyeqT(nameArray[i]));
+					names.Add(JsonDataExtensions.JsonDataExtensions2.GetString(nameArray[i]));
 				}
 			}
 			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14372),

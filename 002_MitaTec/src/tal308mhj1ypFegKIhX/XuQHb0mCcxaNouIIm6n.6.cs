@@ -9,18 +9,18 @@ namespace tal308mhj1ypFegKIhX
         private void OnCreateRoleResult(LobbyMessaging.LobbyJsonMessage message)
         {
             LitJson.JsonData data = message.Json;
-            int resultCode = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(data, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
+            int resultCode = JsonDataExtensions.JsonDataExtensions2.GetInt(data, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
             // A result code of 0 is the only success; the character list changes only then.
             if (resultCode == 0)
             {
                 LitJson.JsonData roleData = data[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14412)];
-                ulong guid = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14436));
+                ulong guid = JsonDataExtensions.JsonDataExtensions2.GetULong(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14436));
 
                 MitaTec.RoleInfo role = new MitaTec.RoleInfo();
                 role.Guid = guid;
-                role.Nickname = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12286));
-                role.HeroId = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12266));
-                role.Level = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14460));
+                role.Nickname = JsonDataExtensions.JsonDataExtensions2.GetString(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12286));
+                role.HeroId = JsonDataExtensions.JsonDataExtensions2.GetInt(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12266));
+                role.Level = JsonDataExtensions.JsonDataExtensions2.GetInt(roleData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14460));
 
                 // The character is added to the account list before the UI event is published, so
                 // the UI already sees it there.

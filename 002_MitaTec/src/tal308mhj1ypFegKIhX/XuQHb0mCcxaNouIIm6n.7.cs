@@ -1,4 +1,3 @@
-using IjJxOjmKP3WTAHajUiB;
 using SyleDor;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec;
@@ -26,7 +25,7 @@ namespace tal308mhj1ypFegKIhX
 				// success and loads the role. Any other value only reaches the result notification
 				// at the end.
 				int attr = enterResult.m_Result;
-				ulong guid = aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+				ulong guid = JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
 				RoleInfo roleInfo = LobbyClient.Instance.AccountInfo.FindRole(guid);
 				// On retry the handler returns early, so the result notification at the end is not
 				// published for this reply; only the later reply to the resent request reaches it.
@@ -34,20 +33,20 @@ namespace tal308mhj1ypFegKIhX
 				{
 					// The guid is stored before resending so the new request and the log line both
 					// use the same role.
-					W9o11exkB2 = guid;
+					m_Guid = guid;
 					// Blocks the calling thread for two seconds before resending, so no other
 					// message on this thread is handled during the wait.
 					System.Threading.Thread.Sleep(2000);
 					LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RoleEnter);
-					aVQLkBmqKE5MRCEGqeD.Cd015na8d5(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), LobbyClient.Instance.AccountInfo.Account);
+					JsonDataExtensions.JsonDataExtensions2.SetString(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), LobbyClient.Instance.AccountInfo.Account);
 					Msg_CL_RoleEnter msg_CL_RoleEnter = new Msg_CL_RoleEnter();
-					msg_CL_RoleEnter.m_Guid = W9o11exkB2;
+					msg_CL_RoleEnter.m_Guid = m_Guid;
 					request.ProtoData = msg_CL_RoleEnter;
-					Ilqis5oAK5(request);
+					SendNodeMessage(request);
 					LogSystem.Info(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14522), new object[]
         {
             LobbyClient.Instance.AccountInfo.Account,
-            W9o11exkB2
+            m_Guid
         });
 					return;
 				}
@@ -672,7 +671,7 @@ namespace tal308mhj1ypFegKIhX
 					// The role becomes current only after every field is loaded, so readers never
 					// see a half-filled role.
 					LobbyClient.Instance.CurrentRole = roleInfo;
-					W9o11exkB2 = guid;
+					m_Guid = guid;
 					if (LobbyClient.Instance.CurrentRole != null)
 					{
 						// The expedition unlock level comes from level lock 13 when that lock
@@ -689,8 +688,8 @@ namespace tal308mhj1ypFegKIhX
 					}
 					// Re-entry is tracked by this flag: the first successful entry sets it at the
 					// end, and later entries take the shorter path that keeps the current scene.
-					mmuheZcLpd = false;
-					if (qeohzyYG53)
+					m_Flag3 = false;
+					if (m_Flag2)
 					{
 						this.ReLarUSF0y(LobbyClient.Instance.CurrentRole, oldLevel);
 						WorldSystem.Instance.WaitMatchSceneId = -1;
@@ -714,7 +713,7 @@ namespace tal308mhj1ypFegKIhX
 						Wn21oM55OB,
 						worldIdentity,
 						roleInfo.Nickname,
-						W9o11exkB2,
+						m_Guid,
 						roleInfo.Level,
 						roleInfo.UserAccountId
 					});
@@ -731,7 +730,7 @@ namespace tal308mhj1ypFegKIhX
 					}
 					WorldSystem.Instance.CampId = 3;
 					WorldSystem.Instance.ChangeScene(sceneId);
-					qeohzyYG53 = true;
+					m_Flag2 = true;
 					roleInfo.CheckBagFullAlert();
 				}
 				// Published for every typed reply except the retry case, including failures and

@@ -16,7 +16,7 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
             LitJson.JsonData jsonData = message.Json;
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+            JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             // The UI event is raised only in a pure client scene. Elsewhere the notice just reads
             // the payload.
             if (MitaTec.WorldSystem.Instance.IsPureClientScene())
@@ -27,7 +27,7 @@ namespace tal308mhj1ypFegKIhX
         private void HandleMailListResult(LobbyMessaging.LobbyJsonMessage message)
         {
             LitJson.JsonData jsonData = message.Json;
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+            JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             JsonData jsonData2 = jsonData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16050)];
             if (MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
@@ -49,20 +49,20 @@ namespace tal308mhj1ypFegKIhX
                             if (jsonData2[i] != null)
                             {
                                 global::MitaTec.MailInfo mailInfo = new global::MitaTec.MailInfo();
-                                mailInfo.m_AlreadyRead = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.LyxovCavtk(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16068));
-                                mailInfo.m_MailGuid = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16098));
-                                mailInfo.m_Title = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16122));
+                                mailInfo.m_AlreadyRead = JsonDataExtensions.JsonDataExtensions2.GetBool(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16068));
+                                mailInfo.m_MailGuid = JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16098));
+                                mailInfo.m_Title = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16122));
                                 mailInfo.m_Title = global::Dict.Parse(mailInfo.m_Title);
-                                mailInfo.m_Module = (ModuleMailTypeEnum)IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16140));
+                                mailInfo.m_Module = (ModuleMailTypeEnum)JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16140));
                                 // DateTime.Parse throws FormatException on text it cannot parse.
                                 // That stops the rebuild partway, with the list already cleared.
-                                mailInfo.m_SendTime = System.DateTime.Parse(IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16160)));
-                                mailInfo.m_Text = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16184));
+                                mailInfo.m_SendTime = System.DateTime.Parse(JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16160)));
+                                mailInfo.m_Text = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16184));
                                 mailInfo.m_Text = global::Dict.Parse(mailInfo.m_Text);
-                                mailInfo.m_Money = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16200));
-                                mailInfo.m_Gold = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16218));
-                                mailInfo.m_Stamina = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16234));
-                                mailInfo.m_Sender = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16256));
+                                mailInfo.m_Money = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16200));
+                                mailInfo.m_Gold = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16218));
+                                mailInfo.m_Stamina = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16234));
+                                mailInfo.m_Sender = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16256));
                                 mailInfo.m_Sender = global::Dict.Parse(mailInfo.m_Sender);
                                 JsonData jsonData3 = jsonData2[i][vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16276)];
                                 // Mail without attachments keeps m_Items at the default set by
@@ -78,8 +78,8 @@ namespace tal308mhj1ypFegKIhX
                                             if (jsonData3[j] != null)
                                             {
                                                 global::MitaTec.MailItem item = new global::MitaTec.MailItem();
-                                                item.m_ItemId = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12950));
-                                                item.m_ItemNum = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12970));
+                                                item.m_ItemId = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12950));
+                                                item.m_ItemNum = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12970));
                                                 mailInfo.m_Items.Add(item);
                                             }
                                         }
@@ -108,7 +108,7 @@ namespace tal308mhj1ypFegKIhX
             Msg_LC_ExpeditionResetResult msg_LC_ExpeditionResetResult = message.ProtoData as Msg_LC_ExpeditionResetResult;
             if (msg_LC_ExpeditionResetResult != null)
             {
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jdata, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+                JsonDataExtensions.JsonDataExtensions2.GetULong(jdata, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
                 int hp = msg_LC_ExpeditionResetResult.m_Hp;
                 int mp = msg_LC_ExpeditionResetResult.m_Mp;
                 int rage = msg_LC_ExpeditionResetResult.m_Rage;

@@ -60,29 +60,29 @@ namespace tal308mhj1ypFegKIhX
 			// afQRzJSeQe takes a payload type, so the handler can read the typed payload from
 			// Wqq1pptVeP. kEnRUgCu5D takes none, so those handlers must not rely on a typed
 			// payload.
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SignInAndGetRewardResult, typeof(global::SyleDor.Msg_LC_SignInAndGetRewardResult), new Messaging.MessageHandler(this.HandleSignInAndGetRewardResult));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncSignInCount, typeof(global::SyleDor.Msg_LC_SyncSignInCount), new Messaging.MessageHandler(this.HandleSyncSignInCount));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.ExchangeGiftResult, typeof(global::SyleDor.Msg_LC_ExchangeGiftResult), new Messaging.MessageHandler(this.HandleExchangeGiftResult));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.WeeklyLoginRewardResult, typeof(global::SyleDor.Msg_LC_WeeklyLoginRewardResult), new Messaging.MessageHandler(this.HandleWeeklyLoginRewardResult));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.SignInAndGetRewardResult, typeof(global::SyleDor.Msg_LC_SignInAndGetRewardResult), new Messaging.MessageHandler(this.HandleSignInAndGetRewardResult));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.SyncSignInCount, typeof(global::SyleDor.Msg_LC_SyncSignInCount), new Messaging.MessageHandler(this.HandleSyncSignInCount));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.ExchangeGiftResult, typeof(global::SyleDor.Msg_LC_ExchangeGiftResult), new Messaging.MessageHandler(this.HandleExchangeGiftResult));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.WeeklyLoginRewardResult, typeof(global::SyleDor.Msg_LC_WeeklyLoginRewardResult), new Messaging.MessageHandler(this.HandleWeeklyLoginRewardResult));
 			// Reset notices are registered without a payload type. Their handlers only check the
 			// raw JSON or the current role.
-			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.ResetWeeklyLoginRewardData, new Messaging.MessageHandler(this.HandleResetWeeklyLoginRewardData));
-			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.ResetOnlineTimeRewardData, new Messaging.MessageHandler(this.HandleResetOnlineTimeRewardData));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetOnlineTimeRewardResult, typeof(global::SyleDor.Msg_LC_GetOnlineTimeRewardResult), new Messaging.MessageHandler(this.HandleGetOnlineTimeRewardResult));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.MorrowRewardActive, typeof(global::SyleDor.Msg_LC_MorrowRewardActive), new Messaging.MessageHandler(this.HandleMorrowRewardActive));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetMorrowRewardResult, typeof(global::SyleDor.Msg_LC_GetMorrowRewardResult), new Messaging.MessageHandler(this.HandleGetMorrowRewardResult));
-			this.kEnRUgCu5D(global::MitaTec.JsonMessageID.NotifyMorrowReward, new Messaging.MessageHandler(this.HandleNotifyMorrowReward));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncRecentLoginState, typeof(global::SyleDor.Msg_LC_SyncRecentLoginState), new Messaging.MessageHandler(this.I2mRo8JwII));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetLoginLotteryResult, typeof(global::SyleDor.Msg_LC_GetLoginLotteryResult), new Messaging.MessageHandler(this.DaHRZyJr6K));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.RequestSyncTimeResult, typeof(global::SyleDor.Msg_LC_RequestSyncTimeResult), new Messaging.MessageHandler(this.yjNR8yX8K3));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.RequestBuyPromotionItemResult, typeof(global::SyleDor.Msg_LC_BuyPromotionItemResult), new Messaging.MessageHandler(this.iRORVnP9Xb));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.PromotionShopChanged, typeof(global::SyleDor.Msg_LC_PromotionShopChanged), new Messaging.MessageHandler(this.jSpRTwE0tD));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncBuyedPromotionItemCount, typeof(global::SyleDor.Msg_LC_SyncBuyedPromotionItemCount), new Messaging.MessageHandler(this.CABR77lgeB));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.AFKRewardExp, typeof(global::SyleDor.Msg_LC_AFKRewardExp), new Messaging.MessageHandler(this.SL9RlhJuKc));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.AFKRewardChest, typeof(global::SyleDor.Msg_LC_AFKMpveChest), new Messaging.MessageHandler(this.rovRvcqDYn));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetAFKMpveChestResult, typeof(global::SyleDor.Msg_LC_GetAFKMpveChestResult), new Messaging.MessageHandler(this.L8BRD5v7QM));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.GetAFKEXpResult, typeof(global::SyleDor.Msg_LC_GetAFKExpResult), new Messaging.MessageHandler(this.v0XR33tQiC));
-			this.afQRzJSeQe(global::MitaTec.JsonMessageID.SyncEveryDayFirstPaymentInfo, typeof(global::SyleDor.Msg_LC_TodayFirstPaymentInfoMsg), new Messaging.MessageHandler(this.uh9ROVYI9T));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.ResetWeeklyLoginRewardData, new Messaging.MessageHandler(this.HandleResetWeeklyLoginRewardData));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.ResetOnlineTimeRewardData, new Messaging.MessageHandler(this.HandleResetOnlineTimeRewardData));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.GetOnlineTimeRewardResult, typeof(global::SyleDor.Msg_LC_GetOnlineTimeRewardResult), new Messaging.MessageHandler(this.HandleGetOnlineTimeRewardResult));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.MorrowRewardActive, typeof(global::SyleDor.Msg_LC_MorrowRewardActive), new Messaging.MessageHandler(this.HandleMorrowRewardActive));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.GetMorrowRewardResult, typeof(global::SyleDor.Msg_LC_GetMorrowRewardResult), new Messaging.MessageHandler(this.HandleGetMorrowRewardResult));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.NotifyMorrowReward, new Messaging.MessageHandler(this.HandleNotifyMorrowReward));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.SyncRecentLoginState, typeof(global::SyleDor.Msg_LC_SyncRecentLoginState), new Messaging.MessageHandler(this.I2mRo8JwII));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.GetLoginLotteryResult, typeof(global::SyleDor.Msg_LC_GetLoginLotteryResult), new Messaging.MessageHandler(this.DaHRZyJr6K));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.RequestSyncTimeResult, typeof(global::SyleDor.Msg_LC_RequestSyncTimeResult), new Messaging.MessageHandler(this.yjNR8yX8K3));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.RequestBuyPromotionItemResult, typeof(global::SyleDor.Msg_LC_BuyPromotionItemResult), new Messaging.MessageHandler(this.iRORVnP9Xb));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.PromotionShopChanged, typeof(global::SyleDor.Msg_LC_PromotionShopChanged), new Messaging.MessageHandler(this.jSpRTwE0tD));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.SyncBuyedPromotionItemCount, typeof(global::SyleDor.Msg_LC_SyncBuyedPromotionItemCount), new Messaging.MessageHandler(this.CABR77lgeB));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.AFKRewardExp, typeof(global::SyleDor.Msg_LC_AFKRewardExp), new Messaging.MessageHandler(this.SL9RlhJuKc));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.AFKRewardChest, typeof(global::SyleDor.Msg_LC_AFKMpveChest), new Messaging.MessageHandler(this.rovRvcqDYn));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.GetAFKMpveChestResult, typeof(global::SyleDor.Msg_LC_GetAFKMpveChestResult), new Messaging.MessageHandler(this.L8BRD5v7QM));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.GetAFKEXpResult, typeof(global::SyleDor.Msg_LC_GetAFKExpResult), new Messaging.MessageHandler(this.v0XR33tQiC));
+			this.RegisterMsgHandler(global::MitaTec.JsonMessageID.SyncEveryDayFirstPaymentInfo, typeof(global::SyleDor.Msg_LC_TodayFirstPaymentInfoMsg), new Messaging.MessageHandler(this.uh9ROVYI9T));
 		}
 		/// <summary>
 		/// Every request follows the same order: create the message, put the guid in the header,
@@ -95,13 +95,13 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.SignInAndGetReward);
 				// The guid goes into the JSON header as well as the body (line 85).
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_SignInAndGetReward msg_CL_SignInAndGetReward = new global::SyleDor.Msg_CL_SignInAndGetReward();
 				msg_CL_SignInAndGetReward.m_Guid = this.m_Guid;
 				msg.ProtoData = msg_CL_SignInAndGetReward;
 				// The role state is not changed here. Local counters move only when the success
 				// reply arrives.
-				this.Ilqis5oAK5(msg);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -117,8 +117,8 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.WeeklyLoginReward);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
-				this.Ilqis5oAK5(msg);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -138,11 +138,11 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetOnlineTimeReward);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_GetOnlineTimeReward msg_CL_GetOnlineTimeReward = new global::SyleDor.Msg_CL_GetOnlineTimeReward();
 				msg_CL_GetOnlineTimeReward.m_Index = index;
 				msg.ProtoData = msg_CL_GetOnlineTimeReward;
-				this.Ilqis5oAK5(msg);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -158,8 +158,8 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetMorrowReward);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
-				this.Ilqis5oAK5(msg);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -175,8 +175,8 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetLoginLottery);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
-				this.Ilqis5oAK5(msg);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -192,8 +192,8 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.RequestSyncTime);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
-				this.Ilqis5oAK5(msg);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -209,11 +209,11 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.RequestBuyPromotionItem);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_BuyPromotionItem msg_CL_BuyPromotionItem = new global::SyleDor.Msg_CL_BuyPromotionItem();
 				msg_CL_BuyPromotionItem.m_ItemId = itemId;
 				msg.ProtoData = msg_CL_BuyPromotionItem;
-				this.Ilqis5oAK5(msg);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -229,8 +229,8 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetAFKExp);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
-				this.Ilqis5oAK5(msg);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -249,12 +249,12 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.GetAFKMpveChest);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 				global::SyleDor.Msg_CL_GetAFKMpveChest msg_CL_GetAFKMpveChest = new global::SyleDor.Msg_CL_GetAFKMpveChest();
 				msg_CL_GetAFKMpveChest.m_Type = type;
 				msg_CL_GetAFKMpveChest.m_diff = diff;
 				msg.ProtoData = msg_CL_GetAFKMpveChest;
-				this.Ilqis5oAK5(msg);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{
@@ -266,7 +266,7 @@ namespace tal308mhj1ypFegKIhX
 			}
 		}
 		/// <summary>
-		/// This is the only request here that takes its header guid from PUShnk1ssc().fHsh9Q9dOS()
+		/// This is the only request here that takes its header guid from Instance.Guid
 		/// instead of m_Guid.
 		/// </summary>
 		private void RequestExchangeGift(string giftCode)
@@ -274,13 +274,13 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(global::MitaTec.JsonMessageID.ExchangeGift);
-				global::tal308mhj1ypFegKIhX.IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.PUShnk1ssc().fHsh9Q9dOS());
+				global::JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), Instance.Guid);
 				global::SyleDor.Msg_CL_ExchangeGift msg_CL_ExchangeGift = new global::SyleDor.Msg_CL_ExchangeGift();
 				// The code is sent unmodified. Empty or null codes are left to the server to
 				// reject.
 				msg_CL_ExchangeGift.m_GiftCode = giftCode;
 				msg.ProtoData = msg_CL_ExchangeGift;
-				this.Ilqis5oAK5(msg);
+				this.SendNodeMessage(msg);
 			}
 			catch (System.Exception exception)
 			{

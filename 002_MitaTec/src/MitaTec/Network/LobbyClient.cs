@@ -5,7 +5,6 @@ using SyleDor;
 using LitJson;
 using V4Icv69h2R5uQUWJHG9;
 using TWQ16i9wPYnTp6KEr1x;
-using IjJxOjmKP3WTAHajUiB;
 
 namespace MitaTec.Network
 {
@@ -270,9 +269,9 @@ namespace MitaTec.Network
                 // A token that is not an integer makes int.Parse throw FormatException, which is
                 // logged instead.
                 var requestObject = LitJson.JsonMapper.ToObject<LitJson.JsonData>(requestData);
-                amc1VZ08dy = int.Parse(aVQLkBmqKE5MRCEGqeD.anmopGlDW8(requestObject, "token"));
-                zFD1TwirkN = aVQLkBmqKE5MRCEGqeD.anmopGlDW8(requestObject, "openId");
-                ekw171eIkw = aVQLkBmqKE5MRCEGqeD.anmopGlDW8(requestObject, "openKey");
+                amc1VZ08dy = int.Parse(JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "token"));
+                zFD1TwirkN = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openId");
+                ekw171eIkw = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openKey");
                 pBr1inCbBn = Network.LoginMode.AccountLogin;
                 zQT1ErYNV9 = Wn21oM55OB;
                 if (!npFhWYNAGn())
@@ -379,7 +378,7 @@ namespace MitaTec.Network
                 if (info != null)
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RoleEnter);
-                    aVQLkBmqKE5MRCEGqeD.Cd015na8d5(JsonMessage.Json, "account", MitaTec.LobbyClient.Instance.AccountInfo.Account);
+                    JsonDataExtensions.JsonDataExtensions2.SetString(JsonMessage.Json, "account", MitaTec.LobbyClient.Instance.AccountInfo.Account);
                     var roleEnterMsg = new Msg_CL_RoleEnter();
                     roleEnterMsg.m_Guid = info.Guid;
                     JsonMessage.ProtoData = roleEnterMsg;
@@ -422,7 +421,7 @@ namespace MitaTec.Network
 				if(sceneConfig != null && sceneConfig.m_SubType == 2)
 				{
 					var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestExpedition);
-					aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
 					Msg_CL_RequestExpedition msgMatch = new Msg_CL_RequestExpedition();
 					msgMatch.m_SceneId = sceneId;
 					msgMatch.m_TollgateNum = tollgateNum;
@@ -481,14 +480,14 @@ namespace MitaTec.Network
                 {
                     LitJson.JsonData json = new LitJson.JsonData();
                     json.SetJsonType(LitJson.JsonType.Object);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(json, "index", W9o11exkB2);
-                    aVQLkBmqKE5MRCEGqeD.O7C1jCfwmh(json, "type", sceneType);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetInt(json, "type", sceneType);
                     BQsReUjBAH(JsonMessageID.SinglePVE, json);
                 }
                 else
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMatch);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_RequestMatch msgMatch = new Msg_CL_RequestMatch();
                     msgMatch.m_SceneType = sceneType;
                     JsonMessage.ProtoData = msgMatch;
@@ -512,7 +511,7 @@ namespace MitaTec.Network
                 if (WorldSystem.Instance.WaitMatchSceneId == (int)sceneType)
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelMatch);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_CancelMatch msgMatch = new Msg_CL_CancelMatch();
                     msgMatch.m_SceneType = (int)sceneType;
                     JsonMessage.ProtoData = msgMatch;
@@ -603,7 +602,7 @@ namespace MitaTec.Network
                 if (WorldSystem.Instance.IsMpvpScene())
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMpvpBattleResult);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CLC_RequestMpvpBattleResult msgMatch = new Msg_CLC_RequestMpvpBattleResult();
                     JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
@@ -611,7 +610,7 @@ namespace MitaTec.Network
                 else if (WorldSystem.Instance.IsPvpScene())
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGowBattleResult);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_RequestGowBattleResult msgMatch = new Msg_CL_RequestGowBattleResult();
                     JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
@@ -627,7 +626,7 @@ namespace MitaTec.Network
                     {
                         var combatStatisticsInfo = mainUser.GetCombatStatisticInfo();
                         var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StageClear);
-                        aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.Json, "index", W9o11exkB2);
+                        JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                         Msg_CL_StageClear msgMatch = new Msg_CL_StageClear();
                         msgMatch.m_HitCount = combatStatisticsInfo.HitCount;
                         msgMatch.m_MaxMultHitCount = combatStatisticsInfo.MaxMultiHitCount;

@@ -294,8 +294,8 @@ namespace tal308mhj1ypFegKIhX {
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13850));
 			string info = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13874));
-			// A non-zero result stops here. The flag, the login request and the info event below
-			// are reached only when result is 0.
+			// A zero result (the version was refused) shows the dialog and stops here. The flag,
+			// the login request and the info event below are reached only when result is non-zero.
 			if (result == 0) {
 				UE6ifUBrPU();
 				// Both branches raise a dialog using the same two text keys; the second event form

@@ -1,0 +1,316 @@
+// Stand-in for the game's lobby server: accounts and roles in memory, answers in the order the client logs in.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using LitJson;
+using MitaTec;
+using SyleDor;
+
+namespace LobbyServer
+{
+    /// <summary>
+    /// VersionVerify, DirectLogin or AccountLogin, RoleList, CreateNickname and CreateRole, RoleEnter, UserHeartbeat
+    /// and GetQueueingCount, each answered from what the client sent and the server's own state. JSON keys are the
+    /// plain names the client's plain-text twin writes (account, type, name, ...); a key the client reads through a
+    /// hidden string does not meet them. Every step is written to the console.
+    /// </summary>
+    public sealed class Server
+    {
+        public const int DefaultCitySceneId = 1;
+        public const uint ClientVersion = 16847361u;
+
+        private sealed class Role
+        {
+            public ulong Guid;
+            public string Nickname;
+            public int HeroId;
+            public int Level;
+        }
+
+        private readonly int m_Port;
+        private readonly int m_CitySceneId;
+        private readonly HttpListener m_Listener = new HttpListener();
+        private readonly Dictionary<string, List<Role>> m_Accounts = new Dictionary<string, List<Role>>();
+        private readonly object m_Lock = new object();
+        private readonly DateTime m_StartTime = DateTime.Now;
+        private ulong m_NextGuid = 1000001;
+        private int m_NextName = 1;
+
+        public Server(int port, int citySceneId)
+        {
+            m_Port = port;
+            m_CitySceneId = citySceneId;
+            m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        }
+
+        public void Start()
+        {
+            m_Listener.Start();
+            Task.Run(AcceptLoop);
+        }
+
+        public void Stop()
+        {
+            m_Listener.Stop();
+        }
+
+        private async Task AcceptLoop()
+        {
+            while (m_Listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = await m_Listener.GetContextAsync().ConfigureAwait(false); }
+                catch (Exception) { return; }
+                if (!context.Request.IsWebSocketRequest)
+                {
+                    context.Response.StatusCode = 400;
+                    context.Response.Close();
+                    continue;
+                }
+                _ = Task.Run(() => Serve(context));
+            }
+        }
+
+        private async Task Serve(HttpListenerContext context)
+        {
+            WebSocket socket = (await context.AcceptWebSocketAsync(null).ConfigureAwait(false)).WebSocket;
+            Log("connection from " + context.Request.RemoteEndPoint);
+            var session = new Session();
+            var buffer = new byte[64 * 1024];
+            var message = new System.IO.MemoryStream();
+            try
+            {
+                while (socket.State == WebSocketState.Open)
+                {
+                    WebSocketReceiveResult result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None).ConfigureAwait(false);
+                    if (result.MessageType == WebSocketMessageType.Close)
+                        break;
+                    message.Write(buffer, 0, result.Count);
+                    if (!result.EndOfMessage)
+                        continue;
+                    string text = Encoding.UTF8.GetString(message.ToArray());
+                    message.SetLength(0);
+                    if (result.MessageType != WebSocketMessageType.Text)
+                        continue;
+                    foreach (string reply in Answer(session, text))
+                    {
+                        byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                        await socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None).ConfigureAwait(false);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Log("connection dropped: " + ex.Message);
+            }
+            Log("connection closed" + (session.Account != null ? " (" + session.Account + ")" : ""));
+        }
+
+        private sealed class Session
+        {
+            public string Account;
+            public Role Entered;
+        }
+
+        /// <summary>The replies to one client frame, in order (none for an id the stand-in does not serve).</summary>
+        private IEnumerable<string> Answer(Session session, string text)
+        {
+            Frame frame;
+            try { frame = Frame.Parse(text); }
+            catch (Exception ex) { Log("bad frame (" + ex.Message + "): " + text); yield break; }
+            var id = (JsonMessageID)frame.Id;
+            Log("<- " + id + " " + frame.Json.ToJson());
+            switch (id)
+            {
+                case JsonMessageID.VersionVerify:
+                {
+                    // The client goes on to log in only when result is non-zero.
+                    bool ok = FirstNumber(frame.Json) == ClientVersion;
+                    JsonData reply = Obj();
+                    reply["result"] = ok ? 1 : 0;
+                    reply["flag"] = 0;
+                    reply["ShopMask"] = 0L;
+                    reply["info"] = ok ? "" : "version";
+                    yield return Send(JsonMessageID.VersionVerifyResult, reply, null);
+                    break;
+                }
+                case JsonMessageID.DirectLogin:
+                case JsonMessageID.AccountLogin:
+                {
+                    string account = Text(frame.Json, "account");
+                    JsonData reply = Obj();
+                    if (string.IsNullOrEmpty(account))
+                    {
+                        reply["result"] = 1;
+                    }
+                    else
+                    {
+                        lock (m_Lock)
+                        {
+                            if (!m_Accounts.ContainsKey(account))
+                                m_Accounts.Add(account, new List<Role>());
+                        }
+                        session.Account = account;
+                        reply["result"] = 0;
+                        reply["account"] = account;
+                    }
+                    yield return Send(JsonMessageID.AccountLoginResult, reply, null);
+                    break;
+                }
+                case JsonMessageID.RoleList:
+                {
+                    var list = new Msg_LC_RoleListResult();
+                    foreach (Role role in RolesOf(session))
+                    {
+                        list.m_UserInfos.Add(new Msg_LC_RoleListResult.UserInfoForMessage { m_Nickname = role.Nickname, m_HeroId = role.HeroId, m_Level = role.Level, m_UserGuid = role.Guid });
+                    }
+                    list.m_Result = session.Account != null ? 0 : 1;
+                    list.m_UserInfoCount = list.m_UserInfos.Count;
+                    yield return Send(JsonMessageID.RoleListResult, Obj(), list);
+                    break;
+                }
+                case JsonMessageID.CreateNickname:
+                {
+                    JsonData names = new JsonData();
+                    names.SetJsonType(JsonType.Array);
+                    lock (m_Lock)
+                    {
+                        for (int i = 0; i < 3; i++)
+                            names.Add("hero" + m_NextName++);
+                    }
+                    JsonData reply = Obj();
+                    reply["result"] = 0;
+                    reply["names"] = names;
+                    yield return Send(JsonMessageID.CreateNicknameResult, reply, null);
+                    break;
+                }
+                case JsonMessageID.CreateRole:
+                {
+                    string name = Text(frame.Json, "name");
+                    int heroId = (int)FirstNumber(frame.Json, "type");
+                    JsonData reply = Obj();
+                    List<Role> roles = RolesOf(session);
+                    if (session.Account == null || string.IsNullOrEmpty(name))
+                    {
+                        reply["result"] = 1;
+                    }
+                    else
+                    {
+                        var role = new Role { Nickname = name, HeroId = heroId, Level = 1 };
+                        lock (m_Lock)
+                        {
+                            role.Guid = m_NextGuid++;
+                            roles.Add(role);
+                        }
+                        JsonData info = Obj();
+                        info["guid"] = (long)role.Guid;
+                        info["nickname"] = role.Nickname;
+                        info["heroId"] = role.HeroId;
+                        info["level"] = role.Level;
+                        reply["result"] = 0;
+                        reply["role"] = info;
+                    }
+                    yield return Send(JsonMessageID.CreateRoleResult, reply, null);
+                    break;
+                }
+                case JsonMessageID.RoleEnter:
+                {
+                    Msg_CL_RoleEnter enter = frame.Read<Msg_CL_RoleEnter>();
+                    Role role = enter == null ? null : RolesOf(session).Find(r => r.Guid == enter.m_Guid);
+                    var result = new Msg_LC_RoleEnterResult();
+                    JsonData reply = Obj();
+                    if (role == null)
+                    {
+                        result.m_Result = 2;
+                    }
+                    else
+                    {
+                        session.Entered = role;
+                        reply["guid"] = (long)role.Guid;
+                        result.m_Result = 0;
+                        result.m_Level = role.Level;
+                        result.m_CitySceneId = m_CitySceneId;
+                        result.m_WorldId = 1;
+                        result.m_UserAccountId = session.Account;
+                        result.m_ServerStartTime = m_StartTime.ToString("yyyy-MM-dd HH:mm:ss");
+                        result.m_ServerTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                        // read by the client without a null check
+                        result.Magics = new Msg_LC_SyncMagics();
+                        result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString("yyyyMMddHHmmss"), CloseTime = m_StartTime.AddYears(1).ToString("yyyyMMddHHmmss") };
+                    }
+                    yield return Send(JsonMessageID.RoleEnterResult, reply, result);
+                    break;
+                }
+                case JsonMessageID.UserHeartbeat:
+                    yield return Send(JsonMessageID.UserHeartbeat, frame.Json, null);
+                    break;
+                case JsonMessageID.GetQueueingCount:
+                    yield return Send(JsonMessageID.QueueingCountResult, Obj(), new Msg_LC_QueueingCountResult { m_QueueingCount = 0 });
+                    break;
+                default:
+                    Log("   (not served)");
+                    break;
+            }
+        }
+
+        private List<Role> RolesOf(Session session)
+        {
+            lock (m_Lock)
+            {
+                List<Role> roles;
+                return session.Account != null && m_Accounts.TryGetValue(session.Account, out roles) ? roles : new List<Role>();
+            }
+        }
+
+        private static string Send(JsonMessageID id, JsonData json, object payload)
+        {
+            Log("-> " + id + " " + (json == null ? "{}" : json.ToJson()) + (payload != null ? " + " + payload.GetType().Name : ""));
+            return Frame.Pack(id, json, payload);
+        }
+
+        private static JsonData Obj()
+        {
+            var json = new JsonData();
+            json.SetJsonType(JsonType.Object);
+            return json;
+        }
+
+        // The value under the plain key, else the first string value the client sent (its keys may be hidden strings).
+        private static string Text(JsonData json, string key)
+        {
+            if (json == null || !json.IsObject) return null;
+            if (json.ContainsKey(key) && json[key] != null && json[key].IsString) return (string)json[key];
+            foreach (string k in json.Keys)
+                if (json[k] != null && json[k].IsString) return (string)json[k];
+            return null;
+        }
+
+        private static long FirstNumber(JsonData json, string key = null)
+        {
+            if (json == null || !json.IsObject) return 0;
+            if (key != null && json.ContainsKey(key) && json[key] != null)
+                return Number(json[key]);
+            foreach (string k in json.Keys)
+                if (json[k] != null && (json[k].IsInt || json[k].IsLong || json[k].IsDouble)) return Number(json[k]);
+            return 0;
+        }
+
+        private static long Number(JsonData v)
+        {
+            if (v.IsInt) return (int)v;
+            if (v.IsLong) return (long)v;
+            if (v.IsDouble) return (long)(double)v;
+            if (v.IsString && long.TryParse((string)v, out long n)) return n;
+            return 0;
+        }
+
+        private static void Log(string text)
+        {
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + text);
+        }
+    }
+}

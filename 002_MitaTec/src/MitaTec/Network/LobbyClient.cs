@@ -5,8 +5,6 @@ using SyleDor;
 using LitJson;
 using V4Icv69h2R5uQUWJHG9;
 using TWQ16i9wPYnTp6KEr1x;
-using oX7rlsm2cbaFFRPQC5I;
-using IjJxOjmKP3WTAHajUiB;
 
 namespace MitaTec.Network
 {
@@ -271,9 +269,9 @@ namespace MitaTec.Network
                 // A token that is not an integer makes int.Parse throw FormatException, which is
                 // logged instead.
                 var requestObject = LitJson.JsonMapper.ToObject<LitJson.JsonData>(requestData);
-                amc1VZ08dy = int.Parse(aVQLkBmqKE5MRCEGqeD.anmopGlDW8(requestObject, "token"));
-                zFD1TwirkN = aVQLkBmqKE5MRCEGqeD.anmopGlDW8(requestObject, "openId");
-                ekw171eIkw = aVQLkBmqKE5MRCEGqeD.anmopGlDW8(requestObject, "openKey");
+                amc1VZ08dy = int.Parse(JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "token"));
+                zFD1TwirkN = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openId");
+                ekw171eIkw = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openKey");
                 pBr1inCbBn = Network.LoginMode.AccountLogin;
                 zQT1ErYNV9 = Wn21oM55OB;
                 if (!npFhWYNAGn())
@@ -379,11 +377,11 @@ namespace MitaTec.Network
                 var info = MitaTec.LobbyClient.Instance.AccountInfo.Players[store];
                 if (info != null)
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RoleEnter);
-                    aVQLkBmqKE5MRCEGqeD.Cd015na8d5(JsonMessage.UUI1OMxkm7, "account", MitaTec.LobbyClient.Instance.AccountInfo.Account);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RoleEnter);
+                    JsonDataExtensions.JsonDataExtensions2.SetString(JsonMessage.Json, "account", MitaTec.LobbyClient.Instance.AccountInfo.Account);
                     var roleEnterMsg = new Msg_CL_RoleEnter();
                     roleEnterMsg.m_Guid = info.Guid;
-                    JsonMessage.Wqq1pptVeP = roleEnterMsg;
+                    JsonMessage.ProtoData = roleEnterMsg;
                     Ilqis5oAK5(JsonMessage);
                 }
             }
@@ -422,12 +420,12 @@ namespace MitaTec.Network
 				// config, does nothing.
 				if(sceneConfig != null && sceneConfig.m_SubType == 2)
 				{
-					var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestExpedition);
-					aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+					var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestExpedition);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
 					Msg_CL_RequestExpedition msgMatch = new Msg_CL_RequestExpedition();
 					msgMatch.m_SceneId = sceneId;
 					msgMatch.m_TollgateNum = tollgateNum;
-					JsonMessage.Wqq1pptVeP = msgMatch;
+					JsonMessage.ProtoData = msgMatch;
 					Ilqis5oAK5(JsonMessage);
 				}
 			}
@@ -482,17 +480,17 @@ namespace MitaTec.Network
                 {
                     LitJson.JsonData json = new LitJson.JsonData();
                     json.SetJsonType(LitJson.JsonType.Object);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(json, "index", W9o11exkB2);
-                    aVQLkBmqKE5MRCEGqeD.O7C1jCfwmh(json, "type", sceneType);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetInt(json, "type", sceneType);
                     BQsReUjBAH(JsonMessageID.SinglePVE, json);
                 }
                 else
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestMatch);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMatch);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_RequestMatch msgMatch = new Msg_CL_RequestMatch();
                     msgMatch.m_SceneType = sceneType;
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                     // Recording the pending scene makes later RequestMatch and RequestExpedition
                     // calls refuse until CancelMatch resets it.
@@ -512,11 +510,11 @@ namespace MitaTec.Network
                 // does nothing.
                 if (WorldSystem.Instance.WaitMatchSceneId == (int)sceneType)
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.CancelMatch);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelMatch);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_CancelMatch msgMatch = new Msg_CL_CancelMatch();
                     msgMatch.m_SceneType = (int)sceneType;
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                     // -1 marks "not waiting", which satisfies the "> 0" checks elsewhere.
                     WorldSystem.Instance.WaitMatchSceneId = -1;
@@ -603,18 +601,18 @@ namespace MitaTec.Network
                 }
                 if (WorldSystem.Instance.IsMpvpScene())
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestMpvpBattleResult);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMpvpBattleResult);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CLC_RequestMpvpBattleResult msgMatch = new Msg_CLC_RequestMpvpBattleResult();
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                 }
                 else if (WorldSystem.Instance.IsPvpScene())
                 {
-                    var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RequestGowBattleResult);
-                    aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                    var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGowBattleResult);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                     Msg_CL_RequestGowBattleResult msgMatch = new Msg_CL_RequestGowBattleResult();
-                    JsonMessage.Wqq1pptVeP = msgMatch;
+                    JsonMessage.ProtoData = msgMatch;
                     Ilqis5oAK5(JsonMessage);
                 }
                 else if (WorldSystem.Instance.IsCorpsBattleScene())
@@ -627,8 +625,8 @@ namespace MitaTec.Network
                     if (mainUser != null)
                     {
                         var combatStatisticsInfo = mainUser.GetCombatStatisticInfo();
-                        var JsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.StageClear);
-                        aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(JsonMessage.UUI1OMxkm7, "index", W9o11exkB2);
+                        var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StageClear);
+                        JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
                         Msg_CL_StageClear msgMatch = new Msg_CL_StageClear();
                         msgMatch.m_HitCount = combatStatisticsInfo.HitCount;
                         msgMatch.m_MaxMultHitCount = combatStatisticsInfo.MaxMultiHitCount;
@@ -665,7 +663,7 @@ namespace MitaTec.Network
                         }
                         msgMatch.m_Gold = mainUser.Money;
                         msgMatch.m_MatchKey = MitaTec.LobbyClient.Instance.CurrentRole.MatchKey;
-                        JsonMessage.Wqq1pptVeP = msgMatch;
+                        JsonMessage.ProtoData = msgMatch;
                         Ilqis5oAK5(JsonMessage);
                     }
                 }

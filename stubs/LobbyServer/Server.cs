@@ -88,7 +88,10 @@ namespace LobbyServer
                 {
                     WebSocketReceiveResult result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None).ConfigureAwait(false);
                     if (result.MessageType == WebSocketMessageType.Close)
+                    {
+                        await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, string.Empty, CancellationToken.None).ConfigureAwait(false);
                         break;
+                    }
                     message.Write(buffer, 0, result.Count);
                     if (!result.EndOfMessage)
                         continue;
@@ -107,6 +110,7 @@ namespace LobbyServer
             {
                 Log("connection dropped: " + ex.Message);
             }
+            socket.Dispose();
             Log("connection closed" + (session.Account != null ? " (" + session.Account + ")" : ""));
         }
 

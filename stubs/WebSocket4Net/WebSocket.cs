@@ -106,8 +106,11 @@ namespace WebSocket4Net
             }
             else
             {
+                CancellationTokenSource cancel = m_Cancel;
                 try { socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, string.Empty, CancellationToken.None).Wait(1000); }
-                catch (Exception) { m_Cancel.Cancel(); socket.Abort(); }
+                catch (Exception) { cancel.Cancel(); socket.Abort(); return; }
+                // the peer answers the close frame, which ends the receive loop; one that does not is dropped after 2 s
+                Task.Delay(2000).ContinueWith(t => { if (m_Socket == socket && m_State != WebSocketState.Closed) { cancel.Cancel(); socket.Abort(); } });
             }
         }
 

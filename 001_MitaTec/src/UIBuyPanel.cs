@@ -89,7 +89,7 @@ public class UIBuyPanel : UIBase
         {
             m_EventList.Add(o);
         }
-        o = LogicForGfxThread.EventForGfx.Subscribe<List<AuctionInfo>, int, bool>("ge_salebuy_query_result",
+        o = LogicForGfxThread.EventForGfx.Subscribe<List<MitaTec.AuctionInfo>, int, bool>("ge_salebuy_query_result",
                                                 "salebuy", HandleSearchResult);
         if (o != null)
         {
@@ -215,7 +215,7 @@ public class UIBuyPanel : UIBase
     /// Takes the page and last-page flag from the result instead of the requested values, so the
     /// paging buttons follow what the server returned.
     /// </summary>
-    void HandleSearchResult(List<AuctionInfo> list, int pageNum, bool isLastPage)
+    void HandleSearchResult(List<MitaTec.AuctionInfo> list, int pageNum, bool isLastPage)
     {
         m_PageNum = pageNum;
         m_IsLastPage = isLastPage;

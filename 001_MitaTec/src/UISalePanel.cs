@@ -65,7 +65,7 @@ public class UISalePanel : UIBase
         // Each subscription handle is kept in m_EventList so UnSubscribe in OnDestroyImpl can
         // release it.
         handler = LogicForGfxThread.EventForGfx.Subscribe<ItemDataInfo>(EnumEventForGfxThreadPublisher.bag_slot_click_item, EnumGfxEventGroup.EGEG_BAG, this.OnClickItem); if (handler != null) { m_EventList.Add(handler); }//点击物品成功
-        handler = LogicForGfxThread.EventForGfx.Subscribe<List<AuctionInfo>, bool>(EnumEventForGfxThreadPublisher.ge_salebuy_self_sell_back, EnumGfxEventGroup.EGEG_SALEBUY, this.HandleSelfSellBack); if (handler != null) { m_EventList.Add(handler); }//返回所有自己上架的物品
+        handler = LogicForGfxThread.EventForGfx.Subscribe<List<MitaTec.AuctionInfo>, bool>(EnumEventForGfxThreadPublisher.ge_salebuy_self_sell_back, EnumGfxEventGroup.EGEG_SALEBUY, this.HandleSelfSellBack); if (handler != null) { m_EventList.Add(handler); }//返回所有自己上架的物品
         // Any items added to the bag, including ones returned by a withdrawal, trigger a full
         // rebuild of the bag tabs.
         handler = LogicForGfxThread.EventForGfx.Subscribe<ulong[], int[], int[]>(EnumEventForGfxThreadPublisher.ge_bg_add_item, EnumGfxEventGroup.EGEG_BAG, this.HandleUnshelveSuccess); if (handler != null) { m_EventList.Add(handler); }//请求下架成功
@@ -399,7 +399,7 @@ public class UISalePanel : UIBase
     /// 上架, 下架返回
     /// </summary>
     /// <param name="list"></param>
-    private void HandleSelfSellBack(List<AuctionInfo> list, bool isAuctionOpen)
+    private void HandleSelfSellBack(List<MitaTec.AuctionInfo> list, bool isAuctionOpen)
     {
         if (lblSellNum != null)
         {

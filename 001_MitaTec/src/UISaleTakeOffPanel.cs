@@ -13,7 +13,7 @@ public class UISaleTakeOffPanel : UIBase
     private ulong m_Guid = 0;
     private bool m_HasSold = false;
 
-    internal void Init(AuctionInfo ainfo)
+    internal void Init(MitaTec.AuctionInfo ainfo)
     {
         if (ainfo != null && ainfo.ItemInfo != null)
         {

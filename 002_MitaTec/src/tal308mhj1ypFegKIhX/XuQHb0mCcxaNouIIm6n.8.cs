@@ -41,7 +41,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void T7haaLLZJD(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_MatchResult msg =
                 packet.ProtoData as Msg_LC_MatchResult;
             if (msg != null)
@@ -89,7 +89,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void NOsam0rfwe(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_RequestExpeditionResult msg =
                 packet.ProtoData as Msg_LC_RequestExpeditionResult;
             if (msg != null)
@@ -132,7 +132,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void adDacJUG5r(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_ExpeditionSweepResult msg =
                 packet.ProtoData as Msg_LC_ExpeditionSweepResult;
             
@@ -193,7 +193,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void ahiaEsfPjj(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_FinishExpeditionResult msg =
                 packet.ProtoData as Msg_LC_FinishExpeditionResult;
             if (msg != null)
@@ -251,7 +251,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void XDMaG2RMXD(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_ExpeditionAwardResult msg =
                 packet.ProtoData as Msg_LC_ExpeditionAwardResult;
             if (msg != null)
@@ -316,7 +316,7 @@ namespace tal308mhj1ypFegKIhX
             UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_SyncGowStarList msg =
                 packet.ProtoData as Msg_LC_SyncGowStarList;
             if (msg != null && LobbyClient.Instance.CurrentRole != null)
@@ -371,7 +371,7 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void Kfta1L5qLi(LobbyMessaging.LobbyJsonMessage packet)
         {
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_StartGameResult msg =
             packet.ProtoData as Msg_LC_StartGameResult;
             if (msg != null)
@@ -408,7 +408,7 @@ namespace tal308mhj1ypFegKIhX
             UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_DiscardItemResult msg =
                     packet.ProtoData as Msg_LC_DiscardItemResult;
             if (msg != null)
@@ -481,7 +481,7 @@ namespace tal308mhj1ypFegKIhX
             if (user == null || user.GetEquipmentStateInfo() == null)
                 return;
 
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_MountEquipmentResult msg =
                 packet.ProtoData as Msg_LC_MountEquipmentResult;
             if (msg != null)
@@ -618,7 +618,7 @@ namespace tal308mhj1ypFegKIhX
             if (user == null || user.GetEquipmentStateInfo() == null)
                 return;
 
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_UnmountEquipmentResult msg =
             packet.ProtoData as Msg_LC_UnmountEquipmentResult;
             if (msg != null)
@@ -675,7 +675,7 @@ namespace tal308mhj1ypFegKIhX
             UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_MountSkillResult msg =
                 packet.ProtoData as Msg_LC_MountSkillResult;
             if (msg != null)
@@ -741,7 +741,7 @@ namespace tal308mhj1ypFegKIhX
             UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
             if (user == null)
                 return;
-            ushort msgId = packet.Json;
+            ushort msgId = (ushort)packet.MessageId;
             Msg_LC_UnmountSkillResult msg =
            packet.ProtoData as Msg_LC_UnmountSkillResult;
             if (msg != null)

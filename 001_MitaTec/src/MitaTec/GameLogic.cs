@@ -1,0 +1,216 @@
+using System;
+using UnityEngine;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// 游戏的启动组件，挂在GfxGameRoot上（CoroutineProxy与SDK回调都找这个对象）。
+    /// 启动时设置数据根目录、读入本机设置，之后每帧先执行逻辑层放给表现层的事件与动作，再执行表现层放给逻辑层的，
+    /// 逻辑前台没有暂停时再推进逻辑层。SDK与界面经这里的静态方法通知初始化完成、设备名与重新开始。
+    /// </summary>
+    public class GameLogic : MonoBehaviour
+    {
+        private static GameLogic s_Instance;
+        private static bool s_IsInitSDKOver = false;
+        private static bool s_IsPushGameevent = false;
+        private static string s_DeviceName = string.Empty;
+        private static bool s_IsNeedRestart = false;
+
+        public static GameLogic Instance
+        {
+            get { return s_Instance; }
+        }
+        public static bool IsInitSDKOver
+        {
+            get { return s_IsInitSDKOver; }
+        }
+        public static bool IsPushGameevent
+        {
+            get { return s_IsPushGameevent; }
+        }
+        public static string DeviceName
+        {
+            get { return s_DeviceName; }
+        }
+
+        /// <summary>
+        /// 平台SDK初始化（含应用更新检查）完成。
+        /// </summary>
+        public static void OnInitSDKOver()
+        {
+            if (!s_IsInitSDKOver) {
+                s_IsInitSDKOver = true;
+                LogSystem.Info("GameLogic.OnInitSDKOver");
+            }
+        }
+        /// <summary>
+        /// 平台的游戏事件统计已就绪，之后记录的游戏事件可以发出。
+        /// </summary>
+        public static void BeginPushGameevent()
+        {
+            s_IsPushGameevent = true;
+            LogSystem.Info("GameLogic.BeginPushGameevent");
+        }
+        public static void SetDeviceName(string name)
+        {
+            s_DeviceName = name ?? string.Empty;
+        }
+        /// <summary>
+        /// 重新开始（返回登录、切换账号）：下一帧在表现层的Tick上执行。
+        /// </summary>
+        public static void RestartLocgic()
+        {
+            s_IsNeedRestart = true;
+        }
+        /// <summary>
+        /// 按机型配置设置画面与声音选项，并记到本机设置里（与设置界面写的键相同），下次启动时读回。
+        /// </summary>
+        public static void InitSettingsByConfig(MobilesSettings settings)
+        {
+            if (null == settings)
+                return;
+            GlobalVariables gv = GlobalVariables.Instance;
+            gv.IsMusicOpen = settings.m_Music;
+            gv.IsSoundEffectOpen = settings.m_SoundEffect;
+            gv.IsScreenLightOpen = settings.m_ScreenLight;
+            gv.IsDamageNumOpen = settings.m_DamageNum;
+            gv.IsHeadMsgOpen = settings.m_HeadMsg;
+            gv.IsSkillEffectOpen = settings.m_SkillEffect;
+            gv.IsShieldTransParentOpen = settings.m_ShieldTransParent;
+            gv.IsFogOpen = settings.m_Fog;
+            gv.IsNewBieGuidOpen = settings.m_NewBieGuid;
+            gv.PlayerNumPercent = settings.m_PlayerNumPercent;
+            gv.Pattern = (GlobalVariables.SettingPattern)settings.m_Pattern;
+            gv.SceneDetailLv = (GlobalVariables.SettingLevel)settings.m_SceneDetail;
+            gv.TransParentsLv = (GlobalVariables.SettingLevel)settings.m_TransParentsLv;
+            gv.FrameLv = (GlobalVariables.SettingLevel)settings.m_FrameLv;
+            gv.DisPlayLv = (GlobalVariables.SettingDisPlayLv)settings.m_DisPlayLv;
+            SaveSettings();
+        }
+
+        private static void SaveSettings()
+        {
+            GlobalVariables gv = GlobalVariables.Instance;
+            PlayerPrefs.SetInt("IsMusicOpen", gv.IsMusicOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsSoundEffectOpen", gv.IsSoundEffectOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsScreenLightOpen", gv.IsScreenLightOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsDamageNumOpen", gv.IsDamageNumOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsHeadMsgOpen", gv.IsHeadMsgOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsSkillEffectOpen", gv.IsSkillEffectOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsShieldTransParentOpen", gv.IsShieldTransParentOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsFogOpen", gv.IsFogOpen ? 1 : 0);
+            PlayerPrefs.SetInt("IsNewBieGuidOpen", gv.IsNewBieGuidOpen ? 1 : 0);
+            PlayerPrefs.SetFloat("PlayerNumPercent", gv.PlayerNumPercent);
+            PlayerPrefs.SetInt("Pattern", (int)gv.Pattern);
+            PlayerPrefs.SetInt("SceneDetailLv", (int)gv.SceneDetailLv);
+            PlayerPrefs.SetInt("TransParentsLv", (int)gv.TransParentsLv);
+            PlayerPrefs.SetInt("FrameLv", (int)gv.FrameLv);
+            PlayerPrefs.SetInt("DisPlayLv", (int)gv.DisPlayLv);
+        }
+
+        /// <summary>
+        /// 读回设置界面与机型配置记下的选项；没有记过的保持默认值。
+        /// </summary>
+        private static void LoadSettings()
+        {
+            GlobalVariables gv = GlobalVariables.Instance;
+            gv.IsMusicOpen = PlayerPrefs.GetInt("IsMusicOpen", gv.IsMusicOpen ? 1 : 0) != 0;
+            gv.IsSoundEffectOpen = PlayerPrefs.GetInt("IsSoundEffectOpen", gv.IsSoundEffectOpen ? 1 : 0) != 0;
+            gv.IsScreenLightOpen = PlayerPrefs.GetInt("IsScreenLightOpen", gv.IsScreenLightOpen ? 1 : 0) != 0;
+            gv.IsDamageNumOpen = PlayerPrefs.GetInt("IsDamageNumOpen", gv.IsDamageNumOpen ? 1 : 0) != 0;
+            gv.IsHeadMsgOpen = PlayerPrefs.GetInt("IsHeadMsgOpen", gv.IsHeadMsgOpen ? 1 : 0) != 0;
+            gv.IsSkillEffectOpen = PlayerPrefs.GetInt("IsSkillEffectOpen", gv.IsSkillEffectOpen ? 1 : 0) != 0;
+            gv.IsShieldTransParentOpen = PlayerPrefs.GetInt("IsShieldTransParentOpen", gv.IsShieldTransParentOpen ? 1 : 0) != 0;
+            gv.IsFogOpen = PlayerPrefs.GetInt("IsFogOpen", gv.IsFogOpen ? 1 : 0) != 0;
+            gv.IsNewBieGuidOpen = PlayerPrefs.GetInt("IsNewBieGuidOpen", gv.IsNewBieGuidOpen ? 1 : 0) != 0;
+            gv.PlayerNumPercent = PlayerPrefs.GetFloat("PlayerNumPercent", gv.PlayerNumPercent);
+            // 设置界面选“自定义”时记-1，这时各项各自记着，整体档位保持默认。
+            int pattern = PlayerPrefs.GetInt("Pattern", (int)gv.Pattern);
+            if (Enum.IsDefined(typeof(GlobalVariables.SettingPattern), pattern))
+                gv.Pattern = (GlobalVariables.SettingPattern)pattern;
+            gv.SceneDetailLv = (GlobalVariables.SettingLevel)PlayerPrefs.GetInt("SceneDetailLv", (int)gv.SceneDetailLv);
+            gv.TransParentsLv = (GlobalVariables.SettingLevel)PlayerPrefs.GetInt("TransParentsLv", (int)gv.TransParentsLv);
+            gv.FrameLv = (GlobalVariables.SettingLevel)PlayerPrefs.GetInt("FrameLv", (int)gv.FrameLv);
+            gv.DisPlayLv = (GlobalVariables.SettingDisPlayLv)PlayerPrefs.GetInt("DisPlayLv", (int)gv.DisPlayLv);
+        }
+
+        private static void OutputLog(Log_Type type, string msg)
+        {
+            switch (type) {
+                case Log_Type.LT_Error:
+                case Log_Type.LT_Assert:
+                    Debug.LogError(msg);
+                    break;
+                case Log_Type.LT_Warn:
+                    Debug.LogWarning(msg);
+                    break;
+                default:
+                    Debug.Log(msg);
+                    break;
+            }
+        }
+
+        void Awake()
+        {
+            s_Instance = this;
+            DontDestroyOnLoad(gameObject);
+            LogSystem.OnOutput = OutputLog;
+            // 表格与配置的相对路径（Data/...）从这里算起
+            HomePath.CurHomePath = Application.streamingAssetsPath;
+            GlobalVariables.Instance.IsClient = true;
+            GlobalVariables.Instance.IsDevice = Application.isMobilePlatform;
+            LogSystem.Info("GameLogic.Awake home:{0} persistent:{1}", HomePath.CurHomePath, Application.persistentDataPath);
+        }
+
+        void Start()
+        {
+            try {
+                LoadSettings();
+                // 协程宿主与本组件同在GfxGameRoot上
+                if (null == CoroutineProxy.Instance) {
+                    LogSystem.Error("GameLogic.Start: no GfxGameRoot for CoroutineProxy");
+                }
+                LogSystem.Info("GameLogic.Start");
+            } catch (Exception ex) {
+                LogSystem.Error("GameLogic.Start Exception:{0}\n{1}", ex.Message, ex.StackTrace);
+            }
+        }
+
+        void Update()
+        {
+            try {
+                if (s_IsNeedRestart) {
+                    s_IsNeedRestart = false;
+                    Restart();
+                }
+                // 逻辑层发给表现层的事件与动作
+                GfxForLogicThread.TickGfx();
+                // 表现层发给逻辑层的事件与动作
+                LogicForGfxThread.TickLogic();
+            } catch (Exception ex) {
+                LogSystem.Error("GameLogic.Update Exception:{0}\n{1}", ex.Message, ex.StackTrace);
+            }
+        }
+
+        void OnApplicationQuit()
+        {
+            LogSystem.Info("GameLogic.OnApplicationQuit");
+        }
+
+        void OnDestroy()
+        {
+            if (s_Instance == this) {
+                s_Instance = null;
+            }
+            if (LogSystem.OnOutput == (LogSystemOutputDelegation)OutputLog) {
+                LogSystem.OnOutput = null;
+            }
+        }
+
+        private void Restart()
+        {
+            LogSystem.Info("GameLogic.Restart");
+            GameControler.PauseLogicForeground(false);
+        }
+    }
+}

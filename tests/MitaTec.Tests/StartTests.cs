@@ -1,0 +1,83 @@
+using System.IO;
+using MitaTec;
+using UnityEngine;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    [Collection("Engine")]
+    public class StartTests
+    {
+        [Fact]
+        public void GameLogicOnGfxGameRootDeliversBothSidesEventsEachFrame()
+        {
+            EngineLoop.Reset();
+            GameObject root = new GameObject("GfxGameRoot");
+            root.AddComponent<GameLogic>();
+            Assert.Same(root, CoroutineProxy.Instance.gameObject);
+
+            string toLogic = null;
+            string toGfx = null;
+            object s1 = GfxForLogicThread.EventForLogic.Subscribe<string>("test_to_logic", "test", v => toLogic = v);
+            object s2 = LogicForGfxThread.EventForGfx.Subscribe<string>("test_to_gfx", "test", v => toGfx = v);
+            try
+            {
+                LogicForGfxThread.PublishLogicEvent("test_to_logic", "test", "from ui");
+                GfxForLogicThread.PublishGfxEvent("test_to_gfx", "test", "from logic");
+                Assert.Null(toLogic);                  // queued until a frame runs
+                EngineLoop.RunFrame(0.033f);
+                Assert.Equal("from ui", toLogic);
+                Assert.Equal("from logic", toGfx);
+            }
+            finally
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(s1);
+                LogicForGfxThread.EventForGfx.Unsubscribe(s2);
+            }
+        }
+
+        [Fact]
+        public void SettingsFromTheDeviceConfigAreReadBackOnTheNextStart()
+        {
+            EngineLoop.Reset();
+            string dir = Path.Combine(Path.GetTempPath(), "mitatec-start-" + System.Guid.NewGuid().ToString("N"));
+            Application.persistentDataPath = dir;
+            try
+            {
+                GameLogic.InitSettingsByConfig(new MobilesSettings
+                {
+                    m_Music = false, m_SoundEffect = true, m_Pattern = (int)GlobalVariables.SettingPattern.High,
+                    m_SceneDetail = 1, m_TransParentsLv = 1, m_FrameLv = 1, m_DisPlayLv = 1, m_PlayerNumPercent = 0.25f,
+                });
+                GlobalVariables gv = GlobalVariables.Instance;
+                gv.IsMusicOpen = true;
+                gv.Pattern = GlobalVariables.SettingPattern.Mid;
+                gv.FrameLv = GlobalVariables.SettingLevel.High;
+                gv.PlayerNumPercent = 0.5f;
+
+                GameObject root = new GameObject("GfxGameRoot");
+                root.AddComponent<GameLogic>();
+                EngineLoop.RunFrame(0.033f);           // Start reads the settings back
+
+                Assert.True(File.Exists(Path.Combine(dir, "PlayerPrefs.json")));
+                Assert.False(gv.IsMusicOpen);
+                Assert.Equal(GlobalVariables.SettingPattern.High, gv.Pattern);
+                Assert.Equal(GlobalVariables.SettingLevel.Low, gv.FrameLv);
+                Assert.Equal(0.25f, gv.PlayerNumPercent);
+            }
+            finally
+            {
+                PlayerPrefs.DeleteAll();
+                GameLogic.InitSettingsByConfig(new MobilesSettings
+                {
+                    m_Music = true, m_SoundEffect = true, m_ScreenLight = true, m_DamageNum = true, m_HeadMsg = true, m_SkillEffect = true,
+                    m_Fog = true, m_NewBieGuid = true, m_PlayerNumPercent = 0.5f, m_Pattern = (int)GlobalVariables.SettingPattern.Mid,
+                    m_SceneDetail = 2, m_TransParentsLv = 2, m_FrameLv = 3, m_DisPlayLv = 3,
+                });
+                PlayerPrefs.DeleteAll();
+                Application.persistentDataPath = null;
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}

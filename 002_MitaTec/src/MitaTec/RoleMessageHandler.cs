@@ -243,7 +243,7 @@ namespace MitaTec
 
                 // The load starts even when no current role exists; the challenge state is then
                 // simply not recorded.
-                WorldSystem.Instance.StartAsyncLoadOperate(3004);
+                WorldSystem.Instance.ChangeScene(3004);
             }
             else
             {
@@ -581,7 +581,7 @@ namespace MitaTec
                 LobbyClient.Instance.PropertyKey = partnerCombatData.m_HideAttrKey;
 
                 roleInfo.PartnerCombat.SelectedIndex = partnerCombatData.m_Index;
-                WorldSystem.Instance.StartAsyncLoadOperate(4033);
+                WorldSystem.Instance.ChangeScene(4033);
             }
             else
             {
@@ -608,7 +608,7 @@ namespace MitaTec
                         }
                     }
 
-                    UserInfo userInfo = WorldSystem.Instance.GetSelfUserInfo();
+                    UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                     List<Teammate> teamMates = new List<Teammate>();
                     Teammate selfTeammate = new Teammate();
                     // Without user info the self entry is still sent, with default stats, so the
@@ -636,7 +636,7 @@ namespace MitaTec
                     teamMates.Add(selfTeammate);
 
                     //发送结算界面需求的消息
-                    long usedTime = TimeUtility.GetLocalMilliseconds() - WorldSystem.Instance.GetStartGameTime();
+                    long usedTime = TimeUtility.GetLocalMilliseconds() - WorldSystem.Instance.StartTime;
                     // Win flag and score are always 0 here; this stage reports only time,
                     // teammates and the single reward item.
                     GfxForLogicThread.PublishGfxEvent("EnterPartnerStageFinished", "LogicOnly", 0/*winFlag*/, 0/*winnterScore*/, (int)(usedTime / 1000.0f), teamMates, itemSeq, itemNum);
@@ -647,7 +647,7 @@ namespace MitaTec
                     LogSystem.Error("Failed To End Partner Stage, Error Code:{0}", endResult.m_ResultCode);
                     // On a failed end the player is taken out of the scene and no result event is
                     // published.
-                    WorldSystem.Instance.LeaveCurrentScene();
+                    WorldSystem.Instance.HandleQuitRoom();
                 }
             }
         }

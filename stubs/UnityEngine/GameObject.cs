@@ -104,6 +104,15 @@ namespace UnityEngine
         {
             if (componentType == typeof(Transform))
                 return m_Transform;
+            // [RequireComponent]: the components a script needs come first.
+            foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                {
+                    if (t != null && GetComponent(t) == null)
+                        AddComponent(t);
+                }
+            }
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.m_GameObject = this;
             m_Components.Add(c);

@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using MitaTec;
+using UnityEngine;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    // Screens on the NGUI stand-in: a click is sent to an object as NGUI's UICamera sends it,
+    // UICamera.Notify(go, "OnClick", null), and reaches the screen's handler through UIButton or
+    // UIEventListener.
+    [Collection("Engine")]
+    public class NGUITests
+    {
+        private static GameObject NewChaosSlot(string id, out ChaosAssit screen)
+        {
+            GameObject go = new GameObject("own");
+            GameObject idObj = new GameObject("id");
+            idObj.transform.parent = go.transform;
+            idObj.AddComponent<UILabel>().text = id;
+            screen = go.AddComponent<ChaosAssit>();
+            return go;
+        }
+
+        [Fact]
+        public void ClickOnAButtonRunsTheScreensHandler()
+        {
+            EngineLoop.Reset();
+            ChaosAssit screen;
+            GameObject go = NewChaosSlot("1024", out screen);
+            UIButton button = go.AddComponent<UIButton>();
+            // As the window's prefab wires it in the inspector: the button's onClick names the screen's method.
+            EventDelegate.Add(button.onClick, new EventDelegate(screen, "OnClickOwn"));
+            EngineLoop.RunFrame(0.02f);
+
+            List<string> published = new List<string>();
+            object handle = LogicForGfxThread.EventForGfx.Subscribe<string>("ge_chaos_click_own", "ui", id => published.Add(id));
+            try
+            {
+                UICamera.Notify(go, "OnClick", null);
+            }
+            finally
+            {
+                LogicForGfxThread.EventForGfx.Unsubscribe(handle);
+            }
+            Assert.Equal(new[] { "1024" }, published);
+        }
+
+        [Fact]
+        public void EmptyChaosSlotPublishesNothingWhenClicked()
+        {
+            EngineLoop.Reset();
+            ChaosAssit screen;
+            GameObject go = NewChaosSlot("0", out screen);
+            UIEventListener.Get(go).onClick = clicked => screen.OnClickOwn();
+            EngineLoop.RunFrame(0.02f);
+
+            int published = 0;
+            object handle = LogicForGfxThread.EventForGfx.Subscribe<string>("ge_chaos_click_own", "ui", id => ++published);
+            try
+            {
+                UICamera.Notify(go, "OnClick", null);
+            }
+            finally
+            {
+                LogicForGfxThread.EventForGfx.Unsubscribe(handle);
+            }
+            Assert.Equal(0, published);
+        }
+    }
+}

@@ -66,5 +66,33 @@ namespace MitaTec.Tests
             }
             Assert.Equal(0, published);
         }
+
+        [Fact]
+        public void GridSlidesNewCellsIntoTheirCellsOverFrames()
+        {
+            EngineLoop.Reset();
+            GameObject gridObj = new GameObject("Grid");
+            MUIGrid grid = gridObj.AddComponent<MUIGrid>();
+            grid.maxPerLine = 2;
+            grid.cellWidth = 100f;
+            grid.cellHeight = 50f;
+            grid.addCellTweenInfo = new AddCellTween { isAddTween = true, durationForUpwards = 0.5f };
+            grid.addAlphaScaleTweenInfo = new AddAlphaScaleTween();
+            Transform[] cells = new Transform[3];
+            for (int i = 0; i < cells.Length; ++i)
+            {
+                cells[i] = new GameObject("cell" + i).transform;
+                cells[i].parent = gridObj.transform;
+            }
+
+            EngineLoop.RunFrame(0.02f);   // Start lays the grid out: each cell starts one cellGap further out per column
+            Assert.True(cells[1].localPosition.x > 100f);
+
+            EngineLoop.RunFramesUntil(() => !cells[0].GetComponent<TweenPosition>().enabled && !cells[1].GetComponent<TweenPosition>().enabled
+                && !cells[2].GetComponent<TweenPosition>().enabled, 100, 0.05f);
+            Assert.Equal(new Vector3(0f, 0f, 0f), cells[0].localPosition);
+            Assert.Equal(new Vector3(100f, 0f, 0f), cells[1].localPosition);
+            Assert.Equal(new Vector3(0f, -50f, 0f), cells[2].localPosition);
+        }
     }
 }

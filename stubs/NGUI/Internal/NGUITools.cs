@@ -56,6 +56,12 @@ public static class NGUITools
 
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
+        return AddChild(parent, (Object)prefab);
+    }
+
+    // The product's copy also takes a loaded asset as an Object (ResourceSystem.NewObject returns one).
+    public static GameObject AddChild(GameObject parent, Object prefab)
+    {
         GameObject go = Object.Instantiate(prefab) as GameObject;
         if (go != null && parent != null)
         {

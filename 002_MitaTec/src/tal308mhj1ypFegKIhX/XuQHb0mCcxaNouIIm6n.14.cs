@@ -3,8 +3,6 @@ using SyleDor;
 using MitaTec;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec.Network;
-using RCAvcomQAU2fH6wAVfF = oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF;
-using ELysJymHTvki6wJy1Fs = Am4OTTmLWjPmDFhRmAS.ELysJymHTvki6wJy1Fs;
 
 namespace tal308mhj1ypFegKIhX
 {
@@ -14,9 +12,9 @@ namespace tal308mhj1ypFegKIhX
     internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         // 同步抽奖提示标识
-        void HandleSyncLotteryHint(RCAvcomQAU2fH6wAVfF a)
+        void HandleSyncLotteryHint(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_SyncLotteryHint msg = a.Wqq1pptVeP as Msg_LC_SyncLotteryHint;
+            Msg_LC_SyncLotteryHint msg = a.ProtoData as Msg_LC_SyncLotteryHint;
 
             if (msg == null)
             {
@@ -83,9 +81,9 @@ namespace tal308mhj1ypFegKIhX
                 if (result == LotteryOpResult.Succeed)
                 {
                     // The request goes out only when the local cost check passed or was skipped.
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.LuckyDraw);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LuckyDraw);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     // 请求抽奖
                     Msg_CL_DrawReward drawReward = new Msg_CL_DrawReward();
@@ -94,8 +92,8 @@ namespace tal308mhj1ypFegKIhX
                     // The time value is passed through unchanged for the server to interpret.
                     drawReward.m_Time = time;
 
-                    jsonMessage.Wqq1pptVeP = drawReward;
-                    Ilqis5oAK5(jsonMessage);
+                    jsonMessage.ProtoData = drawReward;
+                    SendNodeMessage(jsonMessage);
                 }
                 else
                 {
@@ -160,13 +158,13 @@ namespace tal308mhj1ypFegKIhX
         {
             // Each reply message id is tied to its expected payload type; handlers cast with 'as'
             // and ignore payloads of any other type.
-            afQRzJSeQe(JsonMessageID.QueryLootInfo, typeof(Msg_LC_SyncLootInfo), HandleSyncLootInfo);
-            afQRzJSeQe(JsonMessageID.MatchLootTarget, typeof(Msg_LC_LootMatchResult), HandleLootMatchResult);
-            afQRzJSeQe(JsonMessageID.StartLoot, typeof(Msg_LC_StartLootResult), HandleStartLootResult);
-            afQRzJSeQe(JsonMessageID.OverLoot, typeof(Msg_LC_OverLootResult), UPTGYnUPNc);
-            afQRzJSeQe(JsonMessageID.GetLootHistory, typeof(Msg_LC_SyncLootHistory), zYvGjKgBwk);
-            afQRzJSeQe(JsonMessageID.GetLootAward, typeof(Msg_LC_SyncLootAward), nR9G9tj8Oh);
-            afQRzJSeQe(JsonMessageID.LootCostVitality, typeof(Msg_LC_LootCostVitality), q9tGJHko43);
+            RegisterMsgHandler(JsonMessageID.QueryLootInfo, typeof(Msg_LC_SyncLootInfo), HandleSyncLootInfo);
+            RegisterMsgHandler(JsonMessageID.MatchLootTarget, typeof(Msg_LC_LootMatchResult), HandleLootMatchResult);
+            RegisterMsgHandler(JsonMessageID.StartLoot, typeof(Msg_LC_StartLootResult), HandleStartLootResult);
+            RegisterMsgHandler(JsonMessageID.OverLoot, typeof(Msg_LC_OverLootResult), UPTGYnUPNc);
+            RegisterMsgHandler(JsonMessageID.GetLootHistory, typeof(Msg_LC_SyncLootHistory), zYvGjKgBwk);
+            RegisterMsgHandler(JsonMessageID.GetLootAward, typeof(Msg_LC_SyncLootAward), nR9G9tj8Oh);
+            RegisterMsgHandler(JsonMessageID.LootCostVitality, typeof(Msg_LC_LootCostVitality), q9tGJHko43);
         }
 
         void OpenDomain(int domainType)
@@ -175,16 +173,16 @@ namespace tal308mhj1ypFegKIhX
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.OpenDomain);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.OpenDomain);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_CL_OpenDomain msg = new Msg_CL_OpenDomain();
                     msg.DomainType = domainType;
-                    msg.Key = W9o11exkB2;
+                    msg.Key = m_Guid;
 
-                    jsonMessage.Wqq1pptVeP = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    jsonMessage.ProtoData = msg;
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -199,15 +197,15 @@ namespace tal308mhj1ypFegKIhX
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.QueryLootInfo);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryLootInfo);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_CL_QueryLootInfo msg = new Msg_CL_QueryLootInfo();
-                    msg.m_Key = W9o11exkB2;
+                    msg.m_Key = m_Guid;
 
-                    jsonMessage.Wqq1pptVeP = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    jsonMessage.ProtoData = msg;
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -222,15 +220,15 @@ namespace tal308mhj1ypFegKIhX
             {
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.MatchLootTarget);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.MatchLootTarget);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_CL_LootMatchTarget msg = new Msg_CL_LootMatchTarget();
-                    msg.m_Key = W9o11exkB2;
+                    msg.m_Key = m_Guid;
 
-                    jsonMessage.Wqq1pptVeP = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    jsonMessage.ProtoData = msg;
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -246,18 +244,18 @@ namespace tal308mhj1ypFegKIhX
                 if (MitaTec.LobbyClient.Instance.CurrentRole != null)
                 {
                     RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.LootChangeDefenseOrder);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LootChangeDefenseOrder);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_LC_LootChangeDefenseOrder msg = new Msg_LC_LootChangeDefenseOrder();
                     // The defense order is sent exactly as it is currently held locally; nothing
                     // here checks it against the partner list.
                     msg.Order.AddRange(role.LootStateInfo.FightOrder);
-                    msg.Key = W9o11exkB2;
+                    msg.Key = m_Guid;
 
-                    jsonMessage.Wqq1pptVeP = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    jsonMessage.ProtoData = msg;
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -283,16 +281,16 @@ namespace tal308mhj1ypFegKIhX
                         role.LootStateInfo.IsEntityCreated.Add(false);
                     }
 
-                    RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.LootChangeLootOrder);
+                    LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.LootChangeLootOrder);
 
-                    jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                    jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                     Msg_LC_LootChangeLootOrder msg = new Msg_LC_LootChangeLootOrder();
                     msg.Order.AddRange(role.LootStateInfo.LootOrder);
-                    msg.Key = W9o11exkB2;
+                    msg.Key = m_Guid;
 
-                    jsonMessage.Wqq1pptVeP = msg;
-                    Ilqis5oAK5(jsonMessage);
+                    jsonMessage.ProtoData = msg;
+                    SendNodeMessage(jsonMessage);
                 }
             }
             catch (System.Exception e)
@@ -316,25 +314,25 @@ namespace tal308mhj1ypFegKIhX
             {
                 LootStateInfo lootStateInfo = MitaTec.LobbyClient.Instance.CurrentRole.LootStateInfo;
                 
-                RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.StartLoot);
+                LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StartLoot);
 
-                jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+                jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
                 Msg_CL_StartLoot msg = new Msg_CL_StartLoot();
-                msg.SelfKey = W9o11exkB2;
+                msg.SelfKey = m_Guid;
                 // With no current target the key is sent as 0, and the server decides how to treat
                 // that.
                 ulong targetKey = lootStateInfo.LootTarget == null ? 0 : lootStateInfo.LootTarget.Key;
                 msg.TargetKey = targetKey;
-                jsonMessage.Wqq1pptVeP = msg;
+                jsonMessage.ProtoData = msg;
 
-                Ilqis5oAK5(jsonMessage);
+                SendNodeMessage(jsonMessage);
             }
         }
 
-        void HandleSyncLootInfo(RCAvcomQAU2fH6wAVfF a)
+        void HandleSyncLootInfo(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_SyncLootInfo msg = a.Wqq1pptVeP as Msg_LC_SyncLootInfo;
+            Msg_LC_SyncLootInfo msg = a.ProtoData as Msg_LC_SyncLootInfo;
             if (msg == null)
             {
                 return;
@@ -617,9 +615,9 @@ namespace tal308mhj1ypFegKIhX
             return info;
         }
 
-        void HandleLootMatchResult(RCAvcomQAU2fH6wAVfF a)
+        void HandleLootMatchResult(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_LootMatchResult msg = a.Wqq1pptVeP as Msg_LC_LootMatchResult;
+            Msg_LC_LootMatchResult msg = a.ProtoData as Msg_LC_LootMatchResult;
             if (msg == null)
             {
                 return;
@@ -672,9 +670,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        void HandleStartLootResult(RCAvcomQAU2fH6wAVfF a)
+        void HandleStartLootResult(LobbyMessaging.LobbyJsonMessage a)
         {
-            Msg_LC_StartLootResult msg = a.Wqq1pptVeP as Msg_LC_StartLootResult;
+            Msg_LC_StartLootResult msg = a.ProtoData as Msg_LC_StartLootResult;
             if (msg == null)
             {
                 return;
@@ -716,9 +714,9 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
 
-            RCAvcomQAU2fH6wAVfF jsonMessage = new RCAvcomQAU2fH6wAVfF(JsonMessageID.OverLoot);
+            LobbyMessaging.LobbyJsonMessage jsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.OverLoot);
 
-            jsonMessage.UUI1OMxkm7[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = W9o11exkB2;
+            jsonMessage.Json[COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776)] = m_Guid;
 
             Msg_CL_OverLoot msg = new Msg_CL_OverLoot();
             msg.IsSuccess = role.LootStateInfo.IsLootSuccess;
@@ -730,9 +728,9 @@ namespace tal308mhj1ypFegKIhX
             // The sign received at loot start is echoed back so the server can match this result
             // to that session.
             msg.Sign = role.LootStateInfo.Sign;
-            jsonMessage.Wqq1pptVeP = msg;
+            jsonMessage.ProtoData = msg;
 
-            Ilqis5oAK5(jsonMessage);
+            SendNodeMessage(jsonMessage);
         }
     } 
 }

@@ -9,15 +9,15 @@ namespace tal308mhj1ypFegKIhX {
 		/// Unlike the later request methods, this one has no try/catch, so errors reach the caller.
 		/// </summary>
 		private void BuyArenaFightCount() {
-			oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-			oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ArenaBuyFightCount);
-			IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+			LobbyMessaging.LobbyJsonMessage message = new
+			LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaBuyFightCount);
+			JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-			PUShnk1ssc().fHsh9Q9dOS());
+			Instance.Guid);
 			SyleDor.Msg_CL_ArenaBuyFightCount protoData = new
 			SyleDor.Msg_CL_ArenaBuyFightCount();
-			message.Wqq1pptVeP = protoData;
-			Ilqis5oAK5(message);
+			message.ProtoData = protoData;
+			SendNodeMessage(message);
 		}
 		
 		/// <summary>
@@ -34,28 +34,28 @@ namespace tal308mhj1ypFegKIhX {
 					// it.
 					if (role != null) {
 						role.ArenaStateInfo.BeginFight();
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF arenaMessage = new
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.ArenaBeginFight);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(arenaMessage.UUI1OMxkm7,
+						LobbyMessaging.LobbyJsonMessage arenaMessage = new
+						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaBeginFight);
+						JsonDataExtensions.JsonDataExtensions2.SetULong(arenaMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-						PUShnk1ssc().fHsh9Q9dOS());
+						Instance.Guid);
 						SyleDor.Msg_CL_ArenaBeginFight arenaData = new
 						SyleDor.Msg_CL_ArenaBeginFight();
-						arenaMessage.Wqq1pptVeP = arenaData;
-						Ilqis5oAK5(arenaMessage);
+						arenaMessage.ProtoData = arenaData;
+						SendNodeMessage(arenaMessage);
 					}
 				} else if (role.PvapSubType == MitaTec.PvapScene_SubType.kTalentDungeon) {
 					if (role != null) {
 						role.TalentDungeon.BeginFight();
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF dungeonMessage = new
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.TDBeginFight);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(dungeonMessage.UUI1OMxkm7,
+						LobbyMessaging.LobbyJsonMessage dungeonMessage = new
+						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.TDBeginFight);
+						JsonDataExtensions.JsonDataExtensions2.SetULong(dungeonMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-						PUShnk1ssc().fHsh9Q9dOS());
+						Instance.Guid);
 						SyleDor.Msg_CL_TDBeginFight dungeonData = new
 						SyleDor.Msg_CL_TDBeginFight();
-						dungeonMessage.Wqq1pptVeP = dungeonData;
-						Ilqis5oAK5(dungeonMessage);
+						dungeonMessage.ProtoData = dungeonData;
+						SendNodeMessage(dungeonMessage);
 					}
 				}
 			} else if (MitaTec.WorldSystem.Instance.IsLootScene()) {
@@ -86,18 +86,18 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void QueryTDMatchGroup(bool isNext) {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QueryTDMatchGroup);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryTDMatchGroup);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_QueryTDMatchGroup protoData = new
 				SyleDor.Msg_CL_QueryTDMatchGroup();
 				// isNext is passed to the server unchanged and selects the next group rather than
 				// the current one.
 				protoData.IsNext = isNext;
-				message.Wqq1pptVeP = protoData;
-				Ilqis5oAK5(message);
+				message.ProtoData = protoData;
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -108,15 +108,15 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void QuerySkillInfos() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QuerySkillInfos);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuerySkillInfos);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_RequestSkillInfos protoData = new
 				SyleDor.Msg_CL_RequestSkillInfos();
-				message.Wqq1pptVeP = protoData;
-				Ilqis5oAK5(message);
+				message.ProtoData = protoData;
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -144,16 +144,16 @@ namespace tal308mhj1ypFegKIhX {
 				if (role != null) {
 					role.TalentDungeon.SaveChallengeDropId(guid);
 				}
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartTDChallenge);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartTDChallenge);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_StartTDChallenge protoData = new
 				SyleDor.Msg_CL_StartTDChallenge();
 				protoData.Guid = guid;
-				message.Wqq1pptVeP = protoData;
-				Ilqis5oAK5(message);
+				message.ProtoData = protoData;
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -164,15 +164,15 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void BuyTDFightCount() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.BuyTDFightCount);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyTDFightCount);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_BuyTDFightCount protoData = new
 				SyleDor.Msg_CL_BuyTDFightCount();
-				message.Wqq1pptVeP = protoData;
-				Ilqis5oAK5(message);
+				message.ProtoData = protoData;
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -183,15 +183,15 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void QueryFightingScoreRank() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.QueryFightingScoreRank);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryFightingScoreRank);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CLC_QueryFightingScoreRank protoData = new
 				SyleDor.Msg_CLC_QueryFightingScoreRank();
-				message.Wqq1pptVeP = protoData;
-				Ilqis5oAK5(message);
+				message.ProtoData = protoData;
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -202,16 +202,16 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void StartPartnerBattle(int indexId) {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.StartPartnerBattle);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartPartnerBattle);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_StartPartnerBattle protoData = new
 				SyleDor.Msg_CL_StartPartnerBattle();
 				protoData.m_IndexId = indexId;
-				message.Wqq1pptVeP = protoData;
-				Ilqis5oAK5(message);
+				message.ProtoData = protoData;
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -222,19 +222,19 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void EndPartnerBattle(int battleResult) {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.EndPartnerBattle);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.EndPartnerBattle);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
+				Instance.Guid);
 				SyleDor.Msg_CL_EndPartnerBattle protoData = new
 				SyleDor.Msg_CL_EndPartnerBattle();
 				protoData.m_BattleResult = battleResult;
 				// Reads CurrentRole without a null check; a null role throws, and the catch below
 				// logs it and sends nothing.
 				protoData.m_MatchKey = MitaTec.LobbyClient.Instance.CurrentRole.MatchKey;
-				message.Wqq1pptVeP = protoData;
-				Ilqis5oAK5(message);
+				message.ProtoData = protoData;
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -248,12 +248,12 @@ namespace tal308mhj1ypFegKIhX {
 		/// </summary>
 		private void BuyPartnerCombatTicket() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.BuyPartnerCombatTicket);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyPartnerCombatTicket);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
-				Ilqis5oAK5(message);
+				Instance.Guid);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -267,12 +267,12 @@ namespace tal308mhj1ypFegKIhX {
 		/// </summary>
 		private void RefreshPartnerCombat() {
 			try {
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RefreshPartnerCombat);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anj1LZuq3o(message.UUI1OMxkm7,
+				LobbyMessaging.LobbyJsonMessage message = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefreshPartnerCombat);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(message.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776),
-				PUShnk1ssc().fHsh9Q9dOS());
-				Ilqis5oAK5(message);
+				Instance.Guid);
+				SendNodeMessage(message);
 			}
 			catch (Exception ex) {
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3792),
@@ -281,18 +281,18 @@ namespace tal308mhj1ypFegKIhX {
 			}
 		}
 		
-		private void HandleVersionVerifyResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+		private void HandleVersionVerifyResult(LobbyMessaging.LobbyJsonMessage message) {
 			MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13680),
 			eLc1GvodaL,
 			VLs1hiA22O);
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
-			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			LitJson.JsonData jsonData = message.Json;
+			int result = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
-			int flag = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			int flag = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13824));
-			MitaTec.GlobalVariables.Instance.ShopMask = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.rVGoXCeWG0(jsonData,
+			MitaTec.GlobalVariables.Instance.ShopMask = JsonDataExtensions.JsonDataExtensions2.GetLong(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13850));
-			string info = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string info = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13874));
 			// A non-zero result stops here. The flag, the login request and the info event below
 			// are reached only when result is 0.
@@ -327,13 +327,13 @@ namespace tal308mhj1ypFegKIhX {
 			// Login modes other than DirectLogin and FullAccount send no login request.
 			if (pBr1inCbBn == MitaTec.Network.LoginMode.DirectLogin) {
 				LitJson.JsonData directLoginData = new LitJson.JsonData();
-				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = zQT1ErYNV9;
+				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = m_Text2;
 				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = AIP1mSi4ad;
-				BQsReUjBAH(MitaTec.JsonMessageID.DirectLogin,
+				SendJsonMessage(MitaTec.JsonMessageID.DirectLogin,
 				directLoginData);
 			} else if (pBr1inCbBn == MitaTec.Network.LoginMode.FullAccount) {
 				LitJson.JsonData accountLoginData = new LitJson.JsonData();
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = zQT1ErYNV9;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = m_Text2;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12034)] = amc1VZ08dy;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12054)] = zFD1TwirkN;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12080)] = ekw171eIkw;
@@ -346,10 +346,10 @@ namespace tal308mhj1ypFegKIhX {
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12158)] = eLc1GvodaL.Length > 0? eLc1GvodaL:qk9i1B1yNX();
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12192)] = VLs1hiA22O;
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12226)] = Wn21oM55OB;
-				// The account login request is sent only when zQT1ErYNV9 is non-null, yet the info
+				// The account login request is sent only when m_Text2 is non-null, yet the info
 				// event below is raised either way.
-				if (zQT1ErYNV9 != null) {
-					BQsReUjBAH(MitaTec.JsonMessageID.AccountLogin,
+				if (m_Text2 != null) {
+					SendJsonMessage(MitaTec.JsonMessageID.AccountLogin,
 					accountLoginData);
 				}
 			}
@@ -358,31 +358,31 @@ namespace tal308mhj1ypFegKIhX {
 			info);
 		}
 		
-		private void HandleAccountLoginResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
-			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+		private void HandleAccountLoginResult(LobbyMessaging.LobbyJsonMessage message) {
+			LitJson.JsonData jsonData = message.Json;
+			int result = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
-			string firstText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string firstText = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14102));
-			string secondText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string secondText = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14128));
-			string thirdText = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData,
+			string thirdText = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14142));
-			int prefix = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+			int prefix = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14160));
-			PUShnk1ssc().B3thF84Ach(false);
-			// When qeohzyYG53 is set this reply goes down a separate path. On success it asks for
+			Instance.B3thF84Ach(false);
+			// When m_Flag2 is set this reply goes down a separate path. On success it asks for
 			// the role list again without raising any interface event; on failure it returns
 			// before the result event at the end is published.
-			if (qeohzyYG53) {
+			if (m_Flag2) {
 				if (result == 0) {
-					MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
-					oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF reconnectRoleList = new
-					oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleList);
-					IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(reconnectRoleList.UUI1OMxkm7,
+					MitaTec.LobbyClient.Instance.AccountInfo.Account = m_Text2;
+					LobbyMessaging.LobbyJsonMessage reconnectRoleList = new
+					LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleList);
+					JsonDataExtensions.JsonDataExtensions2.SetString(reconnectRoleList.Json,
 					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
-					zQT1ErYNV9);
-					Ilqis5oAK5(reconnectRoleList);
+					m_Text2);
+					SendNodeMessage(reconnectRoleList);
 					return;
 				
 				}
@@ -396,25 +396,25 @@ namespace tal308mhj1ypFegKIhX {
 				return;
 			
 			}
-			// Outside the qeohzyYG53 path, result 1 gets no extra handling, and every result,
+			// Outside the m_Flag2 path, result 1 gets no extra handling, and every result,
 			// success included, falls through to the closing result event.
 			if (result == 0) {
 				MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6190),
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
 				- 1);
-				MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF roleListMessage = new
-				oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleList);
-				IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(roleListMessage.UUI1OMxkm7,
+				MitaTec.LobbyClient.Instance.AccountInfo.Account = m_Text2;
+				LobbyMessaging.LobbyJsonMessage roleListMessage = new
+				LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleList);
+				JsonDataExtensions.JsonDataExtensions2.SetString(roleListMessage.Json,
 				vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
-				zQT1ErYNV9);
-				Ilqis5oAK5(roleListMessage);
+				m_Text2);
+				SendNodeMessage(roleListMessage);
 			} else if (result != 1) {
 				if (result == 3) {
 					MitaTec.WorldSystem.Instance.PutMessageNoticeDict(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13554));
 				} else if (result == 6) {
-					PUShnk1ssc().B3thF84Ach(true);
-					PUShnk1ssc().O0ghKpDJmy(- 1);
+					Instance.B3thF84Ach(true);
+					Instance.O0ghKpDJmy(- 1);
 				} else if (result == 7) {
 					UE6ifUBrPU();
 					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14040),
@@ -443,12 +443,12 @@ namespace tal308mhj1ypFegKIhX {
 		/// <summary>
 		/// The account is stored only on success, but the result event is raised for every result.
 		/// </summary>
-		private void HandleAccountCheckResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
-			int result = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData,
+		private void HandleAccountCheckResult(LobbyMessaging.LobbyJsonMessage message) {
+			LitJson.JsonData jsonData = message.Json;
+			int result = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
 			if (result == 0) {
-				MitaTec.LobbyClient.Instance.AccountInfo.Account = zQT1ErYNV9;
+				MitaTec.LobbyClient.Instance.AccountInfo.Account = m_Text2;
 			}
 			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14266),
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870),
@@ -458,22 +458,22 @@ namespace tal308mhj1ypFegKIhX {
 		/// <summary>
 		/// Does nothing at all if the payload is not a Msg_LC_RoleListResult; no event is raised.
 		/// </summary>
-		private void HandleRoleListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+		private void HandleRoleListResult(LobbyMessaging.LobbyJsonMessage message) {
 			bool succeeded = false;
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
-			SyleDor.Msg_LC_RoleListResult protoData = message.Wqq1pptVeP as
+			LitJson.JsonData jsonData = message.Json;
+			SyleDor.Msg_LC_RoleListResult protoData = message.ProtoData as
 			SyleDor.Msg_LC_RoleListResult;
 			if (protoData != null) {
 				int result = protoData.m_Result;
-				// While qeohzyYG53 is set, this looks for W9o11exkB2 among the returned roles. If
+				// While m_Flag2 is set, this looks for m_Guid among the returned roles. If
 				// found, it enters that role directly; if not, it calls he5CSBrHqK. It always
 				// returns before the list is rebuilt.
-				if (qeohzyYG53) {
+				if (m_Flag2) {
 					bool found = false;
 					if (protoData.m_UserInfos != null && protoData.m_UserInfos.Count > 0) {
 						int count = protoData.m_UserInfos.Count;
 						for (int i = 0; i < count; i++) {
-							if (W9o11exkB2 == protoData.m_UserInfos[i].m_UserGuid) {
+							if (m_Guid == protoData.m_UserInfos[i].m_UserGuid) {
 								found = true;
 								break;
 							
@@ -481,16 +481,16 @@ namespace tal308mhj1ypFegKIhX {
 						}
 					}
 					if (found) {
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF enterMessage = new
-						oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF(MitaTec.JsonMessageID.RoleEnter);
-						IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.Cd015na8d5(enterMessage.UUI1OMxkm7,
+						LobbyMessaging.LobbyJsonMessage enterMessage = new
+						LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RoleEnter);
+						JsonDataExtensions.JsonDataExtensions2.SetString(enterMessage.Json,
 						vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060),
 						MitaTec.LobbyClient.Instance.AccountInfo.Account);
 						SyleDor.Msg_CL_RoleEnter enterData = new
 						SyleDor.Msg_CL_RoleEnter();
-						enterData.m_Guid = W9o11exkB2;
-						enterMessage.Wqq1pptVeP = enterData;
-						Ilqis5oAK5(enterMessage);
+						enterData.m_Guid = m_Guid;
+						enterMessage.ProtoData = enterData;
+						SendNodeMessage(enterMessage);
 					} else {
 						MitaTec.WorldSystem.Instance.ReturnToLogin();
 					}
@@ -525,16 +525,16 @@ namespace tal308mhj1ypFegKIhX {
 			}
 		}
 		
-		private void HandleNameListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message) {
+		private void HandleNameListResult(LobbyMessaging.LobbyJsonMessage message) {
 			List<string> names = new
 			List<string>();
-			LitJson.JsonData jsonData = message.UUI1OMxkm7;
+			LitJson.JsonData jsonData = message.Json;
 			LitJson.JsonData nameArray = jsonData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14346)];
 			// A missing or non-array entry raises an empty list; indexing a missing key may throw
 			// before this point.
 			if (nameArray.IsArray && nameArray.Count > 0) {
 				for (int i = 0; i < nameArray.Count; i++) {
-					names.Add(IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.EJH1BsyeqT(nameArray[i]));
+					names.Add(JsonDataExtensions.JsonDataExtensions2.GetString(nameArray[i]));
 				}
 			}
 			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14372),

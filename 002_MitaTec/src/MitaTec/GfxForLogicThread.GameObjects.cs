@@ -32,12 +32,28 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 用逻辑层算出的网格数据（每3个float一个顶点，每3个int一个三角形）建一个对象并以id登记。
+        /// 用逻辑层算出的网格数据（每3个float一个顶点，每3个int一个三角形）建一个带网格的对象并以id登记；
+        /// material是材质所用着色器的名字。
         /// </summary>
         public static void CreateGameObjectWithMeshData(int id, List<float> vertices, List<int> triangles, string material, bool visible)
         {
+            UnityEngine.Vector3[] points = new UnityEngine.Vector3[vertices.Count / 3];
+            for (int i = 0; i < points.Length; ++i) {
+                points[i] = new UnityEngine.Vector3(vertices[i * 3], vertices[i * 3 + 1], vertices[i * 3 + 2]);
+            }
+            int[] indices = triangles.ToArray();
             QueueGfxAction(() => {
                 GameObject obj = new GameObject(id.ToString());
+                Mesh mesh = new Mesh();
+                mesh.vertices = points;
+                mesh.triangles = indices;
+                mesh.RecalculateNormals();
+                obj.AddComponent<MeshFilter>().mesh = mesh;
+                MeshRenderer renderer = obj.AddComponent<MeshRenderer>();
+                Shader shader = Shader.Find(material);
+                if (null != shader) {
+                    renderer.material = new Material(shader);
+                }
                 obj.SetActive(visible);
                 LogicForGfxThread.RememberGameObject(id, obj, null);
             });
@@ -98,6 +114,58 @@ namespace MitaTec
                     obj.transform.localRotation = Quaternion.Euler(0, (float)(radian * 180 / Math.PI), 0);
                 }
             });
+        }
+        /// <summary>
+        /// 把对象连同子对象放到名为layerName的层
+        /// </summary>
+        public static void SetLayer(int id, string layerName)
+        {
+            QueueGfxAction(() => {
+                GameObject obj = LogicForGfxThread.GetGameObject(id);
+                int layer = LayerMask.NameToLayer(layerName);
+                if (null != obj && layer >= 0) {
+                    SetLayerRecursively(obj.transform, layer);
+                }
+            });
+        }
+        /// <summary>
+        /// 角色被遮挡时的透视效果：半径与屏幕位置交给对象所有渲染器材质上的_BlockedRadius/_BlockedPos参数。
+        /// </summary>
+        public static void SetBlockedShader(int id, uint radius, float x, float y)
+        {
+            QueueGfxAction(() => {
+                GameObject obj = LogicForGfxThread.GetGameObject(id);
+                if (null != obj) {
+                    foreach (Renderer renderer in obj.GetComponentsInChildren<Renderer>()) {
+                        Material mat = renderer.material;
+                        if (null != mat) {
+                            mat.SetFloat("_BlockedRadius", radius);
+                            mat.SetVector("_BlockedPos", new UnityEngine.Vector4(x, y, 0, 0));
+                        }
+                    }
+                }
+            });
+        }
+        /// <summary>
+        /// 在对象所在的位置播放资源里名为sound的声音；dir是发声者的朝向，声音不分方向。
+        /// </summary>
+        public static void PlaySound(int id, string sound, float dir)
+        {
+            QueueGfxAction(() => {
+                GameObject obj = LogicForGfxThread.GetGameObject(id);
+                AudioClip clip = Resources.Load<AudioClip>(sound);
+                if (null != obj && null != clip) {
+                    AudioSource.PlayClipAtPoint(clip, obj.transform.position);
+                }
+            });
+        }
+
+        private static void SetLayerRecursively(Transform t, int layer)
+        {
+            t.gameObject.layer = layer;
+            for (int i = 0; i < t.childCount; ++i) {
+                SetLayerRecursively(t.GetChild(i), layer);
+            }
         }
     }
 }

@@ -53,5 +53,30 @@ namespace MitaTec.Tests
             Assert.Null(role.GetItemData(11UL));
             Assert.True(role.IsItemBagEnough(RoleInfo.c_MaxItemNum));
         }
+
+        [Fact]
+        public void TalentCardReadsItsAttributeFromTheTableRowAndGrowsWithTheCardLevel()
+        {
+            ItemAttributeConfig row = new ItemAttributeConfig();
+            row.AttributeId = (int)AttributeId.kAddAttackDamageRate;
+            row.ParamValues = new List<string> { "0.1", "0.2" };
+            row.LevelAddValues = new List<string> { "0.05", "0.02" };
+            TalentManager talents = new TalentManager();
+            TalentCard card = talents.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemId = 2, Level = 3 });
+
+            card.AddAttribute(row);
+
+            AddAttackDamageRate attr = talents.GetTalentAttribute(AttributeId.kAddAttackDamageRate) as AddAttackDamageRate;
+            Assert.NotNull(attr);
+            Assert.Equal(0.2f, attr.DamageRate, 4);
+            Assert.Equal(0.24f, attr.TriggerRate, 4);
+
+            TalentManager fight = talents.Copy();
+            card.SetItemExperience(1, 0);
+            AddAttackDamageRate fightAttr = fight.GetTalentAttribute(AttributeId.kAddAttackDamageRate) as AddAttackDamageRate;
+            Assert.NotSame(attr, fightAttr);
+            Assert.Equal(0.2f, fightAttr.DamageRate, 4);
+            Assert.Equal(0.1f, attr.DamageRate, 4);
+        }
     }
 }

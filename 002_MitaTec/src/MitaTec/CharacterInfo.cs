@@ -41,6 +41,10 @@ namespace MitaTec
             m_IsGfxStateFlagChanged = false;
             m_DeadTime = 0;
             m_KillerId = 0;
+            m_LastAttackerId = 0;
+            m_UltraArmor = false;
+            m_ControllerObject = null;
+            m_ControlledObject = null;
             m_LevelChanged = false;
             m_HpMaxCoefficient = 1.0f;
             m_EnergyMaxCoefficient = 1.0f;
@@ -308,6 +312,76 @@ namespace MitaTec
             set { m_IsGfxStateFlagChanged = value; }
         }
 
+        public bool IsHaveGfxStateFlag(GfxCharacterState_Type flag)
+        {
+            return (m_GfxStateFlag & (int)flag) != 0;
+        }
+
+        /// <summary>
+        /// A skill of a character in ultra armor cannot be interrupted.
+        /// </summary>
+        public bool UltraArmor
+        {
+            get { return m_UltraArmor; }
+            set { m_UltraArmor = value; }
+        }
+
+        // 受击信息
+        public int LastAttackerId
+        {
+            get { return m_LastAttackerId; }
+        }
+
+        /// <summary>
+        /// Records a hit the server reported: who hit, and the hit point and energy change
+        /// (negative for damage). A killing hit makes the attacker the killer.
+        /// </summary>
+        public void SetAttackerInfo(int attackerId, int impactId, bool isKilled, bool isCritical, bool isOrdinary, int hpDamage, int energyDamage)
+        {
+            m_LastAttackerId = attackerId;
+            if (isKilled)
+            {
+                m_KillerId = attackerId;
+            }
+            if (hpDamage < 0)
+            {
+                m_CombatStatisticInfo.TotalDamageToMyself += -hpDamage;
+            }
+        }
+
+        // 控制关系（一个角色控制另一个）
+        public CharacterInfo ControllerObject
+        {
+            get { return m_ControllerObject; }
+        }
+
+        public CharacterInfo ControlledObject
+        {
+            get { return m_ControlledObject; }
+        }
+
+        public static void ControlObject(CharacterInfo controller, CharacterInfo controlled)
+        {
+            if (controller == null || controlled == null)
+            {
+                return;
+            }
+            controller.m_ControlledObject = controlled;
+            controlled.m_ControllerObject = controller;
+        }
+
+        public static void ReleaseControlObject(CharacterInfo controller, CharacterInfo controlled)
+        {
+            if (controller != null && controller.m_ControlledObject == controlled)
+            {
+                controller.m_ControlledObject = null;
+            }
+            if (controlled != null && controlled.m_ControllerObject == controller)
+            {
+                controlled.m_ControllerObject = null;
+            }
+        }
+
         // 剧情标记
         public bool IsControlByStory
         {
@@ -424,6 +498,10 @@ namespace MitaTec
         protected int m_GfxStateFlag;
         protected bool m_IsGfxStateFlagChanged;
         protected bool m_IsControlByStory;
+        protected bool m_UltraArmor;
+        protected int m_LastAttackerId;
+        protected CharacterInfo m_ControllerObject;
+        protected CharacterInfo m_ControlledObject;
         protected int m_StoryFlag;
         protected bool m_AIEnable = true;
         protected SceneContextInfo m_SceneContext;

@@ -7,5 +7,22 @@ namespace MitaTec
     {
         public const int c_MaxSlotNum = 3;
         public ItemDataInfo[] Slots = new ItemDataInfo[c_MaxSlotNum];
+
+        public ItemDataInfo GetGem(int slot)
+        {
+            if (slot >= 0 && slot < c_MaxSlotNum)
+            {
+                return Slots[slot];
+            }
+            return null;
+        }
+
+        public void InlayGem(int slot, ItemDataInfo gem)
+        {
+            if (slot >= 0 && slot < c_MaxSlotNum)
+            {
+                Slots[slot] = gem;
+            }
+        }
     }
 }

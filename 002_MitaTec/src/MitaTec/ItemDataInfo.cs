@@ -89,10 +89,24 @@ namespace MitaTec
             set { m_IsCanTrade = value; }
         }
 
+        /// <summary>
+        /// The experience gathered toward the next level (the lobby sends it per level).
+        /// </summary>
+        public int CurLevelExperience
+        {
+            get { return m_Experience; }
+        }
+
         public DateTime CreateTime
         {
             get { return m_CreateTime; }
             set { m_CreateTime = value; }
+        }
+
+        public ItemDataInfo Clone()
+        {
+            ItemDataInfo item = (ItemDataInfo)MemberwiseClone();
+            return item;
         }
 
         private ulong m_ItemGuid = 0;

@@ -35,7 +35,6 @@ namespace MitaTec
             m_ReleaseTime = 0;
             m_DeadSkillId = 0;
             m_DeadSounds.Clear();
-            m_UltraArmor = false;
             m_LifeEndTime = 0;
             m_BloodNum = 1;
         }
@@ -192,15 +191,6 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// A skill of an npc in ultra armor cannot be interrupted.
-        /// </summary>
-        public bool UltraArmor
-        {
-            get { return m_UltraArmor; }
-            set { m_UltraArmor = value; }
-        }
-
-        /// <summary>
         /// Time (ms) the npc's life ends; 0 or less for no fixed lifetime.
         /// </summary>
         public long LifeEndTime
@@ -258,7 +248,6 @@ namespace MitaTec
         private long m_ReleaseTime;
         private int m_DeadSkillId;
         private List<string> m_DeadSounds = new List<string>();
-        private bool m_UltraArmor;
         private long m_LifeEndTime;
         private long m_MeetEnemyStayTime;
         private long m_MeetEnemyWalkTime;

@@ -416,7 +416,7 @@ namespace MitaTec
         {
             if (pos >= 0 && pos < c_MaxEquipmentNum && slot >= 0 && slot < GemDataInfo.c_MaxSlotNum)
             {
-                m_Gems[pos].Slots[slot] = gem;
+                m_Gems[pos].InlayGem(slot, gem);
             }
         }
 

@@ -17,11 +17,19 @@ namespace MitaTec
 
         public abstract AttributeId GetId();
 
-        public abstract void Init(List<string> attri_list, List<string> level_add);
+        public virtual void Init(List<string> attri_list, List<string> level_add)
+        {
+        }
 
-        public abstract void UpdateToLevel(int level);
+        public virtual void UpdateToLevel(int level)
+        {
+            m_Level = level;
+        }
 
-        public abstract string FormatDescribe(string format_str, bool isLevelUp);
+        public virtual string FormatDescribe(string format_str, bool isLevelUp)
+        {
+            return format_str;
+        }
 
         public virtual void Equip(CharacterInfo owner)
         {
@@ -33,6 +41,15 @@ namespace MitaTec
 
         public virtual void Reset()
         {
+        }
+
+        /// <summary>
+        /// The attribute table's row this attribute was read from (its texts and parameters).
+        /// </summary>
+        public ItemAttributeConfig Config
+        {
+            get { return m_Config; }
+            set { m_Config = value; }
         }
 
         public int Level
@@ -52,5 +69,6 @@ namespace MitaTec
 
         protected int m_Level = 1;
         protected bool m_IsActive = false;
+        protected ItemAttributeConfig m_Config = null;
     }
 }

@@ -70,6 +70,29 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// Adds the attribute of the next phase made from its attribute table row: the class the
+        /// row's AttributeId names, read from the row's parameters. An id no class answers adds
+        /// nothing.
+        /// </summary>
+        public TalentAttribute AddAttribute(ItemAttributeConfig config)
+        {
+            if (config == null)
+            {
+                return null;
+            }
+            TalentAttribute attr = AttributeCreator.Instance.Create((AttributeId)config.AttributeId);
+            if (attr == null)
+            {
+                return null;
+            }
+            attr.Config = config;
+            attr.Init(config.ParamValues != null ? config.ParamValues : new List<string>(),
+                config.LevelAddValues != null ? config.LevelAddValues : new List<string>());
+            AddAttribute(attr);
+            return attr;
+        }
+
+        /// <summary>
         /// A card copied for a fight: the same item values, kind and attributes.
         /// </summary>
         public TalentCard Copy()
@@ -85,7 +108,20 @@ namespace MitaTec
                 item.Experience = m_Item.Experience;
                 card.m_Item = item;
             }
-            card.m_Attributes.AddRange(m_Attributes);
+            // Attributes read from a table row are made anew, so the fight's counters and
+            // cooldowns stay off the role's card; others are shared.
+            foreach (TalentAttribute attr in m_Attributes)
+            {
+                if (attr != null && attr.Config != null)
+                {
+                    card.AddAttribute(attr.Config);
+                }
+                else
+                {
+                    card.m_Attributes.Add(attr);
+                }
+            }
+            card.RefreshAttributeLevel();
             return card;
         }
 

@@ -132,6 +132,120 @@ namespace MitaTec
 		private int m_MaxComboCount;
 		
 		private static HighlightPromptDelegation s_OnHighlightPrompt;
+
+		// The running scene: its config, units and load state; null until ChangeScene.
+		private hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK L33u5KG758;
+
+		// Timing checkpoints of the stages of one Update pass.
+		private WorldStateInfo GvYu9rsn1Y;
+
+		// The scroll messages from the config and the week-limited activity counters.
+		private List<IWorldSystemFunc> WCJuBiuVpA;
+
+		// Ids of the debug cell meshes shown by UpdateCells.
+		private List<int> VOSWiFyJbF;
+
+		// Last time Update ran its 60-second network step.
+		private long IlPu4CXE41;
+
+		// Last time ReturnToLogin ran while the scene was not entered.
+		private long muLubqxVeU;
+
+		// Local time the current battle scene finished loading.
+		private long wtPu2JEKDf;
+
+		// Last time CheckUserNetState ran in its 10-second step.
+		private long qXsunshsJQ;
+
+		// Last time TickActivityCircler ran.
+		private long WNQuQxAZjb;
+
+		// Last time TickWeekLimitActivityCircler ran.
+		private long cvbuSINxik;
+
+		// Last time TickRecover applied a recovery step.
+		private long UDWWmJYrhc;
+
+		// Last time UpdateAutoFindRoadStuck checked the positions.
+		private long o5XWo29Xw2;
+
+		// Last time UpdatePlayerForceFollow asked the partner to follow.
+		private long t1cWa762uN;
+
+		// Last time CheckUserVectorCollision asked to stop a blocked move.
+		private long jKLWMjI5TL;
+
+		// Whether the camera is in its combat setting.
+		private bool x9TWcEbcSk;
+
+		// Forces UpdateCameraState to apply the camera setting (ForceUpdateCamerState).
+		private bool FLAWEiSfGW;
+
+		// Camera control set by SetCameraSate.
+		private bool O3uWvcwnAG;
+
+		// Whether the player was in camera-control AI when camera control was turned on.
+		private bool AgPW3om4SE;
+
+		// Set on entering a battle stage; lets the camera leave its combat setting once no combat NPC is alive.
+		private bool WwBWGRsaCS;
+
+		// IsStageClearing.
+		private bool WhbWDXipZh;
+
+		// Set when an NPC dies, read by _Tick.
+		private bool IY9WOvqdCU;
+
+		// HeroShootState: target switching by SwitchTarget and LockTarget.
+		private bool F5buYPQbWo;
+
+		// IsChangeWeapon.
+		private bool A6du67T7PC;
+
+		// IsHeroControlActive.
+		private bool lAdWIvoA15;
+
+		// Whether the debug cell meshes exist.
+		private bool pStWRQV0A3;
+
+		// CurDashIndex: id of the user SwitchTarget and LockTarget remember.
+		private int fvlujxEtu5;
+
+		// Next user id tried for a remote observer.
+		private int zutWy0BFwJ;
+
+		// Number of remote observers shown with their own looks.
+		private int IZLWdCTeTL;
+
+		// MaxCityUsers.
+		private int jBXWslWCSu;
+
+		// Step counter of TickSendPosition.
+		private int vF1uU4fRAZ;
+
+		// Which mate TickSendPosition asks the position of next.
+		private int uNSueBQFvD;
+
+		// Single-player scene that AdjustSceneId falls back to.
+		private int NE0WhBQMnp;
+
+		// CurMpvpHealthBarUserId.
+		private int UZkWXbHR7M;
+
+		// WaitMatchSceneId.
+		private int ayPuJH4c0u;
+
+		// SkillBufferId.
+		private int AiXWpo66Ua;
+
+		// CampId.
+		private int uEWW1gakGw;
+
+		private int GXWW8CwVid;
+
+		private int dmqWTg698j;
+
+		private int RQ1WlBmRqU;
 		
 		/// <summary>
 		/// Drives the talent dungeon duel each tick: it creates partners and the target once, runs
@@ -167,7 +281,7 @@ namespace MitaTec
 				// The opponent is built only after the local partners, and the second argument is
 				// false; the result is kept so later ticks can update it and check whether its
 				// team is dead.
-				talentDungeon.TargetInfo = this.CreateArenaTarget(talentDungeon.ChallengeTarget, false);
+				talentDungeon.TargetInfo = this.CreateArenaRobot(talentDungeon.ChallengeTarget, false);
 			}
 			// Until the fight begins, the target's fighting score is copied from the challenge
 			// data on every tick, so any change to it during the countdown shows up.
@@ -207,7 +321,7 @@ namespace MitaTec
 			// 1f means full health, so every duel starts with partners at 100 percent no matter
 			// how an earlier fight left them.
 			a.PartnerStateInfo.ActivePartnerHpPercent = 1f;
-			UserInfo userInfo = this.GetPlayerSelf();
+			UserInfo userInfo = this.GetLocalUserInfo();
 			this.RefreshPartnerList(userInfo.GetId());
 			a.TalentDungeon.CreatedPartners.Clear();
 			// Placement slot index; it advances for every partner in the list, so slots follow
@@ -215,7 +329,7 @@ namespace MitaTec
 			int num = 0;
 			foreach (PartnerInfo current in userInfo.GetPartnerInfo())
 			{
-				NpcInfo npcInfo = this.CreatePartnerNpc(userInfo, current, 1f);
+				NpcInfo npcInfo = this.CreateNpcFromRobot(userInfo, current, 1f);
 				if (npcInfo != null)
 				{
 					npcInfo.IsArenaPartner = true;
@@ -223,9 +337,9 @@ namespace MitaTec
 					// holding unique ids.
 					a.TalentDungeon.CreatedPartners.Add(current.Id, npcInfo);
 				}
-				this.PlacePartner(npcInfo, userInfo.GetCampId(), num);
+				this.writePartnerPos(npcInfo, userInfo.GetCampId(), num);
 				num++;
-				this.SyncNpcToGfx(npcInfo);
+				this.AddPartnerGridBar(npcInfo);
 			}
 			this.RefreshPartnerList(userInfo.GetId());
 		}
@@ -245,12 +359,12 @@ namespace MitaTec
 				return;
 			}
 			bool flag = false;
-			if (this.IsTeamDead(this.GetPlayerSelf(), a.CreatedPartners))
+			if (this.IsPartnersAllDead(this.GetLocalUserInfo(), a.CreatedPartners))
 			{
 				flag = false;
 				a.IsChallengeOver = true;
 			}
-			else if (this.IsTeamDead(a.TargetInfo, a.ChallengeTarget.CreatedPartners))
+			else if (this.IsPartnersAllDead(a.TargetInfo, a.ChallengeTarget.CreatedPartners))
 			{
 				flag = true;
 				a.IsChallengeOver = true;
@@ -320,9 +434,9 @@ namespace MitaTec
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.GM_SET_SUMMON_TALENT_GEM, "WorldSystem", new MyAction(this.OnGmSetSummonTalentGem));
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.GM_SET_SUMMON_TALENT_GRID, "WorldSystem", new MyAction(this.OnGmSetSummonTalentGrid));
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.LOGIC_CHANGE_SCENE, "WorldSystem", new MyAction(this.ReturnToLogin));
-			GetNpcManager().OnDamage = new DamageDelegation(this.OnNpcDamage);
-			this.GetUserManager().OnDamage = new DamageDelegation(this.OnUserDamage);
-			this.GetUserManager().OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);
+			NpcManager.OnDamage = new DamageDelegation(this.OnNpcDamage);
+			this.UserManager.OnDamage = new DamageDelegation(this.OnUserDamage);
+			this.UserManager.OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);
 		}
 		
 		public bool GetLookAt(out float x, out float y, out float z)
@@ -349,12 +463,12 @@ namespace MitaTec
 		/// </summary>
 		private void OnUserDamage(int a, int b, bool c, bool d, int e, int f)
 		{
-			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacterById(b);
+			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacter(b);
 			if (this.IsPvpScene())
 			{
 				if (this.IsRelatedToPlayerOrPartner(b, a) && GlobalVariables.Instance.IsDamageNumOpen)
 				{
-					UserInfo userInfo = WorldSystem.Instance.GetCharacterById(a) as UserInfo;
+					UserInfo userInfo = WorldSystem.Instance.GetCharacter(a) as UserInfo;
 					if (userInfo != null)
 					{
 						userInfo.GetMovementStateInfo().GetPosition3D();
@@ -383,12 +497,12 @@ namespace MitaTec
 				}
 				return;
 			}
-			UserInfo userInfo2 = WorldSystem.Instance.GetCharacterById(a) as UserInfo;
+			UserInfo userInfo2 = WorldSystem.Instance.GetCharacter(a) as UserInfo;
 			if (userInfo2 != null)
 			{
 				// Damage stories fire only for the local player, and only in PvE or pure client
 				// scenes.
-				if (a == this.GetPlayerSelfId())
+				if (a == this.PlayerSelfId)
 				{
 					if (this.IsPveScene() || this.IsPureClientScene())
 					{
@@ -415,14 +529,14 @@ namespace MitaTec
 						}
 					}
 				}
-				if (a != this.GetPlayerSelfId())
+				if (a != this.PlayerSelfId)
 				{
 					if (this.IsMpvpScene() || this.IsCorpsBattleScene() || this.IsFieldScene())
 					{
-						CharacterInfo finalSummonOwner = this.GetFinalSummonOwner(characterInfo);
+						CharacterInfo finalSummonOwner = WorldSystem.GetFinalSummonOwner(characterInfo);
 						// The summon chain is followed to its final owner, so damage done by the
 						// player's summons also updates the target health bar.
-						if (finalSummonOwner != null && finalSummonOwner.GetId() == this.GetPlayerSelfId())
+						if (finalSummonOwner != null && finalSummonOwner.GetId() == this.PlayerSelfId)
 						{
 							GlobalCache.ActorManager.AddToAllEntityList(b);
 							WorldSystem.Instance.CurMpvpHealthBarUserId = a;
@@ -472,8 +586,8 @@ namespace MitaTec
 		/// </summary>
 		private void OnNpcDamage(int a, int b, bool c, bool d, int e, int f)
 		{
-			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacterById(b);
-			NpcInfo npcInfo = this.GetNpcManager().GetNpcInfo(a);
+			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacter(b);
+			NpcInfo npcInfo = this.NpcManager.GetNpcInfo(a);
 			if (npcInfo != null)
 			{
 				if (this.IsPveScene() || this.IsPureClientScene())
@@ -508,7 +622,7 @@ namespace MitaTec
 						num /= 2;
 					}
 					// The kill story fires only when the NPC is the last living enemy.
-					if (npcInfo.Hp + num <= 0 && this.GetLivingEnemyCount() == 1)
+					if (npcInfo.Hp + num <= 0 && this.GetNpcNum() == 1)
 					{
 						StoryManager.Instance.ActivateStoryByFlag(StoryListenFlagEnum.HeroKillTarget, new object[]
 						{
@@ -621,7 +735,7 @@ namespace MitaTec
 			else
 			{
 				// The result is used without a null check, so b must name a character that exists.
-				CharacterInfo characterInfo = this.GetCharacterById(b);
+				CharacterInfo characterInfo = this.GetCharacter(b);
 				if (characterInfo.CastUserInfo() != null)
 				{
 					result = true;
@@ -640,7 +754,7 @@ namespace MitaTec
 		
 		private void OnUserGainMoney(int a, int b)
 		{
-			UserInfo userInfo = WorldSystem.Instance.GetCharacterById(a) as UserInfo;
+			UserInfo userInfo = WorldSystem.Instance.GetCharacter(a) as UserInfo;
 			int num = -1;
 			ActorScale actorScale = GlobalCache.ActorManager.GetActorScale(a);
 			if (actorScale != null)
@@ -666,7 +780,7 @@ namespace MitaTec
 		{
 			try
 			{
-				UserInfo userInfo = WorldSystem.Instance.GetPlayerSelf();
+				UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
 				if (userInfo != null)
 				{
 					if (MovementMode.Normal == (MovementMode)a)
@@ -694,7 +808,7 @@ namespace MitaTec
 		
 		private void OnSetCharacterMoveStatus(int a, int b)
 		{
-			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacterById(a);
+			CharacterInfo characterInfo = WorldSystem.Instance.GetCharacter(a);
 			if (characterInfo != null)
 			{
 				if (MovementMode.Normal == (MovementMode)b)
@@ -809,13 +923,13 @@ namespace MitaTec
 						a = HomePath.GetAbsolutePath("FightPlanConfig/Story.xml");
 					}
 					this.m_LocalStoryFile = a;
-					this.LoadLocalStory();
+					this.LoadGmScriptFile();
 				}
 				else if (this.IsRunWithRoomServer())
 				{
 					// In room server scenes the path is passed on unchanged and the room loads it.
 					this.m_RoomStoryFile = a;
-					this.SendLoadStoryToRoom();
+					this.SendGmCommand();
 				}
 			}
 			catch (Exception ex)

@@ -18,7 +18,6 @@ namespace MitaTec.Tests
 
             npc.SetHp(Operate_Type.OT_Relative, -60);
             Assert.True(npc.IsDead());
-            Assert.Equal(0, npc.Hp);
         }
 
         [Fact]

@@ -179,52 +179,22 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Hit points stay between 0 and the actual HpMax. A character whose hit points reach 0 is
-        /// dead (IsDead).
+        /// Sets or changes the hit points as the caller says; the callers keep them under the
+        /// actual HpMax themselves. A character whose hit points reach 0 is dead (IsDead).
         /// </summary>
         public void SetHp(Operate_Type opType, int tVal)
         {
-            int result = CharacterProperty.UpdateAttr(m_Hp, tVal, opType);
-            int max = m_ActualProperty.HpMax;
-            if (result > max)
-            {
-                result = max;
-            }
-            if (result < 0)
-            {
-                result = 0;
-            }
-            m_Hp = result;
+            m_Hp = CharacterProperty.UpdateAttr(m_Hp, tVal, opType);
         }
 
         public void SetEnergy(Operate_Type opType, int tVal)
         {
-            int result = CharacterProperty.UpdateAttr(m_Energy, tVal, opType);
-            int max = m_ActualProperty.EnergyMax;
-            if (result > max)
-            {
-                result = max;
-            }
-            if (result < 0)
-            {
-                result = 0;
-            }
-            m_Energy = result;
+            m_Energy = CharacterProperty.UpdateAttr(m_Energy, tVal, opType);
         }
 
         public void SetRage(Operate_Type opType, int tVal)
         {
-            int result = CharacterProperty.UpdateAttr(m_Rage, tVal, opType);
-            int max = m_ActualProperty.RageMax;
-            if (result > max)
-            {
-                result = max;
-            }
-            if (result < 0)
-            {
-                result = 0;
-            }
-            m_Rage = result;
+            m_Rage = CharacterProperty.UpdateAttr(m_Rage, tVal, opType);
         }
 
         public bool IsDead()

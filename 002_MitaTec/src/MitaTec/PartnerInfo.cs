@@ -13,8 +13,48 @@ namespace MitaTec
         }
 
         public PartnerInfo(int id)
+            : this(PartnerConfigProvider.Instance.GetPartnerConfig(id))
         {
             m_Id = id;
+        }
+
+        /// <summary>
+        /// A partner made from its table row.
+        /// </summary>
+        public PartnerInfo(PartnerConfig config)
+        {
+            m_Config = config;
+            if (config != null)
+            {
+                m_Id = config.Id;
+            }
+        }
+
+        public PartnerConfig Config
+        {
+            get { return m_Config; }
+        }
+
+        /// <summary>
+        /// The npc the partner fights as.
+        /// </summary>
+        public int LinkId
+        {
+            get { return m_Config != null ? m_Config.LinkId : 0; }
+        }
+
+        /// <summary>
+        /// The appended attributes of the partner's addition level (AttrAppendList holds one id
+        /// per level, level 1 first); 0 when the row has none for the level.
+        /// </summary>
+        public int GetAppendAttrConfigId()
+        {
+            int index = m_CurAdditionLevel - 1;
+            if (m_Config != null && m_Config.AttrAppendList != null && index >= 0 && index < m_Config.AttrAppendList.Count)
+            {
+                return m_Config.AttrAppendList[index];
+            }
+            return 0;
         }
 
         public int Id
@@ -54,6 +94,7 @@ namespace MitaTec
             return (m_EquipState & (1 << index)) != 0;
         }
 
+        private PartnerConfig m_Config;
         private int m_Id;
         private int m_CurAdditionLevel = 1;
         private int m_CurSkillStage = 1;

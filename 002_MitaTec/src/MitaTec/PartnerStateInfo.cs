@@ -38,6 +38,21 @@ namespace MitaTec
             return null;
         }
 
+        /// <summary>
+        /// The partner that fights as the npc with this link id.
+        /// </summary>
+        public PartnerInfo GetPartnerInfoByLinkId(int linkId)
+        {
+            foreach (PartnerInfo info in m_Partners)
+            {
+                if (info != null && info.LinkId == linkId)
+                {
+                    return info;
+                }
+            }
+            return null;
+        }
+
         public bool IsHavePartner(int id)
         {
             return GetPartnerInfoById(id) != null;

@@ -737,6 +737,22 @@ namespace MitaTec
             get { return m_ArenaStateInfo; }
         }
 
+        public PartnerCombatInfo PartnerCombat
+        {
+            get { return m_PartnerCombat; }
+        }
+
+        public PaymentRebateInfo PaymentRebate
+        {
+            get { return m_PaymentRebate; }
+        }
+
+        // 多人副本奖励，按场景类型
+        public Dictionary<int, MpveAwardInfo> MpveAward
+        {
+            get { return m_MpveAward; }
+        }
+
         public PartnerStateInfo PartnerStateInfo
         {
             get { return m_PartnerStateInfo; }
@@ -834,6 +850,11 @@ namespace MitaTec
         public void RemoveMailByGuid(ulong guid)
         {
             m_MailInfos.RemoveAll(mail => mail != null && mail.m_MailGuid == guid);
+        }
+
+        public MissionStateInfo GetMissionStateInfo()
+        {
+            return m_MissionStateInfo;
         }
 
         public ExpeditionPlayerInfo GetExpeditionInfo()
@@ -962,5 +983,9 @@ namespace MitaTec
         private List<NewEquipInfo> m_NewEquipCache = new List<NewEquipInfo>();
         private long m_ActionFlag;
         private ExpeditionPlayerInfo m_ExpeditionInfo = new ExpeditionPlayerInfo();
+        private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();
+        private PartnerCombatInfo m_PartnerCombat = new PartnerCombatInfo();
+        private PaymentRebateInfo m_PaymentRebate = new PaymentRebateInfo();
+        private Dictionary<int, MpveAwardInfo> m_MpveAward = new Dictionary<int, MpveAwardInfo>();
     }
 }

@@ -46,7 +46,10 @@ namespace MitaTec
         /// </summary>
         public float CoolDownTime = 0;
         public float AutoFightCoolDownTime = 0;
-        public int NextSkillId = 0;
+        /// <summary>
+        /// The skill's table row.
+        /// </summary>
+        public SkillLogicData ConfigData;
 
         public SkillInfo(int skillId)
             : this(skillId, 1)
@@ -57,6 +60,15 @@ namespace MitaTec
         {
             SkillId = skillId;
             SkillLevel = level;
+            ConfigData = SkillLogicDataProvider.Instance.GetSkillLogicData(skillId);
+        }
+
+        /// <summary>
+        /// The skill that follows this one in its chain (from the table), 0 for none.
+        /// </summary>
+        public int NextSkillId
+        {
+            get { return ConfigData != null ? ConfigData.NextSkillId : 0; }
         }
 
         public bool IsInCd(float now)

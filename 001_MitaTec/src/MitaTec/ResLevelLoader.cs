@@ -147,7 +147,7 @@ namespace MitaTec
 
 			DFProfiler.Stop("LoadLevelAsync");
 			// Releases assets left over from the previous scene.
-			Resources.UnloadUnusedAssets();
+			UnityEngine.Resources.UnloadUnusedAssets();
 
 			ResUpdateCallback.OnEndLoad(levelName);
 
@@ -191,7 +191,7 @@ namespace MitaTec
 			}
 
 			DFProfiler.Stop("LoadLevelAsync");
-			Resources.UnloadUnusedAssets();
+			UnityEngine.Resources.UnloadUnusedAssets();
 			ResUpdateCallback.OnEndLoad(levelName);
 		}
 

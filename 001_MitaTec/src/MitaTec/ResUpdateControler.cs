@@ -113,7 +113,7 @@ namespace MitaTec
                 s_SharedAssetbundle.Clear();
             }
 
-            Resources.UnloadUnusedAssets();
+            UnityEngine.Resources.UnloadUnusedAssets();
         }
 
         public static void CleanScene(bool isForce)
@@ -127,7 +127,7 @@ namespace MitaTec
                 s_CurSceneAssetbundle.Clear();
             }
 
-            Resources.UnloadUnusedAssets();
+            UnityEngine.Resources.UnloadUnusedAssets();
         }
 		
         internal static ResAsyncInfo DetectVersion ()

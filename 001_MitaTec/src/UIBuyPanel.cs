@@ -140,7 +140,7 @@ public class UIBuyPanel : UIBase
                         }
                         // Named by level, presumably so the grid's name-based ordering places
                         // entries by that value.
-                        go.name = config.m_Lv.ToString();
+                        go.name = config.Level.ToString();
                     }
                 }
             }

@@ -13,6 +13,24 @@ namespace MitaTec
     /// </summary>
     public sealed class CustomShopConfig : IData2
     {
+        /// <summary>
+        /// 翅膀界面发给时装购买/显隐事件的编号：打开购买面板的提示编号，显隐的时装位(EnumFashionIndex)
+        /// </summary>
+        public enum Myidx
+        {
+            shopping_fashion = 0,
+            openbuy_fashion = 2,
+        }
+
+        /// <summary>
+        /// 购买时长的选择：0 为普通时长，4 为永久；1-3 为 m_ItemTerm 的序号
+        /// </summary>
+        public enum TimeType
+        {
+            chooseNormalTime = 0,
+            chooseForever = 4,
+        }
+
 		/// <summary>
 		/// The constructor allocates with a literal 4 rather than this constant, so the two must
 		/// change together.

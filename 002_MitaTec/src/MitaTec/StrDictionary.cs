@@ -8,6 +8,29 @@ namespace MitaTec
     /// </summary>
     public sealed class StrDictionary : IData2
     {
+        /// <summary>
+        /// 代码里直接用到的字符串 KEY
+        /// </summary>
+        public static class Key
+        {
+            public const string StrDictionary_String_10 = "StrDictionary_String_10";
+            public const string StrDictionary_String_107 = "StrDictionary_String_107";
+            public const string StrDictionary_String_478 = "StrDictionary_String_478";
+            public const string StrDictionary_String_501 = "StrDictionary_String_501";
+            public const string StrDictionary_String_509 = "StrDictionary_String_509";
+            public const string StrDictionary_String_510 = "StrDictionary_String_510";
+            public const string StrDictionary_String_511 = "StrDictionary_String_511";
+            public const string StrDictionary_String_513 = "StrDictionary_String_513";
+            public const string StrDictionary_String_514 = "StrDictionary_String_514";
+            public const string StrDictionary_String_515 = "StrDictionary_String_515";
+            public const string StrDictionary_String_516 = "StrDictionary_String_516";
+            public const string StrDictionary_String_518 = "StrDictionary_String_518";
+            public const string StrDictionary_String_519 = "StrDictionary_String_519";
+            public const string StrDictionary_String_521 = "StrDictionary_String_521";
+            public const string StrDictionary_String_522 = "StrDictionary_String_522";
+            public const string StrDictionary_String_524 = "StrDictionary_String_524";
+        }
+
         public int m_Id;
         public string m_Key;     // 字符串KEY值
         public string m_String;  // 字符串内容

@@ -147,7 +147,7 @@ namespace MitaTec
 
 			DFProfiler.Stop("LoadLevelAsync");
 			// Releases assets left over from the previous scene.
-			UnityEngine.Resources.UnloadUnusedAssets();
+			Resources.UnloadUnusedAssets();
 
 			ResUpdateCallback.OnEndLoad(levelName);
 
@@ -191,7 +191,7 @@ namespace MitaTec
 			}
 
 			DFProfiler.Stop("LoadLevelAsync");
-			UnityEngine.Resources.UnloadUnusedAssets();
+			Resources.UnloadUnusedAssets();
 			ResUpdateCallback.OnEndLoad(levelName);
 		}
 

@@ -113,7 +113,7 @@ namespace MitaTec
                 s_SharedAssetbundle.Clear();
             }
 
-            UnityEngine.Resources.UnloadUnusedAssets();
+            Resources.UnloadUnusedAssets();
         }
 
         public static void CleanScene(bool isForce)
@@ -127,7 +127,7 @@ namespace MitaTec
                 s_CurSceneAssetbundle.Clear();
             }
 
-            UnityEngine.Resources.UnloadUnusedAssets();
+            Resources.UnloadUnusedAssets();
         }
 		
         internal static ResAsyncInfo DetectVersion ()

@@ -15,7 +15,7 @@ namespace ClientHandlers {
 			if (message == null) {
 				return;
 			}
-			MitaTec.CharacterInfo character = MitaTec.WorldSystem.Instance.GetCharacterById(message.role_id);
+			MitaTec.CharacterInfo character = MitaTec.WorldSystem.Instance.GetCharacter(message.role_id);
 			if (character == null) {
 				return;
 			}
@@ -72,7 +72,7 @@ namespace ClientHandlers {
 							skill.Category = category;
 							character.GetSkillStateInfo().AddSkill(skill);
 							if (user != null) {
-								MitaTec.WorldSystem.Instance.NotifySkillChanged(user, skill.SkillId, category, skill.SkillLevel);
+								MitaTec.WorldSystem.Instance.SetUpgradeSkill(user, skill.SkillId, category, skill.SkillLevel);
 							}
 						}
 					}
@@ -88,7 +88,7 @@ namespace ClientHandlers {
 					}
 					character.ResetSkill();
 				}
-				if (character.GetId() == MitaTec.WorldSystem.Instance.GetPlayerSelfId()) {
+				if (character.GetId() == MitaTec.WorldSystem.Instance.PlayerSelfId) {
 					MitaTec.GfxForLogicThread.EventForLogic.Publish(ProtectedStrings.Get(7248), ProtectedStrings.Get(2520), new object[0]);
 				}
 			}

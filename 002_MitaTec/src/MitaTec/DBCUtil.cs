@@ -197,7 +197,7 @@ namespace MitaTec
         #endregion
 
         #region 二进制表：写
-        public static int SetValue(BinaryTable table, int val, int def)
+        public static int SetValue(BinaryTable table, int val, int def = 0)
         {
             if (val == def)
             {

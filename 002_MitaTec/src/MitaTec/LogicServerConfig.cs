@@ -121,7 +121,7 @@ namespace MitaTec
         {
             // Server only: the id is looked up by LogicId, so callers must know their own id to
             // fetch the row.
-            Load(Resources.LogicServerConfig);
+            Load(TableResources.LogicServerConfig);
         }
 
         /// <summary>

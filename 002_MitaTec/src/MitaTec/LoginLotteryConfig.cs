@@ -173,7 +173,7 @@ namespace MitaTec
         /// </summary>
         public void LoadForClient()
         {
-            Load(Resources.LoginLotteryConfig);
+            Load(TableResources.LoginLotteryConfig);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace MitaTec
         /// </summary>
         public void LoadForServer()
         {
-            Load(Resources.LoginLotteryConfig);
+            Load(TableResources.LoginLotteryConfig);
         }
 
         /// <summary>

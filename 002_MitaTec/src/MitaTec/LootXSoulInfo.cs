@@ -1,7 +1,7 @@
 namespace MitaTec
 {
     /// <summary>
-    /// 掠夺对手(及远征镜像)身上的一件魂器：物品 id、等级、经验、模型等级
+    /// A soul part of a loot target: item, level, experience and model level.
     /// </summary>
     public class LootXSoulInfo
     {

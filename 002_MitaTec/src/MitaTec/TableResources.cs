@@ -1,9 +1,9 @@
 namespace MitaTec
 {
     /// <summary>
-    /// 按表名取的表路径（与 UnityEngine.Resources 同名：命名空间 MitaTec 里要用引擎的须写全名）
+    /// 按表名取的表路径（调用处原写作 Resources.Xxx，与 UnityEngine.Resources 同名，改指这里）
     /// </summary>
-    public static class Resources
+    public static class TableResources
     {
         public const string LevelLock = "Config/LevelLock.txt";
         public const string LoginLotteryConfig = "Config/LoginLotteryConfig.txt";

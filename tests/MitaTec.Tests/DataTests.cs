@@ -72,6 +72,19 @@ namespace MitaTec.Tests
                 Assert.Equal(25f, sword.m_AttrData.GetAddAd(0, 0, 1));
                 Assert.Equal(new[] { 0, 1, 2 }, binary.GetItemConfig(20001).m_GemType);
                 Assert.Null(binary.GetItemConfig(20001).m_UseNeedItem);
+
+                // Floats: one equal to its default (1), one not.
+                SceneConfigProvider scenes = new SceneConfigProvider();
+                scenes.Load("Config/Scene.xml");
+                BinaryTable sceneTable = new BinaryTable();
+                scenes.GetSceneConfigById(1).AddToBinary(sceneTable);
+                sceneTable.Save(file);
+                SceneConfigProvider binaryScenes = new SceneConfigProvider();
+                binaryScenes.Load(file);
+                SceneConfig city = binaryScenes.GetSceneConfigById(1);
+                Assert.Equal(1f, city.m_TiledDataScale);
+                Assert.Equal(0.5f, city.m_RecoverHpCoefficient);
+                Assert.Equal("Map/1_block", city.m_BlockInfoFile);
             }
             finally
             {

@@ -50,7 +50,7 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值，须与 AddToBinary 一致。
         /// </summary>
         [StructLayout(LayoutKind.Auto)]
         private struct AiActionConfigRecord

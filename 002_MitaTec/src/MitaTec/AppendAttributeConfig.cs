@@ -728,72 +728,72 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值，须与 AddToBinary 一致。
         /// </summary>
         [StructLayout(LayoutKind.Auto)]
         private struct AppendAttributeConfigRecord
         {
             internal int IdValue;
-            internal float AddHpMax1Value;
-            internal float AddHpMax2Value;
-            internal float AddEpMax1Value;
-            internal float AddEpMax2Value;
-            internal float AddAd1Value;
-            internal float AddAd2Value;
-            internal float AddADp1Value;
-            internal float AddADp2Value;
-            internal float AddMDp1Value;
-            internal float AddMDp2Value;
-            internal float AddHpRecover1Value;
-            internal float AddHpRecover2Value;
-            internal float AddEpRecover1Value;
-            internal float AddEpRecover2Value;
-            internal float AddCri1Value;
-            internal float AddCri2Value;
-            internal float AddPow1Value;
-            internal float AddPow2Value;
-            internal float AddBackHitPow1Value;
-            internal float AddBackHitPow2Value;
-            internal float AddCrackPow1Value;
-            internal float AddCrackPow2Value;
-            internal float AddSpd1Value;
-            internal float AddSpd2Value;
-            internal float AddFireDam1Value;
-            internal float AddFireDam2Value;
-            internal float AddFireErd1Value;
-            internal float AddFireErd2Value;
-            internal float AddIceDam1Value;
-            internal float AddIceDam2Value;
-            internal float AddIceErd1Value;
-            internal float AddIceErd2Value;
-            internal float AddPoisonDam1Value;
-            internal float AddPoisonDam2Value;
-            internal float AddPoisonErd1Value;
-            internal float AddPoisonErd2Value;
-            internal float AddWeight1Value;
-            internal float AddWeight2Value;
-            internal float AddRps1Value;
-            internal float AddRps2Value;
-            internal float AddAttackRange1Value;
-            internal float AddAttackRange2Value;
-            internal float AddRealDamage1Value;
-            internal float AddRealDamage2Value;
-            internal float AddDamageResist1Value;
-            internal float AddDamageResist2Value;
-            internal float AddADefenceStrike1Value;
-            internal float AddADefenceStrike2Value;
-            internal float AddMDefenceStrike1Value;
-            internal float AddMDefenceStrike2Value;
-            internal float AddADefenceReduce1Value;
-            internal float AddADefenceReduce2Value;
-            internal float AddMDefenceReduce1Value;
-            internal float AddMDefenceReduce2Value;
-            internal float AddBlockStrike1Value;
-            internal float AddBlockStrike2Value;
-            internal float AddPvpDamage1Value;
-            internal float AddPvpDamage2Value;
-            internal float AddPvpHp1Value;
-            internal float AddPvpHp2Value;
+            internal int AddHpMax1Value;
+            internal int AddHpMax2Value;
+            internal int AddEpMax1Value;
+            internal int AddEpMax2Value;
+            internal int AddAd1Value;
+            internal int AddAd2Value;
+            internal int AddADp1Value;
+            internal int AddADp2Value;
+            internal int AddMDp1Value;
+            internal int AddMDp2Value;
+            internal int AddHpRecover1Value;
+            internal int AddHpRecover2Value;
+            internal int AddEpRecover1Value;
+            internal int AddEpRecover2Value;
+            internal int AddCri1Value;
+            internal int AddCri2Value;
+            internal int AddPow1Value;
+            internal int AddPow2Value;
+            internal int AddBackHitPow1Value;
+            internal int AddBackHitPow2Value;
+            internal int AddCrackPow1Value;
+            internal int AddCrackPow2Value;
+            internal int AddSpd1Value;
+            internal int AddSpd2Value;
+            internal int AddFireDam1Value;
+            internal int AddFireDam2Value;
+            internal int AddFireErd1Value;
+            internal int AddFireErd2Value;
+            internal int AddIceDam1Value;
+            internal int AddIceDam2Value;
+            internal int AddIceErd1Value;
+            internal int AddIceErd2Value;
+            internal int AddPoisonDam1Value;
+            internal int AddPoisonDam2Value;
+            internal int AddPoisonErd1Value;
+            internal int AddPoisonErd2Value;
+            internal int AddWeight1Value;
+            internal int AddWeight2Value;
+            internal int AddRps1Value;
+            internal int AddRps2Value;
+            internal int AddAttackRange1Value;
+            internal int AddAttackRange2Value;
+            internal int AddRealDamage1Value;
+            internal int AddRealDamage2Value;
+            internal int AddDamageResist1Value;
+            internal int AddDamageResist2Value;
+            internal int AddADefenceStrike1Value;
+            internal int AddADefenceStrike2Value;
+            internal int AddMDefenceStrike1Value;
+            internal int AddMDefenceStrike2Value;
+            internal int AddADefenceReduce1Value;
+            internal int AddADefenceReduce2Value;
+            internal int AddMDefenceReduce1Value;
+            internal int AddMDefenceReduce2Value;
+            internal int AddBlockStrike1Value;
+            internal int AddBlockStrike2Value;
+            internal int AddPvpDamage1Value;
+            internal int AddPvpDamage2Value;
+            internal int AddPvpHp1Value;
+            internal int AddPvpHp2Value;
         }
 
         private static unsafe AppendAttributeConfigRecord GetRecord(BinaryTable table, int index)

@@ -98,27 +98,27 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值，须与 AddToBinary 一致。
         /// </summary>
         [StructLayout(LayoutKind.Auto)]
         private struct CameraConfigRecord
         {
             internal int IdValue;
             internal int IsActiveValue;
-            internal float DisInIdleValue;
-            internal float HeightInIdleValue;
-            internal float DisInMainCityValue;
-            internal float HeightInMainCityValue;
-            internal float DisInNewbieValue;
-            internal float HeightInNewbieValue;
-            internal float DisInCombatValue;
-            internal float HeightInCombatValue;
-            internal float DisInPlatformDefenseValue;
-            internal float HeightInPlatformDefenseValue;
-            internal float DisInMobaValue;
-            internal float HeightInMobaValue;
-            internal float EnterBattleTimeValue;
-            internal float LeaveBattleTimeValue;
+            internal int DisInIdleValue;
+            internal int HeightInIdleValue;
+            internal int DisInMainCityValue;
+            internal int HeightInMainCityValue;
+            internal int DisInNewbieValue;
+            internal int HeightInNewbieValue;
+            internal int DisInCombatValue;
+            internal int HeightInCombatValue;
+            internal int DisInPlatformDefenseValue;
+            internal int HeightInPlatformDefenseValue;
+            internal int DisInMobaValue;
+            internal int HeightInMobaValue;
+            internal int EnterBattleTimeValue;
+            internal int LeaveBattleTimeValue;
         }
 
         private static unsafe CameraConfigRecord GetRecord(BinaryTable table, int index)

@@ -9,7 +9,7 @@ namespace MitaTec
     /// 文本表：按列名取单元格；没有该列或单元格为空时返回缺省值（isMust 为 true 时另记一条错误）。
     /// 列表单元格以 ',' ';' '|' 分隔。
     /// 二进制表：SetValue 把值存入表的池并返回 int 句柄（与缺省值相同时返回 -1），Extract* 用同一张表
-    /// 把句柄还原成值；float 不入池，SetValue 直接返回它，记录里存的就是值。
+    /// 把句柄还原成值。
     /// </summary>
     public static class DBCUtil
     {
@@ -140,11 +140,16 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// float 存在记录里，SetValue 返回的就是值本身
+        /// float 也存句柄：记录里的字段有的是 int 有的是 float，句柄是整数，两种字段都原样保存它
         /// </summary>
-        public static float ExtractFloat(BinaryTable table, float val, float def = 0)
+        public static float ExtractFloat(BinaryTable table, float handle, float def = 0)
         {
-            return val;
+            int h = (int)handle;
+            if (h < 0)
+            {
+                return def;
+            }
+            return BitConverter.Int32BitsToSingle(table.GetInt(h));
         }
 
         public static List<int> ExtractIntList(BinaryTable table, int handle, int[] def = null)
@@ -215,7 +220,7 @@ namespace MitaTec
             return table.AddLong(val);
         }
 
-        public static int SetValue(BinaryTable table, bool val, bool def)
+        public static int SetValue(BinaryTable table, bool val, bool def = false)
         {
             if (val == def)
             {
@@ -236,9 +241,13 @@ namespace MitaTec
             return table.AddString(val);
         }
 
-        public static float SetValue(BinaryTable table, float val, float def)
+        public static int SetValue(BinaryTable table, float val, float def)
         {
-            return val;
+            if (val == def)
+            {
+                return c_DefaultHandle;
+            }
+            return table.AddInt(BitConverter.SingleToInt32Bits(val));
         }
 
         public static int SetValue(BinaryTable table, List<int> val, int[] def)

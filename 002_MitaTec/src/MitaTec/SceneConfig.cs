@@ -152,7 +152,7 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值，须与 AddToBinary 一致。
         /// </summary>
         [StructLayout(LayoutKind.Auto)]
         private struct SceneConfigRecord
@@ -171,13 +171,13 @@ namespace MitaTec
             internal int UnitFileValue;
             internal int BlockInfoFileValue;
             internal int ObstacleFileValue;
-            internal float TiledDataScaleValue;
+            internal int TiledDataScaleValue;
             internal int ClientSceneFileValue;
             internal int CompletedTimeValue;
             internal int CompletedHitCountValue;
             internal int CompletedRewardsValue;
-            internal float RecoverHpCoefficientValue;
-            internal float RecoverMpCoefficientValue;
+            internal int RecoverHpCoefficientValue;
+            internal int RecoverMpCoefficientValue;
         }
 
         private static unsafe SceneConfigRecord GetRecord(BinaryTable table, int index)

@@ -100,7 +100,7 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值，须与 AddToBinary 一致。
         /// </summary>
         [StructLayout(LayoutKind.Auto)]
         private struct SkillLogicDataRecord
@@ -116,9 +116,9 @@ namespace MitaTec
             internal int ShowIconNameValue;
             internal int ShowAtlasPathValue;
             internal int ShowSkillTypeValue;
-            internal float CastTimeValue;
-            internal float NextInputTimeValue;
-            internal float LockInputTimeValue;
+            internal int CastTimeValue;
+            internal int NextInputTimeValue;
+            internal int LockInputTimeValue;
         }
 
         private static unsafe SkillLogicDataRecord GetRecord(BinaryTable table, int index)

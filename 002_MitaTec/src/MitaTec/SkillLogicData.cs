@@ -16,6 +16,8 @@ namespace MitaTec
         public List<int> LiftCostItemNumList;
         public List<int> FormRelativeSkills;
         public int ShowScore = 0;
+        /// <summary>SkillCategory</summary>
+        public int m_Category = 0;
         public string ShowIconName = "";
         public string ShowAtlasPath = "";
         public int m_ShowSkillType = 0;
@@ -23,6 +25,7 @@ namespace MitaTec
         public float NextInputTime = 0f;
         public float LockInputTime = 0f;
         public ShowSkillTypeEnum ShowSkillType;
+        public SkillCategory Category;
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
@@ -33,6 +36,7 @@ namespace MitaTec
             LiftCostItemNumList = DBCUtil.ExtractNumericList<int>(node, "LiftCostItemNumList", null);
             FormRelativeSkills = DBCUtil.ExtractNumericList<int>(node, "FormRelativeSkills", null);
             ShowScore = DBCUtil.ExtractNumeric<int>(node, "ShowScore", 0);
+            m_Category = DBCUtil.ExtractNumeric<int>(node, "Category", 0);
             ShowIconName = DBCUtil.ExtractString(node, "ShowIconName", "");
             ShowAtlasPath = DBCUtil.ExtractString(node, "ShowAtlasPath", "");
             m_ShowSkillType = DBCUtil.ExtractNumeric<int>(node, "ShowSkillType", 0);
@@ -53,6 +57,7 @@ namespace MitaTec
             LiftCostItemNumList = DBCUtil.ExtractIntList(table, record.LiftCostItemNumListValue, null);
             FormRelativeSkills = DBCUtil.ExtractIntList(table, record.FormRelativeSkillsValue, null);
             ShowScore = DBCUtil.ExtractInt(table, record.ShowScoreValue, 0);
+            m_Category = DBCUtil.ExtractInt(table, record.CategoryValue, 0);
             ShowIconName = DBCUtil.ExtractString(table, record.ShowIconNameValue, "");
             ShowAtlasPath = DBCUtil.ExtractString(table, record.ShowAtlasPathValue, "");
             m_ShowSkillType = DBCUtil.ExtractInt(table, record.ShowSkillTypeValue, 0);
@@ -73,6 +78,7 @@ namespace MitaTec
             record.LiftCostItemNumListValue = DBCUtil.SetValue(table, LiftCostItemNumList, (int[])null);
             record.FormRelativeSkillsValue = DBCUtil.SetValue(table, FormRelativeSkills, (int[])null);
             record.ShowScoreValue = DBCUtil.SetValue(table, ShowScore, 0);
+            record.CategoryValue = DBCUtil.SetValue(table, m_Category, 0);
             record.ShowIconNameValue = DBCUtil.SetValue(table, ShowIconName, "");
             record.ShowAtlasPathValue = DBCUtil.SetValue(table, ShowAtlasPath, "");
             record.ShowSkillTypeValue = DBCUtil.SetValue(table, m_ShowSkillType, 0);
@@ -90,10 +96,11 @@ namespace MitaTec
         private void AfterCollect()
         {
             ShowSkillType = (ShowSkillTypeEnum)m_ShowSkillType;
+            Category = (SkillCategory)m_Category;
         }
 
         /// <summary>
-        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值（float 为值本身），须与 AddToBinary 一致。
+        /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值，须与 AddToBinary 一致。
         /// </summary>
         [StructLayout(LayoutKind.Auto)]
         private struct SkillLogicDataRecord
@@ -105,12 +112,13 @@ namespace MitaTec
             internal int LiftCostItemNumListValue;
             internal int FormRelativeSkillsValue;
             internal int ShowScoreValue;
+            internal int CategoryValue;
             internal int ShowIconNameValue;
             internal int ShowAtlasPathValue;
             internal int ShowSkillTypeValue;
-            internal float CastTimeValue;
-            internal float NextInputTimeValue;
-            internal float LockInputTimeValue;
+            internal int CastTimeValue;
+            internal int NextInputTimeValue;
+            internal int LockInputTimeValue;
         }
 
         private static unsafe SkillLogicDataRecord GetRecord(BinaryTable table, int index)

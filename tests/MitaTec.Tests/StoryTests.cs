@@ -307,5 +307,24 @@ namespace MitaTec.Tests
             unknown.InitFromDsl(Parse("f(nosuchvalue(1));").ScriptableDatas[0].First.Call.GetParam(0));
             Assert.True(StoryValueHelper.IsConstant(unknown.Flag));
         }
+
+        [Fact]
+        public void Gm_CommandTextAndScriptRunThroughTheStoryCommands()
+        {
+            RecordCommand.EnsureRegistered();
+            // Console form name(p1,p2): numbers become numbers, the rest stays text.
+            GmCommandManager.Instance.ExcuteGmCommand("record", "gm", " 5", "1.5", "x y");
+            Assert.Equal(new object[] { "gm", 5, 1.5f, "x y" }, Assert.Single(RecordCommand.Take("gm")));
+
+            GmScriptSystem.GetInstance().LoadScriptText("story(1){ onmessage(\"start\"){ record(\"gms\", 1); wait(100000); record(\"gms\", 2); }; };");
+            GmScriptSystem.GetInstance().Start(1);
+            StoryManager.Instance.Tick();
+            Assert.Single(RecordCommand.Take("gms"));
+            GmScriptSystem.GetInstance().Reset();
+            StoryManager.Instance.Tick();
+            Assert.Single(RecordCommand.Take("gms"));
+            Assert.Null(StoryManager.Instance.GetStory(1));
+            RecordCommand.Records.Clear();
+        }
     }
 }

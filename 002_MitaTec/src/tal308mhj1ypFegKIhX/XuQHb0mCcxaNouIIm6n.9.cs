@@ -7,7 +7,7 @@ namespace tal308mhj1ypFegKIhX
 {
     internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
-        private void HandleNewMailNotice(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleNewMailNotice(LobbyMessaging.LobbyJsonMessage message)
         {
             var userInfo = MitaTec.WorldSystem.Instance.GetLocalUserInfo();
             // Without user info the notice is dropped before the JSON is read.
@@ -15,8 +15,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            LitJson.JsonData jsonData = message.UUI1OMxkm7;
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+            LitJson.JsonData jsonData = message.Json;
+            JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             // The UI event is raised only in a pure client scene. Elsewhere the notice just reads
             // the payload.
             if (MitaTec.WorldSystem.Instance.IsPureClientScene())
@@ -24,10 +24,10 @@ namespace tal308mhj1ypFegKIhX
                 MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(15998), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16038), new object[0]);
             }
         }
-        private void HandleMailListResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleMailListResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            LitJson.JsonData jsonData = message.UUI1OMxkm7;
-            IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+            LitJson.JsonData jsonData = message.Json;
+            JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             JsonData jsonData2 = jsonData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16050)];
             if (MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
@@ -49,20 +49,20 @@ namespace tal308mhj1ypFegKIhX
                             if (jsonData2[i] != null)
                             {
                                 global::MitaTec.MailInfo mailInfo = new global::MitaTec.MailInfo();
-                                mailInfo.m_AlreadyRead = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.LyxovCavtk(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16068));
-                                mailInfo.m_MailGuid = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16098));
-                                mailInfo.m_Title = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16122));
+                                mailInfo.m_AlreadyRead = JsonDataExtensions.JsonDataExtensions2.GetBool(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16068));
+                                mailInfo.m_MailGuid = JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16098));
+                                mailInfo.m_Title = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16122));
                                 mailInfo.m_Title = global::Dict.Parse(mailInfo.m_Title);
-                                mailInfo.m_Module = (ModuleMailTypeEnum)IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16140));
+                                mailInfo.m_Module = (ModuleMailTypeEnum)JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16140));
                                 // DateTime.Parse throws FormatException on text it cannot parse.
                                 // That stops the rebuild partway, with the list already cleared.
-                                mailInfo.m_SendTime = System.DateTime.Parse(IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16160)));
-                                mailInfo.m_Text = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16184));
+                                mailInfo.m_SendTime = System.DateTime.Parse(JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16160)));
+                                mailInfo.m_Text = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16184));
                                 mailInfo.m_Text = global::Dict.Parse(mailInfo.m_Text);
-                                mailInfo.m_Money = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16200));
-                                mailInfo.m_Gold = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16218));
-                                mailInfo.m_Stamina = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16234));
-                                mailInfo.m_Sender = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.anmopGlDW8(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16256));
+                                mailInfo.m_Money = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16200));
+                                mailInfo.m_Gold = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16218));
+                                mailInfo.m_Stamina = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16234));
+                                mailInfo.m_Sender = JsonDataExtensions.JsonDataExtensions2.GetString(jsonData2[i], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16256));
                                 mailInfo.m_Sender = global::Dict.Parse(mailInfo.m_Sender);
                                 JsonData jsonData3 = jsonData2[i][vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(16276)];
                                 // Mail without attachments keeps m_Items at the default set by
@@ -78,8 +78,8 @@ namespace tal308mhj1ypFegKIhX
                                             if (jsonData3[j] != null)
                                             {
                                                 global::MitaTec.MailItem item = new global::MitaTec.MailItem();
-                                                item.m_ItemId = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12950));
-                                                item.m_ItemNum = IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.IIKo3QQs6w(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12970));
+                                                item.m_ItemId = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12950));
+                                                item.m_ItemNum = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData3[j], vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12970));
                                                 mailInfo.m_Items.Add(item);
                                             }
                                         }
@@ -102,13 +102,13 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleExpeditionResetResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleExpeditionResetResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            LitJson.JsonData jdata = message.UUI1OMxkm7;
-            Msg_LC_ExpeditionResetResult msg_LC_ExpeditionResetResult = message.Wqq1pptVeP as Msg_LC_ExpeditionResetResult;
+            LitJson.JsonData jdata = message.Json;
+            Msg_LC_ExpeditionResetResult msg_LC_ExpeditionResetResult = message.ProtoData as Msg_LC_ExpeditionResetResult;
             if (msg_LC_ExpeditionResetResult != null)
             {
-                IjJxOjmKP3WTAHajUiB.aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jdata, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+                JsonDataExtensions.JsonDataExtensions2.GetULong(jdata, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
                 int hp = msg_LC_ExpeditionResetResult.m_Hp;
                 int mp = msg_LC_ExpeditionResetResult.m_Mp;
                 int rage = msg_LC_ExpeditionResetResult.m_Rage;
@@ -479,9 +479,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleMidasTouchResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleMidasTouchResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_MidasTouchResult msg_LC_MidasTouchResult = message.Wqq1pptVeP as Msg_LC_MidasTouchResult;
+            Msg_LC_MidasTouchResult msg_LC_MidasTouchResult = message.ProtoData as Msg_LC_MidasTouchResult;
             if (msg_LC_MidasTouchResult != null)
             {
                 int count = msg_LC_MidasTouchResult.m_Count;
@@ -503,9 +503,9 @@ namespace tal308mhj1ypFegKIhX
                 });
             }
         }
-        private void HandleGetAllExchangeGoodsResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleGetAllExchangeGoodsResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_GetAllExchangeGoodsResult msg_LC_GetAllExchangeGoodsResult = message.Wqq1pptVeP as Msg_LC_GetAllExchangeGoodsResult;
+            Msg_LC_GetAllExchangeGoodsResult msg_LC_GetAllExchangeGoodsResult = message.ProtoData as Msg_LC_GetAllExchangeGoodsResult;
             if (msg_LC_GetAllExchangeGoodsResult != null)
             {
                 var currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -564,9 +564,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleExchangeGoodsResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleExchangeGoodsResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_ExchangeGoodsResult msg_LC_ExchangeGoodsResult = message.Wqq1pptVeP as Msg_LC_ExchangeGoodsResult;
+            Msg_LC_ExchangeGoodsResult msg_LC_ExchangeGoodsResult = message.ProtoData as Msg_LC_ExchangeGoodsResult;
             if (msg_LC_ExchangeGoodsResult != null)
             {
                 int exchangeId = msg_LC_ExchangeGoodsResult.m_ExchangeId;
@@ -643,9 +643,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleRefreshExchangeResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleRefreshExchangeResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_RefreshExchangeResult msg_LC_RefreshExchangeResult = message.Wqq1pptVeP as Msg_LC_RefreshExchangeResult;
+            Msg_LC_RefreshExchangeResult msg_LC_RefreshExchangeResult = message.ProtoData as Msg_LC_RefreshExchangeResult;
             if (msg_LC_RefreshExchangeResult != null)
             {
                 MitaTec.RoleInfo currentRole = MitaTec.LobbyClient.Instance.CurrentRole;
@@ -722,9 +722,9 @@ namespace tal308mhj1ypFegKIhX
                 }
             }
         }
-        private void HandleDeleteMailResult(oX7rlsm2cbaFFRPQC5I.RCAvcomQAU2fH6wAVfF message)
+        private void HandleDeleteMailResult(LobbyMessaging.LobbyJsonMessage message)
         {
-            Msg_LC_DeleteMailResult msg_LC_DeleteMailResult = message.Wqq1pptVeP as Msg_LC_DeleteMailResult;
+            Msg_LC_DeleteMailResult msg_LC_DeleteMailResult = message.ProtoData as Msg_LC_DeleteMailResult;
             if (msg_LC_DeleteMailResult != null)
             {
                 // Delete type 6 has its own event, which carries only the guid. Every other type

@@ -9,7 +9,7 @@ namespace ClientHandlers {
 				return;
 			}
 			// The argument list is copied to an array for the prompt call.
-			MitaTec.WorldSystem.Instance.ShowHighlightPrompt(message.dict_id, message.argument.ToArray());
+			MitaTec.WorldSystem.Instance.HandleHighlightPrompt(message.dict_id, message.argument.ToArray());
 		}
 	}
 }

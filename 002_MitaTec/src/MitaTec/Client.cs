@@ -371,7 +371,7 @@ namespace MitaTec
         public void BeginFight()
         {
 
-            WorldSystem.Instance.PrepareLootFight();
+            WorldSystem.Instance.EnableAllNpcAi();
             IsBeginFight = true;
             BattleEndTime = DateTime.Now.AddMilliseconds(BaseConfig.MaxFightTime);
         }

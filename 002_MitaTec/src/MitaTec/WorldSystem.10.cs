@@ -774,7 +774,7 @@ namespace MitaTec
 
                 user.GetMedalStateInfo().SetMedalData(vipMedalId, false);
 
-                InitUserExtraInfo(user);
+                HomeUser_Init(user);
 
                 //Legacy属性
                 if (roleData.Legacys != null)
@@ -1123,6 +1123,64 @@ namespace MitaTec
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Copies the role's name, title, medal, refine level, level and hero onto a user built for
+        /// it, as CreateLocalHostPlayer does for the local player.
+        /// </summary>
+        void InitUserFromRole(UserInfo user, RoleInfo role)
+        {
+            if (user == null || role == null)
+            {
+                return;
+            }
+            if (role.Nickname.Length > 0)
+                user.SetNickName(role.Nickname);
+            int nTitleId = role.TitleStateInfo.GetActiveTitleId();
+            if (nTitleId > 0)
+                user.SetTitleId(nTitleId);
+            if (role.VipMedalId > 0)
+                user.SetVipMedalId(role.VipMedalId);
+            int refineLVMin = role.GetMinRefineLevel();
+            if (refineLVMin > 0)
+                user.SetRefineId(refineLVMin);
+            if (role.Level > 0)
+                user.SetLevel(role.Level);
+            if (role.HeroId > 0)
+                user.SetHeroID(role.HeroId);
+        }
+
+        /// <summary>
+        /// Marks the active tollgate as refreshed, so CheckExpeditionDelayRefresh fires once per
+        /// tollgate.
+        /// </summary>
+        void DelayRefreshTollgate(UserInfo user)
+        {
+            RoleInfo roleData = LobbyClient.Instance.CurrentRole;
+            if (roleData == null)
+            {
+                return;
+            }
+            ExpeditionPlayerInfo playerGateData = roleData.GetExpeditionInfo();
+            if (playerGateData != null && playerGateData.Tollgates != null && playerGateData.ActiveTollgate >= 0)
+            {
+                ExpeditionPlayerInfo.TollgateData gateData = playerGateData.Tollgates[playerGateData.ActiveTollgate];
+                if (gateData != null)
+                {
+                    gateData.IsDelayRefreshed = true;
+                }
+            }
+        }
+
+        // Arena and talent-dungeon steps with no body in the tree (the fighting score and
+        // partner list shown for a user); they do nothing.
+        void SetFightingScore(int userId)
+        {
+        }
+
+        void RefreshPartnerList(int userId)
+        {
         }
     }
 }

@@ -933,5 +933,80 @@ namespace MitaTec
                 UZkWXbHR7M = value;
             }
         }
+
+        /// <summary>
+        /// Clears the battle bookkeeping before a reconnect rebuilds the battle.
+        /// </summary>
+        private void ClearBattleState()
+        {
+            m_IsBattleEnd = false;
+            m_BattleEndTime = 0;
+            m_KillCount = 0;
+            m_DeadCount = 0;
+            m_ReliveCount = 0;
+            m_ComboCount = 0;
+            m_MaxComboCount = 0;
+            m_SelfKill = 0;
+            m_SelfDead = 0;
+        }
+
+        /// <summary>
+        /// Answer of the message box OnLoadFinish opens after a local scene has loaded. What the
+        /// two buttons lead to is not in the tree, so the answer is only logged.
+        /// </summary>
+        private void HandleDialogResult(int result)
+        {
+            LogSystem.Info("WorldSystem.HandleDialogResult {0}", result);
+        }
+
+        // Exit buttons of the windows ShowFightingDoneTip opens: PVE goes back to the main city,
+        // the room-server battles leave their room.
+        private void OnClickExitPveBtn(int button)
+        {
+            RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+            if (roleInfo != null)
+            {
+                QueueAction<int, bool, bool>(ChangeScene, roleInfo.CitySceneId, false);
+            }
+        }
+
+        private void OnClickExitMultiPveBtn(int button)
+        {
+            HandleQuitRoom();
+        }
+
+        private void OnClickExitMpvpBtn(int button)
+        {
+            HandleQuitRoom();
+        }
+
+        /// <summary>
+        /// Shows a dictionary text with its arguments as a highlight prompt; the scene context and
+        /// the room server's prompt message both come here.
+        /// </summary>
+        internal void HandleHighlightPrompt(string dict_id, object[] args)
+        {
+            PutMessageNoticeDict(dict_id, args);
+        }
+
+        /// <summary>
+        /// A named game event from the lobby; the story scripts listen for it.
+        /// </summary>
+        internal void TriggerGameEvent(string eventName)
+        {
+            ClientStorySystem.Instance.SendMessage(eventName);
+        }
+
+        /// <summary>
+        /// The kind of fight the running scene is: its config type, -1 without a scene.
+        /// </summary>
+        internal int GetCurrentFightType()
+        {
+            if (null != L33u5KG758 && null != L33u5KG758.GetSceneConfig())
+            {
+                return L33u5KG758.GetSceneConfig().m_Type;
+            }
+            return -1;
+        }
     }
 }

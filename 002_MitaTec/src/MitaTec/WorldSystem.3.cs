@@ -839,5 +839,23 @@ namespace MitaTec
             }
         }
         #endregion
+
+        // Observer mode: the Update setup path that sends Msg_CR_Observer, and the WASD camera of
+        // PlayerControl. Nothing in the tree turns it on, so both checks answer false and a camera
+        // move is only logged.
+        internal bool nsjuod0BGr()
+        {
+            return false;
+        }
+
+        internal bool sgUu8KEdXm()
+        {
+            return false;
+        }
+
+        internal void oedCptgaZK(float x, float y)
+        {
+            LogSystem.Info("WorldSystem observer camera move {0},{1}", x, y);
+        }
     }
 }

@@ -859,5 +859,68 @@ namespace MitaTec
                 }
             }
         }
+
+        /// <summary>
+        /// The impact of the given id on the character, null when it has none.
+        /// </summary>
+        internal ImpactInfo GetImpactInfoById(CharacterInfo character, int impactId)
+        {
+            if (null == character)
+            {
+                return null;
+            }
+            return character.GetSkillStateInfo().GetImpactInfoById(impactId);
+        }
+
+        /// <summary>
+        /// Dresses the local player again in the fashion the current role wears, after the role's
+        /// fashion changed.
+        /// </summary>
+        internal void ResetPlayerFashion()
+        {
+            UserInfo user = GetLocalUserInfo();
+            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            if (null == user || null == role)
+            {
+                return;
+            }
+            for (int i = 0; i < 3; ++i)
+            {
+                FashionDataInfo roleFashion = role.FashionDressedByEnumIdx((FashionInfo.EnumFashionIndex)i);
+                if (null == roleFashion)
+                {
+                    user.SetDressedFashion(null, (FashionInfo.EnumFashionIndex)i, false, false);
+                }
+                else
+                {
+                    FashionDataInfo logicFashion = new FashionDataInfo();
+                    logicFashion.CopyFrom(roleFashion);
+                    user.SetDressedFashion(logicFashion, (FashionInfo.EnumFashionIndex)i, false, false);
+                }
+                user.SetDressedFashionShowHide((FashionInfo.EnumFashionIndex)i, role.GetDressedFashionShowHide((FashionInfo.EnumFashionIndex)i));
+            }
+        }
+
+        // The steps below have callers but no body in the tree, and nothing the callers pass
+        // says what they did; they do nothing.
+        private void ClearAllGameActor()
+        {
+        }
+
+        private void RefreshXSoulCustomPropertyRangeArray(UserInfo user)
+        {
+        }
+
+        private void CalcPvapHeroExtraAtt(UserInfo user)
+        {
+        }
+
+        private void SendNpcInfoToGfx(NpcInfo npcInfo, int unitId)
+        {
+        }
+
+        private void CreateFxList(int actorId)
+        {
+        }
     }
 }

@@ -100,7 +100,7 @@ namespace MitaTec
 
         private void InitStory()
         {
-            StorySystem storySystem = StorySystem.GetInstance();
+            StorySystem.StoryManager storySystem = StorySystem.StoryManager.Instance;
             // The role-based globals and story set 1 exist only in pure-client and PvE scenes.
             // Each global is added only if absent, so values from an earlier load are kept.
             // PartnerUnitId is the exception: it is added unconditionally, so Add would throw if
@@ -129,7 +129,7 @@ namespace MitaTec
                 }
                 storySystem.LoadStories(1, new string[0]);
             }
-            SceneResource curScene = GetRunningSceneLogicData();
+            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK curScene = GetRunningSceneLogicData();
             // Sets 100 and 102 are always loaded, empty when the scene has no logic DSL files, so
             // later lookups of those ids find a loaded set.
             if (curScene != null && curScene.GetSceneConfig().m_LogicDslFile != null)
@@ -193,7 +193,7 @@ namespace MitaTec
             // to -1 so it is not shown again.
             if (currentRole.TargetUI >= 0)
             {
-                StorySystem.GetInstance().SendMessage(ClientSystemGfx.OpenTargetDungeonUI, new object[] { currentRole.TargetUI });
+                StorySystem.StoryManager.Instance.SendMessage(ClientSystemGfx.OpenTargetDungeonUI, new object[] { currentRole.TargetUI });
                 GfxForLogicThread.PublishGfxEvent(ClientSystemGfx.Exit, ClientSystemGfx.PowerSystem, new object[]{ true }); 
                 currentRole.TargetUI = -1;
             }
@@ -285,7 +285,13 @@ namespace MitaTec
                 DateTime dateTime = DateTime.Now;
                 for (int i = 0, icnt = WCJuBiuVpA.Count; i < icnt; i++)
                 {
-                    WeekLimitActivityCounter counter = WCJuBiuVpA[i];
+                    // The list also holds the scroll messages LoadConfigData adds; only the
+                    // activity counters are circled here.
+                    WeekLimitActivityCounter counter = WCJuBiuVpA[i] as WeekLimitActivityCounter;
+                    if (counter == null)
+                    {
+                        continue;
+                    }
                     // A negative mDayOfWeek makes the counter apply every day; otherwise it must
                     // match today's DayOfWeek, where Sunday is 0.
                     if (counter.mDayOfWeek >= 0 && counter.mDayOfWeek != (int) dateTime.DayOfWeek)
@@ -566,7 +572,7 @@ namespace MitaTec
                     }
                     if (IsLootScene())
                     {
-                        StorySystem.GetInstance().SendMessage(ClientSystemGfx.LootUserDead, new object[0]);
+                        StorySystem.StoryManager.Instance.SendMessage(ClientSystemGfx.LootUserDead, new object[0]);
                         StopLootAi();
                     }
                 }
@@ -588,7 +594,7 @@ namespace MitaTec
                 foreach (NpcInfo tNpcInfo in deleteObjects)
                 {
                     RemoveCharacter(tNpcInfo.GetId());
-                    NpcDieNotifyClient(tNpcInfo);
+                    _SendMessageToGfxReleaseNpc(tNpcInfo);
                 }
                 deleteObjects.Clear();
             }
@@ -626,8 +632,8 @@ namespace MitaTec
                     }
                     if (IsPveScene() || IsPureClientScene())
                     {
-                        StorySystem.GetInstance().SendMessage(ClientSystemGfx.ShowKillAndDeadInfo, new object[] { master.GetId(), 0, master.UniqueId, master.KillerId });
-                        StorySystem.GetInstance().SendMessage(ClientSystemGfx.DeadCheck, new object[] { master.GetId(), master.UniqueId, master.KillerId });
+                        StorySystem.StoryManager.Instance.SendMessage(ClientSystemGfx.ShowKillAndDeadInfo, new object[] { master.GetId(), 0, master.UniqueId, master.KillerId });
+                        StorySystem.StoryManager.Instance.SendMessage(ClientSystemGfx.DeadCheck, new object[] { master.GetId(), master.UniqueId, master.KillerId });
                         CheckRunMessageByHero();
                     }
                     master.DeadTime = TimeUtility.GetLocalMilliseconds();
@@ -700,7 +706,7 @@ namespace MitaTec
                     }
                     if (IsLootScene())
                     {
-                        StorySystem.GetInstance().SendMessage(ClientSystemGfx.LootMasterDead, new object[0]);
+                        StorySystem.StoryManager.Instance.SendMessage(ClientSystemGfx.LootMasterDead, new object[0]);
                         StopLootAi();
                     }
                     // Input stays disabled after death. This block does not re-enable it.
@@ -730,6 +736,47 @@ namespace MitaTec
                 TickAliveMaster();
             }
             CheckAntiAddiction();
+        }
+
+        // Per-character and per-death steps of TickCharacters and TickSendPosition that have no
+        // body in the tree; what they did is not known, so they do nothing, the master is not
+        // ticked alive and no revive attempts are offered.
+        void CheckClearCD(UserInfo userInfo)
+        {
+        }
+
+        void Buff_CommonService(UserInfo userInfo)
+        {
+        }
+
+        void CheckRunMessageByHero()
+        {
+        }
+
+        int GetRemindReviveTimes()
+        {
+            return 0;
+        }
+
+        void ProcessMessageInMasterDead()
+        {
+        }
+
+        bool ShouldTickAliveMaster()
+        {
+            return false;
+        }
+
+        void TickAliveMaster()
+        {
+        }
+
+        void CheckAntiAddiction()
+        {
+        }
+
+        void QueryAreaWorldPosInfo()
+        {
         }
     }
 }

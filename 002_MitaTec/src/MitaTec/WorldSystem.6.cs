@@ -805,7 +805,7 @@ namespace MitaTec
                 // player keeps pushing into a wall.
                 if (jKLWMjI5TL + 100 <= currTime)
                 {
-                    RequestStopMoveByVecMeetObstaclePos(true);
+                    SendMsgMoveMeetObstacel(true);
                     jKLWMjI5TL = TimeUtility.GetLocalMilliseconds();
                 }
             }
@@ -847,7 +847,7 @@ namespace MitaTec
             else if (TimeUtility.GfxFps < 24f && m_GuidToObjId.Count > 5)
             {
                 // The count is trimmed toward 5, dropping at most 5 per call. Ids are copied out
-                // first because RemoveFarAwayUser changes m_GuidToObjId, which cannot be modified
+                // first because RemoveRemoteObserver changes m_GuidToObjId, which cannot be modified
                 // while it is being enumerated.
                 int leaveNum = m_GuidToObjId.Count - 5;
                 if (leaveNum > 5)
@@ -864,7 +864,7 @@ namespace MitaTec
                 for (int j = 0; j < removeCount; j++)
                 {
                     ulong tem_id = m_PendingGuids[j];
-                    RemoveFarAwayUser(tem_id);
+                    RemoveRemoteObserver(tem_id);
                 }
                 m_PendingGuids.Clear();
             }
@@ -942,6 +942,15 @@ namespace MitaTec
                     npcInfo.SetHp(Operate_Type.OT_Absolute, 0);
                 }
             }
+        }
+
+        // Steps of _Tick and _SeverLogicNpc with no body in the tree; they do nothing.
+        private void SetSplittingStateWithFather(NpcInfo npc)
+        {
+        }
+
+        private void NotifyUpdateUI()
+        {
         }
     }
 }

@@ -813,6 +813,22 @@ namespace MitaTec
             }
             return npcId;
         }
+
+        /// <summary>
+        /// The unit data in the tree carries no lifetime, so a created NPC keeps LifeEndTime 0: no
+        /// fixed lifetime (see _Tick).
+        /// </summary>
+        private void SetNpcLifeTimeMs(NpcInfo npcInfo, int unitId)
+        {
+        }
+
+        /// <summary>
+        /// Cleanup after the last boss of a scene died; what it cleared is not in the tree, so it
+        /// does nothing.
+        /// </summary>
+        private void ClearHookerFirePoint()
+        {
+        }
     }
 
 }

@@ -315,7 +315,7 @@ namespace MitaTec
             // When A6du67T7PC is set, the server-corrected position is ignored.
             if (!A6du67T7PC)
             {
-                GetPlayerControl().RespondResultPosition(svr_cur_post_x, svr_cur_post_z);
+                PlayerControl.Instance.RespondResultPosition(svr_cur_post_x, svr_cur_post_z);
             }
         }
         #endregion
@@ -543,6 +543,13 @@ namespace MitaTec
             m_DelayActionProcessor.QueueAction(action);
         }
 
+        internal void DelayExecuteAction(Delegate action, object[] args)
+        {
+            // The typed overloads below end here: the delegate and its boxed arguments are queued
+            // on m_DelayActionProcessor and run on a later Update.
+            m_DelayActionProcessor.QueueActionWithDelegation(action, args);
+        }
+
         internal void DelayExecuteAction<T1>(MyAction<T1> action, T1 t1)
         {
             // The typed overloads box their arguments into an object[] in parameter order and hand
@@ -681,5 +688,16 @@ namespace MitaTec
         }
         #endregion
         #endregion
+
+        // Obstacle bookkeeping of SendMsgMoveMeetObstacel with no body in the tree: the player is
+        // never taken to be inside a wall, and there is no timer to reset.
+        private bool IsInWall()
+        {
+            return false;
+        }
+
+        private void ReSetMeetObstacelTime(bool reset)
+        {
+        }
     }
 }

@@ -301,7 +301,7 @@ public partial class WorldSystem
             else
             {
                 // 添加自己
-                DeployHeroEntity();
+                DeployHero();
             }
 
             AddMoraleBuffForHero();
@@ -333,7 +333,7 @@ public partial class WorldSystem
             }
             else if (lootInfo.TargetInfo == null)
             {
-                lootInfo.TargetInfo = CreateAiTargetInfo(targetInfo);
+                lootInfo.TargetInfo = DeployTarget(targetInfo);
             }
 
             // Re-sends the morale pair and snaps every living unit back to its spawn after each
@@ -874,6 +874,82 @@ public partial class WorldSystem
             UpdateUserCharacterInfoCamp(userInfo.GetId());
         }
         return userInfo;
+    }
+
+    /// <summary>
+    /// Stops every character's AI once the loot fight has a dead master or user.
+    /// </summary>
+    void StopLootAi()
+    {
+        for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
+        {
+            node.Value.SetAIEnable(false);
+        }
+        for (LinkedListNode<UserInfo> node = m_UserMgr.Users.FirstValue; node != null; node = node.Next)
+        {
+            node.Value.SetAIEnable(false);
+        }
+    }
+
+    /// <summary>
+    /// Fields a partner for the hero user in the given camp, at the given level.
+    /// </summary>
+    NpcInfo DeployPartner(UserInfo user, PartnerInfo partnerInfo, int campId, int level)
+    {
+        if (user == null || partnerInfo == null)
+        {
+            return null;
+        }
+        NpcInfo npcInfo = CreateNpcFromRobot(user, partnerInfo, 1.0f);
+        if (npcInfo != null)
+        {
+            npcInfo.SetCampId(campId);
+            npcInfo.SetLevel(level);
+        }
+        return npcInfo;
+    }
+
+    /// <summary>
+    /// True when every combat slot has been spawned.
+    /// </summary>
+    bool IsAllEntityCreated(List<bool> created)
+    {
+        for (int i = 0; i < created.Count; ++i)
+        {
+            if (!created[i])
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// The camp of a deployed hero is set when it is created; there is nothing the client holds
+    /// apart from the user itself to bring in line.
+    /// </summary>
+    void UpdateUserCharacterInfoCamp(int userId)
+    {
+    }
+
+    // The loot server moves the looter or the defender on to the next combat slot;
+    // UpdateLootScene deploys it on its next pass.
+    internal void ChangeLooterPlayer()
+    {
+        RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+        if (roleInfo != null && roleInfo.LootStateInfo != null)
+        {
+            ++roleInfo.LootStateInfo.CurCombatIndex;
+        }
+    }
+
+    internal void ChangeDefenderPlayer()
+    {
+        RoleInfo roleInfo = LobbyClient.Instance.CurrentRole;
+        if (roleInfo != null && roleInfo.LootStateInfo != null && roleInfo.LootStateInfo.LootTarget != null)
+        {
+            ++roleInfo.LootStateInfo.LootTarget.CurCombatIndex;
+        }
     }
 }
 }

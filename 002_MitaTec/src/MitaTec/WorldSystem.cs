@@ -417,7 +417,7 @@ namespace MitaTec
 			GfxForLogicThread.EventForLogic.Subscribe<int>(EventDefine.LOGIC_CHANGE_SCENE, "WorldSystem", new MyAction<int>(this.OnLogicChangeScene));
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.GM_REFRAH_QUEST, "WorldSystem", new MyAction(this.OnGmRefreshQuest));
 			GfxForLogicThread.EventForLogic.Subscribe<string>(EventDefine.GM_LOAD_STORY, "WorldSystem", new MyAction<string>(this.OnGmLoadStory));
-			GfxForLogicThread.EventForLogic.Subscribe<string>(EventDefine.GM_COMMAND, "WorldSystem", new MyAction<string>(this.OnGmCommand));
+			GfxForLogicThread.EventForLogic.Subscribe<string>(EventDefine.GM_COMMAND, "WorldSystem", new MyAction<string>(this.HandleGmCommand));
 			GfxForLogicThread.EventForLogic.Subscribe<string>(EventDefine.GM_ADDITEM, "WorldSystem", new MyAction<string>(this.OnGmAddItem));
 			GfxForLogicThread.EventForLogic.Subscribe<int>(EventDefine.GM_ADDBUFF, "WorldSystem", new MyAction<int>(this.OnGmAddBuff));
 			GfxForLogicThread.EventForLogic.Subscribe<int, int>(EventDefine.GM_ADDSKILL, "WorldSystem", new MyAction<int, int>(this.OnGmAddSkill));
@@ -940,6 +940,144 @@ namespace MitaTec
 					ex.StackTrace
 				});
 			}
+		}
+
+		
+		/// <summary>
+		/// GM: adds buff a to the local player, the player being its own sender.
+		/// </summary>
+		private void OnGmAddBuff(int a)
+		{
+			UserInfo userInfo = this.GetLocalUserInfo();
+			if (userInfo != null)
+			{
+				WorldSystem.AddBuffToCharacter(userInfo, a);
+			}
+		}
+		
+		/// <summary>
+		/// GM: gives the local player skill a at level b, with its upgrade chain.
+		/// </summary>
+		private void OnGmAddSkill(int a, int b)
+		{
+			UserInfo userInfo = this.GetLocalUserInfo();
+			if (userInfo == null)
+			{
+				return;
+			}
+			SkillInfo skillInfo = new SkillInfo(a, 0);
+			skillInfo.SkillLevel = b;
+			userInfo.GetSkillStateInfo().AddSkill(skillInfo);
+			this.SetUpgradeSkill(userInfo, a, skillInfo.Category, b);
+		}
+		
+		/// <summary>
+		/// GM: turns the debug view on for a nonzero a and off for zero.
+		/// </summary>
+		private void OnGmCallDebug(int a)
+		{
+			if ((a != 0) != GlobalVariables.Instance.IsDebug)
+			{
+				this.SwitchDebugInfoView();
+			}
+		}
+		
+		/// <summary>
+		/// GM: kills the scene's bosses (NPC type 8, as GetBossNum counts them); a positive a
+		/// limits it to the boss of that unit id.
+		/// </summary>
+		private void OnGmDefeatSceneBoss(int a)
+		{
+			for (LinkedListNode<NpcInfo> linkedListNode = this.m_NpcMgr.Npcs.FirstValue; linkedListNode != null; linkedListNode = linkedListNode.Next)
+			{
+				NpcInfo npcInfo = linkedListNode.Value;
+				if (npcInfo != null && npcInfo.NpcType == 8 && !npcInfo.IsDead() && (a <= 0 || npcInfo.GetUnitId() == a))
+				{
+					npcInfo.SetHp(Operate_Type.OT_Absolute, 0);
+				}
+			}
+		}
+		
+		// The GM events below carry no data this client can act on (the tables and server calls
+		// they stand for are not in the tree); each one only logs that it arrived.
+		private void OnGmAddItem(string a)
+		{
+			LogSystem.Warn("WorldSystem.OnGmAddItem({0}): not handled by this client", new object[] { a });
+		}
+		
+		private void OnGmLearnTalent(int a)
+		{
+			LogSystem.Warn("WorldSystem.OnGmLearnTalent({0}): not handled by this client", new object[] { a });
+		}
+		
+		private void OnGmAddFightPartMoney()
+		{
+			LogSystem.Warn("WorldSystem.OnGmAddFightPartMoney: not handled by this client", new object[0]);
+		}
+		
+		private void OnGmClearFightPartMoney()
+		{
+			LogSystem.Warn("WorldSystem.OnGmClearFightPartMoney: not handled by this client", new object[0]);
+		}
+		
+		private void OnGmResetFightPart()
+		{
+			LogSystem.Warn("WorldSystem.OnGmResetFightPart: not handled by this client", new object[0]);
+		}
+		
+		private void OnClearTransformAndCreateDlg()
+		{
+			LogSystem.Warn("WorldSystem.OnClearTransformAndCreateDlg: not handled by this client", new object[0]);
+		}
+		
+		private void OnGmClearStudentTask()
+		{
+			LogSystem.Warn("WorldSystem.OnGmClearStudentTask: not handled by this client", new object[0]);
+		}
+		
+		private void OnGmClearAllTalentTask()
+		{
+			LogSystem.Warn("WorldSystem.OnGmClearAllTalentTask: not handled by this client", new object[0]);
+		}
+		
+		private void OnGmSetFightingPartner()
+		{
+			LogSystem.Warn("WorldSystem.OnGmSetFightingPartner: not handled by this client", new object[0]);
+		}
+		
+		private void OnGmSetSummonTalentGem()
+		{
+			LogSystem.Warn("WorldSystem.OnGmSetSummonTalentGem: not handled by this client", new object[0]);
+		}
+		
+		private void OnGmSetSummonTalentGrid()
+		{
+			LogSystem.Warn("WorldSystem.OnGmSetSummonTalentGrid: not handled by this client", new object[0]);
+		}
+		
+		/// <summary>
+		/// Element type of m_TimedEvents, which no part fills.
+		/// </summary>
+		private sealed class TimedEvent
+		{
+		}
+		
+		/// <summary>
+		/// The world state the story value WorldStateValue2 reads: the timing record of the last
+		/// Update pass.
+		/// </summary>
+		internal WorldStateInfo qUBAqggkNs()
+		{
+			return this.GvYu9rsn1Y;
+		}
+		
+		/// <summary>
+		/// The world query the story value WorldQueryValue reads: the running scene's id, 0 without
+		/// a scene.
+		/// </summary>
+		internal object cHE0UEhhUl()
+		{
+			return this.GetCurSceneId();
 		}
 	}
 }

@@ -3,10 +3,9 @@
 #define USE_TESTINPUTSTAGE
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 using SyleDor;
-using DashFireSpatial;
+using LobbyLogic;
 
 
 namespace MitaTec

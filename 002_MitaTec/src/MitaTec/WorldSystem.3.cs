@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MitaTec;
-using DashFireSpatial;
 using ScriptRuntime;
 using SyleDor;
 

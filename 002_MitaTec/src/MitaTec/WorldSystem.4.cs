@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MitaTec;
-using DashFireSpatial;
-using GfxModule;
 using GfxModule.Skill;
 using ScriptRuntime;
 

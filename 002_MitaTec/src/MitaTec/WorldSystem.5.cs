@@ -4,10 +4,8 @@ using System.IO;
 using SyleDor;
 using MitaTec;
 using DashFireSpatial;
-using GfxModule;
 using GfxModule.Impact;
 using ScriptRuntime;
-using UnityEngine;
 
 
 namespace MitaTec

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SyleDor;
-using LobbyLogic;
 using StorySystem;
 using DashFireSpatial;
 

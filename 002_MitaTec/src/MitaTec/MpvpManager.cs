@@ -51,7 +51,7 @@ namespace MitaTec
                 avg_level = total_level * 1.0f/ MatchUsers.Count;
             }
 
-            float player_hp_rate = WorldSystem.GetPlayerCoefficient(avg_level);
+            float player_hp_rate = WorldSystem.CalcVipAreTk(avg_level);
             MpvpBaseConfig mpvp_base_config = MpvpBaseConfigProvider.Instance.GetMpvpBaseConfig(1);
             // Without config row 1 the level-based rate is returned unscaled.
             if (mpvp_base_config != null)

@@ -69,8 +69,8 @@ namespace MitaTec
                     AiXWpo66Ua = 0;
                     // There are three setup paths. The first sends Msg_CR_Observer, the second is
                     // local or PvE play, and the third may send Msg_CRC_Create to a room server.
-                    // Each path calls CreateLocalHostPlayer, and the order of calls within a path is kept as
-                    // shown.
+                    // Each path calls CreateLocalHostPlayer, and the order of calls within a path
+                    // is kept as shown.
                     if (nsjuod0BGr())
                     {
                         ClearLocalHostPlayer();
@@ -175,8 +175,8 @@ namespace MitaTec
             m_DelayActionProcessor.HandleActions(100);
             if (L33u5KG758.FgAgwNjKkT())
             {
-                // CheckUserNetState runs again here every 10 seconds, in addition to its one-time call
-                // during scene setup.
+                // CheckUserNetState runs again here every 10 seconds, in addition to its one-time
+                // call during scene setup.
                 if (qXsunshsJQ + 10 * 1000 < tickNow)
                 {
                     qXsunshsJQ = tickNow;
@@ -211,8 +211,8 @@ namespace MitaTec
                 GvYu9rsn1Y.smSgUnmgKI = TimeSnapshot.DoCheckPoint();
                 UpdateAutoFindRoadStuck();
                 UpdatePlayerForceFollow();
-                // The exception is caught and logged so that a failure in UpdateCameraState does not skip
-                // the remaining systems for this frame.
+                // The exception is caught and logged so that a failure in UpdateCameraState does
+                // not skip the remaining systems for this frame.
                 try
                 {
                     UpdateCameraState();

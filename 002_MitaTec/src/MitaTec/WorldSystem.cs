@@ -1062,15 +1062,6 @@ namespace MitaTec
 		}
 		
 		/// <summary>
-		/// The world state the story value WorldStateValue2 reads: the timing record of the last
-		/// Update pass.
-		/// </summary>
-		internal WorldStateInfo qUBAqggkNs()
-		{
-			return this.GvYu9rsn1Y;
-		}
-		
-		/// <summary>
 		/// The world query the story value WorldQueryValue reads: the running scene's id, 0 without
 		/// a scene.
 		/// </summary>

@@ -79,7 +79,7 @@ namespace StoryValues {
 				if ( user.GetHeroID () > 3 && user.SkillController != null )
 					user.SkillController.SetChangeFormTimingSkillTime ();
 			} else
-				value = MitaTec.WorldSystem.Instance.qUBAqggkNs ();
+				value = MitaTec.WorldSystem.Instance.CampId;
 		}
 	}
 }

@@ -4,7 +4,7 @@ using ScriptableData;
 namespace Story.WorldStateValue
 {
   /// <summary>
-  /// Yields whatever WorldSystem.Instance.qUBAqggkNs() returns, with no arguments.
+  /// Yields the camp of the local side, WorldSystem.Instance.CampId.
   /// </summary>
   internal sealed class WorldStateValue2 : StorySystem.IStoryValue<object>
   {
@@ -76,7 +76,7 @@ namespace Story.WorldStateValue
     {
       mHaveValue = true;
       // Read again on each Evaluate, so the value follows the world's current state.
-      mValue = WorldSystem.Instance.qUBAqggkNs();
+      mValue = WorldSystem.Instance.CampId;
     }
   }
 }

@@ -253,7 +253,12 @@ namespace MitaTec.Tests
             manager.Tick();
             Assert.Equal("running", manager.GetGlobalVariables()["@@SceneStoryState"]);
 
-            manager.ActivateStoryByFlag(StoryListenFlagEnum.HeroDamage, new object[] { 1, 2, -40, 0, 1, 99 });
+            // A screen's message goes over the logic queue and reaches the story on the logic tick.
+            LogicForGfxThread.SendStoryMessage("HeroDamage", 1, 2, -40, 0, 1, 99);
+            manager.Tick();
+            Assert.False(manager.GetStory(100).IsBusy);
+            LogicForGfxThread.TickLogic();
+            Assert.True(manager.GetStory(100).IsBusy);
             manager.ActivateStoryByFlag(StoryListenFlagEnum.HeroDamage, new object[] { 1, 2, -10, 0, 0, 99 });
             manager.Tick();
             manager.Tick();
@@ -301,6 +306,25 @@ namespace MitaTec.Tests
             StoryValue<object> unknown = new StoryValue<object>();
             unknown.InitFromDsl(Parse("f(nosuchvalue(1));").ScriptableDatas[0].First.Call.GetParam(0));
             Assert.True(StoryValueHelper.IsConstant(unknown.Flag));
+        }
+
+        [Fact]
+        public void Gm_CommandTextAndScriptRunThroughTheStoryCommands()
+        {
+            RecordCommand.EnsureRegistered();
+            // Console form name(p1,p2): numbers become numbers, the rest stays text.
+            GmCommandManager.Instance.ExcuteGmCommand("record", "gm", " 5", "1.5", "x y");
+            Assert.Equal(new object[] { "gm", 5, 1.5f, "x y" }, Assert.Single(RecordCommand.Take("gm")));
+
+            GmScriptSystem.GetInstance().LoadScriptText("story(1){ onmessage(\"start\"){ record(\"gms\", 1); wait(100000); record(\"gms\", 2); }; };");
+            GmScriptSystem.GetInstance().Start(1);
+            StoryManager.Instance.Tick();
+            Assert.Single(RecordCommand.Take("gms"));
+            GmScriptSystem.GetInstance().Reset();
+            StoryManager.Instance.Tick();
+            Assert.Single(RecordCommand.Take("gms"));
+            Assert.Null(StoryManager.Instance.GetStory(1));
+            RecordCommand.Records.Clear();
         }
     }
 }

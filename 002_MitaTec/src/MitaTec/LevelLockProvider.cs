@@ -18,7 +18,7 @@ namespace MitaTec
         public void LoadForClient()
         {
             // Client and server load the same resource, so both always see the same unlock levels.
-            Load(Resources.LevelLock);
+            Load(TableResources.LevelLock);
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace MitaTec
         /// </summary>
         public void LoadForServer()
         {
-            Load(Resources.LevelLock);
+            Load(TableResources.LevelLock);
         }
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace MitaTec
         {
             // Only a client loader exists here, so the server never fills this table through this
             // provider.
-            Load(Resources.LoadingChange);
+            Load(TableResources.LoadingChange);
         }
 
         /// <summary>

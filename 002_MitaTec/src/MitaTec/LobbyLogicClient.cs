@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using MitaTec.Network;
 using ScriptRuntime;
 
-namespace MitaTec
+using MitaTec;
+
+namespace tal308mhj1ypFegKIhX
 {
     /// <summary>
     /// 军团相关的消息处理。
     /// </summary>
-    internal sealed partial class LobbyLogicClient
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         /// <summary>
         /// Maps each interface request event to its handler, then registers the server reply

@@ -2,9 +2,11 @@ using System;
 using SyleDor;
 
 
-namespace MitaTec
+using MitaTec;
+
+namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class LobbySystemWrap
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         private void RequestActiveTitle(int TitleId)
         {

@@ -55,12 +55,12 @@ namespace tal308mhj1ypFegKIhX
                 // Cost is checked only for ten-draw requests with a known rule config; single
                 // draws and unknown reward types go straight to the server, which keeps the final
                 // say.
-                if (lotteryRuleConfig != null && LotteryType.LT_Ten == lotteryType)
+                if (lotteryRuleConfig != null && LotteryType.Ten == lotteryType)
                 {
-                    // Reward types ordered above RT_Silver are charged in diamonds (GoldTotal
-                    // against TenDiamondCost); RT_Silver and below are charged in money. The split
+                    // Reward types ordered above RTsilver are charged in diamonds (GoldTotal
+                    // against TenDiamondCost); RTsilver and below are charged in money. The split
                     // relies on the enum order of RewardType.
-                    if (rewardType > RewardType.RT_Silver)
+                    if (rewardType > RewardType.RTsilver)
                     {
                         // A balance exactly equal to the cost passes. For example, GoldTotal 300
                         // against a cost of 300 is allowed, and 299 fails.

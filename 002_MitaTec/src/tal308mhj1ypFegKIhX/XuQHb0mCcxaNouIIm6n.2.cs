@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using SyleDor;
 using MitaTec;
 using MitaTec.Network;
-using JsonMsg;
-using SPacketDefine = JsonMsg.CJsonDefine.SPKT_DEFINE_S2C;
-using LPacketDefine = JsonMsg.CJsonDefine.LPKT_DEFINE_L2C;
 
 //--------------[LC]--------------
 namespace tal308mhj1ypFegKIhX

@@ -190,7 +190,7 @@ namespace tal308mhj1ypFegKIhX
             // Runs only after every Subscribe above has been made, so anything it starts can
             // already raise these events and be heard. Moving it earlier would lose events
             // published during the registrations.
-            DPBiZOwSL6();
+            RegisterMessageHandlers();
         }
     }
 }

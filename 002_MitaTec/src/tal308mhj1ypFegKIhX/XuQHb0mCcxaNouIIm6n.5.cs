@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Security.Cryptography;
-using xn8Wwt5EXuvq2OJPgyd;
 namespace tal308mhj1ypFegKIhX {
 	internal sealed partial class XuQHb0mCcxaNouIIm6n {
 		/// <summary>

@@ -1,4 +1,4 @@
-namespace GfxModule.Friend
+namespace tal308mhj1ypFegKIhX
 {
     using System;
     using System.Collections.Generic;
@@ -6,7 +6,7 @@ namespace GfxModule.Friend
     using MitaTec.Network;
     using SyleDor;
 
-    internal sealed partial class FriendClient
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         #region Intenral method (GFX线程用)
         

@@ -3,9 +3,9 @@ using MitaTec;
 using SyleDor;
 
 
-namespace Net.Connections
+namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class NetworkMessageManager
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 
 

@@ -3,7 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using MitaTec;
 using SyleDor;
-internal sealed partial class NetworkManager
+namespace tal308mhj1ypFegKIhX
+{
+internal sealed partial class XuQHb0mCcxaNouIIm6n
 {
     void OnMessage_LC_BuyEliteCountResult(LobbyMessaging.LobbyJsonMessage a)
     {
@@ -873,4 +875,5 @@ internal sealed partial class NetworkManager
             GfxSystem.PublishGfxEvent(GfxModuleID.System, (int)GfxSystemEvent.NewNoticeOrNot);
         }
     }
+}
 }

@@ -3,12 +3,10 @@ using System;
 using MitaTec;
 using MitaTec.Network;
 using SyleDor;
-using JsonProtocol;
-using JsonTools;
 
-namespace JsonMessaging
+namespace tal308mhj1ypFegKIhX
 {
-	internal sealed partial class JsonMessageSystem
+	internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 		#region 允许进入隐藏关卡结果
 		private void HandleSecretAreaTrialResult(LobbyMessaging.LobbyJsonMessage message )
@@ -168,7 +166,7 @@ namespace JsonMessaging
 		private void HandleMissionCompleted(LobbyMessaging.LobbyJsonMessage message )
 		{
 			LitJson.JsonData data = message.Json;
-			JsonDataHelper.GetUlong(data, "hYOg8Q4Evo7Hb8PtQK9");
+			JsonDataExtensions.JsonDataExtensions2.GetULong(data, "hYOg8Q4Evo7Hb8PtQK9");
 			
 			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			Msg_LC_MissionCompleted msg_completed =  message.ProtoData  as Msg_LC_MissionCompleted;
@@ -187,7 +185,7 @@ namespace JsonMessaging
 		private void HandleSyncMissionList(LobbyMessaging.LobbyJsonMessage message )
 		{
 			LitJson.JsonData data = message.Json;
-			JsonDataHelper.GetUlong(data, "hYOg8Q4Evo7Hb8PtQK9");
+			JsonDataExtensions.JsonDataExtensions2.GetULong(data, "hYOg8Q4Evo7Hb8PtQK9");
 			
 			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			{
@@ -206,20 +204,20 @@ namespace JsonMessaging
 						{
 							for (int i = 0; i < dataArr.Count; i++)
 							{
-								int id = JsonDataHelper.GetInt(dataArr[i], "WTOWRfujLyilaLegoIj");
-								if (JsonDataHelper.GetBool(dataArr[i], "PaCqt1qYs2udlKPt9C4"))
+								int id = JsonDataExtensions.JsonDataExtensions2.GetInt(dataArr[i], "WTOWRfujLyilaLegoIj");
+								if (JsonDataExtensions.JsonDataExtensions2.GetBool(dataArr[i], "PaCqt1qYs2udlKPt9C4"))
 								{
 									missionInfo.AddMission(id, MissionStateType.COMPLETED);
 									// AddMission must have placed the id in the matching
 									// dictionary before this indexer runs, or the lookup throws.
-									missionInfo.CompletedMissions[id].Progress = JsonDataHelper.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr");
-									GfxForLogicThread.PublishGfxEvent( "UpgradeTask", "event_group_3", new object[] { id, MissionOperationType.FINISH, JsonDataHelper.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr")});
+									missionInfo.CompletedMissions[id].Progress = JsonDataExtensions.JsonDataExtensions2.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr");
+									GfxForLogicThread.PublishGfxEvent( "UpgradeTask", "event_group_3", new object[] { id, MissionOperationType.FINISH, JsonDataExtensions.JsonDataExtensions2.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr")});
 								}
 								else
 								{
 									missionInfo.AddMission(id, MissionStateType.UNCOMPLETED);
-									missionInfo.UnCompletedMissions[id].Progress = JsonDataHelper.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr");
-									GfxForLogicThread.PublishGfxEvent( "UpgradeTask", "event_group_3", new object[] { id, MissionOperationType.ADD, JsonDataHelper.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr")});
+									missionInfo.UnCompletedMissions[id].Progress = JsonDataExtensions.JsonDataExtensions2.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr");
+									GfxForLogicThread.PublishGfxEvent( "UpgradeTask", "event_group_3", new object[] { id, MissionOperationType.ADD, JsonDataExtensions.JsonDataExtensions2.GetString(dataArr[i], "HdxtgS14vRc4lYYKhpr")});
 								}
 							}
 						}
@@ -618,7 +616,7 @@ namespace JsonMessaging
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestVigor);
 				// Each outgoing request is stamped with W9o11exkB2 under the same key the incoming
 				// handlers read.
-				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 				SendMessage(sendmessage);
 			}
 			catch (Exception e)
@@ -638,7 +636,7 @@ namespace JsonMessaging
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetNewbieFlag);
-				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 
 				Msg_CL_SetNewbieFlag msg = new Msg_CL_SetNewbieFlag();
 				msg.m_Bit = key;
@@ -665,7 +663,7 @@ namespace JsonMessaging
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RecordNewbieFlag);
-				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 
 				Msg_CL_RecordNewbieFlag msg = new Msg_CL_RecordNewbieFlag();
 				msg.m_Bit = key;
@@ -690,7 +688,7 @@ namespace JsonMessaging
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UploadFPS);
-				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 				Msg_CL_UploadFPS msg = new Msg_CL_UploadFPS();
 				msg.m_Fps = fps;
 				msg.m_Nickname = name;
@@ -713,7 +711,7 @@ namespace JsonMessaging
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetNewbieActionFlag);
-				JsonDataHelper.SetUlong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
 
 				Msg_CL_SetNewbieActionFlag msg = new Msg_CL_SetNewbieActionFlag();
 				msg.m_Bit = key;

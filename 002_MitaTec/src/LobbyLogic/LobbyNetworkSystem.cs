@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-namespace LobbyLogic {
-    internal sealed partial class LobbyNetworkSystem {
+namespace tal308mhj1ypFegKIhX {
+    internal sealed partial class XuQHb0mCcxaNouIIm6n {
         internal void RequestLiftSkill(int itemId) {
             try {
                 MitaTec.UserInfo ui = MitaTec.WorldSystem.Instance.GetLocalUserInfo();

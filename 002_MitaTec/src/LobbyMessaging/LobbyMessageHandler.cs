@@ -1,9 +1,9 @@
-namespace LobbyMessaging
+namespace tal308mhj1ypFegKIhX
 {
     using System;
     using System.Collections.Generic;
 
-    internal sealed partial class LobbyMessageHandler
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         private void HandleSyncVigor(LobbyMessaging.LobbyJsonMessage message)
         {

@@ -4,9 +4,9 @@ using SyleDor;
 using MitaTec;
 using MitaTec.Network;
 using LobbyMessaging;
-namespace LobbyNetwork
+namespace tal308mhj1ypFegKIhX
 {
-	internal sealed partial class LobbyNetworkClient
+	internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 		/// <summary>
 		/// Handles the server reply to a select request: on success the active companion list is
@@ -350,7 +350,7 @@ namespace LobbyNetwork
 			});
 		}
 
-		public LobbyNetworkClient()
+		public XuQHb0mCcxaNouIIm6n()
 		{
 			// This call runs before any field is set, as in every constructor here.
 			Jggl1CtKOZiSEdL6Cx6.fsWGdVtqlTwmfM9DF8s.pOQm0eLzEqcVJ();
@@ -370,10 +370,10 @@ namespace LobbyNetwork
 		/// <summary>
 		/// The static constructor creates the single shared client instance.
 		/// </summary>
-		static LobbyNetworkClient()
+		static XuQHb0mCcxaNouIIm6n()
 		{
 			Jggl1CtKOZiSEdL6Cx6.fsWGdVtqlTwmfM9DF8s.pOQm0eLzEqcVJ();
-			LobbyNetworkClient.RjG1317g6G = new LobbyNetworkClient();
+			XuQHb0mCcxaNouIIm6n.s_Instance = new XuQHb0mCcxaNouIIm6n();
 		}
 	}
 }

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 using MitaTec;
 
-namespace MitaTec
+namespace tal308mhj1ypFegKIhX
 {
-    sealed partial class GfxLogicBridge
+    sealed partial class XuQHb0mCcxaNouIIm6n
     {
         #region 网络消息处理
 

@@ -4,13 +4,15 @@ using System.Diagnostics;
 
 using SyleDor;
 
-namespace MitaTec
+using MitaTec;
+
+namespace tal308mhj1ypFegKIhX
 {
     ////////////////////////////////////////////////////////
 	/// <summary>
 	/// JsonMessage客户端消息处理器
 	/// </summary>
-    internal sealed partial class JsonMessageProcessor
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
         internal void HandleItemCompoundResult(LobbyMessaging.LobbyJsonMessage message)
         {

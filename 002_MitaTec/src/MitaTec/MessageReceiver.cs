@@ -6,9 +6,11 @@ using UnityEngine;
 using LitJson;
 using SyleDor;
 
-namespace MitaTec
+using MitaTec;
+
+namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class MessageReceiver
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         // 请求完成任务状态
         internal void RequestFinishMissionState()

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using MitaTec;
 using LitJson;
 
-namespace MitaTec
+namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class RoleMessageHandler
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
     {
         #region 玩家角色相关
 

@@ -4,11 +4,12 @@ using MitaTec;
 using SyleDor;
 using LitJson;
 using V4Icv69h2R5uQUWJHG9;
-using TWQ16i9wPYnTp6KEr1x;
 
-namespace MitaTec.Network
+using MitaTec.Network;
+
+namespace tal308mhj1ypFegKIhX
 {
-	sealed partial class LobbyClient
+	sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 		private void ShowExpeditionFailure()
 		{
@@ -313,24 +314,6 @@ namespace MitaTec.Network
                 LogSystem.Error("_ioL1Ygc2j, Message: {0}, Stack: {1}", ex.Message, ex.StackTrace);
             }
         }
-		private void Logout()
-		{
-		    try
-		    {
-			// The first flag is set before the connection check, so it is set even when nothing is
-			// torn down.
-			IawhqEfO2N = true;
-			qeohzyYG53 = false;
-			if(npFhWYNAGn())
-			{
-				IrbR2yohF0(true);
-			}
-		}
-		catch(Exception ex)
-		{
-		    LogSystem.Error("_ioL1Ygc2j, Message: {0}, Stack: {1}", ex.Message, ex.StackTrace);
-		}
-	}
 		private void RequestNickname()
 		{
 			try

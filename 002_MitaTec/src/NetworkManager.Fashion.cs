@@ -478,7 +478,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
             msgDef.m_TimeType = nTimeType;  // 类型
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {
@@ -501,7 +501,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
             msgDef.m_IsHide = bIsHide;              // 是否隐藏对应部件
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {
@@ -536,7 +536,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
             msgDef.m_FashionID = nFashionId;    // 时装编号
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {
@@ -559,7 +559,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
             msgDef.m_FashionID = nFashionId;    // 脱掉的时装编号
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {

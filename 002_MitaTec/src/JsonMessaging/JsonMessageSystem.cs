@@ -614,10 +614,10 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestVigor);
-				// Each outgoing request is stamped with W9o11exkB2 under the same key the incoming
+				// Each outgoing request is stamped with m_Guid under the same key the incoming
 				// handlers read.
-				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
-				SendMessage(sendmessage);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", m_Guid);
+				SendNodeMessage(sendmessage);
 			}
 			catch (Exception e)
 			{
@@ -636,14 +636,14 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetNewbieFlag);
-				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", m_Guid);
 
 				Msg_CL_SetNewbieFlag msg = new Msg_CL_SetNewbieFlag();
 				msg.m_Bit = key;
 				msg.m_Num = value;
 				sendmessage.ProtoData = msg;
 
-				SendMessage(sendmessage);
+				SendNodeMessage(sendmessage);
 			}
 			catch (Exception e)
 			{
@@ -663,13 +663,13 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RecordNewbieFlag);
-				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", m_Guid);
 
 				Msg_CL_RecordNewbieFlag msg = new Msg_CL_RecordNewbieFlag();
 				msg.m_Bit = key;
 				sendmessage.ProtoData = msg;
 
-				SendMessage(sendmessage);
+				SendNodeMessage(sendmessage);
 			}
 			catch (Exception e)
 			{
@@ -688,12 +688,12 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UploadFPS);
-				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", m_Guid);
 				Msg_CL_UploadFPS msg = new Msg_CL_UploadFPS();
 				msg.m_Fps = fps;
 				msg.m_Nickname = name;
 				sendmessage.ProtoData = msg;
-				SendMessage(sendmessage);
+				SendNodeMessage(sendmessage);
 			}
 			catch (Exception e)
 			{
@@ -711,7 +711,7 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LobbyMessaging.LobbyJsonMessage sendmessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetNewbieActionFlag);
-				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", W9o11exkB2);
+				JsonDataExtensions.JsonDataExtensions2.SetULong(sendmessage.Json, "hYOg8Q4Evo7Hb8PtQK9", m_Guid);
 
 				Msg_CL_SetNewbieActionFlag msg = new Msg_CL_SetNewbieActionFlag();
 				msg.m_Bit = key;
@@ -719,7 +719,7 @@ namespace tal308mhj1ypFegKIhX
 				
 				sendmessage.ProtoData = msg;
 
-				SendMessage(sendmessage);
+				SendNodeMessage(sendmessage);
 			}
 			catch (Exception e)
 			{

@@ -17,7 +17,7 @@ namespace tal308mhj1ypFegKIhX {
                     SyleDor.Msg_CL_LiftSkill lyricMsg = new SyleDor.Msg_CL_LiftSkill();
                     lyricMsg.m_SkillId = itemId;
                     msg.ProtoData = lyricMsg;
-                    SendLobbyMessage(msg);
+                    SendNodeMessage(msg);
                 }
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
@@ -52,7 +52,7 @@ namespace tal308mhj1ypFegKIhX {
                             } else {
                                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.BuyStamina);
                                 LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
-                                SendLobbyMessage(msg);
+                                SendNodeMessage(msg);
                             }
                         }
                     } else {
@@ -91,7 +91,7 @@ namespace tal308mhj1ypFegKIhX {
                 if (enoughGold) {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.MidasTouch);
                     LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
-                    SendLobbyMessage(msg);
+                    SendNodeMessage(msg);
                 } else {
                     MitaTec.GeneralOperationResult lcr = MitaTec.GeneralOperationResult.LC_Failure_CostError;
                     MitaTec.GfxForLogicThread.PublishGfxEvent(StringData.StringTable.Get(7988), StringData.StringTable.Get(13010), lcr);
@@ -113,7 +113,7 @@ namespace tal308mhj1ypFegKIhX {
                 SyleDor.Msg_CL_GetAllExchangeGoods gReq = new SyleDor.Msg_CL_GetAllExchangeGoods();
                 gReq.m_ExchangeShopConfigId = unionShopId;
                 msg.ProtoData = gReq;
-                SendLobbyMessage(msg);
+                SendNodeMessage(msg);
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
             }
@@ -131,7 +131,7 @@ namespace tal308mhj1ypFegKIhX {
                 SyleDor.Msg_CL_ExchangeGoods gReq = new SyleDor.Msg_CL_ExchangeGoods();
                 gReq.m_ExchangeId = exchangeId;
                 msg.ProtoData = gReq;
-                SendLobbyMessage(msg);
+                SendNodeMessage(msg);
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
             }
@@ -188,7 +188,7 @@ namespace tal308mhj1ypFegKIhX {
                 gReq.m_IsInitiative = isInitiative;
                 gReq.m_ExchangeShopConfigId = exchangeId;
                 msg.ProtoData = gReq;
-                SendLobbyMessage(msg);
+                SendNodeMessage(msg);
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
             }
@@ -253,7 +253,7 @@ namespace tal308mhj1ypFegKIhX {
                         }
 
                         msg.ProtoData = sgReq;
-                        SendLobbyMessage(msg);
+                        SendNodeMessage(msg);
 
                         // A finished run only raises the highest difficulty fought and never
                         // lowers it. An unfinished run records the segment reached, so the player
@@ -324,7 +324,7 @@ namespace tal308mhj1ypFegKIhX {
             gReq.m_Sweept = sweep;
             gReq.m_Refresh = refresh;
             msg.ProtoData = gReq;
-            SendLobbyMessage(msg);
+            SendNodeMessage(msg);
         }
 
         internal void TriggerSecretAreaAward() {
@@ -337,13 +337,13 @@ namespace tal308mhj1ypFegKIhX {
             SyleDor.Msg_CL_DeleteMail gReq = new SyleDor.Msg_CL_DeleteMail();
             gReq.m_MailGuid = mailGuid;
             msg.ProtoData = gReq;
-            SendLobbyMessage(msg);
+            SendNodeMessage(msg);
         }
 
         internal void RequestActiveVipMedal() {
             LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ActiveVipMedal);
             LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
-            SendLobbyMessage(msg);
+            SendNodeMessage(msg);
         }
 
         internal void RequestDiamondExtraBuyBox(int sceneId, int gridIndex) {
@@ -353,7 +353,7 @@ namespace tal308mhj1ypFegKIhX {
             gReq.m_BoxPlace = gridIndex;
             gReq.m_SceneId = sceneId;
             msg.ProtoData = gReq;
-            SendLobbyMessage(msg);
+            SendNodeMessage(msg);
         }
 
         internal void PublishCurrentFightType() {
@@ -444,7 +444,7 @@ namespace tal308mhj1ypFegKIhX {
                     gReq.m_PartnerId = partnerId;
                     gReq.m_PartnerHpPer = partnerHpPer;
                     msg.ProtoData = gReq;
-                    SendLobbyMessage(msg);
+                    SendNodeMessage(msg);
                 }
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
@@ -460,7 +460,7 @@ namespace tal308mhj1ypFegKIhX {
                     SyleDor.Msg_CL_ExpeditionAward gReq = new SyleDor.Msg_CL_ExpeditionAward();
                     gReq.m_TollgateNum = num;
                     msg.ProtoData = gReq;
-                    SendLobbyMessage(msg);
+                    SendNodeMessage(msg);
                 }
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
@@ -470,15 +470,15 @@ namespace tal308mhj1ypFegKIhX {
         internal void RequestGowStarList(int start, int count) {
             try {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.GetGowStarList);
-                // This request and the expedition info query use the field W9o11exkB2 as the
+                // This request and the expedition info query use the field m_Guid as the
                 // sequence value, instead of getting a new sequence number as the other requests
                 // do.
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), W9o11exkB2);
+                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), m_Guid);
                 SyleDor.Msg_CL_GetGowStarList gReq = new SyleDor.Msg_CL_GetGowStarList();
                 gReq.m_Start = start;
                 gReq.m_Count = count;
                 msg.ProtoData = gReq;
-                SendLobbyMessage(msg);
+                SendNodeMessage(msg);
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
             }
@@ -487,8 +487,8 @@ namespace tal308mhj1ypFegKIhX {
         internal void RequestExpeditionInfo() {
             try {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryExpeditionInfo);
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), W9o11exkB2);
-                SendLobbyMessage(msg);
+                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), m_Guid);
+                SendNodeMessage(msg);
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
             }
@@ -504,7 +504,7 @@ namespace tal308mhj1ypFegKIhX {
                     // The tollgate number is sent as the mission id.
                     gReq.m_MissionId = tollgateNum;
                     msg.ProtoData = gReq;
-                    SendLobbyMessage(msg);
+                    SendNodeMessage(msg);
                 }
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
@@ -517,7 +517,7 @@ namespace tal308mhj1ypFegKIhX {
                 if (roleInfo != null) {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ExpeditionFailure);
                     LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
-                    SendLobbyMessage(msg);
+                    SendNodeMessage(msg);
                 }
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
@@ -530,7 +530,7 @@ namespace tal308mhj1ypFegKIhX {
                 if (roleInfo != null) {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ExpeditionSweep);
                     LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), GetNetworkSystem().GetNewMsgSeq());
-                    SendLobbyMessage(msg);
+                    SendNodeMessage(msg);
                 }
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);

@@ -133,7 +133,7 @@ namespace tal308mhj1ypFegKIhX
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerLevel);
-					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 					Msg_CL_UpgradePartnerLevel msg_CL_UpgradePartnerLevel = new Msg_CL_UpgradePartnerLevel();
 					msg_CL_UpgradePartnerLevel.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerLevel;
@@ -206,7 +206,7 @@ namespace tal308mhj1ypFegKIhX
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerStage);
-					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 					Msg_CL_UpgradePartnerStage msg_CL_UpgradePartnerStage = new Msg_CL_UpgradePartnerStage();
 					msg_CL_UpgradePartnerStage.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerStage;
@@ -303,7 +303,7 @@ namespace tal308mhj1ypFegKIhX
 				if (currentRole != null && !currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.CompoundPartner);
-					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 					Msg_CL_CompoundPartner msg_CL_CompoundPartner = new Msg_CL_CompoundPartner();
 					msg_CL_CompoundPartner.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_CompoundPartner;
@@ -354,17 +354,17 @@ namespace tal308mhj1ypFegKIhX
 		{
 			// This call runs before any field is set, as in every constructor here.
 			Jggl1CtKOZiSEdL6Cx6.fsWGdVtqlTwmfM9DF8s.pOQm0eLzEqcVJ();
-			this.IawhqEfO2N = true;
+			this.m_Flag1 = true;
 			// Several fields start at -1, which reads as no value chosen yet.
-			this.NxV1RfQN5u = -1;
-			this.pBr1inCbBn = LoginMode.DirectLogin;
-			this.A2A1a3Lfgv = -1;
-			this.AIP1mSi4ad = 1;
-			this.yVj1cYJnPW = -1;
-			this.eLc1GvodaL = "";
-			this.VLs1hiA22O = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27184);
-			this.t9Z1ZKGUub = "";
-			this.Myp18SK6Vp = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27208);
+			this.m_IntValue1 = -1;
+			this.m_LoginMode = LoginMode.DirectLogin;
+			this.m_IntValue2 = -1;
+			this.m_IntValue3 = 1;
+			this.m_IntValue4 = -1;
+			this.m_Text3 = "";
+			this.m_Text4 = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27184);
+			this.m_Text5 = "";
+			this.m_Text6 = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27208);
 		}
 
 		/// <summary>

@@ -197,8 +197,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.InlayMagic);
                 // Every request sets SequenceId before sending; here and in most requests it comes
-                // from W9o11exkB2.
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                // from m_Guid.
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                 {
                     SyleDor.Msg_CL_InlayMagic msg = new SyleDor.Msg_CL_InlayMagic();
                     if (msg == null)
@@ -206,7 +206,7 @@ namespace tal308mhj1ypFegKIhX
                     msg.EquipPos = nEquipPos;
                     msg.ItemGuid = guid;
                     loginMessage.ProtoData = msg;
-                    Send(loginMessage);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch(Exception e)
@@ -294,7 +294,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CompoundMagic);
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                 {
                     SyleDor.Msg_CL_CompoundMagic msg = new SyleDor.Msg_CL_CompoundMagic();
                     if (msg == null)
@@ -302,7 +302,7 @@ namespace tal308mhj1ypFegKIhX
                     msg.MagicFirst = itemGuid1;
                     msg.MagicSecond = itemGuid2;
                     loginMessage.ProtoData = msg;
-                    Send(loginMessage);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch(Exception e)
@@ -393,8 +393,8 @@ namespace tal308mhj1ypFegKIhX
                     // waiting for a server reply.
                     role.IsShowMedalHint = false;
 
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
-                    Send(loginMessage);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    SendNodeMessage(loginMessage);
 
                     if (WorldSystem.Instance.IsPureClientScene())
                     {
@@ -418,13 +418,13 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.SyncHomeNotice);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                     SyleDor.Msg_LC_SyncHomeNotice msg = new SyleDor.Msg_LC_SyncHomeNotice();
                     if (msg == null)
                         return;
                     msg.m_Content = "";
                     loginMessage.ProtoData = msg;
-                    Send(loginMessage);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch (Exception e)
@@ -441,12 +441,12 @@ namespace tal308mhj1ypFegKIhX
 				LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ItemCombine);
 				if (loginMessage != null)
 				{
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
 					SyleDor.Msg_LC_ItemCombine msg = new SyleDor.Msg_LC_ItemCombine();
 					msg.ItemGuidList.AddRange(itemGuidList);
                     msg.CombineTime = combineTime;
 					loginMessage.ProtoData = msg;
-					Send(loginMessage);
+					SendNodeMessage(loginMessage);
 				}
 			}
 			catch( Exception e )
@@ -549,14 +549,14 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefineEquip);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                     {
                         SyleDor.Msg_CL_RefineEquip msg = new SyleDor.Msg_CL_RefineEquip();
                         if (msg == null)
                             return;
                         msg.EquipPos = nEquipPos;
                         loginMessage.ProtoData = msg;
-                        Send(loginMessage);
+                        SendNodeMessage(loginMessage);
                     }
                 }
             }
@@ -662,8 +662,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestRefineInfo);
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
-                    Send(loginMessage);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch (Exception e)
@@ -722,11 +722,11 @@ namespace tal308mhj1ypFegKIhX
 
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestHasNewPpvpRecord);
                 // The PvP record requests use the current user's guid as SequenceId instead of
-                // W9o11exkB2.
+                // m_Guid.
                 JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
                 SyleDor.Msg_CL_RequestHasNewPpvpRecord msg = new SyleDor.Msg_CL_RequestHasNewPpvpRecord();
                 loginMessage.ProtoData = msg;
-                Send(loginMessage);
+                SendNodeMessage(loginMessage);
             }
             catch (Exception e)
             {
@@ -755,7 +755,7 @@ namespace tal308mhj1ypFegKIhX
                 JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
                 SyleDor.Msg_CL_ReadPpvpRecord msg = new SyleDor.Msg_CL_ReadPpvpRecord();
                 loginMessage.ProtoData = msg;
-                Send(loginMessage);
+                SendNodeMessage(loginMessage);
             }
             catch (Exception e)
             {

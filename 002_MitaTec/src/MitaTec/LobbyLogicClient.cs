@@ -51,20 +51,20 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void InitCorpsMessageHandlers()
         {
-            RegisterMessageHandler(MitaTec.JsonMessageID.CorpsOpResult, typeof(SyleDor.Msg_LC_SyncCorpsOpResult), HandleCorps_OpResult);
-            RegisterMessageHandler(MitaTec.JsonMessageID.QueryCorpsInfo, typeof(SyleDor.Msg_LC_SyncCorpsInfo), HandleCorps_QueryCorpsInfo);
-            RegisterMessageHandler(MitaTec.JsonMessageID.QueryCorpsStar, typeof(SyleDor.Msg_LC_SyncCorpsStar), HandleCorps_QueryCorpsStar);
-            RegisterMessageHandler(MitaTec.JsonMessageID.QueryValidCorpsList, typeof(SyleDor.Msg_LC_SyncValidCorpsList), HandleCorps_QueryValidCorpsList);
-			RegisterMessageHandler(MitaTec.JsonMessageID.ResetCorpsSignIn, HandleCorps_ResetSignIn);
-            RegisterMessageHandler(MitaTec.JsonMessageID.CorpsSignIn, typeof(SyleDor.Msg_LC_CorpsSignIn), HandleCorps_CorpsSignIn);
-			RegisterMessageHandler(MitaTec.JsonMessageID.QueryCorpsByName, typeof(SyleDor.Msg_LC_QueryCorpsByName), HandleCorps_QueryCorpsByName);
+            RegisterMsgHandler(MitaTec.JsonMessageID.CorpsOpResult, typeof(SyleDor.Msg_LC_SyncCorpsOpResult), HandleCorps_OpResult);
+            RegisterMsgHandler(MitaTec.JsonMessageID.QueryCorpsInfo, typeof(SyleDor.Msg_LC_SyncCorpsInfo), HandleCorps_QueryCorpsInfo);
+            RegisterMsgHandler(MitaTec.JsonMessageID.QueryCorpsStar, typeof(SyleDor.Msg_LC_SyncCorpsStar), HandleCorps_QueryCorpsStar);
+            RegisterMsgHandler(MitaTec.JsonMessageID.QueryValidCorpsList, typeof(SyleDor.Msg_LC_SyncValidCorpsList), HandleCorps_QueryValidCorpsList);
+			RegisterMsgHandler(MitaTec.JsonMessageID.ResetCorpsSignIn, HandleCorps_ResetSignIn);
+            RegisterMsgHandler(MitaTec.JsonMessageID.CorpsSignIn, typeof(SyleDor.Msg_LC_CorpsSignIn), HandleCorps_CorpsSignIn);
+			RegisterMsgHandler(MitaTec.JsonMessageID.QueryCorpsByName, typeof(SyleDor.Msg_LC_QueryCorpsByName), HandleCorps_QueryCorpsByName);
 			
 			// 军团战消息
-			RegisterMessageHandler(MitaTec.JsonMessageID.SyncCorpsDareCount, typeof(SyleDor.Msg_LC_SyncCorpsDareCount), HandleCorps_DareCount);
-			RegisterMessageHandler(MitaTec.JsonMessageID.SignUpCorpsBattleResult, typeof(SyleDor.Msg_LC_SignUpCorpsBattleResult), HandleCorps_SignUpCorpsBattleResult);
-			RegisterMessageHandler(MitaTec.JsonMessageID.RequestMatchCorpsBattleResult, typeof(SyleDor.Msg_LC_RequestMatchCorpsBattleResult), HandleCorps_RequestMatchCorpsBattleResult);
-			RegisterMessageHandler(MitaTec.JsonMessageID.CancelMatchCorpsBattleResult, typeof(SyleDor.Msg_LC_CancelMatchCorpsBattleResult), HandleCorps_CancelMatchCorpsBattleResult);
-			RegisterMessageHandler(MitaTec.JsonMessageID.RequestSyncCorpsBattleInfoResult, typeof(SyleDor.Msg_LC_SyncCorpsBattleInfo), HandleCorps_SyncCorpsBattleInfo);
+			RegisterMsgHandler(MitaTec.JsonMessageID.SyncCorpsDareCount, typeof(SyleDor.Msg_LC_SyncCorpsDareCount), HandleCorps_DareCount);
+			RegisterMsgHandler(MitaTec.JsonMessageID.SignUpCorpsBattleResult, typeof(SyleDor.Msg_LC_SignUpCorpsBattleResult), HandleCorps_SignUpCorpsBattleResult);
+			RegisterMsgHandler(MitaTec.JsonMessageID.RequestMatchCorpsBattleResult, typeof(SyleDor.Msg_LC_RequestMatchCorpsBattleResult), HandleCorps_RequestMatchCorpsBattleResult);
+			RegisterMsgHandler(MitaTec.JsonMessageID.CancelMatchCorpsBattleResult, typeof(SyleDor.Msg_LC_CancelMatchCorpsBattleResult), HandleCorps_CancelMatchCorpsBattleResult);
+			RegisterMsgHandler(MitaTec.JsonMessageID.RequestSyncCorpsBattleInfoResult, typeof(SyleDor.Msg_LC_SyncCorpsBattleInfo), HandleCorps_SyncCorpsBattleInfo);
         }
 		
 		/// <summary>

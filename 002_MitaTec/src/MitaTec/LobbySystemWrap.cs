@@ -20,9 +20,9 @@ namespace tal308mhj1ypFegKIhX
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ActiveTitle);
                 // The same named parameter is set on every outgoing packet before any content is
                 // attached.
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
                 packet.ProtoData = msg1;
-                SendPacket(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception ex)
             {
@@ -36,8 +36,8 @@ namespace tal308mhj1ypFegKIhX
             {
                 // This request carries no content. The message id alone identifies the operation.
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DeactiveTitle);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
-                SendPacket(packet);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                SendNodeMessage(packet);
             }
             catch (Exception ex)
             {
@@ -103,10 +103,10 @@ namespace tal308mhj1ypFegKIhX
 
         private void RegisterLCResponse()
         {
-            RegisterEventHandler(JsonMessageID.RequestGems, typeof(Msg_LC_SyncGems), OnEvent_OnRequestGems);
-            RegisterEventHandler(JsonMessageID.InlayGem, typeof(Msg_LC_InlayGem), OnEvent_OnInlayGemResult);
-            RegisterEventHandler(JsonMessageID.EraseGem, typeof(Msg_LC_EraseGem), OnEvent_OnEraseGemResult);
-            RegisterEventHandler(JsonMessageID.CompoundGem, typeof(Msg_LC_CompoundGem),
+            RegisterMsgHandler(JsonMessageID.RequestGems, typeof(Msg_LC_SyncGems), OnEvent_OnRequestGems);
+            RegisterMsgHandler(JsonMessageID.InlayGem, typeof(Msg_LC_InlayGem), OnEvent_OnInlayGemResult);
+            RegisterMsgHandler(JsonMessageID.EraseGem, typeof(Msg_LC_EraseGem), OnEvent_OnEraseGemResult);
+            RegisterMsgHandler(JsonMessageID.CompoundGem, typeof(Msg_LC_CompoundGem),
                 OnEvent_OnCompoundGemResult);
         }
 
@@ -279,8 +279,8 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGems);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
-                SendPacket(packet);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                SendNodeMessage(packet);
             }
             catch (Exception ex)
             {
@@ -293,13 +293,13 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.InlayGem);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
                 var msg = new Msg_CL_InlayGem();
                 msg.ItemGuid = itemGuid;
                 msg.EquipPos = equipPos;
                 msg.SlotPos = slotPos;
                 packet.ProtoData = msg;
-                SendPacket(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception ex)
             {
@@ -312,12 +312,12 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EraseGem);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
                 var msg = new Msg_CL_EraseGem();
                 msg.EquipPos = equipPos;
                 msg.SlotPos = slotPos;
                 packet.ProtoData = msg;
-                SendPacket(packet);
+                SendNodeMessage(packet);
             }
             catch (Exception ex)
             {
@@ -330,8 +330,8 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CompoundGem);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
-                SendPacket(packet);
+                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                SendNodeMessage(packet);
             }
             catch (Exception ex)
             {
@@ -356,13 +356,13 @@ namespace tal308mhj1ypFegKIhX
 
         private void RegisterLCTool()
         {
-            RegisterEventHandler(JsonMessageID.GetPartner, typeof(Msg_LC_GetPartner), OnGetPartner);
-            RegisterEventHandler(JsonMessageID.SelectPartnerResult, typeof(Msg_LC_SelectPartnerResult), OnSelectPartnerResult);
-            RegisterEventHandler(JsonMessageID.CancelSelectPartnerResult, typeof(Msg_LC_CancelSelectPartnerResult), OnCancelSelectPartnerResult);
-            RegisterEventHandler(JsonMessageID.PartnerEquipResult, typeof(Msg_LC_PartnerEquipResult), OnPartnerEquipResult);
-            RegisterEventHandler(JsonMessageID.UpgradePartnerLevelResult, typeof(Msg_LC_UpgradePartnerLevelResult), OnUpgradePartnerLevelResult);
-            RegisterEventHandler(JsonMessageID.UpgradePartnerStageResult, typeof(Msg_LC_UpgradeParnerStageResult), OnUpgradePartnerStageResult);
-            RegisterEventHandler(JsonMessageID.CompoundPartnerResult, typeof(Msg_LC_CompoundPartnerResult), OnCompoundPartnerResult);
+            RegisterMsgHandler(JsonMessageID.GetPartner, typeof(Msg_LC_GetPartner), OnGetPartner);
+            RegisterMsgHandler(JsonMessageID.SelectPartnerResult, typeof(Msg_LC_SelectPartnerResult), OnSelectPartnerResult);
+            RegisterMsgHandler(JsonMessageID.CancelSelectPartnerResult, typeof(Msg_LC_CancelSelectPartnerResult), OnCancelSelectPartnerResult);
+            RegisterMsgHandler(JsonMessageID.PartnerEquipResult, typeof(Msg_LC_PartnerEquipResult), OnPartnerEquipResult);
+            RegisterMsgHandler(JsonMessageID.UpgradePartnerLevelResult, typeof(Msg_LC_UpgradePartnerLevelResult), OnUpgradePartnerLevelResult);
+            RegisterMsgHandler(JsonMessageID.UpgradePartnerStageResult, typeof(Msg_LC_UpgradeParnerStageResult), OnUpgradePartnerStageResult);
+            RegisterMsgHandler(JsonMessageID.CompoundPartnerResult, typeof(Msg_LC_CompoundPartnerResult), OnCompoundPartnerResult);
         }
 
         
@@ -505,11 +505,11 @@ namespace tal308mhj1ypFegKIhX
                 if (roleInfo != null)
                 {
                     var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SelectPartner);
-                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
+                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
                     var msg = new Msg_CL_SelectPartner();
                     msg.m_PartnerId = PartnerId;
                     packet.ProtoData = msg;
-                    SendPacket(packet);
+                    SendNodeMessage(packet);
                 }
             }
             catch (Exception ex)
@@ -526,13 +526,13 @@ namespace tal308mhj1ypFegKIhX
                 if (roleInfo != null)
                 {
                     var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelSelectPartner);
-                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
+                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
                     // Cancelling uses the same message type as selecting. The server tells them
                     // apart by the CancelSelectPartner message id.
                     var msg = new Msg_CL_SelectPartner();
                     msg.m_PartnerId = PartnerId;
                     packet.ProtoData = msg;
-                    SendPacket(packet);
+                    SendNodeMessage(packet);
                 }
             }
             catch (Exception ex)
@@ -549,7 +549,7 @@ namespace tal308mhj1ypFegKIhX
                 if (roleInfo != null)
                 {
                     var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.PartnerEquip);
-                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), W9o11exkB2);
+                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
                     var msg = new Msg_CL_PartnerEquip();
                     msg.m_PartnerId = PartnerId;
                     // The item guid and equip index go to the server as given. No local check is
@@ -557,7 +557,7 @@ namespace tal308mhj1ypFegKIhX
                     msg.m_ItemGuid = WingGuid;
                     msg.m_EquipIndex = WingPos;
                     packet.ProtoData = msg;
-                    SendPacket(packet);
+                    SendNodeMessage(packet);
                 }
             }
             catch (Exception ex)

@@ -111,7 +111,7 @@ namespace tal308mhj1ypFegKIhX
                     //UUID
                     JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
 
-                    SendMessageToAgentServer(JsonObject);
+                    SendNodeMessage(JsonObject);
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_ItemID = itemId;
                 msg.m_AllowCostGold = allowCostGold;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -230,7 +230,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_ItemNum = itemNum;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -273,7 +273,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_XSoulPart = (int)part;
                 msg.m_ModelLevel = level;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -299,7 +299,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_Type = type;
                 msg.m_Index = index;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -334,7 +334,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_Nick = nick;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -367,7 +367,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_Nick = nick;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -397,7 +397,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_SceneId = sceneId;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -411,7 +411,7 @@ namespace tal308mhj1ypFegKIhX
                 JsonData jsonData = new JsonData();
                 // The mail list request is a plain JsonData keyed by the UUID slot and goes
                 // through SendMessage, not through the BObject path.
-                jsonData[(int)CommonData.UUID] = W9o11exkB2;
+                jsonData[(int)CommonData.UUID] = m_Guid;
 
                 SendMessage(JsonMessageID.GetMailList, jsonData);
             }
@@ -434,7 +434,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_MailGuid = mailUID;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -448,14 +448,14 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ReceiveMail);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = W9o11exkB2;
+                JsonObject.NormalData[(int)CommonData.UUID] = m_Guid;
 
                 //msg
                 SyleDor.Msg_CL_ReceiveMail msg = new SyleDor.Msg_CL_ReceiveMail();
                 msg.m_MailGuid = mailUID;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -485,7 +485,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.score = (int)score;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -530,7 +530,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_Timestamp = Convert.ToInt64(TimeUtility.CurTimestamp);
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -557,7 +557,7 @@ namespace tal308mhj1ypFegKIhX
 
             SyleDor.Msg_CL_QueryArenaInfo msg = new SyleDor.Msg_CL_QueryArenaInfo();
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
-            SendMessageToAgentServer(jsonRequest);
+            SendNodeMessage(jsonRequest);
         }
         internal void RequestQueryArenaMatchGroup()
         {
@@ -566,7 +566,7 @@ namespace tal308mhj1ypFegKIhX
 
             SyleDor.Msg_CL_QueryArenaMatchGroup msg = new SyleDor.Msg_CL_QueryArenaMatchGroup();
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
-            SendMessageToAgentServer(jsonRequest);
+            SendNodeMessage(jsonRequest);
         }
         internal void RequestStartChallenge(ulong targetGuid)
         {
@@ -584,7 +584,7 @@ namespace tal308mhj1ypFegKIhX
             SyleDor.Msg_CL_ArenaStartChallenge msg = new SyleDor.Msg_CL_ArenaStartChallenge();
             msg.m_TargetGuid = targetGuid;
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
-            SendMessageToAgentServer(jsonRequest);
+            SendNodeMessage(jsonRequest);
         }
         internal void RequestRefreshArena(bool isAutoTrigger)
         {
@@ -597,7 +597,7 @@ namespace tal308mhj1ypFegKIhX
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
             SyleDor.Msg_CL_ArenaQueryRank msg = new SyleDor.Msg_CL_ArenaQueryRank();
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
-            SendMessageToAgentServer(jsonRequest);
+            SendNodeMessage(jsonRequest);
         }
 
         void RequestChangePartnersInfo(int[] partners)
@@ -609,7 +609,7 @@ namespace tal308mhj1ypFegKIhX
             // the caller, since this method has no try block.
             msg.Partners.AddRange(partners);
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
-            SendMessageToAgentServer(jsonRequest);
+            SendNodeMessage(jsonRequest);
         }
 
 
@@ -619,7 +619,7 @@ namespace tal308mhj1ypFegKIhX
             jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
             SyleDor.Msg_CL_ArenaQueryHistory msg = new SyleDor.Msg_CL_ArenaQueryHistory();
             jsonRequest.BodyData[(int)CommonData.Msg] = msg;
-            SendMessageToAgentServer(jsonRequest);
+            SendNodeMessage(jsonRequest);
         }
 
         internal void RequestCompoundEquip(int partId)
@@ -645,7 +645,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_PartId = partId;
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -673,7 +673,7 @@ namespace tal308mhj1ypFegKIhX
                 msg.m_ItemNum.AddRange(partNum);
                 JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {
@@ -698,7 +698,7 @@ namespace tal308mhj1ypFegKIhX
 				msg.m_EliteId = eliteId;
 				JsonObject.BodyData[(int)CommonData.Msg] = msg;
 
-                SendMessageToAgentServer(JsonObject);
+                SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
             {

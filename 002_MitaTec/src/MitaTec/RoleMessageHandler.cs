@@ -404,7 +404,7 @@ namespace tal308mhj1ypFegKIhX
             RoleInfo role = LobbyClient.Instance.CurrentRole;
             // The prize flag is reset only when the message is addressed to this client's own role
             // guid.
-            if (guid == W9o11exkB2 && role != null)
+            if (guid == m_Guid && role != null)
             {
                 role.Gow.IsAcquirePrize = false;
                 GfxForLogicThread.PublishGfxEvent("RequestGowPrizeOfferlineResult", "Gow");
@@ -423,8 +423,8 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGowPrize);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
-                SendToLobbyServer(jm);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                SendNodeMessage(jm);
             }
             catch (Exception ex)
             {
@@ -441,12 +441,12 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EquipTalent);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
 
                 SyleDor.Msg_CL_EquipTalentCard msg = new SyleDor.Msg_CL_EquipTalentCard();
                 msg.ItemGuid = id;
                 jm.ProtoData = msg;
-                SendToLobbyServer(jm);
+                SendNodeMessage(jm);
             }
             catch (Exception ex)
             {
@@ -459,12 +459,12 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UnequipTalent);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
 
                 SyleDor.Msg_CLC_UnequipTalentCard msg = new SyleDor.Msg_CLC_UnequipTalentCard();
                 msg.Slot = (int)slot;
                 jm.ProtoData = msg;
-                SendToLobbyServer(jm);
+                SendNodeMessage(jm);
             }
             catch (Exception ex)
             {
@@ -480,11 +480,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestDare);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
                 SyleDor.Msg_CL_RequestDare msg = new SyleDor.Msg_CL_RequestDare();
                 msg.m_TargetNickname = content;
                 jm.ProtoData = msg;
-                SendToLobbyServer(jm);
+                SendNodeMessage(jm);
             }
             catch (Exception ex)
             {
@@ -497,11 +497,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestDareByGuid);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
                 SyleDor.Msg_CL_RequestDareByGuid msg = new SyleDor.Msg_CL_RequestDareByGuid();
                 msg.m_TargetGuid = guid;
                 jm.ProtoData = msg;
-                SendToLobbyServer(jm);
+                SendNodeMessage(jm);
             }
             catch (Exception ex)
             {
@@ -531,11 +531,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AcceptedDare);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
                 SyleDor.Msg_CL_AcceptedDare msg = new SyleDor.Msg_CL_AcceptedDare();
                 msg.m_ChallengerNickname = content;
                 jm.ProtoData = msg;
-                SendToLobbyServer(jm);
+                SendNodeMessage(jm);
             }
             catch (Exception ex)
             {
@@ -548,11 +548,11 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RefusedDare);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, W9o11exkB2);
+                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
                 SyleDor.Msg_CL_RefusedDare msg = new SyleDor.Msg_CL_RefusedDare();
                 msg.m_ChallengerNickname = content;
                 jm.ProtoData = msg;
-                SendToLobbyServer(jm);
+                SendNodeMessage(jm);
             }
             catch (Exception ex)
             {

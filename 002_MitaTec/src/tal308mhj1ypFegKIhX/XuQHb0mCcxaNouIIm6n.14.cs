@@ -161,10 +161,10 @@ namespace tal308mhj1ypFegKIhX
             RegisterMsgHandler(JsonMessageID.QueryLootInfo, typeof(Msg_LC_SyncLootInfo), HandleSyncLootInfo);
             RegisterMsgHandler(JsonMessageID.MatchLootTarget, typeof(Msg_LC_LootMatchResult), HandleLootMatchResult);
             RegisterMsgHandler(JsonMessageID.StartLoot, typeof(Msg_LC_StartLootResult), HandleStartLootResult);
-            RegisterMsgHandler(JsonMessageID.OverLoot, typeof(Msg_LC_OverLootResult), UPTGYnUPNc);
-            RegisterMsgHandler(JsonMessageID.GetLootHistory, typeof(Msg_LC_SyncLootHistory), zYvGjKgBwk);
-            RegisterMsgHandler(JsonMessageID.GetLootAward, typeof(Msg_LC_SyncLootAward), nR9G9tj8Oh);
-            RegisterMsgHandler(JsonMessageID.LootCostVitality, typeof(Msg_LC_LootCostVitality), q9tGJHko43);
+            RegisterMsgHandler(JsonMessageID.OverLoot, typeof(Msg_LC_OverLootResult), HandleOverLootResult);
+            RegisterMsgHandler(JsonMessageID.GetLootHistory, typeof(Msg_LC_SyncLootHistory), HandleSyncLootHistory);
+            RegisterMsgHandler(JsonMessageID.GetLootAward, typeof(Msg_LC_SyncLootAward), HandleSyncLootAward);
+            RegisterMsgHandler(JsonMessageID.LootCostVitality, typeof(Msg_LC_LootCostVitality), HandleLootCostVitality);
         }
 
         void OpenDomain(int domainType)

@@ -257,9 +257,9 @@ namespace tal308mhj1ypFegKIhX
             RegisterMsgHandler(JsonMessageID.ChatStatus, typeof(Msg_LC_ChatStatus), HandleChatStatus);
             RegisterMsgHandler(JsonMessageID.ChatAddShieldResult, typeof(Msg_LC_ChatAddShieldResult), HandleChatAddShieldResult);
             RegisterMsgHandler(JsonMessageID.ChatDelShieldResult, typeof(Msg_LC_ChatDelShieldResult), HandleChatDelShieldResult);
-            RegisterMsgHandler(JsonMessageID.ChatRoleInfoReturn, typeof(Msg_LC_ChatRoleInfoReturn), nyoRgJ3cxN);
-            RegisterMsgHandler(JsonMessageID.ChatEquipInfoReturn, typeof(Msg_LC_ChatEquipInfoReturn), itjRkh8IcD);
-            RegisterMsgHandler(JsonMessageID.ChatShieldListReturn, typeof(Msg_LC_ChatShieldListReturn), jqiRKhmgox);
+            RegisterMsgHandler(JsonMessageID.ChatRoleInfoReturn, typeof(Msg_LC_ChatRoleInfoReturn), HandleChatRoleInfoReturn);
+            RegisterMsgHandler(JsonMessageID.ChatEquipInfoReturn, typeof(Msg_LC_ChatEquipInfoReturn), HandleChatEquipInfoReturn);
+            RegisterMsgHandler(JsonMessageID.ChatShieldListReturn, typeof(Msg_LC_ChatShieldListReturn), HandleChatShieldListReturn);
             RegisterMsgHandler(JsonMessageID.ChatWorldResult, typeof(Msg_LC_ChatWorldResult), HandleChatWorldResult);
             RegisterMsgHandler(JsonMessageID.SystemChatWorldResult, typeof(Msg_LC_SystemChatWorldResult), HandleSystemChatWorldResult);
         }

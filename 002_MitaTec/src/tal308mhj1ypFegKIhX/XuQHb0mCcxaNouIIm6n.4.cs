@@ -17,12 +17,12 @@ namespace tal308mhj1ypFegKIhX
         {
             // The proxy subscription is made before any named event, so proxied data has a handler
             // from the very first registration on.
-            MitaTec.GfxForLogicThread.EventForLogic.ProxySubscribe(new MyAction<ProxyPublishData>(BT4i3vpT67));
+            MitaTec.GfxForLogicThread.EventForLogic.ProxySubscribe(new MyAction<ProxyPublishData>(PublishSocialMessage));
             // The generic arguments of Subscribe must match the MyAction type and the handler's
             // parameters exactly. Here five strings in the same order. Changing one without the
             // others breaks the build.
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string, string, string, string, string>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6684), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6716), new MyAction<string, string, string, string, string>(yrxiOduqI3));
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6732), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<string, int>(XVoipgN3p4));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string, string, string, string, string>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6684), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6716), new MyAction<string, string, string, string, string>(SetLoginInfo));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6732), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<string, int>(SetGameServer));
             // Parameterless events use the non-generic Subscribe overload with a plain MyAction.
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6768), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction(SWxiXvshUc));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6802), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<string>(teriPeeStD));
@@ -77,15 +77,15 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8072), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int>(nSmrMeGg6y));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8110), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int>(SqBrR2xfkE));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, bool>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8148), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, bool>(lYRribVkse));
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int, int, int, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8192), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, int, int, int, int>(vtBrr24YxP));
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, bool, bool>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8230), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, bool, bool>(yOWraU5tTy));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int, int, int, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8192), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, int, int, int, int>(FinishSecretArea));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, bool, bool>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8230), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, bool, bool>(RequestSecretAreaTrial));
             // This event is registered under group key 8310, used by no other line.
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8272), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8310), new MyAction(P8JrmTBbK0));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8324), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, int>(gahrGMHl2S));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8370), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction(XpMrhSZXIi));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<bool>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8418), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<bool>(PJjr1GGIfu));
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.XSoulPart, int, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8450), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<MitaTec.XSoulPart, int, int>(YN1rXhe6HJ));
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.XSoulPart, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8498), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<MitaTec.XSoulPart, int>(fZcrPs39Wv));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.XSoulPart, int, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8450), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<MitaTec.XSoulPart, int, int>(RequestXSoulAddExperience));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.XSoulPart, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8498), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<MitaTec.XSoulPart, int>(RequestXSoulChangeModel));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8542), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, int>(qK2rfQXaD0));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8588), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<string>(IV4rSfli5w));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8636), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<string>(WbYrB81ClG));
@@ -101,7 +101,7 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<ulong>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8872), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction<ulong>(gZwrk4n5rG));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<bool>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8906), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction<bool>(KgLrKjBMG0));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8938), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction(aYOrQ7dBiy));
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int[]>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8972), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction<int[]>(aknrNGF6sF));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int[]>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(8972), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction<int[]>(RequestChangePartnersInfo));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(9006), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction(qlZrFgCEZD));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(9036), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int>(aqCr4BA3f0));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(9068), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction(oCRrYc7LMf));
@@ -177,7 +177,7 @@ namespace tal308mhj1ypFegKIhX
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11126), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction(YwXrE92rpD));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.EquipSlot, ulong>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11168), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<MitaTec.EquipSlot, ulong>(RequestChangeTalentCard));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<ulong>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11202), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<ulong>(vxScJqDMWY));
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, ulong>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11228), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, ulong>(jwJcqUqtEC));
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, ulong>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11228), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<int, ulong>(RequestInlayMagic));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11260), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction<ulong, ulong>(srJceGZMXD));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11298), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction(ImaEsJtm9Q));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11346), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MyAction(zDDEyXYVuJ));

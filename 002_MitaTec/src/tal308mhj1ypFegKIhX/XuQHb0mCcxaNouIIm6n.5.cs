@@ -282,8 +282,8 @@ namespace tal308mhj1ypFegKIhX {
 		
 		private void HandleVersionVerifyResult(LobbyMessaging.LobbyJsonMessage message) {
 			MitaTec.LogSystem.Info(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13680),
-			eLc1GvodaL,
-			VLs1hiA22O);
+			m_Text3,
+			m_Text4);
 			LitJson.JsonData jsonData = message.Json;
 			int result = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13804));
@@ -324,27 +324,27 @@ namespace tal308mhj1ypFegKIhX {
 				MitaTec.GameControler.oed7nrMoAW().i5YIPlDNFap(true);
 			}
 			// Login modes other than DirectLogin and FullAccount send no login request.
-			if (pBr1inCbBn == MitaTec.Network.LoginMode.DirectLogin) {
+			if (m_LoginMode == MitaTec.Network.LoginMode.DirectLogin) {
 				LitJson.JsonData directLoginData = new LitJson.JsonData();
 				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = m_Text2;
-				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = AIP1mSi4ad;
+				directLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = m_IntValue3;
 				SendJsonMessage(MitaTec.JsonMessageID.DirectLogin,
 				directLoginData);
-			} else if (pBr1inCbBn == MitaTec.Network.LoginMode.FullAccount) {
+			} else if (m_LoginMode == MitaTec.Network.LoginMode.FullAccount) {
 				LitJson.JsonData accountLoginData = new LitJson.JsonData();
 				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060)] = m_Text2;
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12034)] = amc1VZ08dy;
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12054)] = zFD1TwirkN;
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12080)] = ekw171eIkw;
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = AIP1mSi4ad;
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12096)] = t9Z1ZKGUub;
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12138)] = Myp18SK6Vp;
-				// Sends eLc1GvodaL when it is non-empty, otherwise the value from qk9i1B1yNX. A
-				// null eLc1GvodaL would throw here, and the log call at the top of this method
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12034)] = m_IntValue5;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12054)] = m_Text8;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12080)] = m_Text9;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11950)] = m_IntValue3;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12096)] = m_Text5;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12138)] = m_Text6;
+				// Sends m_Text3 when it is non-empty, otherwise the value from qk9i1B1yNX. A
+				// null m_Text3 would throw here, and the log call at the top of this method
 				// reads the same field.
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12158)] = eLc1GvodaL.Length > 0? eLc1GvodaL:qk9i1B1yNX();
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12192)] = VLs1hiA22O;
-				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12226)] = Wn21oM55OB;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12158)] = m_Text3.Length > 0? m_Text3:GetIp();
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12192)] = m_Text4;
+				accountLoginData[vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(12226)] = m_Text7;
 				// The account login request is sent only when m_Text2 is non-null, yet the info
 				// event below is raised either way.
 				if (m_Text2 != null) {
@@ -426,10 +426,10 @@ namespace tal308mhj1ypFegKIhX {
 					true);
 				}
 			}
-			// Combines the reply's prefix with AIP1mSi4ad into one code, three decimal digits per
-			// part: prefix 12 with AIP1mSi4ad 5 gives 12005. An AIP1mSi4ad of 1000 or more would
+			// Combines the reply's prefix with m_IntValue3 into one code, three decimal digits per
+			// part: prefix 12 with m_IntValue3 5 gives 12005. An m_IntValue3 of 1000 or more would
 			// spill into the prefix digits.
-			int serverCode = prefix * 1000 + AIP1mSi4ad;
+			int serverCode = prefix * 1000 + m_IntValue3;
 			MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14232),
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870),
 			result,

@@ -56,7 +56,7 @@ namespace tal308mhj1ypFegKIhX
 					// The level is captured before it is overwritten below, so the re-entry path
 					// can compare the old level with the new one.
 					int oldLevel = roleInfo.Level;
-					A2A1a3Lfgv = enterResult.m_WorldId;
+					m_IntValue2 = enterResult.m_WorldId;
 					roleInfo.UserAccountId = enterResult.m_UserAccountId;
 					roleInfo.NewBieGuideScene = enterResult.m_NewbieGuideScene;
 					roleInfo.Money = enterResult.m_Money;
@@ -707,10 +707,10 @@ namespace tal308mhj1ypFegKIhX
 					});
 					// Packs both ids into one number, for example world 5 and 12 give 5012. This
 					// assumes the second value stays below 1000.
-					int worldIdentity = A2A1a3Lfgv * 1000 + AIP1mSi4ad;
+					int worldIdentity = m_IntValue2 * 1000 + m_IntValue3;
 					GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14706), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14744), new object[]
 					{
-						Wn21oM55OB,
+						m_Text7,
 						worldIdentity,
 						roleInfo.Nickname,
 						m_Guid,

@@ -42,12 +42,12 @@ namespace tal308mhj1ypFegKIhX
         /// </summary>
         private void SubscribeBinaryPacket()
         {
-            this.RegisterLobbyMsgHandler(JsonMessageID.AddFriendResult, typeof(Msg_LC_AddFriendResult), this.OnAddFriendResult);
-            this.RegisterLobbyMsgHandler(JsonMessageID.DelFriendResult, typeof(Msg_LC_DelFriendResult), this.OnDelFriendResult);
-            this.RegisterLobbyMsgHandler(JsonMessageID.SyncFriendList, typeof(Msg_LC_SyncFriendList), this.OnSyncFriendList);
-            this.RegisterLobbyMsgHandler(JsonMessageID.QueryFriendInfoResult, typeof(Msg_LC_QueryFriendInfoResult), this.OnQueryFriendInfoResult);
-            this.RegisterLobbyMsgHandler(JsonMessageID.FriendOnline, typeof(Msg_LC_FriendOnline), this.OnFriendOnline);
-            this.RegisterLobbyMsgHandler(JsonMessageID.FriendOffline, typeof(Msg_LC_FriendOffline), this.OnFriendOffline);
+            this.RegisterMsgHandler(JsonMessageID.AddFriendResult, typeof(Msg_LC_AddFriendResult), this.OnAddFriendResult);
+            this.RegisterMsgHandler(JsonMessageID.DelFriendResult, typeof(Msg_LC_DelFriendResult), this.OnDelFriendResult);
+            this.RegisterMsgHandler(JsonMessageID.SyncFriendList, typeof(Msg_LC_SyncFriendList), this.OnSyncFriendList);
+            this.RegisterMsgHandler(JsonMessageID.QueryFriendInfoResult, typeof(Msg_LC_QueryFriendInfoResult), this.OnQueryFriendInfoResult);
+            this.RegisterMsgHandler(JsonMessageID.FriendOnline, typeof(Msg_LC_FriendOnline), this.OnFriendOnline);
+            this.RegisterMsgHandler(JsonMessageID.FriendOffline, typeof(Msg_LC_FriendOffline), this.OnFriendOffline);
         }
 
         /// <summary>
@@ -68,8 +68,8 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddFriend);
-                // The sender id is taken from W9o11exkB2 in every request of this class.
-                reqMessage.Header.Sender = W9o11exkB2;
+                // The sender id is taken from m_Guid in every request of this class.
+                reqMessage.Header.Sender = m_Guid;
 
                 Msg_CL_AddFriend reqBody = new Msg_CL_AddFriend();
                 reqBody.m_TargetGuid = friendGuid;
@@ -100,7 +100,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddFriend);
                 // Same request id as adding by guid; only m_TargetNick is set here, so the server
                 // tells the two apart by which field is filled.
-                reqMessage.Header.Sender = W9o11exkB2;
+                reqMessage.Header.Sender = m_Guid;
                 Msg_CL_AddFriend reqBody = new Msg_CL_AddFriend();
                 reqBody.m_TargetNick = targetName;
                 reqMessage.ProtoData = reqBody;
@@ -193,7 +193,7 @@ namespace tal308mhj1ypFegKIhX
                 // Confirming only sends the request; the local list is updated later by whatever
                 // sync the server sends back.
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ConfirmFriend);
-                reqMessage.Header.Sender = W9o11exkB2;
+                reqMessage.Header.Sender = m_Guid;
                 Msg_CL_ConfirmFriend reqBody = new Msg_CL_ConfirmFriend();
                 reqBody.m_TargetGuid = friendGuid;
                 reqMessage.ProtoData = reqBody;
@@ -217,7 +217,7 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DelFriend);
-                reqMessage.Header.Sender = W9o11exkB2;
+                reqMessage.Header.Sender = m_Guid;
                 Msg_CL_DeleteFriend reqBody = new Msg_CL_DeleteFriend();
                 reqBody.m_TargetGuid = friendGuid;
                 reqMessage.ProtoData = reqBody;
@@ -273,7 +273,7 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.FriendList);
-                reqMessage.Header.Sender = W9o11exkB2;
+                reqMessage.Header.Sender = m_Guid;
                 this.SendMessageToLobbyServer(reqMessage);
             }
             catch (Exception ex)
@@ -354,7 +354,7 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryFriendInfo);
-                reqMessage.Header.Sender = W9o11exkB2;
+                reqMessage.Header.Sender = m_Guid;
 
                 Msg_CL_QueryFriendInfo reqBody = new Msg_CL_QueryFriendInfo();
                 reqBody.m_QueryType = (int)type;
@@ -523,17 +523,17 @@ namespace tal308mhj1ypFegKIhX
 
         private void SubscribeTeamBinaryPacket()
         {
-            this.RegisterLobbyMsgHandler(JsonMessageID.PinviteTeam, typeof(Msg_LC_SyncPinviteTeam), this.OnPteamRes);
-            this.RegisterLobbyMsgHandler(JsonMessageID.RequestJoinGroupResult, typeof(Msg_LC_RequestJoinGroupResult), this.OnSyncGroupInfoRes);
-            this.RegisterLobbyMsgHandler(JsonMessageID.ConfirmJoinGroupResult, typeof(Msg_LC_ConfirmJoinGroupResult), this.OnReqJoinGroupRes);
-            this.RegisterLobbyMsgHandler(JsonMessageID.SyncLeaveGroup, typeof(Msg_LC_SyncLeaveGroup), this.OnSyncLeaveGroup);
-            this.RegisterLobbyMsgHandler(JsonMessageID.SyncGroupUsers, typeof(Msg_LC_SyncGroupUsers), this.OnSyncGroupUsers);
-            this.RegisterLobbyMsgHandler(JsonMessageID.ChangeCaptain, typeof(Msg_LC_ChangeCaptain), this.OnChangeCaptain);
-            this.RegisterLobbyMsgHandler(JsonMessageID.MpveResult, typeof(Msg_LC_MpveGeneralResult), this.OnMpveResult);
+            this.RegisterMsgHandler(JsonMessageID.PinviteTeam, typeof(Msg_LC_SyncPinviteTeam), this.HandleSyncPinviteTeam);
+            this.RegisterMsgHandler(JsonMessageID.RequestJoinGroupResult, typeof(Msg_LC_RequestJoinGroupResult), this.HandleRequestJoinGroupResult);
+            this.RegisterMsgHandler(JsonMessageID.ConfirmJoinGroupResult, typeof(Msg_LC_ConfirmJoinGroupResult), this.HandleConfirmJoinGroupResult);
+            this.RegisterMsgHandler(JsonMessageID.SyncLeaveGroup, typeof(Msg_LC_SyncLeaveGroup), this.HandleSyncLeaveGroup);
+            this.RegisterMsgHandler(JsonMessageID.SyncGroupUsers, typeof(Msg_LC_SyncGroupUsers), this.HandleSyncGroupUsers);
+            this.RegisterMsgHandler(JsonMessageID.ChangeCaptain, typeof(Msg_LC_ChangeCaptain), this.HandleChangeCaptain);
+            this.RegisterMsgHandler(JsonMessageID.MpveResult, typeof(Msg_LC_MpveGeneralResult), this.HandleMpveGeneralResult);
             // NoticeQuitGroup is registered with no body type, unlike the lobby messages around
             // it.
             this.RegisterUnityMsgHandler(JsonMessageID.NoticeQuitGroup, this.OnNoticeQuitGroup);
-            this.RegisterLobbyMsgHandler(JsonMessageID.MpvpMatchResult, typeof(Msg_LC_MpvpMatchResult), this.OnMpvpMatchResult);
+            this.RegisterMsgHandler(JsonMessageID.MpvpMatchResult, typeof(Msg_LC_MpvpMatchResult), this.HandleMpvpMatchResult);
         }
 
         private void OnTeamPinvite(UInt64 targetID)
@@ -547,11 +547,11 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.PinviteTeam);
-                reqMessage.Header.Sender = W9o11exkB2;
+                reqMessage.Header.Sender = m_Guid;
                 Msg_CL_PinviteTeam reqBody = new Msg_CL_PinviteTeam();
                 // The inviter is sent as m_FirstGuid and the target as m_SecondGuid; the same
-                // W9o11exkB2 value is also the header sender.
-                reqBody.m_FirstGuid = W9o11exkB2;
+                // m_Guid value is also the header sender.
+                reqBody.m_FirstGuid = m_Guid;
                 reqBody.m_SecondGuid = targetID;
                 reqMessage.ProtoData = reqBody;
 

@@ -181,11 +181,11 @@ namespace tal308mhj1ypFegKIhX
 			// SetLoginInfo this method does not catch it.
 			if(accountName.Length > 0)
 			{
-				eLc1GvodaL = accountName;
+				m_Text3 = accountName;
 			}
 			if(accountSession.Length > 0)
 			{
-				VLs1hiA22O = accountSession;
+				m_Text4 = accountSession;
 			}
 		}
 		private void SetLoginInfo(string channelName, string accountName, string accountSession, string deviceName, string deviceInfo)
@@ -198,23 +198,23 @@ namespace tal308mhj1ypFegKIhX
 			LogSystem.Info("Q2Q: {0}, {1}, {2}, {3}, {4}", channelName, accountName, "***", deviceName, deviceInfo);
 			if(channelName.Length > 0)
 			{
-				Wn21oM55OB = channelName;
+				m_Text7 = channelName;
 			}
 			if(accountName.Length > 0)
 			{
-				eLc1GvodaL = accountName;
+				m_Text3 = accountName;
 			}
 			if(accountSession.Length > 0)
 			{
-				VLs1hiA22O = accountSession;
+				m_Text4 = accountSession;
 			}
 			if(deviceName.Length > 0)
 			{
-				Myp18SK6Vp = deviceName;
+				m_Text6 = deviceName;
 			}
 			if(deviceInfo.Length > 0)
 			{
-				t9Z1ZKGUub = deviceInfo;
+				m_Text5 = deviceInfo;
 			}
 		}
 		catch(Exception ex)
@@ -226,8 +226,8 @@ namespace tal308mhj1ypFegKIhX
         {
             try
             {
-                Xp3RN7MfTQ(gameServer);
-                AIP1mSi4ad = serverId;
+                SetUrl(gameServer);
+                m_IntValue3 = serverId;
             }
             catch (Exception ex)
             {
@@ -238,24 +238,24 @@ namespace tal308mhj1ypFegKIhX
 		{
 		    try
 		    {
-			pBr1inCbBn = Network.LoginMode.DirectLogin;
+			m_LoginMode = Network.LoginMode.DirectLogin;
 			// The account sent is taken from the field set as the channel name in SetLoginInfo.
-			zQT1ErYNV9 = Wn21oM55OB;
-			if(!npFhWYNAGn())
+			m_Text2 = m_Text7;
+			if(!IsConnected)
 			{
-				oLRRF1eD09();
+				Connect();
 			}
 			else
 			{
 				var json = new LitJson.JsonData();
-				json["account"] = zQT1ErYNV9;
-				json["ServerId"] = AIP1mSi4ad;
-				BQsReUjBAH(JsonMessageID.DirectLogin, json);
+				json["account"] = m_Text2;
+				json["ServerId"] = m_IntValue3;
+				SendJsonMessage(JsonMessageID.DirectLogin, json);
 			}
 			// Both flags are cleared on either branch, whether the request is sent now or the
 			// other path runs.
-			IawhqEfO2N = false;
-			qeohzyYG53 = false;
+			m_Flag1 = false;
+			m_Flag2 = false;
 		        }
 		        catch(Exception ex)
 		        {
@@ -270,41 +270,41 @@ namespace tal308mhj1ypFegKIhX
                 // A token that is not an integer makes int.Parse throw FormatException, which is
                 // logged instead.
                 var requestObject = LitJson.JsonMapper.ToObject<LitJson.JsonData>(requestData);
-                amc1VZ08dy = int.Parse(JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "token"));
-                zFD1TwirkN = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openId");
-                ekw171eIkw = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openKey");
-                pBr1inCbBn = Network.LoginMode.AccountLogin;
-                zQT1ErYNV9 = Wn21oM55OB;
-                if (!npFhWYNAGn())
+                m_IntValue5 = int.Parse(JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "token"));
+                m_Text8 = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openId");
+                m_Text9 = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openKey");
+                m_LoginMode = Network.LoginMode.AccountLogin;
+                m_Text2 = m_Text7;
+                if (!IsConnected)
                 {
-                    oLRRF1eD09();
+                    Connect();
                 }
                 else
                 {
                     var json = new LitJson.JsonData();
-                    json["account"] = zQT1ErYNV9;
-                    json["token"] = amc1VZ08dy;
-                    json["openId"] = zFD1TwirkN;
-                    json["openKey"] = ekw171eIkw;
-                    json["ServerId"] = AIP1mSi4ad;
-                    json["address"] = t9Z1ZKGUub;
-                    json["machineCode"] = Myp18SK6Vp;
+                    json["account"] = m_Text2;
+                    json["token"] = m_IntValue5;
+                    json["openId"] = m_Text8;
+                    json["openKey"] = m_Text9;
+                    json["ServerId"] = m_IntValue3;
+                    json["address"] = m_Text5;
+                    json["machineCode"] = m_Text6;
                     // An empty stored value falls back to the method result instead of sending an
                     // empty channelId.
-                    json["channelId"] = eLc1GvodaL.Length > 0 ? eLc1GvodaL : qk9i1B1yNX();
-                    json["realName"] = VLs1hiA22O;
-                    json["nickName"] = Wn21oM55OB;
+                    json["channelId"] = m_Text3.Length > 0 ? m_Text3 : GetIp();
+                    json["realName"] = m_Text4;
+                    json["nickName"] = m_Text7;
                     // The request is sent only when an account value is present.
-                    if (zQT1ErYNV9 != null)
+                    if (m_Text2 != null)
                     {
-                        BQsReUjBAH(JsonMessageID.AccountLogin, json);
+                        SendJsonMessage(JsonMessageID.AccountLogin, json);
                     }
                 }
 
                 // These flags are cleared on both branches, as in DirectLogin, but not when
                 // parsing throws.
-                IawhqEfO2N = false;
-                qeohzyYG53 = false;
+                m_Flag1 = false;
+                m_Flag2 = false;
             }
             catch (JsonException ex)
             {
@@ -320,7 +320,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				LitJson.JsonData json = new LitJson.JsonData();
 				json["account"] = MitaTec.LobbyClient.Instance.AccountInfo.Account;
-				BQsReUjBAH(JsonMessageID.CreateNickname, json);
+				SendJsonMessage(JsonMessageID.CreateNickname, json);
 			}
 			catch(Exception ex)
 			{
@@ -340,7 +340,7 @@ namespace tal308mhj1ypFegKIhX
 				json["account"] = MitaTec.LobbyClient.Instance.AccountInfo.Account;
 				json["type"] = heroId;
 				json["name"] = roleName;
-				BQsReUjBAH(JsonMessageID.CreateRole, json);
+				SendJsonMessage(JsonMessageID.CreateRole, json);
 			}
 			catch(Exception ex)
 			{
@@ -365,7 +365,7 @@ namespace tal308mhj1ypFegKIhX
                     var roleEnterMsg = new Msg_CL_RoleEnter();
                     roleEnterMsg.m_Guid = info.Guid;
                     JsonMessage.ProtoData = roleEnterMsg;
-                    Ilqis5oAK5(JsonMessage);
+                    SendNodeMessage(JsonMessage);
                 }
             }
             catch (Exception ex)
@@ -378,9 +378,9 @@ namespace tal308mhj1ypFegKIhX
 			try
 			{
 				LitJson.JsonData json = new LitJson.JsonData();
-				json["account"] = zQT1ErYNV9;
+				json["account"] = m_Text2;
 				json["referCode"] = referCode;
-				BQsReUjBAH(JsonMessageID.ActivateAccount, json);
+				SendJsonMessage(JsonMessageID.ActivateAccount, json);
 			}
 			catch(Exception ex)
 			{
@@ -404,12 +404,12 @@ namespace tal308mhj1ypFegKIhX
 				if(sceneConfig != null && sceneConfig.m_SubType == 2)
 				{
 					var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestExpedition);
-					JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
 					Msg_CL_RequestExpedition msgMatch = new Msg_CL_RequestExpedition();
 					msgMatch.m_SceneId = sceneId;
 					msgMatch.m_TollgateNum = tollgateNum;
 					JsonMessage.ProtoData = msgMatch;
-					Ilqis5oAK5(JsonMessage);
+					SendNodeMessage(JsonMessage);
 				}
 			}
 			catch(Exception ex)
@@ -463,18 +463,18 @@ namespace tal308mhj1ypFegKIhX
                 {
                     LitJson.JsonData json = new LitJson.JsonData();
                     json.SetJsonType(LitJson.JsonType.Object);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(json, "index", m_Guid);
                     JsonDataExtensions.JsonDataExtensions2.SetInt(json, "type", sceneType);
-                    BQsReUjBAH(JsonMessageID.SinglePVE, json);
+                    SendJsonMessage(JsonMessageID.SinglePVE, json);
                 }
                 else
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMatch);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
                     Msg_CL_RequestMatch msgMatch = new Msg_CL_RequestMatch();
                     msgMatch.m_SceneType = sceneType;
                     JsonMessage.ProtoData = msgMatch;
-                    Ilqis5oAK5(JsonMessage);
+                    SendNodeMessage(JsonMessage);
                     // Recording the pending scene makes later RequestMatch and RequestExpedition
                     // calls refuse until CancelMatch resets it.
                     WorldSystem.Instance.WaitMatchSceneId = sceneType;
@@ -494,11 +494,11 @@ namespace tal308mhj1ypFegKIhX
                 if (WorldSystem.Instance.WaitMatchSceneId == (int)sceneType)
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelMatch);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
                     Msg_CL_CancelMatch msgMatch = new Msg_CL_CancelMatch();
                     msgMatch.m_SceneType = (int)sceneType;
                     JsonMessage.ProtoData = msgMatch;
-                    Ilqis5oAK5(JsonMessage);
+                    SendNodeMessage(JsonMessage);
                     // -1 marks "not waiting", which satisfies the "> 0" checks elsewhere.
                     WorldSystem.Instance.WaitMatchSceneId = -1;
                 }
@@ -585,18 +585,18 @@ namespace tal308mhj1ypFegKIhX
                 if (WorldSystem.Instance.IsMpvpScene())
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMpvpBattleResult);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
                     Msg_CLC_RequestMpvpBattleResult msgMatch = new Msg_CLC_RequestMpvpBattleResult();
                     JsonMessage.ProtoData = msgMatch;
-                    Ilqis5oAK5(JsonMessage);
+                    SendNodeMessage(JsonMessage);
                 }
                 else if (WorldSystem.Instance.IsPvpScene())
                 {
                     var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGowBattleResult);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
                     Msg_CL_RequestGowBattleResult msgMatch = new Msg_CL_RequestGowBattleResult();
                     JsonMessage.ProtoData = msgMatch;
-                    Ilqis5oAK5(JsonMessage);
+                    SendNodeMessage(JsonMessage);
                 }
                 else if (WorldSystem.Instance.IsCorpsBattleScene())
                 {
@@ -609,7 +609,7 @@ namespace tal308mhj1ypFegKIhX
                     {
                         var combatStatisticsInfo = mainUser.GetCombatStatisticInfo();
                         var JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StageClear);
-                        JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", W9o11exkB2);
+                        JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
                         Msg_CL_StageClear msgMatch = new Msg_CL_StageClear();
                         msgMatch.m_HitCount = combatStatisticsInfo.HitCount;
                         msgMatch.m_MaxMultHitCount = combatStatisticsInfo.MaxMultiHitCount;
@@ -647,7 +647,7 @@ namespace tal308mhj1ypFegKIhX
                         msgMatch.m_Gold = mainUser.Money;
                         msgMatch.m_MatchKey = MitaTec.LobbyClient.Instance.CurrentRole.MatchKey;
                         JsonMessage.ProtoData = msgMatch;
-                        Ilqis5oAK5(JsonMessage);
+                        SendNodeMessage(JsonMessage);
                     }
                 }
             }

@@ -14,9 +14,10 @@ namespace LobbyServer
 {
     /// <summary>
     /// VersionVerify, DirectLogin or AccountLogin, RoleList, CreateNickname and CreateRole, RoleEnter, UserHeartbeat
-    /// and GetQueueingCount, each answered from what the client sent and the server's own state. JSON keys are the
-    /// plain names the client's plain-text twin writes (account, type, name, ...); a key the client reads through a
-    /// hidden string does not meet them. Every step is written to the console.
+    /// and GetQueueingCount, each answered from what the client sent and the server's own state. Where the client
+    /// reads or writes a key through a hidden string the server uses the same token (Key); requests are also read
+    /// under the plain names the client's readable fragments write (account, type, name). Every step is written to
+    /// the console.
     /// </summary>
     public sealed class Server
     {
@@ -133,23 +134,23 @@ namespace LobbyServer
                 case JsonMessageID.VersionVerify:
                 {
                     // The client goes on to log in only when result is non-zero.
-                    bool ok = FirstNumber(frame.Json) == ClientVersion;
+                    bool ok = FirstNumber(frame.Json, Key.Version) == ClientVersion;
                     JsonData reply = Obj();
-                    reply["result"] = ok ? 1 : 0;
-                    reply["flag"] = 0;
-                    reply["ShopMask"] = 0L;
-                    reply["info"] = ok ? "" : "version";
+                    reply[Key.Result] = ok ? 1 : 0;
+                    reply[Key.Flag] = 0;
+                    reply[Key.ShopMask] = 0L;
+                    reply[Key.Info] = ok ? "" : "version";
                     yield return Send(JsonMessageID.VersionVerifyResult, reply, null);
                     break;
                 }
                 case JsonMessageID.DirectLogin:
                 case JsonMessageID.AccountLogin:
                 {
-                    string account = Text(frame.Json, "account");
+                    string account = Text(frame.Json, "account", Key.Account);
                     JsonData reply = Obj();
                     if (string.IsNullOrEmpty(account))
                     {
-                        reply["result"] = 1;
+                        reply[Key.Result] = 1;
                     }
                     else
                     {
@@ -159,8 +160,11 @@ namespace LobbyServer
                                 m_Accounts.Add(account, new List<Role>());
                         }
                         session.Account = account;
-                        reply["result"] = 0;
-                        reply["account"] = account;
+                        reply[Key.Result] = 0;
+                        reply[Key.LoginText1] = "";
+                        reply[Key.LoginText2] = "";
+                        reply[Key.LoginText3] = "";
+                        reply[Key.Prefix] = 0;
                     }
                     yield return Send(JsonMessageID.AccountLoginResult, reply, null);
                     break;
@@ -187,20 +191,20 @@ namespace LobbyServer
                             names.Add("hero" + m_NextName++);
                     }
                     JsonData reply = Obj();
-                    reply["result"] = 0;
-                    reply["names"] = names;
+                    reply[Key.Result] = 0;
+                    reply[Key.Names] = names;
                     yield return Send(JsonMessageID.CreateNicknameResult, reply, null);
                     break;
                 }
                 case JsonMessageID.CreateRole:
                 {
-                    string name = Text(frame.Json, "name");
+                    string name = Text(frame.Json, "name", null);
                     int heroId = (int)FirstNumber(frame.Json, "type");
                     JsonData reply = Obj();
                     List<Role> roles = RolesOf(session);
                     if (session.Account == null || string.IsNullOrEmpty(name))
                     {
-                        reply["result"] = 1;
+                        reply[Key.Result] = 1;
                     }
                     else
                     {
@@ -211,12 +215,12 @@ namespace LobbyServer
                             roles.Add(role);
                         }
                         JsonData info = Obj();
-                        info["guid"] = (long)role.Guid;
-                        info["nickname"] = role.Nickname;
-                        info["heroId"] = role.HeroId;
-                        info["level"] = role.Level;
-                        reply["result"] = 0;
-                        reply["role"] = info;
+                        info[Key.RoleGuid] = (long)role.Guid;
+                        info[Key.Nickname] = role.Nickname;
+                        info[Key.HeroId] = role.HeroId;
+                        info[Key.Level] = role.Level;
+                        reply[Key.Result] = 0;
+                        reply[Key.Role] = info;
                     }
                     yield return Send(JsonMessageID.CreateRoleResult, reply, null);
                     break;
@@ -234,7 +238,7 @@ namespace LobbyServer
                     else
                     {
                         session.Entered = role;
-                        reply["guid"] = (long)role.Guid;
+                        reply[Key.Guid] = (long)role.Guid;
                         result.m_Result = 0;
                         result.m_Level = role.Level;
                         result.m_CitySceneId = m_CitySceneId;
@@ -283,13 +287,13 @@ namespace LobbyServer
             return json;
         }
 
-        // The value under the plain key, else the first string value the client sent (its keys may be hidden strings).
-        private static string Text(JsonData json, string key)
+        // The value under the plain key (the readable fragments send these) or under the client's token for the
+        // hidden key (the obfuscated fragments send those).
+        private static string Text(JsonData json, string key, string token)
         {
             if (json == null || !json.IsObject) return null;
             if (json.ContainsKey(key) && json[key] != null && json[key].IsString) return (string)json[key];
-            foreach (string k in json.Keys)
-                if (json[k] != null && json[k].IsString) return (string)json[k];
+            if (token != null && json.ContainsKey(token) && json[token] != null && json[token].IsString) return (string)json[token];
             return null;
         }
 

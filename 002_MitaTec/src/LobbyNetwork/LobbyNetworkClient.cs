@@ -137,7 +137,7 @@ namespace tal308mhj1ypFegKIhX
 					Msg_CL_UpgradePartnerLevel msg_CL_UpgradePartnerLevel = new Msg_CL_UpgradePartnerLevel();
 					msg_CL_UpgradePartnerLevel.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerLevel;
-					this.Ilqis5oAK5(lobbyJsonMessage);
+					this.SendNodeMessage(lobbyJsonMessage);
 				}
 			}
 			catch (Exception ex)
@@ -210,7 +210,7 @@ namespace tal308mhj1ypFegKIhX
 					Msg_CL_UpgradePartnerStage msg_CL_UpgradePartnerStage = new Msg_CL_UpgradePartnerStage();
 					msg_CL_UpgradePartnerStage.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerStage;
-					this.Ilqis5oAK5(lobbyJsonMessage);
+					this.SendNodeMessage(lobbyJsonMessage);
 				}
 			}
 			catch (Exception ex)
@@ -307,7 +307,7 @@ namespace tal308mhj1ypFegKIhX
 					Msg_CL_CompoundPartner msg_CL_CompoundPartner = new Msg_CL_CompoundPartner();
 					msg_CL_CompoundPartner.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_CompoundPartner;
-					this.Ilqis5oAK5(lobbyJsonMessage);
+					this.SendNodeMessage(lobbyJsonMessage);
 				}
 			}
 			catch (Exception ex)

@@ -109,7 +109,7 @@ namespace tal308mhj1ypFegKIhX
                     LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.BuyLife);
 
                     //UUID
-                    JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                     SendNodeMessage(JsonObject);
                 }
@@ -183,14 +183,14 @@ namespace tal308mhj1ypFegKIhX
                 // message in BodyData at the Msg slot.
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpgradeLegacy);
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_UpgradeLegacy msg = new SyleDor.Msg_CL_UpgradeLegacy();
                 msg.m_Index = index;
                 msg.m_ItemID = itemId;
                 msg.m_AllowCostGold = allowCostGold;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
                 SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
@@ -221,14 +221,14 @@ namespace tal308mhj1ypFegKIhX
 
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddXSoulExperience);
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_AddXSoulExperience msg = new SyleDor.Msg_CL_AddXSoulExperience();
                 msg.m_XSoulPart = (int)part;
                 msg.m_UseItemId = item.ItemGuid;
                 msg.m_ItemNum = itemNum;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -266,13 +266,13 @@ namespace tal308mhj1ypFegKIhX
 
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.XSoulChangeShowModel);
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_XSoulChangeShowModel msg = new SyleDor.Msg_CL_XSoulChangeShowModel();
                 msg.m_XSoulPart = (int)part;
                 msg.m_ModelLevel = level;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
                 SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
@@ -292,13 +292,13 @@ namespace tal308mhj1ypFegKIhX
 
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestMpveAward);
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_RequestMpveAward msg = new SyleDor.Msg_CL_RequestMpveAward();
                 msg.m_Type = type;
                 msg.m_Index = index;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
                 SendNodeMessage(JsonObject);
             }
             catch (System.Exception ex)
@@ -327,12 +327,12 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestPlayerInfo);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_RequestPlayerInfo msg = new SyleDor.Msg_CL_RequestPlayerInfo();
                 msg.m_Nick = nick;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -360,12 +360,12 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestPlayerDetail);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_RequestPlayerDetail msg = new SyleDor.Msg_CL_RequestPlayerDetail();
                 msg.m_Nick = nick;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -390,12 +390,12 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpdateActivityUnlock);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_UpdateActivityUnlock msg = new SyleDor.Msg_CL_UpdateActivityUnlock();
                 msg.m_SceneId = sceneId;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -411,9 +411,9 @@ namespace tal308mhj1ypFegKIhX
                 JsonData jsonData = new JsonData();
                 // The mail list request is a plain JsonData keyed by the UUID slot and goes
                 // through SendMessage, not through the BObject path.
-                jsonData[(int)CommonData.UUID] = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
-                SendMessage(JsonMessageID.GetMailList, jsonData);
+                SendJsonMessage(JsonMessageID.GetMailList, jsonData);
             }
             catch (System.Exception ex)
             {
@@ -427,12 +427,12 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ReadMail);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_ReadMail msg = new SyleDor.Msg_CL_ReadMail();
                 msg.m_MailGuid = mailUID;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -448,12 +448,12 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ReceiveMail);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_ReceiveMail msg = new SyleDor.Msg_CL_ReceiveMail();
                 msg.m_MailGuid = mailUID;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -476,14 +476,14 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpdateFightingScore);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_UpdateFightingScore msg = new SyleDor.Msg_CL_UpdateFightingScore();
                 // The cast drops the fraction, so 1234.9 is sent as 1234. A value between 0 and 1
                 // passes the check above but is sent as 0.
                 msg.score = (int)score;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -515,7 +515,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ExpeditionReset);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_ExpeditionReset msg = new SyleDor.Msg_CL_ExpeditionReset();
@@ -528,7 +528,7 @@ namespace tal308mhj1ypFegKIhX
                 // Each reset request carries the client's current timestamp as a 64-bit integer
                 // along with the HP, MP and rage values passed by the caller.
                 msg.m_Timestamp = Convert.ToInt64(TimeUtility.CurTimestamp);
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -542,8 +542,8 @@ namespace tal308mhj1ypFegKIhX
         {
             // This request has no try block, so any exception thrown here reaches the caller.
             JsonData jsonData = new JsonData();
-            jsonData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
-            SendMessage(JsonMessageID.GMResetDailyMissions, jsonData);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+            SendJsonMessage(JsonMessageID.GMResetDailyMissions, jsonData);
         }
         private void RequestTestSaiYa(LobbyMessaging.LobbyJsonMessage JsonObject)
         {
@@ -553,19 +553,19 @@ namespace tal308mhj1ypFegKIhX
         internal void RequestQueryArenaInfo()
         {
             LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryArenaInfo);
-            jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+            JsonDataExtensions.JsonDataExtensions2.SetULong(jsonRequest.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
             SyleDor.Msg_CL_QueryArenaInfo msg = new SyleDor.Msg_CL_QueryArenaInfo();
-            jsonRequest.BodyData[(int)CommonData.Msg] = msg;
+            jsonRequest.ProtoData = msg;
             SendNodeMessage(jsonRequest);
         }
         internal void RequestQueryArenaMatchGroup()
         {
             LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryArenaMatchGroup);
-            jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+            JsonDataExtensions.JsonDataExtensions2.SetULong(jsonRequest.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
             SyleDor.Msg_CL_QueryArenaMatchGroup msg = new SyleDor.Msg_CL_QueryArenaMatchGroup();
-            jsonRequest.BodyData[(int)CommonData.Msg] = msg;
+            jsonRequest.ProtoData = msg;
             SendNodeMessage(jsonRequest);
         }
         internal void RequestStartChallenge(ulong targetGuid)
@@ -579,11 +579,11 @@ namespace tal308mhj1ypFegKIhX
                 return;
             }
             LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaStartChallenge);
-            jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+            JsonDataExtensions.JsonDataExtensions2.SetULong(jsonRequest.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
             SyleDor.Msg_CL_ArenaStartChallenge msg = new SyleDor.Msg_CL_ArenaStartChallenge();
             msg.m_TargetGuid = targetGuid;
-            jsonRequest.BodyData[(int)CommonData.Msg] = msg;
+            jsonRequest.ProtoData = msg;
             SendNodeMessage(jsonRequest);
         }
         internal void RequestRefreshArena(bool isAutoTrigger)
@@ -594,21 +594,21 @@ namespace tal308mhj1ypFegKIhX
         void RequestQueryArenaRank()
         {
             LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaQueryRank);
-            jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+            JsonDataExtensions.JsonDataExtensions2.SetULong(jsonRequest.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
             SyleDor.Msg_CL_ArenaQueryRank msg = new SyleDor.Msg_CL_ArenaQueryRank();
-            jsonRequest.BodyData[(int)CommonData.Msg] = msg;
+            jsonRequest.ProtoData = msg;
             SendNodeMessage(jsonRequest);
         }
 
         void RequestChangePartnersInfo(int[] partners)
         {
             LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaChangePartners);
-            jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+            JsonDataExtensions.JsonDataExtensions2.SetULong(jsonRequest.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
             SyleDor.Msg_CL_ArenaChangePartner msg = new SyleDor.Msg_CL_ArenaChangePartner();
             // Partner ids are sent in the order given; a null array throws in AddRange and reaches
             // the caller, since this method has no try block.
             msg.Partners.AddRange(partners);
-            jsonRequest.BodyData[(int)CommonData.Msg] = msg;
+            jsonRequest.ProtoData = msg;
             SendNodeMessage(jsonRequest);
         }
 
@@ -616,9 +616,9 @@ namespace tal308mhj1ypFegKIhX
         void RequestQueryArenaHistory()
         {
             LobbyMessaging.LobbyJsonMessage jsonRequest = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ArenaQueryHistory);
-            jsonRequest.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+            JsonDataExtensions.JsonDataExtensions2.SetULong(jsonRequest.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
             SyleDor.Msg_CL_ArenaQueryHistory msg = new SyleDor.Msg_CL_ArenaQueryHistory();
-            jsonRequest.BodyData[(int)CommonData.Msg] = msg;
+            jsonRequest.ProtoData = msg;
             SendNodeMessage(jsonRequest);
         }
 
@@ -638,12 +638,12 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CompoundEquip);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_CompoundEquip msg = new SyleDor.Msg_CL_CompoundEquip();
                 msg.m_PartId = partId;
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -662,7 +662,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CompoundTalentCard);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 //msg
                 SyleDor.Msg_CL_CombinTalentCard msg = new SyleDor.Msg_CL_CombinTalentCard();
@@ -671,7 +671,7 @@ namespace tal308mhj1ypFegKIhX
                 // and length.
                 msg.m_PartGuid.AddRange(partGuid);
                 msg.m_ItemNum.AddRange(partNum);
-                JsonObject.BodyData[(int)CommonData.Msg] = msg;
+                JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }
@@ -691,12 +691,12 @@ namespace tal308mhj1ypFegKIhX
 				LobbyMessaging.LobbyJsonMessage JsonObject = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.BuyEliteCount);
 
                 //UUID
-                JsonObject.NormalData[(int)CommonData.UUID] = GeneralManager.GetOnly<Top>().UUID;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(JsonObject.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
 				//msg
 				SyleDor.Msg_CL_BuyEliteCount msg = new SyleDor.Msg_CL_BuyEliteCount();
 				msg.m_EliteId = eliteId;
-				JsonObject.BodyData[(int)CommonData.Msg] = msg;
+				JsonObject.ProtoData = msg;
 
                 SendNodeMessage(JsonObject);
             }

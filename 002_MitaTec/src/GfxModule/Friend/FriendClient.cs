@@ -69,13 +69,13 @@ namespace tal308mhj1ypFegKIhX
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddFriend);
                 // The sender id is taken from m_Guid in every request of this class.
-                reqMessage.Header.Sender = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(reqMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 Msg_CL_AddFriend reqBody = new Msg_CL_AddFriend();
                 reqBody.m_TargetGuid = friendGuid;
                 reqMessage.ProtoData = reqBody;
 
-                this.SendMessageToLobbyServer(reqMessage);
+                this.SendNodeMessage(reqMessage);
             }
             catch (Exception ex)
             {
@@ -100,12 +100,12 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddFriend);
                 // Same request id as adding by guid; only m_TargetNick is set here, so the server
                 // tells the two apart by which field is filled.
-                reqMessage.Header.Sender = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(reqMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_AddFriend reqBody = new Msg_CL_AddFriend();
                 reqBody.m_TargetNick = targetName;
                 reqMessage.ProtoData = reqBody;
 
-                this.SendMessageToLobbyServer(reqMessage);
+                this.SendNodeMessage(reqMessage);
             }
             catch (Exception ex)
             {
@@ -193,12 +193,12 @@ namespace tal308mhj1ypFegKIhX
                 // Confirming only sends the request; the local list is updated later by whatever
                 // sync the server sends back.
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ConfirmFriend);
-                reqMessage.Header.Sender = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(reqMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_ConfirmFriend reqBody = new Msg_CL_ConfirmFriend();
                 reqBody.m_TargetGuid = friendGuid;
                 reqMessage.ProtoData = reqBody;
                 
-                this.SendMessageToLobbyServer(reqMessage);
+                this.SendNodeMessage(reqMessage);
             }
             catch (Exception ex)
             {
@@ -217,12 +217,12 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DelFriend);
-                reqMessage.Header.Sender = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(reqMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_DeleteFriend reqBody = new Msg_CL_DeleteFriend();
                 reqBody.m_TargetGuid = friendGuid;
                 reqMessage.ProtoData = reqBody;
 
-                this.SendMessageToLobbyServer(reqMessage);
+                this.SendNodeMessage(reqMessage);
             }
             catch (Exception ex)
             {
@@ -273,8 +273,8 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.FriendList);
-                reqMessage.Header.Sender = m_Guid;
-                this.SendMessageToLobbyServer(reqMessage);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(reqMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+                this.SendNodeMessage(reqMessage);
             }
             catch (Exception ex)
             {
@@ -354,7 +354,7 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.QueryFriendInfo);
-                reqMessage.Header.Sender = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(reqMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 Msg_CL_QueryFriendInfo reqBody = new Msg_CL_QueryFriendInfo();
                 reqBody.m_QueryType = (int)type;
@@ -365,7 +365,7 @@ namespace tal308mhj1ypFegKIhX
                 reqBody.m_TargetGender = gender;
                 reqMessage.ProtoData = reqBody;
 
-                this.SendMessageToLobbyServer(reqMessage);
+                this.SendNodeMessage(reqMessage);
             }
             catch (Exception ex)
             {
@@ -547,7 +547,7 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage reqMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.PinviteTeam);
-                reqMessage.Header.Sender = m_Guid;
+                JsonDataExtensions.JsonDataExtensions2.SetULong(reqMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 Msg_CL_PinviteTeam reqBody = new Msg_CL_PinviteTeam();
                 // The inviter is sent as m_FirstGuid and the target as m_SecondGuid; the same
                 // m_Guid value is also the header sender.
@@ -555,7 +555,7 @@ namespace tal308mhj1ypFegKIhX
                 reqBody.m_SecondGuid = targetID;
                 reqMessage.ProtoData = reqBody;
 
-                this.SendMessageToLobbyServer(reqMessage);
+                this.SendNodeMessage(reqMessage);
             }
             catch (Exception ex)
             {

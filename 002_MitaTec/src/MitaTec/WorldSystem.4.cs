@@ -861,7 +861,7 @@ namespace MitaTec
         /// <summary>
         /// The impact of the given id on the character, null when it has none.
         /// </summary>
-        internal ImpactInfo GetImpactInfoById(CharacterInfo character, int impactId)
+        internal static ImpactInfo GetImpactInfoById(CharacterInfo character, int impactId)
         {
             if (null == character)
             {

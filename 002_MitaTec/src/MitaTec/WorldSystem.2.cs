@@ -19,7 +19,7 @@ namespace MitaTec
         /// 客户端执行GM命令，目前只是简单的通过别的程序模块的方法获取字符串形式的命令
         /// </summary>
         /// <param name="cmd"></param>
-        void HandleGmCommand(string cmd)
+        internal void HandleGmCommand(string cmd)
         {
             try
             {

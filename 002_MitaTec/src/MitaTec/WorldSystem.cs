@@ -8,7 +8,7 @@ namespace MitaTec
 {
 	public partial class WorldSystem
 	{
-		private static WorldSystem s_Instance;
+		private static WorldSystem s_Instance = new WorldSystem();
 		
 		private long m_LastTickTime;
 		

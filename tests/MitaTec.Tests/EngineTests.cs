@@ -172,6 +172,51 @@ namespace MitaTec.Tests
             }
         }
 
+        private static GameObject SkinnedPart(string name, Transform parent, Texture2D texture)
+        {
+            GameObject part = new GameObject(name);
+            part.transform.parent = parent;
+            Transform bone0 = new GameObject(name + "Bone0").transform;
+            Transform bone1 = new GameObject(name + "Bone1").transform;
+            SkinnedMeshRenderer smr = part.AddComponent<SkinnedMeshRenderer>();
+            Mesh mesh = new Mesh();
+            mesh.vertices = new[] { Vector3.zero, Vector3.right, Vector3.up };
+            mesh.uv = new[] { new Vector2(0f, 0f), new Vector2(1.5f, 0.5f), new Vector2(-0.5f, 1f) };
+            mesh.triangles = new[] { 0, 1, 2 };
+            mesh.boneWeights = new[] { new BoneWeight { boneIndex0 = 0, weight0 = 1f }, new BoneWeight { boneIndex0 = 1, weight0 = 1f }, new BoneWeight { boneIndex0 = 1, weight0 = 1f } };
+            smr.sharedMesh = mesh;
+            smr.bones = new[] { bone0, bone1 };
+            Material mat = new Material(Shader.Find("Diffuse"));
+            mat.mainTexture = texture;
+            smr.sharedMaterial = mat;
+            return part;
+        }
+
+        [Fact]
+        public void SkinnedMeshCombinerJoinsChildRenderersAtStart()
+        {
+            EngineLoop.Reset();
+            GameObject model = new GameObject("Model");
+            Texture2D skin = new Texture2D(4, 4);
+            GameObject body = SkinnedPart("Body", model.transform, skin);
+            GameObject head = SkinnedPart("Head", model.transform, new Texture2D(2, 2));
+            head.transform.localPosition = new Vector3(0f, 2f, 0f);
+            model.AddComponent<SkinnedMeshCombiner>();
+
+            EngineLoop.RunFrame(0.033f);
+
+            SkinnedMeshRenderer combined = model.GetComponent<SkinnedMeshRenderer>();
+            Mesh mesh = combined.sharedMesh;
+            Assert.Equal(6, mesh.vertexCount);
+            Assert.Equal(new Vector3(1f, 2f, 0f), mesh.vertices[4]);            // the head's vertex, moved by its transform
+            Assert.Equal(4, combined.bones.Length);
+            Assert.Equal(3, mesh.boneWeights[4].boneIndex0);                    // the head's bone 1 after the body's two bones
+            Assert.Equal(new Vector2(1f, 0.5f), mesh.uv[1]);                    // uv clamped to 0..1
+            Assert.Same(skin, combined.sharedMaterial.mainTexture);
+            Assert.False(body);                                                 // the parts went at the end of the frame
+            Assert.False(head);
+        }
+
         private static IEnumerator Count(System.Action step)
         {
             while (true)

@@ -217,6 +217,29 @@ namespace MitaTec.Tests
             Assert.False(head);
         }
 
+        [Fact]
+        public void UIPlaySoundInvokePlaysThroughTheListenerAfterItsDelay()
+        {
+            EngineLoop.Reset();
+            GameObject cam = new GameObject("UICamera");
+            cam.tag = "MainCamera";
+            cam.AddComponent<Camera>();
+            cam.AddComponent<AudioListener>();
+            GameObject button = new GameObject("Button");
+            UIPlaySoundInvoke sound = button.AddComponent<UIPlaySoundInvoke>();
+            sound.audioClip = (AudioClip)Resources.Load("Sound/click", typeof(AudioClip));
+            sound.delay = 0.5f;
+            sound.pitch = 1.5f;
+
+            for (int i = 0; i < 4; ++i)
+                EngineLoop.RunFrame(0.125f);           // Start at 0.125 s schedules Play for 0.625 s
+            Assert.True(sound.IsInvoking("Play"));
+            Assert.Null(cam.GetComponent<AudioSource>());
+            EngineLoop.RunFrame(0.125f);
+            Assert.False(sound.IsInvoking("Play"));
+            Assert.Equal(1.5f, cam.GetComponent<AudioSource>().pitch);
+        }
+
         private static IEnumerator Count(System.Action step)
         {
             while (true)

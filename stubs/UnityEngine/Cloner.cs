@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine: what Object.Instantiate does. Copies a GameObject hierarchy with its components and the
 // field values Unity would serialize (public fields and [SerializeField] ones, of serializable types; every field of the
 // engine's own components); a reference to an object inside the copied hierarchy is pointed at its copy.
+// NGUI keeps its widgets' state in protected fields marked [SerializeField]; its stand-in does not mark them, so protected
+// fields of plain data (numbers, enums, strings, engine value types, engine object references) are copied as well.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -121,7 +123,14 @@ namespace UnityEngine
                 return false;
             if (typeof(Delegate).IsAssignableFrom(f.FieldType))
                 return false;
+            if (f.IsFamily && IsPlainData(f.FieldType))
+                return true;
             return f.IsPublic || f.IsDefined(typeof(SerializeField), true);
+        }
+
+        private static bool IsPlainData(Type t)
+        {
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || (IsEngineType(t) && t.IsValueType) || typeof(Object).IsAssignableFrom(t);
         }
 
         private static bool IsSerializableType(Type t)

@@ -34,8 +34,8 @@ namespace MitaTec.Host
             }
 
             string home = AppContext.BaseDirectory;
-            Application.streamingAssetsPath = home;
             Application.dataPath = Path.Combine(home, "Data");
+            Application.streamingAssetsPath = Path.Combine(home, "StreamingAssets");
             Application.persistentDataPath = Path.Combine(home, "persistent");
             Application.temporaryCachePath = Path.Combine(home, "cache");
             Directory.CreateDirectory(Application.persistentDataPath);

@@ -155,8 +155,8 @@ namespace MitaTec
             s_Instance = this;
             DontDestroyOnLoad(gameObject);
             LogSystem.OnOutput = OutputLog;
-            // 表格与配置的相对路径（Data/...）从这里算起
-            HomePath.CurHomePath = Application.streamingAssetsPath;
+            // 表格与配置的相对路径（Config/...、Table/...）从数据目录算起
+            HomePath.CurHomePath = Application.dataPath;
             GlobalVariables.Instance.IsClient = true;
             GlobalVariables.Instance.IsDevice = Application.isMobilePlatform;
             LogSystem.Info("GameLogic.Awake home:{0} persistent:{1}", HomePath.CurHomePath, Application.persistentDataPath);

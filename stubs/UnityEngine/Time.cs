@@ -10,7 +10,6 @@ namespace UnityEngine
         private static float s_TimeScale = 1f;
         private static float s_LevelLoadTime;
         private static int s_FrameCount;
-        private static readonly System.Diagnostics.Stopwatch s_Clock = System.Diagnostics.Stopwatch.StartNew();
 
         public static float time
         {
@@ -57,14 +56,11 @@ namespace UnityEngine
             get { return s_Time - s_LevelLoadTime; }
         }
 
-        // Real time since start: the wall clock, but never behind the frames already run (a test may run frames faster than real time).
+        // Time since start that ignores timeScale. It advances with the frames run (the host runs them at real pace),
+        // so a test that runs frames faster than real time sees the same clock as the game would.
         public static float realtimeSinceStartup
         {
-            get
-            {
-                float real = (float)s_Clock.Elapsed.TotalSeconds;
-                return real > s_UnscaledTime ? real : s_UnscaledTime;
-            }
+            get { return s_UnscaledTime; }
         }
 
         internal static void BeginFrame(float deltaTime)
@@ -95,7 +91,6 @@ namespace UnityEngine
             s_UnscaledDeltaTime = 0f;
             s_TimeScale = 1f;
             s_LevelLoadTime = 0f;
-            s_Clock.Restart();
         }
     }
 }

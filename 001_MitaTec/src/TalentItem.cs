@@ -23,7 +23,7 @@ public class TalentItem : UIBase
         m_card = card;
         m_slot = slot;
         NGUITools.SetActive(chose.gameObject,false);
-        DFMItemIconUtils.Instance.SetItemInfo(MitaTec.ItemIconType.Talent_card, this.gameObject, card.Item.ItemId, -1);
+        DFMItemIconUtils.Instance.SetItemInfo(ItemIconType.Talent_card, this.gameObject, card.Item.ItemId, -1);
     }
 
     /// <summary>

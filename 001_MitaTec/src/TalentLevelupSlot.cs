@@ -93,7 +93,7 @@ public class TalentLevelupSlot : UIBase
                 m_isShowStar = false;
             }
         }
-        DFMItemIconUtils.Instance.SetItemInfo(MitaTec.ItemIconType.Talent_card, this.gameObject, m_info.ItemId, info.ItemNum);
+        DFMItemIconUtils.Instance.SetItemInfo(ItemIconType.Talent_card, this.gameObject, m_info.ItemId, info.ItemNum);
     }
     /// <summary>
     /// Shows the first enhanceLevel stars, e.g. level 3 shows lv0..lv2; values above 5 show all

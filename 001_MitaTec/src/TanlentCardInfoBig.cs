@@ -123,7 +123,7 @@ public class TanlentCardInfoBig : UIBase
 
         if (m_itemInfo != null)
         {
-            DFMItemIconUtils.Instance.SetItemInfo(MitaTec.ItemIconType.Talent_card, m_itemInfo, card.Item.ItemId, -1);
+            DFMItemIconUtils.Instance.SetItemInfo(ItemIconType.Talent_card, m_itemInfo, card.Item.ItemId, -1);
         }
 
         if (m_uiSpriteCard != null)

@@ -1,0 +1,8 @@
+/// <summary>
+/// What the card display shows.
+/// </summary>
+public enum DF_ShowType
+{
+    T_TalentCard,
+    T_PartnerSoulCard,
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Bag filter of the sale panel.
+/// </summary>
+public enum EquipTypeEnum
+{
+    EQUIP_ALL,
+    GEM,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Features that open by level.
+/// </summary>
+public enum LockItemEnum
+{
+    SecretArea,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Scene kinds the corps screens tell apart.
+/// </summary>
+public enum SceneTypeEnum
+{
+    CorpsPveScene,
+}

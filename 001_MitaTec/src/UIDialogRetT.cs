@@ -1,0 +1,8 @@
+/// <summary>
+/// The button a two-button dialog was closed with: DFMUtils.ShowDialog puts the confirm text on
+/// button 1, and the dialog hands the button's index back.
+/// </summary>
+public enum UIDialogRetT
+{
+    Confirm = 1,
+}

@@ -46,6 +46,39 @@ namespace MitaTec.Tests
         }
 
         [Fact]
+        public void ClickOnAChoiceThroughItsListenerPicksItAndClosesThePopup()
+        {
+            EngineLoop.Reset();
+            GameObject popup = new GameObject("SmartChoice");
+            popup.SetActive(false);
+            TheSmartChoice screen = popup.AddComponent<TheSmartChoice>();
+            screen.selectState = new GameObject("select");
+            screen.selectState.transform.parent = popup.transform;
+            for (int i = 0; i < 3; ++i)
+            {
+                screen.buttons[i] = new GameObject("choice" + i);
+                screen.buttons[i].transform.parent = popup.transform;
+                screen.buttons[i].transform.localPosition = new Vector3(100f * i, 0f, 0f);
+            }
+            popup.SetActive(true);
+            EngineLoop.RunFrame(0.02f);   // Start hangs OnButtonClick on each button's UIEventListener
+
+            GameObject chosen = null;
+            object handle = LogicForGfxThread.EventForGfx.Subscribe<GameObject>("click_smart_choice", "talentcard", go => chosen = go);
+            try
+            {
+                UICamera.Notify(screen.buttons[2], "OnClick", null);
+            }
+            finally
+            {
+                LogicForGfxThread.EventForGfx.Unsubscribe(handle);
+            }
+            Assert.Same(screen.buttons[2], chosen);
+            Assert.Equal(new Vector3(200f, 0f, 0f), screen.selectState.transform.localPosition);
+            Assert.False(popup.activeSelf);
+        }
+
+        [Fact]
         public void EmptyChaosSlotPublishesNothingWhenClicked()
         {
             EngineLoop.Reset();

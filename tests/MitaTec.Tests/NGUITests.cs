@@ -127,5 +127,30 @@ namespace MitaTec.Tests
             Assert.Equal(new Vector3(100f, 0f, 0f), cells[1].localPosition);
             Assert.Equal(new Vector3(0f, -50f, 0f), cells[2].localPosition);
         }
+
+        [Fact]
+        public void WindowOpenedByNameCountsDownWhenTheLogicSaysThePlayerDied()
+        {
+            EngineLoop.Reset();
+            // The window's prefab is Data/Resources/UI/MpvpDeadWait.prefab: its screen and two labels.
+            GameObject window = UIManager.Instance.LoadWindowByName("MpvpDeadWait", null);
+            Assert.NotNull(window);
+            Assert.False(UIManager.Instance.IsWindowVisible("MpvpDeadWait"));
+            MpvpDeadWait screen = window.GetComponent<MpvpDeadWait>();
+            try
+            {
+                GfxForLogicThread.PublishGfxEvent("mpvp_user_dead", "mpvp", 3000, 2);
+                GfxForLogicThread.TickGfx();
+                Assert.True(UIManager.Instance.IsWindowVisible("MpvpDeadWait"));
+                Assert.Equal("2", screen.m_LeftReviveTimesLabel.text);
+
+                EngineLoop.RunFrame(1.0f);
+                Assert.Equal("00:02", screen.m_CountDownLabel.text);
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+            }
+        }
     }
 }

@@ -1,9 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
 using Xunit;
 
 namespace MitaTec.Tests
 {
-    public class BridgeTests
+    // Tests that tick the logic side share the "Story" collection, tests that tick the gfx side the "Engine" one, so no
+    // other test drains a queue between a publish and the tick that should deliver it.
+    [Collection("Story")]
+    public class BridgeLogicTests
     {
         [Fact]
         public void LogicEventFromScreenArrivesOnTheLogicTick()
@@ -17,39 +23,6 @@ namespace MitaTec.Tests
             GfxForLogicThread.EventForLogic.Unsubscribe(h);
         }
 
-        [Fact]
-        public void GfxEventFromLogicArrivesOnTheGfxTickUntilUnsubscribed()
-        {
-            int calls = 0;
-            object h = LogicForGfxThread.EventForGfx.Subscribe<int>("bt_gfx_event", "ui", v => calls += v);
-            GfxForLogicThread.PublishGfxEvent("bt_gfx_event", "ui", 2);
-            Assert.Equal(0, calls);
-            GfxForLogicThread.TickGfx();
-            Assert.Equal(2, calls);
-            LogicForGfxThread.EventForGfx.Unsubscribe(h);
-            GfxForLogicThread.PublishGfxEvent("bt_gfx_event", "ui", 2);
-            GfxForLogicThread.TickGfx();
-            Assert.Equal(2, calls);
-        }
-
-        [Fact]
-        public void DelayedActionsRunInBatchesAndAFailingOneDoesNotStopTheRest()
-        {
-            var processor = new ClientDelayActionProcessor();
-            var ran = new List<int>();
-            processor.QueueAction(() => ran.Add(1));
-            processor.QueueAction(() => { throw new System.InvalidOperationException("boom"); });
-            processor.QueueActionWithDelegation(new MyAction<int>(v => ran.Add(v)), 3);
-            Assert.Equal(2, processor.HandleActions(2));
-            Assert.Equal(new[] { 1 }, ran);
-            Assert.Equal(1, processor.HandleActions(100));
-            Assert.Equal(new[] { 1, 3 }, ran);
-        }
-    }
-
-    [Collection("Story")]
-    public class BridgeStoryTests
-    {
         [Fact]
         public void StoryMessageFromAScreenReachesTheRunningStoryOnTheLogicTick()
         {
@@ -65,6 +38,65 @@ namespace MitaTec.Tests
             StorySystem.StoryManager.Instance.StopStory(9101);
             Assert.Single(got);
             Assert.Equal(5, got[0][1]);
+        }
+    }
+
+    [Collection("Engine")]
+    public class BridgeGfxTests
+    {
+        private static string DataFolder()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (null != dir)
+            {
+                string data = Path.Combine(dir, "Data");
+                if (File.Exists(Path.Combine(data, "Config", "StrDictionary.txt")))
+                {
+                    return data;
+                }
+                dir = Path.GetDirectoryName(dir);
+            }
+            throw new DirectoryNotFoundException("Data");
+        }
+
+        [Fact]
+        public void ScreenHandlerRunsOnTheGfxTickUntilTheScreenUnsubscribes()
+        {
+            HomePath.CurHomePath = DataFolder();
+            NpcConfigProvider.Instance.LoadForClient();
+            StrDictionaryProvider.Instance.LoadForClient();
+            DefensiveBlood screen = new GameObject("DefensiveBlood").AddComponent<DefensiveBlood>();
+            screen.lblName = new GameObject("Name").AddComponent<UILabel>();
+            screen.lblProgress = new GameObject("Progress").AddComponent<UILabel>();
+
+            GfxForLogicThread.PublishGfxEvent("ge_mpve_defensive_blood", "mpve", 300, 1200, 10001);
+            Assert.NotEqual("300/1200", screen.lblProgress.text);
+            GfxForLogicThread.TickGfx();
+            Assert.Equal("300/1200", screen.lblProgress.text);
+            // The npc's name key from NpcConfig goes through Dict to its StrDictionary row.
+            Assert.Equal("Goblin", screen.lblName.text);
+
+            screen.UnSubscribe();
+            GfxForLogicThread.PublishGfxEvent("ge_mpve_defensive_blood", "mpve", 1, 2, 10001);
+            GfxForLogicThread.TickGfx();
+            Assert.Equal("300/1200", screen.lblProgress.text);
+        }
+    }
+
+    public class BridgeQueueTests
+    {
+        [Fact]
+        public void DelayedActionsRunInBatchesAndAFailingOneDoesNotStopTheRest()
+        {
+            var processor = new ClientDelayActionProcessor();
+            var ran = new List<int>();
+            processor.QueueAction(() => ran.Add(1));
+            processor.QueueAction(() => { throw new System.InvalidOperationException("boom"); });
+            processor.QueueActionWithDelegation(new MyAction<int>(v => ran.Add(v)), 3);
+            Assert.Equal(2, processor.HandleActions(2));
+            Assert.Equal(new[] { 1 }, ran);
+            Assert.Equal(1, processor.HandleActions(100));
+            Assert.Equal(new[] { 1, 3 }, ran);
         }
     }
 }

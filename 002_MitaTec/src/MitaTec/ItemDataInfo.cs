@@ -35,6 +35,15 @@ namespace MitaTec
             set { m_ItemId = value; }
         }
 
+        /// <summary>
+        /// The item's table row.
+        /// </summary>
+        public ItemConfig ItemConfig
+        {
+            get { return m_ItemConfig; }
+            set { m_ItemConfig = value; }
+        }
+
         public int ItemNum
         {
             get { return m_ItemNum; }
@@ -109,6 +118,7 @@ namespace MitaTec
             return item;
         }
 
+        private ItemConfig m_ItemConfig = null;
         private ulong m_ItemGuid = 0;
         private int m_ItemId = 0;
         private int m_ItemNum = 1;

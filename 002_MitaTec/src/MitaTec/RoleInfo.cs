@@ -27,6 +27,7 @@ namespace MitaTec
             {
                 m_Gems[i] = new GemDataInfo();
                 m_Refines[i] = new RefineInfo();
+                m_BagEquipmentLevel[i] = 1;
             }
         }
 
@@ -324,6 +325,90 @@ namespace MitaTec
             return null;
         }
 
+        public ItemDataInfo GetEquipByWearParts(int wearParts)
+        {
+            return GetEquip(wearParts);
+        }
+
+        /// <summary>
+        /// The worn item with this table id, or null.
+        /// </summary>
+        public ItemDataInfo GetDressedEquipData(int itemId)
+        {
+            foreach (ItemDataInfo item in m_Equips)
+            {
+                if (item != null && item.ItemId == itemId)
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Takes the worn item with this table id off its position.
+        /// </summary>
+        public void DeleteEquip(int itemId)
+        {
+            for (int i = 0; i < c_MaxEquipmentNum; ++i)
+            {
+                if (m_Equips[i] != null && m_Equips[i].ItemId == itemId)
+                {
+                    m_Equips[i] = null;
+                }
+            }
+        }
+
+        // 装备等级与强化等级按部位记录，背包中同部位的装备随之一致
+        public void SetBagEquipmentLevel(int wearParts, int level)
+        {
+            if (wearParts < 0 || wearParts >= c_MaxEquipmentNum)
+            {
+                return;
+            }
+            m_BagEquipmentLevel[wearParts] = level;
+            foreach (ItemDataInfo item in m_Items)
+            {
+                if (item != null && item.ItemConfig != null && item.ItemConfig.m_CanWear && item.ItemConfig.m_WearParts == wearParts)
+                {
+                    item.Level = level;
+                }
+            }
+        }
+
+        public void SetBagEquipmentStrengLevel(int wearParts, int strengthLevel)
+        {
+            if (wearParts < 0 || wearParts >= c_MaxEquipmentNum)
+            {
+                return;
+            }
+            m_BagEquipmentStrengthLevel[wearParts] = strengthLevel;
+            foreach (ItemDataInfo item in m_Items)
+            {
+                if (item != null && item.ItemConfig != null && item.ItemConfig.m_CanWear && item.ItemConfig.m_WearParts == wearParts)
+                {
+                    item.StrengthLevel = strengthLevel;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A bag item put on this part takes the part's level and strength level.
+        /// </summary>
+        public void SetBagEquipmentLvAndStrengthLv(int wearParts, ulong guid)
+        {
+            if (wearParts < 0 || wearParts >= c_MaxEquipmentNum)
+            {
+                return;
+            }
+            ItemDataInfo item = GetItemData(guid);
+            if (item != null)
+            {
+                item.Level = m_BagEquipmentLevel[wearParts];
+                item.StrengthLevel = m_BagEquipmentStrengthLevel[wearParts];
+            }
+        }
+
         public ItemDataInfo[] Magics
         {
             get { return m_Magics; }
@@ -425,6 +510,93 @@ namespace MitaTec
             InlayGem(pos, slot, null);
         }
         #endregion
+
+        /// <summary>
+        /// The gems the lobby sent, one entry per equipment position, one item per socket.
+        /// </summary>
+        public void AnalysisGemMsg(List<SyleDor.Msg_LC_SyncGems.GemData> gems)
+        {
+            if (gems == null)
+            {
+                return;
+            }
+            for (int pos = 0; pos < c_MaxEquipmentNum; ++pos)
+            {
+                GemDataInfo gemData = new GemDataInfo();
+                if (pos < gems.Count && gems[pos] != null && gems[pos].Slots != null)
+                {
+                    for (int slot = 0; slot < gems[pos].Slots.Count && slot < GemDataInfo.c_MaxSlotNum; ++slot)
+                    {
+                        gemData.InlayGem(slot, ItemDataFromMsg(gems[pos].Slots[slot]));
+                    }
+                }
+                m_Gems[pos] = gemData;
+            }
+        }
+
+        /// <summary>
+        /// The magics the lobby sent, one per equipment position.
+        /// </summary>
+        public void AnalysisMagicMsg(List<SyleDor.ItemDataMsg> magics)
+        {
+            if (magics == null)
+            {
+                return;
+            }
+            for (int pos = 0; pos < c_MaxEquipmentNum; ++pos)
+            {
+                m_Magics[pos] = pos < magics.Count ? ItemDataFromMsg(magics[pos]) : null;
+            }
+        }
+
+        /// <summary>
+        /// The refining the lobby sent, one per equipment position.
+        /// </summary>
+        public void AnalysisRefineMsg(List<SyleDor.RefineDataMsg> refines)
+        {
+            if (refines == null)
+            {
+                return;
+            }
+            for (int pos = 0; pos < c_MaxEquipmentNum; ++pos)
+            {
+                RefineInfo info = new RefineInfo();
+                if (pos < refines.Count && refines[pos] != null)
+                {
+                    info.Level = refines[pos].Level;
+                    info.Exp = refines[pos].Exp;
+                }
+                m_Refines[pos] = info;
+            }
+        }
+
+        /// <summary>
+        /// An item as the lobby sends it; null for an empty entry (no item id).
+        /// </summary>
+        private static ItemDataInfo ItemDataFromMsg(SyleDor.ItemDataMsg msg)
+        {
+            if (msg == null || msg.ItemId <= 0)
+            {
+                return null;
+            }
+            ItemDataInfo item = new ItemDataInfo(msg.AppendProperty);
+            item.ItemGuid = msg.Guid;
+            item.ItemId = msg.ItemId;
+            item.Level = msg.Level;
+            item.Experience = msg.Experience;
+            item.ItemNum = msg.Num;
+            item.EnhanceStarLevel = msg.EnhanceStarLevel;
+            item.StrengthLevel = msg.StrengthLevel;
+            item.StrengthenFailCount = msg.StrengthFailCount;
+            item.IsCanTrade = msg.IsCanTrade;
+            DateTime createTime;
+            if (!string.IsNullOrEmpty(msg.CreateTime) &&
+                DateTime.TryParseExact(msg.CreateTime, GameConst.CreateTimeFormat, null, System.Globalization.DateTimeStyles.None, out createTime))
+            {
+                item.CreateTime = createTime;
+            }
+            return item;
+        }
 
         #region 魂器
         public XSoulInfo<XSoulPartInfo> GetXSoulInfo()
@@ -921,6 +1093,8 @@ namespace MitaTec
         private int m_SellItemGoldIncome;
         private List<ItemDataInfo> m_Items = new List<ItemDataInfo>();
         private ItemDataInfo[] m_Equips = new ItemDataInfo[c_MaxEquipmentNum];
+        private int[] m_BagEquipmentLevel = new int[c_MaxEquipmentNum];
+        private int[] m_BagEquipmentStrengthLevel = new int[c_MaxEquipmentNum];
         private ItemDataInfo[] m_Magics = new ItemDataInfo[c_MaxEquipmentNum];
         private ItemDataInfo[] m_Legacys = new ItemDataInfo[c_MaxLegacyNum];
         private RefineInfo[] m_Refines = new RefineInfo[c_MaxEquipmentNum];

@@ -26,6 +26,8 @@ namespace MitaTec
         public List<SkillInfo> Skills = new List<SkillInfo>();
         public List<ArenaXSoulInfo> XSoulInfo = new List<ArenaXSoulInfo>();
         public List<TalentCardInfo> TalentInfo = new List<TalentCardInfo>();
+        // 时装（翅膀、武器、衣服）及是否隐藏
+        public List<FashionDataInfo> FashionInfo = new List<FashionDataInfo>();
         public List<bool> FashionHide = new List<bool>();
         public List<PartnerInfo> ActivePartners = new List<PartnerInfo>();
         public List<PartnerInfo> FightPartners = new List<PartnerInfo>();

@@ -428,6 +428,11 @@ namespace MitaTec
             return m_LegacyStateInfo;
         }
 
+        public MedalStateInfo GetMedalStateInfo()
+        {
+            return m_MedalStateInfo;
+        }
+
         public XSoulInfo<XSoulPartInfo> GetXSoulInfo()
         {
             return m_XSoulInfo;
@@ -436,6 +441,34 @@ namespace MitaTec
         public CombatStatisticInfo GetCombatStatisticInfo()
         {
             return m_CombatStatisticInfo;
+        }
+
+        /// <summary>
+        /// Dresses the fashion on the fighting character (null takes it off); with isChanged the
+        /// attributes are recalculated. The last argument is not used by the logic.
+        /// </summary>
+        public void SetDressedFashion(FashionDataInfo info, FashionInfo.EnumFashionIndex index, bool isChanged, bool isSync)
+        {
+            m_EquipmentStateInfo.SetDressedFashion(info, index, isChanged);
+        }
+
+        public void SetDressedFashionShowHide(FashionInfo.EnumFashionIndex index, bool isHide)
+        {
+            m_EquipmentStateInfo.SetDressedFashionShowHide(isHide, index);
+        }
+
+        /// <summary>
+        /// The model of the fashion dressed in the slot, or "" when none is dressed or it is
+        /// hidden.
+        /// </summary>
+        public string GetDressedFashionModel(FashionInfo.EnumFashionIndex index, bool isPlayerSelf)
+        {
+            FashionDataInfo info = m_EquipmentStateInfo.DressedFashionInfo(index);
+            if (info == null || info.ItemConfig == null || m_EquipmentStateInfo.GetDressFashionShowHide(index))
+            {
+                return "";
+            }
+            return info.ItemConfig.m_Model;
         }
 
         public UserInfo CastUserInfo()
@@ -483,6 +516,7 @@ namespace MitaTec
         protected EquipmentStateInfo m_EquipmentStateInfo;
         protected LegacyStateInfo m_LegacyStateInfo;
         protected XSoulInfo<XSoulPartInfo> m_XSoulInfo;
+        protected MedalStateInfo m_MedalStateInfo = new MedalStateInfo();
         protected CombatStatisticInfo m_CombatStatisticInfo;
     }
 }

@@ -129,6 +129,46 @@ namespace MitaTec
             }
         }
 
+        // 时装
+        public FashionDataInfo DressedFashionInfo(FashionInfo.EnumFashionIndex index)
+        {
+            if (!FashionInfo.IsValidIndex(index))
+            {
+                return null;
+            }
+            return m_DressedFashion[(int)index];
+        }
+
+        public void SetDressedFashion(FashionDataInfo info, FashionInfo.EnumFashionIndex index, bool isChanged)
+        {
+            if (!FashionInfo.IsValidIndex(index))
+            {
+                return;
+            }
+            m_DressedFashion[(int)index] = info;
+            if (isChanged)
+            {
+                m_EquipmentChanged = true;
+            }
+        }
+
+        public bool GetDressFashionShowHide(FashionInfo.EnumFashionIndex index)
+        {
+            if (!FashionInfo.IsValidIndex(index))
+            {
+                return false;
+            }
+            return m_FashionHide[(int)index];
+        }
+
+        public void SetDressedFashionShowHide(bool isHide, FashionInfo.EnumFashionIndex index)
+        {
+            if (FashionInfo.IsValidIndex(index))
+            {
+                m_FashionHide[(int)index] = isHide;
+            }
+        }
+
         public void Reset()
         {
             for (int i = 0; i < c_EquipmentCapacity; ++i)
@@ -150,6 +190,8 @@ namespace MitaTec
         }
 
         private bool m_EquipmentChanged = false;
+        private FashionDataInfo[] m_DressedFashion = new FashionDataInfo[(int)FashionInfo.EnumFashionIndex.E_Fashion_Max];
+        private bool[] m_FashionHide = new bool[(int)FashionInfo.EnumFashionIndex.E_Fashion_Max];
         private ItemDataInfo[] m_EquipmentData = new ItemDataInfo[c_EquipmentCapacity];
         private ItemDataInfo[] m_MagicData = new ItemDataInfo[c_EquipmentCapacity];
         private RefineInfo[] m_RefineData = new RefineInfo[c_EquipmentCapacity];

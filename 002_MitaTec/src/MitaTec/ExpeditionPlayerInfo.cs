@@ -25,6 +25,7 @@ namespace MitaTec
             public bool IsAcceptedAward;
             public List<int> EnemyList = new List<int>();
             public List<int> EnemyAttrList = new List<int>();
+            public List<ExpeditionImageInfo> UserImageList = new List<ExpeditionImageInfo>();
             public int FlushNum;
             public bool IsPlayAnim;
             public bool IsDoClear;
@@ -38,6 +39,7 @@ namespace MitaTec
                 IsAcceptedAward = false;
                 EnemyList.Clear();
                 EnemyAttrList.Clear();
+                UserImageList.Clear();
                 FlushNum = 0;
                 IsPlayAnim = false;
                 IsDoClear = false;

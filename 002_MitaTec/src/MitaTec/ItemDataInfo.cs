@@ -29,10 +29,17 @@ namespace MitaTec
             set { m_ItemGuid = value; }
         }
 
+        /// <summary>
+        /// Setting the table id also looks up the item's table row.
+        /// </summary>
         public int ItemId
         {
             get { return m_ItemId; }
-            set { m_ItemId = value; }
+            set
+            {
+                m_ItemId = value;
+                m_ItemConfig = ItemConfigProvider.Instance.GetItemConfig(value);
+            }
         }
 
         /// <summary>
@@ -99,11 +106,29 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// The experience gathered toward the next level (the lobby sends it per level).
+        /// The experience gathered since the current level: Experience is the total, and the soul
+        /// level table says how much each level up to the current one took.
         /// </summary>
         public int CurLevelExperience
         {
-            get { return m_Experience; }
+            get
+            {
+                XSoulLevelConfig config = XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(m_ItemId);
+                if (config == null || config.m_LevelExperience == null)
+                {
+                    return m_Experience;
+                }
+                int used = 0;
+                for (int level = 2; level <= m_Level; ++level)
+                {
+                    int exp = 0;
+                    if (config.m_LevelExperience.TryGetValue(level, out exp))
+                    {
+                        used += exp;
+                    }
+                }
+                return m_Experience - used;
+            }
         }
 
         public DateTime CreateTime

@@ -598,6 +598,54 @@ namespace MitaTec
             return item;
         }
 
+        #region 时装
+        public FashionInfo FashionList
+        {
+            get { return m_FashionList; }
+            set { m_FashionList = value; }
+        }
+
+        public void AddBuyedFashion(FashionDataInfo info)
+        {
+            m_FashionList.AddBuyedFashion(info);
+        }
+
+        public FashionDataInfo GetBuyedFashion(int itemId)
+        {
+            return m_FashionList.GetBuyedFashion(itemId);
+        }
+
+        public void RemoveFashion(int itemId)
+        {
+            m_FashionList.RemoveFashion(itemId);
+        }
+
+        public FashionDataInfo FashionDressedByEnumIdx(FashionInfo.EnumFashionIndex index)
+        {
+            return m_FashionList.FashionDressedByEnumIdx(index);
+        }
+
+        public FashionInfo.EnumFashionIndex SetDressedFashion(FashionDataInfo info, FashionInfo.EnumFashionIndex index)
+        {
+            return m_FashionList.SetDressedFashion(info, index);
+        }
+
+        public bool GetDressedFashionShowHide(FashionInfo.EnumFashionIndex index)
+        {
+            return m_FashionList.GetDressedFashionShowHide(index);
+        }
+
+        public void SetDressedFashionShowHide(bool isHide, FashionInfo.EnumFashionIndex index)
+        {
+            m_FashionList.SetDressedFashionShowHide(isHide, index);
+        }
+
+        public FashionInfo.EnumFashionIndex GetEnumFashionIndexById(int itemId)
+        {
+            return FashionInfo.GetEnumFashionIndexById(itemId);
+        }
+        #endregion
+
         #region 魂器
         public XSoulInfo<XSoulPartInfo> GetXSoulInfo()
         {
@@ -1099,6 +1147,7 @@ namespace MitaTec
         private ItemDataInfo[] m_Legacys = new ItemDataInfo[c_MaxLegacyNum];
         private RefineInfo[] m_Refines = new RefineInfo[c_MaxEquipmentNum];
         private GemDataInfo[] m_Gems = new GemDataInfo[c_MaxEquipmentNum];
+        private FashionInfo m_FashionList = new FashionInfo();
         private XSoulInfo<XSoulPartInfo> m_XSoulInfo = new XSoulInfo<XSoulPartInfo>();
         private List<SkillInfo> m_SkillInfos = new List<SkillInfo>();
         private TalentManager m_TalentManager = new TalentManager();

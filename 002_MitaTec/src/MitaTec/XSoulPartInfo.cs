@@ -32,6 +32,56 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// Takes the new total experience and the level it reaches by the soul level table (the
+        /// highest level whose summed thresholds the experience covers, at most the table's
+        /// maximum).
+        /// </summary>
+        public void UpdateXSoulExperience(int experience)
+        {
+            m_IsLevelChanged = false;
+            if (m_XSoulPartItem == null)
+            {
+                return;
+            }
+            m_XSoulPartItem.Experience = experience;
+            XSoulLevelConfig config = XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(m_XSoulPartItem.ItemId);
+            if (config == null || config.m_LevelExperience == null)
+            {
+                return;
+            }
+            int level = 1;
+            int sum = 0;
+            for (int i = 2; i <= config.m_MaxLevel; ++i)
+            {
+                int exp = 0;
+                config.m_LevelExperience.TryGetValue(i, out exp);
+                sum += exp;
+                if (experience < sum)
+                {
+                    break;
+                }
+                level = i;
+            }
+            if (level != m_XSoulPartItem.Level)
+            {
+                m_XSoulPartItem.Level = level;
+                m_IsLevelChanged = true;
+            }
+        }
+
+        /// <summary>
+        /// Where the soul's model hangs on the character, from its item's table row.
+        /// </summary>
+        public string GetWearNodeAndName()
+        {
+            if (m_XSoulPartItem == null || m_XSoulPartItem.ItemConfig == null)
+            {
+                return "";
+            }
+            return m_XSoulPartItem.ItemConfig.m_WearNodeAndName;
+        }
+
+        /// <summary>
         /// Set when UpdateXSoulExperience changed the level.
         /// </summary>
         public bool IsLevelChanged

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Xunit;
 
 namespace MitaTec.Tests
@@ -76,6 +78,56 @@ namespace MitaTec.Tests
             Assert.NotSame(attr, fightAttr);
             Assert.Equal(0.2f, fightAttr.DamageRate, 4);
             Assert.Equal(0.1f, attr.DamageRate, 4);
+        }
+            private static string DataFolder()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (null != dir)
+            {
+                string data = Path.Combine(dir, "Data");
+                if (File.Exists(Path.Combine(data, "ServerConfig", "ItemConfig.dba")))
+                {
+                    return data;
+                }
+                dir = Path.GetDirectoryName(dir);
+            }
+            throw new DirectoryNotFoundException("Data");
+        }
+
+        [Fact]
+        public void WearingASwordFromDataRaisesTheFightScoreByItsScoredStats()
+        {
+            HomePath.CurHomePath = DataFolder();
+            ItemConfigProvider.Instance.LoadForClient();
+            PlayerConfigProvider.Instance.LoadForClient();
+            PlayerLevelupConfigProvider.Instance.LoadForClient();
+            // A score table of this test's own: 1 point per hit point, 4 per attack.
+            string home = Path.Combine(Path.GetTempPath(), "w8-score-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(home, "Config"));
+            try
+            {
+                File.WriteAllText(Path.Combine(home, "Config", "AttributeScoreConfig.txt"),
+                    string.Join("\t", global::StringTable.Strings.Get(56980), global::StringTable.Strings.Get(64968),
+                        global::StringTable.Strings.Get(64980), global::StringTable.Strings.Get(64994)) + "\n" +
+                    "1\tHpMax\t1\t0\n3\tAd\t4\t0\n");
+                HomePath.CurHomePath = home;
+                AttributeScoreConfigProvider.Instance.LoadForClient();
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
+
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            role.Level = 1;
+            int bare = FightScoreCalcUtility.Instance.CalcFightScore(role);
+            ItemDataInfo sword = new ItemDataInfo(0) { ItemGuid = 1, ItemId = 10001, Level = 1 };
+            role.SetEquip(sword.ItemConfig.m_WearParts, sword);
+            int armed = FightScoreCalcUtility.Instance.CalcFightScore(role);
+
+            Assert.True(bare > 0);
+            Assert.Equal(150 + 4 * 25, armed - bare);
         }
     }
 }

@@ -1,5 +1,3 @@
-using oX7rlsm2cbaFFRPQC5I;
-using IjJxOjmKP3WTAHajUiB;
 using SyleDor;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec;
@@ -13,21 +11,21 @@ namespace tal308mhj1ypFegKIhX
 	internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 		// 角色选择后收到的回应
-		private void qJ3aiBRXXV(RCAvcomQAU2fH6wAVfF message)
+		private void qJ3aiBRXXV(LobbyMessaging.LobbyJsonMessage message)
 		{
 			// The reply arrives as a JSON body plus a typed message; the role guid is read from
 			// the JSON, not from the typed message.
-			JsonData jsonData = message.UUI1OMxkm7;
+			JsonData jsonData = message.Json;
 			// Replies of any other message type are ignored entirely, so not even the result
 			// notification at the end is published.
-			Msg_LC_RoleEnterResult enterResult = message.Wqq1pptVeP as Msg_LC_RoleEnterResult;
+			Msg_LC_RoleEnterResult enterResult = message.ProtoData as Msg_LC_RoleEnterResult;
 			if (enterResult != null)
 			{
 				// Result 1 means retry: the enter request is resent after a pause. Result 0 means
 				// success and loads the role. Any other value only reaches the result notification
 				// at the end.
 				int attr = enterResult.m_Result;
-				ulong guid = aVQLkBmqKE5MRCEGqeD.dkZoPYWWfv(jsonData, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
+				ulong guid = JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
 				RoleInfo roleInfo = LobbyClient.Instance.AccountInfo.FindRole(guid);
 				// On retry the handler returns early, so the result notification at the end is not
 				// published for this reply; only the later reply to the resent request reaches it.
@@ -35,20 +33,20 @@ namespace tal308mhj1ypFegKIhX
 				{
 					// The guid is stored before resending so the new request and the log line both
 					// use the same role.
-					W9o11exkB2 = guid;
+					m_Guid = guid;
 					// Blocks the calling thread for two seconds before resending, so no other
 					// message on this thread is handled during the wait.
 					System.Threading.Thread.Sleep(2000);
-					RCAvcomQAU2fH6wAVfF request = new RCAvcomQAU2fH6wAVfF(JsonMessageID.RoleEnter);
-					aVQLkBmqKE5MRCEGqeD.Cd015na8d5(request.UUI1OMxkm7, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), LobbyClient.Instance.AccountInfo.Account);
+					LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RoleEnter);
+					JsonDataExtensions.JsonDataExtensions2.SetString(request.Json, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(6060), LobbyClient.Instance.AccountInfo.Account);
 					Msg_CL_RoleEnter msg_CL_RoleEnter = new Msg_CL_RoleEnter();
-					msg_CL_RoleEnter.m_Guid = W9o11exkB2;
-					request.Wqq1pptVeP = msg_CL_RoleEnter;
-					Ilqis5oAK5(request);
+					msg_CL_RoleEnter.m_Guid = m_Guid;
+					request.ProtoData = msg_CL_RoleEnter;
+					SendNodeMessage(request);
 					LogSystem.Info(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14522), new object[]
         {
             LobbyClient.Instance.AccountInfo.Account,
-            W9o11exkB2
+            m_Guid
         });
 					return;
 				}
@@ -673,7 +671,7 @@ namespace tal308mhj1ypFegKIhX
 					// The role becomes current only after every field is loaded, so readers never
 					// see a half-filled role.
 					LobbyClient.Instance.CurrentRole = roleInfo;
-					W9o11exkB2 = guid;
+					m_Guid = guid;
 					if (LobbyClient.Instance.CurrentRole != null)
 					{
 						// The expedition unlock level comes from level lock 13 when that lock
@@ -690,8 +688,8 @@ namespace tal308mhj1ypFegKIhX
 					}
 					// Re-entry is tracked by this flag: the first successful entry sets it at the
 					// end, and later entries take the shorter path that keeps the current scene.
-					mmuheZcLpd = false;
-					if (qeohzyYG53)
+					m_Flag3 = false;
+					if (m_Flag2)
 					{
 						this.ReLarUSF0y(LobbyClient.Instance.CurrentRole, oldLevel);
 						WorldSystem.Instance.WaitMatchSceneId = -1;
@@ -715,7 +713,7 @@ namespace tal308mhj1ypFegKIhX
 						Wn21oM55OB,
 						worldIdentity,
 						roleInfo.Nickname,
-						W9o11exkB2,
+						m_Guid,
 						roleInfo.Level,
 						roleInfo.UserAccountId
 					});
@@ -732,7 +730,7 @@ namespace tal308mhj1ypFegKIhX
 					}
 					WorldSystem.Instance.CampId = 3;
 					WorldSystem.Instance.ChangeScene(sceneId);
-					qeohzyYG53 = true;
+					m_Flag2 = true;
 					roleInfo.CheckBagFullAlert();
 				}
 				// Published for every typed reply except the retry case, including failures and

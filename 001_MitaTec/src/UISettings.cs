@@ -681,7 +681,7 @@ public class UISettings : UIBase
     {
         // Asks for confirmation before switching account. The answer goes to SwitchIDButtonWhich.
         isSwitchId = true;
-        MitaTec.NoticeConfigLoader.s_NoticeContent = string.Empty;
+        MitaTec.GameConfigLoader.s_NoticeContent = string.Empty;
         MyAction<int> btnWhichPressed = SwitchIDButtonWhich;
         string _strContent = Dict.Get("StrDictionary_String_18");
         string _trueButtonCaption = Dict.Get("StrDictionary_String_5");

@@ -210,7 +210,7 @@ namespace MitaTec
 			StaticResCacheData levelData = null;
 
 			//从缓存数据中查找对应的数据
-			StaticResCacheDataProvider.Instance.SearchCacheDataByLevelId(sceneId, ref levelData, ref cacheDatas);
+			StaticResCacheDataProvider.Instance.SearchCacheDataByLevelId(sceneId, out levelData, ref cacheDatas);
 
 			//查找所有需要预加载的资源名字
 			HashSet<string> assetNames = new HashSet<string>();

@@ -241,6 +241,49 @@ namespace MitaTec
             return ablSize;
         }
 
+        /// <summary>
+        /// 资源版本文件名（包内与资源服务器上相同）
+        /// </summary>
+        public static string s_VersionFileName = ResUpdateConfig.s_ResVersionFile;
+
+        public static WWW GetWWW(string url)
+        {
+            return new WWW(url);
+        }
+
+        /// <summary>
+        /// WWW 能读的地址：包内与缓存为 file:// 形式，远程为资源服务器地址
+        /// </summary>
+        public static string GetWWWUrl(ResPathType pathType, string resName)
+        {
+            switch (pathType)
+            {
+                case ResPathType.Buildin:
+                case ResPathType.Inner:
+                    return GetBuildInURLAbs() + resName;
+                case ResPathType.Cache:
+                case ResPathType.CacheAsync:
+                    return GetCachedAsyncURLAbs() + resName;
+                case ResPathType.Remote:
+                    return GetRemoteUrlForResAbs() + resName;
+                default:
+                    return string.Empty;
+            }
+        }
+
+        public static string GetDownloadUrl(string abName)
+        {
+            return GetFilePath(ResPathType.Remote, abName);
+        }
+
+        /// <summary>
+        /// 缓存目录里的文件名
+        /// </summary>
+        public static string GetFileName(string abName)
+        {
+            return ConvertPathSlash(abName);
+        }
+
         public static void Log(string msg)
         {
             LogicForGfxThread.LogicLog("{0}", msg);

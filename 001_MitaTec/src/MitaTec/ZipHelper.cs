@@ -57,7 +57,7 @@ namespace MitaTec
                 }
 
                 zos.SetLevel(9);
-                zos.EnableStoreModTime(false);
+                zos.ModifiedTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc); // 不记修改时间（头里的时间为 0）
 
                 byte[] buffer = File.ReadAllBytes(targetFilePath);
                 // An empty source file is reported as a failure.

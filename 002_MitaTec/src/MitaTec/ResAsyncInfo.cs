@@ -56,5 +56,14 @@ namespace MitaTec
         {
             Tip = string.Empty;
         }
+
+        /// <summary>
+        /// 结束：IsDone 置为 isDone，进度为 1
+        /// </summary>
+        public void Completed(bool isDone)
+        {
+            IsDone = isDone;
+            Progress = 1f;
+        }
     }
 }

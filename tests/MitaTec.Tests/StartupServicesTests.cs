@@ -102,5 +102,32 @@ namespace MitaTec.Tests
             }
             EngineLoop.Reset();
         }
+        [Fact]
+        public void VersionFileSectionsReadOneAfterAnotherFromOneStream()
+        {
+            string text = "AssetName\tFileName\tShortName\tMD5\tSize\tDependency\r\n"
+                + "ui.ab\tui.prefab\tui\taaa\t100\t\r\n"
+                + "\r\n"
+                + "AssetName\tFileName\tShortName\tMD5\tSize\tDependency\n"
+                + "ui.ab\tui.prefab\tui\tbbb\t120\t\n"
+                + "\n"
+                + "AssetName\tMD5\tSize\n"
+                + "sheet2.ab\tccc\t300\n";
+            ResVersionProvider provider = new ResVersionProvider();
+            using (var stream = new System.IO.MemoryStream(Encoding.UTF8.GetBytes(text)))
+            {
+                Assert.True(provider.ReadVersionFile(stream, ResVersionMgr.VERSION_TYPE_SERVER));
+                Assert.True(provider.AddPatchVersionData(stream, ResVersionMgr.VERSION_TYPE_SERVER));
+                Assert.True(provider.AddSheetVersionData(stream, ResVersionMgr.VERSION_TYPE_SERVER));
+            }
+            ResVersionData ui = provider.GetDataByAssetBundleName("ui.ab");
+            Assert.Equal("bbb", ui.m_MD5);
+            Assert.Equal(120L, ui.m_Size);
+            Assert.False(ui.m_IsSheet);
+            ResVersionData sheet = provider.GetDataByAssetBundleName("sheet2.ab");
+            Assert.True(sheet.m_IsSheet);
+            Assert.Equal(300L, sheet.m_Size);
+            Assert.Equal(2, provider.GetDatas(ResVersionMgr.VERSION_TYPE_SERVER).Count);
+        }
     }
 }

@@ -214,7 +214,7 @@ namespace MitaTec
         public void LoadForClient()
         {
             // Client and server read the same resource, so both see the same prize list.
-            Load(Resources.LoginLotteryItemConfig);
+            Load(TableResources.LoginLotteryItemConfig);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace MitaTec
         /// </summary>
         public void LoadForServer()
         {
-            Load(Resources.LoginLotteryItemConfig);
+            Load(TableResources.LoginLotteryItemConfig);
         }
 
         /// <summary>

@@ -244,11 +244,11 @@ namespace MitaTec.Tests
         [Fact]
         public void StoryManager_RunsTheSceneStoryFileOnWorldFlags()
         {
-            HomePath.CurHomePath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Data");
+            string file = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Data", "Story", "Scene", "SceneStory.dsl");
             StoryManager manager = StoryManager.Instance;
             manager.ShieldAllStory();
             StoryConfigManager.Instance.Clear();
-            manager.LoadStories(100, "Story/Scene/SceneStory.dsl");
+            manager.LoadStories(100, file);
             Assert.NotNull(manager.GetStory(100));
             manager.Tick();
             Assert.Equal("running", manager.GetGlobalVariables()["@@SceneStoryState"]);
@@ -267,8 +267,16 @@ namespace MitaTec.Tests
             Assert.Equal("timeout after 2 hits, 50 damage", manager.GetGlobalVariables()["@@SceneStoryState"]);
             Assert.Null(manager.GetStory(100));
 
-            // A number flag starts the story of that id again, from the set it was loaded in.
+            // A number flag starts the story of that id, from the set it was loaded in: here story 1 of
+            // the GM's default story file, which ends with the battle.
+            StoryConfigManager.Instance.LoadStory(System.IO.Path.Combine(System.AppContext.BaseDirectory, "Data", "FightPlanConfig", "Story.xml"), 1);
+            manager.ActivateStoryByFlag(1, new string[0]);
             manager.ActivateStoryByFlag(100, new string[0]);
+            Assert.Equal(2, manager.ActiveCount);
+            manager.Tick();
+            manager.ActivateStoryByFlag(StoryListenFlagEnum.BattleOverEnd, new object[0]);
+            manager.Tick();
+            Assert.Null(manager.GetStory(1));
             Assert.NotNull(manager.GetStory(100));
             manager.ShieldAllStory();
             Assert.Equal(0, manager.ActiveCount);

@@ -75,6 +75,10 @@ namespace StorySystem
             ScriptableData.StatementData statement = config as ScriptableData.StatementData;
             if (null == story && null != statement)
             {
+                if (statement.GetFunctionNum() > 1)
+                {
+                    MitaTec.LogSystem.Error("StoryInstance: ';' missing after the story of line {0}, the stories after it are left out", statement.GetLine());
+                }
                 story = statement.First;
             }
             if (null == story || (story.GetId() != "story" && story.GetId() != "script"))

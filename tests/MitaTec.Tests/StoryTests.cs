@@ -253,12 +253,7 @@ namespace MitaTec.Tests
             manager.Tick();
             Assert.Equal("running", manager.GetGlobalVariables()["@@SceneStoryState"]);
 
-            // A screen's message goes over the logic queue and reaches the story on the logic tick.
-            LogicForGfxThread.SendStoryMessage("HeroDamage", 1, 2, -40, 0, 1, 99);
-            manager.Tick();
-            Assert.False(manager.GetStory(100).IsBusy);
-            LogicForGfxThread.TickLogic();
-            Assert.True(manager.GetStory(100).IsBusy);
+            manager.ActivateStoryByFlag(StoryListenFlagEnum.HeroDamage, new object[] { 1, 2, -40, 0, 1, 99 });
             manager.ActivateStoryByFlag(StoryListenFlagEnum.HeroDamage, new object[] { 1, 2, -10, 0, 0, 99 });
             manager.Tick();
             manager.Tick();

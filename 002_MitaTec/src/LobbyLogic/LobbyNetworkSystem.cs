@@ -473,7 +473,7 @@ namespace tal308mhj1ypFegKIhX {
                 // This request and the expedition info query use the field m_Guid as the
                 // sequence value, instead of getting a new sequence number as the other requests
                 // do.
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, StringData.StringTable.Get(3776), m_Guid);
                 SyleDor.Msg_CL_GetGowStarList gReq = new SyleDor.Msg_CL_GetGowStarList();
                 gReq.m_Start = start;
                 gReq.m_Count = count;
@@ -487,7 +487,7 @@ namespace tal308mhj1ypFegKIhX {
         internal void RequestExpeditionInfo() {
             try {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QueryExpeditionInfo);
-                LobbyMessageUtils.JsonMessageUtil.SetMessageExtAttr(msg.Json, StringData.StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, StringData.StringTable.Get(3776), m_Guid);
                 SendNodeMessage(msg);
             } catch (Exception ex) {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);

@@ -198,7 +198,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.InlayMagic);
                 // Every request sets SequenceId before sending; here and in most requests it comes
                 // from m_Guid.
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", m_Guid);
                 {
                     SyleDor.Msg_CL_InlayMagic msg = new SyleDor.Msg_CL_InlayMagic();
                     if (msg == null)
@@ -294,7 +294,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CompoundMagic);
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", m_Guid);
                 {
                     SyleDor.Msg_CL_CompoundMagic msg = new SyleDor.Msg_CL_CompoundMagic();
                     if (msg == null)
@@ -393,7 +393,7 @@ namespace tal308mhj1ypFegKIhX
                     // waiting for a server reply.
                     role.IsShowMedalHint = false;
 
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", m_Guid);
                     SendNodeMessage(loginMessage);
 
                     if (WorldSystem.Instance.IsPureClientScene())
@@ -418,7 +418,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.SyncHomeNotice);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", m_Guid);
                     SyleDor.Msg_LC_SyncHomeNotice msg = new SyleDor.Msg_LC_SyncHomeNotice();
                     if (msg == null)
                         return;
@@ -441,7 +441,7 @@ namespace tal308mhj1ypFegKIhX
 				LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ItemCombine);
 				if (loginMessage != null)
 				{
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", m_Guid);
 					SyleDor.Msg_LC_ItemCombine msg = new SyleDor.Msg_LC_ItemCombine();
 					msg.ItemGuidList.AddRange(itemGuidList);
                     msg.CombineTime = combineTime;
@@ -549,7 +549,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefineEquip);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", m_Guid);
                     {
                         SyleDor.Msg_CL_RefineEquip msg = new SyleDor.Msg_CL_RefineEquip();
                         if (msg == null)
@@ -662,7 +662,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestRefineInfo);
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", m_Guid);
                     SendNodeMessage(loginMessage);
                 }
             }

@@ -20,7 +20,7 @@ namespace tal308mhj1ypFegKIhX
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ActiveTitle);
                 // The same named parameter is set on every outgoing packet before any content is
                 // attached.
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                 packet.ProtoData = msg1;
                 SendNodeMessage(packet);
             }
@@ -36,7 +36,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 // This request carries no content. The message id alone identifies the operation.
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DeactiveTitle);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                 SendNodeMessage(packet);
             }
             catch (Exception ex)
@@ -279,7 +279,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGems);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                 SendNodeMessage(packet);
             }
             catch (Exception ex)
@@ -293,7 +293,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.InlayGem);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                 var msg = new Msg_CL_InlayGem();
                 msg.ItemGuid = itemGuid;
                 msg.EquipPos = equipPos;
@@ -312,7 +312,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EraseGem);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                 var msg = new Msg_CL_EraseGem();
                 msg.EquipPos = equipPos;
                 msg.SlotPos = slotPos;
@@ -330,7 +330,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CompoundGem);
-                NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                 SendNodeMessage(packet);
             }
             catch (Exception ex)
@@ -342,14 +342,14 @@ namespace tal308mhj1ypFegKIhX
         {
             // All partner events share the same second subscription argument, then the reply
             // handlers are registered afterwards.
-            GfxForLogicThread.EventForLogic.Subscribe(StringTable.Get(26356), StringTable.Get(26394), OnSelectPartnerCallBack);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(StringTable.Get(26412), StringTable.Get(26394), OnRequestSelectPartner);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(StringTable.Get(26450), StringTable.Get(26394), OnUnselectPartner);
-            GfxForLogicThread.EventForLogic.Subscribe<int, ulong, int>(StringTable.Get(26502), StringTable.Get(26394), OnEquipPartner);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(StringTable.Get(26538), StringTable.Get(26394), OnUpgradePartnerLevel);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(StringTable.Get(26590), StringTable.Get(26394), OnUpgradePartnerStage);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(StringTable.Get(26642), StringTable.Get(26394), OnCompoundPartner);
-            GfxForLogicThread.EventForLogic.Subscribe(StringTable.Get(26684), StringTable.Get(26394), OnSelectPartner);
+            GfxForLogicThread.EventForLogic.Subscribe(MitaTec.StringTable.Get(26356), MitaTec.StringTable.Get(26394), OnSelectPartnerCallBack);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26412), MitaTec.StringTable.Get(26394), OnRequestSelectPartner);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26450), MitaTec.StringTable.Get(26394), OnUnselectPartner);
+            GfxForLogicThread.EventForLogic.Subscribe<int, ulong, int>(MitaTec.StringTable.Get(26502), MitaTec.StringTable.Get(26394), OnEquipPartner);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26538), MitaTec.StringTable.Get(26394), OnUpgradePartnerLevel);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26590), MitaTec.StringTable.Get(26394), OnUpgradePartnerStage);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26642), MitaTec.StringTable.Get(26394), OnCompoundPartner);
+            GfxForLogicThread.EventForLogic.Subscribe(MitaTec.StringTable.Get(26684), MitaTec.StringTable.Get(26394), OnSelectPartner);
 
             RegisterLCTool();
         }
@@ -505,7 +505,7 @@ namespace tal308mhj1ypFegKIhX
                 if (roleInfo != null)
                 {
                     var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SelectPartner);
-                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                     var msg = new Msg_CL_SelectPartner();
                     msg.m_PartnerId = PartnerId;
                     packet.ProtoData = msg;
@@ -526,7 +526,7 @@ namespace tal308mhj1ypFegKIhX
                 if (roleInfo != null)
                 {
                     var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.CancelSelectPartner);
-                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                     // Cancelling uses the same message type as selecting. The server tells them
                     // apart by the CancelSelectPartner message id.
                     var msg = new Msg_CL_SelectPartner();
@@ -549,7 +549,7 @@ namespace tal308mhj1ypFegKIhX
                 if (roleInfo != null)
                 {
                     var packet = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.PartnerEquip);
-                    NetParamsHelper.Set(packet.Json, StringTable.Get(3776), m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(packet.Json, MitaTec.StringTable.Get(3776), m_Guid);
                     var msg = new Msg_CL_PartnerEquip();
                     msg.m_PartnerId = PartnerId;
                     // The item guid and equip index go to the server as given. No local check is

@@ -400,7 +400,7 @@ namespace tal308mhj1ypFegKIhX
         private void OnMsgRequestGowPrizeResult(LobbyMessaging.LobbyJsonMessage msg)
         {
             JsonData jsonData = msg.Json;
-            ulong guid = CommonFunc.GetJsonValue<ulong>(jsonData, JsonField.Role);
+            ulong guid = JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             RoleInfo role = LobbyClient.Instance.CurrentRole;
             // The prize flag is reset only when the message is addressed to this client's own role
             // guid.
@@ -414,7 +414,7 @@ namespace tal308mhj1ypFegKIhX
         private void OnMsgSyncGowPrizeStatus(LobbyMessaging.LobbyJsonMessage msg)
         {
             JsonData jsonData = msg.Json;
-            CommonFunc.GetJsonValue<ulong>(jsonData, JsonField.Role);
+            JsonDataExtensions.JsonDataExtensions2.GetULong(jsonData, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             GfxForLogicThread.PublishGfxEvent("RequestGowPrizeOfferlineResult", "Gow");
         }
 
@@ -423,7 +423,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestGowPrize);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jm.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SendNodeMessage(jm);
             }
             catch (Exception ex)
@@ -441,7 +441,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.EquipTalent);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jm.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 SyleDor.Msg_CL_EquipTalentCard msg = new SyleDor.Msg_CL_EquipTalentCard();
                 msg.ItemGuid = id;
@@ -459,7 +459,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UnequipTalent);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jm.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
 
                 SyleDor.Msg_CLC_UnequipTalentCard msg = new SyleDor.Msg_CLC_UnequipTalentCard();
                 msg.Slot = (int)slot;
@@ -480,7 +480,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestDare);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jm.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_RequestDare msg = new SyleDor.Msg_CL_RequestDare();
                 msg.m_TargetNickname = content;
                 jm.ProtoData = msg;
@@ -497,7 +497,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestDareByGuid);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jm.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_RequestDareByGuid msg = new SyleDor.Msg_CL_RequestDareByGuid();
                 msg.m_TargetGuid = guid;
                 jm.ProtoData = msg;
@@ -531,7 +531,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AcceptedDare);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jm.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_AcceptedDare msg = new SyleDor.Msg_CL_AcceptedDare();
                 msg.m_ChallengerNickname = content;
                 jm.ProtoData = msg;
@@ -548,7 +548,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage jm = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RefusedDare);
-                CommonFunc.SetJsonValue(jm.Json, JsonField.Role, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(jm.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_RefusedDare msg = new SyleDor.Msg_CL_RefusedDare();
                 msg.m_ChallengerNickname = content;
                 jm.ProtoData = msg;

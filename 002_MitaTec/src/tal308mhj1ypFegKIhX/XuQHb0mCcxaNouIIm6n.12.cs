@@ -18,7 +18,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.PinviteTeam);
                 // The message header is filled from m_Guid and gc_GlobalMethod before the
                 // payload is attached. This order is repeated in every request method here.
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_PinviteTeam protoMsg = new SyleDor.Msg_CL_PinviteTeam();
                 protoMsg.m_FirstNick = firstNick; protoMsg.m_SecondNick = secondNick;
                 msg.ProtoData = protoMsg;
@@ -42,7 +42,7 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestJoinGroup);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_RequestJoinGroup protoMsg = new SyleDor.Msg_CL_RequestJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
                 msg.ProtoData = protoMsg;
@@ -66,7 +66,7 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ConfirmJoinGroup);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_ConfirmJoinGroup protoMsg = new SyleDor.Msg_CL_ConfirmJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
                 msg.ProtoData = protoMsg;
@@ -85,7 +85,7 @@ namespace tal308mhj1ypFegKIhX
                 // Quit and refuse send without checking for a user info, unlike invite, join and
                 // confirm.
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitGroup);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_QuitGroup protoMsg = new SyleDor.Msg_CL_QuitGroup();
                 protoMsg.m_DropoutNick = dropoutNick;
                 msg.ProtoData = protoMsg;
@@ -102,7 +102,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefuseGroupRequest);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_RefuseGroupRequest protoMsg = new SyleDor.Msg_CL_RefuseGroupRequest();
                 protoMsg.m_RequesterGuid = requesterGuid;
                 msg.ProtoData = protoMsg;
@@ -125,7 +125,7 @@ namespace tal308mhj1ypFegKIhX
                 if (MitaTec.WorldSystem.Instance.WaitMatchSceneId != 3005)
                 {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = 3005; protoMsg.m_SceneDifficulty = -1;
                     msg.ProtoData = protoMsg;
@@ -153,7 +153,7 @@ namespace tal308mhj1ypFegKIhX
                 if (!isPair)
                 {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                     msg.ProtoData = protoMsg;
@@ -178,7 +178,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 // The false flag asks the server to apply its fight-score warning.
@@ -200,7 +200,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 protoMsg.m_IgnoreFightScoreWarn = true;
@@ -220,7 +220,7 @@ namespace tal308mhj1ypFegKIhX
                 // The group-info request carries a header and no payload, so the reply is expected
                 // to come back as a group-users sync.
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestGroupInfo);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SendNodeMessage(msg);
             }
             catch (Exception ex)

@@ -43,7 +43,7 @@ namespace tal308mhj1ypFegKIhX
                     // logged and the caller sees no exception.
                     SendNodeMessage(request);
                 } else {
-                    MitaTec.Network.CorpsOperateResult result = MitaTec.Network.CorpsOperateResult.Failure_Corps_CostError;
+                    MitaTec.Network.CorpsOperateResult result = MitaTec.CorpsOperateResult.Failure_Corps_CostError;
                     GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24122), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(23920), new object[]{(int)result});
                 }
             } catch (System.Exception ex) {
@@ -371,10 +371,10 @@ namespace tal308mhj1ypFegKIhX
             int m_Diamond = msg.m_Diamond;
             int m_DiamondCash = msg.m_DiamondCash;
             int m_LotteryType = msg.m_LotteryType;
-            MitaTec.Network.LotteryOpResult result = (MitaTec.Network.LotteryOpResult)msg.m_Result;
+            MitaTec.LotteryOpResult result = (MitaTec.LotteryOpResult)msg.m_Result;
             // On any non-success result the role is left untouched and the event carries a null
             // reward list; listeners must check the result before reading the rewards.
-            if (result == MitaTec.Network.LotteryOpResult.Success) {
+            if (result == MitaTec.LotteryOpResult.Success) {
                 // Currency is replaced with the server totals, not adjusted by a delta, so
                 // applying the same result twice leaves the same values.
                 role.Money = m_Money;

@@ -29,7 +29,7 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_09", "corps", HandleCorpsRequest_09);
             GfxForLogicThread.EventForLogic.Subscribe<ulong, CorpsTitle, ulong>("corps_request_10", "corps", HandleCorpsRequest_10);
             GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_11", "corps", HandleCorpsRequest_11);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_12", "corps", HandleCorps_QueryCorpsInfo);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_12", "corps", QueryCorpsInfo);
             GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_13", "corps", HandleCorpsRequest_13);
             GfxForLogicThread.EventForLogic.Subscribe<string>("corps_request_14", "corps", HandleCorpsRequest_14);
             GfxForLogicThread.EventForLogic.Subscribe("corps_request_15", "corps", HandleCorpsRequest_15);
@@ -366,7 +366,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				// Opening or resetting a chapter changes the battle state, so the full guild info
 				// is requested again with the current guild id.
-				HandleCorps_QueryCorpsInfo(player.CorpsId);
+				QueryCorpsInfo(player.CorpsId);
 			}
 			else if (CorpsOperateResult.Succeed_ClearRequest == opType)
 			{
@@ -391,7 +391,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				return;
 			}
-			ushort result = rsp.ResultCode;
+			ushort result = (ushort)rsp.ResultCode;
 			// The sign-up result is passed on as is; no local state changes.
 			GfxForLogicThread.PublishGfxEvent("Logic2UI_SignUpResult_CorpsBattle", "UI", result);
 		}
@@ -404,7 +404,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				return;
 			}
-			ushort result = rsp.ResultCode;
+			ushort result = (ushort)rsp.ResultCode;
 			// Zero means the match request was accepted, so the wait scene is recorded for later
 			// matching.
 			if(result == 0)
@@ -422,7 +422,7 @@ namespace tal308mhj1ypFegKIhX
 			{
 				return;
 			}
-			ushort result = rsp.ResultCode;
+			ushort result = (ushort)rsp.ResultCode;
 			// Zero means the cancel was accepted; -1 marks that no match is awaited.
 			if (result == 0)
 			{

@@ -16,7 +16,7 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.PinviteTeam);
-                // The message header is filled from m_Guid and gc_GlobalMethod before the
+                // The message header is filled from m_Guid under the guid key before the
                 // payload is attached. This order is repeated in every request method here.
                 JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_PinviteTeam protoMsg = new SyleDor.Msg_CL_PinviteTeam();
@@ -232,7 +232,7 @@ namespace tal308mhj1ypFegKIhX
 
         private void HandleRequestJoinGroupResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             // A payload of another type makes the as-cast yield null, and the handler returns
             // without publishing any UI event.
             SyleDor.Msg_LC_RequestJoinGroupResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_RequestJoinGroupResult;
@@ -247,7 +247,7 @@ namespace tal308mhj1ypFegKIhX
 
         private void HandleConfirmJoinGroupResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_ConfirmJoinGroupResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_ConfirmJoinGroupResult;
             if (protoMsg == null)
             {
@@ -272,7 +272,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_SyncLeaveGroup protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncLeaveGroup;
             if (protoMsg == null)
             {
@@ -302,7 +302,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_ChangeCaptain protoMsg = msg.ProtoData as SyleDor.Msg_LC_ChangeCaptain;
             if (protoMsg == null)
             {
@@ -330,7 +330,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_SyncGroupUsers protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncGroupUsers;
             if (protoMsg == null)
             {
@@ -383,7 +383,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_SyncPinviteTeam protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncPinviteTeam;
             if (protoMsg == null)
             {
@@ -416,7 +416,7 @@ namespace tal308mhj1ypFegKIhX
 
         private void HandleMpveGeneralResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_MpveGeneralResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_MpveGeneralResult;
             if (protoMsg == null)
             {

@@ -782,10 +782,10 @@ namespace tal308mhj1ypFegKIhX {
         void InitTitle()
         {
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(25854),
-                vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction<int>(this.tnWhcXHL2U));
+                vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction<int>(this.RequestActiveTitle));
 
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(25888),
-                vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction(this.T8NhEPjxlm));
+                vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction(this.RequestDeactiveTitle));
 
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(25926),
                 vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction<int>(this.EraseTitleHint));
@@ -800,7 +800,7 @@ namespace tal308mhj1ypFegKIhX {
         {
             this.RegisterMsgHandler(MitaTec.JsonMessageID.SyncTitleOperate,
                 typeof(SyleDor.Msg_LC_SyncTitleOperate),
-                new Messaging.MessageHandler(this.AVohGXMMvn));
+                new Messaging.MessageHandler(this.OnSyncTitleOperate));
         }
 
         /// <summary>

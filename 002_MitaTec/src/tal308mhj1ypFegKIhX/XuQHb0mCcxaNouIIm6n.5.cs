@@ -369,7 +369,7 @@ namespace tal308mhj1ypFegKIhX {
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14142));
 			int prefix = JsonDataExtensions.JsonDataExtensions2.GetInt(jsonData,
 			vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14160));
-			Instance.B3thF84Ach(false);
+			Instance.IsQueueing = false;
 			// When m_Flag2 is set this reply goes down a separate path. On success it asks for
 			// the role list again without raising any interface event; on failure it returns
 			// before the result event at the end is published.
@@ -412,8 +412,8 @@ namespace tal308mhj1ypFegKIhX {
 				if (result == 3) {
 					MitaTec.WorldSystem.Instance.PutMessageNoticeDict(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13554));
 				} else if (result == 6) {
-					Instance.B3thF84Ach(true);
-					Instance.O0ghKpDJmy(- 1);
+					Instance.IsQueueing = true;
+					Instance.QueueingCount = - 1;
 				} else if (result == 7) {
 					UE6ifUBrPU();
 					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14040),

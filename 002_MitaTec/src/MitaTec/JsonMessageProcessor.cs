@@ -234,7 +234,7 @@ namespace tal308mhj1ypFegKIhX
             UInt64 magicID = msg.MagicGuid;                                                     //操作的魔法
             MagicOperationResult result = (MagicOperationResult)msg.OperateResult;              //操作结果
 
-            if (result == MagicOperationResult.Succeed)
+            if (result == MagicOperationResult.Succeed_Inlay)
             {
                 //成功了本地修改信息
                 RoleInfo role = LobbyClient.Instance.CurrentRole;

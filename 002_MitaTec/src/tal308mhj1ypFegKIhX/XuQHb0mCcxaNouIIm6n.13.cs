@@ -43,7 +43,7 @@ namespace tal308mhj1ypFegKIhX
                     // logged and the caller sees no exception.
                     SendNodeMessage(request);
                 } else {
-                    MitaTec.Network.CorpsOperateResult result = MitaTec.CorpsOperateResult.Failure_Corps_CostError;
+                    MitaTec.CorpsOperateResult result = MitaTec.CorpsOperateResult.Failure_Corps_CostError;
                     GfxForLogicThread.PublishGfxEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24122), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(23920), new object[]{(int)result});
                 }
             } catch (System.Exception ex) {
@@ -343,7 +343,7 @@ namespace tal308mhj1ypFegKIhX
         /// must be in place before any draw is requested.
         /// </summary>
         private void InitLottery() {
-            GfxForLogicThread.EventForLogic.Subscribe<MitaTec.Network.RewardType, MitaTec.Network.LotteryType, long>(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24430), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction<MitaTec.Network.RewardType, MitaTec.Network.LotteryType, long>(KfuGBInTPw));
+            GfxForLogicThread.EventForLogic.Subscribe<MitaTec.Network.RewardType, MitaTec.Network.LotteryType, long>(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24430), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new MitaTec.MyAction<MitaTec.Network.RewardType, MitaTec.Network.LotteryType, long>(RequestDrawReward));
             RegisterLotteryHandlers();
         }
         /// <summary>

@@ -135,13 +135,13 @@ namespace tal308mhj1ypFegKIhX
                 COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), OverLoot);
 
             GfxForLogicThread.EventForLogic.Subscribe(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24800),
-                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), cY9GNdsLdP);
+                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), RequestLootHistory);
 
             GfxForLogicThread.EventForLogic.Subscribe(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24826),
-                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), SoPGFrQe4G);
+                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), RequestLootAward);
 
             GfxForLogicThread.EventForLogic.Subscribe(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24848),
-                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), YWZG4hkmpN);
+                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), RequestLootCostVitality);
 
             GfxForLogicThread.EventForLogic.Subscribe(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24878),
                 COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), NDrG5mQhlp);
@@ -627,7 +627,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
                 bool isShow = true;
-                if (msg.Result == (int)LootOperateResult.LOR_Success)
+                if (msg.Result == (int)LootOperateResult.Succeed_Match)
                 {
                     // A success without a target is treated as an error. The handler returns
                     // before the money update and the interface event.

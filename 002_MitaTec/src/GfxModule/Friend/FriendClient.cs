@@ -506,18 +506,18 @@ namespace tal308mhj1ypFegKIhX
         {
             // 组队
             GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Team.Pinvite", "GfxModule", this.OnTeamPinvite);
-            GfxForLogicThread.EventForLogic.Subscribe<string, string>("Team.StringPairRequest", "GfxModule", this.OnTeamStringPairRequest);
-            GfxForLogicThread.EventForLogic.Subscribe<string, UInt64>("Team.TargetRequest", "GfxModule", this.OnTeamTargetRequest);
-            GfxForLogicThread.EventForLogic.Subscribe<string, UInt64>("Team.TargetConfirm", "GfxModule", this.OnTeamTargetConfirm);
-            GfxForLogicThread.EventForLogic.Subscribe<string>("Team.NameRequest", "GfxModule", this.OnTeamNameRequest);
-            GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Team.PinviteBattle", "GfxModule", this.OnPinviteBattle);
-            GfxForLogicThread.EventForLogic.Subscribe("Team.ReqGroupInfo", "GfxModule", this.OnTeamReqGroups);
+            GfxForLogicThread.EventForLogic.Subscribe<string, string>("Team.StringPairRequest", "GfxModule", this.RequestPinviteTeam);
+            GfxForLogicThread.EventForLogic.Subscribe<string, UInt64>("Team.TargetRequest", "GfxModule", this.RequestJoinGroup);
+            GfxForLogicThread.EventForLogic.Subscribe<string, UInt64>("Team.TargetConfirm", "GfxModule", this.ConfirmJoinGroup);
+            GfxForLogicThread.EventForLogic.Subscribe<string>("Team.NameRequest", "GfxModule", this.QuitGroup);
+            GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Team.PinviteBattle", "GfxModule", this.RefuseGroupRequest);
+            GfxForLogicThread.EventForLogic.Subscribe("Team.ReqGroupInfo", "GfxModule", this.RequestDefaultSceneMatch);
             // ResStep, LeaveGroup and RemoveGroup share the signature of an int plus a
             // SceneDifficulty.
-            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.ResStep", "GfxModule", this.OnTeamResStep);
-            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.LeaveGroup", "GfxModule", this.OnTeamLeaveGroup);
-            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.RemoveGroup", "GfxModule", this.OnTeamRemoveGroup);
-            GfxForLogicThread.EventForLogic.Subscribe("Team.CancelInstanceTimer", "GfxModule", this.OnTeamMemCancelInstanceTimer);
+            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.ResStep", "GfxModule", this.RequestMatch);
+            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.LeaveGroup", "GfxModule", this.RequestMpveMatch);
+            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.RemoveGroup", "GfxModule", this.RequestMpveMatchConfirmFightScore);
+            GfxForLogicThread.EventForLogic.Subscribe("Team.CancelInstanceTimer", "GfxModule", this.RequestGroupInfo);
             this.SubscribeTeamBinaryPacket();
         }
 
@@ -532,7 +532,7 @@ namespace tal308mhj1ypFegKIhX
             this.RegisterMsgHandler(JsonMessageID.MpveResult, typeof(Msg_LC_MpveGeneralResult), this.HandleMpveGeneralResult);
             // NoticeQuitGroup is registered with no body type, unlike the lobby messages around
             // it.
-            this.RegisterUnityMsgHandler(JsonMessageID.NoticeQuitGroup, this.OnNoticeQuitGroup);
+            this.RegisterMsgHandler(JsonMessageID.NoticeQuitGroup, this.HandleGroupReset);
             this.RegisterMsgHandler(JsonMessageID.MpvpMatchResult, typeof(Msg_LC_MpvpMatchResult), this.HandleMpvpMatchResult);
         }
 

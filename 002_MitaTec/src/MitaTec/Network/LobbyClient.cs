@@ -238,7 +238,7 @@ namespace tal308mhj1ypFegKIhX
 		{
 		    try
 		    {
-			m_LoginMode = Network.LoginMode.DirectLogin;
+			m_LoginMode = MitaTec.Network.LoginMode.DirectLogin;
 			// The account sent is taken from the field set as the channel name in SetLoginInfo.
 			m_Text2 = m_Text7;
 			if(!IsConnected)
@@ -273,7 +273,7 @@ namespace tal308mhj1ypFegKIhX
                 m_IntValue5 = int.Parse(JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "token"));
                 m_Text8 = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openId");
                 m_Text9 = JsonDataExtensions.JsonDataExtensions2.GetString(requestObject, "openKey");
-                m_LoginMode = Network.LoginMode.AccountLogin;
+                m_LoginMode = MitaTec.Network.LoginMode.AccountLogin;
                 m_Text2 = m_Text7;
                 if (!IsConnected)
                 {

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace MitaTec.Tests
 {
+    [Collection("Engine")]
     public class DataTests
     {
         /// <summary>

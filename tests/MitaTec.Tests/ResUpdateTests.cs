@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using MitaTec;
+using UnityEngine;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    [Collection("Engine")]
+    public class ResUpdateTests
+    {
+        private sealed class ResServer : IDisposable
+        {
+            private readonly HttpListener m_Listener = new HttpListener();
+            public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+            public readonly string Url;
+
+            public ResServer()
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                Url = "http://127.0.0.1:" + port;
+                m_Listener.Prefixes.Add(Url + "/");
+                m_Listener.Start();
+                new Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            private void Serve()
+            {
+                while (m_Listener.IsListening)
+                {
+                    HttpListenerContext ctx;
+                    try
+                    {
+                        ctx = m_Listener.GetContext();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                    byte[] body;
+                    lock (Files)
+                        Files.TryGetValue(ctx.Request.Url.AbsolutePath, out body);
+                    if (body != null)
+                        ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    else
+                        ctx.Response.StatusCode = 404;
+                    ctx.Response.Close();
+                }
+            }
+
+            public void Dispose()
+            {
+                m_Listener.Close();
+            }
+        }
+
+        private static bool RunUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 600 && !done(); ++i)
+            {
+                EngineLoop.RunFrame(0.02f);
+                Thread.Sleep(5);
+            }
+            return done();
+        }
+
+        private static byte[] Zip(string entry, string text)
+        {
+            MemoryStream ms = new MemoryStream();
+            using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+            {
+                using (StreamWriter w = new StreamWriter(zip.CreateEntry(entry).Open(), new UTF8Encoding(false)))
+                    w.Write(text);
+            }
+            return ms.ToArray();
+        }
+
+        private static string Md5(byte[] bytes)
+        {
+            using (MD5 md5 = MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLowerInvariant();
+        }
+
+        [Fact]
+        public void VersionCheckDownloadsANewerSheetChecksItsMd5AndUnpacksItIntoTheDataFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "w7-resupdate-" + Guid.NewGuid().ToString("N"));
+            EngineLoop.Reset();
+            new GameObject("GfxGameRoot");
+            using (ResServer server = new ResServer())
+            {
+                try
+                {
+                    Application.dataPath = Path.Combine(root, "app");
+                    Application.persistentDataPath = Path.Combine(root, "persistent");
+                    ResSheetLoader.s_SheetDir = Path.Combine(root, "data");
+                    string buildin = Path.Combine(root, "app", "StreamingAssets", "ResFile");
+                    Directory.CreateDirectory(buildin);
+                    File.WriteAllText(Path.Combine(buildin, "ClientVersion.txt"),
+                        "Version=1.0.0.0\nResServerURL=" + server.Url + "\nGroupName=dev\nPlatform=android\nIsResInnerConfigCached=True\n");
+
+                    byte[] sheet = Zip("Config/NewTable.txt", "Id\tName\n1\tNew\n");
+                    byte[] badSheet = Zip("Config/Bad.txt", "Id\n1\n");
+                    string header = "AssetName\tFileName\tShortName\tMD5\tSize\tDependency\n";
+                    lock (server.Files)
+                    {
+                        server.Files["/dev/android_res/ServerVersion.txt"] = Encoding.UTF8.GetBytes("Version=1.0.0.1\nResServerURL=" + server.Url + "\n");
+                        server.Files["/dev/android_res/ResVersion_ab.txt"] = Encoding.UTF8.GetBytes(header + "\n" + header + "\n"
+                            + "AssetName\tMD5\tSize\n"
+                            + "sheet1.ab\t" + Md5(sheet) + "\t" + sheet.Length + "\n"
+                            + "sheet2.ab\t" + Md5(sheet) + "\t" + badSheet.Length + "\n");
+                        server.Files["/dev/android_res/sheet1.ab"] = sheet;
+                        server.Files["/dev/android_res/sheet2.ab"] = badSheet;
+                    }
+
+                    ResUpdateControler.InitContext();
+                    ResUpdateControler.InitUpdate();
+                    ResAsyncInfo detect = ResUpdateControler.DetectVersion();
+                    Assert.True(RunUntil(() => detect.IsDone));
+                    Assert.False(detect.IsError);
+                    Assert.True(ResUpdateControler.s_IsNeedUpdate);
+
+                    ResAsyncInfo update = ResUpdateControler.StartUpdate();
+                    Assert.True(RunUntil(() => update.IsDone));
+
+                    // The good sheet is unpacked where the tables load from; the one whose MD5 does
+                    // not match is neither kept nor unpacked, and the update reports it.
+                    Assert.Equal("Id\tName\n1\tNew\n", File.ReadAllText(Path.Combine(root, "data", "Config", "NewTable.txt")));
+                    Assert.False(File.Exists(Path.Combine(root, "data", "Config", "Bad.txt")));
+                    Assert.True(update.IsError);
+                    Assert.Equal(ResUpdateError.ResDownloader_MD5_Error, ResUpdateControler.s_UpdateError);
+                    Assert.NotNull(ClientResVersionProvider.Instance.GetDataByAssetBundleName("sheet1.ab"));
+                    Assert.Null(ClientResVersionProvider.Instance.GetDataByAssetBundleName("sheet2.ab"));
+                }
+                finally
+                {
+                    EngineLoop.Reset();
+                    Application.dataPath = null;
+                    Application.persistentDataPath = null;
+                    ResSheetLoader.s_SheetDir = string.Empty;
+                    try { Directory.Delete(root, true); } catch (IOException) { }
+                }
+            }
+        }
+    }
+}

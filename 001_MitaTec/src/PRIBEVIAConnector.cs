@@ -868,7 +868,7 @@ public class PRIBEVIAConnector : MonoBehaviour
                 RoleInfo lobbyRole = LobbyClient.Instance.CurrentRole;
                 if (null != lobbyRole)
                 {
-                    lobbyRole.FightingScore = 0.0f;
+                    lobbyRole.FightingScore = 0;
                 }
 
                 LogicForGfxThread.PublishLogicEvent("ge_return_to_login", "game");

@@ -112,7 +112,7 @@ public class ChatVoice : MonoBehaviour
         try
         {
             m_CachePath = System.IO.Path.Combine(Application.temporaryCachePath, "axvoice_cache_audio");
-            m_UploadUrl = "http://voice.example/upload_voice";
+            m_UploadUrl = PathManager.CDNUrl + "/upload_voice";
 
         }
         catch (Exception ex)

@@ -235,7 +235,7 @@ internal class UIMessageHandler
         var _Panel = GetCorpsPanel();
 
         string hint = "StrDictionary_String_859";
-        switch (result)
+        switch ((CorpsError)result)
         {
             //login server
             case CorpsError.OperationNotCrops:
@@ -568,7 +568,7 @@ internal class UIMessageHandler
 
     void StartLootResult(int code)
     {
-        switch( code)
+        switch ((LootResult)code)
         {
             case LootResult.kResultInLooting:
                 {
@@ -753,7 +753,7 @@ internal class UIMessageHandler
             }
         }
 
-        switch (result)
+        switch ((TitleOperateResult)result)
         {
             case TitleOperateResult.Operate_EXPIRE:
                 LogicForGfxThread.EventForGfx.Publish("ge_update_player_title", "ui");

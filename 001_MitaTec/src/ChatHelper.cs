@@ -479,7 +479,7 @@ public class ChatHelper
         string tip = GetChatStatusTip(status);
         if (!string.IsNullOrEmpty(tip))
         {
-            LogicForGfxThread.EventForGfx.Publish("ge_screen_tip", "ui", tip, UIScreenTipPosEnum.NoPos, Vector3.zero);
+            LogicForGfxThread.EventForGfx.Publish("ge_screen_tip", "ui", tip, UIScreenTipPosEnum.AlignNone, Vector3.zero);
         }
     }
 

@@ -59,7 +59,7 @@ public class DFMUtils
         string twoText = null;
         string threeText = null;
 
-        if (dialogType == UIDialogType.Type_one)
+        if (dialogType == UIDialogType.Type_OneConfirmButton)
         {
             oneText = Dict.Get("StrDictionary_String_5");
         }
@@ -83,7 +83,7 @@ public class DFMUtils
         string twoText = null;
         string threeText = null;
 
-        if (dialogType == UIDialogType.Type_one)
+        if (dialogType == UIDialogType.Type_OneConfirmButton)
         {
             oneText = Dict.Get("StrDictionary_String_5");
         }

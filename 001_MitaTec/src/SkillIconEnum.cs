@@ -21,6 +21,9 @@ public enum SuperCompoundOpT
 {
     T_Equip = 0,
     T_UnEquip,
+    // The names the talent-card drag and drop uses.
+    Equip = T_Equip,
+    UnEquip = T_UnEquip,
 }
 
 internal struct RechargeInfo

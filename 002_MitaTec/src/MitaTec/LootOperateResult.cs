@@ -4,7 +4,7 @@ namespace MitaTec
     {
         /// <summary>
         /// Every success code here is below 10 and every failure code is 10 or above.
-        /// Failure_Unknow at 20 is the highest value.
+        /// Failure_Unknow at 20 is the highest value the logic side sends; 21 and 22 only name tips.
         /// </summary>
         Succeed = 0,            //开启成功
         Succeed_Open = 1,       //他人战报返回成功
@@ -22,6 +22,15 @@ namespace MitaTec
         Failure_AlreadyInMatch = 18,    //在匹配中
         Failure_Overflow = 19,          //背包放不下了（如果同时领取了金币和其他，并且已经领取了金币，再次领取的时候如果背包放不下这会出）
         Failure_Unknow = 20,          //未知错误
+
+        // The names the loot screen uses for the same results.
+        Success = Succeed_GetAward,
+        MatchSuccess = Succeed_Match,
+        CostVitalityFailed = Failure_LackVitality,
+        NoBackPacket = Failure_Overflow,
+        // Tips the loot screen has for results the logic side does not send.
+        Demoted = 21,
+        SceneNameError = 22,
     }
 
 }

@@ -167,5 +167,26 @@ namespace MitaTec
                 SetLayerRecursively(t.GetChild(i), layer);
             }
         }
+        /// <summary>
+        /// 每帧把表现层的时间与帧率写进TimeUtility：GfxFps是这一帧的帧率，GfxAvgFps是最近满一秒内的平均帧率。
+        /// </summary>
+        private static void UpdateGfxTime()
+        {
+            TimeUtility.GfxTime = Time.time;
+            float delta = Time.unscaledDeltaTime;
+            if (delta > 0) {
+                TimeUtility.GfxFps = 1.0f / delta;
+                ++s_FpsFrames;
+                s_FpsTime += delta;
+                if (s_FpsTime >= 1.0f) {
+                    TimeUtility.GfxAvgFps = s_FpsFrames / s_FpsTime;
+                    s_FpsFrames = 0;
+                    s_FpsTime = 0;
+                }
+            }
+        }
+
+        private static int s_FpsFrames = 0;
+        private static float s_FpsTime = 0;
     }
 }

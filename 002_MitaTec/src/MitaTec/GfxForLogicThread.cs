@@ -90,6 +90,7 @@ namespace MitaTec
         /// </summary>
         public static int TickGfx()
         {
+            UpdateGfxTime();
             return s_GfxActions.HandleActions(c_MaxActionsPerTick);
         }
 

@@ -7,42 +7,9 @@ namespace MitaTec
     /// </summary>
     public class ClientConcurrentActionProcessor : IActionQueue
     {
-        public int CurActionNum
-        {
-            get { return m_Actions.Count; }
-        }
-
         public void QueueAction(MyAction action)
         {
             QueueActionWithDelegation(action);
-        }
-        public void QueueAction<T1>(MyAction<T1> action, T1 t1)
-        {
-            QueueActionWithDelegation(action, t1);
-        }
-        public void QueueAction<T1, T2>(MyAction<T1, T2> action, T1 t1, T2 t2)
-        {
-            QueueActionWithDelegation(action, t1, t2);
-        }
-        public void QueueAction<T1, T2, T3>(MyAction<T1, T2, T3> action, T1 t1, T2 t2, T3 t3)
-        {
-            QueueActionWithDelegation(action, t1, t2, t3);
-        }
-        public void QueueAction<T1, T2, T3, T4>(MyAction<T1, T2, T3, T4> action, T1 t1, T2 t2, T3 t3, T4 t4)
-        {
-            QueueActionWithDelegation(action, t1, t2, t3, t4);
-        }
-        public void QueueAction<R>(MyFunc<R> action)
-        {
-            QueueActionWithDelegation(action);
-        }
-        public void QueueAction<T1, R>(MyFunc<T1, R> action, T1 t1)
-        {
-            QueueActionWithDelegation(action, t1);
-        }
-        public void QueueAction<T1, T2, R>(MyFunc<T1, T2, R> action, T1 t1, T2 t2)
-        {
-            QueueActionWithDelegation(action, t1, t2);
         }
 
         /// <summary>
@@ -77,11 +44,6 @@ namespace MitaTec
                 }
             }
             return ct;
-        }
-
-        public void Reset()
-        {
-            m_Actions.Clear();
         }
 
         private struct QueuedAction

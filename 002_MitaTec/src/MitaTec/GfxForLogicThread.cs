@@ -56,34 +56,6 @@ namespace MitaTec
         {
             s_GfxActions.QueueActionWithDelegation(action, t1, t2);
         }
-        public static void QueueGfxAction<T1, T2, T3>(MyAction<T1, T2, T3> action, T1 t1, T2 t2, T3 t3)
-        {
-            s_GfxActions.QueueActionWithDelegation(action, t1, t2, t3);
-        }
-        public static void QueueGfxAction<T1, T2, T3, T4>(MyAction<T1, T2, T3, T4> action, T1 t1, T2 t2, T3 t3, T4 t4)
-        {
-            s_GfxActions.QueueActionWithDelegation(action, t1, t2, t3, t4);
-        }
-        public static void QueueGfxAction<T1, T2, T3, T4, T5>(MyAction<T1, T2, T3, T4, T5> action, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5)
-        {
-            s_GfxActions.QueueActionWithDelegation(action, t1, t2, t3, t4, t5);
-        }
-        public static void QueueGfxAction<T1, T2, T3, T4, T5, T6>(MyAction<T1, T2, T3, T4, T5, T6> action, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6)
-        {
-            s_GfxActions.QueueActionWithDelegation(action, t1, t2, t3, t4, t5, t6);
-        }
-        public static void QueueGfxAction<T1, T2, T3, T4, T5, T6, T7>(MyAction<T1, T2, T3, T4, T5, T6, T7> action, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7)
-        {
-            s_GfxActions.QueueActionWithDelegation(action, t1, t2, t3, t4, t5, t6, t7);
-        }
-        public static void QueueGfxAction<T1, T2, T3, T4, T5, T6, T7, T8>(MyAction<T1, T2, T3, T4, T5, T6, T7, T8> action, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8)
-        {
-            s_GfxActions.QueueActionWithDelegation(action, t1, t2, t3, t4, t5, t6, t7, t8);
-        }
-        public static void QueueGfxActionWithDelegation(Delegate action, params object[] args)
-        {
-            s_GfxActions.QueueActionWithDelegation(action, args);
-        }
 
         /// <summary>
         /// 表现层的Tick：执行逻辑层放入的事件与动作，返回执行的个数。

@@ -15,10 +15,6 @@ namespace MitaTec
         {
             get { return m_List.First; }
         }
-        public LinkedListNode<TValue> LastValue
-        {
-            get { return m_List.Last; }
-        }
 
         public bool Contains(TKey key)
         {
@@ -33,10 +29,6 @@ namespace MitaTec
             }
             value = default(TValue);
             return false;
-        }
-        public void AddFirst(TKey key, TValue value)
-        {
-            m_Dict.Add(key, m_List.AddFirst(value));
         }
         public void AddLast(TKey key, TValue value)
         {

@@ -24,25 +24,9 @@ namespace MitaTec
             s_LogicActions.QueueActionWithDelegation(new MyAction<string, string, object[]>(PublishToLogic), ev_name, group, args);
         }
 
-        public static void QueueLogicAction(MyAction action)
-        {
-            s_LogicActions.QueueAction(action);
-        }
-        public static void QueueLogicAction<T1>(MyAction<T1> action, T1 t1)
-        {
-            s_LogicActions.QueueActionWithDelegation(action, t1);
-        }
         public static void QueueLogicAction<T1, T2>(MyAction<T1, T2> action, T1 t1, T2 t2)
         {
             s_LogicActions.QueueActionWithDelegation(action, t1, t2);
-        }
-        public static void QueueLogicAction<T1, T2, T3>(MyAction<T1, T2, T3> action, T1 t1, T2 t2, T3 t3)
-        {
-            s_LogicActions.QueueActionWithDelegation(action, t1, t2, t3);
-        }
-        public static void QueueLogicAction<T1, T2, T3, T4>(MyAction<T1, T2, T3, T4> action, T1 t1, T2 t2, T3 t3, T4 t4)
-        {
-            s_LogicActions.QueueActionWithDelegation(action, t1, t2, t3, t4);
         }
 
         /// <summary>

@@ -152,29 +152,6 @@ namespace MitaTec
             }
         }
 
-        public bool HasSubscriber(string ev_name, string group)
-        {
-            lock (m_Lock) {
-                return m_Subscribers.ContainsKey(MakeKey(ev_name, group));
-            }
-        }
-
-        public void Reset()
-        {
-            lock (m_Lock) {
-                foreach (List<Receipt> list in m_Subscribers.Values) {
-                    foreach (Receipt r in list) {
-                        r.m_Removed = true;
-                    }
-                }
-                foreach (Receipt r in m_Proxies) {
-                    r.m_Removed = true;
-                }
-                m_Subscribers.Clear();
-                m_Proxies.Clear();
-            }
-        }
-
         private object AddSubscriber(string ev_name, string group, Delegate subscriber)
         {
             if (null == subscriber) {

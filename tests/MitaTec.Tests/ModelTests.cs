@@ -102,20 +102,18 @@ namespace MitaTec.Tests
             PlayerConfigProvider.Instance.LoadForClient();
             PlayerLevelupConfigProvider.Instance.LoadForClient();
             // A score table of this test's own: 1 point per hit point, 4 per attack.
-            string home = Path.Combine(Path.GetTempPath(), "w8-score-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(home, "Config"));
+            string table = Path.Combine(Path.GetTempPath(), "w8-AttributeScoreConfig-" + Guid.NewGuid().ToString("N") + ".txt");
             try
             {
-                File.WriteAllText(Path.Combine(home, "Config", "AttributeScoreConfig.txt"),
+                File.WriteAllText(table,
                     string.Join("\t", global::StringTable.Strings.Get(56980), global::StringTable.Strings.Get(64968),
                         global::StringTable.Strings.Get(64980), global::StringTable.Strings.Get(64994)) + "\n" +
                     "1\tHpMax\t1\t0\n3\tAd\t4\t0\n");
-                HomePath.CurHomePath = home;
-                AttributeScoreConfigProvider.Instance.LoadForClient();
+                AttributeScoreConfigProvider.Instance.Load(table);
             }
             finally
             {
-                Directory.Delete(home, true);
+                File.Delete(table);
             }
 
             RoleInfo role = new RoleInfo();

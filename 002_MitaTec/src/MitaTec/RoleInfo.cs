@@ -973,6 +973,28 @@ namespace MitaTec
             get { return m_MpveAward; }
         }
 
+        public GrowthFundInfo GrowthFundInfo
+        {
+            get { return m_GrowthFundInfo; }
+        }
+
+        public TitleStateInfo TitleStateInfo
+        {
+            get { return m_TitleStateInfo; }
+        }
+
+        // 兑换商店
+        public ExchangeShopConfig ExchangeShopConfig
+        {
+            get { return m_ExchangeShopConfig; }
+            set { m_ExchangeShopConfig = value; }
+        }
+
+        public Dictionary<int, ExchangeShop> ExchangeOriginalData
+        {
+            get { return m_ExchangeOriginalData; }
+        }
+
         public PartnerStateInfo PartnerStateInfo
         {
             get { return m_PartnerStateInfo; }
@@ -1206,6 +1228,10 @@ namespace MitaTec
         private List<NewEquipInfo> m_NewEquipCache = new List<NewEquipInfo>();
         private long m_ActionFlag;
         private ExpeditionPlayerInfo m_ExpeditionInfo = new ExpeditionPlayerInfo();
+        private GrowthFundInfo m_GrowthFundInfo = new GrowthFundInfo();
+        private TitleStateInfo m_TitleStateInfo = new TitleStateInfo();
+        private ExchangeShopConfig m_ExchangeShopConfig;
+        private Dictionary<int, ExchangeShop> m_ExchangeOriginalData = new Dictionary<int, ExchangeShop>();
         private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();
         private PartnerCombatInfo m_PartnerCombat = new PartnerCombatInfo();
         private PaymentRebateInfo m_PaymentRebate = new PaymentRebateInfo();

@@ -376,6 +376,11 @@ namespace MitaTec
             return (m_StoryFlag & flag) != 0;
         }
 
+        public bool GetAIEnable()
+        {
+            return m_AIEnable;
+        }
+
         public bool IsAIEnable()
         {
             return m_AIEnable;

@@ -61,7 +61,10 @@ namespace MitaTec
         MoveCommand =11,
         PatrolCommand =12,
         PursuitCommand =13,
-        MaxNum =14,
+        CreateGroup =14,
+        Wander =15,
+        RunTo =16,
+        MaxNum =17,
     };
 
     [ComVisible(true)]

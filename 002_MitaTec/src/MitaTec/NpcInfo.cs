@@ -14,9 +14,15 @@ namespace MitaTec
         {
         }
 
+        public NpcAiStateInfo GetAiStateInfo()
+        {
+            return m_AiStateInfo;
+        }
+
         public override void Reset()
         {
             base.Reset();
+            m_AiStateInfo.Reset();
             m_UnitId = 0;
             m_NpcType = MitaTec.NpcType.Normal;
             m_OwnerId = -1;
@@ -230,6 +236,7 @@ namespace MitaTec
             m_BloodNum = bloodNum;
         }
 
+        private NpcAiStateInfo m_AiStateInfo = new NpcAiStateInfo();
         private int m_UnitId;
         private int m_NpcType = MitaTec.NpcType.Normal;
         private int m_OwnerId = -1;

@@ -24,9 +24,15 @@ namespace MitaTec
             return m_MovementStateInfo as UserMovementStateInfo;
         }
 
+        public UserAiStateInfo GetAiStateInfo()
+        {
+            return m_AiStateInfo;
+        }
+
         public override void Reset()
         {
             base.Reset();
+            m_AiStateInfo.Reset();
             m_HeroId = 0;
             m_NickName = "";
             m_TitleId = 0;
@@ -263,6 +269,7 @@ namespace MitaTec
             return IsHaveStateFlag(CharacterState_Type.CST_Sleep) || IsHaveStateFlag(CharacterState_Type.CST_DisableMove);
         }
 
+        private UserAiStateInfo m_AiStateInfo = new UserAiStateInfo();
         private int m_HeroId;
         private string m_NickName = "";
         private int m_TitleId;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MitaTecSpatial;
+using DashFireSpatial;
 using ScriptRuntime;
 
 namespace MitaTec

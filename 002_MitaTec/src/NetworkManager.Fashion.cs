@@ -3,7 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using MitaTec;
 using SyleDor;
-internal sealed partial class NetworkManager
+namespace tal308mhj1ypFegKIhX
+{
+internal sealed partial class XuQHb0mCcxaNouIIm6n
 {
     void OnMessage_LC_BuyEliteCountResult(LobbyMessaging.LobbyJsonMessage a)
     {
@@ -476,7 +478,7 @@ internal sealed partial class NetworkManager
             msgDef.m_TimeType = nTimeType;  // 类型
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {
@@ -499,7 +501,7 @@ internal sealed partial class NetworkManager
             msgDef.m_IsHide = bIsHide;              // 是否隐藏对应部件
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {
@@ -534,7 +536,7 @@ internal sealed partial class NetworkManager
             msgDef.m_FashionID = nFashionId;    // 时装编号
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {
@@ -557,7 +559,7 @@ internal sealed partial class NetworkManager
             msgDef.m_FashionID = nFashionId;    // 脱掉的时装编号
             msg.ProtoData = msgDef;
 
-            SendMessage(msg);
+            SendNodeMessage(msg);
         }
         catch (System.Exception ex)
         {
@@ -873,4 +875,5 @@ internal sealed partial class NetworkManager
             GfxSystem.PublishGfxEvent(GfxModuleID.System, (int)GfxSystemEvent.NewNoticeOrNot);
         }
     }
+}
 }

@@ -139,7 +139,11 @@ namespace MitaTec.Tests
                     Assert.False(File.Exists(Path.Combine(root, "data", "Config", "Bad.txt")));
                     Assert.True(update.IsError);
                     Assert.Equal(ResUpdateError.ResDownloader_MD5_Error, ResUpdateControler.s_UpdateError);
-                    Assert.NotNull(ClientResVersionProvider.Instance.GetDataByAssetBundleName("sheet1.ab"));
+                    // The record of what is cached is saved and reads back the same on the next start.
+                    ResVersionLoader.LoadClientResVersion();
+                    ClientResVersionData cached = ClientResVersionProvider.Instance.GetDataByAssetBundleName("sheet1.ab");
+                    Assert.NotNull(cached);
+                    Assert.Equal(Md5(sheet), cached.m_MD5);
                     Assert.Null(ClientResVersionProvider.Instance.GetDataByAssetBundleName("sheet2.ab"));
                 }
                 finally

@@ -31,7 +31,7 @@ namespace MitaTec
         /// together.
         /// </summary>
         public const string s_ResVersionClientFormat = "{0}\t{1}\t{2}\t{3}\t{4}\t{5}";
-        public const string s_ResVersionClientHeader = "AssetBundleName\tAssetName\tAssetShortName\tMD5\tSize\tDependency";
+        public const string s_ResVersionClientHeader = "AssetName\tFileName\tShortName\tMD5\tSize\tDependency";
 
         public const string s_ResBuildInPath = "ResFile/";
         public const string s_ResCachePath = "ResFile/";

@@ -49,7 +49,7 @@ namespace MitaTec
             if (ClientResVersionProvider.Instance != null)
             {
                 // 生成数据文件
-                string sContent = "AssetBundleName\tAssetName\tAssetShortName\tMD5\tSize\tDependency\n";
+                string sContent = "AssetName\tFileName\tShortName\tMD5\tSize\tDependency\n";
                 foreach (ClientResVersionData tmpVersion in ClientResVersionProvider.Instance.GetArray().Values)
                 {
                     if (tmpVersion != null)

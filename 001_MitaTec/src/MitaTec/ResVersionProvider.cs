@@ -119,6 +119,18 @@ namespace MitaTec
                 }
                 data.m_VersionType = versionType;
                 data.m_IsSheet = isSheet;
+                if (isSheet)
+                {
+                    // 表格包本身就是资源：文件名与短名取包名
+                    if (string.IsNullOrEmpty(data.m_AssetName))
+                    {
+                        data.m_AssetName = data.m_AssetBundleName;
+                    }
+                    if (string.IsNullOrEmpty(data.m_AssetShortName))
+                    {
+                        data.m_AssetShortName = Path.GetFileNameWithoutExtension(data.m_AssetBundleName);
+                    }
+                }
                 m_Datas[data.m_AssetBundleName] = data;
             }
             return ret;

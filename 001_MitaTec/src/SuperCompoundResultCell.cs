@@ -14,7 +14,7 @@ public class SuperCompoundResultCell :  SuperCompoundLeftCell
     /// </summary>
     public void OnClick()
     {
-        LogicForGfxThread.EventForGfx.Publish("clear_supercompound_left_cell", "supercopmpound");
+        LogicForGfxThread.EventForGfx.Publish("clear_supercompound_left_cell", "supercompound");
     }
     #endregion
 }

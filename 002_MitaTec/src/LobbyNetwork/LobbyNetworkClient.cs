@@ -4,9 +4,9 @@ using SyleDor;
 using MitaTec;
 using MitaTec.Network;
 using LobbyMessaging;
-namespace LobbyNetwork
+namespace tal308mhj1ypFegKIhX
 {
-	internal sealed partial class LobbyNetworkClient
+	internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
 		/// <summary>
 		/// Handles the server reply to a select request: on success the active companion list is
@@ -133,11 +133,11 @@ namespace LobbyNetwork
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerLevel);
-					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 					Msg_CL_UpgradePartnerLevel msg_CL_UpgradePartnerLevel = new Msg_CL_UpgradePartnerLevel();
 					msg_CL_UpgradePartnerLevel.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerLevel;
-					this.Ilqis5oAK5(lobbyJsonMessage);
+					this.SendNodeMessage(lobbyJsonMessage);
 				}
 			}
 			catch (Exception ex)
@@ -206,11 +206,11 @@ namespace LobbyNetwork
 				if (currentRole != null && currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.UpgradePartnerStage);
-					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 					Msg_CL_UpgradePartnerStage msg_CL_UpgradePartnerStage = new Msg_CL_UpgradePartnerStage();
 					msg_CL_UpgradePartnerStage.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_UpgradePartnerStage;
-					this.Ilqis5oAK5(lobbyJsonMessage);
+					this.SendNodeMessage(lobbyJsonMessage);
 				}
 			}
 			catch (Exception ex)
@@ -303,11 +303,11 @@ namespace LobbyNetwork
 				if (currentRole != null && !currentRole.PartnerStateInfo.IsHavePartner(partnerId))
 				{
 					LobbyJsonMessage lobbyJsonMessage = new LobbyJsonMessage(JsonMessageID.CompoundPartner);
-					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.W9o11exkB2);
+					JsonDataExtensions.JsonDataExtensions2.SetULong(lobbyJsonMessage.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), this.m_Guid);
 					Msg_CL_CompoundPartner msg_CL_CompoundPartner = new Msg_CL_CompoundPartner();
 					msg_CL_CompoundPartner.m_PartnerId = partnerId;
 					lobbyJsonMessage.ProtoData = msg_CL_CompoundPartner;
-					this.Ilqis5oAK5(lobbyJsonMessage);
+					this.SendNodeMessage(lobbyJsonMessage);
 				}
 			}
 			catch (Exception ex)
@@ -350,30 +350,30 @@ namespace LobbyNetwork
 			});
 		}
 
-		public LobbyNetworkClient()
+		public XuQHb0mCcxaNouIIm6n()
 		{
 			// This call runs before any field is set, as in every constructor here.
 			Jggl1CtKOZiSEdL6Cx6.fsWGdVtqlTwmfM9DF8s.pOQm0eLzEqcVJ();
-			this.IawhqEfO2N = true;
+			this.m_Flag1 = true;
 			// Several fields start at -1, which reads as no value chosen yet.
-			this.NxV1RfQN5u = -1;
-			this.pBr1inCbBn = LoginMode.DirectLogin;
-			this.A2A1a3Lfgv = -1;
-			this.AIP1mSi4ad = 1;
-			this.yVj1cYJnPW = -1;
-			this.eLc1GvodaL = "";
-			this.VLs1hiA22O = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27184);
-			this.t9Z1ZKGUub = "";
-			this.Myp18SK6Vp = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27208);
+			this.m_IntValue1 = -1;
+			this.m_LoginMode = LoginMode.DirectLogin;
+			this.m_IntValue2 = -1;
+			this.m_IntValue3 = 1;
+			this.m_IntValue4 = -1;
+			this.m_Text3 = "";
+			this.m_Text4 = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27184);
+			this.m_Text5 = "";
+			this.m_Text6 = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27208);
 		}
 
 		/// <summary>
 		/// The static constructor creates the single shared client instance.
 		/// </summary>
-		static LobbyNetworkClient()
+		static XuQHb0mCcxaNouIIm6n()
 		{
 			Jggl1CtKOZiSEdL6Cx6.fsWGdVtqlTwmfM9DF8s.pOQm0eLzEqcVJ();
-			LobbyNetworkClient.RjG1317g6G = new LobbyNetworkClient();
+			XuQHb0mCcxaNouIIm6n.s_Instance = new XuQHb0mCcxaNouIIm6n();
 		}
 	}
 }

@@ -682,7 +682,7 @@ namespace MitaTec
                                 if (args.selectedObjID < 0)
                                 {
                                     skillController.AddBreakSkillTask();
-                                    if (InputType.Tap == args.inputType)
+                                    if (InputType.Touch == args.inputType)
                                     {
                                         MoveTo(new Vector3(args.airWelGamePosX, args.airWelGamePosY, args.airWelGamePosZ));
                                     }
@@ -711,7 +711,7 @@ namespace MitaTec
                                 {
                                     if (args.selectedObjID < 0)
                                     {
-                                        if (InputType.Tap == args.inputType)
+                                        if (InputType.Touch == args.inputType)
                                         {
                                             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().Mf03HBu2IJ(new Vector3(args.airWelGamePosX, args.airWelGamePosY, args.airWelGamePosZ));
                                         }

@@ -166,6 +166,9 @@ namespace MitaTec
         {
             try {
                 LoadSettings();
+                // 资源加载、场景加载与清理走资源更新的实现
+                ResUpdateControler.InitContext();
+                ResUpdateControler.InitUpdate();
                 // 协程宿主与本组件同在GfxGameRoot上
                 if (null == CoroutineProxy.Instance) {
                     LogSystem.Error("GameLogic.Start: no GfxGameRoot for CoroutineProxy");

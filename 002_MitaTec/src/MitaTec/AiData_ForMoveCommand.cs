@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using ScriptRuntime;
+
+namespace MitaTec
+{
+    /// <summary>
+    /// A move command: the way points, the one being walked to, when it should be done.
+    /// </summary>
+    public class AiData_ForMoveCommand
+    {
+        public List<Vector3> WayPoints = new List<Vector3>();
+        public int Index;
+        public float EstimateFinishTime;
+        public bool IsFinish;
+    }
+}

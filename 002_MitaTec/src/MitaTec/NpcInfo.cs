@@ -46,6 +46,63 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// Takes the npc's place, camp and AI from its scene unit, and its name, model, level and
+        /// base attributes from its npc table row (the unit's link id). A new npc starts with full
+        /// hit points and energy.
+        /// </summary>
+        public void InitFromUnit(Data_Unit unit, NpcConfig config)
+        {
+            m_UnitId = unit.GetId();
+            SetLinkId(unit.m_LinkId);
+            SetCampId(unit.m_CampId);
+            GetMovementStateInfo().SetPosition(unit.m_Pos);
+            GetMovementStateInfo().SetFaceDir(unit.m_RotAngle);
+            NpcAiStateInfo aiInfo = GetAiStateInfo();
+            aiInfo.AiLogic = unit.m_AiLogic;
+            for (int i = 0; i < NpcAiStateInfo.c_MaxAiParamNum && i < unit.m_AiParam.Length; ++i)
+            {
+                aiInfo.AiParam[i] = unit.m_AiParam[i];
+            }
+            if (config != null)
+            {
+                SetName(config.m_Name);
+                SetModel(config.m_Model);
+                SetLevel(config.m_Level);
+                if (config.m_AttrData != null)
+                {
+                    int level = config.m_Level;
+                    CharacterProperty prop = GetBaseProperty();
+                    prop.SetHpMax(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddHpMax(0, level));
+                    prop.SetHpRecover(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddHpRecover(0, level));
+                    prop.SetEnergyMax(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddEpMax(0, level));
+                    prop.SetEnergyRecover(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddEpRecover(0, level));
+                    prop.SetAttackBase(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddAd(0, level));
+                    prop.SetADefenceBase(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddADp(0, level));
+                    prop.SetMDefenceBase(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddMDp(0, level));
+                    prop.SetCritical(Operate_Type.OT_Absolute, config.m_AttrData.GetAddCri(0, level));
+                    prop.SetCriticalPow(Operate_Type.OT_Absolute, config.m_AttrData.GetAddPow(0, level));
+                    prop.SetCriticalBackHitPow(Operate_Type.OT_Absolute, config.m_AttrData.GetAddBackHitPow(0, level));
+                    prop.SetCriticalCrackPow(Operate_Type.OT_Absolute, config.m_AttrData.GetAddCrackPow(0, level));
+                    prop.SetMoveSpeed(Operate_Type.OT_Absolute, config.m_AttrData.GetAddSpd(0, level));
+                    prop.SetFireDamage(Operate_Type.OT_Absolute, config.m_AttrData.GetAddFireDam(0, level));
+                    prop.SetFireERD(Operate_Type.OT_Absolute, config.m_AttrData.GetAddFireErd(0, level));
+                    prop.SetIceDamage(Operate_Type.OT_Absolute, config.m_AttrData.GetAddIceDam(0, level));
+                    prop.SetIceERD(Operate_Type.OT_Absolute, config.m_AttrData.GetAddIceErd(0, level));
+                    prop.SetPoisonDamage(Operate_Type.OT_Absolute, config.m_AttrData.GetAddPoisonDam(0, level));
+                    prop.SetPoisonERD(Operate_Type.OT_Absolute, config.m_AttrData.GetAddPoisonErd(0, level));
+                    prop.SetWeight(Operate_Type.OT_Absolute, config.m_AttrData.GetAddWeight(0, level));
+                    prop.SetRps(Operate_Type.OT_Absolute, config.m_AttrData.GetAddRps(0, level));
+                    prop.SetAttackRange(Operate_Type.OT_Absolute, config.m_AttrData.GetAddAttackRange(0, level));
+                    prop.SetRealDamage(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddRealDamage(0, level));
+                    prop.SetDamageResist(Operate_Type.OT_Absolute, config.m_AttrData.GetAddDamageResist(0, level));
+                    GetActualProperty().CopyFrom(prop);
+                }
+            }
+            SetHp(Operate_Type.OT_Absolute, GetActualProperty().HpMax);
+            SetEnergy(Operate_Type.OT_Absolute, GetActualProperty().EnergyMax);
+        }
+
+        /// <summary>
         /// Id of the scene unit this npc was placed from.
         /// </summary>
         public int GetUnitId()

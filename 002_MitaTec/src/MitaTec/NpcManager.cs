@@ -19,6 +19,30 @@ namespace MitaTec
 
         public DamageDelegation OnDamage;
 
+        /// <summary>
+        /// Places a new npc from a scene unit (its npc table row is the unit's link id).
+        /// </summary>
+        public NpcInfo AddNpc(Data_Unit unit)
+        {
+            if (unit == null)
+            {
+                return null;
+            }
+            while (m_Npcs.Contains(m_NextId))
+            {
+                ++m_NextId;
+            }
+            NpcInfo npc = new NpcInfo(m_NextId++);
+            npc.SceneContext = m_SceneContext;
+            if (m_SceneContext != null)
+            {
+                npc.UniqueId = m_SceneContext.GenUniqueId();
+            }
+            npc.InitFromUnit(unit, NpcConfigProvider.Instance.GetNpcConfig(unit.m_LinkId));
+            m_Npcs.AddLast(npc.GetId(), npc);
+            return npc;
+        }
+
         public NpcInfo GetNpcInfo(int id)
         {
             NpcInfo npc = null;

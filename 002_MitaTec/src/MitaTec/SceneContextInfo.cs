@@ -1,38 +1,82 @@
-using System.Collections.Generic;
-
 namespace MitaTec
 {
     /// <summary>
-    /// What the characters of one scene share: a lookup of every character in the scene by id.
+    /// What the characters of one scene share: the npc and user managers (through which a
+    /// character is found by id), the scene's start time, its unique-id counter and the world's
+    /// highlight prompt.
     /// </summary>
     public class SceneContextInfo
     {
-        public void AddCharacter(CharacterInfo info)
+        public NpcManager NpcManager
         {
-            if (info != null)
+            get { return m_NpcManager; }
+            set { m_NpcManager = value; }
+        }
+
+        public UserManager UserManager
+        {
+            get { return m_UserManager; }
+            set { m_UserManager = value; }
+        }
+
+        /// <summary>
+        /// When the scene started (ms).
+        /// </summary>
+        public long StartTime
+        {
+            get { return m_StartTime; }
+            set { m_StartTime = value; }
+        }
+
+        public HighlightPromptDelegation OnHighlightPrompt
+        {
+            get { return m_OnHighlightPrompt; }
+            set { m_OnHighlightPrompt = value; }
+        }
+
+        public NpcInfo AddNpc(Data_Unit unit)
+        {
+            if (m_NpcManager == null)
             {
-                m_Characters[info.GetId()] = info;
-                info.SceneContext = this;
+                return null;
             }
+            return m_NpcManager.AddNpc(unit);
         }
 
-        public void RemoveCharacter(int id)
-        {
-            m_Characters.Remove(id);
-        }
-
+        /// <summary>
+        /// The user or npc with this id, or null.
+        /// </summary>
         public CharacterInfo GetCharacterInfoById(int id)
         {
             CharacterInfo info = null;
-            m_Characters.TryGetValue(id, out info);
+            if (m_UserManager != null)
+            {
+                info = m_UserManager.GetUserInfo(id);
+            }
+            if (info == null && m_NpcManager != null)
+            {
+                info = m_NpcManager.GetNpcInfo(id);
+            }
             return info;
         }
 
-        public void Reset()
+        /// <summary>
+        /// The next unique id for a character of the scene.
+        /// </summary>
+        public int GenUniqueId()
         {
-            m_Characters.Clear();
+            return ++m_UniqueId;
         }
 
-        private Dictionary<int, CharacterInfo> m_Characters = new Dictionary<int, CharacterInfo>();
+        public void ResetUniqueId()
+        {
+            m_UniqueId = 0;
+        }
+
+        private NpcManager m_NpcManager;
+        private UserManager m_UserManager;
+        private long m_StartTime;
+        private int m_UniqueId;
+        private HighlightPromptDelegation m_OnHighlightPrompt;
     }
 }

@@ -40,6 +40,10 @@ namespace MitaTec
             user.SetLinkId(resId);
             user.SetHeroID(resId);
             user.SceneContext = m_SceneContext;
+            if (m_SceneContext != null)
+            {
+                user.UniqueId = m_SceneContext.GenUniqueId();
+            }
             m_Users.AddLast(id, user);
             if (id >= m_NextId)
             {

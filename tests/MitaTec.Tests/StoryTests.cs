@@ -329,5 +329,25 @@ namespace MitaTec.Tests
             Assert.Null(StoryManager.Instance.GetStory(1));
             RecordCommand.Records.Clear();
         }
+
+        [Fact]
+        public void Story_WhileRunsOneRoundATickAndRereadsItsCondition()
+        {
+            RecordCommand.EnsureRegistered();
+            StoryConfigManager config = StoryConfigManager.NewInstance();
+            config.LoadStoryText("story(11){ local{ @i(0); }; onmessage(\"start\"){ while(lt(@i, $0)) { assign(@i, add(@i, 1)); record(\"w11\", @i); }; record(\"end11\", @i); }; };", 0);
+            StoryInstance story = config.NewStoryInstance(11, 0);
+            story.Reset();
+            story.SendMessage("start", 3);
+            story.Tick(0);
+            story.Tick(1);
+            Assert.Equal(2, RecordCommand.Take("w11").Count);
+            Assert.Empty(RecordCommand.Take("end11"));
+            story.Tick(2);
+            story.Tick(3);
+            Assert.Equal(3, RecordCommand.Take("w11").Count);
+            Assert.Equal(new object[] { "end11", 3 }, Assert.Single(RecordCommand.Take("end11")));
+            RecordCommand.Records.Clear();
+        }
     }
 }

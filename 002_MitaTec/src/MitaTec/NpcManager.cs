@@ -19,6 +19,44 @@ namespace MitaTec
 
         public DamageDelegation OnDamage;
 
+        /// <summary>
+        /// An npc placed from a scene unit under the next free id.
+        /// </summary>
+        public NpcInfo AddNpc(Data_Unit unit)
+        {
+            int id = m_NextId;
+            while (m_Npcs.Contains(id))
+            {
+                ++id;
+            }
+            return AddNpc(id, unit);
+        }
+
+        /// <summary>
+        /// An npc with this id placed from a scene unit: its table id, camp, position and facing;
+        /// an id already in use gives null.
+        /// </summary>
+        public NpcInfo AddNpc(int id, Data_Unit unit)
+        {
+            if (null == unit || m_Npcs.Contains(id))
+            {
+                return null;
+            }
+            NpcInfo npc = new NpcInfo(id);
+            npc.SetUnitId(unit.m_Id);
+            npc.SetLinkId(unit.m_LinkId);
+            npc.SetCampId(unit.m_CampId);
+            npc.GetMovementStateInfo().SetPosition(unit.m_Pos);
+            npc.GetMovementStateInfo().SetFaceDir(unit.m_RotAngle);
+            npc.SceneContext = m_SceneContext;
+            m_Npcs.AddLast(id, npc);
+            if (id >= m_NextId)
+            {
+                m_NextId = id + 1;
+            }
+            return npc;
+        }
+
         public NpcInfo GetNpcInfo(int id)
         {
             NpcInfo npc = null;

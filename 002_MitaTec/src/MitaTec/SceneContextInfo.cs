@@ -7,6 +7,35 @@ namespace MitaTec
     /// </summary>
     public class SceneContextInfo
     {
+        public NpcManager NpcManager;
+        public UserManager UserManager;
+        public DashFireSpatial.ISpatialSystem SpatialSystem;
+        public SceneLogicInfoManager SceneLogicInfoManager;
+        public BlackBoard BlackBoard;
+        public HighlightPromptDelegation OnHighlightPrompt;
+        // Local time the scene started, set by WorldSystem.
+        public long StartTime;
+
+        public NpcInfo AddNpc(Data_Unit unit)
+        {
+            NpcInfo npc = null != NpcManager ? NpcManager.AddNpc(unit) : null;
+            AddCharacter(npc);
+            return npc;
+        }
+
+        /// <summary>
+        /// Ids handed out by GenUniqueId start again from 1.
+        /// </summary>
+        public void ResetUniqueId()
+        {
+            m_UniqueId = 0;
+        }
+
+        public int GenUniqueId()
+        {
+            return ++m_UniqueId;
+        }
+
         public void AddCharacter(CharacterInfo info)
         {
             if (info != null)
@@ -33,6 +62,7 @@ namespace MitaTec
             m_Characters.Clear();
         }
 
+        private int m_UniqueId;
         private Dictionary<int, CharacterInfo> m_Characters = new Dictionary<int, CharacterInfo>();
     }
 }

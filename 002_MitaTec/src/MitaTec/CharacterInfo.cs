@@ -386,6 +386,26 @@ namespace MitaTec
             m_AIEnable = enable;
         }
 
+        public DashFireSpatial.ISpaceObject SpaceObject
+        {
+            get
+            {
+                if (null == m_SpaceObject)
+                {
+                    m_SpaceObject = new CharacterSpaceObject(this);
+                }
+                return m_SpaceObject;
+            }
+        }
+
+        /// <summary>
+        /// The space of the character's scene, null outside one.
+        /// </summary>
+        public DashFireSpatial.ISpatialSystem SpatialSystem
+        {
+            get { return null != m_SceneContext ? m_SceneContext.SpatialSystem : null; }
+        }
+
         public SceneContextInfo SceneContext
         {
             get { return m_SceneContext; }
@@ -508,6 +528,7 @@ namespace MitaTec
         protected int m_StoryFlag;
         protected bool m_AIEnable = true;
         protected SceneContextInfo m_SceneContext;
+        private DashFireSpatial.ISpaceObject m_SpaceObject;
         protected TalentManager m_TalentManager;
         protected CharacterProperty m_BaseProperty;
         protected CharacterProperty m_ActualProperty;

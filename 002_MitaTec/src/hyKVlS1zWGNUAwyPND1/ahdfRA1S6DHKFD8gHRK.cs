@@ -46,6 +46,7 @@ namespace hyKVlS1zWGNUAwyPND1
             m_IsLoading = true;
             m_ResId = resId;
             m_IsStarted = false;
+            m_NeedAfterLoad = false;
             m_IsSuccessEnter = false;
             m_SceneConfig = SceneConfigProvider.Instance.GetSceneConfigById(resId);
             m_SceneData = null;

@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DashFireSpatial;
+using MitaTec;
+using ScriptRuntime;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    // The tables are read through shared static readers: these tests run alone.
+    [CollectionDefinition("World", DisableParallelization = true)]
+    public class WorldCollection
+    {
+    }
+
+    [Collection("World")]
+    public class WorldTests
+    {
+        private static string DataFolder()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (null != dir)
+            {
+                string data = Path.Combine(dir, "Data");
+                if (File.Exists(Path.Combine(data, "Config", "Scene.xml")))
+                {
+                    return data;
+                }
+                dir = Path.GetDirectoryName(dir);
+            }
+            throw new DirectoryNotFoundException("Data");
+        }
+
+        private static string TempFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "MitaTecWorldTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        private sealed class CountingSceneLogic : ISceneLogic
+        {
+            public int Calls;
+
+            public void Execute(SceneLogicInfo info, long deltaTime)
+            {
+                ++Calls;
+                if (Calls == 2)
+                {
+                    info.IsLogicFinished = true;
+                }
+            }
+        }
+
+        [Fact]
+        public void SceneFromDataLoadsAndStartsAndItsSceneLogicRunsUntilFinished()
+        {
+            HomePath.CurHomePath = DataFolder();
+            SceneConfigProvider.Instance.Load("Config/Scene.xml");
+            SceneDropOutProvider.Instance.Load("Config/SceneDropOut.xml");
+
+            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK scene = new hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK();
+            scene.H7gWfwXc7R(1);
+            Assert.NotNull(scene.PinWKVgH0Z());
+            Assert.Equal(1, scene.ResId);
+            Assert.True(scene.IsPureClientScene());
+            Assert.False(scene.IsPveScene());
+            Assert.False(scene.e1PgfKnvj3());
+            // Loaded, waiting for the after-load setup, not started yet.
+            Assert.True(scene.LxLgBV4bfB());
+            Assert.False(scene.FgAgwNjKkT());
+            scene.IhmW0TkI8J();
+            scene.SvrgxCanIE(false);
+            Assert.True(scene.FgAgwNjKkT());
+            Assert.False(scene.LxLgBV4bfB());
+
+            // The scene's SceneLogic table (Config/SceneLogic/SceneLogic_1.txt) as LoadSceneLogic adds it.
+            SceneLogicInfoManager infos = new SceneLogicInfoManager(16);
+            foreach (KeyValuePair<int, object> pair in scene.GetDataTable().m_SceneLogicMgr.GetData())
+            {
+                SceneLogicConfig cfg = pair.Value as SceneLogicConfig;
+                infos.AddSceneLogicInfo(cfg.GetId(), cfg);
+            }
+            SceneLogicInfo info = infos.GetSceneLogicInfo(1);
+            Assert.NotNull(info);
+            Assert.Equal(1, info.LogicId);
+
+            CountingSceneLogic logic = new CountingSceneLogic();
+            SceneLogicSystem.RegisterSceneLogic(1, logic);
+            SceneLogicSystem system = new SceneLogicSystem();
+            system.SetSceneLogicInfoManager(infos);
+            system.Tick();
+            system.Tick();
+            system.Tick();
+            Assert.Equal(2, logic.Calls);
+
+            scene.H7gWfwXc7R(1001);
+            Assert.True(scene.IsPveScene());
+            Assert.False(scene.FgAgwNjKkT());
+            scene.H7gWfwXc7R(4242);
+            Assert.Null(scene.PinWKVgH0Z());
+            Assert.False(scene.LxLgBV4bfB());
+        }
+
+        /// <summary>
+        /// A 10 by 10 block map with a wall down column 5 open only at the last row.
+        /// </summary>
+        private static string WriteWalledMap(string dir)
+        {
+            string file = Path.Combine(dir, "walled_block");
+            using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+            {
+                w.Write((ushort)10);
+                w.Write((ushort)10);
+                w.Write(1.0f);
+                for (int row = 0; row < 10; ++row)
+                {
+                    for (int col = 0; col < 10; ++col)
+                    {
+                        w.Write((byte)(col == 5 && row < 9 ? BlockType.BlockTypeEnum.Block : BlockType.BlockTypeEnum.Space));
+                    }
+                }
+            }
+            return file;
+        }
+
+        [Fact]
+        public void PathAroundAWallGoesThroughTheGapOfTheBlockMap()
+        {
+            string dir = TempFolder();
+            SpatialSystem space = new SpatialSystem();
+            Assert.True(space.Init(WriteWalledMap(dir)));
+            Assert.True(File.Exists(Path.Combine(dir, "walled_block.tcf")));
+
+            NpcInfo npc = new NpcInfo(10000);
+            npc.GetMovementStateInfo().SetPosition(new Vector3(2.5f, 0, 2.5f));
+            Vector3 target = new Vector3(7.5f, 0, 2.5f);
+            Assert.False(space.CanPass(npc.SpaceObject, target));
+            Assert.True(space.CanPass(npc.SpaceObject, new Vector3(2.5f, 0, 8.5f)));
+
+            List<Vector3> path = space.FindPath(npc.GetMovementStateInfo().GetPosition3D(), target);
+            Assert.NotEmpty(path);
+            bool throughGap = false;
+            Vector3 last = npc.GetMovementStateInfo().GetPosition3D();
+            CellManager cells = space.GetCellManager();
+            foreach (Vector3 p in path)
+            {
+                int row, col;
+                Assert.True(cells.GetCell(p, out row, out col));
+                Assert.True(cells.IsWalkable(row, col));
+                // Each way point is a neighbour cell of the one before.
+                Assert.True(Math.Abs(p.X - last.X) <= 1.01f && Math.Abs(p.Z - last.Z) <= 1.01f);
+                if (col == 5)
+                {
+                    throughGap = true;
+                    Assert.Equal(9, row);
+                }
+                last = p;
+            }
+            Assert.True(throughGap);
+            Assert.True(Math.Abs(target.X - last.X) <= 1.01f && Math.Abs(target.Z - last.Z) <= 1.01f);
+
+            // A point inside the wall moves to the nearest open cell beside it.
+            Vector3 walkable = Vector3.Zero;
+            Assert.True(space.GetNearstWalkablePosition(new Vector3(5.5f, 0, 4.5f), ref walkable));
+            Assert.Equal(4.5f, walkable.Z);
+            Assert.True(walkable.X == 4.5f || walkable.X == 6.5f);
+        }
+
+        [Fact]
+        public void CharactersInACircleComeFromTheTreeRebuiltEachTick()
+        {
+            SpatialSystem space = new SpatialSystem();
+            NpcInfo near = new NpcInfo(10000);
+            near.GetMovementStateInfo().SetPosition(new Vector3(11, 0, 10));
+            UserInfo far = new UserInfo(1);
+            far.GetMovementStateInfo().SetPosition(new Vector3(30, 0, 30));
+            space.AddObj(near.SpaceObject);
+            space.AddObj(far.SpaceObject);
+            space.Tick();
+
+            List<ISpaceObject> found = space.GetObjectInCircle(new Vector3(10, 0, 10), 2f);
+            Assert.Single(found);
+            Assert.Same(near, found[0].RealObject);
+            Assert.Equal(SpatialObjType.kNPC, found[0].GetObjType());
+
+            // Until the next tick the tree keeps where they stood.
+            far.GetMovementStateInfo().SetPosition(new Vector3(10, 0, 11));
+            Assert.Single(space.GetObjectInCircle(new Vector3(10, 0, 10), 2f));
+            space.Tick();
+            Assert.Equal(2, space.GetObjectInCircle(new Vector3(10, 0, 10), 2f).Count);
+
+            space.RemoveObj(near.SpaceObject);
+            Assert.Same(far, space.GetObjectInCircle(new Vector3(10, 0, 10), 2f)[0].RealObject);
+        }
+
+        [Fact]
+        public void TiledWallConvertedByTmxToTxtBlocksTheWayAcrossIt()
+        {
+            string dir = TempFolder();
+            string tmx = Path.Combine(dir, "walls.tmx");
+            // A 2 by 20 wall standing at x 10..12 on a 40 by 40 map; Tiled counts y from the top.
+            File.WriteAllText(tmx,
+                "<?xml version=\"1.0\"?><map><objectgroup name=\"obstacle\">" +
+                "<object name=\"wall\" x=\"10\" y=\"10\" width=\"2\" height=\"20\"/>" +
+                "</objectgroup></map>");
+            string txt;
+            Assert.True(new TmxToTxt().ParseTiledData(tmx, 40, 40, 1, out txt));
+            string obstacle = Path.Combine(dir, "walls.txt");
+            File.WriteAllText(obstacle, txt);
+
+            SpatialSystem space = new SpatialSystem();
+            Assert.True(space.LoadObstacle(obstacle, 1));
+            NpcInfo npc = new NpcInfo(10000);
+            npc.GetMovementStateInfo().SetPosition(new Vector3(5, 0, 20));
+            Assert.False(space.CanPass(npc.SpaceObject, new Vector3(20, 0, 20)));
+            // Beyond the wall's end (z 10..30) the way is free; without a block map there is no path table.
+            Assert.True(space.CanPass(npc.SpaceObject, new Vector3(5, 0, 35)));
+            Assert.Empty(space.FindPath(new Vector3(5, 0, 20), new Vector3(20, 0, 20)));
+        }
+    }
+}

@@ -20,26 +20,40 @@ namespace MitaTec
         public DamageDelegation OnDamage;
 
         /// <summary>
-        /// Places a new npc from a scene unit (its npc table row is the unit's link id).
+        /// An npc placed from a scene unit under the next free id.
         /// </summary>
         public NpcInfo AddNpc(Data_Unit unit)
         {
-            if (unit == null)
+            int id = m_NextId;
+            while (m_Npcs.Contains(id))
+            {
+                ++id;
+            }
+            return AddNpc(id, unit);
+        }
+
+        /// <summary>
+        /// An npc with this id placed from a scene unit: its table id, camp, position and facing;
+        /// an id already in use gives null.
+        /// </summary>
+        public NpcInfo AddNpc(int id, Data_Unit unit)
+        {
+            if (null == unit || m_Npcs.Contains(id))
             {
                 return null;
             }
-            while (m_Npcs.Contains(m_NextId))
-            {
-                ++m_NextId;
-            }
-            NpcInfo npc = new NpcInfo(m_NextId++);
+            NpcInfo npc = new NpcInfo(id);
+            npc.SetUnitId(unit.m_Id);
+            npc.SetLinkId(unit.m_LinkId);
+            npc.SetCampId(unit.m_CampId);
+            npc.GetMovementStateInfo().SetPosition(unit.m_Pos);
+            npc.GetMovementStateInfo().SetFaceDir(unit.m_RotAngle);
             npc.SceneContext = m_SceneContext;
-            if (m_SceneContext != null)
+            m_Npcs.AddLast(id, npc);
+            if (id >= m_NextId)
             {
-                npc.UniqueId = m_SceneContext.GenUniqueId();
+                m_NextId = id + 1;
             }
-            npc.InitFromUnit(unit, NpcConfigProvider.Instance.GetNpcConfig(unit.m_LinkId));
-            m_Npcs.AddLast(npc.GetId(), npc);
             return npc;
         }
 

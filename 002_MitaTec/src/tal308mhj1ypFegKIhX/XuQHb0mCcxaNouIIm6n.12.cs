@@ -16,9 +16,9 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.PinviteTeam);
-                // The message header is filled from m_Guid and gc_GlobalMethod before the
+                // The message header is filled from m_Guid under the guid key before the
                 // payload is attached. This order is repeated in every request method here.
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_PinviteTeam protoMsg = new SyleDor.Msg_CL_PinviteTeam();
                 protoMsg.m_FirstNick = firstNick; protoMsg.m_SecondNick = secondNick;
                 msg.ProtoData = protoMsg;
@@ -42,7 +42,7 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestJoinGroup);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_RequestJoinGroup protoMsg = new SyleDor.Msg_CL_RequestJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
                 msg.ProtoData = protoMsg;
@@ -66,7 +66,7 @@ namespace tal308mhj1ypFegKIhX
                     return;
                 }
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ConfirmJoinGroup);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_ConfirmJoinGroup protoMsg = new SyleDor.Msg_CL_ConfirmJoinGroup();
                 protoMsg.m_InviteeGuid = inviteeGuid; protoMsg.m_GroupNick = groupNick;
                 msg.ProtoData = protoMsg;
@@ -85,7 +85,7 @@ namespace tal308mhj1ypFegKIhX
                 // Quit and refuse send without checking for a user info, unlike invite, join and
                 // confirm.
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.QuitGroup);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_QuitGroup protoMsg = new SyleDor.Msg_CL_QuitGroup();
                 protoMsg.m_DropoutNick = dropoutNick;
                 msg.ProtoData = protoMsg;
@@ -102,7 +102,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefuseGroupRequest);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_RefuseGroupRequest protoMsg = new SyleDor.Msg_CL_RefuseGroupRequest();
                 protoMsg.m_RequesterGuid = requesterGuid;
                 msg.ProtoData = protoMsg;
@@ -125,7 +125,7 @@ namespace tal308mhj1ypFegKIhX
                 if (MitaTec.WorldSystem.Instance.WaitMatchSceneId != 3005)
                 {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = 3005; protoMsg.m_SceneDifficulty = -1;
                     msg.ProtoData = protoMsg;
@@ -153,7 +153,7 @@ namespace tal308mhj1ypFegKIhX
                 if (!isPair)
                 {
                     LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestMatch);
-                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                    JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                     SyleDor.Msg_CL_RequestMatch protoMsg = new SyleDor.Msg_CL_RequestMatch();
                     protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                     msg.ProtoData = protoMsg;
@@ -178,7 +178,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 // The false flag asks the server to apply its fight-score warning.
@@ -200,7 +200,7 @@ namespace tal308mhj1ypFegKIhX
             try
             {
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.StartMpve);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SyleDor.Msg_CL_StartMpve protoMsg = new SyleDor.Msg_CL_StartMpve();
                 protoMsg.m_SceneType = sceneType; protoMsg.m_SceneDifficulty = (int)difficulty;
                 protoMsg.m_IgnoreFightScoreWarn = true;
@@ -220,7 +220,7 @@ namespace tal308mhj1ypFegKIhX
                 // The group-info request carries a header and no payload, so the reply is expected
                 // to come back as a group-users sync.
                 LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestGroupInfo);
-                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, MitaTec.LogicBlockLobbyDefine.gc_GlobalMethod, m_Guid);
+                JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
                 SendNodeMessage(msg);
             }
             catch (Exception ex)
@@ -232,7 +232,7 @@ namespace tal308mhj1ypFegKIhX
 
         private void HandleRequestJoinGroupResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             // A payload of another type makes the as-cast yield null, and the handler returns
             // without publishing any UI event.
             SyleDor.Msg_LC_RequestJoinGroupResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_RequestJoinGroupResult;
@@ -247,7 +247,7 @@ namespace tal308mhj1ypFegKIhX
 
         private void HandleConfirmJoinGroupResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_ConfirmJoinGroupResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_ConfirmJoinGroupResult;
             if (protoMsg == null)
             {
@@ -272,7 +272,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_SyncLeaveGroup protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncLeaveGroup;
             if (protoMsg == null)
             {
@@ -302,7 +302,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_ChangeCaptain protoMsg = msg.ProtoData as SyleDor.Msg_LC_ChangeCaptain;
             if (protoMsg == null)
             {
@@ -330,7 +330,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_SyncGroupUsers protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncGroupUsers;
             if (protoMsg == null)
             {
@@ -383,7 +383,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_SyncPinviteTeam protoMsg = msg.ProtoData as SyleDor.Msg_LC_SyncPinviteTeam;
             if (protoMsg == null)
             {
@@ -416,7 +416,7 @@ namespace tal308mhj1ypFegKIhX
 
         private void HandleMpveGeneralResult(LobbyMessaging.LobbyJsonMessage msg)
         {
-            ulong header = msg.Json;
+            ulong header = JsonDataExtensions.JsonDataExtensions2.GetULong(msg.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776));
             SyleDor.Msg_LC_MpveGeneralResult protoMsg = msg.ProtoData as SyleDor.Msg_LC_MpveGeneralResult;
             if (protoMsg == null)
             {

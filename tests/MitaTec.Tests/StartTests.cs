@@ -79,5 +79,36 @@ namespace MitaTec.Tests
                 Directory.Delete(dir, true);
             }
         }
+        [Fact]
+        public void ASceneLoadedThroughTheResourceUpdateReplacesTheOldSceneButNotGfxGameRoot()
+        {
+            EngineLoop.Reset();
+            string dir = Path.Combine(Path.GetTempPath(), "mitatec-scenes-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Loading.json"), "{ \"roots\": [ { \"name\": \"LoadingUI\", \"children\": [ { \"name\": \"Bar\" } ] } ] }");
+            EngineLoop.ScenesPath = dir;
+            try
+            {
+                GameObject root = new GameObject("GfxGameRoot");
+                root.AddComponent<GameLogic>();
+                GameObject oldScene = new GameObject("MainCity");
+                EngineLoop.RunFrame(0.033f);           // Start plugs the resource update's loaders in
+
+                ResAsyncInfo info = ResUpdateHandler.LoadLevelAsync("Loading");
+                Assert.NotNull(info);
+                Assert.True(EngineLoop.RunFramesUntil(() => info.IsDone, 10, 0.033f));
+
+                Assert.Equal("Loading", Application.loadedLevelName);
+                Assert.NotNull(GameObject.Find("LoadingUI/Bar"));
+                Assert.False(oldScene);
+                Assert.True(root);
+                Assert.Same(root, CoroutineProxy.Instance.gameObject);
+            }
+            finally
+            {
+                EngineLoop.ScenesPath = null;
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -41,5 +41,34 @@ namespace MitaTec.Tests
             Assert.False(npc.GetMovementStateInfo().IsMoving);
             Assert.Equal((int)AiStateId.Wander, npc.GetAiStateInfo().CurState);
         }
+
+        [Fact]
+        public void NpcOnAMoveCommandWalksItsWayPointsThenGoesIdle()
+        {
+            NpcInfo npc = new NpcInfo(10002);
+            npc.GetMovementStateInfo().SetPosition(0, 0, 0);
+            AiData_ForMoveCommand move = new AiData_ForMoveCommand();
+            move.WayPoints.Add(new Vector3(0, 0, 5));
+            move.WayPoints.Add(new Vector3(5, 0, 5));
+            npc.GetAiStateInfo().AiDatas.AddData(move);
+            NpcChaseLogic.NpcChaseStateLogic logic = new NpcChaseLogic.NpcChaseStateLogic();
+            AiCommandDispatcher dispatcher = new AiCommandDispatcher();
+            logic.Execute(npc, dispatcher, 20);
+            npc.GetAiStateInfo().ChangeToState((int)AiStateId.RunTo);
+
+            logic.Execute(npc, dispatcher, 20);
+            Assert.True(npc.GetMovementStateInfo().IsMoving);
+            Assert.Equal(0f, npc.GetMovementStateInfo().GetMoveDir(), 4);
+
+            npc.GetMovementStateInfo().SetPosition(0, 0, 5);
+            logic.Execute(npc, dispatcher, 20);
+            Assert.Equal((float)(Math.PI / 2), npc.GetMovementStateInfo().GetMoveDir(), 4);
+
+            npc.GetMovementStateInfo().SetPosition(5, 0, 5);
+            logic.Execute(npc, dispatcher, 20);
+            Assert.False(npc.GetMovementStateInfo().IsMoving);
+            Assert.True(move.IsFinish);
+            Assert.Equal((int)AiStateId.Idle, npc.GetAiStateInfo().CurState);
+        }
     }
 }

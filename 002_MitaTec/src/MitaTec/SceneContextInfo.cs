@@ -1,82 +1,68 @@
+using System.Collections.Generic;
+
 namespace MitaTec
 {
     /// <summary>
-    /// What the characters of one scene share: the npc and user managers (through which a
-    /// character is found by id), the scene's start time, its unique-id counter and the world's
-    /// highlight prompt.
+    /// What the characters of one scene share: a lookup of every character in the scene by id.
     /// </summary>
     public class SceneContextInfo
     {
-        public NpcManager NpcManager
-        {
-            get { return m_NpcManager; }
-            set { m_NpcManager = value; }
-        }
-
-        public UserManager UserManager
-        {
-            get { return m_UserManager; }
-            set { m_UserManager = value; }
-        }
-
-        /// <summary>
-        /// When the scene started (ms).
-        /// </summary>
-        public long StartTime
-        {
-            get { return m_StartTime; }
-            set { m_StartTime = value; }
-        }
-
-        public HighlightPromptDelegation OnHighlightPrompt
-        {
-            get { return m_OnHighlightPrompt; }
-            set { m_OnHighlightPrompt = value; }
-        }
+        public NpcManager NpcManager;
+        public UserManager UserManager;
+        public DashFireSpatial.ISpatialSystem SpatialSystem;
+        public SceneLogicInfoManager SceneLogicInfoManager;
+        public BlackBoard BlackBoard;
+        public HighlightPromptDelegation OnHighlightPrompt;
+        // Local time the scene started, set by WorldSystem.
+        public long StartTime;
 
         public NpcInfo AddNpc(Data_Unit unit)
         {
-            if (m_NpcManager == null)
-            {
-                return null;
-            }
-            return m_NpcManager.AddNpc(unit);
+            NpcInfo npc = null != NpcManager ? NpcManager.AddNpc(unit) : null;
+            AddCharacter(npc);
+            return npc;
         }
 
         /// <summary>
-        /// The user or npc with this id, or null.
+        /// Ids handed out by GenUniqueId start again from 1.
         /// </summary>
-        public CharacterInfo GetCharacterInfoById(int id)
-        {
-            CharacterInfo info = null;
-            if (m_UserManager != null)
-            {
-                info = m_UserManager.GetUserInfo(id);
-            }
-            if (info == null && m_NpcManager != null)
-            {
-                info = m_NpcManager.GetNpcInfo(id);
-            }
-            return info;
-        }
-
-        /// <summary>
-        /// The next unique id for a character of the scene.
-        /// </summary>
-        public int GenUniqueId()
-        {
-            return ++m_UniqueId;
-        }
-
         public void ResetUniqueId()
         {
             m_UniqueId = 0;
         }
 
-        private NpcManager m_NpcManager;
-        private UserManager m_UserManager;
-        private long m_StartTime;
+        public int GenUniqueId()
+        {
+            return ++m_UniqueId;
+        }
+
+        public void AddCharacter(CharacterInfo info)
+        {
+            if (info != null)
+            {
+                m_Characters[info.GetId()] = info;
+                info.SceneContext = this;
+            }
+        }
+
+        public void RemoveCharacter(int id)
+        {
+            m_Characters.Remove(id);
+        }
+
+        public CharacterInfo GetCharacterInfoById(int id)
+        {
+            CharacterInfo info = null;
+            m_Characters.TryGetValue(id, out info);
+            return info;
+        }
+
+        public void Reset()
+        {
+            m_Characters.Clear();
+        }
+
         private int m_UniqueId;
-        private HighlightPromptDelegation m_OnHighlightPrompt;
+        private Dictionary<int, CharacterInfo> m_Characters = new Dictionary<int, CharacterInfo>();
     }
 }

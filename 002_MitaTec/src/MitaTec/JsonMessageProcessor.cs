@@ -4,13 +4,15 @@ using System.Diagnostics;
 
 using SyleDor;
 
-namespace MitaTec
+using MitaTec;
+
+namespace tal308mhj1ypFegKIhX
 {
     ////////////////////////////////////////////////////////
 	/// <summary>
 	/// JsonMessage客户端消息处理器
 	/// </summary>
-    internal sealed partial class JsonMessageProcessor
+    internal sealed partial class XuQHb0mCcxaNouIIm6n
 	{
         internal void HandleItemCompoundResult(LobbyMessaging.LobbyJsonMessage message)
         {
@@ -195,8 +197,8 @@ namespace MitaTec
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.InlayMagic);
                 // Every request sets SequenceId before sending; here and in most requests it comes
-                // from W9o11exkB2.
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                // from m_Guid.
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                 {
                     SyleDor.Msg_CL_InlayMagic msg = new SyleDor.Msg_CL_InlayMagic();
                     if (msg == null)
@@ -204,7 +206,7 @@ namespace MitaTec
                     msg.EquipPos = nEquipPos;
                     msg.ItemGuid = guid;
                     loginMessage.ProtoData = msg;
-                    Send(loginMessage);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch(Exception e)
@@ -292,7 +294,7 @@ namespace MitaTec
             try
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.CompoundMagic);
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                 {
                     SyleDor.Msg_CL_CompoundMagic msg = new SyleDor.Msg_CL_CompoundMagic();
                     if (msg == null)
@@ -300,7 +302,7 @@ namespace MitaTec
                     msg.MagicFirst = itemGuid1;
                     msg.MagicSecond = itemGuid2;
                     loginMessage.ProtoData = msg;
-                    Send(loginMessage);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch(Exception e)
@@ -391,8 +393,8 @@ namespace MitaTec
                     // waiting for a server reply.
                     role.IsShowMedalHint = false;
 
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
-                    Send(loginMessage);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    SendNodeMessage(loginMessage);
 
                     if (WorldSystem.Instance.IsPureClientScene())
                     {
@@ -416,13 +418,13 @@ namespace MitaTec
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.SyncHomeNotice);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                     SyleDor.Msg_LC_SyncHomeNotice msg = new SyleDor.Msg_LC_SyncHomeNotice();
                     if (msg == null)
                         return;
                     msg.m_Content = "";
                     loginMessage.ProtoData = msg;
-                    Send(loginMessage);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch (Exception e)
@@ -439,12 +441,12 @@ namespace MitaTec
 				LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ItemCombine);
 				if (loginMessage != null)
 				{
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
 					SyleDor.Msg_LC_ItemCombine msg = new SyleDor.Msg_LC_ItemCombine();
 					msg.ItemGuidList.AddRange(itemGuidList);
                     msg.CombineTime = combineTime;
 					loginMessage.ProtoData = msg;
-					Send(loginMessage);
+					SendNodeMessage(loginMessage);
 				}
 			}
 			catch( Exception e )
@@ -547,14 +549,14 @@ namespace MitaTec
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RefineEquip);
                 if (loginMessage != null)
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
                     {
                         SyleDor.Msg_CL_RefineEquip msg = new SyleDor.Msg_CL_RefineEquip();
                         if (msg == null)
                             return;
                         msg.EquipPos = nEquipPos;
                         loginMessage.ProtoData = msg;
-                        Send(loginMessage);
+                        SendNodeMessage(loginMessage);
                     }
                 }
             }
@@ -660,8 +662,8 @@ namespace MitaTec
             {
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestRefineInfo);
                 {
-                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", W9o11exkB2);
-                    Send(loginMessage);
+                    JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", m_Guid);
+                    SendNodeMessage(loginMessage);
                 }
             }
             catch (Exception e)
@@ -720,11 +722,11 @@ namespace MitaTec
 
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestHasNewPpvpRecord);
                 // The PvP record requests use the current user's guid as SequenceId instead of
-                // W9o11exkB2.
+                // m_Guid.
                 JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
                 SyleDor.Msg_CL_RequestHasNewPpvpRecord msg = new SyleDor.Msg_CL_RequestHasNewPpvpRecord();
                 loginMessage.ProtoData = msg;
-                Send(loginMessage);
+                SendNodeMessage(loginMessage);
             }
             catch (Exception e)
             {
@@ -753,7 +755,7 @@ namespace MitaTec
                 JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
                 SyleDor.Msg_CL_ReadPpvpRecord msg = new SyleDor.Msg_CL_ReadPpvpRecord();
                 loginMessage.ProtoData = msg;
-                Send(loginMessage);
+                SendNodeMessage(loginMessage);
             }
             catch (Exception e)
             {

@@ -290,7 +290,7 @@ namespace MitaTec
         /// <summary>
         /// 渠道号，由 LobbyClient.PropertyKey 拷入
         /// </summary>
-        public int Key
+        public static int Key
         {
             get { return m_Key; }
             set { m_Key = value; }
@@ -398,6 +398,6 @@ namespace MitaTec
         private float m_WalkSpeed;
         private float m_PvpHp;
         private float m_PvpDamage;
-        private int m_Key;
+        private static int m_Key;
     }
 }

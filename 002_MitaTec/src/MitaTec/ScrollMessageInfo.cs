@@ -5,7 +5,7 @@ namespace MitaTec
     /// <summary>
     /// A scrolling notice: on which week day and hours it runs, how often and how many times.
     /// </summary>
-    public class ScrollMessageInfo
+    public class ScrollMessageInfo : IWorldSystemFunc
     {
         public int m_Week;
         public DateTime m_StartTime;

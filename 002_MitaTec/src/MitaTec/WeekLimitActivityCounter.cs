@@ -6,7 +6,7 @@ namespace MitaTec
     /// A weekly time-limited activity: its day (-1 for any), hours, and the circle that changes
     /// every mCircleChangeInterval milliseconds while it runs.
     /// </summary>
-    public class WeekLimitActivityCounter
+    public class WeekLimitActivityCounter : IWorldSystemFunc
     {
         public int mActivityId;
         public int mCircleId;

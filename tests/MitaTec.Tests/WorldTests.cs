@@ -196,6 +196,37 @@ namespace MitaTec.Tests
         }
 
         [Fact]
+        public void NpcPlacedFromASceneUnitStandsInTheSpaceUntilRemoved()
+        {
+            SceneContextInfo context = new SceneContextInfo();
+            NpcManager npcs = new NpcManager(16);
+            context.NpcManager = npcs;
+            context.SpatialSystem = new SpatialSystem();
+            npcs.SetSceneContext(context);
+
+            Data_Unit unit = new Data_Unit();
+            unit.m_Id = 7;
+            unit.m_LinkId = 1001;
+            unit.m_CampId = 2;
+            unit.m_Pos = new Vector3(20, 0, 30);
+            NpcInfo npc = context.AddNpc(unit);
+            Assert.NotNull(npc);
+            Assert.Equal(7, npc.GetUnitId());
+            Assert.Equal(2, npc.GetCampId());
+            Assert.Same(npc, npcs.GetNpcInfoByUnitId(7));
+            Assert.Same(npc, context.GetCharacterInfoById(npc.GetId()));
+            Assert.Same(npc, context.SpatialSystem.GetObjectInCircle(new Vector3(20, 0, 31), 2f)[0].RealObject);
+
+            // The next npc takes the next id; an id in use is refused.
+            Assert.Equal(npc.GetId() + 1, npcs.AddNpc(unit).GetId());
+            Assert.Null(npcs.AddNpc(npc.GetId(), unit));
+
+            npcs.RemoveNpc(npc.GetId());
+            Assert.Null(npcs.GetNpcInfo(npc.GetId()));
+            Assert.Single(context.SpatialSystem.GetObjectInCircle(new Vector3(20, 0, 31), 2f));
+        }
+
+        [Fact]
         public void TiledWallConvertedByTmxToTxtBlocksTheWayAcrossIt()
         {
             string dir = TempFolder();

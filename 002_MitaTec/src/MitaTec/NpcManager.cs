@@ -50,6 +50,12 @@ namespace MitaTec
             npc.GetMovementStateInfo().SetFaceDir(unit.m_RotAngle);
             npc.SceneContext = m_SceneContext;
             m_Npcs.AddLast(id, npc);
+            // The world adds only its users to the space; npcs stand in it from here on (the
+            // world looks for teammate npcs there).
+            if (null != npc.SpatialSystem)
+            {
+                npc.SpatialSystem.AddObj(npc.SpaceObject);
+            }
             if (id >= m_NextId)
             {
                 m_NextId = id + 1;
@@ -81,6 +87,11 @@ namespace MitaTec
 
         public void RemoveNpc(int id)
         {
+            NpcInfo npc = GetNpcInfo(id);
+            if (null != npc && null != npc.SpatialSystem)
+            {
+                npc.SpatialSystem.RemoveObj(npc.SpaceObject);
+            }
             m_Npcs.Remove(id);
         }
 

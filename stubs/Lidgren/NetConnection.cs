@@ -1,6 +1,5 @@
-// Stand-in for Lidgren.Network's NetConnection (the room server's UDP library, not served by NuGet):
-// the room-server message handlers (002_MitaTec/src/ClientHandlers) take the connection a message
-// came on and use none of its members.
+// Stand-in for the Lidgren.Network library (the room-server connection), which no registry serves: the room
+// message handlers take the connection as a parameter and call nothing on it.
 namespace Lidgren.Network
 {
     public class NetConnection

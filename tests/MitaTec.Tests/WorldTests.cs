@@ -8,13 +8,6 @@ using Xunit;
 
 namespace MitaTec.Tests
 {
-    // The tables are read through shared static readers: these tests run alone.
-    [CollectionDefinition("World", DisableParallelization = true)]
-    public class WorldCollection
-    {
-    }
-
-    [Collection("World")]
     public class WorldTests
     {
         private static string DataFolder()

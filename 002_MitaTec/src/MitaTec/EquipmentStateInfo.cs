@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace MitaTec
 {
     /// <summary>
@@ -129,6 +131,40 @@ namespace MitaTec
             }
         }
 
+        /// <summary>
+        /// Counts the worn pieces of each equipment set (the attribute calculation reads them);
+        /// with isChanged the attributes are recalculated.
+        /// </summary>
+        public void UpdateSetsAttr(bool isChanged)
+        {
+            m_SetsInfo.Clear();
+            for (int i = 0; i < c_EquipmentCapacity; ++i)
+            {
+                ItemDataInfo item = m_EquipmentData[i];
+                if (item == null || item.ItemConfig == null || item.ItemConfig.m_Sets <= 0)
+                {
+                    continue;
+                }
+                SetsInfo info;
+                if (!m_SetsInfo.TryGetValue(item.ItemConfig.m_Sets, out info))
+                {
+                    info = new SetsInfo();
+                    info.SetsId = item.ItemConfig.m_Sets;
+                    m_SetsInfo.Add(info.SetsId, info);
+                }
+                info.OwnNum += 1;
+            }
+            if (isChanged)
+            {
+                m_EquipmentChanged = true;
+            }
+        }
+
+        public Dictionary<int, SetsInfo> GetSetsInfo()
+        {
+            return m_SetsInfo;
+        }
+
         // 时装
         public FashionDataInfo DressedFashionInfo(FashionInfo.EnumFashionIndex index)
         {
@@ -190,6 +226,7 @@ namespace MitaTec
         }
 
         private bool m_EquipmentChanged = false;
+        private Dictionary<int, SetsInfo> m_SetsInfo = new Dictionary<int, SetsInfo>();
         private FashionDataInfo[] m_DressedFashion = new FashionDataInfo[(int)FashionInfo.EnumFashionIndex.E_Fashion_Max];
         private bool[] m_FashionHide = new bool[(int)FashionInfo.EnumFashionIndex.E_Fashion_Max];
         private ItemDataInfo[] m_EquipmentData = new ItemDataInfo[c_EquipmentCapacity];

@@ -80,6 +80,14 @@ namespace MitaTec
             set { m_FightingScore = value; }
         }
 
+        /// <summary>
+        /// Called when the fighting character's attributes change: the role's fight score is
+        /// worked out again.
+        /// </summary>
+        public void FightingScoreChangeCB(UserInfo user)
+        {
+            m_FightingScore = FightScoreCalcUtility.Instance.CalcFightScore(this);
+        }
         #endregion
 
         #region 货币
@@ -973,6 +981,16 @@ namespace MitaTec
             get { return m_MpveAward; }
         }
 
+        public PromotionShopInfo PromotionShop
+        {
+            get { return m_PromotionShop; }
+        }
+
+        public EveryDayFirstPayActivity EveryDayFirstPayActivity
+        {
+            get { return m_EveryDayFirstPayActivity; }
+        }
+
         public GrowthFundInfo GrowthFundInfo
         {
             get { return m_GrowthFundInfo; }
@@ -1228,6 +1246,8 @@ namespace MitaTec
         private List<NewEquipInfo> m_NewEquipCache = new List<NewEquipInfo>();
         private long m_ActionFlag;
         private ExpeditionPlayerInfo m_ExpeditionInfo = new ExpeditionPlayerInfo();
+        private PromotionShopInfo m_PromotionShop = new PromotionShopInfo();
+        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private GrowthFundInfo m_GrowthFundInfo = new GrowthFundInfo();
         private TitleStateInfo m_TitleStateInfo = new TitleStateInfo();
         private ExchangeShopConfig m_ExchangeShopConfig;

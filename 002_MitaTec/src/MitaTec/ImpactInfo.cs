@@ -15,6 +15,16 @@ namespace MitaTec
         public bool m_IsActivated = true;
         public List<string> m_ImpactParams = new List<string>();
 
+        /// <summary>
+        /// The impact's table row.
+        /// </summary>
+        public ImpactLogicData ConfigData;
+
+        /// <summary>
+        /// What the impact's logic keeps for this impact while it lasts, by type.
+        /// </summary>
+        public TypedDataCollection LogicDatas = new TypedDataCollection();
+
         public ImpactInfo()
         {
         }
@@ -22,6 +32,7 @@ namespace MitaTec
         public ImpactInfo(int impactId)
         {
             m_ImpactId = impactId;
+            ConfigData = ImpactLogicDataProvider.Instance.GetImpactLogicData(impactId);
         }
     }
 }

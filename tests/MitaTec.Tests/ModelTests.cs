@@ -127,5 +127,32 @@ namespace MitaTec.Tests
             Assert.True(bare > 0);
             Assert.Equal(150 + 4 * 25, armed - bare);
         }
+
+        [Fact]
+        public void FightingHeroFromDataGetsTheSwordsHitPointsAndItsRolesScoreFollows()
+        {
+            HomePath.CurHomePath = DataFolder();
+            ItemConfigProvider.Instance.LoadForClient();
+            PlayerConfigProvider.Instance.LoadForClient();
+            PlayerLevelupConfigProvider.Instance.LoadForClient();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            role.Level = 1;
+            UserInfo user = new UserInfo(1);
+            user.SetHeroID(1);
+            user.SetLevel(1);
+            user.AddPropertyInfoChangeCB(role.FightingScoreChangeCB);
+
+            UserAttrCalculator.Calc(user);
+            int bareHp = user.GetActualProperty().HpMax;
+            ItemDataInfo sword = new ItemDataInfo(0) { ItemGuid = 1, ItemId = 10001, Level = 1 };
+            user.GetEquipmentStateInfo().SetEquipmentData(sword.ItemConfig.m_WearParts, sword, true);
+            role.SetEquip(sword.ItemConfig.m_WearParts, sword);
+            UserAttrCalculator.Calc(user);
+
+            Assert.Equal(1200, bareHp);
+            Assert.Equal(1350, user.GetActualProperty().HpMax);
+            Assert.Equal(FightScoreCalcUtility.Instance.CalcFightScore(role), role.FightingScore);
+        }
     }
 }

@@ -25,6 +25,8 @@ namespace MitaTec
         /// 天赋副本
         /// </summary>
         TalentDungeon = 3004,
+        // The name the talent-dungeon screen uses for it.
+        EMATCH_TYPE_TalentDungeon = TalentDungeon,
 
         /// <summary>
         /// 个人讨伐

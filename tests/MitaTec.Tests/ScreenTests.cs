@@ -1,0 +1,70 @@
+using UnityEngine;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    // Screens get their events on the gfx tick, so these share the "Engine" collection.
+    [Collection("Engine")]
+    public class ScreenTests
+    {
+        private static UISkillSteps NewSkillSteps()
+        {
+            GameObject go = new GameObject("SkillSteps");
+            go.SetActive(false);
+            UISkillSteps screen = go.AddComponent<UISkillSteps>();
+            screen.spSkillSteps = new UISprite[0];
+            screen.goSkillSteps = new GameObject[0];
+            screen.spArrowheads = new GameObject("Arrowheads").AddComponent<UISprite>();
+            go.SetActive(true);
+            return screen;
+        }
+
+        [Fact]
+        public void SkillStepsArrowTurnsRedOnlyWhenTheShownSkillFinishes()
+        {
+            UISkillSteps screen = NewSkillSteps();
+            GfxForLogicThread.PublishGfxEvent("ge_skill_steps", "ui", 1, 0, "SkillA");
+            GfxForLogicThread.TickGfx();
+            Assert.True(screen.spArrowheads.gameObject.activeSelf);
+            Assert.Equal(Color.black, screen.spArrowheads.color);
+
+            // Another skill's finish leaves the arrow as it is.
+            GfxForLogicThread.PublishGfxEvent("ge_current_skill_finish", "ui", "SkillB");
+            GfxForLogicThread.TickGfx();
+            Assert.Equal(Color.black, screen.spArrowheads.color);
+
+            GfxForLogicThread.PublishGfxEvent("ge_current_skill_finish", "ui", "SkillA");
+            GfxForLogicThread.TickGfx();
+            Assert.Equal(Color.red, screen.spArrowheads.color);
+            screen.UnSubscribe();
+        }
+
+        [Fact]
+        public void SkillStepsShowNothingForAnExSkill()
+        {
+            UISkillSteps screen = NewSkillSteps();
+            screen.HandleShowSkillSteps(1, 0, "SkillEX");
+            Assert.False(screen.spArrowheads.gameObject.activeSelf);
+            // Its finish does not turn anything red either: no skill is on screen.
+            screen.HandleSkillInCd("SkillEX");
+            Assert.NotEqual(Color.red, screen.spArrowheads.color);
+            screen.UnSubscribe();
+        }
+
+        [Fact]
+        public void SkillButtonReleaseStopsTheShownCharge()
+        {
+            UISkillSteps screen = NewSkillSteps();
+            // The charge bar as a charging skill leaves it: shown.
+            screen.progress = new GameObject("Charge").AddComponent<UIProgressBar>();
+            SkillBar bar = new GameObject("SkillBar").AddComponent<SkillBar>();
+            bar.OnSkillButtonPress(bar.gameObject, true);
+            Assert.True(screen.progress.gameObject.activeSelf);
+            bar.OnSkillButtonPress(bar.gameObject, false);
+            Assert.False(screen.progress.gameObject.activeSelf);
+            screen.UnSubscribe();
+            Object.DestroyImmediate(screen.gameObject);
+            Object.DestroyImmediate(bar.gameObject);
+        }
+    }
+}

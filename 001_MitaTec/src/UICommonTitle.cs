@@ -1,31 +1,32 @@
 using MitaTec;
 
 /// <summary>
-/// The title bar of a full-screen window, with the role's two diamond counts: yellow (GoldCash) and
-/// red (Gold), as on the main title.
+/// 窗口的标题栏：显示角色的钻石与金币。
 /// </summary>
 public class UICommonTitle : UIBase
 {
-    public UILabel lblYellowDiamond;
     public UILabel lblDiamond;
+    public UILabel lblMoney;
 
-    /// <summary>
-    /// Re-reads both counts from the current role; nothing changes while there is no role.
-    /// </summary>
+    protected override void OnEnableImpl()
+    {
+        RefreshDiamond();
+    }
+
     public void RefreshDiamond()
     {
-        RoleInfo ri = LobbyClient.Instance.CurrentRole;
-        if (null == ri)
+        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        if (null == role)
         {
             return;
         }
-        if (null != lblYellowDiamond)
-        {
-            lblYellowDiamond.text = ri.GoldCash.ToString();
-        }
         if (null != lblDiamond)
         {
-            lblDiamond.text = ri.Gold.ToString();
+            lblDiamond.text = role.Gold.ToString();
+        }
+        if (null != lblMoney)
+        {
+            lblMoney.text = role.Money.ToString();
         }
     }
 }

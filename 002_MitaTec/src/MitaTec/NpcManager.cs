@@ -19,6 +19,50 @@ namespace MitaTec
 
         public DamageDelegation OnDamage;
 
+        /// <summary>
+        /// An npc placed from a scene unit under the next free id.
+        /// </summary>
+        public NpcInfo AddNpc(Data_Unit unit)
+        {
+            int id = m_NextId;
+            while (m_Npcs.Contains(id))
+            {
+                ++id;
+            }
+            return AddNpc(id, unit);
+        }
+
+        /// <summary>
+        /// An npc with this id placed from a scene unit: its table id, camp, position and facing;
+        /// an id already in use gives null.
+        /// </summary>
+        public NpcInfo AddNpc(int id, Data_Unit unit)
+        {
+            if (null == unit || m_Npcs.Contains(id))
+            {
+                return null;
+            }
+            NpcInfo npc = new NpcInfo(id);
+            npc.SetUnitId(unit.m_Id);
+            npc.SetLinkId(unit.m_LinkId);
+            npc.SetCampId(unit.m_CampId);
+            npc.GetMovementStateInfo().SetPosition(unit.m_Pos);
+            npc.GetMovementStateInfo().SetFaceDir(unit.m_RotAngle);
+            npc.SceneContext = m_SceneContext;
+            m_Npcs.AddLast(id, npc);
+            // The world adds only its users to the space; npcs stand in it from here on (the
+            // world looks for teammate npcs there).
+            if (null != npc.SpatialSystem)
+            {
+                npc.SpatialSystem.AddObj(npc.SpaceObject);
+            }
+            if (id >= m_NextId)
+            {
+                m_NextId = id + 1;
+            }
+            return npc;
+        }
+
         public NpcInfo GetNpcInfo(int id)
         {
             NpcInfo npc = null;
@@ -43,6 +87,11 @@ namespace MitaTec
 
         public void RemoveNpc(int id)
         {
+            NpcInfo npc = GetNpcInfo(id);
+            if (null != npc && null != npc.SpatialSystem)
+            {
+                npc.SpatialSystem.RemoveObj(npc.SpaceObject);
+            }
             m_Npcs.Remove(id);
         }
 

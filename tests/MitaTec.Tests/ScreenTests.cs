@@ -66,5 +66,38 @@ namespace MitaTec.Tests
             Object.DestroyImmediate(screen.gameObject);
             Object.DestroyImmediate(bar.gameObject);
         }
+            private static UIServerContentsItem NewAreaItem(GameObject picker, int groupId)
+        {
+            GameObject go = new GameObject("Area" + groupId);
+            go.transform.parent = picker.transform;
+            UIServerContentsItem item = go.AddComponent<UIServerContentsItem>();
+            item.lblItem = new GameObject("Label").AddComponent<UILabel>();
+            item.chosenFlag = new GameObject("Chosen");
+            item.chosenFlag.transform.parent = go.transform;
+            item.selectColor = Color.yellow;
+            item.defaultColor = Color.white;
+            item.SetContentItem(groupId, 10, 10);
+            return item;
+        }
+
+        [Fact]
+        public void ClickedServerAreaIsTheOnlyOneMarkedChosen()
+        {
+            GameObject picker = new GameObject("ServerSelect");
+            picker.AddComponent<UIServerSelect>();
+            UIServerContentsItem first = NewAreaItem(picker, 1);
+            UIServerContentsItem second = NewAreaItem(picker, 2);
+
+            second.SendMessage("OnClick");
+            Assert.True(second.chosenFlag.activeSelf);
+            Assert.Equal(Color.yellow, second.lblItem.color);
+            Assert.False(first.chosenFlag.activeSelf);
+            Assert.Equal(Color.white, first.lblItem.color);
+
+            first.SendMessage("OnClick");
+            Assert.True(first.chosenFlag.activeSelf);
+            Assert.False(second.chosenFlag.activeSelf);
+            Object.DestroyImmediate(picker);
+        }
     }
 }

@@ -388,7 +388,7 @@ namespace MitaTec
         /// <param name="heroId">英雄Id</param>
         /// <param name="itemIdList">礼品的Id列表</param>
         /// <param name="itemNumList">礼品的数量列表</param>
-        public void GetRewardItemByHeroId(int heroId, out List<int> itemIdList, out List<int> itemNumList)
+        public void GetRewardItemByHeroId(int heroId, ref List<int> itemIdList, ref List<int> itemNumList)
         {
             // 初始化礼品列表
             itemIdList = new List<int>();

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace MitaTec
 {
     /// <summary>
@@ -15,5 +17,6 @@ namespace MitaTec
         public int AmassWinMatches;
         public int AmassLossMatches;
         public bool IsAcquirePrize;
+        public List<GowDataForMsg> GowTop = new List<GowDataForMsg>();
     }
 }

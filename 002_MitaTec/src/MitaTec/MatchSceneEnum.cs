@@ -73,5 +73,19 @@ namespace MitaTec
         /// 军团推关
         /// </summary>
         Corps = 4041,
+
+        // The screens name the same modes otherwise: the trial intro (gold, attempt, defense,
+        // siege), its chest panel, the rule intro, and the cancel-match request.
+        MatchN2SC = Gold,
+        MatchJS1Boss = Attempt,
+        MatchDF = PlatForm_Defense,
+        MatchMOBA = Moba,
+        MSE_XLH = Attempt,
+        MSE_THFB = PlatForm_Defense,
+        MSE_KFFB = Moba,
+        MatchScene_MPVR = MPVP,
+        Match_Type_Partner = Partner,
+        EMATCH_TYPE_TalentDungeon = TalentDungeon,
+        Trial = Loot,
     }
 }

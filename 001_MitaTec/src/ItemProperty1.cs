@@ -788,7 +788,7 @@ public class ItemProperty1 : UIBase
         if (!isStarAdd)
         {
             bool sign = false;
-            switch (itemconfig.m_DamageType)
+            switch ((ElementDamageType)itemconfig.m_DamageType)
             {
                 case ElementDamageType.ElementDamage_Fire:
                     sign = true;

@@ -63,4 +63,28 @@ public static class UISystemTip
         }
         Notify(SystemNewTipType.Lottery_Frame, isShow);
     }
+
+    /// <summary>
+    /// 充值界面的按钮提示：已首充而首充奖励未领；已达到的 VIP 等级有奖励未领。经 ge_Rechagetip_state_change 通知充值界面。
+    /// </summary>
+    public static void CheckRechargePanel(bool hide)
+    {
+        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        bool firstPay = false;
+        bool vip = false;
+        if (!hide && null != role && null != role.PaymentRebate)
+        {
+            firstPay = role.PaymentRebate.PurchasedDiamondsWithOutVipCard > 0 && !role.PaymentRebate.IsRewardedFirstBuy;
+            for (int level = 1; level <= role.Vip; ++level)
+            {
+                if (!role.PaymentRebate.RewardedVipLevel.Contains(level))
+                {
+                    vip = true;
+                    break;
+                }
+            }
+        }
+        LogicForGfxThread.EventForGfx.Publish("ge_Rechagetip_state_change", "ui", SystemNewTipType.RechargePanel, firstPay);
+        LogicForGfxThread.EventForGfx.Publish("ge_Rechagetip_state_change", "ui", SystemNewTipType.RechargeVipPanel, vip);
+    }
 }

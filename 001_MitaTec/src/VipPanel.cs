@@ -368,7 +368,7 @@ public class VipPanel : UIBase
         List<int> itemID = new List<int>();
         List<int> itemNum = new List<int>();
 
-        vipCf.GetRewardItemByHeroId(heroId, ref itemID, ref itemNum);
+        vipCf.GetRewardItemByHeroId(heroId, out itemID, out itemNum);
         InitAwardItem(itemID, itemNum);
 
         UpdataBtnState();

@@ -975,11 +975,6 @@ namespace MitaTec
             get { return m_PaymentRebate; }
         }
 
-        public EveryDayFirstPayActivity EveryDayFirstPayActivity
-        {
-            get { return m_EveryDayFirstPayActivity; }
-        }
-
         // 多人副本奖励，按场景类型
         public Dictionary<int, MpveAwardInfo> MpveAward
         {
@@ -1260,7 +1255,6 @@ namespace MitaTec
         private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();
         private PartnerCombatInfo m_PartnerCombat = new PartnerCombatInfo();
         private PaymentRebateInfo m_PaymentRebate = new PaymentRebateInfo();
-        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private Dictionary<int, MpveAwardInfo> m_MpveAward = new Dictionary<int, MpveAwardInfo>();
     }
 }

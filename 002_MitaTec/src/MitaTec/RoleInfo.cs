@@ -986,11 +986,6 @@ namespace MitaTec
             get { return m_PromotionShop; }
         }
 
-        public EveryDayFirstPayActivity EveryDayFirstPayActivity
-        {
-            get { return m_EveryDayFirstPayActivity; }
-        }
-
         public GrowthFundInfo GrowthFundInfo
         {
             get { return m_GrowthFundInfo; }

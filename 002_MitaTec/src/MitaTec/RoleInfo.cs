@@ -975,6 +975,11 @@ namespace MitaTec
             get { return m_PaymentRebate; }
         }
 
+        public EveryDayFirstPayActivity EveryDayFirstPayActivity
+        {
+            get { return m_EveryDayFirstPayActivity; }
+        }
+
         // 多人副本奖励，按场景类型
         public Dictionary<int, MpveAwardInfo> MpveAward
         {

@@ -98,5 +98,32 @@ namespace MitaTec.Tests
             Assert.True(npc.GetMovementStateInfo().IsMoving);
             Assert.Equal((float)Math.Atan2(3, 4), npc.GetMovementStateInfo().GetMoveDir(), 4);
         }
+
+        [Fact]
+        public void ImpactSentThroughImpactSystemReplacesItsEarlierCopyAndEndsWithItsDuration()
+        {
+            ImpactLogicData row = new ImpactLogicData();
+            row.Id = 90101;
+            ImpactLogicDataProvider.Instance.ImpactLogicDataMgr.GetData()[row.Id] = row;
+            NpcManager npcMgr = new NpcManager(4);
+            SceneContextInfo scene = new SceneContextInfo();
+            scene.NpcManager = npcMgr;
+            npcMgr.SetSceneContext(scene);
+            NpcInfo sender = scene.AddNpc(new Data_Unit());
+            NpcInfo target = scene.AddNpc(new Data_Unit());
+
+            ImpactSystem.Instance.SendImpactToCharacter(sender, row.Id, target.GetId(), 7, 20, Vector3.Zero, 0);
+            ImpactInfo impact = ImpactSystem.Instance.SendImpactToCharacter(sender, row.Id, target.GetId(), 8, 20, Vector3.Zero, 0);
+
+            Assert.Single(target.GetSkillStateInfo().GetAllImpact());
+            Assert.Equal(8, impact.m_SkillId);
+            Assert.Equal(sender.GetId(), impact.m_ImpactSenderId);
+            Assert.Null(ImpactSystem.Instance.SendImpactToCharacter(sender, 90102, target.GetId(), 8, 20, Vector3.Zero, 0));
+            ImpactSystem.Instance.Tick(target);
+            Assert.Single(target.GetSkillStateInfo().GetAllImpact());
+            System.Threading.Thread.Sleep(30);
+            ImpactSystem.Instance.Tick(target);
+            Assert.Empty(target.GetSkillStateInfo().GetAllImpact());
+        }
     }
 }

@@ -5,15 +5,19 @@ using System.Runtime.InteropServices;
 namespace MitaTec
 {
     /// <summary>
-    /// 效果(impact)逻辑表。客户端只加载，不读其它列。
+    /// 效果(impact)逻辑表。客户端只读这几列。
     /// </summary>
     public sealed class ImpactLogicData : IData2
     {
         public int Id = 0;
+        public int ImpactLogicId = 0;
+        public int ImpactType = 0;
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
             Id = DBCUtil.ExtractNumeric<int>(node, "Id", 0);
+            ImpactLogicId = DBCUtil.ExtractNumeric<int>(node, "ImpactLogicId", 0);
+            ImpactType = DBCUtil.ExtractNumeric<int>(node, "ImpactType", 0);
             return true;
         }
 
@@ -21,6 +25,8 @@ namespace MitaTec
         {
             ImpactLogicDataRecord record = GetRecord(table, index);
             Id = DBCUtil.ExtractInt(table, record.IdValue, 0);
+            ImpactLogicId = DBCUtil.ExtractInt(table, record.ImpactLogicIdValue, 0);
+            ImpactType = DBCUtil.ExtractInt(table, record.ImpactTypeValue, 0);
             return true;
         }
 
@@ -28,6 +34,8 @@ namespace MitaTec
         {
             ImpactLogicDataRecord record = new ImpactLogicDataRecord();
             record.IdValue = DBCUtil.SetValue(table, Id, 0);
+            record.ImpactLogicIdValue = DBCUtil.SetValue(table, ImpactLogicId, 0);
+            record.ImpactTypeValue = DBCUtil.SetValue(table, ImpactType, 0);
             table.Records.Add(GetBytes(record));
         }
 
@@ -43,6 +51,8 @@ namespace MitaTec
         private struct ImpactLogicDataRecord
         {
             internal int IdValue;
+            internal int ImpactLogicIdValue;
+            internal int ImpactTypeValue;
         }
 
         private static unsafe ImpactLogicDataRecord GetRecord(BinaryTable table, int index)

@@ -125,5 +125,32 @@ namespace MitaTec.Tests
             ImpactSystem.Instance.Tick(target);
             Assert.Empty(target.GetSkillStateInfo().GetAllImpact());
         }
+
+        [Fact]
+        public void PushedSkillStartsOnTheObjectNextTickAndABreakTaskInterruptsIt()
+        {
+            UserInfo user = new UserInfo(91);
+            SkillInfo skill = new SkillInfo(90201);
+            skill.Category = SkillCategory.kSkillA;
+            skill.ConfigData = new SkillLogicData();
+            skill.ConfigData.CastTime = 100f;
+            user.GetSkillStateInfo().AddSkill(skill);
+            user.SkillController = new SkillControl.UserSkillController(user, GfxModule.Skill.GfxSkillSystem.Instance);
+            user.SkillController.Init();
+
+            user.SkillController.PushSkill(SkillCategory.kSkillA, new Vector3(1, 0, 1));
+            Assert.Equal(0, GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(91));
+            user.SkillController.OnTick();
+            Assert.Equal(90201, GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(91));
+            user.SkillController.OnTick();
+            Assert.True(skill.IsSkillActivated);
+
+            user.SkillController.AddBreakSkillTask();
+            user.SkillController.OnTick();
+
+            Assert.True(skill.IsInterrupted);
+            Assert.False(skill.IsSkillActivated);
+            Assert.Equal(0, GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(91));
+        }
     }
 }

@@ -417,6 +417,11 @@ namespace MitaTec
             set { m_SceneContext = value; }
         }
 
+        /// <summary>
+        /// The character's skills being cast; set when the world creates the character.
+        /// </summary>
+        public SkillController SkillController;
+
         public TalentManager TalentManager
         {
             get { return m_TalentManager; }

@@ -536,5 +536,12 @@ namespace tal308mhj1ypFegKIhX {
                 MitaTec.LogSystem.Error(StringData.StringTable.Get(3792), ex.Message, ex.StackTrace);
             }
         }
+
+        /// <summary>
+        /// The room-server client, which stamps each lobby request with its sequence number.
+        /// </summary>
+        private MitaTec.NetworkSystem GetNetworkSystem() {
+            return MitaTec.NetworkSystem.Instance;
+        }
     }
 }

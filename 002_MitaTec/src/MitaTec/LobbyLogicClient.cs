@@ -24,10 +24,10 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_04", "corps", HandleCorpsRequest_04);
             GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_05", "corps", HandleCorpsRequest_05);
             GfxForLogicThread.EventForLogic.Subscribe<string>("corps_request_06", "corps", HandleCorpsRequest_06);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_07", "corps", HandleCorpsRequest_07);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_08", "corps", HandleCorpsRequest_08);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_09", "corps", HandleCorpsRequest_09);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, CorpsTitle, ulong>("corps_request_10", "corps", HandleCorpsRequest_10);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_07", "corps", RefuseCorpsClaimer);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_08", "corps", TransferCorps);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_09", "corps", KickoutCorpsMember);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, CorpsTitle, ulong>("corps_request_10", "corps", AppointCorpsTitle);
             GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_11", "corps", HandleCorpsRequest_11);
             GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_12", "corps", QueryCorpsInfo);
             GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_13", "corps", HandleCorpsRequest_13);
@@ -37,7 +37,7 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.EventForLogic.Subscribe<int>("corps_request_17", "corps", HandleCorpsRequest_17);
             GfxForLogicThread.EventForLogic.Subscribe<int>("corps_request_18", "corps", HandleCorpsRequest_18);
             GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_19", "corps", HandleCorpsRequest_19);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_20", "corps", HandleCorpsRequest_20);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_20", "corps", RequestCompoundMagic);
             GfxForLogicThread.EventForLogic.Subscribe("corps_request_21", "corps", HandleCorpsRequest_21);
             GfxForLogicThread.EventForLogic.Subscribe("corps_request_22", "corps", HandleCorpsRequest_22);
             GfxForLogicThread.EventForLogic.Subscribe("corps_request_23", "corps", HandleCorpsRequest_23);
@@ -472,5 +472,149 @@ namespace tal308mhj1ypFegKIhX
 			DateTime nowTime = DateTime.ParseExact(rsp.NowTime, @"HH:mm:ss", null);
 			GfxForLogicThread.PublishGfxEvent("Logic2UI_CorpsBattleInfo", "UI", rsp.Camp, rsp.BattleResult, rsp.Life, rsp.HpPercent, rsp.BattleState,rsp.UserState,rsp.IsSignedUp, rsp.WhiteTotalLife, rsp.BlackTotalLife, rsp.WaitMatchTime, nowTime, fightInfoList, whiteCorpsKillInfo, blackCorpsKillInfo);
 		}
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_01(string a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_01");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_02(ulong a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_02");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_03(ulong a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_03");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_04(ulong a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_04");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_05(ulong a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_05");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_06(string a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_06");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_11(int a, int b)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_11");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_13(int a, int b)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_13");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_14(string a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_14");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_15()
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_15");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_16()
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_16");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_17(int a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_17");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_18(int a)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_18");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_19(int a, int b)
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_19");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_21()
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_21");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_22()
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_22");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_23()
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_23");
+        }
+
+        /// <summary>
+        /// No request method matches this interface event: it is only logged.
+        /// </summary>
+        private void HandleCorpsRequest_24()
+        {
+            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_24");
+        }
     }
 }

@@ -983,6 +983,11 @@ namespace MitaTec
             get { return m_TitleStateInfo; }
         }
 
+        public EveryDayFirstPayActivity EveryDayFirstPayActivity
+        {
+            get { return m_EveryDayFirstPayActivity; }
+        }
+
         // 兑换商店
         public ExchangeShopConfig ExchangeShopConfig
         {
@@ -1230,6 +1235,7 @@ namespace MitaTec
         private ExpeditionPlayerInfo m_ExpeditionInfo = new ExpeditionPlayerInfo();
         private GrowthFundInfo m_GrowthFundInfo = new GrowthFundInfo();
         private TitleStateInfo m_TitleStateInfo = new TitleStateInfo();
+        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private ExchangeShopConfig m_ExchangeShopConfig;
         private Dictionary<int, ExchangeShop> m_ExchangeOriginalData = new Dictionary<int, ExchangeShop>();
         private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();

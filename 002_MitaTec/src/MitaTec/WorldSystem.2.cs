@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 
 using SyleDor;
-using LobbyLogic;
 
 
 namespace MitaTec
@@ -430,7 +429,7 @@ namespace MitaTec
             }
             else
             {
-                LobbyNetworkSystem.Instance.QuitRoom();
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.QuitRoom(true);
             }
         }
 
@@ -514,7 +513,7 @@ namespace MitaTec
                     // scenes.
                     if (IsFieldScene())
                     {
-                        LobbyNetworkSystem.Instance.RequestEnterField(true);
+                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.EnterField(m_CurSceneId, 0);
                         return;
                     }
                     ClientStorySystem.Instance.SendMessage("scene_start", 0);
@@ -575,7 +574,7 @@ namespace MitaTec
         internal void DisconnectAll()
         {
             NetworkSystem.Instance.Close();
-            LobbyNetworkSystem.Instance.Disconnect();
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Disconnect();
         }
 
         public void ReturnToLogin()
@@ -593,7 +592,7 @@ namespace MitaTec
                 // The battle link is quit first, then the lobby link is dropped, and only then is
                 // the UI told to show login. Any exception is logged and the UI event is not sent.
                 NetworkSystem.Instance.QuitBattle(false);
-                LobbyNetworkSystem.Instance.Disconnect();
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Disconnect();
                 GfxForLogicThread.PublishGfxEvent("UI.Login.ReturnToLogin", "");
             }
             catch (System.Exception ex)

@@ -8,13 +8,6 @@ using Xunit;
 
 namespace MitaTec.Tests
 {
-    // The tables are read through shared static readers: these tests run alone.
-    [CollectionDefinition("World", DisableParallelization = true)]
-    public class WorldCollection
-    {
-    }
-
-    [Collection("World")]
     public class WorldTests
     {
         private static string DataFolder()
@@ -193,6 +186,37 @@ namespace MitaTec.Tests
 
             space.RemoveObj(near.SpaceObject);
             Assert.Same(far, space.GetObjectInCircle(new Vector3(10, 0, 10), 2f)[0].RealObject);
+        }
+
+        [Fact]
+        public void NpcPlacedFromASceneUnitStandsInTheSpaceUntilRemoved()
+        {
+            SceneContextInfo context = new SceneContextInfo();
+            NpcManager npcs = new NpcManager(16);
+            context.NpcManager = npcs;
+            context.SpatialSystem = new SpatialSystem();
+            npcs.SetSceneContext(context);
+
+            Data_Unit unit = new Data_Unit();
+            unit.m_Id = 7;
+            unit.m_LinkId = 1001;
+            unit.m_CampId = 2;
+            unit.m_Pos = new Vector3(20, 0, 30);
+            NpcInfo npc = context.AddNpc(unit);
+            Assert.NotNull(npc);
+            Assert.Equal(7, npc.GetUnitId());
+            Assert.Equal(2, npc.GetCampId());
+            Assert.Same(npc, npcs.GetNpcInfoByUnitId(7));
+            Assert.Same(npc, context.GetCharacterInfoById(npc.GetId()));
+            Assert.Same(npc, context.SpatialSystem.GetObjectInCircle(new Vector3(20, 0, 31), 2f)[0].RealObject);
+
+            // The next npc takes the next id; an id in use is refused.
+            Assert.Equal(npc.GetId() + 1, npcs.AddNpc(unit).GetId());
+            Assert.Null(npcs.AddNpc(npc.GetId(), unit));
+
+            npcs.RemoveNpc(npc.GetId());
+            Assert.Null(npcs.GetNpcInfo(npc.GetId()));
+            Assert.Single(context.SpatialSystem.GetObjectInCircle(new Vector3(20, 0, 31), 2f));
         }
 
         [Fact]

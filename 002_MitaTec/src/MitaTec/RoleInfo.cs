@@ -991,11 +991,6 @@ namespace MitaTec
             get { return m_PromotionShop; }
         }
 
-        public EveryDayFirstPayActivity EveryDayFirstPayActivity
-        {
-            get { return m_EveryDayFirstPayActivity; }
-        }
-
         public GrowthFundInfo GrowthFundInfo
         {
             get { return m_GrowthFundInfo; }
@@ -1004,11 +999,6 @@ namespace MitaTec
         public TitleStateInfo TitleStateInfo
         {
             get { return m_TitleStateInfo; }
-        }
-
-        public EveryDayFirstPayActivity EveryDayFirstPayActivity
-        {
-            get { return m_EveryDayFirstPayActivity; }
         }
 
         // 兑换商店
@@ -1257,10 +1247,8 @@ namespace MitaTec
         private long m_ActionFlag;
         private ExpeditionPlayerInfo m_ExpeditionInfo = new ExpeditionPlayerInfo();
         private PromotionShopInfo m_PromotionShop = new PromotionShopInfo();
-        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private GrowthFundInfo m_GrowthFundInfo = new GrowthFundInfo();
         private TitleStateInfo m_TitleStateInfo = new TitleStateInfo();
-        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private ExchangeShopConfig m_ExchangeShopConfig;
         private Dictionary<int, ExchangeShop> m_ExchangeOriginalData = new Dictionary<int, ExchangeShop>();
         private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();

@@ -33,6 +33,8 @@ namespace MitaTec
         public string Progress
         {
             get { return m_Param0 + "/" + m_Param1; }
+            // Read back in the "done/total" form the getter writes; other text throws.
+            set { string[] parts = value.Split('/'); m_Param0 = int.Parse(parts[0]); m_Param1 = int.Parse(parts[1]); }
         }
 
         private int m_MissionId;

@@ -1254,7 +1254,6 @@ namespace MitaTec
         private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();
         private PartnerCombatInfo m_PartnerCombat = new PartnerCombatInfo();
         private PaymentRebateInfo m_PaymentRebate = new PaymentRebateInfo();
-        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private Dictionary<int, MpveAwardInfo> m_MpveAward = new Dictionary<int, MpveAwardInfo>();
     }
 }

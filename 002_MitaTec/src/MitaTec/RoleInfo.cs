@@ -1247,6 +1247,7 @@ namespace MitaTec
         private long m_ActionFlag;
         private ExpeditionPlayerInfo m_ExpeditionInfo = new ExpeditionPlayerInfo();
         private PromotionShopInfo m_PromotionShop = new PromotionShopInfo();
+        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private GrowthFundInfo m_GrowthFundInfo = new GrowthFundInfo();
         private TitleStateInfo m_TitleStateInfo = new TitleStateInfo();
         private ExchangeShopConfig m_ExchangeShopConfig;

@@ -231,5 +231,23 @@ RegisterMsgHandler(JsonMessageID.RefineEquip, typeof(Msg_LC_RefineEquip), new Me
 			// handler that matches the delegate.
 			RegisterMsgHandler(JsonMessageID.HasNewPpvpRecord, typeof(Msg_LC_HasNewPpvpRecord), new Messaging.MessageHandler(HandleHasNewPpvpRecord));
 		}
+
+		private void HandleSyncStamina(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_SyncStamina msg = message.ProtoData as SyleDor.Msg_LC_SyncStamina;
+			if (msg != null && MitaTec.LobbyClient.Instance.CurrentRole != null)
+			{
+				MitaTec.LobbyClient.Instance.CurrentRole.CurStamina = msg.m_Stamina;
+			}
+		}
+
+		private void HandleUserLevelup(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_UserLevelup msg = message.ProtoData as SyleDor.Msg_LC_UserLevelup;
+			if (msg != null && MitaTec.LobbyClient.Instance.CurrentRole != null)
+			{
+				MitaTec.LobbyClient.Instance.CurrentRole.Level = msg.m_UserLevel;
+			}
+		}
 	}
 }

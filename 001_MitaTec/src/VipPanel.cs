@@ -582,7 +582,7 @@ public class VipPanel : UIBase
         RoleInfo role = LobbyClient.Instance.CurrentRole;
         int heroId = role.HeroId;
 
-        vipCf.GetRewardItemByHeroId(heroId, ref itemID, ref itemNum);
+        vipCf.GetRewardItemByHeroId(heroId, out itemID, out itemNum);
 
         for (int i = 0; i < itemID.Count; i++)
         {

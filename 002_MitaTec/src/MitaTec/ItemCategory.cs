@@ -23,6 +23,9 @@ namespace MitaTec
         kPartnerMaterial = 6,   //伙伴突破材料
         kPartner = 7,           // 伙伴
         KMagicStone = 8,            //魔石
+        // 天赋卡界面的叫法：天赋卡，卡魂（没有阶段属性、只显示描述的材料卡）
+        TALENT = kTalentCard,
+        SOUL = kTalentMaterial,
     }
 
 }

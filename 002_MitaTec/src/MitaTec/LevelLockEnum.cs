@@ -19,5 +19,14 @@ namespace MitaTec
         MobaHell = 27,
         
         Auction = 34,
+
+        // The trial intro names the hard and hell locks by mode: defense (platform), siege
+        // (moba) and monster slaughter (attempt).
+        StrongholdDefense_1 = PlatformHard,
+        StrongholdDefense_2 = PlatformHell,
+        StrongholdAttack_1 = MobaHard,
+        StrongholdAttack_2 = MobaHell,
+        MonsterSlaughter_1 = AttemptHard,
+        MonsterSlaughter_2 = AttemptHell,
     }
 }

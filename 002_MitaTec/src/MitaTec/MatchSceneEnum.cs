@@ -87,7 +87,6 @@ namespace MitaTec
         MSE_KFFB = Moba,
         MatchScene_MPVR = MPVP,
         Match_Type_Partner = Partner,
-        EMATCH_TYPE_TalentDungeon = TalentDungeon,
         Trial = Loot,
     }
 }

@@ -991,11 +991,6 @@ namespace MitaTec
             get { return m_PromotionShop; }
         }
 
-        public EveryDayFirstPayActivity EveryDayFirstPayActivity
-        {
-            get { return m_EveryDayFirstPayActivity; }
-        }
-
         public GrowthFundInfo GrowthFundInfo
         {
             get { return m_GrowthFundInfo; }
@@ -1260,7 +1255,6 @@ namespace MitaTec
         private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();
         private PartnerCombatInfo m_PartnerCombat = new PartnerCombatInfo();
         private PaymentRebateInfo m_PaymentRebate = new PaymentRebateInfo();
-        private EveryDayFirstPayActivity m_EveryDayFirstPayActivity = new EveryDayFirstPayActivity();
         private Dictionary<int, MpveAwardInfo> m_MpveAward = new Dictionary<int, MpveAwardInfo>();
     }
 }

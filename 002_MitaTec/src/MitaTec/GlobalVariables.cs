@@ -63,6 +63,59 @@ namespace MitaTec
         /// </summary>
         public long ShopMask = 0;
 
+        /// <summary>
+        /// 当前场景的单位表，场景加载时记下；按阵营找单位用它
+        /// </summary>
+        public Data_Scene CurSceneData = null;
+
+        /// <summary>
+        /// 阵营的主角单位：场景单位表里该阵营的第一个单位，没有时为0
+        /// </summary>
+        public static int GetUnitIdByCampId(int campId)
+        {
+            Data_Scene scene = s_Instance.CurSceneData;
+            if (null != scene)
+            {
+                foreach (System.Collections.Generic.KeyValuePair<int, object> pair in scene.m_UnitMgr.GetData())
+                {
+                    Data_Unit unit = pair.Value as Data_Unit;
+                    if (null != unit && unit.m_CampId == campId)
+                    {
+                        return unit.m_Id;
+                    }
+                }
+            }
+            return 0;
+        }
+        /// <summary>
+        /// 阵营的伙伴单位：该阵营主角单位之后的单位，按表里的顺序
+        /// </summary>
+        public static System.Collections.Generic.List<int> GetPartnersUnitByCampId(int campId)
+        {
+            System.Collections.Generic.List<int> ids = new System.Collections.Generic.List<int>();
+            Data_Scene scene = s_Instance.CurSceneData;
+            if (null != scene)
+            {
+                bool isFirst = true;
+                foreach (System.Collections.Generic.KeyValuePair<int, object> pair in scene.m_UnitMgr.GetData())
+                {
+                    Data_Unit unit = pair.Value as Data_Unit;
+                    if (null != unit && unit.m_CampId == campId)
+                    {
+                        if (isFirst)
+                        {
+                            isFirst = false;
+                        }
+                        else
+                        {
+                            ids.Add(unit.m_Id);
+                        }
+                    }
+                }
+            }
+            return ids;
+        }
+
         public static GlobalVariables Instance
         {
             get { return s_Instance; }

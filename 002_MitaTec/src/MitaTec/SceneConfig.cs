@@ -26,6 +26,8 @@ namespace MitaTec
         /// <summary>场景资源 id，同一资源的场景共用 MapDataProvider</summary>
         public int m_SceneResId = 0;
         public string m_SceneLogicFile = "";
+        /// <summary>场景逻辑的剧情脚本文件</summary>
+        public List<string> m_LogicDslFile;
         public string m_UnitFile = "";
         public string m_BlockInfoFile = "";
         public string m_ObstacleFile = "";
@@ -50,6 +52,7 @@ namespace MitaTec
             m_RelatedMainCity = DBCUtil.ExtractNumericList<int>(node, "RelatedMainCity", null);
             m_SceneResId = DBCUtil.ExtractNumeric<int>(node, "SceneResId", 0);
             m_SceneLogicFile = DBCUtil.ExtractString(node, "SceneLogicFile", "");
+            m_LogicDslFile = DBCUtil.ExtractStringList(node, "LogicDslFile", null);
             m_UnitFile = DBCUtil.ExtractString(node, "UnitFile", "");
             m_BlockInfoFile = DBCUtil.ExtractString(node, "BlockInfoFile", "");
             m_ObstacleFile = DBCUtil.ExtractString(node, "ObstacleFile", "");

@@ -61,6 +61,7 @@ namespace hyKVlS1zWGNUAwyPND1
             {
                 LogSystem.Error("scene {0} has no SceneConfig row", resId);
             }
+            GlobalVariables.Instance.CurSceneData = m_SceneData;
             m_IsLoading = false;
         }
 

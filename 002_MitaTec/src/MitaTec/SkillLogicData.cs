@@ -24,6 +24,10 @@ namespace MitaTec
         public float CastTime = 0f;
         public float NextInputTime = 0f;
         public float LockInputTime = 0f;
+        public float SkillRangeMin = 0f;
+        public float SkillRangeMax = 0f;
+        public int CostEnergy = 0;
+        public int ActivateLevel = 0;
         public ShowSkillTypeEnum ShowSkillType;
         public SkillCategory Category;
 
@@ -43,6 +47,10 @@ namespace MitaTec
             CastTime = DBCUtil.ExtractNumeric<float>(node, "CastTime", 0f);
             NextInputTime = DBCUtil.ExtractNumeric<float>(node, "NextInputTime", 0f);
             LockInputTime = DBCUtil.ExtractNumeric<float>(node, "LockInputTime", 0f);
+            SkillRangeMin = DBCUtil.ExtractNumeric<float>(node, "SkillRangeMin", 0f);
+            SkillRangeMax = DBCUtil.ExtractNumeric<float>(node, "SkillRangeMax", 0f);
+            CostEnergy = DBCUtil.ExtractNumeric<int>(node, "CostEnergy", 0);
+            ActivateLevel = DBCUtil.ExtractNumeric<int>(node, "ActivateLevel", 0);
             AfterCollect();
             return true;
         }
@@ -64,6 +72,10 @@ namespace MitaTec
             CastTime = DBCUtil.ExtractFloat(table, record.CastTimeValue, 0f);
             NextInputTime = DBCUtil.ExtractFloat(table, record.NextInputTimeValue, 0f);
             LockInputTime = DBCUtil.ExtractFloat(table, record.LockInputTimeValue, 0f);
+            SkillRangeMin = DBCUtil.ExtractFloat(table, record.SkillRangeMinValue, 0f);
+            SkillRangeMax = DBCUtil.ExtractFloat(table, record.SkillRangeMaxValue, 0f);
+            CostEnergy = DBCUtil.ExtractInt(table, record.CostEnergyValue, 0);
+            ActivateLevel = DBCUtil.ExtractInt(table, record.ActivateLevelValue, 0);
             AfterCollect();
             return true;
         }
@@ -85,6 +97,10 @@ namespace MitaTec
             record.CastTimeValue = DBCUtil.SetValue(table, CastTime, 0f);
             record.NextInputTimeValue = DBCUtil.SetValue(table, NextInputTime, 0f);
             record.LockInputTimeValue = DBCUtil.SetValue(table, LockInputTime, 0f);
+            record.SkillRangeMinValue = DBCUtil.SetValue(table, SkillRangeMin, 0f);
+            record.SkillRangeMaxValue = DBCUtil.SetValue(table, SkillRangeMax, 0f);
+            record.CostEnergyValue = DBCUtil.SetValue(table, CostEnergy, 0);
+            record.ActivateLevelValue = DBCUtil.SetValue(table, ActivateLevel, 0);
             table.Records.Add(GetBytes(record));
         }
 
@@ -119,6 +135,10 @@ namespace MitaTec
             internal int CastTimeValue;
             internal int NextInputTimeValue;
             internal int LockInputTimeValue;
+            internal int SkillRangeMinValue;
+            internal int SkillRangeMaxValue;
+            internal int CostEnergyValue;
+            internal int ActivateLevelValue;
         }
 
         private static unsafe SkillLogicDataRecord GetRecord(BinaryTable table, int index)

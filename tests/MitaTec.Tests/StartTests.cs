@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using MitaTec;
 using UnityEngine;
@@ -108,6 +109,38 @@ namespace MitaTec.Tests
             {
                 EngineLoop.ScenesPath = null;
                 Directory.Delete(dir, true);
+            }
+        }
+        [Fact]
+        public void GameEventsWaitForTheSdkToBeReadyThenReachTheAndroidSdk()
+        {
+            EngineLoop.Reset();
+            List<string> calls = new List<string>();
+            AndroidJavaBridge.OnCallStatic = (cls, method, args, ret) =>
+            {
+                calls.Add(method + ":" + string.Join(",", args));
+                return null;
+            };
+            try
+            {
+                GameObject root = new GameObject("GfxGameRoot");
+                root.AddComponent<GameLogic>();
+                root.AddComponent<PRIBEVIAConnector>();
+                EngineLoop.RunFrame(0.033f);           // the connector's Start creates the Android wrapper and starts the SDK
+                Assert.NotEmpty(calls);
+
+                calls.Clear();
+                NormLog.Instance.CanPush = false;
+                NormLog.Instance.Record(GameEventCode.PlayerCG);
+                Assert.Empty(calls);                    // held until the SDK says it can take events
+                GameLogic.BeginPushGameevent();
+                NormLog.Instance.Record(GameEventCode.CheckUpdate);
+                Assert.Equal(new[] { "jniCall:mbiGameEvent," + (int)GameEventCode.PlayerCG, "jniCall:mbiGameEvent," + (int)GameEventCode.CheckUpdate }, calls);
+            }
+            finally
+            {
+                AndroidJavaBridge.OnCallStatic = null;
+                NormLog.Instance.CanPush = false;
             }
         }
     }

@@ -12,7 +12,6 @@ namespace MitaTec
     {
         private static GameLogic s_Instance;
         private static bool s_IsInitSDKOver = false;
-        private static bool s_IsPushGameevent = false;
         private static string s_DeviceName = string.Empty;
         private static bool s_IsNeedRestart = false;
 
@@ -23,10 +22,6 @@ namespace MitaTec
         public static bool IsInitSDKOver
         {
             get { return s_IsInitSDKOver; }
-        }
-        public static bool IsPushGameevent
-        {
-            get { return s_IsPushGameevent; }
         }
         public static string DeviceName
         {
@@ -44,11 +39,11 @@ namespace MitaTec
             }
         }
         /// <summary>
-        /// 平台的游戏事件统计已就绪，之后记录的游戏事件可以发出。
+        /// 平台的游戏事件统计已就绪：之后记录的游戏事件发给平台，之前记下的随下一次记录一起发出。
         /// </summary>
         public static void BeginPushGameevent()
         {
-            s_IsPushGameevent = true;
+            NormLog.Instance.CanPush = true;
             LogSystem.Info("GameLogic.BeginPushGameevent");
         }
         public static void SetDeviceName(string name)

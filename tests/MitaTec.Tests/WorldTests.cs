@@ -97,6 +97,40 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// The camp's hero unit is the first unit of that camp in the scene's unit table, its
+        /// partners the ones after it; the table is the one of the scene loaded last.
+        /// </summary>
+        [Fact]
+        public void CampUnitsComeFromTheUnitTableOfTheLoadedScene()
+        {
+            string home = HomePath.CurHomePath;
+            string dir = Path.Combine(Path.GetTempPath(), "w2camp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Config"));
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "Config", "Scene.xml"),
+                    "Id\tType\tSubType\tSceneResId\tUnitFile\n77\t1\t0\t77\tConfig/Units.txt\n");
+                File.WriteAllText(Path.Combine(dir, "Config", "Units.txt"),
+                    "Id\tLinkId\tCampId\tPos\tRotAngle\n20\t5\t2\t1,0,1\t0\n10\t1\t1\t2,0,2\t0\n11\t2\t1\t3,0,3\t0\n12\t3\t1\t4,0,4\t0\n");
+                HomePath.CurHomePath = dir;
+                SceneConfigProvider.Instance.Load("Config/Scene.xml");
+                hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK scene = new hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK();
+                scene.H7gWfwXc7R(77);
+
+                Assert.Equal(10, GlobalVariables.GetUnitIdByCampId(1));
+                Assert.Equal(20, GlobalVariables.GetUnitIdByCampId(2));
+                Assert.Equal(0, GlobalVariables.GetUnitIdByCampId(3));
+                Assert.Equal(new List<int> { 11, 12 }, GlobalVariables.GetPartnersUnitByCampId(1));
+                Assert.Empty(GlobalVariables.GetPartnersUnitByCampId(2));
+            }
+            finally
+            {
+                HomePath.CurHomePath = home;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
         /// A 10 by 10 block map with a wall down column 5 open only at the last row.
         /// </summary>
         private static string WriteWalledMap(string dir)

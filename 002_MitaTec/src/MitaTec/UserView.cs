@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace MitaTec
 {
     /// <summary>
@@ -11,8 +13,26 @@ namespace MitaTec
         //表现对象还在且可见时才能切换镜头状态
         public bool UpdateCameraState()
         {
-            UnityEngine.GameObject obj = Actor;
+            GameObject obj = Actor;
             return null != obj && obj.activeSelf;
         }
+        //目标方向指示：挂在表现对象下，dir为朝向（弧度），type为指示的种类（0：敌人已清空），表现层无模型时不区分
+        public void ShowTargetPosDir(bool show, float dir, int type)
+        {
+            GameObject obj = Actor;
+            if (null == obj)
+                return;
+            Transform indicator = obj.transform.Find(c_TargetPosDir);
+            if (null == indicator) {
+                if (!show)
+                    return;
+                GameObject child = new GameObject(c_TargetPosDir);
+                child.transform.parent = obj.transform;
+                indicator = child.transform;
+            }
+            indicator.gameObject.SetActive(show);
+            indicator.localRotation = Quaternion.Euler(0, dir * Mathf.Rad2Deg, 0);
+        }
+        private const string c_TargetPosDir = "TargetPosDir";
     }
 }

@@ -37,7 +37,7 @@ namespace ClientHandlers {
 					controlled.GetMovementStateInfo().IsMoving = false;
 				}
 				if (controller != null) {
-					UserViews.UserView controllerView = GfxEntityManager.GetInstance().GetUserView(message.controller_id);
+					MitaTec.UserView controllerView = GfxEntityManager.GetInstance().GetUserView(message.controller_id);
 					if (controllerView != null) {
 						controllerView.Visible = true;
 						MitaTec.LogSystem.Info(ProtectedStrings.Get(46110), new object[]{controller.GetId(), controller.GetLinkId(), controller.GetMovementStateInfo().GetPosition3D().ToString()});

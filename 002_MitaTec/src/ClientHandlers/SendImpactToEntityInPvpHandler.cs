@@ -26,7 +26,7 @@ namespace ClientHandlers {
 			Vector3 targetPos = Vector3.Zero;
 			MitaTec.ProtoHelper.DecodePosition3D(message.target_pos, out targetPos.X, out targetPos.Y, out targetPos.Z);
 			float targetDir = MitaTec.ProtoHelper.DecodeFloat(message.target_dir);
-			CharacterViews.CharacterView targetView = GfxEntityManager.GetInstance().GetCharacterView(target.GetId());
+			MitaTec.CharacterView targetView = GfxEntityManager.GetInstance().GetCharacterView(target.GetId());
 			if (targetView != null) {
 				// Only heights above 100 are trusted. Grabbed targets keep their local height
 				// because the grab itself positions them.
@@ -35,12 +35,12 @@ namespace ClientHandlers {
 					// Re-read the full position so that only Y comes from the message, while X and
 					// Z stay local, before pushing it to the view.
 					targetPos = target.GetMovementStateInfo().GetPosition3D();
-					MitaTec.GfxForLogicThread.UpdateGameObjectLocalPosition(targetView.GetActorId(), targetPos.X, targetPos.Y, targetPos.Z);
+					MitaTec.GfxForLogicThread.UpdateGameObjectLocalPosition(targetView.GetGfxID(), targetPos.X, targetPos.Y, targetPos.Z);
 				}
 				// Facing is applied to both logic and view whenever a view exists, even when the
 				// height was not taken.
 				target.GetMovementStateInfo().SetFaceDir(targetDir);
-				MitaTec.GfxForLogicThread.UpdateGameObjectLocalRotateY(targetView.GetActorId(), targetDir);
+				MitaTec.GfxForLogicThread.UpdateGameObjectLocalRotateY(targetView.GetGfxID(), targetDir);
 			}
 			Vector3 senderPos = Vector3.Zero;
 			MitaTec.ProtoHelper.DecodePosition3D(message.sender_pos, out senderPos.X, out senderPos.Y, out senderPos.Z);

@@ -14,11 +14,11 @@ namespace ClientHandlers {
 				int impactId = MitaTec.SkillConfigProvider.Instance.ImpactIndex2Id(message.impact_index_id);
 				MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.SceneInfo.GetCharacterInfoById(message.target_id);
 				if (target != null) {
-					CharacterViews.CharacterView targetView = GfxEntityManager.GetInstance().GetCharacterView(target.GetId());
+					MitaTec.CharacterView targetView = GfxEntityManager.GetInstance().GetCharacterView(target.GetId());
 					if (targetView != null) {
 						// Queued onto the graphics side rather than called directly, since this
 						// runs on the logic thread.
-						MitaTec.GfxForLogicThread.QueueGfxAction<int, int>(new MitaTec.MyAction<int, int>(GfxModule.Impact.GfxImpactSystem.Instance.StopGfxImpact), targetView.GetActorId(), impactId);
+						MitaTec.GfxForLogicThread.QueueGfxAction<int, int>(new MitaTec.MyAction<int, int>(GfxModule.Impact.GfxImpactSystem.Instance.StopGfxImpact), targetView.GetGfxID(), impactId);
 					}
 				}
 			}

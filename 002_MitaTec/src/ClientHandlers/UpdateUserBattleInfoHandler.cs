@@ -235,7 +235,7 @@ namespace ClientHandlers {
 				character.SetDressedFashion(fashion, (MitaTec.FashionInfo.EnumFashionIndex)fashionIndex, false, false);
 				character.SetDressedFashionShowHide((MitaTec.FashionInfo.EnumFashionIndex)fashionIndex, isHide);
 			}
-			UserViews.UserView userView = GfxEntityManager.GetInstance().GetUserView(character.GetId());
+			MitaTec.UserView userView = GfxEntityManager.GetInstance().GetUserView(character.GetId());
 			if (userView != null) {
 				userView.RefreshEquipment();
 				userView.RefreshFashion();

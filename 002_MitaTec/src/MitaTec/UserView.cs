@@ -10,6 +10,22 @@ namespace MitaTec
         public UserView(int id) : base(id)
         {
         }
+        //表现对象的显隐
+        public bool Visible
+        {
+            get
+            {
+                GameObject obj = Actor;
+                return null != obj && obj.activeSelf;
+            }
+            set
+            {
+                GameObject obj = Actor;
+                if (null != obj) {
+                    obj.SetActive(value);
+                }
+            }
+        }
         //表现对象还在且可见时才能切换镜头状态
         public bool UpdateCameraState()
         {

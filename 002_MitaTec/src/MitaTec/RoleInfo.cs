@@ -980,6 +980,12 @@ namespace MitaTec
             get { return m_EveryDayFirstPayActivity; }
         }
 
+        // 挂机经验与多人副本宝箱
+        public AFKReward AFKRewardInfo
+        {
+            get { return m_AFKRewardInfo; }
+        }
+
         // 多人副本奖励，按场景类型
         public Dictionary<int, MpveAwardInfo> MpveAward
         {
@@ -1255,6 +1261,7 @@ namespace MitaTec
         private MissionStateInfo m_MissionStateInfo = new MissionStateInfo();
         private PartnerCombatInfo m_PartnerCombat = new PartnerCombatInfo();
         private PaymentRebateInfo m_PaymentRebate = new PaymentRebateInfo();
+        private AFKReward m_AFKRewardInfo = new AFKReward();
         private Dictionary<int, MpveAwardInfo> m_MpveAward = new Dictionary<int, MpveAwardInfo>();
     }
 }

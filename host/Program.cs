@@ -41,8 +41,12 @@ namespace MitaTec.Host
             Directory.CreateDirectory(Application.persistentDataPath);
             Directory.CreateDirectory(Application.temporaryCachePath);
 
+            // The device's platform SDK, which the game reaches through AndroidJavaClass.
+            PlatformSdk.Install();
+
             GameObject root = new GameObject("GfxGameRoot");
             root.AddComponent<GameLogic>();
+            root.AddComponent<PRIBEVIAConnector>();
 
             Stopwatch clock = Stopwatch.StartNew();
             int frame = 0;

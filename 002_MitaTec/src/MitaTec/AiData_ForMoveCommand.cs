@@ -12,5 +12,13 @@ namespace MitaTec
         public int Index;
         public float EstimateFinishTime;
         public bool IsFinish;
+
+        public AiData_ForMoveCommand()
+        {
+        }
+        public AiData_ForMoveCommand(List<Vector3> wayPoints)
+        {
+            WayPoints = wayPoints;
+        }
     }
 }

@@ -15,6 +15,11 @@ namespace MitaTec
         {
             return m_GfxID;
         }
+        //表现层对象id
+        public int GetActor()
+        {
+            return m_GfxID;
+        }
         public GameObject Actor
         {
             get { return LogicForGfxThread.GetGameObject(m_GfxID); }

@@ -30,6 +30,12 @@ namespace MitaTec
                 }
             }
         }
+        //表现层正在驱动角色移动（此时松开摇杆不打断移动）
+        public bool IsGfxMoveControl
+        {
+            get { return m_IsGfxMoveControl; }
+            set { m_IsGfxMoveControl = value; }
+        }
         //重新播放对象上的当前动作
         public void UpdateAnim()
         {
@@ -53,5 +59,6 @@ namespace MitaTec
 
         private int m_ActorId;
         private GameObject m_GameObject;
+        private bool m_IsGfxMoveControl = false;
     }
 }

@@ -516,6 +516,18 @@ namespace MitaTec
                 m_IsJoystickControl = true;
             }
         }
+        /// <summary>
+        /// 服务器纠正的位置（移动遇到阻挡后）：逻辑位置与表现层对象都移到(x, z)，高度不变。
+        /// </summary>
+        internal void RespondResultPosition(float x, float z)
+        {
+            UserInfo user = WorldSystem.Instance.GetLocalUserInfo();
+            if (user != null)
+            {
+                user.GetMovementStateInfo().SetPosition2D(x, z);
+                GfxForLogicThread.UpdateGameObjectLocalPosition2D(user.GetId(), x, z);
+            }
+        }
         internal void PathToTarget(Vector3 target)
         {
             var user = WorldSystem.Instance.GetLocalUserInfo();

@@ -117,6 +117,11 @@ namespace MitaTec
         /// <summary>
         /// On the next tick a moving player breaks the skill being cast.
         /// </summary>
+        //技能的操作方式；树里没有切换操作方式的调用者，技能由触摸手势驱动
+        public SkillControlMode GetSkillControlMode()
+        {
+            return m_SkillControlMode;
+        }
         public void AddBreakSkillTask()
         {
             m_IsBreakSkillTask = true;
@@ -209,5 +214,6 @@ namespace MitaTec
         private Vector3 m_TargetPos;
         private bool m_IsBreakSkillTask;
         private long m_ChangeFormTimingSkillTime;
+        private SkillControlMode m_SkillControlMode = SkillControlMode.kTouch;
     }
 }

@@ -157,10 +157,10 @@ namespace MitaTec
                 CharacterInfo tempCharacterInfo = GetCharacter(passSceneId);
                 if (null != tempCharacterInfo)
                 {
-                    InternalCharacterInfo tempInternalCharacterInfo = GameLogicAPI.Instance.GetCharactersOwnId(tempCharacterInfo.GetId());
+                    CharacterInfo tempInternalCharacterInfo = GetCharacter(tempCharacterInfo.GetId());
                     if (null != tempInternalCharacterInfo)
                     {
-                        GfxForLogicThread.PublishGfxEvent("UI.Battle.SettleResultEvent", "", new object[] { tempInternalCharacterInfo.GetCamp() });   
+                        GfxForLogicThread.PublishGfxEvent("UI.Battle.SettleResultEvent", "", new object[] { tempInternalCharacterInfo.GetCampId() });   
                     }
                 }
             }

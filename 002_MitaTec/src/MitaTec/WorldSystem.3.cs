@@ -58,7 +58,7 @@ namespace MitaTec
                     // Keep the 1..10 range in step with whatever that call expects.
                     for (int i = 1; i <= 10; ++i)
                         V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().UowOKI1trO(i, new string[0]);
-                    PlayerControl.Instance.JwATHiWsPI();
+                    PlayerControl.Instance.Reset();
                     O3uWvcwnAG = false;
                     AgPW3om4SE = false;
                     WhbWDXipZh = false;

@@ -79,7 +79,7 @@ namespace MitaTec
             Data_Unit data = GetRunningSceneLogicData().GetDataTable().GetUnit(unitId);
             if (data != null)
             {
-                SimpleAnimation animation = AimObjectManager.GetInstance().GetAimObjectById(info.GetId()) as SimpleAnimation;
+                NpcActor animation = GameActorManager.Instance.GetNpcActor(info.GetId());
                 if (animation != null)
                 {
                     animation.OverrideIdleAnimations(data.m_IdleAnims);
@@ -91,7 +91,7 @@ namespace MitaTec
         {
             if (m_PlayerSelf != null)
             {
-                AimObjectManager.GetInstance().CreateAimObject(m_PlayerSelfId);
+                GameActorManager.Instance.CreateEntity(m_PlayerSelfId);
                 CreateFxList(m_PlayerSelfId);
             }
         }
@@ -201,10 +201,10 @@ namespace MitaTec
             if (currentRole.LastMainCityId == L33u5KG758.ResId && m_PlayerSelf != null)
             {
                 m_PlayerSelf.GetMovementStateInfo().SetPosition(currentRole.LastPositionInMainCity);
-                AimObject aimObject = AimObjectManager.GetInstance().GetAimObjectById(m_PlayerSelfId);
+                GameActor aimObject = GameActorManager.Instance.GetActor(m_PlayerSelfId);
                 if (aimObject != null)
                 {
-                    GfxForLogicThread.UpdateGameObjectLocalPosition2D(aimObject.GetAimObjectPawn(), currentRole.LastPositionInMainCity.X, currentRole.LastPositionInMainCity.Z);
+                    GfxForLogicThread.UpdateGameObjectLocalPosition2D(aimObject.ActorId(), currentRole.LastPositionInMainCity.X, currentRole.LastPositionInMainCity.Z);
                 }
             }
         }
@@ -578,10 +578,10 @@ namespace MitaTec
                 {
                     if (!userInfo.IsUnderControl() && !userInfo.GetSkillStateInfo().IsSkillActivated())
                     {
-                        AimObject aimObject = AimObjectManager.GetInstance().GetAimObjectById(userInfo.GetId());
+                        GameActor aimObject = GameActorManager.Instance.GetActor(userInfo.GetId());
                         if (aimObject != null)
                         {
-                            GfxForLogicThread.QueueGfxAction(GfxImpactSystem.Instance.Pull2Ground, aimObject.GetAimObjectPawn());
+                            GfxForLogicThread.QueueGfxAction(GfxImpactSystem.Instance.Pull2Ground, aimObject.ActorId());
                         }
                     }
                 }

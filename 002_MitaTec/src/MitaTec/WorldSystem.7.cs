@@ -30,7 +30,7 @@ namespace MitaTec
 
                 // The view may already be gone, so the layer change is skipped when no view
                 // exists.
-                CharacterView npcView = NpcStateManager.Instance.GetCharacterView(npcInfo.GetId());
+                CharacterView npcView = GfxEntities.GfxEntityManager.GetInstance().GetCharacterView(npcInfo.GetId());
                 if (npcView != null)
                 {
                     GfxForLogicThread.SetLayer(npcView.GetActor(), GFDef.strcmp(42538));
@@ -324,7 +324,7 @@ namespace MitaTec
                 // The drop's type, look and value travel to the pickup AI through AiDatas.
                 dropOut.GetAiStateInfo().AiDatas.AddData(data);
                 dropOut.SetModel(model);
-                NpcStateManager.Instance.UpdateNpcState(dropOut.GetId());
+                euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(dropOut.GetId());
             }
         }
 
@@ -547,9 +547,9 @@ namespace MitaTec
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit); 
                 if (npcInfo != null)
                 {
-                    npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                    npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                     npcInfo.SkillController.Init();
-                    NpcStateManager.Instance.UpdateNpcState(npcInfo.GetId());
+                    euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
                     SetNpcLifeTimeMs(npcInfo, unitId);
                     npcId = npcInfo.GetId();
                 }
@@ -582,9 +582,9 @@ namespace MitaTec
                 if (npcInfo != null)
                 {
                     npcInfo.GetMovementStateInfo().SetPosition(cPos);
-                    npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                    npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                     npcInfo.SkillController.Init();
-                    NpcStateManager.Instance.UpdateNpcState(npcInfo.GetId());
+                    euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
                     SetNpcLifeTimeMs(npcInfo, unitId);
                     npcId = npcInfo.GetId();
                 }
@@ -606,9 +606,9 @@ namespace MitaTec
                 {
                     npcInfo.GetMovementStateInfo().SetPosition(x, y, z);
                     npcInfo.GetMovementStateInfo().SetFaceDir(fDir);
-                    npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                    npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                     npcInfo.SkillController.Init();
-                    NpcStateManager.Instance.UpdateNpcState(npcInfo.GetId());
+                    euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
                     npcId = npcInfo.GetId();
                 }
             }
@@ -628,7 +628,7 @@ namespace MitaTec
                 npcInfo = m_NpcMgr.AddNpc(npcId, unit);
                 if (npcInfo != null)
                 {
-                    npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                    npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                     npcInfo.SkillController.Init();
                 }
             }
@@ -649,7 +649,7 @@ namespace MitaTec
 
             if (npcInfo != null)
             {
-                npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                 npcInfo.SkillController.Init();
             }
 
@@ -701,9 +701,9 @@ namespace MitaTec
                             npcInfo.SetEnergy(Operate_Type.OT_Absolute, epMax); 
                         }
                     }
-                    npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                    npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                     npcInfo.SkillController.Init();
-                    NpcStateManager.Instance.UpdateNpcState(npcInfo.GetId());
+                    euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
                     SetNpcLifeTimeMs(npcInfo, unitId);
                 }
             }
@@ -751,11 +751,11 @@ namespace MitaTec
                             npcInfo.SetEnergy(Operate_Type.OT_Absolute, epMax);
                         }
                     }
-                    npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                    npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                     npcInfo.SkillController.Init();
                     npcInfo.GetMovementStateInfo().SetPosition(pos);
                     npcInfo.GetMovementStateInfo().SetFaceDir(fDir);
-                    NpcStateManager.Instance.UpdateNpcState(npcInfo.GetId());
+                    euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
                     SetNpcLifeTimeMs(npcInfo, unitId);
                 }
             }
@@ -803,10 +803,10 @@ namespace MitaTec
                             npcInfo.SetEnergy(Operate_Type.OT_Absolute, epMax);
                         }
                     }
-                    npcInfo.SkillController = new SkillControlState(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                    npcInfo.SkillController = new NpcSkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
                     npcInfo.SkillController.Init();
                     npcInfo.GetMovementStateInfo().SetPosition(pos);
-                    NpcStateManager.Instance.UpdateNpcState(npcInfo.GetId());
+                    euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
                     SetNpcLifeTimeMs(npcInfo, unitId);
                 }
             }

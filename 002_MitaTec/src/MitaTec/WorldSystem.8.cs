@@ -97,8 +97,8 @@ namespace MitaTec
                         npc.GetActualProperty().SetMoveSpeed(Operate_Type.OT_Relative, appendConfig.GetAddSpd(moveSpeed, npc.GetLevel()));
                         npc.GetActualProperty().SetHpMax(Operate_Type.OT_Relative, (int)appendConfig.GetAddHpMax(hpMax, npc.GetLevel()));
                         npc.GetActualProperty().SetEnergyMax(Operate_Type.OT_Relative, (int)appendConfig.GetAddEpMax(epMax, npc.GetLevel()));
-                        npc.GetActualProperty().SetHpRecover(Operate_Type.OT_Relative, (float)appendConfig.GetAddHpRecover(hpRecover, npc.GetLevel()));
-                        npc.GetActualProperty().SetEnergyRecover(Operate_Type.OT_Relative, (float)appendConfig.GetAddEpRecover(epRecover, npc.GetLevel()));
+                        npc.GetActualProperty().SetHpRecover(Operate_Type.OT_Relative, (int)appendConfig.GetAddHpRecover(hpRecover, npc.GetLevel()));
+                        npc.GetActualProperty().SetEnergyRecover(Operate_Type.OT_Relative, (int)appendConfig.GetAddEpRecover(epRecover, npc.GetLevel()));
                         npc.GetActualProperty().SetAttackBase(Operate_Type.OT_Relative, (int)appendConfig.GetAddAd(attack, npc.GetLevel()));
                         npc.GetActualProperty().SetADefenceBase(Operate_Type.OT_Relative, (int)appendConfig.GetAddADp(aDef, npc.GetLevel()));
                         npc.GetActualProperty().SetMDefenceBase(Operate_Type.OT_Relative, (int)appendConfig.GetAddMDp(mDef, npc.GetLevel()));
@@ -115,7 +115,7 @@ namespace MitaTec
                         npc.GetActualProperty().SetWeight(Operate_Type.OT_Relative, appendConfig.GetAddWeight(weight, npc.GetLevel()));
                         npc.GetActualProperty().SetRps(Operate_Type.OT_Relative, appendConfig.GetAddRps(rps, npc.GetLevel()));
                         npc.GetActualProperty().SetAttackRange(Operate_Type.OT_Relative, appendConfig.GetAddAttackRange(attackRange, npc.GetLevel()));
-                        npc.GetActualProperty().SetRealDamage(Operate_Type.OT_Relative, appendConfig.GetAddRealDamage(realDam, npc.GetLevel()));
+                        npc.GetActualProperty().SetRealDamage(Operate_Type.OT_Relative, (int)appendConfig.GetAddRealDamage(realDam, npc.GetLevel()));
                         npc.GetActualProperty().SetDamageResist(Operate_Type.OT_Relative, appendConfig.GetAddDamageResist(hurtResi, npc.GetLevel()));
                     }
                 }
@@ -505,7 +505,7 @@ namespace MitaTec
             if (IsPveScene())
             {
                 GfxForLogicThread.PublishGfxEvent("Event_Gfx_UI_AddExitApplyWindow", "LocalPlayer", Dict.Get("800059"),
-                Dict.Get(4), null, null, new MyAction<int>(OnClickExitPveBtn), true);
+                Dict.Get("4"), null, null, new MyAction<int>(OnClickExitPveBtn), true);
             }
             else if (IsMultiPveScene())
             {

@@ -505,7 +505,7 @@ namespace MitaTec
 				{
 					if (this.IsPveScene() || this.IsPureClientScene())
 					{
-						if (userInfo2.IsHaveStoryFlag(StoryListenFlagEnum.Damage))
+						if (userInfo2.IsHaveStoryFlag((int)StoryListenFlagEnum.Damage))
 						{
 							StoryManager.Instance.ActivateStoryByFlag(StoryListenFlagEnum.Damage, new object[]
 							{
@@ -591,7 +591,7 @@ namespace MitaTec
 			{
 				if (this.IsPveScene() || this.IsPureClientScene())
 				{
-					if (npcInfo.IsHaveStoryFlag(StoryListenFlagEnum.Damage))
+					if (npcInfo.IsHaveStoryFlag((int)StoryListenFlagEnum.Damage))
 					{
 						StoryManager.Instance.ActivateStoryByFlag(StoryListenFlagEnum.Damage, new object[]
 						{

@@ -16,6 +16,11 @@ namespace VZe9cP94ngmZmEEZjpr
         {
             return m_Id;
         }
+        //表现层的角色
+        public GameActor wbD87p9c2N()
+        {
+            return GameActorManager.Instance.GetActor(m_Id);
+        }
         //按逻辑角色刷新表现对象
         internal void Update()
         {

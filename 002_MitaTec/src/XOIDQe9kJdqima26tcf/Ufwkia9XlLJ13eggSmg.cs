@@ -15,7 +15,7 @@ namespace XOIDQe9kJdqima26tcf
             nVCfSJ1DMFWAd1e1OOr,      //按下
         }
 
-        //按当前按键刷新键盘状态；不允许移动输入时按松开处理
+        //按当前按键刷新键盘状态；不允许移动输入时按松开处理。摇杆不再操控，摇杆的变化标记清掉
         internal void TRw73aSWgI(bool enableMove)
         {
             float x = 0;
@@ -40,6 +40,7 @@ namespace XOIDQe9kJdqima26tcf
             m_KeyChanged = (state != m_KeyState || !Geometry.IsSameFloat(dir, m_Dir));
             m_KeyState = state;
             m_Dir = dir;
+            m_JoystickChanged = false;
         }
         //键盘状态
         internal MBClbjsOIM4PaUmOeBF dHO7f2qqkN()

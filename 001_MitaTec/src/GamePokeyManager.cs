@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// 游戏好友窗口：入口按钮上的勋章提示，商品图片的查询。
 /// </summary>
-public class GamePokeyManager : UIBase
+public partial class GamePokeyManager : UIBase
 {
     public static Texture GetTextureByPicName(string picName)
     {

@@ -2,19 +2,31 @@ using UnityEngine;
 using MitaTec;
 
 /// <summary>
-/// The on-screen joystick. Screens that follow the stick (the auto-fight toggle) hook the static
-/// handlers: the press on the stick starts it, the release ends the move.
+/// The on-screen joystick. Screens that follow the stick (the auto-fight toggle, the beginner
+/// guide) hook the static handlers: the press on the stick starts it, each drag moves it, the
+/// release ends the move. While the joystick input is switched off the stick does nothing.
 /// </summary>
 public class NGUIJoyStick : MonoBehaviour
 {
     public static MyAction<Vector2> OnJoystickStart;
+    public static MyAction<Vector2> OnJoystickMove;
     public static MyAction<Vector2> OnJoystickMoveEnd;
+
+    public static void SetEnable(bool enable)
+    {
+        JoyStickInputProvider.JoyStickEnable = enable;
+    }
 
     void OnPress(bool isPressed)
     {
         if (isPressed)
         {
+            if (!JoyStickInputProvider.JoyStickEnable)
+            {
+                return;
+            }
             m_Position = Vector2.zero;
+            m_IsPressed = true;
             if (null != OnJoystickStart)
             {
                 OnJoystickStart(m_Position);
@@ -22,6 +34,11 @@ public class NGUIJoyStick : MonoBehaviour
         }
         else
         {
+            if (!m_IsPressed)
+            {
+                return;
+            }
+            m_IsPressed = false;
             if (null != OnJoystickMoveEnd)
             {
                 OnJoystickMoveEnd(m_Position);
@@ -32,8 +49,17 @@ public class NGUIJoyStick : MonoBehaviour
 
     void OnDrag(Vector2 delta)
     {
+        if (!m_IsPressed || !JoyStickInputProvider.JoyStickEnable)
+        {
+            return;
+        }
         m_Position += delta;
+        if (null != OnJoystickMove)
+        {
+            OnJoystickMove(m_Position);
+        }
     }
 
     private Vector2 m_Position = Vector2.zero;
+    private bool m_IsPressed = false;
 }

@@ -71,13 +71,13 @@ public class TrialIntroMiJing : UIBase
             RoleInfo current = LobbyClient.Instance.CurrentRole;
             if (null != current) {
                 // 可用的难度
-                int diff = current.SecretAreaTrialInfo.SecretAreaFought + 1;
+                int diff = (int)current.SecretAreaTrialInfo.SecretAreaFought + 1;
                 LevelLock levelLock = LevelLockProvider.Instance.GetLevelLock((int)LockItemEnum.SecretArea);
                 // This override gives the same result as the +1 rule when SecretAreaFought is -1.
                 // It is kept so this unlock rule matches the one in ClickExpression.
                 if (null != levelLock && 
                     current.Level >= levelLock.m_Level &&
-                    current.SecretAreaTrialInfo.SecretAreaFought == -1) {
+                    (int)current.SecretAreaTrialInfo.SecretAreaFought == -1) {
                     // 特别处理开启精英开启时
                     diff = 0;
                 }
@@ -265,13 +265,13 @@ public class TrialIntroMiJing : UIBase
         RoleInfo current = LobbyClient.Instance.CurrentRole;
         if (null != current) {
             // 可用的难度
-            int diff = current.SecretAreaTrialInfo.SecretAreaFought + 1;
+            int diff = (int)current.SecretAreaTrialInfo.SecretAreaFought + 1;
             // This must stay the same as the unlock rule in OnEnableImpl. Otherwise a tier drawn
             // as locked could be selectable, or the reverse.
             LevelLock levelLock = LevelLockProvider.Instance.GetLevelLock((int)LockItemEnum.SecretArea);
             if (null != levelLock &&
                 current.Level >= levelLock.m_Level &&
-                current.SecretAreaTrialInfo.SecretAreaFought == -1) {
+                (int)current.SecretAreaTrialInfo.SecretAreaFought == -1) {
                 // 特别处理开启精英开启时
                 diff = 0;
             }

@@ -572,3 +572,49 @@ public class UISceneEx : Unity3dBaseScript
         m_LastDragDeltaX = 0.0f;
     }
 }
+
+/// <summary>
+/// A chapter of the scene-select scroll list: its stage elements, and the turn to the next or the
+/// previous chapter page (the page beside the centered one is centered).
+/// </summary>
+public class UIChapterEx : MonoBehaviour
+{
+    public List<UISceneEx> scenes = new List<UISceneEx>();
+    public UICenterOnScene centerOnScene;
+
+    public void OnNextChapterClick()
+    {
+        TurnChapter(1);
+    }
+
+    public void OnPreChapterClick()
+    {
+        TurnChapter(-1);
+    }
+
+    private void TurnChapter(int step)
+    {
+        if (null == centerOnScene || null == centerOnScene.centeredObject)
+        {
+            return;
+        }
+        Transform current = centerOnScene.centeredObject.transform;
+        Transform parent = current.parent;
+        if (null == parent)
+        {
+            return;
+        }
+        for (int i = 0; i < parent.childCount; ++i)
+        {
+            if (parent.GetChild(i) == current)
+            {
+                int next = i + step;
+                if (next >= 0 && next < parent.childCount)
+                {
+                    centerOnScene.CenterOn(parent.GetChild(next));
+                }
+                return;
+            }
+        }
+    }
+}

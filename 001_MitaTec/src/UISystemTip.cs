@@ -65,6 +65,16 @@ public static class UISystemTip
     }
 
     /// <summary>
+    /// 活动入口的提示：伙伴挑战还有剩余次数。
+    /// </summary>
+    public static void CheckActivity(bool hide)
+    {
+        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        bool isShow = !hide && null != role && null != role.PartnerCombat && role.PartnerCombat.RemainCount > 0;
+        Notify(SystemNewTipType.Activity, isShow);
+    }
+
+    /// <summary>
     /// 充值界面的按钮提示：已首充而首充奖励未领；已达到的 VIP 等级有奖励未领。经 ge_Rechagetip_state_change 通知充值界面。
     /// </summary>
     public static void CheckRechargePanel(bool hide)

@@ -540,3 +540,21 @@ public class UnlockNewThingsLister : UIBase
         time = 0f;
     }
 }
+
+/// <summary>
+/// The notice of one new thing (UI/Common/GetNewThings): it flies to the button of what was gained
+/// and is gone when it lands.
+/// </summary>
+public class GetNewThings : MonoBehaviour
+{
+    public float flyDuration = 1f;
+
+    public void InitPanel(NewThings newThings)
+    {
+        if (null != newThings.tf)
+        {
+            TweenPosition.Begin(gameObject, flyDuration, newThings.tf.position, true);
+        }
+        Destroy(gameObject, flyDuration);
+    }
+}

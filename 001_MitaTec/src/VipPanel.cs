@@ -368,7 +368,7 @@ public class VipPanel : UIBase
         List<int> itemID = new List<int>();
         List<int> itemNum = new List<int>();
 
-        vipCf.GetRewardItemByHeroId(heroId, out itemID, out itemNum);
+        vipCf.GetRewardItemByHeroId(heroId, ref itemID, ref itemNum);
         InitAwardItem(itemID, itemNum);
 
         UpdataBtnState();
@@ -582,7 +582,7 @@ public class VipPanel : UIBase
         RoleInfo role = LobbyClient.Instance.CurrentRole;
         int heroId = role.HeroId;
 
-        vipCf.GetRewardItemByHeroId(heroId, out itemID, out itemNum);
+        vipCf.GetRewardItemByHeroId(heroId, ref itemID, ref itemNum);
 
         for (int i = 0; i < itemID.Count; i++)
         {

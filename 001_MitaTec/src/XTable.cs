@@ -84,3 +84,34 @@ public class ChangeNewEquip
         needlevel = level;
     }
 }
+
+/// <summary>
+/// 游戏好友窗口查询身上装备的部分（与 EquipmentInfo 放在一起）。
+/// </summary>
+public partial class GamePokeyManager
+{
+    /// <summary>
+    /// 身上该部位穿着的装备，没有穿时为 null。
+    /// </summary>
+    public static EquipmentInfo GetEquipmentInfo(int wearParts)
+    {
+        MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+        if (null == role)
+        {
+            return null;
+        }
+        MitaTec.ItemDataInfo item = role.GetEquipByWearParts(wearParts);
+        if (null == item || item.ItemId <= 0)
+        {
+            return null;
+        }
+        EquipmentInfo info = new EquipmentInfo();
+        info.hasEquip = true;
+        info.id = item.ItemId;
+        info.level = item.Level;
+        info.propertyid = item.RandomProperty;
+        info.strengthLv = item.StrengthLevel;
+        info.starLv = item.EnhanceStarLevel;
+        return info;
+    }
+}

@@ -62,6 +62,18 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// 实例化界面上挂着的预制（特效等），不经过按路径的回收池。
+        /// </summary>
+        public static Object NewObject(Object prefab)
+        {
+            if (null == prefab)
+            {
+                return null;
+            }
+            return Object.Instantiate(prefab);
+        }
+
+        /// <summary>
         /// 只回收由 NewObject 创建的对象，其它的返回 false。
         /// </summary>
         public static bool RecycleObject(GameObject obj)

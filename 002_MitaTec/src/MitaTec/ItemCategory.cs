@@ -26,6 +26,9 @@ namespace MitaTec
         // 天赋卡界面的叫法：天赋卡，卡魂（没有阶段属性、只显示描述的材料卡）
         TALENT = kTalentCard,
         SOUL = kTalentMaterial,
+        // 需要穿戴等级的两种装备（道具提示界面的叫法）；树里没有给出它们编号的表
+        EverRockSuit = 9,
+        SaintEquipment = 10,
     }
 
 }

@@ -88,5 +88,16 @@ namespace MitaTec
         MatchScene_MPVR = MPVP,
         Match_Type_Partner = Partner,
         Trial = Loot,
+
+        // The trial kinds of the rule intro; no scene in the tree is named for them, so they have
+        // their own values.
+        YuWen_silian = 6001,
+        DaChen_silian,
+        Ugly_silian,
+        Wubian_silian,
+        Fast_silian,
+        Break_silian,
+        Bupai_silian,
+        Blood_silian,
     }
 }

@@ -16,6 +16,10 @@ namespace MitaTec
         {
             m_Owner = owner;
             m_GfxSkillSystem = gfxSkillSystem;
+            if (null != gfxSkillSystem && null != owner)
+            {
+                gfxSkillSystem.SetSkillController(owner.GetId(), this);
+            }
         }
 
         /// <summary>

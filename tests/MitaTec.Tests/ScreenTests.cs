@@ -99,5 +99,27 @@ namespace MitaTec.Tests
             Assert.False(second.chosenFlag.activeSelf);
             Object.DestroyImmediate(picker);
         }
+
+        [Fact]
+        public void KillNoticesShowOneAtATimeEachForItsExclusiveTime()
+        {
+            GameObject panel = new GameObject("ScreenTipPanel");
+            MpvpKillNoticeManager notices = new MpvpKillNoticeManager();
+            notices.Init(panel, 0f);
+            notices.AddKillNotice("#1", (int)UIScreenTipPosEnum.AlignTop, 1f);
+            notices.AddKillNotice("#2", (int)UIScreenTipPosEnum.AlignTop, 1f);
+            notices.Tick();
+            Assert.Equal(1, panel.transform.childCount);
+            // The first notice keeps the screen for its second.
+            notices.Tick();
+            Assert.Equal(1, panel.transform.childCount);
+            for (int i = 0; i < 12; ++i)
+            {
+                EngineLoop.RunFrame(0.1f);
+            }
+            notices.Tick();
+            Assert.Equal(2, panel.transform.childCount);
+            Object.DestroyImmediate(panel);
+        }
     }
 }

@@ -104,7 +104,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
                     }
                     else
                     {
-                        ISceneLogic2 sl = SceneLogicManager.Instance().GetSceneLogicWithActorId(selfInfo.GetId());
+                        UserView sl = GfxEntities.GfxEntityManager.GetInstance().GetUserView(selfInfo.GetId());
                         if (null != sl)
                         {
                             sl.ForceRefillUserModel();
@@ -216,7 +216,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
                     }
                     else
                     {
-                        ISceneLogic2 sl = SceneLogicManager.Instance().GetSceneLogicWithActorId(selfInfo.GetId());
+                        UserView sl = GfxEntities.GfxEntityManager.GetInstance().GetUserView(selfInfo.GetId());
                         if (null != sl)
                         {
                             sl.ForceRefillUserModel();
@@ -309,7 +309,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
                 }
                 else
                 {
-                    ISceneLogic2 sl = SceneLogicManager.Instance().GetSceneLogicWithActorId(selfInfo.GetId());
+                    UserView sl = GfxEntities.GfxEntityManager.GetInstance().GetUserView(selfInfo.GetId());
                     if (null != sl)
                     {
                         // Head and weapon restore the actor differently: head goes back by the
@@ -436,7 +436,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
             }
             else
             {
-                ISceneLogic2 sl = SceneLogicManager.Instance().GetSceneLogicWithActorId(selfInfo.GetId());
+                UserView sl = GfxEntities.GfxEntityManager.GetInstance().GetUserView(selfInfo.GetId());
                 if (null != sl)
                 {
                     if (FashionInfo.EnumFashionIndex.E_Fashion_Head == eFashionIndex)
@@ -472,7 +472,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
 
             // The local player id is attached under the "guid" key; the request is sent as-is, and
             // any exception while building or sending is logged and not rethrown.
-            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, "guid", m_Guid);
             Msg_CL_BuyFashion msgDef = new Msg_CL_BuyFashion();
             msgDef.m_ItemID = nId;    // id
             msgDef.m_TimeType = nTimeType;  // 类型
@@ -495,7 +495,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
         {
             LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.SetFashionShow);
 
-            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, "guid", m_Guid);
             Msg_CL_SetFashionShow msgDef = new Msg_CL_SetFashionShow();
             msgDef.m_FashionPartType = nPart;
             msgDef.m_IsHide = bIsHide;              // 是否隐藏对应部件
@@ -531,7 +531,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
         {
             LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.DressFashion);
 
-            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, "guid", m_Guid);
             Msg_CL_MountFashion msgDef = new Msg_CL_MountFashion();
             msgDef.m_FashionID = nFashionId;    // 时装编号
             msg.ProtoData = msgDef;
@@ -554,7 +554,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
         {
             LobbyMessaging.LobbyJsonMessage msg = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UnmountFashion);
 
-            GFx.SetActorValue(msg.Json, "guid", m_LocalPlayerId);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(msg.Json, "guid", m_Guid);
             Msg_CL_UnmountFashion msgDef = new Msg_CL_UnmountFashion();
             msgDef.m_FashionID = nFashionId;    // 脱掉的时装编号
             msg.ProtoData = msgDef;
@@ -632,7 +632,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
                     }
                     else
                     {
-                        ISceneLogic2 sl = SceneLogicManager.Instance().GetSceneLogicWithActorId(selfInfo.GetId());
+                        UserView sl = GfxEntities.GfxEntityManager.GetInstance().GetUserView(selfInfo.GetId());
                         if (null != sl)
                         {
                             // For part type 0, hiding restores the resource of the dressed item
@@ -724,7 +724,7 @@ internal sealed partial class XuQHb0mCcxaNouIIm6n
         int newScore = msg.Score;
         // Only the local player's score is applied; a score that differs by no more than float
         // tolerance is treated as unchanged and sends no event.
-        if (msg.Guid == this.m_LocalPlayerId && !MitaTec.Geometry.IsSameFloat(role_info.FightingScore, newScore))
+        if (msg.Guid == this.m_Guid && !MitaTec.Geometry.IsSameFloat(role_info.FightingScore, newScore))
         {
             // The change animation fires only in the pure client scene, but the stored score is
             // updated in every scene.

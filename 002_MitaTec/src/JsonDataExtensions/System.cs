@@ -1,3 +1,6 @@
+global using JsonDataHelper = JsonDataExtensions.JsonDataExtensions2;
+global using JsonMessageUtil = JsonDataExtensions.JsonDataExtensions2;
+global using JsonMessageWithGuid = LobbyMessaging.LobbyJsonMessage;
 using System;
 using System.Text;
 using LitJson;
@@ -123,6 +126,7 @@ namespace 		JsonDataExtensions
 		internal static void SetLong(this JsonData a, string b, long c) { a[b] = c; }
         internal static void SetDouble(this JsonData a, string b, double c) { a[b] = (double)c; }
 		internal static void SetString(this JsonData a, string b, string c) { a[b] = c; }
+		internal static void SetValue(this JsonData a, string b, string c) { a[b] = c; }
 		/// <summary>
 		/// Stored as int, so 4294967295 is written as -1, and ToUInt reads it back as 4294967295.
 		/// </summary>

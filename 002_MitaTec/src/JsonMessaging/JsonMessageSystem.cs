@@ -577,7 +577,7 @@ namespace tal308mhj1ypFegKIhX
 					}
 				}
 				
-				bool fashionHide = msg_user_detail.FashionHide;
+				FashionHideMsg fashionHide = msg_user_detail.FashionHide;
 				
 				System.Collections.Generic.List<RefineDataMsg> RefinesInfo = msg_user_detail.Refines;
 				System.Collections.Generic.List<RefineInfo> refines = new System.Collections.Generic.List<RefineInfo>();

@@ -328,7 +328,7 @@ namespace tal308mhj1ypFegKIhX {
         }
 
         internal void TriggerSecretAreaAward() {
-            Scripting.StoryScriptSystem.Instance().SendMessage(StringData.StringTable.Get(13098));
+            MitaTec.ClientStorySystem.Instance.SendMessage(StringData.StringTable.Get(13098));
         }
 
         internal void RequestDeleteMail(ulong mailGuid) {
@@ -383,7 +383,7 @@ namespace tal308mhj1ypFegKIhX {
             }
 
             if (MitaTec.WorldSystem.Instance.IsStoryScene()) {
-                Scripting.StoryScriptSystem.Instance().SendMessage(StringData.StringTable.Get(13192));
+                MitaTec.ClientStorySystem.Instance.SendMessage(StringData.StringTable.Get(13192));
                 return;
             }
 

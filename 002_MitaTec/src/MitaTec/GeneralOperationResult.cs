@@ -46,5 +46,6 @@ namespace MitaTec
         GOR_TD_MATCH_GROUP_QUERY_MONEY_NOT_ENOUGH = 25,
         LOR_SCENE_UNAVAILABLE = 26,
         LOR_NOT_ENOUGH_FOR_SWEEPT = 27,
+        LC_Failure_XSOUL_MODEL_NOT_UNLOCK = 28,
     }
 }

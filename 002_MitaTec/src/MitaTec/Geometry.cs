@@ -32,6 +32,13 @@ namespace MitaTec
             return dx * dx + dz * dz;
         }
 
+        public static float DistanceSquare(float x1, float z1, float x2, float z2)
+        {
+            float dx = x1 - x2;
+            float dz = z1 - z2;
+            return dx * dx + dz * dz;
+        }
+
         public static float Distance(Vector3 p1, Vector3 p2)
         {
             return (float)Math.Sqrt(DistanceSquare(p1, p2));

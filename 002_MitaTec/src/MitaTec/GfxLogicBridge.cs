@@ -600,6 +600,12 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
+        // 买活失败：告诉界面，玩家仍处于死亡状态
+        void OnBuyLifeFailed()
+        {
+            GfxForLogicThread.PublishGfxEvent("ge_buy_life_failed", "ui");
+        }
+
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UnlockLegacyResult(LobbyMessaging.LobbyJsonMessage package)
         {
             UserInfo user = WorldSystem.Instance.GetLocalUserInfo();

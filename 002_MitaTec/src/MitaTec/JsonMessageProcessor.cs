@@ -94,10 +94,10 @@ namespace tal308mhj1ypFegKIhX
                 }
 				else
 				{
-					PlayerRoleController roleController = PlayerControllerManager.Instance().GetPlayerController(userInfo.GetId());
+					UserView roleController = GfxEntities.GfxEntityManager.GetInstance().GetUserView(userInfo.GetId());
 					if(roleController != null)
 					{
-						roleController.DressFashion();
+						roleController.ForceRefillUserModel();
 					}
 				}
 
@@ -723,7 +723,7 @@ namespace tal308mhj1ypFegKIhX
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.RequestHasNewPpvpRecord);
                 // The PvP record requests use the current user's guid as SequenceId instead of
                 // m_Guid.
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
+                JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", Guid);
                 SyleDor.Msg_CL_RequestHasNewPpvpRecord msg = new SyleDor.Msg_CL_RequestHasNewPpvpRecord();
                 loginMessage.ProtoData = msg;
                 SendNodeMessage(loginMessage);
@@ -752,7 +752,7 @@ namespace tal308mhj1ypFegKIhX
                 }
 
                 LobbyMessaging.LobbyJsonMessage loginMessage = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.ReadPpvpRecord);
-                JsonMessageUtil.SetValue(loginMessage.Json, "SequenceId", GetCurrentUser().GetGuid());
+                JsonDataExtensions.JsonDataExtensions2.SetULong(loginMessage.Json, "SequenceId", Guid);
                 SyleDor.Msg_CL_ReadPpvpRecord msg = new SyleDor.Msg_CL_ReadPpvpRecord();
                 loginMessage.ProtoData = msg;
                 SendNodeMessage(loginMessage);

@@ -346,9 +346,9 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26412), MitaTec.StringTable.Get(26394), OnRequestSelectPartner);
             GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26450), MitaTec.StringTable.Get(26394), OnUnselectPartner);
             GfxForLogicThread.EventForLogic.Subscribe<int, ulong, int>(MitaTec.StringTable.Get(26502), MitaTec.StringTable.Get(26394), OnEquipPartner);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26538), MitaTec.StringTable.Get(26394), OnUpgradePartnerLevel);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26590), MitaTec.StringTable.Get(26394), OnUpgradePartnerStage);
-            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26642), MitaTec.StringTable.Get(26394), OnCompoundPartner);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26538), MitaTec.StringTable.Get(26394), UpgradePartnerLevel);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26590), MitaTec.StringTable.Get(26394), UpgradePartnerStage);
+            GfxForLogicThread.EventForLogic.Subscribe<int>(MitaTec.StringTable.Get(26642), MitaTec.StringTable.Get(26394), CompoundPartner);
             GfxForLogicThread.EventForLogic.Subscribe(MitaTec.StringTable.Get(26684), MitaTec.StringTable.Get(26394), OnSelectPartner);
 
             RegisterLCTool();

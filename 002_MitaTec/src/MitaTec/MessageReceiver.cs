@@ -93,6 +93,16 @@ namespace tal308mhj1ypFegKIhX
                 LogSystem.Error("Exception found! Msg={0}, Stack={1}", ex.Message, ex.StackTrace);
             }
         }
+        // 放弃本次战斗：回主城
+        private void CancelNowGameStart()
+        {
+            ReturnMainCity(false);
+        }
+        private void StopSendMessageToAgentServer(bool isStop)
+        {
+            m_IsStopSendToAgentServer = isStop;
+        }
+        private bool m_IsStopSendToAgentServer = false;
         /// <summary>
         /// 请求购买死亡后生命值
         /// </summary>
@@ -260,7 +270,7 @@ namespace tal308mhj1ypFegKIhX
                     GfxForLogicThread.PublishGfxEvent(
                         (int)GFX_EVENT_TYPE.GFX_EVENT_TYPE_XSOUL_CHANGE_MODEL_RESULT,
                         0,
-                        new object[] { (int)part, level, (int)LC_ErrorType.LC_Failure_XSOUL_MODEL_NOT_UNLOCK });
+                        new object[] { (int)part, level, (int)GeneralOperationResult.LC_Failure_XSOUL_MODEL_NOT_UNLOCK });
                     return;
                 }
 
@@ -588,7 +598,7 @@ namespace tal308mhj1ypFegKIhX
         }
         internal void RequestRefreshArena(bool isAutoTrigger)
         {
-            RequestQueryArena(); // 使用现有的请求竞技场信息的流程替代原来的刷新竞技场比赛协议
+            RequestQueryArenaInfo(); // 使用现有的请求竞技场信息的流程替代原来的刷新竞技场比赛协议
         }
 
         void RequestQueryArenaRank()
@@ -704,6 +714,18 @@ namespace tal308mhj1ypFegKIhX
             {
                 LogSystem.Error("Exception found! Msg={0}, Stack={1}", ex.Message, ex.StackTrace);
             }
+        }
+    }
+}
+
+namespace PlayerSystem
+{
+    internal static class PlayerManager
+    {
+        // 回大厅：回主城
+        internal static void EnterLobby()
+        {
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.ReturnMainCity(false);
         }
     }
 }

@@ -85,6 +85,22 @@ namespace MitaTec
             m_EquipState = equipState;
         }
 
+        /// <summary>
+        /// 服务器按装备位发来的是否已装备，依次放进各位。
+        /// </summary>
+        public void UpdateEquipState(List<bool> equipState)
+        {
+            int state = 0;
+            for (int i = 0; i < equipState.Count && i < 32; i++)
+            {
+                if (equipState[i])
+                {
+                    state |= 1 << i;
+                }
+            }
+            m_EquipState = state;
+        }
+
         public bool IsEquiped(int index)
         {
             if (index < 0 || index >= 32)

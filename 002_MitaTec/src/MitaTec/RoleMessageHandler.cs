@@ -226,7 +226,7 @@ namespace tal308mhj1ypFegKIhX
                 {
                     // The target is converted before StartChallenge so the dungeon state holds the
                     // opponent and sign before the scene load below begins.
-                    ArenaTargetInfo target = ConvertArenaTargetInfo(res.TargetInfo);
+                    ArenaTargetInfo target = ToArenaTargetInfo(res.TargetInfo);
 
 
                     role.TalentDungeon.StartChallenge(target, res.Sign);
@@ -270,7 +270,7 @@ namespace tal308mhj1ypFegKIhX
             // handlers.
             if(res.Result == 0)
             {
-                ChallengeInfo challengeInfo = ConvertChallengeInfo(res.ChallengeInfo);
+                ChallengeInfo challengeInfo = ToChallengeInfo(res.ChallengeInfo);
                 role.TalentDungeon.DealChallengeResult(challengeInfo);
             }
         }

@@ -49,6 +49,21 @@ namespace MitaTec
             indicator.gameObject.SetActive(show);
             indicator.localRotation = Quaternion.Euler(0, dir * Mathf.Rad2Deg, 0);
         }
+        //换装后让表现对象按角色当前的时装重新填充模型
+        public void ForceRefillUserModel()
+        {
+            GfxForLogicThread.SendMessage(GetGfxID(), "ForceRefillUserModel", null);
+        }
+        //脱下部件时，部件换回itemId物品的资源
+        public void SetActorOldResourcePath(int itemId)
+        {
+            GfxForLogicThread.SendMessage(GetGfxID(), "SetActorOldResourcePath", itemId);
+        }
+        //脱下部件时，部件换回英雄heroId的默认资源
+        public void SetActorResetResourcePath(int heroId)
+        {
+            GfxForLogicThread.SendMessage(GetGfxID(), "SetActorResetResourcePath", heroId);
+        }
         private const string c_TargetPosDir = "TargetPosDir";
     }
 }

@@ -544,6 +544,59 @@ namespace tal308mhj1ypFegKIhX
 				}
 			}
 		}
+        // 竞技场与天赋副本的战斗结束：把胜负和双方伤害报给大厅，大厅回ArenaChallengeResult或TDChallengeResult。
+        private void XFNiggPo13()
+        {
+            RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+            UserInfo self = WorldSystem.Instance.GetLocalUserInfo();
+            if (role == null || self == null)
+            {
+                return;
+            }
+            var JsonMessage = new LobbyMessaging.LobbyJsonMessage(role.PvapSubType == PvapScene_SubType.kArena ? JsonMessageID.ArenaChallengeOver : JsonMessageID.TDChallengeOver);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
+            if (role.PvapSubType == PvapScene_SubType.kArena)
+            {
+                ArenaStateInfo arena = role.ArenaStateInfo;
+                Msg_CL_ArenaChallengeOver msg = new Msg_CL_ArenaChallengeOver();
+                msg.IsSuccess = arena.IsChallengeSuccess;
+                msg.ChallengerDamage = self.GetCombatStatisticInfo().TotalDamageFromMyself;
+                msg.TargetDamage = arena.TargetInfo == null ? 0 : arena.TargetInfo.GetCombatStatisticInfo().TotalDamageFromMyself;
+                msg.ChallengerPartnerDamage.AddRange(ToDamageInfos(arena.CreatedPartners));
+                msg.TargetPartnerDamage.AddRange(ToDamageInfos(arena.ChallengeTarget.CreatedPartners));
+                msg.Sign = arena.Sign;
+                JsonMessage.ProtoData = msg;
+            }
+            else if (role.PvapSubType == PvapScene_SubType.kTalentDungeon)
+            {
+                TalentDungeon dungeon = role.TalentDungeon;
+                Msg_CL_TDChallengeOver msg = new Msg_CL_TDChallengeOver();
+                msg.IsSuccess = dungeon.IsChallengeSuccess;
+                msg.ChallengerDamage = self.GetCombatStatisticInfo().TotalDamageFromMyself;
+                msg.TargetDamage = dungeon.TargetInfo == null ? 0 : dungeon.TargetInfo.GetCombatStatisticInfo().TotalDamageFromMyself;
+                msg.ChallengerPartnerDamage.AddRange(ToDamageInfos(dungeon.CreatedPartners));
+                msg.TargetPartnerDamage.AddRange(ToDamageInfos(dungeon.ChallengeTarget.CreatedPartners));
+                msg.Sign = dungeon.Sign;
+                JsonMessage.ProtoData = msg;
+            }
+            else
+            {
+                return;
+            }
+            SendNodeMessage(JsonMessage);
+        }
+        private List<DamageInfoData> ToDamageInfos(Dictionary<int, NpcInfo> partners)
+        {
+            List<DamageInfoData> damages = new List<DamageInfoData>();
+            foreach (KeyValuePair<int, NpcInfo> pair in partners)
+            {
+                DamageInfoData damage = new DamageInfoData();
+                damage.OwnerId = pair.Key;
+                damage.Damage = pair.Value.GetCombatStatisticInfo().TotalDamageFromMyself;
+                damages.Add(damage);
+            }
+            return damages;
+        }
         private void FinishBattle(int nextSceneId)
         {
             try
@@ -564,7 +617,7 @@ namespace tal308mhj1ypFegKIhX
                 }
                 if (WorldSystem.Instance.IsLootScene())
                 {
-                    kStGQtR9mv();
+                    OverLoot();
                     return;
                 }
                 if (WorldSystem.Instance.IsExpeditionScene())
@@ -600,7 +653,7 @@ namespace tal308mhj1ypFegKIhX
                 }
                 else if (WorldSystem.Instance.IsCorpsBattleScene())
                 {
-                    BQaiWWK8aj();
+                    RequestSyncCorpsBattleInfo();
                 }
                 else if (WorldSystem.Instance.IsPveScene() || WorldSystem.Instance.IsMultiPveScene())
                 {

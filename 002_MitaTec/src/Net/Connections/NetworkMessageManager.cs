@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using MitaTec;
 using SyleDor;
@@ -30,7 +31,7 @@ private void RegisterMessageHandlers()
 			RegisterMsgHandler(JsonMessageID.AccountLoginResult, new Messaging.MessageHandler(HandleAccountLoginResult));
 			// Account activation, nickname creation and role creation have no data class here,
 			// while the role list and role enter results beside them do.
-			RegisterMsgHandler(JsonMessageID.ActivateAccountResult, new Messaging.MessageHandler(HandleActivateAccountResult));
+			RegisterMsgHandler(JsonMessageID.ActivateAccountResult, new Messaging.MessageHandler(HandleAccountCheckResult));
 			RegisterMsgHandler(JsonMessageID.RoleListResult, typeof(Msg_LC_RoleListResult), new Messaging.MessageHandler(HandleRoleListResult));
 			RegisterMsgHandler(JsonMessageID.CreateNicknameResult, new Messaging.MessageHandler(HandleNameListResult));
 			RegisterMsgHandler(JsonMessageID.CreateRoleResult, new Messaging.MessageHandler(OnCreateRoleResult));
@@ -88,7 +89,7 @@ RegisterMsgHandler(JsonMessageID.DiscardItemResult, typeof(Msg_LC_DiscardItemRes
 			RegisterMsgHandler(JsonMessageID.DiamondExtraBuyBoxResult, typeof(Msg_LC_DiamondExtraBuyBoxResult), new Messaging.MessageHandler(HandleDiamondExtraBuyBoxResult));
 			// The daily mission reset has a handler only. The mission completed message on the
 			// next line has a data class.
-			RegisterMsgHandler(JsonMessageID.ResetDailyMissions, new Messaging.MessageHandler(HandleResetDailyMissions));
+			RegisterMsgHandler(JsonMessageID.ResetDailyMissions, new Messaging.MessageHandler(HandleSyncMissionList));
 			RegisterMsgHandler(JsonMessageID.MissionCompleted, typeof(Msg_LC_MissionCompleted), new Messaging.MessageHandler(HandleMissionCompleted));
 			RegisterMsgHandler(JsonMessageID.SyncNoticeContent, typeof(Msg_LC_SyncNoticeContent), new Messaging.MessageHandler(HandleSyncNoticeContent));
 			// The ID name carries "Request" but the data class is Msg_LC_MpveAwardResult, without
@@ -128,7 +129,7 @@ RegisterMsgHandler(JsonMessageID.DiscardItemResult, typeof(Msg_LC_DiscardItemRes
 			RegisterMsgHandler(JsonMessageID.RequestDareResult, typeof(Msg_LC_RequestDareResult), new Messaging.MessageHandler(OnMsgRequestDareResult));
 			// The Gow prize reset has a handler only. The prize request on the next line maps to
 			// Msg_LC_RequestGowPrizeResult, although the ID has no Result suffix.
-			RegisterMsgHandler(JsonMessageID.SyncResetGowPrize, new Messaging.MessageHandler(HandleSyncResetGowPrize));
+			RegisterMsgHandler(JsonMessageID.SyncResetGowPrize, new Messaging.MessageHandler(OnMsgRequestGowPrizeResult));
 			RegisterMsgHandler(JsonMessageID.RequestGowPrize, typeof(Msg_LC_RequestGowPrizeResult), new Messaging.MessageHandler(RespRequestGowPrize));
 			// The ID ends in "ResultStar", while the class is Msg_LC_RequestEnhanceEquipmentStar.
 			RegisterMsgHandler(JsonMessageID.RequestEnhanceEquipmentResultStar, typeof(Msg_LC_RequestEnhanceEquipmentStar), new Messaging.MessageHandler(RespEnhanceEquipStar));
@@ -193,7 +194,7 @@ RegisterMsgHandler(JsonMessageID.StartPartnerBattleResult, typeof(Msg_LC_StartPa
 			RegisterMsgHandler(JsonMessageID.AwardFashionResult, typeof(Msg_LC_AwardFashionResult), new Messaging.MessageHandler(HandleAwardFashionResult));
 			// The data class is passed as an explicit null instead of using the handler-only form
 			// seen above.
-			RegisterMsgHandler(JsonMessageID.ResetConsumeGoodsCount, null, new Messaging.MessageHandler(HandleResetConsumeGoodsCount));
+			RegisterMsgHandler(JsonMessageID.ResetConsumeGoodsCount, null, new Messaging.MessageHandler(HandleRechargeNotify));
 			// 自己退出房间
 			RegisterMsgHandler(JsonMessageID.SyncQuitRoom, null, new Messaging.MessageHandler(HandleSyncQuitRoom));
 
@@ -230,6 +231,212 @@ RegisterMsgHandler(JsonMessageID.RefineEquip, typeof(Msg_LC_RefineEquip), new Me
 			// Last entry. New lines can go after it; each ID needs a data class (or none) and a
 			// handler that matches the delegate.
 			RegisterMsgHandler(JsonMessageID.HasNewPpvpRecord, typeof(Msg_LC_HasNewPpvpRecord), new Messaging.MessageHandler(HandleHasNewPpvpRecord));
+		}
+
+		private void HandleUpgradeSkillResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_UpgradeSkillResult msg = message.ProtoData as SyleDor.Msg_LC_UpgradeSkillResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg != null && role != null && (GeneralOperationResult)msg.m_Result == GeneralOperationResult.LC_Succeed)
+			{
+				role.Money = msg.m_Money;
+				role.Gold = msg.m_Gold;
+				role.GoldCash = msg.m_GoldCash;
+				role.Vigor = msg.m_Vigor;
+				SkillInfo skill = role.SkillInfos.Find(info => info.SkillId == msg.m_SkillID);
+				if (skill != null)
+				{
+					skill.SkillLevel++;
+				}
+			}
+		}
+
+		private void HandleUnlockSkillResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_UnlockSkillResult msg = message.ProtoData as SyleDor.Msg_LC_UnlockSkillResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg != null && role != null && (GeneralOperationResult)msg.m_Result == GeneralOperationResult.LC_Succeed)
+			{
+				SkillInfo skill = role.SkillInfos.Find(info => info.SkillId == msg.m_SkillID);
+				if (skill == null)
+				{
+					skill = new SkillInfo(msg.m_SkillID, 1);
+					role.SkillInfos.Add(skill);
+				}
+				if (msg.m_PresetIndex >= 0 && msg.m_PresetIndex < PresetInfo.PresetNum)
+				{
+					skill.Postions.Presets[msg.m_PresetIndex] = (SlotPosition)msg.m_SlotPos;
+				}
+			}
+		}
+
+		// The skill takes the target slot and whatever held the target slot moves to the source slot.
+		private void HandleSwapSkillResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_SwapSkillResult msg = message.ProtoData as SyleDor.Msg_LC_SwapSkillResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg != null && role != null && (GeneralOperationResult)msg.m_Result == GeneralOperationResult.LC_Succeed
+				&& msg.m_PresetIndex >= 0 && msg.m_PresetIndex < PresetInfo.PresetNum)
+			{
+				foreach (SkillInfo skill in role.SkillInfos)
+				{
+					if (skill.SkillId == msg.m_SkillID)
+					{
+						skill.Postions.Presets[msg.m_PresetIndex] = (SlotPosition)msg.m_TargetPos;
+					}
+					else if (skill.Postions.Presets[msg.m_PresetIndex] == (SlotPosition)msg.m_TargetPos)
+					{
+						skill.Postions.Presets[msg.m_PresetIndex] = (SlotPosition)msg.m_SourcePos;
+					}
+				}
+			}
+		}
+
+		private void HandleUpgradeItemResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_UpgradeItemResult msg = message.ProtoData as SyleDor.Msg_LC_UpgradeItemResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg == null || role == null)
+			{
+				return;
+			}
+			GeneralOperationResult result = (GeneralOperationResult)msg.m_Result;
+			ItemDataInfo equip = role.GetEquip(msg.m_Position);
+			if (result == GeneralOperationResult.LC_Succeed)
+			{
+				role.Money = msg.m_Money;
+				role.Gold = msg.m_Gold;
+				role.GoldCash = msg.m_GoldCash;
+				if (equip != null)
+				{
+					equip.Level++;
+					role.SetBagEquipmentLevel(msg.m_Position, equip.Level);
+				}
+			}
+			GfxForLogicThread.PublishGfxEvent("ge_upgrade_item", "equipment", msg.m_Position, equip != null ? equip.ItemId : 0, equip != null ? equip.Level : 0, equip != null ? equip.RandomProperty : 0, result);
+		}
+
+		// Gold and exp are what the stage gave; the best grade of the scene is kept.
+		private void HandleStageClearResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_StageClearResult msg = message.ProtoData as SyleDor.Msg_LC_StageClearResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg != null && role != null && msg.m_ResultCode == 0)
+			{
+				role.Money += msg.m_Gold;
+				role.Exp += msg.m_ExpPoint;
+				role.AddCompletedSceneCount(msg.m_SceneId, 1);
+				if (msg.m_SceneStarNum > role.GetSceneInfo(msg.m_SceneId))
+				{
+					role.SetSceneInfo(msg.m_SceneId, msg.m_SceneStarNum);
+				}
+			}
+		}
+
+		private void HandleSweepStageResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_SweepStageResult msg = message.ProtoData as SyleDor.Msg_LC_SweepStageResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg == null || role == null || msg.m_ResultCode != 0)
+			{
+				return;
+			}
+			role.Money += msg.m_Gold;
+			role.Exp += msg.m_Exp;
+			role.AddCompletedSceneCount(msg.m_SceneId, 1);
+			List<int> itemIds = new List<int>();
+			List<int> itemNums = new List<int>();
+			foreach (ItemDataMsg item in msg.m_ItemInfo)
+			{
+				itemIds.Add(item.ItemId);
+				itemNums.Add(item.Num);
+			}
+			GfxForLogicThread.PublishGfxEvent("ge_sync_wipeout_backInfo", "wipeout", msg.m_Gold, msg.m_Exp, itemIds, itemNums);
+		}
+
+		// The amounts are the ones the request asked to add.
+		private void HandleAddAssetsResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_AddAssetsResult msg = message.ProtoData as SyleDor.Msg_LC_AddAssetsResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg != null && role != null && (GeneralOperationResult)msg.m_Result == GeneralOperationResult.LC_Succeed)
+			{
+				role.Money += msg.m_Money;
+				role.Gold += msg.m_Gold;
+				role.Exp += msg.m_Exp;
+				role.CurStamina += msg.m_Stamina;
+			}
+		}
+
+		private void HandleSyncGowBattleResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_SyncGowBattleResult msg = message.ProtoData as SyleDor.Msg_LC_SyncGowBattleResult;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg != null && role != null)
+			{
+				role.Gow.GowElo = msg.m_GowElo;
+				role.Gow.Point = msg.m_Point;
+				role.Gow.RankId = msg.m_RankId;
+			}
+		}
+
+		private void HandleNoticePlayerOffline(LobbyMessaging.LobbyJsonMessage message)
+		{
+			GfxForLogicThread.PublishGfxEvent("ge_notice_player_offline", "info");
+		}
+
+		private void HandleMpvpMatchUsers(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_LC_MpvpUsersList msg = message.ProtoData as SyleDor.Msg_LC_MpvpUsersList;
+			RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
+			if (msg != null && role != null)
+			{
+				role.MpvpManager.Reset();
+				foreach (MsgUserInfo user in msg.Users)
+				{
+					role.MpvpManager.AddMatchedUser(user.Guid, user.NickName, user.Level, user.HeroId);
+				}
+				GfxForLogicThread.PublishGfxEvent("mpvp_connect_wait", "mpvp");
+			}
+		}
+
+		private void HandleMpvpBattleResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			PublishMpvpBattleResult(message.ProtoData as SyleDor.Msg_LC_MpvpBattleResult);
+		}
+
+		private void HandleRequestMpvpBattleResult(LobbyMessaging.LobbyJsonMessage message)
+		{
+			SyleDor.Msg_CLC_RequestMpvpBattleResult msg = message.ProtoData as SyleDor.Msg_CLC_RequestMpvpBattleResult;
+			if (msg != null)
+			{
+				PublishMpvpBattleResult(msg.BattleResult);
+			}
+		}
+
+		// Only the local role's own result goes to the interface.
+		private void PublishMpvpBattleResult(SyleDor.Msg_LC_MpvpBattleResult msg)
+		{
+			if (msg != null && msg.UserGuid == m_Guid)
+			{
+				GfxForLogicThread.PublishGfxEvent("mpvp_battle_result", "mpvp", msg.IsWin, msg.HitCount, msg.Damage, msg.ReviveTimes, msg.ItemIds, msg.ItemNums);
+			}
+		}
+
+		// The lobby is going down: the interface goes back to login.
+		private void HandleServerShutdown(LobbyMessaging.LobbyJsonMessage message)
+		{
+			GfxForLogicThread.PublishGfxEvent("ge_return_login", "ui");
+		}
+
+		private void HandleTooManyOperations(LobbyMessaging.LobbyJsonMessage message)
+		{
+			LogSystem.Warn("lobby refused a request: too many operations, message {0}", message.MessageId);
+		}
+
+		private void HandleSyncQuitRoom(LobbyMessaging.LobbyJsonMessage message)
+		{
+			ReturnMainCity(false);
 		}
 
 		private void HandleSyncStamina(LobbyMessaging.LobbyJsonMessage message)

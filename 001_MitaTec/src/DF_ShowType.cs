@@ -1,8 +1,8 @@
 /// <summary>
-/// What the card display shows.
+/// What the card display shows: values of ItemConfig.m_ShowType, compared with it directly.
 /// </summary>
-public enum DF_ShowType
+public static class DF_ShowType
 {
-    T_TalentCard,
-    T_PartnerSoulCard,
+    public const int T_TalentCard = (int)MitaTec.ItemShowType.kTalentCard;
+    public const int T_PartnerSoulCard = (int)MitaTec.ItemShowType.kPartnerMaterial;
 }

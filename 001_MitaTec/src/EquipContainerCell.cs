@@ -88,3 +88,39 @@ public class EquipContainerCell : NewViewSlot
         }
     }
 }
+
+/// <summary>
+/// Click data of an equipment list cell, filled by EquipContainerCell. A click opens the tip
+/// ("EquipProperty") of the bag item, beside the piece worn in the same part when there is one.
+/// (Kept beside EquipContainerCell, its only user, so both join the build together.)
+/// </summary>
+public class ItemClick : MonoBehaviour
+{
+    public ulong Guid;
+    public int ID;
+    public int PropertyId;
+    public bool IsTradeable;
+    public int fightScoreChange;
+
+    void OnClick()
+    {
+        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        ItemConfig config = ItemConfigProvider.Instance.GetItemConfig(ID);
+        if (null == role || null == config)
+            return;
+        ItemDataInfo item = role.Items.Find(i => i.ItemGuid == Guid);
+        if (null == item)
+            return;
+        ItemDataInfo worn = null;
+        if (role.Equips != null && config.m_WearParts >= 0 && config.m_WearParts < role.Equips.Length)
+            worn = role.Equips[config.m_WearParts];
+        UIManager.Instance.ShowWindowByName("EquipProperty");
+        GameObject go = UIManager.Instance.GetWindowGoByName("EquipProperty");
+        if (go != null)
+        {
+            ItemProperty1 tip = go.GetComponent<ItemProperty1>();
+            if (tip != null)
+                tip.Compare(worn != null && worn.ItemConfig != null ? worn : null, item);
+        }
+    }
+}

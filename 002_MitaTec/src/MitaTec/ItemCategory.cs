@@ -26,6 +26,9 @@ namespace MitaTec
         // 天赋卡界面的叫法：天赋卡，卡魂（没有阶段属性、只显示描述的材料卡）
         TALENT = kTalentCard,
         SOUL = kTalentMaterial,
+        // 物品提示里显示穿戴等级的两类装备
+        EverRockSuit = kEquipmentPart,
+        SaintEquipment = kEquipment,
     }
 
 }

@@ -82,6 +82,14 @@ namespace MitaTec
         public int m_AddBlockStrike = 0;
         public int m_AddPvpDamage = 0;
         public int m_AddPvpHp = 0;
+        /// <summary>魔石合成的花费</summary>
+        public int m_MagicCompCost = 0;
+        /// <summary>魔石等级组，同组可合成</summary>
+        public int m_MagicGroup = 0;
+        /// <summary>合成排序标记，0 为不可合成</summary>
+        public int m_CombineMark = 0;
+        public int m_SellingPrice = 0;
+        public int m_GemLevel = 0;
         public AttrDataConfig m_AttrData;
 
         public ItemConfig()
@@ -154,6 +162,11 @@ namespace MitaTec
             m_AddBlockStrike = DBCUtil.ExtractNumeric<int>(node, "AddBlockStrike", 0);
             m_AddPvpDamage = DBCUtil.ExtractNumeric<int>(node, "AddPvpDamage", 0);
             m_AddPvpHp = DBCUtil.ExtractNumeric<int>(node, "AddPvpHp", 0);
+            m_MagicCompCost = DBCUtil.ExtractNumeric<int>(node, "MagicCompCost", 0);
+            m_MagicGroup = DBCUtil.ExtractNumeric<int>(node, "MagicGroup", 0);
+            m_CombineMark = DBCUtil.ExtractNumeric<int>(node, "CombineMark", 0);
+            m_SellingPrice = DBCUtil.ExtractNumeric<int>(node, "SellingPrice", 0);
+            m_GemLevel = DBCUtil.ExtractNumeric<int>(node, "GemLevel", 0);
             CreateAttrData();
             return true;
         }
@@ -224,6 +237,11 @@ namespace MitaTec
             m_AddBlockStrike = DBCUtil.ExtractInt(table, record.AddBlockStrikeValue, 0);
             m_AddPvpDamage = DBCUtil.ExtractInt(table, record.AddPvpDamageValue, 0);
             m_AddPvpHp = DBCUtil.ExtractInt(table, record.AddPvpHpValue, 0);
+            m_MagicCompCost = DBCUtil.ExtractInt(table, record.MagicCompCostValue, 0);
+            m_MagicGroup = DBCUtil.ExtractInt(table, record.MagicGroupValue, 0);
+            m_CombineMark = DBCUtil.ExtractInt(table, record.CombineMarkValue, 0);
+            m_SellingPrice = DBCUtil.ExtractInt(table, record.SellingPriceValue, 0);
+            m_GemLevel = DBCUtil.ExtractInt(table, record.GemLevelValue, 0);
             CreateAttrData();
             return true;
         }
@@ -294,6 +312,11 @@ namespace MitaTec
             record.AddBlockStrikeValue = DBCUtil.SetValue(table, m_AddBlockStrike, 0);
             record.AddPvpDamageValue = DBCUtil.SetValue(table, m_AddPvpDamage, 0);
             record.AddPvpHpValue = DBCUtil.SetValue(table, m_AddPvpHp, 0);
+            record.MagicCompCostValue = DBCUtil.SetValue(table, m_MagicCompCost, 0);
+            record.MagicGroupValue = DBCUtil.SetValue(table, m_MagicGroup, 0);
+            record.CombineMarkValue = DBCUtil.SetValue(table, m_CombineMark, 0);
+            record.SellingPriceValue = DBCUtil.SetValue(table, m_SellingPrice, 0);
+            record.GemLevelValue = DBCUtil.SetValue(table, m_GemLevel, 0);
             table.Records.Add(GetBytes(record));
         }
 
@@ -379,6 +402,11 @@ namespace MitaTec
             internal int AddBlockStrikeValue;
             internal int AddPvpDamageValue;
             internal int AddPvpHpValue;
+            internal int MagicCompCostValue;
+            internal int MagicGroupValue;
+            internal int CombineMarkValue;
+            internal int SellingPriceValue;
+            internal int GemLevelValue;
         }
 
         private static unsafe ItemConfigRecord GetRecord(BinaryTable table, int index)

@@ -1,0 +1,7 @@
+/// <summary>
+/// Where an item shown by a screen comes from.
+/// </summary>
+public enum ItemSourceType
+{
+    Item_FromBag = 0,
+}

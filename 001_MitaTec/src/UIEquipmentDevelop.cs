@@ -1079,3 +1079,31 @@ internal class UIEquipmentDevelop : UIBase
         }
     }
 }
+
+public static partial class UISystemTip
+{
+    /// <summary>
+    /// 装备养成按钮的提示：穿着的装备有可升级、可升星或可强化的。与养成界面页签上的提示同一判断。
+    /// </summary>
+    public static void CheckEquimpmentLevelUpAndLiftStars(bool hide)
+    {
+        RoleInfo role = LobbyClient.Instance.CurrentRole;
+        bool isShow = false;
+        if (!hide && null != role && null != role.Equips)
+        {
+            foreach (ItemDataInfo equip in role.Equips)
+            {
+                if (null == equip || equip.ItemId <= 0)
+                    continue;
+                ItemConfig itemConfig = ItemConfigProvider.Instance.GetItemConfig(equip.ItemId);
+                if ((null != itemConfig && DFMUtils.Instance.CanEquipmentLevelUp(equip.Level, itemConfig.m_WearParts, role.Level, role.Money))
+                    || DFMUtils.Instance.CanEnhanceStar(equip.ItemId) || DFMUtils.Instance.CanStrengthenEquipment(equip.ItemId, -1))
+                {
+                    isShow = true;
+                    break;
+                }
+            }
+        }
+        Notify(SystemNewTipType.EquipmentDevelop, isShow);
+    }
+}

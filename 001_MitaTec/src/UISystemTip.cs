@@ -4,7 +4,7 @@ using MitaTec;
 /// 主城按钮上的新提示：按角色数据判断是否有可领取、可抽取的内容，经 ge_systemnewtip_state_change 通知主城按钮面板。
 /// hide 为 true 时直接关掉提示。
 /// </summary>
-public static class UISystemTip
+public static partial class UISystemTip
 {
     private static void Notify(SystemNewTipType type, bool isShow)
     {

@@ -468,6 +468,18 @@ namespace MitaTec
             return m_XSoulInfo;
         }
 
+        /// <summary>
+        /// Puts the skills back to their start: no cooldown, nothing being cast.
+        /// </summary>
+        public void ResetSkill()
+        {
+            foreach (SkillInfo info in m_SkillStateInfo.GetAllSkill())
+            {
+                info.Refresh();
+            }
+            m_SkillStateInfo.SetCurSkillInfo((SkillInfo)null);
+        }
+
         public CombatStatisticInfo GetCombatStatisticInfo()
         {
             return m_CombatStatisticInfo;

@@ -389,4 +389,26 @@ namespace MitaTec
             }
         }
     }
+
+    public partial class RoleInfo
+    {
+        public TalentDungeon TalentDungeon
+        {
+            get { return m_TalentDungeon; }
+        }
+
+        public LootStateInfo LootStateInfo
+        {
+            get { return m_LootStateInfo; }
+        }
+
+        // 逻辑层中本玩家的实体
+        public UserInfo GetPlayerSelfInfo()
+        {
+            return WorldSystem.Instance.GetLocalUserInfo();
+        }
+
+        private TalentDungeon m_TalentDungeon = new TalentDungeon();
+        private LootStateInfo m_LootStateInfo = new LootStateInfo();
+    }
 }

@@ -392,4 +392,22 @@ namespace MitaTec
             return -1;
         }
     }
+
+    public partial class UserInfo
+    {
+        // 各变身形态保存的信息
+        public FormInfo GetForm(int formId)
+        {
+            FormInfo info;
+            m_Forms.TryGetValue(formId, out info);
+            return info;
+        }
+
+        public void SetForm(int formId, FormInfo info)
+        {
+            m_Forms[formId] = info;
+        }
+
+        private Dictionary<int, FormInfo> m_Forms = new Dictionary<int, FormInfo>();
+    }
 }

@@ -195,4 +195,14 @@ namespace MitaTec
             MatchUsers = new List<MpvpUserInfo>();
         }
     }
+
+    public partial class RoleInfo
+    {
+        public MpvpManager MpvpManager
+        {
+            get { return m_MpvpManager; }
+        }
+
+        private MpvpManager m_MpvpManager = new MpvpManager();
+    }
 }

@@ -26,6 +26,15 @@ namespace MitaTec
         public int StageUpItemId = 0;
         public List<int> AttrAppendList;
         public int CoolDown = 0;
+        /// <summary>作为 npc 出战时的 AI 逻辑与参数</summary>
+        public int AiLogic = 0;
+        public int AiParam = 0;
+        public int BornSkill = 0;
+        /// <summary>技能，按技能阶段依次解锁（与 Icon0..Icon3 对应）</summary>
+        public List<int> SkillList;
+        /// <summary>继承主角攻击/防御属性的比例，每个加成等级一项（等级 1 在前）</summary>
+        public List<float> InheritAttackAttrPercent;
+        public List<float> InheritDefenceAttrPercent;
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
@@ -45,6 +54,12 @@ namespace MitaTec
             StageUpItemId = DBCUtil.ExtractNumeric<int>(node, "StageUpItemId", 0);
             AttrAppendList = DBCUtil.ExtractNumericList<int>(node, "AttrAppendList", null);
             CoolDown = DBCUtil.ExtractNumeric<int>(node, "CoolDown", 0);
+            AiLogic = DBCUtil.ExtractNumeric<int>(node, "AiLogic", 0);
+            AiParam = DBCUtil.ExtractNumeric<int>(node, "AiParam", 0);
+            BornSkill = DBCUtil.ExtractNumeric<int>(node, "BornSkill", 0);
+            SkillList = DBCUtil.ExtractNumericList<int>(node, "SkillList", null);
+            InheritAttackAttrPercent = DBCUtil.ExtractNumericList<float>(node, "InheritAttackAttrPercent", null);
+            InheritDefenceAttrPercent = DBCUtil.ExtractNumericList<float>(node, "InheritDefenceAttrPercent", null);
             return true;
         }
 
@@ -67,6 +82,12 @@ namespace MitaTec
             StageUpItemId = DBCUtil.ExtractInt(table, record.StageUpItemIdValue, 0);
             AttrAppendList = DBCUtil.ExtractIntList(table, record.AttrAppendListValue, null);
             CoolDown = DBCUtil.ExtractInt(table, record.CoolDownValue, 0);
+            AiLogic = DBCUtil.ExtractInt(table, record.AiLogicValue, 0);
+            AiParam = DBCUtil.ExtractInt(table, record.AiParamValue, 0);
+            BornSkill = DBCUtil.ExtractInt(table, record.BornSkillValue, 0);
+            SkillList = DBCUtil.ExtractIntList(table, record.SkillListValue, null);
+            InheritAttackAttrPercent = DBCUtil.ExtractFloatList(table, record.InheritAttackAttrPercentValue, null);
+            InheritDefenceAttrPercent = DBCUtil.ExtractFloatList(table, record.InheritDefenceAttrPercentValue, null);
             return true;
         }
 
@@ -89,6 +110,12 @@ namespace MitaTec
             record.StageUpItemIdValue = DBCUtil.SetValue(table, StageUpItemId, 0);
             record.AttrAppendListValue = DBCUtil.SetValue(table, AttrAppendList, (int[])null);
             record.CoolDownValue = DBCUtil.SetValue(table, CoolDown, 0);
+            record.AiLogicValue = DBCUtil.SetValue(table, AiLogic, 0);
+            record.AiParamValue = DBCUtil.SetValue(table, AiParam, 0);
+            record.BornSkillValue = DBCUtil.SetValue(table, BornSkill, 0);
+            record.SkillListValue = DBCUtil.SetValue(table, SkillList, (int[])null);
+            record.InheritAttackAttrPercentValue = DBCUtil.SetValue(table, InheritAttackAttrPercent, (float[])null);
+            record.InheritDefenceAttrPercentValue = DBCUtil.SetValue(table, InheritDefenceAttrPercent, (float[])null);
             table.Records.Add(GetBytes(record));
         }
 
@@ -119,6 +146,12 @@ namespace MitaTec
             internal int StageUpItemIdValue;
             internal int AttrAppendListValue;
             internal int CoolDownValue;
+            internal int AiLogicValue;
+            internal int AiParamValue;
+            internal int BornSkillValue;
+            internal int SkillListValue;
+            internal int InheritAttackAttrPercentValue;
+            internal int InheritDefenceAttrPercentValue;
         }
 
         private static unsafe PartnerConfigRecord GetRecord(BinaryTable table, int index)

@@ -57,6 +57,90 @@ namespace MitaTec
             return 0;
         }
 
+        public int BornSkill
+        {
+            get { return m_Config != null ? m_Config.BornSkill : 0; }
+        }
+
+        public int GetAiLogic()
+        {
+            return m_Config != null ? m_Config.AiLogic : 0;
+        }
+
+        public int GetAiParam()
+        {
+            return m_Config != null ? m_Config.AiParam : 0;
+        }
+
+        /// <summary>
+        /// The share of the owner's attack attributes the partner fights with at an addition level
+        /// (the current one by default), as a fraction: 0.25 is a quarter.
+        /// </summary>
+        public float GetInheritAttackAttrPercent(int level = -1)
+        {
+            return GetLevelValue(m_Config != null ? m_Config.InheritAttackAttrPercent : null, level);
+        }
+
+        /// <summary>
+        /// The share of the owner's hit points, energy and defences, as GetInheritAttackAttrPercent.
+        /// </summary>
+        public float GetInheritDefenceAttrPercent(int level = -1)
+        {
+            return GetLevelValue(m_Config != null ? m_Config.InheritDefenceAttrPercent : null, level);
+        }
+
+        /// <summary>
+        /// The skills the skill stage has unlocked: stage n unlocks the first n of the row.
+        /// </summary>
+        public List<int> GetSkillList()
+        {
+            List<int> skills = new List<int>();
+            if (m_Config != null && m_Config.SkillList != null)
+            {
+                for (int i = 0; i < m_CurSkillStage && i < m_Config.SkillList.Count; ++i)
+                {
+                    skills.Add(m_Config.SkillList[i]);
+                }
+            }
+            return skills;
+        }
+
+        /// <summary>
+        /// Every appended attribute the partner carries: that of its addition level, then that of
+        /// each filled equipment position (the equipment row of the addition level).
+        /// </summary>
+        public List<int> GetTotalAppendAttrConfigList()
+        {
+            List<int> ids = new List<int>();
+            int levelAttr = GetAppendAttrConfigId();
+            if (levelAttr > 0)
+            {
+                ids.Add(levelAttr);
+            }
+            PartnerEquipmentConfig equipConfig = PartnerEquipmentConfigProvider.Instance.GetPartnerEquipmentConfig(m_CurAdditionLevel);
+            if (equipConfig != null && equipConfig.AttrList != null)
+            {
+                for (int i = 0; i < equipConfig.AttrList.Count; ++i)
+                {
+                    if (IsEquiped(i) && equipConfig.AttrList[i] > 0)
+                    {
+                        ids.Add(equipConfig.AttrList[i]);
+                    }
+                }
+            }
+            return ids;
+        }
+
+        private float GetLevelValue(List<float> values, int level)
+        {
+            int index = (level < 0 ? m_CurAdditionLevel : level) - 1;
+            if (values != null && index >= 0 && index < values.Count)
+            {
+                return values[index];
+            }
+            return 0f;
+        }
+
         public int Id
         {
             get { return m_Id; }

@@ -10,7 +10,7 @@ namespace MitaTec
     /// soul parts, talents), partners, corps, titles, mails, friends and the state records of the
     /// activities. The lobby handlers fill it; the screens and the world read it.
     /// </summary>
-    public class RoleInfo
+    public partial class RoleInfo
     {
         // 背包容量
         public const int c_MaxItemNum = 128;
@@ -140,6 +140,25 @@ namespace MitaTec
         {
             get { return m_Vitality; }
             set { m_Vitality = value; }
+        }
+
+        // 体力上限与活跃值上限取玩家常量表
+        public int StaminaMax
+        {
+            get
+            {
+                PlayerConstantConfig config = PlayerConstantConfigProvider.Instance.GetPlayerConstantConfig(1);
+                return null != config ? config.StaminaMax : 0;
+            }
+        }
+
+        public int VitalityMax
+        {
+            get
+            {
+                PlayerConstantConfig config = PlayerConstantConfigProvider.Instance.GetPlayerConstantConfig(1);
+                return null != config ? config.VitalityMax : 0;
+            }
         }
 
         public int SellItemGoldIncome

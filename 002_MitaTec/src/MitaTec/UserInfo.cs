@@ -7,7 +7,7 @@ namespace MitaTec
     /// A player character in the fight: the role's hero, nickname, title, vip medal and refine
     /// ids, its partner and its fight score on top of the character core.
     /// </summary>
-    public class UserInfo : CharacterInfo
+    public partial class UserInfo : CharacterInfo
     {
         public UserInfo(int id)
             : base(id)
@@ -253,15 +253,46 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Puts the skills back to their start: no cooldown, nothing being cast.
+        /// The server refreshed the skills the user's items give: their cooldowns end.
         /// </summary>
-        public void ResetSkill()
+        public void RefreshItemSkills()
         {
             foreach (SkillInfo info in m_SkillStateInfo.GetAllSkill())
             {
                 info.Refresh();
             }
-            m_SkillStateInfo.SetCurSkillInfo((SkillInfo)null);
+        }
+
+        /// <summary>
+        /// The model of the hero class (PlayerConfig), without fashion.
+        /// </summary>
+        public void SetUserModelByPlayerID(int heroId)
+        {
+            PlayerConfig config = PlayerConfigProvider.Instance.GetPlayerConfig(heroId);
+            if (config != null)
+            {
+                SetModel(config.m_Model);
+            }
+        }
+
+        // 机器人AI的技能：0 待机，1-4 攻击，5 逃脱
+        public int[] AiSkills
+        {
+            get { return m_AiSkills; }
+            set { m_AiSkills = value; }
+        }
+
+        // 本场战斗获得的金币
+        public int Money
+        {
+            get { return m_Money; }
+            set { m_Money = value; }
+        }
+
+        // 本场战斗造成的伤害
+        public int MakeDamage
+        {
+            get { return m_CombatStatisticInfo.TotalDamageFromMyself; }
         }
 
         public bool IsUnderControl()
@@ -290,6 +321,8 @@ namespace MitaTec
         private string m_Idle2CombatWeaponMoves = "";
         private int m_CurFormId;
         private int m_LastFormId;
+        private int[] m_AiSkills;
+        private int m_Money;
         private List<PartnerInfo> m_Partners = new List<PartnerInfo>();
         private List<MyAction<UserInfo>> m_PropertyInfoChangeCBs = new List<MyAction<UserInfo>>();
     }

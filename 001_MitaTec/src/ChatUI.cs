@@ -293,7 +293,7 @@ public class ChatMainPanel : UIBase
             // Splits the input into a target nickname and the message body. Any status other than
             // CMS_Normal stops the send and shows its own tip.
             ChatMsgStatus result = ChatHelper.ParsePrivateChat(tmpStr, out tmpNickname, out tmpContent);
-            if (result != ChatMsgStatus.CMS_Normal)
+            if (result != ChatMsgStatus.CMS_Success)
             {
                 ChatHelper.SendChatTip(result);
                 return;

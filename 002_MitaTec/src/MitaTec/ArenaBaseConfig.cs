@@ -16,6 +16,8 @@ namespace MitaTec
         public string m_EndTime = "24:00";
         public SimpleTime StartTime;
         public SimpleTime EndTime;
+        /// <summary>两次挑战之间的冷却（毫秒）</summary>
+        public int BattleCd = 0;
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
@@ -24,6 +26,7 @@ namespace MitaTec
             MaxHistoryCount = DBCUtil.ExtractNumeric<int>(node, "MaxHistoryCount", 0);
             m_StartTime = DBCUtil.ExtractString(node, "StartTime", "0:00");
             m_EndTime = DBCUtil.ExtractString(node, "EndTime", "24:00");
+            BattleCd = DBCUtil.ExtractNumeric<int>(node, "BattleCd", 0);
             ParseTime();
             return true;
         }
@@ -36,6 +39,7 @@ namespace MitaTec
             MaxHistoryCount = DBCUtil.ExtractInt(table, record.MaxHistoryCountValue, 0);
             m_StartTime = DBCUtil.ExtractString(table, record.StartTimeValue, "0:00");
             m_EndTime = DBCUtil.ExtractString(table, record.EndTimeValue, "24:00");
+            BattleCd = DBCUtil.ExtractInt(table, record.BattleCdValue, 0);
             ParseTime();
             return true;
         }
@@ -48,6 +52,7 @@ namespace MitaTec
             record.MaxHistoryCountValue = DBCUtil.SetValue(table, MaxHistoryCount, 0);
             record.StartTimeValue = DBCUtil.SetValue(table, m_StartTime, "0:00");
             record.EndTimeValue = DBCUtil.SetValue(table, m_EndTime, "24:00");
+            record.BattleCdValue = DBCUtil.SetValue(table, BattleCd, 0);
             table.Records.Add(GetBytes(record));
         }
 
@@ -97,6 +102,7 @@ namespace MitaTec
             internal int MaxHistoryCountValue;
             internal int StartTimeValue;
             internal int EndTimeValue;
+            internal int BattleCdValue;
         }
 
         private static unsafe ArenaBaseConfigRecord GetRecord(BinaryTable table, int index)

@@ -39,10 +39,12 @@ namespace MitaTec
         public Dictionary<int, NpcInfo> CreatedPartners = new Dictionary<int, NpcInfo>();
         public int CurCameraTargetPartner = -1;
         public int Sign;
+        public ArenaBaseConfig BaseConfig;
 
         public void Init(ulong id)
         {
             OwnerGuid = id;
+            BaseConfig = ArenaBaseConfigProvider.Instance.GetArenaBaseConfig(1);
         }
 
         public void StartChallenge(ArenaTargetInfo target, int sign)

@@ -411,4 +411,17 @@ namespace MitaTec
         private TalentDungeon m_TalentDungeon = new TalentDungeon();
         private LootStateInfo m_LootStateInfo = new LootStateInfo();
     }
+
+    public partial class ExpeditionPlayerInfo
+    {
+        /// <summary>
+        /// The player's hit point and energy multipliers against a mirror: the level curve at the
+        /// average of both levels, as the mirror gets it.
+        /// </summary>
+        public static void CaclCoefficient(UserInfo player, UserInfo image)
+        {
+            player.HpMaxCoefficient = WorldSystem.Instance.CalcVipAreAve(player.GetLevel(), image.GetLevel());
+            player.EnergyMaxCoefficient = player.HpMaxCoefficient;
+        }
+    }
 }

@@ -7,7 +7,7 @@ namespace MitaTec
     /// rage it carries between tollgates (per mille of the maximum), its partners, and the result
     /// of the last tollgate for the result screens.
     /// </summary>
-    public class ExpeditionPlayerInfo
+    public partial class ExpeditionPlayerInfo
     {
         // 远征开放等级
         public const int UnlockLevel = 20;
@@ -73,6 +73,7 @@ namespace MitaTec
         public int ActiveTollgate
         {
             get { return (m_Schedule >= 0 && m_Schedule < c_MaxTollgateNum) ? m_Schedule : -1; }
+            set { m_Schedule = value; }
         }
 
         public int Schedule

@@ -12,12 +12,17 @@ namespace MitaTec
         public int Id = 0;
         public int ImpactLogicId = 0;
         public int ImpactType = 0;
+        /// <summary>控制类效果（击飞、眩晕等）与减益效果</summary>
+        public bool IsControl = false;
+        public bool IsDeBuff = false;
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
             Id = DBCUtil.ExtractNumeric<int>(node, "Id", 0);
             ImpactLogicId = DBCUtil.ExtractNumeric<int>(node, "ImpactLogicId", 0);
             ImpactType = DBCUtil.ExtractNumeric<int>(node, "ImpactType", 0);
+            IsControl = DBCUtil.ExtractBool(node, "IsControl", false);
+            IsDeBuff = DBCUtil.ExtractBool(node, "IsDeBuff", false);
             return true;
         }
 
@@ -27,6 +32,8 @@ namespace MitaTec
             Id = DBCUtil.ExtractInt(table, record.IdValue, 0);
             ImpactLogicId = DBCUtil.ExtractInt(table, record.ImpactLogicIdValue, 0);
             ImpactType = DBCUtil.ExtractInt(table, record.ImpactTypeValue, 0);
+            IsControl = DBCUtil.ExtractBool(table, record.IsControlValue, false);
+            IsDeBuff = DBCUtil.ExtractBool(table, record.IsDeBuffValue, false);
             return true;
         }
 
@@ -36,6 +43,8 @@ namespace MitaTec
             record.IdValue = DBCUtil.SetValue(table, Id, 0);
             record.ImpactLogicIdValue = DBCUtil.SetValue(table, ImpactLogicId, 0);
             record.ImpactTypeValue = DBCUtil.SetValue(table, ImpactType, 0);
+            record.IsControlValue = DBCUtil.SetValue(table, IsControl, false);
+            record.IsDeBuffValue = DBCUtil.SetValue(table, IsDeBuff, false);
             table.Records.Add(GetBytes(record));
         }
 
@@ -53,6 +62,8 @@ namespace MitaTec
             internal int IdValue;
             internal int ImpactLogicIdValue;
             internal int ImpactTypeValue;
+            internal int IsControlValue;
+            internal int IsDeBuffValue;
         }
 
         private static unsafe ImpactLogicDataRecord GetRecord(BinaryTable table, int index)

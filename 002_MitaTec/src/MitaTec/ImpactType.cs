@@ -23,6 +23,11 @@ namespace MitaTec
         /// PASSIVED 被动技能产生的效果
         /// </summary>
         PASSIVE = 3,
+
+        /// <summary>
+        /// 技能标记类，重生时不停止其逻辑
+        /// </summary>
+        IMPACT_TYPE_SKILLFLAG = 4,
 	    
     };
 

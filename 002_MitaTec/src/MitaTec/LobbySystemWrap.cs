@@ -63,7 +63,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 // The title list is replaced only when the reply carries one. The operation result
                 // is applied even without it.
-                roleInfo.TitleStateInfo.SetTitles(content.m_Titles);
+                roleInfo.TitleStateInfo.SetAllTitleData(content.m_Titles);
             }
 
             //判断操作是否成功

@@ -142,6 +142,33 @@ namespace MitaTec
             }
         }
 
+        /// <summary>
+        /// True while a control impact (knock-up, stun…) is on the character.
+        /// </summary>
+        public bool IsImpactControl()
+        {
+            foreach (ImpactInfo info in m_ImpactList)
+            {
+                if (info.m_IsActivated && info.ConfigData != null && info.ConfigData.IsControl)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public bool IsDebuffActive()
+        {
+            foreach (ImpactInfo info in m_ImpactList)
+            {
+                if (info.m_IsActivated && info.ConfigData != null && info.ConfigData.IsDeBuff)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         public void RemoveAllImpact()
         {
             if (m_ImpactList.Count > 0)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace MitaTec
@@ -54,6 +55,24 @@ namespace MitaTec
         public WeeklyLoginConfig GetWeeklyLoginConfig(int id)
         {
             return m_WeeklyLoginConfigMgr.GetDataById(id);
+        }
+
+        /// <summary>
+        /// 今天是当前登录活动的第几天（从0开始，与奖励列表下标一致）；没有进行中的活动时为-1。
+        /// 活动从StartTime当天开始，到EndTime当天之前结束。
+        /// </summary>
+        public int GetTodayIndex()
+        {
+            DateTime now = TimeUtility.GetLocalLobbyTime();
+            foreach (KeyValuePair<int, object> pair in m_WeeklyLoginConfigMgr.GetData())
+            {
+                WeeklyLoginConfig config = pair.Value as WeeklyLoginConfig;
+                if (null != config && now >= config.StartTime && now < config.EndTime)
+                {
+                    return (now.Date - config.StartTime.Date).Days;
+                }
+            }
+            return -1;
         }
 
         private static WeeklyLoginConfigProvider s_Instance = new WeeklyLoginConfigProvider();

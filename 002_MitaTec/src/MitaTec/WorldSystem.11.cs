@@ -699,7 +699,7 @@ namespace MitaTec
                                     }
 
                                     // 天赋
-                                    foreach (TalentCardInfo talentInfo in imageInfo.TalentInfo)
+                                    foreach (TalentCardInfo talentInfo in imageInfo.GetTalentCards())
                                     {
                                         ItemDataInfo ItemInfo = new ItemDataInfo(0);
                                         ItemInfo.ItemGuid = talentInfo.ItemGuid;
@@ -725,7 +725,7 @@ namespace MitaTec
                                         }
                                     }
 
-                                    userInfo.SetPartnerInfo(imageInfo.PartnerInfo);
+                                    userInfo.SetPartnerInfo(imageInfo.GetPartners());
 
                                     // 重新计算
                                     if (Geometry.IsSameFloat(userInfo.HpMaxCoefficient, 1.0f))

@@ -695,7 +695,7 @@ namespace MitaTec
                                     players = Dict.Get(DictionaryId.kUnknownPlayer);
                                 }
                             }
-                            GfxForLogicThread.PublishGfxEvent(ClientSystemGfx.ChatMessage, ClientSystemGfx.AddMessage, (int)ChatType.ChatType_REGION, 0ul, playerMessage, 0, 0, LobbyClient.Instance.CurrentRole.Guid, master.GetNickName(), master.GetHeroID(), master.GetVipMedalId(), players);
+                            GfxForLogicThread.PublishGfxEvent(ClientSystemGfx.ChatMessage, ClientSystemGfx.AddMessage, (int)ChatType.CT_WORLD, 0ul, playerMessage, 0, 0, LobbyClient.Instance.CurrentRole.Guid, master.GetNickName(), master.GetHeroID(), master.GetVipMedalId(), players);
                         }
                     }
                     if (IsCorpsBattleScene())

@@ -639,7 +639,7 @@ namespace tal308mhj1ypFegKIhX
                         msgMatch.m_IsFitTime = false;
                         if(BattleTollgate != null)
                         {
-                            if(BattleTollgate.PinWKVgH0Z()!=null && BattleTollgate.PinWKVgH0Z().m_CompletedTime>=passedTime)
+                            if(BattleTollgate.GetCurSceneInfo()!=null && BattleTollgate.GetCurSceneInfo().m_CompletedTime>=passedTime)
                             {
                                 msgMatch.m_IsFitTime = true;
                             }

@@ -261,3 +261,50 @@ namespace ClientHandlers {
 		}
 	}
 }
+
+namespace MitaTec {
+	public partial class UserView {
+		// 按逻辑层角色当前穿戴的装备重挂模型（每个装备位一个挂点子对象）
+		public void RefreshEquipment() {
+			MitaTec.UserInfo user = MitaTec.WorldSystem.Instance.GetCharacter(GetGfxID()) as MitaTec.UserInfo;
+			if (user == null) {
+				return;
+			}
+			for (int i = 0; i < MitaTec.EquipmentStateInfo.c_EquipmentCapacity; i++) {
+				MitaTec.ItemDataInfo item = user.GetEquipmentStateInfo().GetEquipmentData(i);
+				MountModel("Equipment" + i, item != null ? item.ItemConfig : null);
+			}
+		}
+		// 时装：隐藏的部位不挂模型
+		public void RefreshFashion() {
+			MitaTec.UserInfo user = MitaTec.WorldSystem.Instance.GetCharacter(GetGfxID()) as MitaTec.UserInfo;
+			if (user == null) {
+				return;
+			}
+			for (int i = 0; i < 3; i++) {
+				MitaTec.FashionInfo.EnumFashionIndex index = (MitaTec.FashionInfo.EnumFashionIndex)i;
+				MitaTec.FashionDataInfo fashion = user.GetEquipmentStateInfo().DressedFashionInfo(index);
+				bool hide = user.GetEquipmentStateInfo().GetDressFashionShowHide(index);
+				MountModel("Fashion" + i, fashion != null && !hide ? fashion.ItemConfig : null);
+			}
+		}
+		private void MountModel(string slotName, MitaTec.ItemConfig config) {
+			UnityEngine.GameObject obj = Actor;
+			if (obj == null) {
+				return;
+			}
+			UnityEngine.Transform slot = obj.transform.Find(slotName);
+			if (slot != null) {
+				UnityEngine.Object.Destroy(slot.gameObject);
+			}
+			if (config == null || string.IsNullOrEmpty(config.m_Model)) {
+				return;
+			}
+			UnityEngine.GameObject model = MitaTec.ResourceSystem.NewObject(config.m_Model) as UnityEngine.GameObject;
+			if (model != null) {
+				model.name = slotName;
+				model.transform.parent = obj.transform;
+			}
+		}
+	}
+}

@@ -204,6 +204,32 @@ namespace MitaTec
             return true;
         }
 
+        /// <summary>
+        /// A point the distance away from the target, straight away from it or, when that way is
+        /// blocked, turned by 45 degree steps to either side; false when every way is blocked.
+        /// </summary>
+        public static bool GetEscapeTargetPos(NpcInfo npc, CharacterInfo target, float distance, ref Vector3 escapePos)
+        {
+            if (npc == null || target == null)
+            {
+                return false;
+            }
+            Vector3 cur = npc.GetMovementStateInfo().GetPosition3D();
+            Vector3 tgt = target.GetMovementStateInfo().GetPosition3D();
+            float away = (cur.X == tgt.X && cur.Z == tgt.Z) ? npc.GetMovementStateInfo().GetFaceDir() : Geometry.GetYAngle(new Vector2(tgt.X, tgt.Z), new Vector2(cur.X, cur.Z));
+            for (int i = 0; i < 8; ++i)
+            {
+                float dir = away + (float)(System.Math.PI / 4) * ((i + 1) / 2) * (i % 2 == 0 ? 1 : -1);
+                Vector3 pos = new Vector3(cur.X + distance * (float)System.Math.Sin(dir), cur.Y, cur.Z + distance * (float)System.Math.Cos(dir));
+                if (npc.SpatialSystem == null || npc.SpatialSystem.CanPass(npc.SpaceObject, pos))
+                {
+                    escapePos = pos;
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private static bool IsReached(CharacterInfo obj, Vector3 pos)
         {
             Vector3 cur = obj.GetMovementStateInfo().GetPosition3D();

@@ -12,6 +12,11 @@ namespace MitaTec
             get { return s_Instance; }
         }
 
+        public ImpactLogicManager()
+        {
+            RegisterImpactLogic(8, new ImpactLogic_SuperArmorShield());
+        }
+
         public void RegisterImpactLogic(int logicId, IImpactLogic logic)
         {
             m_ImpactLogics[logicId] = logic;

@@ -169,6 +169,21 @@ namespace MitaTec
             m_EquipState = equipState;
         }
 
+        /// <summary>
+        /// The filled positions as the server lists them, position 0 first.
+        /// </summary>
+        public void UpdateEquipState(List<bool> equipState)
+        {
+            m_EquipState = 0;
+            for (int i = 0; equipState != null && i < equipState.Count && i < 32; ++i)
+            {
+                if (equipState[i])
+                {
+                    m_EquipState |= 1 << i;
+                }
+            }
+        }
+
         public bool IsEquiped(int index)
         {
             if (index < 0 || index >= 32)

@@ -5,7 +5,7 @@ namespace MitaTec
     /// <summary>
     /// 玩家表现。
     /// </summary>
-    public class UserView : CharacterView
+    public partial class UserView : CharacterView
     {
         public UserView(int id) : base(id)
         {

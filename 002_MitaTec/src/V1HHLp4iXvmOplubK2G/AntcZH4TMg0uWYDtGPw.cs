@@ -77,7 +77,7 @@ namespace V1HHLp4iXvmOplubK2G {
                 ChangeToState(npc, 1);
                 return;
             }
-            CharacterPropertyStateInfo propertyStateInfo = npc.GetActualProperty();
+            CharacterProperty propertyStateInfo = npc.GetActualProperty();
             float attackRange = propertyStateInfo.AttackRange;
             float gohomeRange = npc.GohomeRange;
             Vector3 targetPos = tgt.GetMovementStateInfo().GetPosition3D();

@@ -149,7 +149,7 @@ namespace rQsV454z5f75cJtpAV4 {
                 ChangeToState(npc, 1);
                 return;
             }
-            CharacterPropertyStateInfo propertyStateInfo = npc.GetActualProperty();
+            CharacterProperty propertyStateInfo = npc.GetActualProperty();
             float attackRange = propertyStateInfo.AttackRange;
             float gohomeRange = npc.GohomeRange;
             Vector3 targetPos = tgt.GetMovementStateInfo().GetPosition3D();

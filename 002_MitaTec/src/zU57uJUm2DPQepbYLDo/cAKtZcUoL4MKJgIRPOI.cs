@@ -72,7 +72,7 @@ namespace zU57uJUm2DPQepbYLDo {
                 ChangeToState(npc, 1);
                 return;
             }
-            CharacterPropertyStateInfo propertyStateInfo = npc.GetActualProperty();
+            CharacterProperty propertyStateInfo = npc.GetActualProperty();
             float attackRange = propertyStateInfo.AttackRange;
             float gohomeRange = npc.GohomeRange;
             Vector3 targetPos = tgt.GetMovementStateInfo().GetPosition3D();

@@ -17,6 +17,9 @@ namespace MitaTec
         public int m_ItemId;
         public int[] m_ExperienceProvideItems;
         public int m_MaxLevel;
+        // 各等级的模型（每个挂点一个，以@分隔）与激活的效果，等级1在前
+        public List<string> m_LevelModels;
+        public List<int> m_LevelImpacts;
         /// <summary>
         /// Experience threshold for level 2. The Level_N fields form a fixed range from 2 to 80, so
         /// no level above 80 can be represented without new fields here, in LevelAdapter, and in
@@ -124,6 +127,8 @@ namespace MitaTec
             // Level thresholds above this value are still read and stored, but they never enter
             // the lookup.
             this.m_MaxLevel = DBCUtil.ExtractNumeric<int>(node, "MaxLevel", 1);
+            this.m_LevelModels = DBCUtil.ExtractStringList(node, "LevelModels", null);
+            this.m_LevelImpacts = DBCUtil.ExtractNumericList<int>(node, "LevelImpacts", null);
             this.m_Level_2 = DBCUtil.ExtractNumeric<int>(node, "Level_2", 1);
             this.m_Level_3 = DBCUtil.ExtractNumeric<int>(node, "Level_3", 1);
             this.m_Level_4 = DBCUtil.ExtractNumeric<int>(node, "Level_4", 1);
@@ -227,6 +232,8 @@ namespace MitaTec
             this.m_ItemId = DBCUtil.ExtractInt(table, levelData.nItemId, 0);
             this.m_ExperienceProvideItems = DBCUtil.ExtractIntArray(table, levelData.nExperienceProvideItems, null);
             this.m_MaxLevel = DBCUtil.ExtractInt(table, levelData.nMaxLevel, 1);
+            this.m_LevelModels = DBCUtil.ExtractStringList(table, levelData.nLevelModels, null);
+            this.m_LevelImpacts = DBCUtil.ExtractIntList(table, levelData.nLevelImpacts, null);
             this.m_Level_2 = DBCUtil.ExtractInt(table, levelData.nLevel_2, 1);
             this.m_Level_3 = DBCUtil.ExtractInt(table, levelData.nLevel_3, 1);
             this.m_Level_4 = DBCUtil.ExtractInt(table, levelData.nLevel_4, 1);
@@ -323,6 +330,8 @@ namespace MitaTec
                 nItemId = DBCUtil.SetValue(table, this.m_ItemId, 0),
                 nExperienceProvideItems = DBCUtil.SetValue(table, this.m_ExperienceProvideItems, null),
                 nMaxLevel = DBCUtil.SetValue(table, this.m_MaxLevel, 1),
+                nLevelModels = DBCUtil.SetValue(table, this.m_LevelModels, (string[])null),
+                nLevelImpacts = DBCUtil.SetValue(table, this.m_LevelImpacts, (int[])null),
                 nLevel_2 = DBCUtil.SetValue(table, this.m_Level_2, 1),
                 nLevel_3 = DBCUtil.SetValue(table, this.m_Level_3, 1),
                 nLevel_4 = DBCUtil.SetValue(table, this.m_Level_4, 1),
@@ -518,6 +527,8 @@ namespace MitaTec
             /// </summary>
             internal int nExperienceProvideItems;
             internal int nMaxLevel;
+            internal int nLevelModels;
+            internal int nLevelImpacts;
             internal int nLevel_2;
             internal int nLevel_3;
             internal int nLevel_4;

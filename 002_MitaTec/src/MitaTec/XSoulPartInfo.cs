@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace MitaTec
 {
     /// <summary>
@@ -79,6 +81,50 @@ namespace MitaTec
                 return "";
             }
             return m_XSoulPartItem.ItemConfig.m_WearNodeAndName;
+        }
+
+        /// <summary>
+        /// The model of the level chosen for showing (ShowModelLevel, the item's level when none is
+        /// chosen), one prefab per wear node joined by '@'; empty without a row for it.
+        /// </summary>
+        public string GetLevelModel()
+        {
+            XSoulLevelConfig config = GetLevelConfig();
+            if (config == null || config.m_LevelModels == null)
+            {
+                return "";
+            }
+            int level = m_ShowModelLevel > 0 ? m_ShowModelLevel : m_XSoulPartItem.Level;
+            if (level < 1 || level > config.m_LevelModels.Count)
+            {
+                return "";
+            }
+            return config.m_LevelModels[level - 1];
+        }
+
+        /// <summary>
+        /// The impacts the soul's levels up to its own have unlocked.
+        /// </summary>
+        public List<int> GetActiveImpacts()
+        {
+            List<int> impacts = new List<int>();
+            XSoulLevelConfig config = GetLevelConfig();
+            if (config != null && config.m_LevelImpacts != null)
+            {
+                for (int i = 0; i < m_XSoulPartItem.Level && i < config.m_LevelImpacts.Count; ++i)
+                {
+                    if (config.m_LevelImpacts[i] > 0)
+                    {
+                        impacts.Add(config.m_LevelImpacts[i]);
+                    }
+                }
+            }
+            return impacts;
+        }
+
+        private XSoulLevelConfig GetLevelConfig()
+        {
+            return m_XSoulPartItem != null ? XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(m_XSoulPartItem.ItemId) : null;
         }
 
         /// <summary>

@@ -148,6 +148,20 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// True when the target is nearer than the skill's shortest range.
+        /// </summary>
+        public static bool IsTooCloseToCastSkill(NpcInfo npc, CharacterInfo target, int skillId)
+        {
+            SkillInfo skill = npc.GetSkillStateInfo().GetSkillInfoById(skillId);
+            if (skill == null || skill.ConfigData == null || target == null)
+            {
+                return false;
+            }
+            float distance = Geometry.Distance(npc.GetMovementStateInfo().GetPosition3D(), target.GetMovementStateInfo().GetPosition3D());
+            return distance < skill.ConfigData.SkillRangeMin;
+        }
+
+        /// <summary>
         /// The skill slots the auto fight tries, in order.
         /// </summary>
         public static List<SkillCategory> GetUserCanCastCategory()
@@ -396,6 +410,33 @@ namespace MitaTec
             {
                 npc.GetMovementStateInfo().IsMoving = false;
                 npc.GetAiStateInfo().ChangeToState((int)AiStateId.Idle);
+            }
+        }
+
+        /// <summary>
+        /// The npc's patrol route from its ai parameters: AiParam[1] holds the points ("x y z",
+        /// separated by '|'), AiParam[3] "1" makes the route loop.
+        /// </summary>
+        public static void InitPatrolData(NpcInfo npc, AbstractNpcStateLogic logic)
+        {
+            NpcAiStateInfo info = npc.GetAiStateInfo();
+            AiData_ForPatrol data = GetOrAdd<AiData_ForPatrol>(info.AiDatas);
+            List<Vector3> points = new List<Vector3>();
+            if (!string.IsNullOrEmpty(info.AiParam[1]))
+            {
+                foreach (string text in info.AiParam[1].Split('|'))
+                {
+                    Vector3 pos = Converter.ConvertVector3D(text);
+                    if (pos != Vector3.Zero)
+                    {
+                        points.Add(pos);
+                    }
+                }
+            }
+            data.IsLoopPatrol = info.AiParam[3] == "1";
+            if (points.Count > 0)
+            {
+                data.PatrolPath.SetPathPoints(points[points.Count - 1], points, 0);
             }
         }
 

@@ -62,7 +62,7 @@ namespace MitaTec
         /// Adds the partner with this id, stage, level and equipment bits; a partner the role
         /// already has is left as it is.
         /// </summary>
-        public PartnerInfo AddPartner(int id, int skillStage, int additionLevel, int equipState = 0)
+        public PartnerInfo AddPartner(int id, int skillStage, int additionLevel, List<bool> equipState = null)
         {
             if (IsHavePartner(id))
             {

@@ -99,5 +99,29 @@ namespace MitaTec.Tests
             Assert.False(second.chosenFlag.activeSelf);
             Object.DestroyImmediate(picker);
         }
+
+        [Fact]
+        public void PartnerStrengthenResultShowsTheInheritedShareOfTheNewAndTheFormerLevel()
+        {
+            PartnerConfig row = new PartnerConfig();
+            row.AttrAppendList = new System.Collections.Generic.List<int>();
+            row.InheritAttackAttrPercent = new System.Collections.Generic.List<float> { 0.25f, 0.5f };
+            row.InheritDefenceAttrPercent = new System.Collections.Generic.List<float> { 0.125f, 0.75f };
+            PartnerInfo partner = new PartnerInfo(row);
+            partner.CurAdditionLevel = 2;
+            UIPartnerStrengthenResult screen = new GameObject("StrengthenResult").AddComponent<UIPartnerStrengthenResult>();
+            screen.lblCurrentInheritAttack = new GameObject("CurAttack").AddComponent<UILabel>();
+            screen.lblCurrentInheritDefence = new GameObject("CurDefence").AddComponent<UILabel>();
+            screen.lblPreInheritAttack = new GameObject("PreAttack").AddComponent<UILabel>();
+            screen.lblPreInheritDefence = new GameObject("PreDefence").AddComponent<UILabel>();
+
+            screen.SetStrengthenResultInfo(partner);
+
+            Assert.Equal("50%", screen.lblCurrentInheritAttack.text);
+            Assert.Equal("75%", screen.lblCurrentInheritDefence.text);
+            Assert.Equal("25%", screen.lblPreInheritAttack.text);
+            Assert.Equal("12.5%", screen.lblPreInheritDefence.text);
+            Object.DestroyImmediate(screen.gameObject);
+        }
     }
 }

@@ -148,6 +148,20 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// True when the target is nearer than the skill's shortest range.
+        /// </summary>
+        public static bool IsTooCloseToCastSkill(NpcInfo npc, CharacterInfo target, int skillId)
+        {
+            SkillInfo skill = npc.GetSkillStateInfo().GetSkillInfoById(skillId);
+            if (skill == null || skill.ConfigData == null || target == null)
+            {
+                return false;
+            }
+            float distance = Geometry.Distance(npc.GetMovementStateInfo().GetPosition3D(), target.GetMovementStateInfo().GetPosition3D());
+            return distance < skill.ConfigData.SkillRangeMin;
+        }
+
+        /// <summary>
         /// The skill slots the auto fight tries, in order.
         /// </summary>
         public static List<SkillCategory> GetUserCanCastCategory()
@@ -202,6 +216,32 @@ namespace MitaTec
             move.TargetPosition = pathTargetPos;
             move.IsMoving = true;
             return true;
+        }
+
+        /// <summary>
+        /// A point the distance away from the target, straight away from it or, when that way is
+        /// blocked, turned by 45 degree steps to either side; false when every way is blocked.
+        /// </summary>
+        public static bool GetEscapeTargetPos(NpcInfo npc, CharacterInfo target, float distance, ref Vector3 escapePos)
+        {
+            if (npc == null || target == null)
+            {
+                return false;
+            }
+            Vector3 cur = npc.GetMovementStateInfo().GetPosition3D();
+            Vector3 tgt = target.GetMovementStateInfo().GetPosition3D();
+            float away = (cur.X == tgt.X && cur.Z == tgt.Z) ? npc.GetMovementStateInfo().GetFaceDir() : Geometry.GetYAngle(new Vector2(tgt.X, tgt.Z), new Vector2(cur.X, cur.Z));
+            for (int i = 0; i < 8; ++i)
+            {
+                float dir = away + (float)(System.Math.PI / 4) * ((i + 1) / 2) * (i % 2 == 0 ? 1 : -1);
+                Vector3 pos = new Vector3(cur.X + distance * (float)System.Math.Sin(dir), cur.Y, cur.Z + distance * (float)System.Math.Cos(dir));
+                if (npc.SpatialSystem == null || npc.SpatialSystem.CanPass(npc.SpaceObject, pos))
+                {
+                    escapePos = pos;
+                    return true;
+                }
+            }
+            return false;
         }
 
         private static bool IsReached(CharacterInfo obj, Vector3 pos)
@@ -370,6 +410,33 @@ namespace MitaTec
             {
                 npc.GetMovementStateInfo().IsMoving = false;
                 npc.GetAiStateInfo().ChangeToState((int)AiStateId.Idle);
+            }
+        }
+
+        /// <summary>
+        /// The npc's patrol route from its ai parameters: AiParam[1] holds the points ("x y z",
+        /// separated by '|'), AiParam[3] "1" makes the route loop.
+        /// </summary>
+        public static void InitPatrolData(NpcInfo npc, AbstractNpcStateLogic logic)
+        {
+            NpcAiStateInfo info = npc.GetAiStateInfo();
+            AiData_ForPatrol data = GetOrAdd<AiData_ForPatrol>(info.AiDatas);
+            List<Vector3> points = new List<Vector3>();
+            if (!string.IsNullOrEmpty(info.AiParam[1]))
+            {
+                foreach (string text in info.AiParam[1].Split('|'))
+                {
+                    Vector3 pos = Converter.ConvertVector3D(text);
+                    if (pos != Vector3.Zero)
+                    {
+                        points.Add(pos);
+                    }
+                }
+            }
+            data.IsLoopPatrol = info.AiParam[3] == "1";
+            if (points.Count > 0)
+            {
+                data.PatrolPath.SetPathPoints(points[points.Count - 1], points, 0);
             }
         }
 

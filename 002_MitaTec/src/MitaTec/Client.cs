@@ -389,4 +389,39 @@ namespace MitaTec
             }
         }
     }
+
+    public partial class RoleInfo
+    {
+        public TalentDungeon TalentDungeon
+        {
+            get { return m_TalentDungeon; }
+        }
+
+        public LootStateInfo LootStateInfo
+        {
+            get { return m_LootStateInfo; }
+        }
+
+        // 逻辑层中本玩家的实体
+        public UserInfo GetPlayerSelfInfo()
+        {
+            return WorldSystem.Instance.GetLocalUserInfo();
+        }
+
+        private TalentDungeon m_TalentDungeon = new TalentDungeon();
+        private LootStateInfo m_LootStateInfo = new LootStateInfo();
+    }
+
+    public partial class ExpeditionPlayerInfo
+    {
+        /// <summary>
+        /// The player's hit point and energy multipliers against a mirror: the level curve at the
+        /// average of both levels, as the mirror gets it.
+        /// </summary>
+        public static void CaclCoefficient(UserInfo player, UserInfo image)
+        {
+            player.HpMaxCoefficient = WorldSystem.Instance.CalcVipAreAve(player.GetLevel(), image.GetLevel());
+            player.EnergyMaxCoefficient = player.HpMaxCoefficient;
+        }
+    }
 }

@@ -26,6 +26,21 @@ namespace MitaTec
             return null;
         }
 
+        /// <summary>
+        /// The equipment with this guid, or null.
+        /// </summary>
+        public ItemDataInfo GetEquipmentData(ulong guid)
+        {
+            for (int i = 0; i < c_EquipmentCapacity; ++i)
+            {
+                if (m_EquipmentData[i] != null && m_EquipmentData[i].ItemGuid == guid)
+                {
+                    return m_EquipmentData[i];
+                }
+            }
+            return null;
+        }
+
         public void SetEquipmentData(int index, ItemDataInfo info, bool isChanged)
         {
             if (index >= 0 && index < c_EquipmentCapacity)

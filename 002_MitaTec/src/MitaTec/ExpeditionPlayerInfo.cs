@@ -10,7 +10,7 @@ namespace MitaTec
     public class ExpeditionPlayerInfo
     {
         // 远征开放等级
-        public const int UnlockLevel = 20;
+        public static int UnlockLevel = 20;
         public const int c_MaxTollgateNum = 12;
         public const int c_MaxPartnerNum = 3;
 
@@ -67,12 +67,13 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// The tollgate being fought: the one the schedule points at, or -1 when the schedule is
-        /// outside the tollgates.
+        /// The tollgate being fought, as the lobby's reply to the expedition request names it; -1
+        /// before any.
         /// </summary>
         public int ActiveTollgate
         {
-            get { return (m_Schedule >= 0 && m_Schedule < c_MaxTollgateNum) ? m_Schedule : -1; }
+            get { return m_ActiveTollgate; }
+            set { m_ActiveTollgate = value; }
         }
 
         public int Schedule
@@ -236,6 +237,7 @@ namespace MitaTec
         private ExpeditionPartnerInfo[] m_Partners = new ExpeditionPartnerInfo[c_MaxPartnerNum];
         private List<ExpeditionPartnerInfo> m_PartnerCache = new List<ExpeditionPartnerInfo>();
         private int m_Schedule;
+        private int m_ActiveTollgate = -1;
         private int m_LastAchievedSchedule;
         private int m_CurResetCount;
         private bool m_IsUnlock;

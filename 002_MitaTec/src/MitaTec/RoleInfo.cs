@@ -228,12 +228,22 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Takes num off the stack with this guid; a stack that reaches 0 leaves the bag.
+        /// Takes num off the stack with this guid; a stack that reaches 0 leaves the bag. Returns
+        /// what was taken (the stack itself when it is used up, else a copy holding num), or null
+        /// when there is no such stack.
         /// </summary>
-        public void DepartItemData(ulong guid, int num)
+        public ItemDataInfo DepartItemData(ulong guid, int num)
         {
             ItemDataInfo item = GetItemData(guid);
+            if (item == null)
+            {
+                return null;
+            }
+            ItemDataInfo departed = item.ItemNum > num ? item.Clone() : item;
+            int taken = item.ItemNum > num ? num : item.ItemNum;
             ReduceItem(item, num);
+            departed.ItemNum = taken;
+            return departed;
         }
 
         /// <summary>
@@ -346,6 +356,21 @@ namespace MitaTec
             foreach (ItemDataInfo item in m_Equips)
             {
                 if (item != null && item.ItemId == itemId)
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The worn item with this guid, or null.
+        /// </summary>
+        public ItemDataInfo GetDressedEquipData(ulong guid)
+        {
+            foreach (ItemDataInfo item in m_Equips)
+            {
+                if (item != null && item.ItemGuid == guid)
                 {
                     return item;
                 }

@@ -34,14 +34,36 @@ namespace MitaTec
             RefreshAttributeLevel();
         }
 
-        public void SetItemExperience(int level, int experience)
+        /// <summary>
+        /// Takes the new total experience and the level it reaches by the soul level table (the
+        /// highest level whose summed thresholds the experience covers, at most the table's
+        /// maximum); without a table row the level stays.
+        /// </summary>
+        public void SetItemExperience(int experience)
         {
             if (m_Item == null)
             {
                 return;
             }
-            m_Item.Level = level;
             m_Item.Experience = experience;
+            XSoulLevelConfig config = XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(m_Item.ItemId);
+            if (config != null && config.m_LevelExperience != null)
+            {
+                int level = 1;
+                int sum = 0;
+                for (int i = 2; i <= config.m_MaxLevel; ++i)
+                {
+                    int exp = 0;
+                    config.m_LevelExperience.TryGetValue(i, out exp);
+                    sum += exp;
+                    if (experience < sum)
+                    {
+                        break;
+                    }
+                    level = i;
+                }
+                m_Item.Level = level;
+            }
             RefreshAttributeLevel();
         }
 

@@ -168,7 +168,7 @@ namespace MitaTec
                                             }
                                             npcInfo.SetLevel(player.GetLevel());
                                             npcInfo.SetAIEnable(true);
-                                            npcInfo.SkillController = new SyGC269n9fjw8cRZsVL.SEPa989ALPeFh0xjM6y(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                                            npcInfo.SkillController = new SkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
 
                                             // 添加到环
                                             euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
@@ -343,7 +343,7 @@ namespace MitaTec
 
                         if (hasProblem)
                         {
-                            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.pfurVlc39W();
+                            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.RequestExpeditionInfo();
                         }
                     }
                 }
@@ -411,7 +411,7 @@ namespace MitaTec
                                                 //生成的时候不要在同一点生成的最好。
                                                 npcInfo.SetLevel(player.GetLevel());
                                                 npcInfo.SetAIEnable(true);
-                                                npcInfo.SkillController = new SyGC269n9fjw8cRZsVL.SEPa989ALPeFh0xjM6y(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                                                npcInfo.SkillController = new SkillController(npcInfo, GfxModule.Skill.GfxSkillSystem.Instance);
 
                                                 // 添加到环
                                                 euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().q3UZs4rO9l(npcInfo.GetId());
@@ -487,7 +487,7 @@ namespace MitaTec
                                     userInfo.SetTitleId(imageInfo.TitleId);
                                     userInfo.SetVipMedalId(imageInfo.VipMedalId);
                                     userInfo.SetRefineId(imageInfo.RefineId);
-                                    userInfo.SkillController = new SyGC269n9fjw8cRZsVL.SEPa989ALPeFh0xjM6y(userInfo, GfxModule.Skill.GfxSkillSystem.Instance);
+                                    userInfo.SkillController = new SkillController(userInfo, GfxModule.Skill.GfxSkillSystem.Instance);
 
                                     if (m_SpatialSystem != null)
                                     {
@@ -871,7 +871,7 @@ namespace MitaTec
             // 1表示是从副本中加载完毕
             if (1 == ID)
             {
-                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.nVtRYNYpBO(true);
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = true;
                 TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
             }
             else
@@ -882,7 +882,7 @@ namespace MitaTec
         // 远征战斗的事件响应函数：战场加载结束
         void OnExpeditionSceneLoaded(int ID)
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.nVtRYNYpBO(false);
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = false;
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
             // Records the local load time in milliseconds.
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
@@ -892,7 +892,7 @@ namespace MitaTec
         // 远征战斗的事件响应函数：战场加载结束
         void OnExpeditionSceneLoadedEx(int ID)
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.nVtRYNYpBO(false);
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = false;
             // Differs from OnExpeditionSceneLoaded only in passing true to the second toggle.
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
@@ -901,7 +901,7 @@ namespace MitaTec
         // 远征k级战斗的事件响应函数：战场加载结束
         void OnExpeditionKLevelSceneLoaded(int ID)
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.nVtRYNYpBO(false);
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = false;
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);

@@ -19,7 +19,7 @@ namespace MitaTec
                 || IlPu4CXE41 > tickNow)
             {
                 IlPu4CXE41 = tickNow;
-                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.n0PcYAkm8X();
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.PushDelayData();
             }
 
             // Caps the rest of Update to one pass per 40 ms, about 25 per second. As above, a
@@ -423,7 +423,7 @@ namespace MitaTec
             if (null == sc || sc.m_Type == 1)
             {
                 Instance.CampId = gId;
-                GameControler.z8d763Hy80(sceneId);
+                GameControler.EnterToPlayMapRequest(sceneId);
                 return;
             }
             // Types 2, 3, 5 and 6 are sent through the network-side call and start the battle-load
@@ -538,7 +538,7 @@ namespace MitaTec
                         GfxForLogicThread.ModuleType_Unique);
                         }
 
-                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.csCRJPSHE4(resId);
+                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.ChangeScene(resId);
                         SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(L33u5KG758.ResId);
                         // A missing block file becomes an empty string. The patch file name
                         // appends ".ast" to that name, and a null name just yields ".ast".

@@ -24,6 +24,16 @@ namespace VZe9cP94ngmZmEEZjpr
                 actor.UpdateAnim();
             }
         }
+        //外观改变：表现对象按角色当前的穿戴重新填充模型
+        internal void GAGVSFoNVp()
+        {
+            GfxForLogicThread.SendMessage(m_Id, "ForceRefillUserModel", null);
+        }
+        //换上装备：同样重新填充模型
+        internal void JkNVfZPy3P(ItemDataInfo equip)
+        {
+            GAGVSFoNVp();
+        }
 
         private int m_Id;
     }

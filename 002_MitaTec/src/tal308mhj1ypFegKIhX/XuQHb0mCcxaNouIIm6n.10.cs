@@ -94,7 +94,7 @@ namespace tal308mhj1ypFegKIhX {
             else
             {
                 LobbyClient.Instance.CurrentRole.ArenaStateInfo.IsNeedQueryHistory = true;
-                this.HETrOAEt11();
+                this.RequestQueryArenaInfo();
             }
         }
 

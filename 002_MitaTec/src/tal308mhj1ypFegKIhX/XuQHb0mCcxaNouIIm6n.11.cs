@@ -276,7 +276,7 @@ namespace tal308mhj1ypFegKIhX
 			if (MitaTec.WorldSystem.Instance.IsPureClientScene())
 				return;
 
-			this.HETrOAEt11();
+			this.RequestQueryArenaInfo();
 		}
 
 		// 收到邮件空间不足的消息
@@ -549,7 +549,7 @@ namespace tal308mhj1ypFegKIhX
 								else if(!MitaTec.ItemConfigProvider.Instance.IsFashion(itemID))
 								{
 									// 其余非时装道具进入背包
-									this.MW1a02IfAG(role, itemGuid, itemID, itemNum, itemRandomProperty, 0);
+									this.__Logic_AddItemToBag(role, itemGuid, itemID, itemNum, itemRandomProperty, 0);
 								}
 							}
 						}

@@ -144,10 +144,10 @@ namespace tal308mhj1ypFegKIhX
                 COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), RequestLootCostVitality);
 
             GfxForLogicThread.EventForLogic.Subscribe(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24878),
-                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), NDrG5mQhlp);
+                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), ChangeLooterPlayer);
 
             GfxForLogicThread.EventForLogic.Subscribe(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24922),
-                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), VLcGnerXQN);
+                COgVDEt3nRuXAWltj3I.BycMlY98Yu3(24598), ChangeDefenderPlayer);
 
             // Server reply handlers are registered together with the interface subscriptions, so
             // the subscription step must run once before any loot request is sent.
@@ -703,7 +703,7 @@ namespace tal308mhj1ypFegKIhX
             // that follows.
             MitaTec.LobbyClient.Instance.PropertyKey = msg.m_Prime;
 
-            GameControler.z8d763Hy80(4091);
+            GameControler.EnterToPlayMapRequest(4091);
         }
 
         void OverLoot()

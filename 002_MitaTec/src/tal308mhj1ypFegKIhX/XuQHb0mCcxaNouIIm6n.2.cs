@@ -232,7 +232,7 @@ namespace tal308mhj1ypFegKIhX
             RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
             // The message is passed on even if the cast fails, so the receiver gets null for a
             // mismatched payload.
-            roleInfo.EveryDayFirstPayActivity.fHwIYpoRWM(arg.ProtoData as Msg_LC_TodayFirstPaymentInfoMsg);
+            roleInfo.EveryDayFirstPayActivity.SetServerData(arg.ProtoData as Msg_LC_TodayFirstPaymentInfoMsg);
         }
 
         private void YF2Rpbtobr()

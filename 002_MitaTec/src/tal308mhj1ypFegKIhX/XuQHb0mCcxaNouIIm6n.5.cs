@@ -296,7 +296,7 @@ namespace tal308mhj1ypFegKIhX {
 			// A zero result (the version was refused) shows the dialog and stops here. The flag,
 			// the login request and the info event below are reached only when result is non-zero.
 			if (result == 0) {
-				UE6ifUBrPU();
+				Logout();
 				// Both branches raise a dialog using the same two text keys; the second event form
 				// adds three null arguments and a trailing true.
 				if (MitaTec.GlobalVariables.Instance.IsPublish) {
@@ -388,7 +388,7 @@ namespace tal308mhj1ypFegKIhX {
 				// Results 6, 7 and 3 call knaRbxm2WH; every other non-zero result returns to the
 				// login screen.
 				if (result == 6 || result == 7 || result == 3) {
-					knaRbxm2WH();
+					Disconnect();
 				} else {
 					MitaTec.WorldSystem.Instance.ReturnToLogin();
 				}
@@ -415,7 +415,7 @@ namespace tal308mhj1ypFegKIhX {
 					Instance.IsQueueing = true;
 					Instance.QueueingCount = - 1;
 				} else if (result == 7) {
-					UE6ifUBrPU();
+					Logout();
 					MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14040),
 					vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520),
 					Dict.Get(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14182)),

@@ -34,5 +34,69 @@ namespace tal308mhj1ypFegKIhX
                 MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14478), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), new object[] { resultCode });
             }
         }
+
+        /// <summary>
+        /// Ids of the users of the world that are still alive in the fight.
+        /// </summary>
+        internal System.Collections.Generic.List<object> ahgh6ggAOG()
+        {
+            System.Collections.Generic.List<object> ids = new System.Collections.Generic.List<object>();
+            MitaTec.WorldSystem.Instance.UserManager.Users.VisitValues(user => {
+                if (!user.IsDead())
+                {
+                    ids.Add(user.GetId());
+                }
+            });
+            return ids;
+        }
+
+        /// <summary>
+        /// Ids of all users of the world.
+        /// </summary>
+        internal System.Collections.Generic.List<object> WIMhbCLeEf()
+        {
+            System.Collections.Generic.List<object> ids = new System.Collections.Generic.List<object>();
+            MitaTec.WorldSystem.Instance.UserManager.Users.VisitValues(user => ids.Add(user.GetId()));
+            return ids;
+        }
+
+        /// <summary>
+        /// No request method matches these calls: they are only logged.
+        /// </summary>
+        internal void O5dieXRvSs(int type, int equipType, int equipSlot, int itemId)
+        {
+            MitaTec.LogSystem.Warn("request {0} has no match", "O5dieXRvSs");
+        }
+        internal void BlhizKEleX(int level)
+        {
+            MitaTec.LogSystem.Warn("request {0} has no match", "BlhizKEleX");
+        }
+        internal void ag2rAI5T5E()
+        {
+            MitaTec.LogSystem.Warn("request {0} has no match", "ag2rAI5T5E");
+        }
+        private void j7wrvQWoBD()
+        {
+            MitaTec.LogSystem.Warn("request {0} has no match", "j7wrvQWoBD");
+        }
+        private void ctoiN8MRGu()
+        {
+            MitaTec.LogSystem.Warn("request {0} has no match", "ctoiN8MRGu");
+        }
+    }
+}
+
+namespace MitaTec
+{
+    /// <summary>
+    /// Entering a map from a lobby reply: the world changes to the scene. Kept with the lobby
+    /// client, whose handlers call it, because the world is built only together with them.
+    /// </summary>
+    public static partial class GameControler
+    {
+        public static void EnterToPlayMapRequest(int sceneId)
+        {
+            WorldSystem.Instance.ChangeScene(sceneId);
+        }
     }
 }

@@ -487,7 +487,7 @@ namespace tal308mhj1ypFegKIhX
 					roleInfo.IsAcquireCorpsSignInPrize = enterResult.m_CorpsSignInState;
 					if (roleInfo.CorpsId > 0UL && enterResult.m_CorpsInfo != null)
 					{
-						roleInfo.Corps = YUTE6VXn0B(enterResult.m_CorpsInfo);
+						roleInfo.Corps = DataConvertCorpsInfo(enterResult.m_CorpsInfo);
 					}
 					roleInfo.LootStateInfo.Init(roleInfo.Guid);
 					if (enterResult.m_NewbieFlag != null && enterResult.m_NewbieFlag.Count > 0)
@@ -559,8 +559,8 @@ namespace tal308mhj1ypFegKIhX
 					roleInfo.PaymentRebate.PurchasedDiamonds = enterResult.m_PurchasedDiamonds;
 					roleInfo.PaymentRebate.PurchasedDiamondsWithOutVipCard = enterResult.m_PurchasedDiamondsWithOutVipCard;
 					roleInfo.PaymentRebate.IsRewardedFirstBuy = enterResult.m_IsRewardedFirstBuy;
-					roleInfo.EveryDayFirstPayActivity.VUyI6ot95v(enterResult.m_EveryDayFirstPayConfigData);
-					roleInfo.EveryDayFirstPayActivity.fHwIYpoRWM(enterResult.m_TodayFirstPaymentInfo);
+					roleInfo.EveryDayFirstPayActivity.SetConfigData(enterResult.m_EveryDayFirstPayConfigData);
+					roleInfo.EveryDayFirstPayActivity.SetServerData(enterResult.m_TodayFirstPaymentInfo);
 					roleInfo.Lottery.Clear();
 					foreach (Msg_LC_RoleEnterResult.LotteryInfo lotteryInfo in enterResult.m_Lottery)
 					{
@@ -662,7 +662,7 @@ namespace tal308mhj1ypFegKIhX
 						AFKMpveChest aFKMpveChest = enterResult.m_AFKChests[index];
 						roleInfo.AFKRewardInfo.AddMpveChest(aFKMpveChest.m_Type, aFKMpveChest.m_Chest, roleInfo.Level);
 					}
-					roleInfo.TitleStateInfo.pPKM6mFFOI(enterResult.Titles);
+					roleInfo.TitleStateInfo.SetAllTitleData(enterResult.Titles);
 					roleInfo.VipMedalId = enterResult.m_VipMedalId;
 					roleInfo.IsShowMedalHint = enterResult.m_IsShowMedalHint;
 					roleInfo.AnalysisGemMsg(enterResult.Gems.Gems);
@@ -683,7 +683,7 @@ namespace tal308mhj1ypFegKIhX
 						}
 						if (roleInfo.Level >= ExpeditionPlayerInfo.UnlockLevel)
 						{
-							this.pfurVlc39W();
+							this.RequestExpeditionInfo();
 						}
 					}
 					// Re-entry is tracked by this flag: the first successful entry sets it at the

@@ -96,7 +96,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 uint key = msg.m_Key;
                 string serverIp = msg.m_ServerIp;
-                int serverPort = msg.m_ServerPort;
+                int serverPort = (int)msg.m_ServerPort;
                 int campId = msg.m_CampId;
                 int sceneType = msg.m_SceneType;
                 int schedule = msg.m_ActiveTollgate;
@@ -116,7 +116,7 @@ namespace tal308mhj1ypFegKIhX
                             expeditionInfo.ActiveTollgate = schedule;
                     }
                     // The scene is entered even when its config is not found.
-                    GameControler.z8d763Hy80(sceneType);
+                    GameControler.EnterToPlayMapRequest(sceneType);
                 }
                 else
                 {

@@ -353,7 +353,7 @@ namespace tal308mhj1ypFegKIhX
                                                 // The partner list is cleared only when the server
                                                 // sends partners. An empty or null list leaves the
                                                 // previous partners in place.
-                                                expeditionImageInfo.TLEdOOElL4().Clear();
+                                                expeditionImageInfo.GetPartners().Clear();
                                                 for (int k = 0; k < partners.Count; k++)
                                                 {
                                                     if (partners[k] != null)
@@ -366,7 +366,7 @@ namespace tal308mhj1ypFegKIhX
                                                             global::MitaTec.PartnerInfo partnerInfo = new global::MitaTec.PartnerInfo(partnerConfig);
                                                             partnerInfo.CurAdditionLevel = partners[k].AdditionLevel;
                                                             partnerInfo.CurSkillStage = partners[k].SkillStage;
-                                                            expeditionImageInfo.TLEdOOElL4().Add(partnerInfo);
+                                                            expeditionImageInfo.GetPartners().Add(partnerInfo);
                                                         }
                                                     }
                                                 }
@@ -399,7 +399,7 @@ namespace tal308mhj1ypFegKIhX
                                                     // The server slot number is cast straight to
                                                     // EquipSlot, with no range check.
                                                     ctalent.Slot = (MitaTec.EquipSlot)talents[k].Slot;
-                                                    expeditionImageInfo.x9cdfgxWR8().Add(ctalent);
+                                                    expeditionImageInfo.GetTalentCards().Add(ctalent);
                                                 }
                                             }
                                             tollgateData.UserImageList.Add(expeditionImageInfo);

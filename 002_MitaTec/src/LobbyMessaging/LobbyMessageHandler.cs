@@ -218,7 +218,7 @@ namespace tal308mhj1ypFegKIhX
                         currentRole.ArenaStateInfo.StartChallenge(info, result.m_Sign);
                         currentRole.PvapSubType = MitaTec.PvapScene_SubType.kArena;
                         MitaTec.LobbyClient.Instance.PropertyKey = result.m_Prime;
-                        MitaTec.GameControler.z8d763Hy80(0xbba);
+                        MitaTec.GameControler.EnterToPlayMapRequest(0xbba);
                         MitaTec.GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(0x3524), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(0xbec), new object[] { result.m_ResultCode });
                     }
                 }

@@ -50,7 +50,7 @@ namespace MitaTec
         internal void SyncAiState()
         {
         }
-        internal void SyncGfxStateFlag(NpcInfo npc)
+        internal void SyncGfxStateFlag(CharacterInfo character)
         {
         }
         internal void SyncNpcDeadFlag(int npcId)

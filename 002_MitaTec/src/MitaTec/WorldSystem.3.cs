@@ -187,7 +187,7 @@ namespace MitaTec
 
                 GvYu9rsn1Y.NVvg6UEtU9 = TimeSnapshot.DoCheckPoint();
 
-                UbYqGH9EeZTGLmvgKxp.RYgUnT9sIjYiPXCdq92.eUdDkmvm2v();
+                PlayerControl.Instance.Tick();
 
                 GvYu9rsn1Y.CsjgjqtXiJ = TimeSnapshot.DoCheckPoint();
                 // The GvYu9rsn1Y fields store timing checkpoints between the stages of the tick.
@@ -239,7 +239,7 @@ namespace MitaTec
                     TickExpedition();
                 }
                 V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().QwHO4USaem();
-                K21esPjcswRZsPUcs9.T2BEGs8Hj63uplneUQ.abiycRy6El().h8Gysyor36();
+                StoryCommandRunner.StoryCommandRunner2.Instance.Tick();
                 GvYu9rsn1Y.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene())
                 {

@@ -177,7 +177,7 @@ namespace MitaTec
             Msg_CR_GmCommand gmCommand = new Msg_CR_GmCommand();
             gmCommand.type = 1;
             gmCommand.content = m_RoomStoryFile;
-            NetSystem.Instance.SendMessage(MessageDefine.Msg_CR_GmCommand, gmCommand);
+            NetworkSystem.Instance.SendMessage(MessageDefine.Msg_CR_GmCommand, gmCommand);
         }
 
         void HandleTargetDungeon()
@@ -324,7 +324,7 @@ namespace MitaTec
             // While disconnected or waiting in the lobby queue, sends are skipped and no timer
             // advances. Sending therefore resumes on a fresh 1-second boundary once the connection
             // is usable.
-            if (!LobbyConnection.GetInstance().IsConnected() || LobbyConnection.GetInstance().IsQueuing())
+            if (!tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsConnected || tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsQueueing)
             {
                 return;
             }
@@ -345,13 +345,13 @@ namespace MitaTec
                 {
                     MovementStateInfo posInfo = m_PlayerSelf.GetMovementStateInfo();
                     LobbyMessaging.LobbyJsonMessage message = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UpdatePosition);
-                    JsonDataHelper.SetValue(message.Json, JsonMessageKeys.Account, LobbyConnection.GetInstance().GetAccount());
+                    JsonDataHelper.SetValue(message.Json, JsonMessageKeys.Account, LobbyClient.Instance.AccountInfo.Account);
                     Msg_CL_UpdatePosition tPos = new Msg_CL_UpdatePosition();
                     tPos.m_X = posInfo.PositionX;
                     tPos.m_Z = posInfo.PositionZ;
                     tPos.m_FaceDir = posInfo.GetFaceDir();
                     message.ProtoData = tPos;
-                    LobbyMessageSender.Send(message);
+                    Messaging2.MessageRouter.Send(message);
                     QueryAreaWorldPosInfo();
                 }
                 // Every 5th tick (about every 5 s) one mate's position is requested, cycling
@@ -378,11 +378,11 @@ namespace MitaTec
                                 ulong userId = kvp.Key;
                                 LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.RequestUserPosition);
                                 JsonDataHelper.SetValue(request.Json, JsonMessageKeys.Account,
-                                    LobbyConnection.GetInstance().GetAccount());
+                                    LobbyClient.Instance.AccountInfo.Account);
                                 Msg_CL_RequestUserPosition tPosition = new Msg_CL_RequestUserPosition();
                                 tPosition.m_User = userId;
                                 request.ProtoData = tPosition;
-                                LobbyMessageSender.Send(request);
+                                Messaging2.MessageRouter.Send(request);
                             }
                             curSel++;
                         }
@@ -534,7 +534,7 @@ namespace MitaTec
                     if (userInfo.GetId() == PlayerSelfId || userInfo.OwnerId == PlayerSelfId)
                     {
                         userInfo.IsGfxStateFlagChanged = false;
-                        NetSystem.Instance.NotifyGfxStateFlag(userInfo);
+                        NetworkSystem.Instance.SyncGfxStateFlag(userInfo);
                     }
                 }
                 if (Instance.IsPureClientScene() == false)

@@ -843,11 +843,11 @@ namespace MitaTec
 					{
 						if (this.IsPvpScene() || this.IsMpvpScene() || this.IsCorpsBattleScene())
 						{
-							NetworkManager.Instance.SendFightToOriginalServerReq(false);
+							NetworkSystem.Instance.QuitBattle(false);
 						}
 						else if (this.IsMultiPveScene())
 						{
-							NetworkManager.Instance.SendFightToOriginalServerReq(false);
+							NetworkSystem.Instance.QuitBattle(false);
 						}
 						NpcInteractionSystem.Instance.LocalReset();
 					}
@@ -885,7 +885,7 @@ namespace MitaTec
 					Msg_CR_GmCommand msg_CR_GmCommand = new Msg_CR_GmCommand();
 					// Type 0 is the quest refresh command on the room server.
 					msg_CR_GmCommand.type = 0;
-					NetworkManager.Instance.SendCommandNoWait(SyleDor.MessageDefine.Msg_CR_GmCommand, msg_CR_GmCommand);
+					NetworkSystem.Instance.SendMessage(SyleDor.MessageDefine.Msg_CR_GmCommand, msg_CR_GmCommand);
 				}
 			}
 			catch (Exception ex)

@@ -67,13 +67,12 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// The tollgate being fought, as the lobby's reply to the expedition request names it; -1
-        /// before any.
+        /// The tollgate being fought: the one the schedule points at, or -1 when the schedule is
+        /// outside the tollgates.
         /// </summary>
         public int ActiveTollgate
         {
-            get { return m_ActiveTollgate; }
-            set { m_ActiveTollgate = value; }
+            get { return (m_Schedule >= 0 && m_Schedule < c_MaxTollgateNum) ? m_Schedule : -1; }
         }
 
         public int Schedule
@@ -237,7 +236,6 @@ namespace MitaTec
         private ExpeditionPartnerInfo[] m_Partners = new ExpeditionPartnerInfo[c_MaxPartnerNum];
         private List<ExpeditionPartnerInfo> m_PartnerCache = new List<ExpeditionPartnerInfo>();
         private int m_Schedule;
-        private int m_ActiveTollgate = -1;
         private int m_LastAchievedSchedule;
         private int m_CurResetCount;
         private bool m_IsUnlock;

@@ -56,24 +56,6 @@ namespace MitaTec
             return m_WeeklyLoginConfigMgr.GetDataById(id);
         }
 
-        /// <summary>
-        /// Today's day (from 0) in the login activity running today by the lobby's clock, or -1
-        /// when none runs.
-        /// </summary>
-        public int GetTodayIndex()
-        {
-            System.DateTime today = TimeUtility.GetLocalLobbyTime().Date;
-            foreach (object data in m_WeeklyLoginConfigMgr.GetData().Values)
-            {
-                WeeklyLoginConfig config = data as WeeklyLoginConfig;
-                if (config != null && config.StartTime.Date <= today && today <= config.EndTime.Date)
-                {
-                    return (today - config.StartTime.Date).Days;
-                }
-            }
-            return -1;
-        }
-
         private static WeeklyLoginConfigProvider s_Instance = new WeeklyLoginConfigProvider();
         public static WeeklyLoginConfigProvider Instance
         {

@@ -45,11 +45,11 @@ namespace MitaTec
             {
                 return;
             }
-            m_Item.Experience = experience;
+            int level = m_Item.Level;
             XSoulLevelConfig config = XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(m_Item.ItemId);
             if (config != null && config.m_LevelExperience != null)
             {
-                int level = 1;
+                level = 1;
                 int sum = 0;
                 for (int i = 2; i <= config.m_MaxLevel; ++i)
                 {
@@ -62,8 +62,18 @@ namespace MitaTec
                     }
                     level = i;
                 }
-                m_Item.Level = level;
             }
+            SetItemExperience(level, experience);
+        }
+
+        public void SetItemExperience(int level, int experience)
+        {
+            if (m_Item == null)
+            {
+                return;
+            }
+            m_Item.Level = level;
+            m_Item.Experience = experience;
             RefreshAttributeLevel();
         }
 

@@ -419,7 +419,7 @@ namespace MitaTec
             }
             SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(sceneId);
             // A missing scene config is treated like type 1. The camp id is set first, then
-            // GameControler.z8d763Hy80 is called with the scene id.
+            // GameControler.EnterToPlayMapRequest is called with the scene id.
             if (null == sc || sc.m_Type == 1)
             {
                 Instance.CampId = gId;

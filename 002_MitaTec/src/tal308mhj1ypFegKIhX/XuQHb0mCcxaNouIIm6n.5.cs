@@ -385,7 +385,7 @@ namespace tal308mhj1ypFegKIhX {
 					return;
 				
 				}
-				// Results 6, 7 and 3 call knaRbxm2WH; every other non-zero result returns to the
+				// Results 6, 7 and 3 call Disconnect; every other non-zero result returns to the
 				// login screen.
 				if (result == 6 || result == 7 || result == 3) {
 					Disconnect();

@@ -76,23 +76,6 @@ namespace MitaTec
             return info;
         }
 
-        /// <summary>
-        /// The same with the equipment as the server sends it, one flag per position; the flags
-        /// become the bits.
-        /// </summary>
-        public PartnerInfo AddPartner(int id, int skillStage, int additionLevel, List<bool> equipState)
-        {
-            int bits = 0;
-            for (int i = 0; i < equipState.Count && i < 32; ++i)
-            {
-                if (equipState[i])
-                {
-                    bits |= 1 << i;
-                }
-            }
-            return AddPartner(id, skillStage, additionLevel, bits);
-        }
-
         public void SetPartnerLevel(int id, int level)
         {
             PartnerInfo info = GetPartnerInfoById(id);

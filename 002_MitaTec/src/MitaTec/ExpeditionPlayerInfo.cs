@@ -10,7 +10,7 @@ namespace MitaTec
     public partial class ExpeditionPlayerInfo
     {
         // 远征开放等级
-        public const int UnlockLevel = 20;
+        public static int UnlockLevel = 20;
         public const int c_MaxTollgateNum = 12;
         public const int c_MaxPartnerNum = 3;
 

@@ -19,7 +19,7 @@ namespace MitaTec
                 || IlPu4CXE41 > tickNow)
             {
                 IlPu4CXE41 = tickNow;
-                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.n0PcYAkm8X();
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.PushDelayData();
             }
 
             // Caps the rest of Update to one pass per 40 ms, about 25 per second. As above, a
@@ -187,7 +187,7 @@ namespace MitaTec
 
                 GvYu9rsn1Y.NVvg6UEtU9 = TimeSnapshot.DoCheckPoint();
 
-                UbYqGH9EeZTGLmvgKxp.RYgUnT9sIjYiPXCdq92.eUdDkmvm2v();
+                PlayerControl.Instance.Tick();
 
                 GvYu9rsn1Y.CsjgjqtXiJ = TimeSnapshot.DoCheckPoint();
                 // The GvYu9rsn1Y fields store timing checkpoints between the stages of the tick.
@@ -239,7 +239,7 @@ namespace MitaTec
                     TickExpedition();
                 }
                 V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().QwHO4USaem();
-                K21esPjcswRZsPUcs9.T2BEGs8Hj63uplneUQ.abiycRy6El().h8Gysyor36();
+                StoryCommandRunner.StoryCommandRunner2.Instance.Tick();
                 GvYu9rsn1Y.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene())
                 {
@@ -419,11 +419,11 @@ namespace MitaTec
             }
             SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(sceneId);
             // A missing scene config is treated like type 1. The camp id is set first, then
-            // GameControler.z8d763Hy80 is called with the scene id.
+            // GameControler.EnterToPlayMapRequest is called with the scene id.
             if (null == sc || sc.m_Type == 1)
             {
                 Instance.CampId = gId;
-                GameControler.z8d763Hy80(sceneId);
+                GameControler.EnterToPlayMapRequest(sceneId);
                 return;
             }
             // Types 2, 3, 5 and 6 are sent through the network-side call and start the battle-load
@@ -538,7 +538,7 @@ namespace MitaTec
                         GfxForLogicThread.ModuleType_Unique);
                         }
 
-                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.csCRJPSHE4(resId);
+                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.ChangeScene(resId);
                         SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(L33u5KG758.ResId);
                         // A missing block file becomes an empty string. The patch file name
                         // appends ".ast" to that name, and a null name just yields ".ast".

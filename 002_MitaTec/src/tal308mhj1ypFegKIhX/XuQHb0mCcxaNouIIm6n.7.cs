@@ -487,7 +487,7 @@ namespace tal308mhj1ypFegKIhX
 					roleInfo.IsAcquireCorpsSignInPrize = enterResult.m_CorpsSignInState;
 					if (roleInfo.CorpsId > 0UL && enterResult.m_CorpsInfo != null)
 					{
-						roleInfo.Corps = YUTE6VXn0B(enterResult.m_CorpsInfo);
+						roleInfo.Corps = DataConvertCorpsInfo(enterResult.m_CorpsInfo);
 					}
 					roleInfo.LootStateInfo.Init(roleInfo.Guid);
 					if (enterResult.m_NewbieFlag != null && enterResult.m_NewbieFlag.Count > 0)
@@ -683,7 +683,7 @@ namespace tal308mhj1ypFegKIhX
 						}
 						if (roleInfo.Level >= ExpeditionPlayerInfo.UnlockLevel)
 						{
-							this.pfurVlc39W();
+							this.RequestExpeditionInfo();
 						}
 					}
 					// Re-entry is tracked by this flag: the first successful entry sets it at the

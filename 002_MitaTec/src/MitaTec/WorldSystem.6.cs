@@ -834,12 +834,12 @@ namespace MitaTec
                         loadNum = 5;
 
                     JsonMessageWithGuid loadUser = new JsonMessageWithGuid(JsonMessageID.RequestUsers);
-                    JsonMessageUtil.SetString(loadUser.JsonData, "kSessionGuid", tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Guid.ToString());
+                    JsonMessageUtil.SetString(loadUser.Json, "kSessionGuid", tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Guid.ToString());
 
                     SyleDor.Msg_CL_RequestUsers msg = new SyleDor.Msg_CL_RequestUsers();
                     msg.m_Count = loadNum;
                     msg.m_AlreadyExists.AddRange(m_GuidToObjId.Keys);
-                    loadUser.Message = msg;
+                    loadUser.ProtoData = msg;
 
                     Messaging2.MessageRouter.Send(loadUser);
                 }

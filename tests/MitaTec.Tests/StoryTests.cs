@@ -279,6 +279,48 @@ namespace MitaTec.Tests
             manager.GetGlobalVariables().Clear();
         }
 
+        /// <summary>
+        /// The first commit's story runner: #918 is its command that publishes an int interface event
+        /// (#1800, #1822) while a role is logged in, #35174() the story value of the world's current
+        /// scene id. The message comes from the screens' story system over the logic queue.
+        /// </summary>
+        [Fact]
+        public void Runner_ScreenMessageRunsAGmCommandThatPublishesTheWorldsSceneId()
+        {
+            HomePath.CurHomePath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Data");
+            SceneConfigProvider.Instance.Load("Config/Scene.xml");
+            Assert.True(WorldSystem.Instance.ChangeScene(1001, true));
+            StoryCommandRunner.StoryCommandRunner2 runner = StoryCommandRunner.StoryCommandRunner2.Instance;
+            runner.SetStoryDatasWithText("story(5){ onmessage(\"start\"){ }; onmessage(\"show\"){ #918(#35174()); }; };");
+            runner.StartStory(5);
+            List<int> published = new List<int>();
+            object receipt = GfxForLogicThread.EventForLogic.Subscribe<int>(global::StringTable.Strings.BycMlY98Yu3(1800), global::StringTable.Strings.BycMlY98Yu3(1822), new MyAction<int>(published.Add));
+            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            try
+            {
+                // Without a role the command does nothing.
+                LobbyClient.Instance.CurrentRole = null;
+                GfxModule.Story.GfxStorySystem.Instance.SendMessage("show");
+                LogicForGfxThread.TickLogic();
+                runner.Tick();
+                Assert.Empty(published);
+
+                LobbyClient.Instance.CurrentRole = new RoleInfo();
+                GfxModule.Story.GfxStorySystem.Instance.SendMessage("show");
+                runner.Tick();
+                Assert.Empty(published);
+                LogicForGfxThread.TickLogic();
+                runner.Tick();
+                Assert.Equal(new int[] { 1001 }, published);
+            }
+            finally
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(receipt);
+                LobbyClient.Instance.CurrentRole = role;
+                runner.StopAll();
+            }
+        }
+
         [Fact]
         public void Values_ConvertArgumentsAndMissingVariablesToTheParameterType()
         {

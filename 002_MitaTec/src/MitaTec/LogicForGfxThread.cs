@@ -38,7 +38,7 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 向逻辑层正在运行的剧情发消息（新手引导等），在逻辑层的Tick上送达。
+        /// 向逻辑层正在运行的剧情（StoryManager与StoryCommandRunner2的）发消息（新手引导等），在逻辑层的Tick上送达。
         /// </summary>
         public static void SendStoryMessage(string msgId, params object[] args)
         {
@@ -100,6 +100,7 @@ namespace MitaTec
         private static void SendMessageToStory(string msgId, object[] args)
         {
             StorySystem.StoryManager.Instance.SendMessage(msgId, args);
+            StoryCommandRunner.StoryCommandRunner2.Instance.BroadcastMessage(msgId, args);
         }
         private static void PublishToLogic(string ev_name, string group, object[] args)
         {

@@ -79,6 +79,15 @@ namespace StorySystem
             StoryCommonCommands.Register(this);
         }
 
+        /// <summary>
+        /// The game's GM story commands, registered once, when the registry is first used (after
+        /// s_Instance is set, which RegisterCommandFactories reads).
+        /// </summary>
+        static StoryCommandManager()
+        {
+            StoryCommandRunner.StoryCommandRunner2.Instance.RegisterCommandFactories();
+        }
+
         public static StoryCommandManager Instance
         {
             get { return s_Instance; }

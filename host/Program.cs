@@ -35,7 +35,7 @@ namespace MitaTec.Host
 
             string home = AppContext.BaseDirectory;
             Application.dataPath = Path.Combine(home, "Data");
-            Application.streamingAssetsPath = Path.Combine(home, "StreamingAssets");
+            Application.streamingAssetsPath = Path.Combine(Application.dataPath, "StreamingAssets");
             Application.persistentDataPath = Path.Combine(home, "persistent");
             Application.temporaryCachePath = Path.Combine(home, "cache");
             Directory.CreateDirectory(Application.persistentDataPath);

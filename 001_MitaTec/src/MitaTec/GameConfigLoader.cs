@@ -21,6 +21,28 @@ namespace MitaTec
             return oResAsyncInfo;
         }
 
+        /// <summary>
+        /// 读包内的GameConfig（ini），把地址与渠道设进GameConfig；没有这个文件时保持默认值。
+        /// </summary>
+        public static IEnumerator LoadGameConfig()
+        {
+            string url = "file://" + Application.streamingAssetsPath + "/" + s_GameConfigFile;
+            WWW www = new WWW(url);
+            yield return www;
+
+            byte[] buffer;
+            Exception exception;
+            if (ResSyncLoader.CheckError(www, out buffer, out exception))
+            {
+                GameConfig.Load(url, buffer);
+            }
+            else
+            {
+                LogSystem.Warn("GameConfig not loaded:{0} {1}", url, exception.Message);
+            }
+            www.Dispose();
+        }
+
         static IEnumerator RequestGameConfigAsync(ResAsyncInfo info)
         {
             {

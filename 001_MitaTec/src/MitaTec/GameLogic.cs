@@ -168,10 +168,31 @@ namespace MitaTec
                 if (null == CoroutineProxy.Instance) {
                     LogSystem.Error("GameLogic.Start: no GfxGameRoot for CoroutineProxy");
                 }
+                // 逻辑层：读表，再建世界与玩家操作（表读完才能建屏蔽词）
+                WorldSystem.Instance.LoadConfigData();
+                SensitiveWordManager.Instance.Init();
+                WorldSystem.Instance.Init();
+                PlayerControl.Instance.Init();
+                // 表现层：界面消息与聊天
+                UIMessageHandler.Instance.Init();
+                ChatSystem.Instance.Init();
+                // 本机的GameConfig，之后取公告、渠道配置与服务器列表
+                StartCoroutine(RequestStartConfigs());
                 LogSystem.Info("GameLogic.Start");
             } catch (Exception ex) {
                 LogSystem.Error("GameLogic.Start Exception:{0}\n{1}", ex.Message, ex.StackTrace);
             }
+        }
+
+        /// <summary>
+        /// 先读本机的GameConfig，再按它给的地址取公告、渠道配置与服务器列表。
+        /// </summary>
+        private System.Collections.IEnumerator RequestStartConfigs()
+        {
+            yield return GameConfigLoader.LoadGameConfig();
+            GameConfigLoader.RequestGameConfig();
+            ChannelConfigLoader.RequestChannelConfig();
+            ServerConfigLoader.RequestServerList();
         }
 
         void Update()
@@ -185,6 +206,10 @@ namespace MitaTec
                 GfxForLogicThread.TickGfx();
                 // 表现层发给逻辑层的事件与动作
                 LogicForGfxThread.TickLogic();
+                // 逻辑前台没有暂停时推进世界
+                if (!GameControler.IsLogicForegroundPaused) {
+                    WorldSystem.Instance.Update();
+                }
             } catch (Exception ex) {
                 LogSystem.Error("GameLogic.Update Exception:{0}\n{1}", ex.Message, ex.StackTrace);
             }

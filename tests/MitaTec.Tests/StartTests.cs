@@ -38,6 +38,53 @@ namespace MitaTec.Tests
         }
 
         [Fact]
+        public void TheWorldStartedByGameLogicIsUpdatedEachFrameUnlessTheLogicForegroundIsPaused()
+        {
+            EngineLoop.Reset();
+            string dataPath = Application.dataPath;
+            Application.dataPath = Path.Combine(System.AppContext.BaseDirectory, "Data");
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 2;
+            try
+            {
+                GameObject root = new GameObject("GfxGameRoot");
+                root.AddComponent<GameLogic>();
+                EngineLoop.RunFrame(0.033f);           // Start loads the tables and starts the world
+                Assert.NotNull(SceneConfigProvider.Instance.GetSceneConfigById(1));
+
+                // The lobby's entry to the main city.
+                LobbyClient.Instance.CurrentRole = role;
+                UserInfo old = WorldSystem.Instance.GetLocalUserInfo();
+                Assert.True(WorldSystem.Instance.ChangeScene(1, true));
+                GameControler.PauseLogicForeground(true);
+                RunFrames(3);
+                Assert.Same(old, WorldSystem.Instance.GetLocalUserInfo());
+                GameControler.PauseLogicForeground(false);
+                RunFrames(3);
+                UserInfo me = WorldSystem.Instance.GetLocalUserInfo();
+                Assert.NotNull(me);
+                Assert.NotSame(old, me);
+                Assert.Equal(2, me.GetLinkId());
+            }
+            finally
+            {
+                GameControler.PauseLogicForeground(false);
+                LobbyClient.Instance.CurrentRole = null;
+                Application.dataPath = dataPath;
+            }
+        }
+
+        private static void RunFrames(int count)
+        {
+            // The world runs at most one pass per 40 ms of real time.
+            for (int i = 0; i < count; ++i)
+            {
+                System.Threading.Thread.Sleep(45);
+                EngineLoop.RunFrame(0.045f);
+            }
+        }
+
+        [Fact]
         public void SettingsFromTheDeviceConfigAreReadBackOnTheNextStart()
         {
             EngineLoop.Reset();

@@ -97,6 +97,57 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// The world entered as the lobby enters the main city: Init, a forced ChangeScene to the
+        /// pure-client scene 1 of Data/, then Update passes. The first pass after the load creates
+        /// the player from the current role; the later ones run the readable ticks
+        /// (TickCharacters recalculates the attributes of a changed level).
+        /// </summary>
+        [Fact]
+        public void ChangeSceneToThePureClientSceneCreatesThePlayerAndUpdateTicksIt()
+        {
+            HomePath.CurHomePath = DataFolder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            try
+            {
+                UserInfo old = world.GetLocalUserInfo();
+                Assert.True(world.ChangeScene(1, true));
+                Assert.True(world.IsPureClientScene());
+                UpdatePasses(world, 2);
+                UserInfo me = world.GetLocalUserInfo();
+                Assert.NotNull(me);
+                Assert.NotSame(old, me);
+                Assert.Equal(1, me.GetId());
+                Assert.Same(me, world.UserManager.GetUserInfo(1));
+                Assert.True(me.GetActualProperty().HpMax > 0);
+                Assert.Equal(me.GetActualProperty().HpMax, me.Hp);
+
+                me.SetLevel(5);
+                Assert.True(me.LevelChanged);
+                UpdatePasses(world, 1);
+                Assert.False(me.LevelChanged);
+            }
+            finally
+            {
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        private static void UpdatePasses(WorldSystem world, int count)
+        {
+            // Update runs at most one pass per 40 ms.
+            for (int i = 0; i < count; ++i)
+            {
+                System.Threading.Thread.Sleep(45);
+                world.Update();
+            }
+        }
+
+        /// <summary>
         /// The camp's hero unit is the first unit of that camp in the scene's unit table, its
         /// partners the ones after it; the table is the one of the scene loaded last.
         /// </summary>

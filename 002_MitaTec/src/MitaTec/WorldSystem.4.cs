@@ -385,6 +385,7 @@ namespace MitaTec
             // Dereferences CurrentRole before the null check further down, so that check only
             // guards the account-data block.
             user = CreateUser(1, LobbyClient.Instance.CurrentRole.HeroId);
+            SetLocalUserInfo(user);
             user.SetAIEnable(true);
             user.SetCampId(Instance.CampId);
             // The spawn point is the scene unit reserved for the player's camp; without one the

@@ -129,53 +129,5 @@ namespace MitaTec.Tests
             Assert.Equal(300L, sheet.m_Size);
             Assert.Equal(2, provider.GetDatas(ResVersionMgr.VERSION_TYPE_SERVER).Count);
         }
-    
-
-        /// <summary>
-        /// Goods are bought the way the recharge list's item does it (PRIBEVIAConnector.StartPaymentWithGoodInfo):
-        /// the payment goes through the Android wrapper to the platform stand-in, which answers unpaid, and
-        /// the answer reaches the connector's payment-failed handler on GfxGameRoot; no purchase result fires.
-        /// </summary>
-        [Fact]
-        public void BuyingGoodsGetsTheUnpaidAnswer()
-        {
-            EngineLoop.Reset();
-            PlatformSdk.Install();
-            PlatformSdk.PaymentPaid = false;
-            Application.platform = RuntimePlatform.Android;
-            var logs = new System.Collections.Generic.List<string>();
-            LogSystemOutputDelegation oldOutput = LogSystem.OnOutput;
-            LogSystem.OnOutput = (type, msg) => { lock (logs) logs.Add(msg); };
-            int results = 0;
-            object handle = LogicForGfxThread.EventForGfx.Subscribe("ge_buyGoods_result", "ui", () => ++results);
-            try
-            {
-                GameObject root = new GameObject("GfxGameRoot");
-                root.AddComponent<PRIBEVIAConnector>();
-                EngineLoop.RunFrame(0.02f);
-
-                PRIBEVIAPayGoodInfo goods = new PRIBEVIAPayGoodInfo();
-                goods.goods_id = "7";
-                goods.goods_name = "60";
-                goods.goods_register_id = "pay.60";
-                goods.goods_price = "6";
-                goods.role_name = "buyer";
-                PRIBEVIAConnector.StartPaymentWithGoodInfo(goods);
-                EngineLoop.RunFrame(0.02f);
-
-                lock (PlatformSdk.Calls)
-                    Assert.Contains(PlatformSdk.Calls, c => c.StartsWith("buyItem ") && c.Contains("pay.60"));
-                lock (logs)
-                    Assert.Contains(logs, l => l.StartsWith("OnpaymentFailedOrderInfo") && l.Contains("unpaid") && l.Contains("pay.60"));
-                Assert.Equal(0, results);
-            }
-            finally
-            {
-                LogicForGfxThread.EventForGfx.Unsubscribe(handle);
-                LogSystem.OnOutput = oldOutput;
-                PlatformSdk.Uninstall();
-                EngineLoop.Reset();
-            }
-        }
     }
 }

@@ -44,6 +44,7 @@ namespace MitaTec.Tests
             LogSystem.OnOutput = (type, msg) => { lock (logs) logs.Add(msg); };
             int results = 0;
             object handle = LogicForGfxThread.EventForGfx.Subscribe("ge_buyGoods_result", "ui", () => ++results);
+            RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
             LobbyClient.Instance.CurrentRole = new RoleInfo();
             try
             {
@@ -79,7 +80,7 @@ namespace MitaTec.Tests
                 UIManager.Instance.UnLoadAllWindow();
                 RechargePanel.m_canBuy = true;
                 Recharge.yueKaList.Clear();
-                LobbyClient.Instance.CurrentRole = null;
+                LobbyClient.Instance.CurrentRole = oldRole;
                 LogSystem.OnOutput = oldOutput;
                 PlatformSdk.Uninstall();
                 EngineLoop.Reset();

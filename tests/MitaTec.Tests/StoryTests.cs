@@ -289,13 +289,15 @@ namespace MitaTec.Tests
         {
             HomePath.CurHomePath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Data");
             SceneConfigProvider.Instance.Load("Config/Scene.xml");
+            RoleInfo role = LobbyClient.Instance.CurrentRole;
+            // Leaving a pure-client scene that has a player keeps the player's place on the role.
+            LobbyClient.Instance.CurrentRole = new RoleInfo();
             Assert.True(WorldSystem.Instance.ChangeScene(1001, true));
             StoryCommandRunner.StoryCommandRunner2 runner = StoryCommandRunner.StoryCommandRunner2.Instance;
             runner.SetStoryDatasWithText("story(5){ onmessage(\"start\"){ }; onmessage(\"show\"){ #918(#35174()); }; };");
             runner.StartStory(5);
             List<int> published = new List<int>();
             object receipt = GfxForLogicThread.EventForLogic.Subscribe<int>(global::StringTable.Strings.BycMlY98Yu3(1800), global::StringTable.Strings.BycMlY98Yu3(1822), new MyAction<int>(published.Add));
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
             try
             {
                 // Without a role the command does nothing.

@@ -4,8 +4,8 @@ using ScriptRuntime;
 namespace MitaTec
 {
     /// <summary>
-    /// Base of the npc AI logics: a handler per AI state (SetStateHandler), run each tick for the
-    /// state the npc is in, after a one-time OnStateLogicInit. What the logic decides reaches the
+    /// Base of the npc AI logics: a handler per AI state (SetStateHandler, from OnInitStateHandlers on
+    /// first use), run each tick for the state the npc is in, after a one-time OnStateLogicInit. What the logic decides reaches the
     /// world through the static On* events, which the Notify* calls raise.
     /// </summary>
     public abstract class AbstractNpcStateLogic : INpcStateLogic
@@ -21,16 +21,18 @@ namespace MitaTec
         public static MyAction<NpcInfo, Animation_Type> OnNpcMeetEnemy;
         public static MyAction<NpcInfo, string, object[]> OnNpcSendStoryMessage;
 
-        public AbstractNpcStateLogic()
-        {
-            OnInitStateHandlers();
-        }
-
         public void Execute(NpcInfo npc, AiCommandDispatcher aiCmdDispatcher, long deltaTime)
         {
             if (npc == null || !npc.GetAIEnable())
             {
                 return;
+            }
+            // On first use, not in the constructor: a logic's own constructor (NpcActionDriveLogic)
+            // makes what its OnInitStateHandlers fills.
+            if (!m_IsHandlersInited)
+            {
+                m_IsHandlersInited = true;
+                OnInitStateHandlers();
             }
             NpcAiStateInfo info = npc.GetAiStateInfo();
             if (!info.IsInited)
@@ -214,5 +216,6 @@ namespace MitaTec
         }
 
         private Dictionary<int, NpcAiStateHandler> m_Handlers = new Dictionary<int, NpcAiStateHandler>();
+        private bool m_IsHandlersInited;
     }
 }

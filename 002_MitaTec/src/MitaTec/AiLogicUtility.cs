@@ -177,8 +177,8 @@ namespace MitaTec
 
         #region 移动
         /// <summary>
-        /// Walks the npc straight toward the point: heads for it, keeps the point as the path,
-        /// and tells the world it moves.
+        /// Walks the npc toward the point along the path kept in data (see HeadFor) and tells the
+        /// world it moves.
         /// </summary>
         public static void PathToTargetWithoutObstacle(NpcInfo npc, AiPathData data, Vector3 pathTargetPos, long timeInterval, bool faceIsMoveDir, AbstractNpcStateLogic logic)
         {
@@ -203,17 +203,36 @@ namespace MitaTec
                 return false;
             }
             MovementStateInfo move = obj.GetMovementStateInfo();
+            Vector3 point = pathTargetPos;
             if (data != null)
             {
-                data.SetPathPoints(pathTargetPos, new List<Vector3> { pathTargetPos }, 0);
+                Vector3 pos = move.GetPosition3D();
+                bool sameTarget = Geometry.IsSamePoint(data.TargetPos, pathTargetPos);
+                if (sameTarget && data.HavePathPoint && data.IsReached(pos))
+                {
+                    data.UseNextPathPoint();
+                }
+                // A new way for a new target or a used-up one: straight when nothing is in the
+                // way, otherwise the spatial system's way points around it, then the target.
+                if (!sameTarget || !data.HavePathPoint)
+                {
+                    List<Vector3> points = new List<Vector3>();
+                    if (obj.SpatialSystem != null && !obj.SpatialSystem.CanPass(obj.SpaceObject, pathTargetPos))
+                    {
+                        points.AddRange(obj.SpatialSystem.FindPath(pos, pathTargetPos));
+                    }
+                    points.Add(pathTargetPos);
+                    data.SetPathPoints(pathTargetPos, points, 0);
+                }
+                point = data.CurPathPoint;
             }
-            float dir = Geometry.GetYAngle(move.GetPosition2D(), new Vector2(pathTargetPos.X, pathTargetPos.Z));
+            float dir = Geometry.GetYAngle(move.GetPosition2D(), new Vector2(point.X, point.Z));
             move.SetMoveDir(dir);
             if (faceIsMoveDir)
             {
                 move.SetFaceDir(dir);
             }
-            move.TargetPosition = pathTargetPos;
+            move.TargetPosition = point;
             move.IsMoving = true;
             return true;
         }

@@ -9,6 +9,22 @@ namespace MitaTec
     /// </summary>
     public sealed class AiSystem
     {
+        /// <summary>
+        /// The logics under the ids AiStateLogicId gives them (the scene unit's AiLogic column);
+        /// the other AiStateLogicId ids name no class of the tree.
+        /// </summary>
+        static AiSystem()
+        {
+            RegisterNpcLogic((int)AiStateLogicId.Npc_CommonMelee, new SkeletonAi.AiLogic_Npc_Skeleton());
+            RegisterNpcLogic((int)AiStateLogicId.Npc_ActionDrive, new NpcAi.NpcActionDriveLogic());
+            RegisterNpcLogic((int)AiStateLogicId.Npc_BossDevilWarrior, new BossDevilWarriorAi.AiLogic_Npc_BossDevilWarrior());
+            RegisterNpcLogic((int)AiStateLogicId.Npc_BossXiLie, new BossXiLieAi.AiLogic_Npc_BossXiLie());
+            RegisterNpcLogic((int)AiStateLogicId.Npc_BossCommon, new AiLogic_Npc_CommonBoss());
+            RegisterUserLogic((int)AiStateLogicId.UserRobot_General, new UserRobotAi.AiLogic_UserRobot_General());
+            RegisterUserLogic((int)AiStateLogicId.UserSelf_Autofight, new AiLogic_UserSelf_Autofight());
+            RegisterUserLogic((int)AiStateLogicId.UserSelf_Autofight_FullSkill, new AiLogic_UserSelf_Autofight_AllSkill());
+        }
+
         public static void RegisterNpcLogic(int id, INpcStateLogic logic)
         {
             s_NpcLogics[id] = logic;

@@ -14,6 +14,7 @@ namespace MitaTec
 
         public ImpactLogicManager()
         {
+            RegisterImpactLogic(1, new ImpactLogic_Damage());
             RegisterImpactLogic(8, new ImpactLogic_SuperArmorShield());
         }
 

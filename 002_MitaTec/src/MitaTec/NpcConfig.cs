@@ -45,6 +45,8 @@ namespace MitaTec
         public int m_AddBlockStrike = 0;
         public int m_AddPvpDamage = 0;
         public int m_AddPvpHp = 0;
+        /// <summary>npc 的技能（AI 从中选技能释放）</summary>
+        public List<int> m_SkillList;
         public AttrDataConfig m_AttrData;
 
         public NpcConfig()
@@ -89,6 +91,7 @@ namespace MitaTec
             m_AddBlockStrike = DBCUtil.ExtractNumeric<int>(node, "AddBlockStrike", 0);
             m_AddPvpDamage = DBCUtil.ExtractNumeric<int>(node, "AddPvpDamage", 0);
             m_AddPvpHp = DBCUtil.ExtractNumeric<int>(node, "AddPvpHp", 0);
+            m_SkillList = DBCUtil.ExtractNumericList<int>(node, "SkillList", null);
             CreateAttrData();
             return true;
         }
@@ -131,6 +134,7 @@ namespace MitaTec
             m_AddBlockStrike = DBCUtil.ExtractInt(table, record.AddBlockStrikeValue, 0);
             m_AddPvpDamage = DBCUtil.ExtractInt(table, record.AddPvpDamageValue, 0);
             m_AddPvpHp = DBCUtil.ExtractInt(table, record.AddPvpHpValue, 0);
+            m_SkillList = DBCUtil.ExtractIntList(table, record.SkillListValue, null);
             CreateAttrData();
             return true;
         }
@@ -173,6 +177,7 @@ namespace MitaTec
             record.AddBlockStrikeValue = DBCUtil.SetValue(table, m_AddBlockStrike, 0);
             record.AddPvpDamageValue = DBCUtil.SetValue(table, m_AddPvpDamage, 0);
             record.AddPvpHpValue = DBCUtil.SetValue(table, m_AddPvpHp, 0);
+            record.SkillListValue = DBCUtil.SetValue(table, m_SkillList, (int[])null);
             table.Records.Add(GetBytes(record));
         }
 
@@ -230,6 +235,7 @@ namespace MitaTec
             internal int AddBlockStrikeValue;
             internal int AddPvpDamageValue;
             internal int AddPvpHpValue;
+            internal int SkillListValue;
         }
 
         private static unsafe NpcConfigRecord GetRecord(BinaryTable table, int index)

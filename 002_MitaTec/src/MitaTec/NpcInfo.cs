@@ -46,9 +46,9 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Takes the npc's place, camp and AI from its scene unit, and its name, model, level and
-        /// base attributes from its npc table row (the unit's link id). A new npc starts with full
-        /// hit points and energy.
+        /// Takes the npc's place, camp and AI from its scene unit, and its name, model, level,
+        /// base attributes and skills from its npc table row (the unit's link id). A new npc starts
+        /// with full hit points and energy.
         /// </summary>
         public void InitFromUnit(Data_Unit unit, NpcConfig config)
         {
@@ -96,6 +96,13 @@ namespace MitaTec
                     prop.SetRealDamage(Operate_Type.OT_Absolute, (int)config.m_AttrData.GetAddRealDamage(0, level));
                     prop.SetDamageResist(Operate_Type.OT_Absolute, config.m_AttrData.GetAddDamageResist(0, level));
                     GetActualProperty().CopyFrom(prop);
+                }
+                if (config.m_SkillList != null)
+                {
+                    foreach (int skillId in config.m_SkillList)
+                    {
+                        GetSkillStateInfo().AddSkill(new SkillInfo(skillId, config.m_Level));
+                    }
                 }
             }
             SetHp(Operate_Type.OT_Absolute, GetActualProperty().HpMax);

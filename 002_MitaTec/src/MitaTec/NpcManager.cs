@@ -33,7 +33,7 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// An npc with this id placed from a scene unit: its table id, camp, position and facing;
+        /// An npc with this id placed from a scene unit and its npc table row (NpcInfo.InitFromUnit);
         /// an id already in use gives null.
         /// </summary>
         public NpcInfo AddNpc(int id, Data_Unit unit)
@@ -43,11 +43,7 @@ namespace MitaTec
                 return null;
             }
             NpcInfo npc = new NpcInfo(id);
-            npc.SetUnitId(unit.m_Id);
-            npc.SetLinkId(unit.m_LinkId);
-            npc.SetCampId(unit.m_CampId);
-            npc.GetMovementStateInfo().SetPosition(unit.m_Pos);
-            npc.GetMovementStateInfo().SetFaceDir(unit.m_RotAngle);
+            npc.InitFromUnit(unit, NpcConfigProvider.Instance.GetNpcConfig(unit.m_LinkId));
             npc.SceneContext = m_SceneContext;
             m_Npcs.AddLast(id, npc);
             // The world adds only its users to the space; npcs stand in it from here on (the

@@ -53,7 +53,18 @@ namespace MitaTec
         public CharacterInfo GetCharacterInfoById(int id)
         {
             CharacterInfo info = null;
-            m_Characters.TryGetValue(id, out info);
+            if (!m_Characters.TryGetValue(id, out info))
+            {
+                // The world adds its users and npcs through the managers themselves.
+                if (null != UserManager)
+                {
+                    info = UserManager.GetUserInfo(id);
+                }
+                if (null == info && null != NpcManager)
+                {
+                    info = NpcManager.GetNpcInfo(id);
+                }
+            }
             return info;
         }
 

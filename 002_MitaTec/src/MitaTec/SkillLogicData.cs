@@ -28,6 +28,8 @@ namespace MitaTec
         public float SkillRangeMax = 0f;
         public int CostEnergy = 0;
         public int ActivateLevel = 0;
+        /// <summary>The impact the skill sends to the character it is cast at (0: none).</summary>
+        public int ImpactToTarget = 0;
         public ShowSkillTypeEnum ShowSkillType;
         public SkillCategory Category;
 
@@ -51,6 +53,7 @@ namespace MitaTec
             SkillRangeMax = DBCUtil.ExtractNumeric<float>(node, "SkillRangeMax", 0f);
             CostEnergy = DBCUtil.ExtractNumeric<int>(node, "CostEnergy", 0);
             ActivateLevel = DBCUtil.ExtractNumeric<int>(node, "ActivateLevel", 0);
+            ImpactToTarget = DBCUtil.ExtractNumeric<int>(node, "ImpactToTarget", 0);
             AfterCollect();
             return true;
         }
@@ -76,6 +79,7 @@ namespace MitaTec
             SkillRangeMax = DBCUtil.ExtractFloat(table, record.SkillRangeMaxValue, 0f);
             CostEnergy = DBCUtil.ExtractInt(table, record.CostEnergyValue, 0);
             ActivateLevel = DBCUtil.ExtractInt(table, record.ActivateLevelValue, 0);
+            ImpactToTarget = DBCUtil.ExtractInt(table, record.ImpactToTargetValue, 0);
             AfterCollect();
             return true;
         }
@@ -101,6 +105,7 @@ namespace MitaTec
             record.SkillRangeMaxValue = DBCUtil.SetValue(table, SkillRangeMax, 0f);
             record.CostEnergyValue = DBCUtil.SetValue(table, CostEnergy, 0);
             record.ActivateLevelValue = DBCUtil.SetValue(table, ActivateLevel, 0);
+            record.ImpactToTargetValue = DBCUtil.SetValue(table, ImpactToTarget, 0);
             table.Records.Add(GetBytes(record));
         }
 
@@ -139,6 +144,7 @@ namespace MitaTec
             internal int SkillRangeMaxValue;
             internal int CostEnergyValue;
             internal int ActivateLevelValue;
+            internal int ImpactToTargetValue;
         }
 
         private static unsafe SkillLogicDataRecord GetRecord(BinaryTable table, int index)

@@ -952,5 +952,25 @@ namespace MitaTec
         private void NotifyUpdateUI()
         {
         }
+
+        /// <summary>
+        /// An npc's AI casts a skill at a target (AbstractNpcStateLogic.OnNpcSkill): the skill
+        /// starts on the npc's skill controller, and in the scenes the client runs itself the
+        /// skill's impact goes to the target here.
+        /// </summary>
+        private void OnNpcSkill(NpcInfo npc, int skillId, CharacterInfo target)
+        {
+            if (null == npc.SkillController)
+            {
+                return;
+            }
+            npc.SkillController.ForceStartSkill(skillId);
+            SkillInfo skill = npc.GetSkillStateInfo().GetSkillInfoById(skillId);
+            if ((IsPureClientScene() || IsPveScene()) && null != target && null != skill && null != skill.ConfigData && skill.ConfigData.ImpactToTarget > 0)
+            {
+                ImpactSystem.Instance.SendImpactToCharacter(npc, skill.ConfigData.ImpactToTarget, target.GetId(), skillId, -1,
+                    npc.GetMovementStateInfo().GetPosition3D(), npc.GetMovementStateInfo().GetFaceDir());
+            }
+        }
     }
 }

@@ -436,6 +436,7 @@ namespace MitaTec
 			NpcManager.OnDamage = new DamageDelegation(this.OnNpcDamage);
 			this.UserManager.OnDamage = new DamageDelegation(this.OnUserDamage);
 			this.UserManager.OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);
+			AbstractNpcStateLogic.OnNpcSkill = new MyAction<NpcInfo, int, CharacterInfo>(this.OnNpcSkill);
 		}
 		
 		public bool GetLookAt(out float x, out float y, out float z)

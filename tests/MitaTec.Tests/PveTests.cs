@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using MitaTec;
+using ScriptRuntime;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    [Collection("Engine")]
+    public class PveTests
+    {
+        private static string DataFolder()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (null != dir)
+            {
+                string data = Path.Combine(dir, "Data");
+                if (File.Exists(Path.Combine(data, "Config", "Scene.xml")))
+                {
+                    return data;
+                }
+                dir = Path.GetDirectoryName(dir);
+            }
+            throw new DirectoryNotFoundException("Data");
+        }
+
+        /// <summary>
+        /// Scene 1101 of Data/ is a PvE scene the client runs alone: a wall between the player's
+        /// spawn point and a melee npc whose AI (Npc_BossCommon) chases and hits.
+        /// </summary>
+        [Fact]
+        public void NpcOfAPureClientPveSceneWalksTheSpatialPathAroundTheWallAndItsSkillTakesThePlayersHp()
+        {
+            HomePath.CurHomePath = DataFolder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            world.CampId = (int)CampDef.CAMP_PLAYER;
+
+            Assert.True(world.ChangeScene(1101, true));
+            UserInfo player = null;
+            NpcInfo npc = null;
+            bool throughGap = false;
+            for (int i = 0; i < 200 && (null == player || player.Hp == player.GetActualProperty().HpMax); ++i)
+            {
+                System.Threading.Thread.Sleep(45);
+                world.Update();
+                // The local host player is user 1.
+                player = world.UserManager.GetUserInfo(1);
+                npc = world.NpcManager.GetNpcInfoByUnitId(2);
+                if (null != npc && npc.GetMovementStateInfo().IsMoving)
+                {
+                    // What the engine side does: the npc's object walks to the point it heads for.
+                    Vector3 to = npc.GetMovementStateInfo().TargetPosition;
+                    Assert.True(to.X < 5 || to.X > 6 || to.Z > 9);
+                    throughGap |= to.X > 5 && to.X < 6;
+                    npc.GetMovementStateInfo().SetPosition(to);
+                }
+            }
+            Assert.NotNull(npc);
+            Assert.True(throughGap);
+            Assert.True(player.Hp < player.GetActualProperty().HpMax);
+            Assert.Equal(npc.GetId(), player.GetSkillStateInfo().GetAllImpact()[0].m_ImpactSenderId);
+        }
+    }
+}

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using MitaTec;
 using ScriptRuntime;
@@ -32,39 +31,52 @@ namespace MitaTec.Tests
         [Fact]
         public void NpcOfAPureClientPveSceneWalksTheSpatialPathAroundTheWallAndItsSkillTakesThePlayersHp()
         {
-            HomePath.CurHomePath = DataFolder();
-            WorldSystem world = WorldSystem.Instance;
-            world.LoadConfigData();
-            world.Init();
-            RoleInfo role = new RoleInfo();
-            role.HeroId = 1;
-            LobbyClient.Instance.CurrentRole = role;
-            world.CampId = (int)CampDef.CAMP_PLAYER;
-
-            Assert.True(world.ChangeScene(1101, true));
-            UserInfo player = null;
-            NpcInfo npc = null;
-            bool throughGap = false;
-            for (int i = 0; i < 200 && (null == player || player.Hp == player.GetActualProperty().HpMax); ++i)
+            string home = HomePath.CurHomePath;
+            RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
+            try
             {
-                System.Threading.Thread.Sleep(45);
-                world.Update();
-                // The local host player is user 1.
-                player = world.UserManager.GetUserInfo(1);
-                npc = world.NpcManager.GetNpcInfoByUnitId(2);
-                if (null != npc && npc.GetMovementStateInfo().IsMoving)
+                HomePath.CurHomePath = DataFolder();
+                WorldSystem world = WorldSystem.Instance;
+                world.LoadConfigData();
+                world.Init();
+                RoleInfo role = new RoleInfo();
+                role.HeroId = 1;
+                LobbyClient.Instance.CurrentRole = role;
+                world.CampId = (int)CampDef.CAMP_PLAYER;
+
+                Assert.True(world.ChangeScene(1101, true));
+                UserInfo player = null;
+                NpcInfo npc = null;
+                bool throughGap = false;
+                for (int i = 0; i < 200 && (null == player || player.Hp == player.GetActualProperty().HpMax); ++i)
                 {
-                    // What the engine side does: the npc's object walks to the point it heads for.
-                    Vector3 to = npc.GetMovementStateInfo().TargetPosition;
-                    Assert.True(to.X < 5 || to.X > 6 || to.Z > 9);
-                    throughGap |= to.X > 5 && to.X < 6;
-                    npc.GetMovementStateInfo().SetPosition(to);
+                    System.Threading.Thread.Sleep(45);
+                    world.Update();
+                    // The local host player is user 1.
+                    player = world.UserManager.GetUserInfo(1);
+                    npc = world.NpcManager.GetNpcInfoByUnitId(2);
+                    if (null != npc && npc.GetMovementStateInfo().IsMoving)
+                    {
+                        // The map's wall stands at x 5..6 below z 9. What the engine side does: the
+                        // npc's object walks to the point it heads for.
+                        Vector3 to = npc.GetMovementStateInfo().TargetPosition;
+                        Assert.True(to.X < 5 || to.X > 6 || to.Z > 9);
+                        throughGap |= to.X > 5 && to.X < 6;
+                        npc.GetMovementStateInfo().SetPosition(to);
+                    }
                 }
+                Assert.True(throughGap);
+                // One hit of damage impact 380101: the npc's attack less the player's defence.
+                int damage = npc.GetActualProperty().AttackBase - player.GetActualProperty().ADefenceBase;
+                Assert.True(damage > 0);
+                Assert.Equal(player.GetActualProperty().HpMax - damage, player.Hp);
+                Assert.Equal(npc.GetId(), player.GetSkillStateInfo().GetImpactInfoById(380101).m_ImpactSenderId);
             }
-            Assert.NotNull(npc);
-            Assert.True(throughGap);
-            Assert.True(player.Hp < player.GetActualProperty().HpMax);
-            Assert.Equal(npc.GetId(), player.GetSkillStateInfo().GetAllImpact()[0].m_ImpactSenderId);
+            finally
+            {
+                HomePath.CurHomePath = home;
+                LobbyClient.Instance.CurrentRole = oldRole;
+            }
         }
     }
 }

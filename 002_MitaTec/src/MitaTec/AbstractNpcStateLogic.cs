@@ -4,9 +4,10 @@ using ScriptRuntime;
 namespace MitaTec
 {
     /// <summary>
-    /// Base of the npc AI logics: a handler per AI state (SetStateHandler, from OnInitStateHandlers on
-    /// first use), run each tick for the state the npc is in, after a one-time OnStateLogicInit. What the logic decides reaches the
-    /// world through the static On* events, which the Notify* calls raise.
+    /// Base of the npc AI logics: a handler per AI state (SetStateHandler, from OnInitStateHandlers
+    /// on first use), run each tick for the state the npc is in, after a one-time OnStateLogicInit.
+    /// What the logic decides reaches the world through the static On* events, which the Notify*
+    /// calls raise.
     /// </summary>
     public abstract class AbstractNpcStateLogic : INpcStateLogic
     {

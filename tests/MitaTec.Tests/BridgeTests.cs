@@ -44,25 +44,11 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class BridgeGfxTests
     {
-        private static string DataFolder()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (null != dir)
-            {
-                string data = Path.Combine(dir, "Data");
-                if (File.Exists(Path.Combine(data, "Config", "StrDictionary.txt")))
-                {
-                    return data;
-                }
-                dir = Path.GetDirectoryName(dir);
-            }
-            throw new DirectoryNotFoundException("Data");
-        }
 
         [Fact]
         public void ScreenHandlerRunsOnTheGfxTickUntilTheScreenUnsubscribes()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             NpcConfigProvider.Instance.LoadForClient();
             StrDictionaryProvider.Instance.LoadForClient();
             DefensiveBlood screen = new GameObject("DefensiveBlood").AddComponent<DefensiveBlood>();

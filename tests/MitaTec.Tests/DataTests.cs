@@ -12,25 +12,11 @@ namespace MitaTec.Tests
         /// <summary>
         /// The Data folder: beside the test program (the build copies it), else the repository's.
         /// </summary>
-        private static string DataFolder()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (null != dir)
-            {
-                string data = Path.Combine(dir, "Data");
-                if (File.Exists(Path.Combine(data, "ServerConfig", "ItemConfig.dba")))
-                {
-                    return data;
-                }
-                dir = Path.GetDirectoryName(dir);
-            }
-            throw new DirectoryNotFoundException("Data");
-        }
 
         [Fact]
         public void ItemTableLoadsFromDataThroughItsProvider()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             ItemConfigProvider provider = new ItemConfigProvider();
             provider.LoadForClient();
 
@@ -49,7 +35,7 @@ namespace MitaTec.Tests
         [Fact]
         public void RowsWrittenWithAddToBinaryReadBackThroughCollectDataFromBinary()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             ItemConfigProvider text = new ItemConfigProvider();
             text.LoadForClient();
 

@@ -9,25 +9,11 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class ItemScreenTests
     {
-        private static string DataFolder()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (null != dir)
-            {
-                string data = Path.Combine(dir, "Data");
-                if (File.Exists(Path.Combine(data, "ServerConfig", "ItemConfig.dba")))
-                {
-                    return data;
-                }
-                dir = Path.GetDirectoryName(dir);
-            }
-            throw new DirectoryNotFoundException("Data");
-        }
 
         [Fact]
         public void CompoundBagPutsHigherCombineMarksFirstThenHigherIds()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             ItemConfigProvider.Instance.LoadForClient();
             GameObject go = new GameObject("SuperCompoundView");
             go.SetActive(false);

@@ -79,25 +79,11 @@ namespace MitaTec.Tests
             Assert.Equal(0.2f, fightAttr.DamageRate, 4);
             Assert.Equal(0.1f, attr.DamageRate, 4);
         }
-            private static string DataFolder()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (null != dir)
-            {
-                string data = Path.Combine(dir, "Data");
-                if (File.Exists(Path.Combine(data, "ServerConfig", "ItemConfig.dba")))
-                {
-                    return data;
-                }
-                dir = Path.GetDirectoryName(dir);
-            }
-            throw new DirectoryNotFoundException("Data");
-        }
 
         [Fact]
         public void WearingASwordFromDataRaisesTheFightScoreByItsScoredStats()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             ItemConfigProvider.Instance.LoadForClient();
             PlayerConfigProvider.Instance.LoadForClient();
             PlayerLevelupConfigProvider.Instance.LoadForClient();
@@ -131,7 +117,7 @@ namespace MitaTec.Tests
         [Fact]
         public void FightingHeroFromDataGetsTheSwordsHitPointsAndItsRolesScoreFollows()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             ItemConfigProvider.Instance.LoadForClient();
             PlayerConfigProvider.Instance.LoadForClient();
             PlayerLevelupConfigProvider.Instance.LoadForClient();

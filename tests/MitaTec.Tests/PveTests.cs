@@ -9,20 +9,6 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class PveTests
     {
-        private static string DataFolder()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (null != dir)
-            {
-                string data = Path.Combine(dir, "Data");
-                if (File.Exists(Path.Combine(data, "Config", "Scene.xml")))
-                {
-                    return data;
-                }
-                dir = Path.GetDirectoryName(dir);
-            }
-            throw new DirectoryNotFoundException("Data");
-        }
 
         /// <summary>
         /// Scene 1101 of Data/ is a PvE scene the client runs alone: a wall between the player's
@@ -35,7 +21,7 @@ namespace MitaTec.Tests
             RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
             try
             {
-                HomePath.CurHomePath = DataFolder();
+                HomePath.CurHomePath = TestData.Folder();
                 WorldSystem world = WorldSystem.Instance;
                 world.LoadConfigData();
                 world.Init();

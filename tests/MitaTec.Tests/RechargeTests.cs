@@ -10,20 +10,6 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class RechargeTests
     {
-        private static string DataFolder()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (null != dir)
-            {
-                string data = Path.Combine(dir, "Data");
-                if (File.Exists(Path.Combine(data, "ShareTable", "GameData", "Payment-Client.bytes")))
-                {
-                    return data;
-                }
-                dir = Path.GetDirectoryName(dir);
-            }
-            throw new DirectoryNotFoundException("Data");
-        }
 
         /// <summary>
         /// The recharge window (Data/Resources/UI/Recharge.prefab) asks the platform for its goods, lists them
@@ -35,7 +21,7 @@ namespace MitaTec.Tests
         public void ClickOnARechargeCellBuysTheGoodAndGetsTheUnpaidAnswer()
         {
             EngineLoop.Reset();
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             PaymentConfigProvider.Instance.LoadForClient();
             PlatformSdk.Install();
             Application.platform = RuntimePlatform.Android;

@@ -10,20 +10,6 @@ namespace MitaTec.Tests
 {
     public class WorldTests
     {
-        private static string DataFolder()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (null != dir)
-            {
-                string data = Path.Combine(dir, "Data");
-                if (File.Exists(Path.Combine(data, "Config", "Scene.xml")))
-                {
-                    return data;
-                }
-                dir = Path.GetDirectoryName(dir);
-            }
-            throw new DirectoryNotFoundException("Data");
-        }
 
         private static string TempFolder()
         {
@@ -49,7 +35,7 @@ namespace MitaTec.Tests
         [Fact]
         public void SceneFromDataLoadsAndStartsAndItsSceneLogicRunsUntilFinished()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             SceneConfigProvider.Instance.Load("Config/Scene.xml");
             SceneDropOutProvider.Instance.Load("Config/SceneDropOut.xml");
 
@@ -105,7 +91,7 @@ namespace MitaTec.Tests
         [Fact]
         public void ChangeSceneToThePureClientSceneCreatesThePlayerAndUpdateTicksIt()
         {
-            HomePath.CurHomePath = DataFolder();
+            HomePath.CurHomePath = TestData.Folder();
             WorldSystem world = WorldSystem.Instance;
             world.LoadConfigData();
             world.Init();

@@ -32,5 +32,9 @@ namespace LobbyServer
         public const string Level = "#14460";
         // the role guid of RoleEnterResult and of the requests after it
         public const string Guid = "#3776";
+        // The time formats the client parses RoleEnterResult's times with (ParseExact): the server writes its times in
+        // them, whatever the client's getter gives for them.
+        public const string TimeFormat = "#4332";
+        public const string StartTimeFormat = "#14572";
     }
 }

@@ -244,11 +244,15 @@ namespace LobbyServer
                         result.m_CitySceneId = m_CitySceneId;
                         result.m_WorldId = 1;
                         result.m_UserAccountId = session.Account;
-                        result.m_ServerStartTime = m_StartTime.ToString("yyyy-MM-dd HH:mm:ss");
-                        result.m_ServerTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                        // read by the client without a null check
+                        // this server has no separate newbie scene: a role without scene progress starts in the city too
+                        result.m_NewbieGuideScene = m_CitySceneId;
+                        result.m_ServerStartTime = m_StartTime.ToString(Key.StartTimeFormat);
+                        result.m_ServerTime = DateTime.Now.ToString(Key.TimeFormat);
+                        // read by the client without a null check (Gems, Magics, PromotionShop) or a length check (three extra diamond boxes)
+                        result.m_ExtraDiamondBox.AddRange(new bool[3]);
+                        result.Gems = new Msg_LC_SyncGems();
                         result.Magics = new Msg_LC_SyncMagics();
-                        result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString("yyyyMMddHHmmss"), CloseTime = m_StartTime.AddYears(1).ToString("yyyyMMddHHmmss") };
+                        result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString(Key.TimeFormat), CloseTime = m_StartTime.AddYears(1).ToString(Key.TimeFormat) };
                     }
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
                     break;

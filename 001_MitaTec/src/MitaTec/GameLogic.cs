@@ -172,6 +172,51 @@ namespace MitaTec
             } catch (Exception ex) {
                 LogSystem.Error("GameLogic.Start Exception:{0}\n{1}", ex.Message, ex.StackTrace);
             }
+            // 大厅：网络回调放进逻辑层的队列；服务器取自服务器列表，账号取自平台SDK的自动登录（登录结果记在s_LoginMsg里）。
+            // 角色列表回来后没有角色就取名并创建，有了角色就进入；进入后大厅客户端把世界切到主城，之后每帧的Tick保持心跳。
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n lobby = tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance;
+            if (!Messaging2.MessageRouter.IsInitialized()) {
+                lobby.Init(LogicForGfxThread.LogicActionQueue);
+                PublishSubscribeSystem ui = LogicForGfxThread.EventForGfx;
+                string group = vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870);
+                ui.Subscribe<bool>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14306), group, ok => {
+                    int count = LobbyClient.Instance.AccountInfo.Players.Count;
+                    LogSystem.Info("GameLogic lobby: role list {0}, {1} roles", ok, count);
+                    if (ok && count == 0) lobby.RequestNickname();
+                    else if (ok) lobby.EnterRole(0);
+                });
+                ui.Subscribe<System.Collections.Generic.List<string>>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14372), group, names => {
+                    LogSystem.Info("GameLogic lobby: create role {0}", names.Count > 0 ? names[0] : string.Empty);
+                    lobby.CreateRole((int)HeroIdEnum.ID_Warrior, names.Count > 0 ? names[0] : string.Empty);
+                });
+                ui.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14478), group, result => {
+                    LogSystem.Info("GameLogic lobby: create role result {0}", result);
+                    if (result == 0) lobby.EnterRole(LobbyClient.Instance.AccountInfo.Players.Count - 1);
+                });
+                ui.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14754), group, result => {
+                    LogSystem.Info("GameLogic lobby: enter role result {0}, scene {1}", result, WorldSystem.Instance.GetCurSceneId());
+                });
+            }
+            System.Collections.IEnumerator LoginLobby()
+            {
+                ResAsyncInfo list = ServerConfigLoader.RequestServerList();
+                while (!list.IsDone) yield return null;
+                ConfigFile servers = new ConfigFile(GameConfig.s_ServerListUrl, System.Text.Encoding.UTF8.GetBytes(GameConfigLoader.s_NoticeContent));
+                string url = servers.GetSetting("Server", "Url");
+                int serverId;
+                int.TryParse(servers.GetSetting("Server", "Id"), out serverId);
+                LogSystem.Info("GameLogic lobby: server {0} {1}", serverId, url);
+                if (string.IsNullOrEmpty(url)) yield break;
+                PRIBEVIAConnector.s_IsAutoLogin = true;
+                PRIBEVIAConnector.StartLogin(true);
+                while (!PRIBEVIAConnector.s_IsLogined) yield return null;
+                string account = JsonDataExtensions.JsonDataExtensions2.GetString(LitJson.JsonMapper.ToObject(PRIBEVIAConnector.s_LoginMsg), "uid");
+                LogSystem.Info("GameLogic lobby: sdk account {0}", account);
+                lobby.SetLoginInfo(account, string.Empty, string.Empty, s_DeviceName, string.Empty);
+                lobby.SetGameServer(url, serverId);
+                lobby.DirectLogin();
+            }
+            StartCoroutine(LoginLobby());
         }
 
         void Update()
@@ -185,6 +230,8 @@ namespace MitaTec
                 GfxForLogicThread.TickGfx();
                 // 表现层发给逻辑层的事件与动作
                 LogicForGfxThread.TickLogic();
+                // 大厅：重连、排队查询与心跳
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Tick();
             } catch (Exception ex) {
                 LogSystem.Error("GameLogic.Update Exception:{0}\n{1}", ex.Message, ex.StackTrace);
             }

@@ -24,6 +24,14 @@ namespace MitaTec
             s_LogicActions.QueueActionWithDelegation(new MyAction<string, string, object[]>(PublishToLogic), ev_name, group, args);
         }
 
+        /// <summary>
+        /// 逻辑层的动作队列：大厅客户端把网络线程上的回调放进来，在逻辑层的Tick上执行。
+        /// </summary>
+        public static IActionQueue LogicActionQueue
+        {
+            get { return s_LogicActions; }
+        }
+
         public static void QueueLogicAction<T1, T2>(MyAction<T1, T2> action, T1 t1, T2 t2)
         {
             s_LogicActions.QueueActionWithDelegation(action, t1, t2);

@@ -188,7 +188,7 @@ namespace tal308mhj1ypFegKIhX
 				m_Text4 = accountSession;
 			}
 		}
-		private void SetLoginInfo(string channelName, string accountName, string accountSession, string deviceName, string deviceInfo)
+		internal void SetLoginInfo(string channelName, string accountName, string accountSession, string deviceName, string deviceInfo)
 		{
 		    try
 		    {
@@ -222,7 +222,7 @@ namespace tal308mhj1ypFegKIhX
 		    LogSystem.Error("_ioL1Ygc2j, Message: {0}, Stack: {1}", ex.Message, ex.StackTrace);
 		}
 	}
-        private void SetGameServer(string gameServer, int serverId)
+        internal void SetGameServer(string gameServer, int serverId)
         {
             try
             {
@@ -234,7 +234,7 @@ namespace tal308mhj1ypFegKIhX
                 LogSystem.Error("_ioL1Ygc2j, Message: {0}, Stack: {1}", ex.Message, ex.StackTrace);
             }
         }
-        private void DirectLogin()
+        internal void DirectLogin()
 		{
 		    try
 		    {
@@ -314,7 +314,7 @@ namespace tal308mhj1ypFegKIhX
                 LogSystem.Error("_ioL1Ygc2j, Message: {0}, Stack: {1}", ex.Message, ex.StackTrace);
             }
         }
-		private void RequestNickname()
+		internal void RequestNickname()
 		{
 			try
 			{
@@ -327,7 +327,7 @@ namespace tal308mhj1ypFegKIhX
 			    LogSystem.Error("_ioL1Ygc2j, Message: {0}, Stack: {1}", ex.Message, ex.StackTrace);
 			}
 		}
-		private void CreateRole(int heroId, string roleName)
+		internal void CreateRole(int heroId, string roleName)
 		{
 			// Zero and negative hero ids return early, so no request is sent.
 			if(heroId <= 0)
@@ -347,7 +347,7 @@ namespace tal308mhj1ypFegKIhX
 			    LogSystem.Error("_ioL1Ygc2j, Message: {0}, Stack: {1}", ex.Message, ex.StackTrace);
 			}
 		}
-        private void EnterRole(int store)
+        internal void EnterRole(int store)
         {
             // The index is bounds-checked against Players before it is used. A null entry inside
             // the range is skipped without sending anything.

@@ -72,6 +72,8 @@ namespace MitaTec.Tests
         [Fact]
         public void RouterFrameReachesTheHandlerWithTheDecodedPayload()
         {
+            // the start initialises the lobby client only while the router is not: leave it as found
+            bool wasInitialized = Messaging2.MessageRouter.IsInitialized();
             Messaging2.MessageRouter.EnsureInitialized();
             int id = (int)JsonMessageID.RoleEnter;
             LobbyMessaging.LobbyJsonMessage received = null;
@@ -97,6 +99,8 @@ namespace MitaTec.Tests
             finally
             {
                 Messaging2.MessageRouter.RegisterHandler(id, null, null);
+                if (!wasInitialized)
+                    typeof(Messaging2.MessageRouter).GetField("initialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             }
         }
 

@@ -7,7 +7,7 @@ using UnityEngine;
 /// <summary>
 /// 界面管理：窗口按名字打开、关闭。窗口的预制件在资源目录的 UI/&lt;窗口名&gt;（UiConfig 表只有编号、窗口名和
 /// 返回键是否关闭），第一次打开时挂到界面相机下并留着，之后只切换显隐。卸载全部窗口前发布 ge_ui_unsubscribe，
-/// 各界面借此退订事件。
+/// 各界面借此退订事件。场景就绪时按 WindowInfo 表加载该场景的窗口。
 /// </summary>
 public class UIManager
 {
@@ -23,16 +23,66 @@ public class UIManager
     /// </summary>
     private const float c_HideDelay = 0.5f;
     private const string c_WindowPathPrefix = "UI/";
+    private const string c_WindowInfoFile = "Config/WindowInfo.txt";
 
     // 已加载的窗口，按打开的先后
     private Dictionary<string, GameObject> m_LoadedWindows = new Dictionary<string, GameObject>();
     private List<string> m_OpenOrder = new List<string>();
     private Dictionary<string, UiConfig> m_UiConfigs = null;
     private List<string> m_HiddenByAll = new List<string>();
+    private List<WindowInfo> m_WindowInfos = null;
+    private int m_LoadingSceneId = 0;
+
+    /// <summary>
+    /// 订阅逻辑层的场景事件：记下正在加载的场景，场景就绪时卸掉已有窗口、加载该场景的窗口。
+    /// </summary>
+    public void Init()
+    {
+        LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, sceneId => m_LoadingSceneId = sceneId);
+        LogicForGfxThread.EventForGfx.Subscribe(Gfx_LogicToGfx_Event.Type_SceneIsReady, GfxForLogicThread.ModuleType_Unique, LoadSceneWindows);
+    }
+
+    private void LoadSceneWindows()
+    {
+        UnLoadAllWindow();
+        if (null == m_WindowInfos)
+        {
+            m_WindowInfos = new List<WindowInfo>();
+            DBC dbc = new DBC();
+            dbc.Load(HomePath.GetAbsolutePath(c_WindowInfoFile));
+            for (int i = 0; i < dbc.RowNum; ++i)
+            {
+                DBC_Row row = dbc.GetRowByIndex(i);
+                WindowInfo info = new WindowInfo();
+                info.windowName = DBCUtil.ExtractString(row, "WindowName", "");
+                info.windowPath = DBCUtil.ExtractString(row, "WindowPath", "");
+                info.sceneId = DBCUtil.ExtractNumeric<int>(row, "SceneId", 0);
+                info.windowType = (UILoadType)DBCUtil.ExtractNumeric<int>(row, "WindowType", (int)UILoadType.DontLoad);
+                m_WindowInfos.Add(info);
+            }
+        }
+        foreach (WindowInfo info in m_WindowInfos)
+        {
+            if (info.sceneId != m_LoadingSceneId || UILoadType.DontLoad == info.windowType)
+            {
+                continue;
+            }
+            LogSystem.Info("UIManager: scene {0} window {1} {2}", m_LoadingSceneId, info.windowName, info.windowType);
+            if (UILoadType.Active == info.windowType)
+            {
+                ShowWindowByName(info.windowName);
+            }
+            else
+            {
+                LoadWindowByName(info.windowName, UICamera.mainCamera);
+            }
+        }
+    }
 
     public string GetPathByName(string windowName)
     {
-        return c_WindowPathPrefix + windowName;
+        WindowInfo info = null == m_WindowInfos ? null : m_WindowInfos.Find(w => w.windowName == windowName && !string.IsNullOrEmpty(w.windowPath));
+        return null != info ? info.windowPath : c_WindowPathPrefix + windowName;
     }
 
     public UiConfig GetUiConfigByName(string windowName)

@@ -175,6 +175,7 @@ namespace MitaTec
                 PlayerControl.Instance.Init();
                 // 表现层：界面消息与聊天
                 UIMessageHandler.Instance.Init();
+                UIManager.Instance.Init();
                 ChatSystem.Instance.Init();
                 // 本机的GameConfig，之后取公告、渠道配置与服务器列表
                 StartCoroutine(RequestStartConfigs());

@@ -1,0 +1,49 @@
+using MitaTec;
+using UnityEngine;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    [Collection("Engine")]
+    public class SceneWindowTests
+    {
+        /// <summary>
+        /// Entering the city (scene 1) opens the windows Data/Config/WindowInfo.txt names for it once the
+        /// gfx side hears the scene is ready: MainCityBtnsPanel, whose screen shows the bag's new-tip
+        /// when UISystemTip finds the bag full.
+        /// </summary>
+        [Fact]
+        public void TheCityScenesWindowOpensWhenTheSceneIsReadyAndItsScreenRuns()
+        {
+            EngineLoop.Reset();
+            HomePath.CurHomePath = TestData.Folder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            UIManager.Instance.Init();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            try
+            {
+                Assert.True(world.ChangeScene(1, true));
+                GfxForLogicThread.TickGfx();
+                Assert.True(UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"));
+                GameObject tip = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("Entrance-Bag/Entrance-New").gameObject;
+                Assert.False(tip.activeSelf);
+
+                while (!role.IsBagFull())
+                {
+                    role.Items.Add(new ItemDataInfo());
+                }
+                UISystemTip.CheckBagFull(false);
+                Assert.True(tip.activeSelf);
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+    }
+}

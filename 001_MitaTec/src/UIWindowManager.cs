@@ -34,7 +34,7 @@ public class UIManager
     private int m_LoadingSceneId = 0;
 
     /// <summary>
-    /// 订阅逻辑层的场景事件：记下正在加载的场景，场景就绪时卸掉已有窗口、加载该场景的窗口。
+    /// 订阅逻辑层的场景事件：记下正在加载的场景，场景就绪时加载该场景的窗口。
     /// </summary>
     public void Init()
     {
@@ -44,7 +44,6 @@ public class UIManager
 
     private void LoadSceneWindows()
     {
-        UnLoadAllWindow();
         if (null == m_WindowInfos)
         {
             m_WindowInfos = new List<WindowInfo>();

@@ -100,6 +100,10 @@ namespace DashFireSpatial
                 }
                 return true;
             }
+            catch (FileNotFoundException)
+            {
+                return false;
+            }
             catch (Exception ex)
             {
                 LogSystem.Error("SpatialSystem.LoadPatch {0}: {1}", patchFile, ex.Message);

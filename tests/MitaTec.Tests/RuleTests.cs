@@ -99,5 +99,44 @@ namespace MitaTec.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void StarTipNeedsTheNextStarsCostsAndEndsAtTheItemsStarMax()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "w4-UpgradeStar-" + Guid.NewGuid().ToString("N") + ".txt");
+            RoleInfo role = new RoleInfo();
+            WearSword(role, 5, 0);
+            ItemConfig config = ItemConfigProvider.Instance.GetItemConfig(10001);
+            try
+            {
+                config.m_StarLevelMax = 1;
+                config.m_UpgradeStar = 7;
+                // Stars 1 and 2 of part 0, star kind 7: 2 of equipment 10002 (summed over stacks) and 1 of item 101.
+                File.WriteAllText(file, "id\tcolqh\tcolwearparts\tcollinkid\tcolcostid1\tcolcostnum1\tcolcostid2\tcolcostnum2\n1\t1\t0\t7\t10002\t2\t101\t1\n2\t2\t0\t7\t10002\t2\t101\t1\n");
+                EquipmentUpgradeStarConfigProvider.Instance.Clear();
+                EquipmentUpgradeStarConfigProvider.Instance.Load(file);
+                role.Level = 5;
+                role.Items.Add(new ItemDataInfo(0) { ItemId = 10002, ItemNum = 1 });
+                role.Items.Add(new ItemDataInfo(0) { ItemId = 101, ItemNum = 1 });
+                Assert.False(TipAfterCheck());
+
+                role.Items.Add(new ItemDataInfo(0) { ItemId = 10002, ItemNum = 1 });
+                Assert.True(TipAfterCheck());
+
+                role.Equips[0].EnhanceStarLevel = 1;
+                Assert.False(TipAfterCheck());
+            }
+            finally
+            {
+                config.m_StarLevelMax = 0;
+                config.m_UpgradeStar = 0;
+                // Clear leaves the lookup index; a load of no rows empties it.
+                File.WriteAllText(file, "id\n");
+                EquipmentUpgradeStarConfigProvider.Instance.Clear();
+                EquipmentUpgradeStarConfigProvider.Instance.Load(file);
+                LobbyClient.Instance.CurrentRole = null;
+                File.Delete(file);
+            }
+        }
     }
 }

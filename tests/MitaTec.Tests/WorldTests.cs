@@ -123,6 +123,134 @@ namespace MitaTec.Tests
             }
         }
 
+        /// <summary>
+        /// ChangeScene without force: a request for the current scene is a no-op, a change before
+        /// the current scene has started is refused, and leaving the main city keeps the player's
+        /// place on the role, which the next entry of that city puts the player back on.
+        /// </summary>
+        [Fact]
+        public void LeavingTheMainCityKeepsThePlayersPlaceForTheReturnAndEarlyChangesAreRefused()
+        {
+            HomePath.CurHomePath = TestData.Folder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            try
+            {
+                Assert.True(world.ChangeScene(1, true));
+                var city = world.GetRunningSceneLogicData();
+                Assert.False(world.ChangeScene(1101));          // not started yet
+                Assert.True(world.ChangeScene(1));              // already there
+                Assert.Same(city, world.GetRunningSceneLogicData());
+                UpdatePasses(world, 1);
+                Vector3 place = new Vector3(12, 0, 34);
+                world.GetLocalUserInfo().GetMovementStateInfo().SetPosition(place);
+
+                Assert.True(world.ChangeScene(1101));
+                Assert.Equal(1101, world.GetCurSceneId());
+                Assert.Equal(1, role.LastMainCityId);
+                Assert.Equal(place, role.LastPositionInMainCity);
+
+                UpdatePasses(world, 1);
+                Assert.True(world.ChangeScene(1));
+                UpdatePasses(world, 1);
+                Assert.Equal(place, world.GetLocalUserInfo().GetMovementStateInfo().GetPosition3D());
+            }
+            finally
+            {
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        /// <summary>
+        /// Held keys reach the player on the world's tick (PlayerControl.Tick through the keyboard
+        /// status): W and D together move it at a quarter turn between their directions, and the
+        /// release stops it once.
+        /// </summary>
+        [Fact]
+        public void HeldMoveKeysSteerThePlayerOnTheWorldsTickAndTheReleaseStopsIt()
+        {
+            HomePath.CurHomePath = TestData.Folder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            PlayerControl.Instance.Init();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            try
+            {
+                Assert.True(world.ChangeScene(1, true));
+                UpdatePasses(world, 1);
+                MovementStateInfo move = world.GetLocalUserInfo().GetMovementStateInfo();
+                Assert.False(move.IsMoving);
+
+                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 0);
+                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.D, 0);
+                UpdatePasses(world, 1);
+                Assert.True(move.IsMoving);
+                Assert.Equal((float)Math.PI / 4, move.GetMoveDir(), 4);
+                Assert.Equal((float)Math.PI / 4, move.GetFaceDir(), 4);
+
+                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 1);
+                UpdatePasses(world, 1);
+                Assert.Equal((float)Math.PI / 2, move.GetMoveDir(), 4);
+
+                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.D, 1);
+                UpdatePasses(world, 1);
+                Assert.False(move.IsMoving);
+            }
+            finally
+            {
+                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 1);
+                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.D, 1);
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        /// <summary>
+        /// Update makes at most one pass per 40 ms, and a pass runs at most 100 of the world's
+        /// delayed actions: the rest wait for the next passes.
+        /// </summary>
+        [Fact]
+        public void UpdatePassesAre40MsApartAndEachRunsAtMost100DelayedActions()
+        {
+            HomePath.CurHomePath = TestData.Folder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            try
+            {
+                Assert.True(world.ChangeScene(1, true));
+                UpdatePasses(world, 1);
+                int ran = 0;
+                for (int i = 0; i < 150; ++i)
+                {
+                    world.DelayExecuteAction(() => ++ran);
+                }
+                UpdatePasses(world, 1);
+                long passed = TimeUtility.GetLocalMilliseconds();
+                Assert.Equal(100, ran);
+                world.Update();
+                if (TimeUtility.GetLocalMilliseconds() - passed < 30)
+                {
+                    Assert.Equal(100, ran);
+                }
+                UpdatePasses(world, 1);
+                Assert.Equal(150, ran);
+            }
+            finally
+            {
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
         private static void UpdatePasses(WorldSystem world, int count)
         {
             // Update runs at most one pass per 40 ms.

@@ -34,6 +34,7 @@ namespace LobbyServer
 
         private readonly int m_Port;
         private readonly int m_CitySceneId;
+        private readonly uint m_ClientVersion;
         private readonly HttpListener m_Listener = new HttpListener();
         private readonly Dictionary<string, List<Role>> m_Accounts = new Dictionary<string, List<Role>>();
         private readonly object m_Lock = new object();
@@ -41,10 +42,12 @@ namespace LobbyServer
         private ulong m_NextGuid = 1000001;
         private int m_NextName = 1;
 
-        public Server(int port, int citySceneId)
+        /// <param name="clientVersion">the client version the server accepts (another one is refused)</param>
+        public Server(int port, int citySceneId, uint clientVersion = ClientVersion)
         {
             m_Port = port;
             m_CitySceneId = citySceneId;
+            m_ClientVersion = clientVersion;
             m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
@@ -134,7 +137,7 @@ namespace LobbyServer
                 case JsonMessageID.VersionVerify:
                 {
                     // The client goes on to log in only when result is non-zero.
-                    bool ok = FirstNumber(frame.Json, Key.Version) == ClientVersion;
+                    bool ok = FirstNumber(frame.Json, Key.Version) == m_ClientVersion;
                     JsonData reply = Obj();
                     reply[Key.Result] = ok ? 1 : 0;
                     reply[Key.Flag] = 0;

@@ -21,9 +21,59 @@ namespace MitaTec.Tests
         [Fact]
         public void StartLogsInCreatesAndEntersARoleAndChangesToTheCity()
         {
+            RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(Frames(InCity, 20000));
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                Assert.Equal(PlatformSdk.AccountId, LobbyClient.Instance.AccountInfo.Account);
+                Assert.Single(LobbyClient.Instance.AccountInfo.Players);
+                Assert.Equal(role.Guid, lobby.Guid);
+                Assert.Equal(1, role.CitySceneId);
+                Assert.True(lobby.IsConnected);
+            });
+        }
+
+        // The lobby server goes away after role entry and comes back on the same port with its roles: the client's
+        // Tick reconnects in the city and logs in again on its re-login path (version check, login, role list, the
+        // same role entered; only that entry ends the connecting state).
+        [Fact]
+        public void TickReconnectsAndEntersTheSameRoleAfterTheServerRestarts()
+        {
+            RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(Frames(InCity, 20000));
+                ulong guid = lobby.Guid;
+                server.Stop();
+                Assert.True(Frames(() => !lobby.IsConnected, 5000));
+                server.Start();
+                Assert.True(Frames(() => lobby.IsConnecting, 10000));
+                Assert.True(Frames(() => lobby.IsConnected && !lobby.IsConnecting, 10000));
+                Assert.Equal(guid, lobby.Guid);
+                Assert.Equal(1, WorldSystem.Instance.GetCurSceneId());
+            });
+        }
+
+        // A server that refuses the client's version: the client logs out at once, sends no login and stops
+        // ticking, so it does not reconnect either.
+        [Fact]
+        public void RefusedVersionStopsTheLoginWithoutReconnecting()
+        {
+            RunStart(LobbyServer.Server.ClientVersion + 1, (server, lobby) =>
+            {
+                Assert.True(Frames(() => lobby.IsConnected, 20000));
+                Assert.True(Frames(() => !lobby.IsConnected, 5000));
+                Assert.False(Frames(() => lobby.IsConnected, 4000));
+                Assert.Null(LobbyClient.Instance.AccountInfo.Account);
+                Assert.Empty(LobbyClient.Instance.AccountInfo.Players);
+            });
+        }
+
+        // Runs the start on GfxGameRoot against a lobby stand-in that accepts the given client version, then the check.
+        private static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
+        {
             EngineLoop.Reset();
             int port = FreePort();
-            var server = new LobbyServer.Server(port, 1);
+            var server = new LobbyServer.Server(port, 1, clientVersion);
             server.Start();
             string list = Path.Combine(Path.GetTempPath(), "mitatec-servers-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(list, "[Server]\nId=7\nUrl=ws://127.0.0.1:" + port + "/\n");
@@ -36,20 +86,7 @@ namespace MitaTec.Tests
                 GameObject root = new GameObject("GfxGameRoot");
                 root.AddComponent<GameLogic>();
                 root.AddComponent<PRIBEVIAConnector>();
-                var clock = Stopwatch.StartNew();
-                while (WorldSystem.Instance.GetCurSceneId() != 1 && clock.ElapsedMilliseconds < 20000)
-                {
-                    EngineLoop.RunFrame(0.033f);
-                    Thread.Sleep(10);
-                }
-                RoleInfo role = LobbyClient.Instance.CurrentRole;
-                Assert.NotNull(role);
-                Assert.Equal(PlatformSdk.AccountId, LobbyClient.Instance.AccountInfo.Account);
-                Assert.Single(LobbyClient.Instance.AccountInfo.Players);
-                Assert.Equal(role.Guid, lobby.Guid);
-                Assert.Equal(1, role.CitySceneId);
-                Assert.Equal(1, WorldSystem.Instance.GetCurSceneId());
-                Assert.True(lobby.IsConnected);
+                check(server, lobby);
             }
             finally
             {
@@ -62,9 +99,27 @@ namespace MitaTec.Tests
                 PRIBEVIAConnector.s_IsLogined = false;
                 PRIBEVIAConnector.s_LoginMsg = string.Empty;
                 LobbyClient.Instance.CurrentRole = null;
+                LobbyClient.Instance.AccountInfo.Account = null;
                 LobbyClient.Instance.AccountInfo.Players.Clear();
                 File.Delete(list);
             }
+        }
+
+        private static bool InCity()
+        {
+            return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1;
+        }
+
+        // Runs engine frames until the condition holds or the time runs out; whether it holds.
+        private static bool Frames(Func<bool> done, int milliseconds)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.ElapsedMilliseconds < milliseconds)
+            {
+                EngineLoop.RunFrame(0.033f);
+                Thread.Sleep(10);
+            }
+            return done();
         }
 
         // One frame as the router packs it (id, JSON, Base64 protobuf) reaches the handler registered for its id with

@@ -68,6 +68,24 @@ namespace MitaTec.Tests
             });
         }
 
+        // Logged out and logging in again, the account's role list holds the role created before: the start enters it
+        // directly (no new role) and the world goes to the city again.
+        [Fact]
+        public void LoginWithAnExistingRoleEntersItDirectly()
+        {
+            RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(Frames(InCity, 20000));
+                ulong guid = lobby.Guid;
+                lobby.Logout();
+                LobbyClient.Instance.CurrentRole = null;
+                lobby.DirectLogin();
+                Assert.True(Frames(InCity, 10000));
+                Assert.Equal(guid, Assert.Single(LobbyClient.Instance.AccountInfo.Players).Guid);
+                Assert.Equal(guid, LobbyClient.Instance.CurrentRole.Guid);
+            });
+        }
+
         // Runs the start on GfxGameRoot against a lobby stand-in that accepts the given client version, then the check.
         private static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
         {

@@ -76,6 +76,8 @@ public class UIManager
                 LoadWindowByName(info.windowName, UICamera.mainCamera);
             }
         }
+        // 场景的窗口都在了：告诉逻辑层进入场景成功（此后返回登录等才会真正执行）
+        LogicForGfxThread.LogicActionQueue.QueueActionWithDelegation(new MyAction(WorldSystem.Instance.OnSceneEnterSuccess));
     }
 
     public string GetPathByName(string windowName)

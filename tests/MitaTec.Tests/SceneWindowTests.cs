@@ -29,6 +29,9 @@ namespace MitaTec.Tests
                 Assert.True(world.ChangeScene(1, true));
                 GfxForLogicThread.TickGfx();
                 Assert.True(UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"));
+                // With its windows in, the scene counts as entered on the logic side.
+                LogicForGfxThread.TickLogic();
+                Assert.True(world.GetRunningSceneLogicData().IsSuccessEnter());
                 GameObject tip = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("Entrance-Bag/Entrance-New").gameObject;
                 Assert.False(tip.activeSelf);
 

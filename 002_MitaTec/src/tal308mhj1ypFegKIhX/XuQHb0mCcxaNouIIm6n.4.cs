@@ -210,11 +210,16 @@ namespace tal308mhj1ypFegKIhX
         }
 
         /// <summary>
-        /// No request method matches this interface event: it is only logged.
+        /// Sends Msg_CL_DiscardItem with the given item guids.
         /// </summary>
         private void guwiFLvEUb(ulong[] a)
         {
-            LogSystem.Warn("request {0} has no match", "guwiFLvEUb");
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.DiscardItem);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+            SyleDor.Msg_CL_DiscardItem body = new SyleDor.Msg_CL_DiscardItem();
+            body.m_ItemGuid.AddRange(a);
+            request.ProtoData = body;
+            SendNodeMessage(request);
         }
 
         /// <summary>
@@ -226,27 +231,48 @@ namespace tal308mhj1ypFegKIhX
         }
 
         /// <summary>
-        /// No request method matches this interface event: it is only logged.
+        /// Sends Msg_CL_MountSkill: preset index, skill id and the slot it goes to.
         /// </summary>
         private void LfViYe8Q7L(int a, int b, MitaTec.SlotPosition c)
         {
-            LogSystem.Warn("request {0} has no match", "LfViYe8Q7L");
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.MountSkill);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+            SyleDor.Msg_CL_MountSkill body = new SyleDor.Msg_CL_MountSkill();
+            body.m_PresetIndex = a;
+            body.m_SkillID = b;
+            body.m_SlotPos = (int)c;
+            request.ProtoData = body;
+            SendNodeMessage(request);
         }
 
         /// <summary>
-        /// No request method matches this interface event: it is only logged.
+        /// Sends Msg_CL_UnmountSkill: preset index and the slot to empty.
         /// </summary>
         private void kixi6Q9shr(int a, MitaTec.SlotPosition b)
         {
-            LogSystem.Warn("request {0} has no match", "kixi6Q9shr");
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.UnmountSkill);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+            SyleDor.Msg_CL_UnmountSkill body = new SyleDor.Msg_CL_UnmountSkill();
+            body.m_PresetIndex = a;
+            body.m_SlotPos = (int)b;
+            request.ProtoData = body;
+            SendNodeMessage(request);
         }
 
         /// <summary>
-        /// No request method matches this interface event: it is only logged.
+        /// Sends Msg_CL_SwapSkill: preset index, skill id, source and target slot.
         /// </summary>
         private void IgGi9tak8X(int a, int b, MitaTec.SlotPosition c, MitaTec.SlotPosition d)
         {
-            LogSystem.Warn("request {0} has no match", "IgGi9tak8X");
+            LobbyMessaging.LobbyJsonMessage request = new LobbyMessaging.LobbyJsonMessage(MitaTec.JsonMessageID.SwapSkill);
+            JsonDataExtensions.JsonDataExtensions2.SetULong(request.Json, vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3776), m_Guid);
+            SyleDor.Msg_CL_SwapSkill body = new SyleDor.Msg_CL_SwapSkill();
+            body.m_PresetIndex = a;
+            body.m_SkillID = b;
+            body.m_SourcePos = (int)c;
+            body.m_TargetPos = (int)d;
+            request.ProtoData = body;
+            SendNodeMessage(request);
         }
 
         /// <summary>

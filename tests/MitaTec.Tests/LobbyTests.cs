@@ -87,7 +87,7 @@ namespace MitaTec.Tests
         }
 
         // Runs the start on GfxGameRoot against a lobby stand-in that accepts the given client version, then the check.
-        private static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
+        internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
         {
             EngineLoop.Reset();
             int port = FreePort();
@@ -123,13 +123,13 @@ namespace MitaTec.Tests
             }
         }
 
-        private static bool InCity()
+        internal static bool InCity()
         {
             return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1;
         }
 
         // Runs engine frames until the condition holds or the time runs out; whether it holds.
-        private static bool Frames(Func<bool> done, int milliseconds)
+        internal static bool Frames(Func<bool> done, int milliseconds)
         {
             var clock = Stopwatch.StartNew();
             while (!done() && clock.ElapsedMilliseconds < milliseconds)

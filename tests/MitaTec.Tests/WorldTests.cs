@@ -10,6 +10,20 @@ namespace MitaTec.Tests
 {
     public class WorldTests
     {
+        /// <summary>
+        /// The world as the start leaves it (tables from Data/, Init), with a role of hero 1 logged in.
+        /// </summary>
+        private static WorldSystem StartWorld(RoleInfo role)
+        {
+            HomePath.CurHomePath = TestData.Folder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            return world;
+        }
+
 
         private static string TempFolder()
         {
@@ -91,13 +105,8 @@ namespace MitaTec.Tests
         [Fact]
         public void ChangeSceneToThePureClientSceneCreatesThePlayerAndUpdateTicksIt()
         {
-            HomePath.CurHomePath = TestData.Folder();
-            WorldSystem world = WorldSystem.Instance;
-            world.LoadConfigData();
-            world.Init();
             RoleInfo role = new RoleInfo();
-            role.HeroId = 1;
-            LobbyClient.Instance.CurrentRole = role;
+            WorldSystem world = StartWorld(role);
             try
             {
                 UserInfo old = world.GetLocalUserInfo();
@@ -131,13 +140,8 @@ namespace MitaTec.Tests
         [Fact]
         public void LeavingTheMainCityKeepsThePlayersPlaceForTheReturnAndEarlyChangesAreRefused()
         {
-            HomePath.CurHomePath = TestData.Folder();
-            WorldSystem world = WorldSystem.Instance;
-            world.LoadConfigData();
-            world.Init();
             RoleInfo role = new RoleInfo();
-            role.HeroId = 1;
-            LobbyClient.Instance.CurrentRole = role;
+            WorldSystem world = StartWorld(role);
             try
             {
                 Assert.True(world.ChangeScene(1, true));
@@ -173,14 +177,9 @@ namespace MitaTec.Tests
         [Fact]
         public void HeldMoveKeysSteerThePlayerOnTheWorldsTickAndTheReleaseStopsIt()
         {
-            HomePath.CurHomePath = TestData.Folder();
-            WorldSystem world = WorldSystem.Instance;
-            world.LoadConfigData();
-            world.Init();
-            PlayerControl.Instance.Init();
             RoleInfo role = new RoleInfo();
-            role.HeroId = 1;
-            LobbyClient.Instance.CurrentRole = role;
+            WorldSystem world = StartWorld(role);
+            PlayerControl.Instance.Init();
             try
             {
                 Assert.True(world.ChangeScene(1, true));
@@ -218,13 +217,8 @@ namespace MitaTec.Tests
         [Fact]
         public void UpdatePassesAre40MsApartAndEachRunsAtMost100DelayedActions()
         {
-            HomePath.CurHomePath = TestData.Folder();
-            WorldSystem world = WorldSystem.Instance;
-            world.LoadConfigData();
-            world.Init();
             RoleInfo role = new RoleInfo();
-            role.HeroId = 1;
-            LobbyClient.Instance.CurrentRole = role;
+            WorldSystem world = StartWorld(role);
             try
             {
                 Assert.True(world.ChangeScene(1, true));

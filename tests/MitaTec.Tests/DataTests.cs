@@ -9,10 +9,6 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class DataTests
     {
-        /// <summary>
-        /// The Data folder: beside the test program (the build copies it), else the repository's.
-        /// </summary>
-
         [Fact]
         public void ItemTableLoadsFromDataThroughItsProvider()
         {

@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using LitJson;
@@ -90,7 +88,7 @@ namespace MitaTec.Tests
         internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
         {
             EngineLoop.Reset();
-            int port = FreePort();
+            int port = TestData.FreePort();
             var server = new LobbyServer.Server(port, 1, clientVersion);
             server.Start();
             string list = Path.Combine(Path.GetTempPath(), "mitatec-servers-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -177,13 +175,5 @@ namespace MitaTec.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
     }
 }

@@ -21,13 +21,7 @@ namespace MitaTec.Tests
             RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
             try
             {
-                HomePath.CurHomePath = TestData.Folder();
-                WorldSystem world = WorldSystem.Instance;
-                world.LoadConfigData();
-                world.Init();
-                RoleInfo role = new RoleInfo();
-                role.HeroId = 1;
-                LobbyClient.Instance.CurrentRole = role;
+                WorldSystem world = TestData.StartWorld(new RoleInfo());
                 world.CampId = (int)CampDef.CAMP_PLAYER;
 
                 Assert.True(world.ChangeScene(1101, true));

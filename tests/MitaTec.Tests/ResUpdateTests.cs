@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -24,11 +23,7 @@ namespace MitaTec.Tests
 
             public ResServer()
             {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                Url = "http://127.0.0.1:" + port;
+                Url = "http://127.0.0.1:" + TestData.FreePort();
                 m_Listener.Prefixes.Add(Url + "/");
                 m_Listener.Start();
                 new Thread(Serve) { IsBackground = true }.Start();

@@ -16,14 +16,9 @@ namespace MitaTec.Tests
         public void TheCityScenesWindowOpensWhenTheSceneIsReadyAndItsScreenRuns()
         {
             EngineLoop.Reset();
-            HomePath.CurHomePath = TestData.Folder();
-            WorldSystem world = WorldSystem.Instance;
-            world.LoadConfigData();
-            world.Init();
-            UIManager.Instance.Init();
             RoleInfo role = new RoleInfo();
-            role.HeroId = 1;
-            LobbyClient.Instance.CurrentRole = role;
+            WorldSystem world = TestData.StartWorld(role);
+            UIManager.Instance.Init();
             try
             {
                 Assert.True(world.ChangeScene(1, true));

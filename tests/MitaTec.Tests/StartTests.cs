@@ -42,7 +42,7 @@ namespace MitaTec.Tests
         {
             EngineLoop.Reset();
             string dataPath = Application.dataPath;
-            Application.dataPath = Path.Combine(System.AppContext.BaseDirectory, "Data");
+            Application.dataPath = TestData.Folder();
             RoleInfo role = new RoleInfo();
             role.HeroId = 2;
             try

@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using MitaTec;
@@ -24,11 +23,7 @@ namespace MitaTec.Tests
             public LocalServer(System.Collections.Generic.Dictionary<string, string> files)
             {
                 m_Files = files;
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                Url = "http://127.0.0.1:" + port;
+                Url = "http://127.0.0.1:" + TestData.FreePort();
                 m_Listener.Prefixes.Add(Url + "/");
                 m_Listener.Start();
                 new Thread(Serve) { IsBackground = true }.Start();

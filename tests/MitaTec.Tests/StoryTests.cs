@@ -287,7 +287,7 @@ namespace MitaTec.Tests
         [Fact]
         public void Runner_ScreenMessageRunsAGmCommandThatPublishesTheWorldsSceneId()
         {
-            HomePath.CurHomePath = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Data");
+            HomePath.CurHomePath = TestData.Folder();
             SceneConfigProvider.Instance.Load("Config/Scene.xml");
             RoleInfo role = LobbyClient.Instance.CurrentRole;
             // Leaving a pure-client scene that has a player keeps the player's place on the role.

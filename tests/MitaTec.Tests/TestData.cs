@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 
 namespace MitaTec.Tests
 {
@@ -21,6 +23,31 @@ namespace MitaTec.Tests
                 dir = Path.GetDirectoryName(dir);
             }
             throw new DirectoryNotFoundException("Data");
+        }
+        /// <summary>
+        /// The world as the start leaves it (tables from Data/, Init), with a role of hero 1 logged in.
+        /// </summary>
+        public static WorldSystem StartWorld(RoleInfo role)
+        {
+            HomePath.CurHomePath = Folder();
+            WorldSystem world = WorldSystem.Instance;
+            world.LoadConfigData();
+            world.Init();
+            role.HeroId = 1;
+            LobbyClient.Instance.CurrentRole = role;
+            return world;
+        }
+
+        /// <summary>
+        /// A loopback port that was free a moment ago.
+        /// </summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
     }
 }

@@ -10,19 +10,6 @@ namespace MitaTec.Tests
 {
     public class WorldTests
     {
-        /// <summary>
-        /// The world as the start leaves it (tables from Data/, Init), with a role of hero 1 logged in.
-        /// </summary>
-        private static WorldSystem StartWorld(RoleInfo role)
-        {
-            HomePath.CurHomePath = TestData.Folder();
-            WorldSystem world = WorldSystem.Instance;
-            world.LoadConfigData();
-            world.Init();
-            role.HeroId = 1;
-            LobbyClient.Instance.CurrentRole = role;
-            return world;
-        }
 
 
         private static string TempFolder()
@@ -106,7 +93,7 @@ namespace MitaTec.Tests
         public void ChangeSceneToThePureClientSceneCreatesThePlayerAndUpdateTicksIt()
         {
             RoleInfo role = new RoleInfo();
-            WorldSystem world = StartWorld(role);
+            WorldSystem world = TestData.StartWorld(role);
             try
             {
                 UserInfo old = world.GetLocalUserInfo();
@@ -141,7 +128,7 @@ namespace MitaTec.Tests
         public void LeavingTheMainCityKeepsThePlayersPlaceForTheReturnAndEarlyChangesAreRefused()
         {
             RoleInfo role = new RoleInfo();
-            WorldSystem world = StartWorld(role);
+            WorldSystem world = TestData.StartWorld(role);
             try
             {
                 Assert.True(world.ChangeScene(1, true));
@@ -178,7 +165,7 @@ namespace MitaTec.Tests
         public void HeldMoveKeysSteerThePlayerOnTheWorldsTickAndTheReleaseStopsIt()
         {
             RoleInfo role = new RoleInfo();
-            WorldSystem world = StartWorld(role);
+            WorldSystem world = TestData.StartWorld(role);
             PlayerControl.Instance.Init();
             try
             {
@@ -218,7 +205,7 @@ namespace MitaTec.Tests
         public void UpdatePassesAre40MsApartAndEachRunsAtMost100DelayedActions()
         {
             RoleInfo role = new RoleInfo();
-            WorldSystem world = StartWorld(role);
+            WorldSystem world = TestData.StartWorld(role);
             try
             {
                 Assert.True(world.ChangeScene(1, true));

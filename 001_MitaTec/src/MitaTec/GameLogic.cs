@@ -216,18 +216,18 @@ namespace MitaTec
         private System.Collections.IEnumerator RequestStartConfigs()
         {
             yield return GameConfigLoader.LoadGameConfig();
-            GameConfigLoader.RequestGameConfig();
-            ChannelConfigLoader.RequestChannelConfig();
-            // 服务器列表由大厅登录取
-            yield return LoginLobby();
-        }
-
-        private System.Collections.IEnumerator LoginLobby()
-        {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n lobby = tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance;
+            // 服务器列表与公告都写进GameConfigLoader.s_NoticeContent：先取服务器列表并读出，再取公告
             ResAsyncInfo list = ServerConfigLoader.RequestServerList();
             while (!list.IsDone) yield return null;
             ConfigFile servers = new ConfigFile(GameConfig.s_ServerListUrl, System.Text.Encoding.UTF8.GetBytes(GameConfigLoader.s_NoticeContent));
+            GameConfigLoader.RequestGameConfig();
+            ChannelConfigLoader.RequestChannelConfig();
+            yield return LoginLobby(servers);
+        }
+
+        private System.Collections.IEnumerator LoginLobby(ConfigFile servers)
+        {
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n lobby = tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance;
             string url = servers.GetSetting("Server", "Url");
             int serverId;
             int.TryParse(servers.GetSetting("Server", "Id"), out serverId);

@@ -111,9 +111,7 @@ public class ItemClick : MonoBehaviour
         ItemDataInfo item = role.Items.Find(i => i.ItemGuid == Guid);
         if (null == item)
             return;
-        ItemDataInfo worn = null;
-        if (role.Equips != null && config.m_WearParts >= 0 && config.m_WearParts < role.Equips.Length)
-            worn = role.Equips[config.m_WearParts];
+        ItemDataInfo worn = role.GetEquipByWearParts(config.m_WearParts);
         UIManager.Instance.ShowWindowByName("EquipProperty");
         GameObject go = UIManager.Instance.GetWindowGoByName("EquipProperty");
         if (go != null)

@@ -82,7 +82,6 @@ public class SkillBar : UIBase
 
     private void OnCommonButtonClick(GameObject go)
     {
-        m_IsAttacking = true;
         GfxSkillSystem.Instance.PushSkill(LogicForGfxThread.PlayerSelf, SkillCategory.kAttack, Vector3.zero);
         if (null != OnCommomButtonClickHandler)
         {
@@ -91,11 +90,10 @@ public class SkillBar : UIBase
     }
 
     /// <summary>
-    /// The bar stops attacking (the fight is over).
+    /// Called when the fight is over; the bar keeps no attack state of its own.
     /// </summary>
     public void StopAttack()
     {
-        m_IsAttacking = false;
     }
 
     /// <summary>
@@ -227,6 +225,4 @@ public class SkillBar : UIBase
         SkillCategory.gunner_move, SkillCategory.gunner_rush, SkillCategory.gunner_guard, SkillCategory.gunner_shotgunb,
         SkillCategory.mecha_switch,
     };
-
-    private bool m_IsAttacking = false;
 }

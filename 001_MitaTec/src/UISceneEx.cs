@@ -604,17 +604,10 @@ public class UIChapterEx : MonoBehaviour
         {
             return;
         }
-        for (int i = 0; i < parent.childCount; ++i)
+        int next = current.GetSiblingIndex() + step;
+        if (next >= 0 && next < parent.childCount)
         {
-            if (parent.GetChild(i) == current)
-            {
-                int next = i + step;
-                if (next >= 0 && next < parent.childCount)
-                {
-                    centerOnScene.CenterOn(parent.GetChild(next));
-                }
-                return;
-            }
+            centerOnScene.CenterOn(parent.GetChild(next));
         }
     }
 }

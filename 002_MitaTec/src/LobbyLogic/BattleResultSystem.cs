@@ -1,7 +1,7 @@
 namespace BattleResults
 {
     /// <summary>
-    /// 战斗结算：记下刚结束的多人战斗是PvE还是PvP。
+    /// 战斗结算：树里没有读取刚结束的多人战斗是PvE还是PvP的地方，所以不记。
     /// </summary>
     internal sealed class BattleResultSystem
     {
@@ -12,10 +12,8 @@ namespace BattleResults
 
         internal void SetIsPve(bool isPve)
         {
-            m_IsPve = isPve;
         }
 
-        private bool m_IsPve = false;
         private static BattleResultSystem s_Instance = new BattleResultSystem();
     }
 }

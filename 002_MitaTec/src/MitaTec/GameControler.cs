@@ -19,6 +19,14 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// 大厅回复要进入地图：世界切到那个场景。
+        /// </summary>
+        public static void EnterToPlayMapRequest(int sceneId)
+        {
+            WorldSystem.Instance.ChangeScene(sceneId);
+        }
+
+        /// <summary>
         /// 版本校验回复里的选项（flag 0/1），由回复处理设置。
         /// </summary>
         public static GameControler.VersionOptions oed7nrMoAW()
@@ -28,11 +36,10 @@ namespace MitaTec
 
         public sealed class VersionOptions
         {
+            // 树里没有读这个选项的地方，所以不记
             public void i5YIPlDNFap(bool flag)
             {
-                m_Flag = flag;
             }
-            private bool m_Flag = false;
         }
     }
 }

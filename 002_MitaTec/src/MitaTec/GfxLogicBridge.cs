@@ -600,10 +600,9 @@ namespace tal308mhj1ypFegKIhX
             }
         }
 
-        // 买活失败：告诉界面，玩家仍处于死亡状态
+        // 买活失败：玩家仍处于死亡状态；树里没有界面接这个结果
         void OnBuyLifeFailed()
         {
-            GfxForLogicThread.PublishGfxEvent("ge_buy_life_failed", "ui");
         }
 
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_UnlockLegacyResult(LobbyMessaging.LobbyJsonMessage package)

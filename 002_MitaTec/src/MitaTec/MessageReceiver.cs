@@ -98,11 +98,10 @@ namespace tal308mhj1ypFegKIhX
         {
             ReturnMainCity(false);
         }
+        // 停止向代理服务器发消息：这里没有代理服务器的连接，无事可做
         private void StopSendMessageToAgentServer(bool isStop)
         {
-            m_IsStopSendToAgentServer = isStop;
         }
-        private bool m_IsStopSendToAgentServer = false;
         /// <summary>
         /// 请求购买死亡后生命值
         /// </summary>

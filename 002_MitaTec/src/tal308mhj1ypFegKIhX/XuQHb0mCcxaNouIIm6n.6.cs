@@ -85,18 +85,3 @@ namespace tal308mhj1ypFegKIhX
         }
     }
 }
-
-namespace MitaTec
-{
-    /// <summary>
-    /// Entering a map from a lobby reply: the world changes to the scene. Kept with the lobby
-    /// client, whose handlers call it, because the world is built only together with them.
-    /// </summary>
-    public static partial class GameControler
-    {
-        public static void EnterToPlayMapRequest(int sceneId)
-        {
-            WorldSystem.Instance.ChangeScene(sceneId);
-        }
-    }
-}

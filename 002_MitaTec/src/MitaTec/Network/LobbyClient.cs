@@ -553,10 +553,10 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
-            var JsonMessage = new LobbyMessaging.LobbyJsonMessage(role.PvapSubType == PvapScene_SubType.kArena ? JsonMessageID.ArenaChallengeOver : JsonMessageID.TDChallengeOver);
-            JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
+            LobbyMessaging.LobbyJsonMessage JsonMessage;
             if (role.PvapSubType == PvapScene_SubType.kArena)
             {
+                JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.ArenaChallengeOver);
                 ArenaStateInfo arena = role.ArenaStateInfo;
                 Msg_CL_ArenaChallengeOver msg = new Msg_CL_ArenaChallengeOver();
                 msg.IsSuccess = arena.IsChallengeSuccess;
@@ -569,6 +569,7 @@ namespace tal308mhj1ypFegKIhX
             }
             else if (role.PvapSubType == PvapScene_SubType.kTalentDungeon)
             {
+                JsonMessage = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.TDChallengeOver);
                 TalentDungeon dungeon = role.TalentDungeon;
                 Msg_CL_TDChallengeOver msg = new Msg_CL_TDChallengeOver();
                 msg.IsSuccess = dungeon.IsChallengeSuccess;
@@ -583,6 +584,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 return;
             }
+            JsonDataExtensions.JsonDataExtensions2.SetULong(JsonMessage.Json, "index", m_Guid);
             SendNodeMessage(JsonMessage);
         }
         private List<DamageInfoData> ToDamageInfos(Dictionary<int, NpcInfo> partners)

@@ -400,27 +400,13 @@ RegisterMsgHandler(JsonMessageID.RefineEquip, typeof(Msg_LC_RefineEquip), new Me
 			}
 		}
 
+		// No screen in the tree shows a multi-player battle result, so the two results are taken and dropped.
 		private void HandleMpvpBattleResult(LobbyMessaging.LobbyJsonMessage message)
 		{
-			PublishMpvpBattleResult(message.ProtoData as SyleDor.Msg_LC_MpvpBattleResult);
 		}
 
 		private void HandleRequestMpvpBattleResult(LobbyMessaging.LobbyJsonMessage message)
 		{
-			SyleDor.Msg_CLC_RequestMpvpBattleResult msg = message.ProtoData as SyleDor.Msg_CLC_RequestMpvpBattleResult;
-			if (msg != null)
-			{
-				PublishMpvpBattleResult(msg.BattleResult);
-			}
-		}
-
-		// Only the local role's own result goes to the interface.
-		private void PublishMpvpBattleResult(SyleDor.Msg_LC_MpvpBattleResult msg)
-		{
-			if (msg != null && msg.UserGuid == m_Guid)
-			{
-				GfxForLogicThread.PublishGfxEvent("mpvp_battle_result", "mpvp", msg.IsWin, msg.HitCount, msg.Damage, msg.ReviveTimes, msg.ItemIds, msg.ItemNums);
-			}
 		}
 
 		// The lobby is going down: the interface goes back to login.

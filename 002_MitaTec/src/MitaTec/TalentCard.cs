@@ -49,19 +49,7 @@ namespace MitaTec
             XSoulLevelConfig config = XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(m_Item.ItemId);
             if (config != null && config.m_LevelExperience != null)
             {
-                level = 1;
-                int sum = 0;
-                for (int i = 2; i <= config.m_MaxLevel; ++i)
-                {
-                    int exp = 0;
-                    config.m_LevelExperience.TryGetValue(i, out exp);
-                    sum += exp;
-                    if (experience < sum)
-                    {
-                        break;
-                    }
-                    level = i;
-                }
+                level = config.GetLevelByExperience(experience);
             }
             SetItemExperience(level, experience);
         }

@@ -421,6 +421,28 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// The level a total experience reaches: the highest level, at most m_MaxLevel, whose
+        /// thresholds from level 2 up, summed, the experience covers; 1 below the first.
+        /// </summary>
+        public int GetLevelByExperience(int experience)
+        {
+            int level = 1;
+            int sum = 0;
+            for (int i = 2; i <= m_MaxLevel; ++i)
+            {
+                int exp = 0;
+                m_LevelExperience.TryGetValue(i, out exp);
+                sum += exp;
+                if (experience < sum)
+                {
+                    break;
+                }
+                level = i;
+            }
+            return level;
+        }
+
+        /// <summary>
         /// The item id serves as this record's identifier.
         /// </summary>
         public int GetId()

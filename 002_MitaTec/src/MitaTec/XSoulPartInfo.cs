@@ -51,19 +51,7 @@ namespace MitaTec
             {
                 return;
             }
-            int level = 1;
-            int sum = 0;
-            for (int i = 2; i <= config.m_MaxLevel; ++i)
-            {
-                int exp = 0;
-                config.m_LevelExperience.TryGetValue(i, out exp);
-                sum += exp;
-                if (experience < sum)
-                {
-                    break;
-                }
-                level = i;
-            }
+            int level = config.GetLevelByExperience(experience);
             if (level != m_XSoulPartItem.Level)
             {
                 m_XSoulPartItem.Level = level;

@@ -272,7 +272,7 @@ namespace MitaTec {
 			}
 			for (int i = 0; i < MitaTec.EquipmentStateInfo.c_EquipmentCapacity; i++) {
 				MitaTec.ItemDataInfo item = user.GetEquipmentStateInfo().GetEquipmentData(i);
-				MountModel("Equipment" + i, item != null ? item.ItemConfig : null);
+				MountModel("Equipment" + i, item != null && item.ItemConfig != null ? item.ItemConfig.m_Model : null);
 			}
 		}
 		// 时装：隐藏的部位不挂模型
@@ -282,13 +282,10 @@ namespace MitaTec {
 				return;
 			}
 			for (int i = 0; i < 3; i++) {
-				MitaTec.FashionInfo.EnumFashionIndex index = (MitaTec.FashionInfo.EnumFashionIndex)i;
-				MitaTec.FashionDataInfo fashion = user.GetEquipmentStateInfo().DressedFashionInfo(index);
-				bool hide = user.GetEquipmentStateInfo().GetDressFashionShowHide(index);
-				MountModel("Fashion" + i, fashion != null && !hide ? fashion.ItemConfig : null);
+				MountModel("Fashion" + i, user.GetDressedFashionModel((MitaTec.FashionInfo.EnumFashionIndex)i, false));
 			}
 		}
-		private void MountModel(string slotName, MitaTec.ItemConfig config) {
+		private void MountModel(string slotName, string modelPath) {
 			UnityEngine.GameObject obj = Actor;
 			if (obj == null) {
 				return;
@@ -297,10 +294,10 @@ namespace MitaTec {
 			if (slot != null) {
 				UnityEngine.Object.Destroy(slot.gameObject);
 			}
-			if (config == null || string.IsNullOrEmpty(config.m_Model)) {
+			if (string.IsNullOrEmpty(modelPath)) {
 				return;
 			}
-			UnityEngine.GameObject model = MitaTec.ResourceSystem.NewObject(config.m_Model) as UnityEngine.GameObject;
+			UnityEngine.GameObject model = MitaTec.ResourceSystem.NewObject(modelPath) as UnityEngine.GameObject;
 			if (model != null) {
 				model.name = slotName;
 				model.transform.parent = obj.transform;

@@ -1,4 +1,3 @@
-using System;
 using MitaTec;
 
 namespace XOIDQe9kJdqima26tcf
@@ -33,9 +32,7 @@ namespace XOIDQe9kJdqima26tcf
             MBClbjsOIM4PaUmOeBF state = (x != 0 || z != 0) ? MBClbjsOIM4PaUmOeBF.nVCfSJ1DMFWAd1e1OOr : MBClbjsOIM4PaUmOeBF.jFZfqMApfIVTcOvtWl0;
             float dir = m_Dir;
             if (state == MBClbjsOIM4PaUmOeBF.nVCfSJ1DMFWAd1e1OOr) {
-                dir = (float)Math.Atan2(x, z);
-                if (dir < 0)
-                    dir += (float)(Math.PI * 2);
+                dir = Geometry.GetDirFromVector(new ScriptRuntime.Vector3(x, 0, z));
             }
             m_KeyChanged = (state != m_KeyState || !Geometry.IsSameFloat(dir, m_Dir));
             m_KeyState = state;

@@ -73,20 +73,8 @@ namespace MitaTec
                 }
             }
 
-            // 资源服务器的版本
-            www = ResLoadHelper.GetWWW(ResLoadHelper.GetWWWUrl(ResPathType.Remote, ResUpdateConfig.s_ServerVersionFile));
-            yield return www;
-            if (!ResSyncLoader.CheckError(www, out bytes, out exception))
-            {
-                www.Dispose();
-                Fail(info, ResUpdateError.ServerVersion_Load_Error, null == exception ? string.Empty : exception.Message);
-                yield break;
-            }
-            www.Dispose();
-            ResUpdateControler.s_ServerVersionInfo = VersionInfo.Parse(ResSyncLoader.GetString(bytes));
-            CompareVersion(info);
-            info.IsDone = true;
-            info.Progress = 1f;
+            // 资源服务器的版本，与游戏中的再取一次相同
+            yield return DetectVersionInGame(info);
         }
 
         internal static IEnumerator StartUpdate(ResAsyncInfo info)

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Net;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using MitaTec;
 using UnityEngine;
 using Xunit;
@@ -15,60 +13,6 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class ResUpdateTests
     {
-        private sealed class ResServer : IDisposable
-        {
-            private readonly HttpListener m_Listener = new HttpListener();
-            public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
-            public readonly string Url;
-
-            public ResServer()
-            {
-                Url = "http://127.0.0.1:" + TestData.FreePort();
-                m_Listener.Prefixes.Add(Url + "/");
-                m_Listener.Start();
-                new Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            private void Serve()
-            {
-                while (m_Listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try
-                    {
-                        ctx = m_Listener.GetContext();
-                    }
-                    catch (Exception)
-                    {
-                        return;
-                    }
-                    byte[] body;
-                    lock (Files)
-                        Files.TryGetValue(ctx.Request.Url.AbsolutePath, out body);
-                    if (body != null)
-                        ctx.Response.OutputStream.Write(body, 0, body.Length);
-                    else
-                        ctx.Response.StatusCode = 404;
-                    ctx.Response.Close();
-                }
-            }
-
-            public void Dispose()
-            {
-                m_Listener.Close();
-            }
-        }
-
-        private static bool RunUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 600 && !done(); ++i)
-            {
-                EngineLoop.RunFrame(0.02f);
-                Thread.Sleep(5);
-            }
-            return done();
-        }
-
         private static byte[] Zip(string entry, string text)
         {
             MemoryStream ms = new MemoryStream();
@@ -92,7 +36,7 @@ namespace MitaTec.Tests
             string root = Path.Combine(Path.GetTempPath(), "w7-resupdate-" + Guid.NewGuid().ToString("N"));
             EngineLoop.Reset();
             new GameObject("GfxGameRoot");
-            using (ResServer server = new ResServer())
+            using (TestHttpServer server = new TestHttpServer())
             {
                 try
                 {
@@ -121,12 +65,12 @@ namespace MitaTec.Tests
                     ResUpdateControler.InitContext();
                     ResUpdateControler.InitUpdate();
                     ResAsyncInfo detect = ResUpdateControler.DetectVersion();
-                    Assert.True(RunUntil(() => detect.IsDone));
+                    Assert.True(TestData.RunFramesUntil(600, () => detect.IsDone));
                     Assert.False(detect.IsError);
                     Assert.True(ResUpdateControler.s_IsNeedUpdate);
 
                     ResAsyncInfo update = ResUpdateControler.StartUpdate();
-                    Assert.True(RunUntil(() => update.IsDone));
+                    Assert.True(TestData.RunFramesUntil(600, () => update.IsDone));
 
                     // The good sheet is unpacked where the tables load from; the one whose MD5 does
                     // not match is neither kept nor unpacked, and the update reports it.

@@ -1,7 +1,5 @@
 using System;
-using System.Net;
 using System.Text;
-using System.Threading;
 using MitaTec;
 using UnityEngine;
 using Xunit;
@@ -11,85 +9,21 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class StartupServicesTests
     {
-        /// <summary>
-        /// A small HTTP server on 127.0.0.1 that answers fixed paths.
-        /// </summary>
-        private sealed class LocalServer : IDisposable
-        {
-            private readonly HttpListener m_Listener = new HttpListener();
-            private readonly System.Collections.Generic.Dictionary<string, string> m_Files;
-            public readonly string Url;
-
-            public LocalServer(System.Collections.Generic.Dictionary<string, string> files)
-            {
-                m_Files = files;
-                Url = "http://127.0.0.1:" + TestData.FreePort();
-                m_Listener.Prefixes.Add(Url + "/");
-                m_Listener.Start();
-                new Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            private void Serve()
-            {
-                while (m_Listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try
-                    {
-                        ctx = m_Listener.GetContext();
-                    }
-                    catch (Exception)
-                    {
-                        return;
-                    }
-                    string body;
-                    if (m_Files.TryGetValue(ctx.Request.Url.AbsolutePath, out body))
-                    {
-                        byte[] bytes = Encoding.UTF8.GetBytes(body);
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    }
-                    else
-                    {
-                        ctx.Response.StatusCode = 404;
-                    }
-                    ctx.Response.Close();
-                }
-            }
-
-            public void Dispose()
-            {
-                m_Listener.Close();
-            }
-        }
-
-        private static bool RunUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 400 && !done(); ++i)
-            {
-                EngineLoop.RunFrame(0.02f);
-                Thread.Sleep(5);
-            }
-            return done();
-        }
-
         [Fact]
         public void NoticeAndChannelConfigLoadFromTheLocalServer()
         {
             EngineLoop.Reset();
             new GameObject("GfxGameRoot");
-            var files = new System.Collections.Generic.Dictionary<string, string>
+            using (TestHttpServer server = new TestHttpServer())
             {
-                { "/dev/Notice.txt", "\uFEFFServer maintenance at 5" },
-                { "/dev/ChannelConfig.txt", "; channel\r\n[Config]\r\nIsShowConformTip = True\r\nForceDownloadUrl=http://127.0.0.1/app\r\n" },
-            };
-            using (LocalServer server = new LocalServer(files))
-            {
+                server.Files["/dev/Notice.txt"] = Encoding.UTF8.GetBytes("\uFEFFServer maintenance at 5");
+                server.Files["/dev/ChannelConfig.txt"] = Encoding.UTF8.GetBytes("; channel\r\n[Config]\r\nIsShowConformTip = True\r\nForceDownloadUrl=http://127.0.0.1/app\r\n");
                 GameConfig.s_NoticeConfigUrl = server.Url + "/dev/Notice.txt";
                 GameConfig.s_ChannelConfigUrl = server.Url + "/dev/ChannelConfig.txt";
 
                 ResAsyncInfo notice = GameConfigLoader.RequestGameConfig();
                 ResAsyncInfo channel = ChannelConfigLoader.RequestChannelConfig();
-                Assert.True(RunUntil(() => notice.IsDone && channel.IsDone));
+                Assert.True(TestData.RunFramesUntil(400, () => notice.IsDone && channel.IsDone));
 
                 Assert.Equal("Server maintenance at 5", GameConfigLoader.s_NoticeContent);
                 Assert.True(ChannelConfig.s_IsShowConformTip);

@@ -49,5 +49,17 @@ namespace MitaTec.Tests
             probe.Stop();
             return port;
         }
+        /// <summary>
+        /// Runs engine frames (with a short sleep for sockets and servers) until done or maxFrames ran.
+        /// </summary>
+        public static bool RunFramesUntil(int maxFrames, Func<bool> done)
+        {
+            for (int i = 0; i < maxFrames && !done(); ++i)
+            {
+                UnityEngine.EngineLoop.RunFrame(0.02f);
+                System.Threading.Thread.Sleep(5);
+            }
+            return done();
+        }
     }
 }

@@ -96,7 +96,7 @@ public class ChatSystem
             m_EventList.Add(ev);
         }
 
-        ev = LogicForGfxThread.EventForGfx.Subscribe<ulong, string, AddFriendResult>("ge_add_friend", "friend", OnEventNewFriend);
+        ev = LogicForGfxThread.EventForGfx.Subscribe<ulong, string, AddFriendResult>("Ui.UpdateFriendAddResult", "GfxModule", OnEventNewFriend);
         if (ev != null)
         {
             m_EventList.Add(ev);

@@ -52,22 +52,22 @@ public class GemsPanel : UIBase
             m_EventList.Add(temp);
         }
 
-        temp =  LogicForGfxThread.EventForGfx.Subscribe<GemOperationResult>("sync_erasegem_result",
-          "gem", UnEquipGemsHandle);
+        temp =  LogicForGfxThread.EventForGfx.Subscribe<GemOperationResult>("UpdateEraseGem",
+          "Lobby", UnEquipGemsHandle);
         if (null != temp)
         {
             m_EventList.Add(temp);
         }
 
-        temp = LogicForGfxThread.EventForGfx.Subscribe<GemOperationResult>("sync_compoundgem_result",
-                 "gem", GemsCombinHandle);
+        temp = LogicForGfxThread.EventForGfx.Subscribe<GemOperationResult>("UpdteCompoundGem",
+                 "Lobby", GemsCombinHandle);
         if (null != temp)
         {
             m_EventList.Add(temp);
         }
 
-        temp =  LogicForGfxThread.EventForGfx.Subscribe<GemOperationResult>("sync_inlaygem_result",
-          "gem", EquipGemsHandle);
+        temp =  LogicForGfxThread.EventForGfx.Subscribe<GemOperationResult>("UpdateInlayGem",
+          "Lobby", EquipGemsHandle);
         if (null != temp)
         {
             m_EventList.Add(temp);

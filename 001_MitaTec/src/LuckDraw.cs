@@ -94,7 +94,7 @@ public class LuckDraw : UIBase
         {
             m_EventList.Add(idunsbuscribe);
         }
-        object id2 = LogicForGfxThread.EventForGfx.Subscribe<GeneralOperationResult, int>("ge_get_login_lottery_result", "lobby", AcceptResult);
+        object id2 = LogicForGfxThread.EventForGfx.Subscribe<GeneralOperationResult, int>("GetLoginLotteryResult", "Local", AcceptResult);
         if (null != id2)
         {
             m_EventList.Add(id2);

@@ -25,7 +25,7 @@ public class PromotionStore : UIBase {
 		System.Object temp = LogicForGfxThread.EventForGfx.Subscribe("ge_ui_unsubscribe", "ui", UnSubscribe);
 		if (temp != null)
 			m_EventList.Add(temp);
-		temp = LogicForGfxThread.EventForGfx.Subscribe<int, int>("buy_promotion_item_result", "ui", UpdatePromotion);
+		temp = LogicForGfxThread.EventForGfx.Subscribe<int, int>("OnResultBuyPromotionItem", "Local", UpdatePromotion);
 		if (temp != null)
 			m_EventList.Add(temp);
 

@@ -59,7 +59,7 @@ public class TrialIntroPartner : UIBase
             }
             // This subscription uses the "partner_combat" group, unlike the "ui" group of the
             // other two.
-            id = LogicForGfxThread.EventForGfx.Subscribe<int>("refresh_partner_combat_result", "partner_combat", HandleRefreshPartnerCombatResult);
+            id = LogicForGfxThread.EventForGfx.Subscribe<int>("RefrashPartnerCombatResultEvent", "UI", HandleRefreshPartnerCombatResult);
            
             if (null != id)
             {

@@ -22,7 +22,7 @@ public class TrialReBox : UIBase
     {
         object tmp = null;
         // Kept in m_EventList so OnDestroyImpl can unsubscribe; a null handle is not stored.
-        tmp = LogicForGfxThread.EventForGfx.Subscribe<int, List<int>, List<int>>("get_afk_chest_result", "ui", OnAwardResult);
+        tmp = LogicForGfxThread.EventForGfx.Subscribe<int, List<int>, List<int>>("Result_GetAFKMpveChest", "Local", OnAwardResult);
         if (tmp != null)
         {
             m_EventList.Add(tmp);

@@ -113,7 +113,7 @@ public class UIBagPanel : UIBase
         {
             m_EventList.Add(obj);
         }
-        obj = LogicForGfxThread.EventForGfx.Subscribe<ulong, int, int, int,int,int>("sell_item_result", "itembag", HandleSellResult);
+        obj = LogicForGfxThread.EventForGfx.Subscribe<ulong, int, int, int,int,int>("ItemSoldEvent", "UI", HandleSellResult);
         if (obj != null)
         {
             m_EventList.Add(obj);

@@ -200,13 +200,13 @@ public class UICorpsBattleCenter : UIBase
             "ui", HandleSyncCorpsBattleInfo);
         m_EventList.Add(ret);
 
-        ret = LogicForGfxThread.EventForGfx.Subscribe<int>("ge_sign_up_corps_battle_result", "ui", HandleSignUpCorpsBattleResult);
+        ret = LogicForGfxThread.EventForGfx.Subscribe<int>("Logic2UI_SignUpResult_CorpsBattle", "UI", HandleSignUpCorpsBattleResult);
         m_EventList.Add(ret);
 
-        ret = LogicForGfxThread.EventForGfx.Subscribe<int>("ge_request_match_corps_battle_result", "ui", HandleRequetMatchCorpsBattleResult);
+        ret = LogicForGfxThread.EventForGfx.Subscribe<int>("Logic2UI_RequestMatchResult_CorpsBattle", "UI", HandleRequetMatchCorpsBattleResult);
         m_EventList.Add(ret);
 
-        ret = LogicForGfxThread.EventForGfx.Subscribe<int>("ge_cancel_match_corps_battle_result", "ui", HandleCancelMatchCorpsBattleResult);
+        ret = LogicForGfxThread.EventForGfx.Subscribe<int>("Logic2UI_CancelMatchResult_CorpsBattle", "UI", HandleCancelMatchCorpsBattleResult);
         m_EventList.Add(ret);
 
         // The first sync shows the connect hint; the handler clears it and builds the panels.

@@ -71,23 +71,23 @@ public class UICorpsPanel : UIBase
     /// </summary>
     private void AddEventListner()
     {
-        object handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("ge_sync_valid_corps_list", "corps",
+        object handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("Logic2UI_Corps_AckValidCorpsList", "ui",
             new MyAction<int, int, List<CorpsInfo>>(HandleValidCorpsList));
         if (m_EventList != null) m_EventList.Add(handler);
 
-        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("ge_sync_sorps_by_name", "corps",
+        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("Logic2UI_Corps_AckCorpsByName", "ui",
             new MyAction<int, List<CorpsInfo>>(HandleQueryCorpsByName));
         if (m_EventList != null) m_EventList.Add(handler);
 
-        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("ge_sync_corps_stars", "corps",
+        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("Logic2UI_Corps_AckCorpsStar", "ui",
             new MyAction<int, int, List<CorpsInfo>>(HandleCorpsRanking));
         if (m_EventList != null) m_EventList.Add(handler);
 
-        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("ge_update_corps_info", "corps",
+        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("Logic2UI_Corps_AckPlayerCorps", "ui",
             new MyAction(HandleUpdateCorpsInfo));
         if (m_EventList != null) m_EventList.Add(handler);
 
-        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("ge_corps_signin_succeed", "corps",
+        handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("Logic2UI_Corps_AckCorpsSignIn", "ui",
             new MyAction(HandleCampSignSucceed));
         if (m_EventList != null) m_EventList.Add(handler);
     }

@@ -21,7 +21,7 @@ public class UICorpsPveCenter : UIBase
     /// </summary>
     protected override void AwakeImpl()
     {
-        object handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("ge_update_corps_info", "corps",
+        object handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("Logic2UI_Corps_AckPlayerCorps", "ui",
                new MyAction(UpdateCorpsPveChapter));
         if (m_EventList != null) m_EventList.Add(handler);
     }

@@ -22,9 +22,9 @@ internal class UIMessageHandler
     internal void Init()
     {
         LogicForGfxThread.EventForGfx.Subscribe<int, MissionOperationType, string>("ge_about_task", "task", HandleAboutTask);
-        LogicForGfxThread.EventForGfx.Subscribe<int>("ge_corps_op_result", "corps", HandleShowCorpsOperationMsg);
+        LogicForGfxThread.EventForGfx.Subscribe<int>("Logic2UI_Corps_AckOperateResult", "ui", HandleShowCorpsOperationMsg);
         LogicForGfxThread.EventForGfx.Subscribe<string, int, int, SceneDifficulty>("ge_mpve_match_result", "group", HandleMatchResult);
-        LogicForGfxThread.EventForGfx.Subscribe<string, int, int, int, int, int, int, List<ItemDataInfo>, List<ArenaPartnerInfo>, List<TalentCardInfo>, List<FashionDataInfo>, GemDataInfo[], ItemDataInfo[], List<RefineInfo>>("ge_sync_player_detail", "info", HandlePlayerInfoView);
+        LogicForGfxThread.EventForGfx.Subscribe<string, int, int, int, int, int, int, List<ItemDataInfo>, List<ArenaPartnerInfo>, List<TalentCardInfo>, List<FashionDataInfo>, GemDataInfo[], ItemDataInfo[], List<RefineInfo>>("RequestPlayerDetail", "event_group_6", HandlePlayerInfoView);
         LogicForGfxThread.EventForGfx.Subscribe("ge_notice_player_offline","info", NoticePlayerOffline);
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_scene_fog_control", "setting", HandleSceneFogControl);
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_scene_effect_control", "setting", HandleSceneEffectControl);
@@ -46,7 +46,7 @@ internal class UIMessageHandler
 
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_show_queueing", "ui", HandleShowQueueing); //处理排队的
         LogicForGfxThread.EventForGfx.Subscribe<bool, int, int, int, UInt64>("ge_lack_of_space", "ui", HandleLackOfSpace); //背包空间不足
-        LogicForGfxThread.EventForGfx.Subscribe<int, int>("sync_title_operate_result", "title", HandleOperateResult);
+        LogicForGfxThread.EventForGfx.Subscribe<int, int>("OperateNamedTitle", "Lobby", HandleOperateResult);
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_erase_title_hint", "title", HandleEraseTitleHintResult);
         LogicForGfxThread.EventForGfx.Subscribe<ulong, int>("ge_delete_mail", "ui", HandleDeleteMail);
         LogicForGfxThread.EventForGfx.Subscribe<ulong>("ge_deleted_mail", "ui", HandleHasBeenDeletedMail);

@@ -23,25 +23,25 @@ namespace tal308mhj1ypFegKIhX
             GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_03", "corps", HandleCorpsRequest_03);
             GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_04", "corps", HandleCorpsRequest_04);
             GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_05", "corps", HandleCorpsRequest_05);
-            GfxForLogicThread.EventForLogic.Subscribe<string>("corps_request_06", "corps", HandleCorpsRequest_06);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_07", "corps", RefuseCorpsClaimer);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_08", "corps", TransferCorps);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_09", "corps", KickoutCorpsMember);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, CorpsTitle, ulong>("corps_request_10", "corps", AppointCorpsTitle);
-            GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_11", "corps", HandleCorpsRequest_11);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong>("corps_request_12", "corps", QueryCorpsInfo);
+            GfxForLogicThread.EventForLogic.Subscribe<string>("ge_set_corps_notice", "lobby", SetCorpsNotice);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("ge_refuse_corps_claimer", "lobby", RefuseCorpsClaimer);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("ge_transfer_corps_to_member", "lobby", TransferCorps);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("ge_kickout_corps_member", "lobby", KickoutCorpsMember);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, CorpsTitle, ulong>("ge_appoint_corps_member", "lobby", AppointCorpsTitle);
+            GfxForLogicThread.EventForLogic.Subscribe<int, int>("ge_query_corps_star", "lobby", QueryCorpsStar);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong>("ge_query_corps_info", "lobby", QueryCorpsInfo);
             GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_13", "corps", HandleCorpsRequest_13);
-            GfxForLogicThread.EventForLogic.Subscribe<string>("corps_request_14", "corps", HandleCorpsRequest_14);
-            GfxForLogicThread.EventForLogic.Subscribe("corps_request_15", "corps", HandleCorpsRequest_15);
-            GfxForLogicThread.EventForLogic.Subscribe("corps_request_16", "corps", HandleCorpsRequest_16);
-            GfxForLogicThread.EventForLogic.Subscribe<int>("corps_request_17", "corps", HandleCorpsRequest_17);
-            GfxForLogicThread.EventForLogic.Subscribe<int>("corps_request_18", "corps", HandleCorpsRequest_18);
-            GfxForLogicThread.EventForLogic.Subscribe<int, int>("corps_request_19", "corps", HandleCorpsRequest_19);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("corps_request_20", "corps", RequestCompoundMagic);
-            GfxForLogicThread.EventForLogic.Subscribe("corps_request_21", "corps", HandleCorpsRequest_21);
-            GfxForLogicThread.EventForLogic.Subscribe("corps_request_22", "corps", HandleCorpsRequest_22);
-            GfxForLogicThread.EventForLogic.Subscribe("corps_request_23", "corps", HandleCorpsRequest_23);
-            GfxForLogicThread.EventForLogic.Subscribe("corps_request_24", "corps", HandleCorpsRequest_24);
+            GfxForLogicThread.EventForLogic.Subscribe<string>("ge_query_corps_by_name", "lobby", QueryCorpsByName);
+            GfxForLogicThread.EventForLogic.Subscribe("ge_corps_signin", "lobby", CorpsSignIn);
+            GfxForLogicThread.EventForLogic.Subscribe("ge_corps_clearrequest", "lobby", CorpsClearRequest);
+            GfxForLogicThread.EventForLogic.Subscribe<int>("open_charpter", "lobby", OpenChapter);
+            GfxForLogicThread.EventForLogic.Subscribe<int>("reset_charpter", "lobby", ResetChapter);
+            GfxForLogicThread.EventForLogic.Subscribe<int, int>("start_corps_tollgate", "lobby", StartCorpsTollgate);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, ulong>("ge_compound_magic", "lobby", RequestCompoundMagic);
+            GfxForLogicThread.EventForLogic.Subscribe("corps_battle_sign_up", "lobby", SignUpCorpsBattle);
+            GfxForLogicThread.EventForLogic.Subscribe("request_match_corps_battle", "lobby", RequestMatchCorpsBattle);
+            GfxForLogicThread.EventForLogic.Subscribe("cancel_match_corps_battle", "lobby", CancelMatchCorpsBattle);
+            GfxForLogicThread.EventForLogic.Subscribe("request_sync_corps_battle_info", "lobby", RequestSyncCorpsBattleInfo);
             InitCorpsMessageHandlers();
         }
 
@@ -516,105 +516,9 @@ namespace tal308mhj1ypFegKIhX
         /// <summary>
         /// No request method matches this interface event: it is only logged.
         /// </summary>
-        private void HandleCorpsRequest_06(string a)
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_06");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_11(int a, int b)
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_11");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
         private void HandleCorpsRequest_13(int a, int b)
         {
             LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_13");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_14(string a)
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_14");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_15()
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_15");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_16()
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_16");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_17(int a)
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_17");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_18(int a)
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_18");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_19(int a, int b)
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_19");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_21()
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_21");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_22()
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_22");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_23()
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_23");
-        }
-
-        /// <summary>
-        /// No request method matches this interface event: it is only logged.
-        /// </summary>
-        private void HandleCorpsRequest_24()
-        {
-            LogSystem.Warn("request {0} has no match", "HandleCorpsRequest_24");
         }
     }
 }

@@ -95,9 +95,9 @@ namespace tal308mhj1ypFegKIhX
         private void RegisterEventHandler()
         {
             GfxForLogicThread.EventForLogic.Subscribe("RequestActiveTitle", "Lobby", RequestGems);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("RequestInlayGem", "Lobby", RequestInlayGem);
-            GfxForLogicThread.EventForLogic.Subscribe<int, int>("RequestEraseGem", "Lobby", RequestEraseGem);
-            GfxForLogicThread.EventForLogic.Subscribe("RequestDeactiveTitle", "Lobby", RequestCompoundGem);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("inlay_gem", "lobby", RequestInlayGem);
+            GfxForLogicThread.EventForLogic.Subscribe<int, int>("erase_gem", "lobby", RequestEraseGem);
+            GfxForLogicThread.EventForLogic.Subscribe("speedy_compound_gem", "lobby", RequestCompoundGem);
             RegisterLCResponse();
         }
 

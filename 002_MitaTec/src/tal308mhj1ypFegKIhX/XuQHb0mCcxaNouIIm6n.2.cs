@@ -239,13 +239,13 @@ namespace tal308mhj1ypFegKIhX
         {
             // These subscriptions route UI requests to the send methods below; receive handlers
             // are registered right after.
-            GfxForLogicThread.EventForLogic.Subscribe<int, string, string>("SendChatMessage", "Local", SendChatMessage);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong>("ChatAddShield", "Local", ChatAddShield);
+            GfxForLogicThread.EventForLogic.Subscribe<int, string, string>("ge_send_chat", "lobby", SendChatMessage);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong>("ge_chat_add_shield", "lobby", ChatAddShield);
             GfxForLogicThread.EventForLogic.Subscribe<string>("ChatAddShieldByName", "Local", ChatAddShieldByName);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong>("ChatDelShield", "Local", ChatDelShield);
-            GfxForLogicThread.EventForLogic.Subscribe<ulong>("RequireChatRoleInfo", "Local", RequireChatRoleInfo);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong>("ge_chat_del_shield", "lobby", ChatDelShield);
+            GfxForLogicThread.EventForLogic.Subscribe<ulong>("ge_require_chat_role_info", "lobby", RequireChatRoleInfo);
             GfxForLogicThread.EventForLogic.Subscribe<ulong>("RequireEquipInfo", "Local", RequireEquipInfo);
-            GfxForLogicThread.EventForLogic.Subscribe("RequireShieldList", "Local", RequireShieldList);
+            GfxForLogicThread.EventForLogic.Subscribe("ge_require_chat_shield_list", "lobby", RequireShieldList);
             RegisterReceivePacket();
         }
 

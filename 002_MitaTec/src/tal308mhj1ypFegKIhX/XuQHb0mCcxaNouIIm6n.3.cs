@@ -81,6 +81,7 @@ namespace tal308mhj1ypFegKIhX {
             SubscribeTeam();
             RegisterEventHandler();
             RegisterAnotherEventHandler();
+            SubscribeScreenRequests();
             this.m_Flag1 = true;
             this.m_Flag2 = false;
             this.m_Flag3 = false;
@@ -90,6 +91,32 @@ namespace tal308mhj1ypFegKIhX {
             this.m_LongValue3 = 0L;
             this.m_LongValue4 = 0L;
             this.m_LongValue5 = 0L;
+        }
+
+        /// <summary>
+        /// The request methods nothing else subscribes, under the names and arguments their screens publish.
+        /// </summary>
+        private void SubscribeScreenRequests() {
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<ulong>("ge_item_use", "lobby", RequestItemUse);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int>("ge_buy_fashion", "lobby", SendMsg_CL_BuyFashion);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("ge_mount_fashion", "lobby", SendMsg_CL_MountFashion);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("ge_unmount_fashion", "lobby", SendMsg_CL_UnmountFashion);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, bool>("ge_fashion_hide_char", "lobby", SendMsg_CL_SetFashionShow);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int>("collect_chapter_award", "lobby", CollectChapterAward);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<string>("ge_request_invite", "lobby", RequestInvite);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("ge_request_invite_reward", "lobby", RequestInviteReward);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("collect_growth_fund", "lobby", CollectGrowthFund);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.EquipSlot, System.Collections.Generic.List<ulong>>("add_talent_experience", "talent", RequestAddTalentCardExp);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<ulong>("equip_talent", "lobby", EquipTalent);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.EquipSlot>("unequip_talent", "lobby", UnequipTalent);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe("refresh_partner_combat", "lobby", RefreshPartnerCombat);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe("buy_partner_challenge_ticket", "lobby", BuyPartnerCombatTicket);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("start_partner_challenge", "lobby", StartPartnerBattle);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int>("ge_set_newbie_action_flag", "lobby", SetNewbieActionFlag);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int>("ge_request_mpve_award", "lobby", RequestMpveAward);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<ulong>("ge_request_dare_by_guid", "lobby", RequestDareByGuid);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<MitaTec.MatchSceneEnum>("ge_cancel_match", "lobby", CancelMatch);
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("ge_change_scene", "game", RequestMatch);
         }
 
         internal void SetUrl(string url) {

@@ -17,7 +17,7 @@ namespace tal308mhj1ypFegKIhX
         {
             // Handlers get the same payload types as the publishers; a different generic argument
             // list would not match these events.
-            GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Friend.AddFriend", "GfxModule", this.OnAddFriend);
+            GfxForLogicThread.EventForLogic.Subscribe<UInt64>("ge_add_friend_by_guid", "lobby", this.OnAddFriend);
             GfxForLogicThread.EventForLogic.Subscribe<string>("Friend.AddFriendName", "GfxModule", this.OnAddFriendName);
             GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Friend.ConfirmFriend", "GfxModule", this.OnConfirmFriend);
             GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Friend.DelFriend", "GfxModule", this.OnDelFriend);
@@ -505,18 +505,17 @@ namespace tal308mhj1ypFegKIhX
         private void SubscribeTeam()
         {
             // 组队
-            GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Team.Pinvite", "GfxModule", this.OnTeamPinvite);
+            GfxForLogicThread.EventForLogic.Subscribe<UInt64>("ge_pinvite_team_by_guid", "lobby", this.OnTeamPinvite);
             GfxForLogicThread.EventForLogic.Subscribe<string, string>("Team.StringPairRequest", "GfxModule", this.RequestPinviteTeam);
             GfxForLogicThread.EventForLogic.Subscribe<string, UInt64>("Team.TargetRequest", "GfxModule", this.RequestJoinGroup);
             GfxForLogicThread.EventForLogic.Subscribe<string, UInt64>("Team.TargetConfirm", "GfxModule", this.ConfirmJoinGroup);
             GfxForLogicThread.EventForLogic.Subscribe<string>("Team.NameRequest", "GfxModule", this.QuitGroup);
             GfxForLogicThread.EventForLogic.Subscribe<UInt64>("Team.PinviteBattle", "GfxModule", this.RefuseGroupRequest);
             GfxForLogicThread.EventForLogic.Subscribe("Team.ReqGroupInfo", "GfxModule", this.RequestDefaultSceneMatch);
-            // ResStep, LeaveGroup and RemoveGroup share the signature of an int plus a
-            // SceneDifficulty.
-            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.ResStep", "GfxModule", this.RequestMatch);
-            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.LeaveGroup", "GfxModule", this.RequestMpveMatch);
-            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("Team.RemoveGroup", "GfxModule", this.RequestMpveMatchConfirmFightScore);
+            // The three match requests share the signature of an int plus a SceneDifficulty.
+            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("ge_request_match_mpve", "lobby", this.RequestMatch);
+            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("ge_start_mpve", "lobby", this.RequestMpveMatch);
+            GfxForLogicThread.EventForLogic.Subscribe<int, SceneDifficulty>("ge_start_mpve_ignore_fightsocre", "lobby", this.RequestMpveMatchConfirmFightScore);
             GfxForLogicThread.EventForLogic.Subscribe("Team.CancelInstanceTimer", "GfxModule", this.RequestGroupInfo);
             this.SubscribeTeamBinaryPacket();
         }

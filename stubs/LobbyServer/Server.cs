@@ -19,12 +19,12 @@ namespace LobbyServer
     /// under the plain names the client's readable fragments write (account, type, name). Every step is written to
     /// the console.
     /// </summary>
-    public sealed class Server
+    public sealed partial class Server
     {
         public const int DefaultCitySceneId = 1;
         public const uint ClientVersion = 16847361u;
 
-        private sealed class Role
+        private sealed partial class Role
         {
             public ulong Guid;
             public string Nickname;
@@ -49,6 +49,7 @@ namespace LobbyServer
             m_CitySceneId = citySceneId;
             m_ClientVersion = clientVersion;
             m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            ServeRequests();
         }
 
         public void Start()
@@ -83,7 +84,7 @@ namespace LobbyServer
         {
             WebSocket socket = (await context.AcceptWebSocketAsync(null).ConfigureAwait(false)).WebSocket;
             Log("connection from " + context.Request.RemoteEndPoint);
-            var session = new Session();
+            var session = new Session { Socket = socket };
             var buffer = new byte[64 * 1024];
             var message = new System.IO.MemoryStream();
             try
@@ -105,8 +106,7 @@ namespace LobbyServer
                         continue;
                     foreach (string reply in Answer(session, text))
                     {
-                        byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                        await socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None).ConfigureAwait(false);
+                        await session.Send(reply).ConfigureAwait(false);
                     }
                 }
             }
@@ -114,11 +114,12 @@ namespace LobbyServer
             {
                 Log("connection dropped: " + ex.Message);
             }
+            Leave(session);
             socket.Dispose();
             Log("connection closed" + (session.Account != null ? " (" + session.Account + ")" : ""));
         }
 
-        private sealed class Session
+        private sealed partial class Session
         {
             public string Account;
             public Role Entered;
@@ -150,26 +151,18 @@ namespace LobbyServer
                 case JsonMessageID.AccountLogin:
                 {
                     string account = Text(frame.Json, "account", Key.Account);
-                    JsonData reply = Obj();
-                    if (string.IsNullOrEmpty(account))
+                    if (m_QueueLength > 0 && !string.IsNullOrEmpty(account))
                     {
-                        reply[Key.Result] = 1;
+                        // the login waits in the queue: result 6, then GetQueueingCount counts down
+                        session.Queued = account;
+                        session.QueueLeft = m_QueueLength;
+                        JsonData queued = Obj();
+                        queued[Key.Result] = 6;
+                        yield return Send(JsonMessageID.AccountLoginResult, queued, null);
+                        break;
                     }
-                    else
-                    {
-                        lock (m_Lock)
-                        {
-                            if (!m_Accounts.ContainsKey(account))
-                                m_Accounts.Add(account, new List<Role>());
-                        }
-                        session.Account = account;
-                        reply[Key.Result] = 0;
-                        reply[Key.LoginText1] = "";
-                        reply[Key.LoginText2] = "";
-                        reply[Key.LoginText3] = "";
-                        reply[Key.Prefix] = 0;
-                    }
-                    yield return Send(JsonMessageID.AccountLoginResult, reply, null);
+                    foreach (string reply in Login(session, account))
+                        yield return reply;
                     break;
                 }
                 case JsonMessageID.RoleList:
@@ -205,7 +198,7 @@ namespace LobbyServer
                     int heroId = (int)FirstNumber(frame.Json, "type");
                     JsonData reply = Obj();
                     List<Role> roles = RolesOf(session);
-                    if (session.Account == null || string.IsNullOrEmpty(name))
+                    if (session.Account == null || string.IsNullOrEmpty(name) || NameTaken(name))
                     {
                         reply[Key.Result] = 1;
                     }
@@ -256,6 +249,7 @@ namespace LobbyServer
                         result.Gems = new Msg_LC_SyncGems();
                         result.Magics = new Msg_LC_SyncMagics();
                         result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString(Key.TimeFormat), CloseTime = m_StartTime.AddYears(1).ToString(Key.TimeFormat) };
+                        Enter(session, role, result);
                     }
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
                     break;
@@ -264,10 +258,21 @@ namespace LobbyServer
                     yield return Send(JsonMessageID.UserHeartbeat, frame.Json, null);
                     break;
                 case JsonMessageID.GetQueueingCount:
-                    yield return Send(JsonMessageID.QueueingCountResult, Obj(), new Msg_LC_QueueingCountResult { m_QueueingCount = 0 });
+                {
+                    // each query moves the login one place up; at 0 it goes through
+                    if (session.QueueLeft > 0)
+                        session.QueueLeft--;
+                    yield return Send(JsonMessageID.QueueingCountResult, Obj(), new Msg_LC_QueueingCountResult { m_QueueingCount = session.QueueLeft });
+                    if (session.QueueLeft == 0 && session.Account == null && session.Queued != null)
+                    {
+                        foreach (string reply in Login(session, session.Queued))
+                            yield return reply;
+                    }
                     break;
+                }
                 default:
-                    Log("   (not served)");
+                    foreach (string reply in AnswerRequest(session, frame))
+                        yield return reply;
                     break;
             }
         }

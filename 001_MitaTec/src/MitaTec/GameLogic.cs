@@ -203,7 +203,10 @@ namespace MitaTec
                 ui.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14478), group, result => {
                     LogSystem.Info("GameLogic lobby: create role result {0}", result);
                     if (result == 0) lobby.EnterRole(LobbyClient.Instance.AccountInfo.Players.Count - 1);
+                    else lobby.RequestNickname();  // 名字被拒：另取名字再建
                 });
+                // 大厅不认角色（例如重启后空了）时世界回到登录：连接关闭后重新登录
+                ui.Subscribe("UI.Login.ReturnToLogin", "", () => StartCoroutine(LoginAgain(lobby)));
                 ui.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14754), group, result => {
                     LogSystem.Info("GameLogic lobby: enter role result {0}, scene {1}", result, WorldSystem.Instance.GetCurSceneId());
                 });
@@ -240,6 +243,14 @@ namespace MitaTec
             LogSystem.Info("GameLogic lobby: sdk account {0}", account);
             lobby.SetLoginInfo(account, string.Empty, string.Empty, s_DeviceName, string.Empty);
             lobby.SetGameServer(url, serverId);
+            lobby.DirectLogin();
+        }
+
+        private System.Collections.IEnumerator LoginAgain(tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n lobby)
+        {
+            LogSystem.Info("GameLogic lobby: back to login");
+            while (lobby.IsConnected) yield return null;
+            LobbyClient.Instance.CurrentRole = null;
             lobby.DirectLogin();
         }
 

@@ -589,10 +589,11 @@ namespace MitaTec
                     QueueAction(new MyAction(ReturnToLogin));
                     return;
                 }
-                // The battle link is quit first, then the lobby link is dropped, and only then is
-                // the UI told to show login. Any exception is logged and the UI event is not sent.
+                // The battle link is quit first, then the lobby is logged out (which stops its
+                // reconnect tick), and only then is the UI told to show login. Any exception is
+                // logged and the UI event is not sent.
                 NetworkSystem.Instance.QuitBattle(false);
-                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Disconnect();
+                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Logout();
                 GfxForLogicThread.PublishGfxEvent("UI.Login.ReturnToLogin", "");
             }
             catch (System.Exception ex)

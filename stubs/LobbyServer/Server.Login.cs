@@ -1,0 +1,50 @@
+// Stand-in for the game's lobby server: the login answer, straight away or at the end of the login queue.
+using System.Collections.Generic;
+using LitJson;
+using MitaTec;
+
+namespace LobbyServer
+{
+    public sealed partial class Server
+    {
+        private sealed partial class Session
+        {
+            // the account whose login waits in the queue
+            public string Queued;
+        }
+
+        /// <summary>Whether a role of any account has the name already.</summary>
+        private bool NameTaken(string name)
+        {
+            lock (m_Lock)
+            {
+                return FindRole(name) != null;
+            }
+        }
+
+        /// <summary>AccountLoginResult for the account: 0 and the account known from now on, 1 without an account.</summary>
+        private IEnumerable<string> Login(Session session, string account)
+        {
+            JsonData reply = Obj();
+            if (string.IsNullOrEmpty(account))
+            {
+                reply[Key.Result] = 1;
+            }
+            else
+            {
+                lock (m_Lock)
+                {
+                    if (!m_Accounts.ContainsKey(account))
+                        m_Accounts.Add(account, new List<Role>());
+                }
+                session.Account = account;
+                reply[Key.Result] = 0;
+                reply[Key.LoginText1] = "";
+                reply[Key.LoginText2] = "";
+                reply[Key.LoginText3] = "";
+                reply[Key.Prefix] = 0;
+            }
+            yield return Send(JsonMessageID.AccountLoginResult, reply, null);
+        }
+    }
+}

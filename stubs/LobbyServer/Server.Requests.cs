@@ -1,0 +1,209 @@
+// Stand-in for the game's lobby server: the requests a role sends once it is in the game, served from its in-memory state.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using LitJson;
+using MitaTec;
+using SyleDor;
+
+namespace LobbyServer
+{
+    public sealed partial class Server
+    {
+        /// <summary>One bag, equipment or socket entry of a role.</summary>
+        private sealed class Item
+        {
+            public ulong Guid;
+            public int ItemId;
+            public int Num;
+            public int Level;
+
+            public ItemDataMsg ToMsg(string timeFormat)
+            {
+                return new ItemDataMsg { Guid = Guid, ItemId = ItemId, Num = Num, Level = Level, CreateTime = DateTime.Now.ToString(timeFormat) };
+            }
+        }
+
+        private sealed partial class Role
+        {
+            public bool Started;
+            public int Money;
+            public int Gold;
+            public readonly List<Item> Bag = new List<Item>();
+            // socket (equipment position * slot count + slot) -> gem
+            public readonly Dictionary<int, Item> Gems = new Dictionary<int, Item>();
+            public readonly List<ulong> Friends = new List<ulong>();
+            public readonly List<ulong> Shields = new List<ulong>();
+            public int SceneId;
+            public float X, Z, FaceDir;
+            public Session Online;
+        }
+
+        private sealed partial class Session
+        {
+            public WebSocket Socket;
+            public int QueueLeft;
+            private readonly SemaphoreSlim m_Sending = new SemaphoreSlim(1, 1);
+
+            /// <summary>Sends one frame; frames for one connection go out one after another.</summary>
+            public async Task Send(string text)
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(text);
+                await m_Sending.WaitAsync().ConfigureAwait(false);
+                try
+                {
+                    await Socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None).ConfigureAwait(false);
+                }
+                finally
+                {
+                    m_Sending.Release();
+                }
+            }
+        }
+
+        private delegate IEnumerable<string> Request(Session session, Role role, Frame frame);
+
+        private readonly Dictionary<JsonMessageID, Request> m_Requests = new Dictionary<JsonMessageID, Request>();
+        private int m_QueueLength;
+
+        /// <summary>
+        /// Logins wait in a queue of this length first: AccountLoginResult answers 6, then each GetQueueingCount
+        /// counts down, and at 0 the login goes through.
+        /// </summary>
+        public int QueueLength
+        {
+            get { return m_QueueLength; }
+            set { m_QueueLength = value; }
+        }
+
+        private void Serve(JsonMessageID id, Request request)
+        {
+            m_Requests[id] = request;
+        }
+
+        private void ServeRequests()
+        {
+            ServeCity();
+            ServeChat();
+            ServeItems();
+            ServeFriends();
+            ServeCorps();
+        }
+
+        /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>
+        private IEnumerable<string> AnswerRequest(Session session, Frame frame)
+        {
+            Request request;
+            if (session.Entered == null || !m_Requests.TryGetValue((JsonMessageID)frame.Id, out request))
+            {
+                Log("   (not served)");
+                return new string[0];
+            }
+            lock (m_Lock)
+            {
+                return new List<string>(request(session, session.Entered, frame));
+            }
+        }
+
+        /// <summary>
+        /// The role goes online on this connection; the first time it also gets its starting bag, one of each item
+        /// of the item table (Data/ServerConfig/ItemConfig.dba).
+        /// </summary>
+        private void Enter(Session session, Role role, Msg_LC_RoleEnterResult result)
+        {
+            lock (m_Lock)
+            {
+                if (!role.Started)
+                {
+                    role.Started = true;
+                    foreach (int itemId in ItemTable().Keys)
+                        role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = itemId, Num = 1, Level = 1 });
+                }
+                role.Online = session;
+                role.SceneId = m_CitySceneId;
+                result.m_Money = role.Money;
+                result.m_Gold = role.Gold;
+                foreach (Item item in role.Bag)
+                    result.m_BagItems.Add(item.ToMsg(Key.ItemTimeFormat));
+                result.Gems = GemsOf(role);
+                foreach (ulong guid in role.Friends)
+                    result.m_Friends.Add(FriendInfo(FindRole(guid)));
+            }
+        }
+
+        private void Leave(Session session)
+        {
+            lock (m_Lock)
+            {
+                if (session.Entered != null && session.Entered.Online == session)
+                    session.Entered.Online = null;
+            }
+        }
+
+        /// <summary>Sends a frame to another role's connection, if it is online.</summary>
+        private static void Push(Role role, string frame)
+        {
+            Session online = role == null ? null : role.Online;
+            if (online != null)
+                _ = online.Send(frame);
+        }
+
+        private IEnumerable<Role> AllRoles()
+        {
+            foreach (List<Role> roles in m_Accounts.Values)
+                foreach (Role role in roles)
+                    yield return role;
+        }
+
+        private Role FindRole(ulong guid)
+        {
+            foreach (Role role in AllRoles())
+                if (role.Guid == guid) return role;
+            return null;
+        }
+
+        private Role FindRole(string nickname)
+        {
+            foreach (Role role in AllRoles())
+                if (role.Nickname == nickname) return role;
+            return null;
+        }
+
+        private static FriendInfoForMsg FriendInfo(Role role)
+        {
+            return new FriendInfoForMsg { Guid = role.Guid, Nickname = role.Nickname, HeroId = role.HeroId, Level = role.Level, IsOnline = role.Online != null };
+        }
+
+        private static Dictionary<int, int> s_ItemTable;
+
+        // The item table beside the program or above it, read once: each item id with its CompoundItemId (0 for none).
+        private static Dictionary<int, int> ItemTable()
+        {
+            if (s_ItemTable != null)
+                return s_ItemTable;
+            var table = new Dictionary<int, int>();
+            for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
+            {
+                string file = Path.Combine(dir, "Data", "ServerConfig", "ItemConfig.dba");
+                if (!File.Exists(file))
+                    continue;
+                string[] lines = File.ReadAllLines(file);
+                int compound = Array.IndexOf(lines[0].Split('\t'), "CompoundItemId");
+                for (int i = 1; i < lines.Length; i++)
+                {
+                    string[] row = lines[i].Split('\t');
+                    int id, next;
+                    if (int.TryParse(row[0], out id))
+                        table[id] = compound > 0 && compound < row.Length && int.TryParse(row[compound], out next) ? next : 0;
+                }
+                break;
+            }
+            s_ItemTable = table;
+            return table;
+        }
+    }
+}

@@ -38,13 +38,21 @@ namespace LobbyServer
                         m_Accounts.Add(account, new List<Role>());
                 }
                 session.Account = account;
-                reply[Key.Result] = 0;
-                reply[Key.LoginText1] = "";
-                reply[Key.LoginText2] = "";
-                reply[Key.LoginText3] = "";
-                reply[Key.Prefix] = 0;
+                reply = LoginResult(0);
             }
             yield return Send(JsonMessageID.AccountLoginResult, reply, null);
+        }
+
+        // the client reads all of these keys from every AccountLoginResult
+        private static JsonData LoginResult(int result)
+        {
+            JsonData reply = Obj();
+            reply[Key.Result] = result;
+            reply[Key.LoginText1] = "";
+            reply[Key.LoginText2] = "";
+            reply[Key.LoginText3] = "";
+            reply[Key.Prefix] = 0;
+            return reply;
         }
     }
 }

@@ -52,6 +52,11 @@ namespace LobbyServer
             ServeRequests();
         }
 
+        public int Port
+        {
+            get { return m_Port; }
+        }
+
         public void Start()
         {
             m_Listener.Start();
@@ -156,9 +161,7 @@ namespace LobbyServer
                         // the login waits in the queue: result 6, then GetQueueingCount counts down
                         session.Queued = account;
                         session.QueueLeft = m_QueueLength;
-                        JsonData queued = Obj();
-                        queued[Key.Result] = 6;
-                        yield return Send(JsonMessageID.AccountLoginResult, queued, null);
+                        yield return Send(JsonMessageID.AccountLoginResult, LoginResult(6), null);
                         break;
                     }
                     foreach (string reply in Login(session, account))

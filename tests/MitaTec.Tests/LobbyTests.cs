@@ -31,23 +31,54 @@ namespace MitaTec.Tests
             });
         }
 
-        // The lobby server goes away after role entry and comes back on the same port with its roles: the client's
-        // Tick reconnects in the city and logs in again on its re-login path (version check, login, role list, the
-        // same role entered; only that entry ends the connecting state).
+        // The lobby server goes away after role entry and a new one, empty, comes up on the same port: the client's
+        // Tick reconnects in the city and logs in again on its re-login path, the new server knows no role, so the
+        // world returns to login once (the reconnect tick stopped) and the start logs in again into a new role.
         [Fact]
-        public void TickReconnectsAndEntersTheSameRoleAfterTheServerRestarts()
+        public void RestartedEmptyLobbyBringsTheClientBackToLoginOnceThenIntoANewRole()
         {
+            TextWriter oldOut = Console.Out;
+            var log = new StringWriter();
+            TextWriter output = TextWriter.Synchronized(log);
             RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
                 Assert.True(Frames(InCity, 20000));
-                ulong guid = lobby.Guid;
+                RoleInfo before = LobbyClient.Instance.CurrentRole;
                 server.Stop();
                 Assert.True(Frames(() => !lobby.IsConnected, 5000));
-                server.Start();
-                Assert.True(Frames(() => lobby.IsConnecting, 10000));
-                Assert.True(Frames(() => lobby.IsConnected && !lobby.IsConnecting, 10000));
-                Assert.Equal(guid, lobby.Guid);
-                Assert.Equal(1, WorldSystem.Instance.GetCurSceneId());
+                var restarted = new LobbyServer.Server(server.Port, 1);
+                restarted.Start();
+                Console.SetOut(output);
+                try
+                {
+                    Assert.True(Frames(() => InCity() && LobbyClient.Instance.CurrentRole != before && lobby.IsConnected && !lobby.IsConnecting, 30000));
+                    Assert.False(Frames(() => !lobby.IsConnected, 4000));
+                    string text;
+                    lock (output) text = log.ToString();
+                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, "GameLogic lobby: back to login"));
+                    Assert.Equal(LobbyClient.Instance.CurrentRole.Guid, Assert.Single(LobbyClient.Instance.AccountInfo.Players).Guid);
+                }
+                finally
+                {
+                    Console.SetOut(oldOut);
+                    lobby.Logout();
+                    restarted.Stop();
+                }
+            });
+        }
+
+        // A lobby with a login queue answers the login with 6: the client waits in the queue, polls its place until
+        // the queue lets it through, and goes on to the city.
+        [Fact]
+        public void QueuedLoginWaitsItsTurnThenEntersTheCity()
+        {
+            RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                server.QueueLength = 2;
+                Assert.True(Frames(() => lobby.IsQueueing, 20000));
+                Assert.Null(LobbyClient.Instance.AccountInfo.Account);
+                Assert.True(Frames(InCity, 20000));
+                Assert.False(lobby.IsQueueing);
             });
         }
 
@@ -123,7 +154,7 @@ namespace MitaTec.Tests
 
         internal static bool InCity()
         {
-            return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1;
+            return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1 && WorldSystem.Instance.GetLocalUserInfo() != null;
         }
 
         // Runs engine frames until the condition holds or the time runs out; whether it holds.

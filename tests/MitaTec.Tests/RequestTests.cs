@@ -1,6 +1,10 @@
 using System;
-using System.IO;
-using vTa6KjtcVqQpg83Cmor;
+using System.Collections.Concurrent;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using LitJson;
+using SyleDor;
 using Xunit;
 
 namespace MitaTec.Tests
@@ -8,28 +12,154 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class RequestTests
     {
-        // In the city, the interface's mount-skill event (its token, group 1870) reaches the lobby client's handler,
-        // which sends MountSkill under the role's guid: the lobby stand-in receives it.
+        // A private line the chat screen sends (ge_send_chat) reaches the lobby stand-in, which relays it to the named
+        // role's own connection: another account logged in beside the program receives it.
         [Fact]
-        public void MountSkillEventSendsMountSkillToTheLobby()
+        public void ChatLineFromTheScreenReachesTheOtherAccount()
         {
-            TextWriter oldOut = Console.Out;
-            var log = new StringWriter();
-            TextWriter output = TextWriter.Synchronized(log);
-            Console.SetOut(output);
-            try
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
-                LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                using (var other = OtherClient.Enter(server.Port, "other", "friend"))
+                {
+                    LogicForGfxThread.PublishLogicEvent("ge_send_chat", "lobby", (int)ChatMsgType.CMT_PRIVATE, "friend", "hello there");
+                    Msg_LC_ChatResult line = null;
+                    Assert.True(LobbyTests.Frames(() => (line = other.Received<Msg_LC_ChatResult>(JsonMessageID.ChatResult)) != null, 5000));
+                    Assert.Equal("hello there", line.m_Content);
+                    Assert.Equal(LobbyClient.Instance.CurrentRole.Nickname, line.m_SenderNickName);
+                }
+            });
+        }
+
+        // The gem screen's inlay_gem: the stand-in takes the gem out of the role's bag into the socket, and its answer
+        // moves it on the client too (out of the bag, into the role's and the player's equipment socket).
+        [Fact]
+        public void InlaidGemLeavesTheBagAndShowsInItsSocket()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                ItemDataInfo gem = role.Items.Find(i => i.ItemId == 20001);
+                Assert.NotNull(gem);
+                LogicForGfxThread.PublishLogicEvent("inlay_gem", "lobby", gem.ItemGuid, 2, 1);
+                Assert.True(LobbyTests.Frames(() => role.Gems[2].Slots[1] != null, 5000));
+                Assert.Equal(20001, role.Gems[2].Slots[1].ItemId);
+                Assert.Null(role.GetItemData(gem.ItemGuid));
+                Assert.Equal(20001, WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo().GetGemData(2, 1).ItemId);
+            });
+        }
+
+        // The chat player panel's ge_add_friend_by_guid: the stand-in adds the other account's role as a friend and
+        // the answer puts it in the role's friend list.
+        [Fact]
+        public void AddFriendFromTheChatPanelPutsTheRoleInTheFriendList()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                using (var other = OtherClient.Enter(server.Port, "other", "friend"))
+                {
+                    LogicForGfxThread.PublishLogicEvent("ge_add_friend_by_guid", "lobby", other.Guid);
+                    Assert.True(LobbyTests.Frames(() => LobbyClient.Instance.CurrentRole.Friends.ContainsKey(other.Guid), 5000));
+                    Assert.Equal("friend", LobbyClient.Instance.CurrentRole.Friends[other.Guid].Nickname);
+                }
+            });
+        }
+
+        // Another account already holds the first name the stand-in offers: the start's role is refused, asks for
+        // other names and enters the city under one of them.
+        [Fact]
+        public void RefusedRoleNameIsRetriedWithAnotherName()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                using (var other = OtherClient.Enter(server.Port, "other", "hero1"))
                 {
                     Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
-                    LogicForGfxThread.PublishLogicEvent(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2058), COgVDEt3nRuXAWltj3I.BycMlY98Yu3(1870), 0, 101, SlotPosition.SP_B);
-                    string received = "<- MountSkill {\"#3776\":" + lobby.Guid + "}";
-                    Assert.True(LobbyTests.Frames(() => { lock (output) return log.ToString().Contains(received); }, 5000));
-                });
-            }
-            finally
+                    Assert.NotEqual("hero1", LobbyClient.Instance.CurrentRole.Nickname);
+                }
+            });
+        }
+
+        /// <summary>
+        /// A second account beside the program: logs in on its own connection, creates a role and enters it, then
+        /// keeps what the lobby stand-in sends it.
+        /// </summary>
+        private sealed class OtherClient : IDisposable
+        {
+            private readonly ClientWebSocket m_Socket = new ClientWebSocket();
+            private readonly ConcurrentQueue<LobbyServer.Frame> m_Frames = new ConcurrentQueue<LobbyServer.Frame>();
+            public ulong Guid;
+
+            public static OtherClient Enter(int port, string account, string name)
             {
-                Console.SetOut(oldOut);
+                var client = new OtherClient();
+                client.m_Socket.ConnectAsync(new Uri("ws://127.0.0.1:" + port + "/"), CancellationToken.None).Wait();
+                var login = new JsonData();
+                login["account"] = account;
+                client.Call(JsonMessageID.DirectLogin, login, null, JsonMessageID.AccountLoginResult);
+                login["type"] = 1;
+                login["name"] = name;
+                client.Call(JsonMessageID.CreateRole, login, null, JsonMessageID.CreateRoleResult);
+                var roles = client.Call(JsonMessageID.RoleList, login, null, JsonMessageID.RoleListResult).Read<Msg_LC_RoleListResult>();
+                client.Guid = roles.m_UserInfos[0].m_UserGuid;
+                client.Call(JsonMessageID.RoleEnter, login, new Msg_CL_RoleEnter { m_Guid = client.Guid }, JsonMessageID.RoleEnterResult);
+                client.ReceiveLoop();
+                return client;
+            }
+
+            private LobbyServer.Frame Call(JsonMessageID id, JsonData json, object payload, JsonMessageID reply)
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(LobbyServer.Frame.Pack(id, json, payload));
+                m_Socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
+                for (;;)
+                {
+                    LobbyServer.Frame frame = Receive();
+                    if (frame.Id == (int)reply)
+                        return frame;
+                }
+            }
+
+            private LobbyServer.Frame Receive()
+            {
+                var buffer = new byte[64 * 1024];
+                var text = new StringBuilder();
+                WebSocketReceiveResult result;
+                do
+                {
+                    result = m_Socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None).Result;
+                    text.Append(Encoding.UTF8.GetString(buffer, 0, result.Count));
+                } while (!result.EndOfMessage);
+                return LobbyServer.Frame.Parse(text.ToString());
+            }
+
+            private void ReceiveLoop()
+            {
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (m_Socket.State == WebSocketState.Open)
+                            m_Frames.Enqueue(Receive());
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public T Received<T>(JsonMessageID id) where T : class
+            {
+                foreach (LobbyServer.Frame frame in m_Frames)
+                    if (frame.Id == (int)id) return frame.Read<T>();
+                return null;
+            }
+
+            public void Dispose()
+            {
+                m_Socket.Abort();
+                m_Socket.Dispose();
             }
         }
     }

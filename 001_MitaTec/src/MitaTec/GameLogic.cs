@@ -206,7 +206,7 @@ namespace MitaTec
                     else lobby.RequestNickname();  // 名字被拒：另取名字再建
                 });
                 // 大厅不认角色（例如重启后空了）时世界回到登录：连接关闭后重新登录
-                ui.Subscribe("UI.Login.ReturnToLogin", "", () => StartCoroutine(LoginAgain(lobby)));
+                ui.Subscribe("UI.Login.ReturnToLogin", "", () => { if (null != s_Instance) s_Instance.StartCoroutine(s_Instance.LoginAgain(lobby)); });
                 ui.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14754), group, result => {
                     LogSystem.Info("GameLogic lobby: enter role result {0}, scene {1}", result, WorldSystem.Instance.GetCurSceneId());
                 });

@@ -26,6 +26,7 @@ namespace LobbyServer
         {
             Serve(JsonMessageID.CorpsCreate, CorpsCreate);
             Serve(JsonMessageID.QueryCorpsInfo, QueryCorpsInfo);
+            Serve(JsonMessageID.SetCorpsNotice, SetCorpsNotice);
             Serve(JsonMessageID.QueryCorpsStar, QueryCorpsStar);
             Serve(JsonMessageID.QueryValidCorpsList, QueryValidCorpsList);
             Serve(JsonMessageID.QueryCorpsByName, QueryCorpsByName);
@@ -55,6 +56,22 @@ namespace LobbyServer
             Corps corps = m_Corps.Find(c => c.Guid == msg.m_CorpsGuid);
             if (corps != null)
                 yield return Send(JsonMessageID.QueryCorpsInfo, Obj(), CorpsInfo(corps));
+        }
+
+        /// <summary>A member sets its corps' notice; the corps as it is now goes back.</summary>
+        private IEnumerable<string> SetCorpsNotice(Session session, Role role, Frame frame)
+        {
+            Msg_CL_SetCorpsNotice msg = frame.Read<Msg_CL_SetCorpsNotice>() ?? new Msg_CL_SetCorpsNotice();
+            Corps corps = CorpsOf(role);
+            if (corps == null)
+                yield break;
+            corps.Notice = msg.m_Content ?? "";
+            yield return Send(JsonMessageID.QueryCorpsInfo, Obj(), CorpsInfo(corps));
+        }
+
+        private Corps CorpsOf(Role role)
+        {
+            return m_Corps.Find(c => c.Members.Contains(role.Guid));
         }
 
         /// <summary>The corps by level, highest first, from the asked start.</summary>

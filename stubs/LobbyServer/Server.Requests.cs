@@ -92,6 +92,7 @@ namespace LobbyServer
             ServeItems();
             ServeFriends();
             ServeCorps();
+            ServeRole();
         }
 
         /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>
@@ -132,6 +133,13 @@ namespace LobbyServer
                 result.Gems = GemsOf(role);
                 foreach (ulong guid in role.Friends)
                     result.m_Friends.Add(FriendInfo(FindRole(guid)));
+                result.m_NewbieActionFlag.AddRange(role.NewbieActionFlag);
+                Corps corps = CorpsOf(role);
+                if (corps != null)
+                {
+                    result.m_CorpsId = corps.Guid;
+                    result.m_CorpsInfo = CorpsInfo(corps);
+                }
             }
         }
 

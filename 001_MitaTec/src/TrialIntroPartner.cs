@@ -46,13 +46,13 @@ public class TrialIntroPartner : UIBase
 
             // Only non-null subscription ids are added to m_EventList.
             object id = (object)null;
-            id = LogicForGfxThread.EventForGfx.Subscribe("ge_buy_partner_ticket_result", "ui", OnBuyPartenrCombatTickedResult);
+            id = LogicForGfxThread.EventForGfx.Subscribe("BuyPartnerCombatResultEvent", "LogicOnly", OnBuyPartenrCombatTickedResult);
             if (null != id)
             {
                 m_EventList.Add(id);
             }
 
-            id = LogicForGfxThread.EventForGfx.Subscribe<int>("ge_start_partner_combat_result", "ui", OnStartPartnerCombatResult);
+            id = LogicForGfxThread.EventForGfx.Subscribe<int>("PartnerBattleStartFailed", "LogicOnly", OnStartPartnerCombatResult);
             if (null != id)
             {
                 m_EventList.Add(id);

@@ -41,14 +41,14 @@ public class UITalentDungeon : UIBase
         try
         {
             object handle;
-            handle = LogicForGfxThread.EventForGfx.Subscribe<int>("query_match_group_result", "talentdungeon", HandleQueryMatchGroupResult);
+            handle = LogicForGfxThread.EventForGfx.Subscribe<int>("TDQueryResultEvent", "LogicOnly", HandleQueryMatchGroupResult);
             // Handles are kept so OnDestroyImpl can unsubscribe them. A null handle is skipped.
             if (handle != null) m_EventList.Add(handle);
 
-            handle = LogicForGfxThread.EventForGfx.Subscribe<int>("start_challenge_result", "talentdungeon", HandleStartTDChallengeResult);
+            handle = LogicForGfxThread.EventForGfx.Subscribe<int>("TDStartChallengeFailed", "LogicOnly", HandleStartTDChallengeResult);
             if (handle != null) m_EventList.Add(handle);
 
-            handle = LogicForGfxThread.EventForGfx.Subscribe<int>("buy_fight_count_result", "talentdungeon", HandleBuyFightCountResult);
+            handle = LogicForGfxThread.EventForGfx.Subscribe<int>("BuyTDFightCountResultEvent", "LogicOnly", HandleBuyFightCountResult);
             if (handle != null) m_EventList.Add(handle);
 
             // Every slot must be assigned. A null entry throws, and the rest of the slots stay

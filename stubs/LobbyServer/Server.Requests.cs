@@ -33,6 +33,7 @@ namespace LobbyServer
             public bool Started;
             public int Money;
             public int Gold;
+            public int Stamina;
             public readonly List<Item> Bag = new List<Item>();
             // socket (equipment position * slot count + slot) -> gem
             public readonly Dictionary<int, Item> Gems = new Dictionary<int, Item>();
@@ -128,6 +129,7 @@ namespace LobbyServer
                 role.SceneId = m_CitySceneId;
                 result.m_Money = role.Money;
                 result.m_Gold = role.Gold;
+                result.m_Stamina = role.Stamina;
                 foreach (Item item in role.Bag)
                     result.m_BagItems.Add(item.ToMsg(Key.ItemTimeFormat));
                 result.Gems = GemsOf(role);

@@ -108,6 +108,8 @@ namespace MitaTec.Tests
                 ulong guid = lobby.Guid;
                 lobby.Logout();
                 LobbyClient.Instance.CurrentRole = null;
+                // as the start does: log in again once the old connection is closed
+                Assert.True(Frames(() => !lobby.IsConnected, 5000));
                 lobby.DirectLogin();
                 Assert.True(Frames(InCity, 10000));
                 Assert.Equal(guid, Assert.Single(LobbyClient.Instance.AccountInfo.Players).Guid);

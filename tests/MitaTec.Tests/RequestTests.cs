@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Net.WebSockets;
 using System.Text;
 using System.Threading;
@@ -67,6 +68,35 @@ namespace MitaTec.Tests
             });
         }
 
+        // The corps panel's search (ge_query_corps_by_name) finds the corps another account founded: the stand-in's
+        // answer reaches the panel's event with that corps.
+        [Fact]
+        public void CorpsSearchFromThePanelFindsTheCorpsAnotherAccountFounded()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                using (var other = OtherClient.Enter(server.Port, "other", "friend"))
+                {
+                    other.Send(JsonMessageID.CorpsCreate, new Msg_CL_CorpsCreate { m_CorpsName = "band of friends" });
+                    List<CorpsInfo> found = null;
+                    object receipt = LogicForGfxThread.EventForGfx.Subscribe<int, List<CorpsInfo>>("Logic2UI_Corps_AckCorpsByName", "ui", (count, list) => found = list);
+                    try
+                    {
+                        Assert.True(LobbyTests.Frames(() => other.Received<Msg_LC_SyncCorpsInfo>(JsonMessageID.QueryCorpsInfo) != null, 5000));
+                        LogicForGfxThread.PublishLogicEvent("ge_query_corps_by_name", "lobby", "band");
+                        Assert.True(LobbyTests.Frames(() => found != null, 5000));
+                        Assert.Equal("band of friends", Assert.Single(found).Name);
+                        Assert.Equal("friend", Assert.Single(found[0].Members.Values).Nickname);
+                    }
+                    finally
+                    {
+                        LogicForGfxThread.EventForGfx.Unsubscribe(receipt);
+                    }
+                }
+            });
+        }
+
         // Another account already holds the first name the stand-in offers: the start's role is refused, asks for
         // other names and enters the city under one of them.
         [Fact]
@@ -107,6 +137,13 @@ namespace MitaTec.Tests
                 client.Call(JsonMessageID.RoleEnter, login, new Msg_CL_RoleEnter { m_Guid = client.Guid }, JsonMessageID.RoleEnterResult);
                 client.ReceiveLoop();
                 return client;
+            }
+
+            public void Send(JsonMessageID id, object payload)
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(LobbyServer.Frame.Pack(id, new JsonData(), payload));
+                lock (m_Socket)
+                    m_Socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
             }
 
             private LobbyServer.Frame Call(JsonMessageID id, JsonData json, object payload, JsonMessageID reply)

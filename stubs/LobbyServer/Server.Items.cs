@@ -1,4 +1,4 @@
-// Stand-in for the game's lobby server: each role's bag and the gems in its equipment sockets.
+// Stand-in for the game's lobby server: each role's bag, the gems in its equipment sockets and its talent card slots.
 using System.Collections.Generic;
 using MitaTec;
 using SyleDor;
@@ -12,6 +12,14 @@ namespace LobbyServer
         private const int c_SlotNum = 3;
         // ItemConfig's CompoundItemId: three of an item make one of this
         private const int c_CompoundCount = 3;
+        // the client's EquipSlot.SLOT_MAX
+        private const int c_TalentSlotNum = 4;
+
+        private sealed partial class Role
+        {
+            // talent slot -> card
+            public readonly Dictionary<int, Item> Talents = new Dictionary<int, Item>();
+        }
 
         private void ServeItems()
         {
@@ -20,6 +28,8 @@ namespace LobbyServer
             Serve(JsonMessageID.EraseGem, EraseGem);
             Serve(JsonMessageID.CompoundGem, CompoundGem);
             Serve(JsonMessageID.RequestItemUse, ItemUse);
+            Serve(JsonMessageID.EquipTalent, EquipTalent);
+            Serve(JsonMessageID.UnequipTalent, UnequipTalent);
         }
 
         private IEnumerable<string> RequestGems(Session session, Role role, Frame frame)
@@ -94,6 +104,40 @@ namespace LobbyServer
             if (item != null)
                 TakeOne(role, item);
             yield return Send(JsonMessageID.RequestItemUseResult, Obj(), result);
+        }
+
+        /// <summary>A card of the bag goes into the first free talent slot (refused when all are taken).</summary>
+        private IEnumerable<string> EquipTalent(Session session, Role role, Frame frame)
+        {
+            Msg_CL_EquipTalentCard msg = frame.Read<Msg_CL_EquipTalentCard>() ?? new Msg_CL_EquipTalentCard();
+            Item card = role.Bag.Find(i => i.Guid == msg.ItemGuid);
+            int slot = 0;
+            while (slot < c_TalentSlotNum && role.Talents.ContainsKey(slot))
+                slot++;
+            var result = new Msg_LC_EquipTalentCardResult { OldItemGuid = msg.ItemGuid, Slot = slot, Result = (int)GeneralOperationResult.GOR_ERROR };
+            if (card != null && slot < c_TalentSlotNum)
+            {
+                var equipped = new Item { Guid = m_NextGuid++, ItemId = card.ItemId, Num = 1, Level = card.Level };
+                role.Talents[slot] = equipped;
+                TakeOne(role, card);
+                result.ItemGuid = equipped.Guid;
+                result.Result = (int)GeneralOperationResult.GOR_Succeeded;
+            }
+            yield return Send(JsonMessageID.EquipTalentResult, Obj(), result);
+        }
+
+        /// <summary>The slot's card goes back to the bag.</summary>
+        private IEnumerable<string> UnequipTalent(Session session, Role role, Frame frame)
+        {
+            Msg_CLC_UnequipTalentCard msg = frame.Read<Msg_CLC_UnequipTalentCard>() ?? new Msg_CLC_UnequipTalentCard();
+            Item card;
+            bool done = role.Talents.TryGetValue(msg.Slot, out card);
+            if (done)
+            {
+                role.Talents.Remove(msg.Slot);
+                role.Bag.Add(card);
+            }
+            yield return Send(JsonMessageID.UnequipTalent, Obj(), new Msg_CLC_UnequipTalentCard { Slot = msg.Slot, Result = (int)(done ? GeneralOperationResult.GOR_Succeeded : GeneralOperationResult.GOR_ERROR) });
         }
 
         private static bool IsSocket(int equipPos, int slotPos)

@@ -133,6 +133,8 @@ namespace LobbyServer
                 foreach (Item item in role.Bag)
                     result.m_BagItems.Add(item.ToMsg(Key.ItemTimeFormat));
                 result.Gems = GemsOf(role);
+                foreach (KeyValuePair<int, Item> talent in role.Talents)
+                    result.m_EquipTalents.Add(new TalentDataMsg { Slot = talent.Key, ItemGuid = talent.Value.Guid, ItemId = talent.Value.ItemId, Level = talent.Value.Level });
                 foreach (ulong guid in role.Friends)
                     result.m_Friends.Add(FriendInfo(FindRole(guid)));
                 result.m_NewbieActionFlag.AddRange(role.NewbieActionFlag);

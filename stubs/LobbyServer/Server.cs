@@ -16,8 +16,9 @@ namespace LobbyServer
     /// VersionVerify, DirectLogin or AccountLogin, RoleList, CreateNickname and CreateRole, RoleEnter, UserHeartbeat
     /// and GetQueueingCount, each answered from what the client sent and the server's own state. Where the client
     /// reads or writes a key through a hidden string the server uses the same token (Key); requests are also read
-    /// under the plain names the client's readable fragments write (account, type, name). Every step is written to
-    /// the console.
+    /// under the plain names the client's readable fragments write (account, type, name). The requests of an entered
+    /// role are answered from its state in the Server.*.cs parts (Server.Requests.cs). Every step is written to the
+    /// console.
     /// </summary>
     public sealed partial class Server
     {

@@ -87,7 +87,7 @@ public class MagicCompound : UIBase
         retVar = MitaTec.LogicForGfxThread.EventForGfx.Subscribe("ge_ui_unsubscribe", "ui", UnSubscribe);
         if (retVar != null)
             m_EventList.Add(retVar);
-        retVar = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, MagicOperationResult>("sync_compoundmagic_result", "magic", CompoundResultHandle);
+        retVar = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, MagicOperationResult>(MitaTec.GfxEventTypes.GfxEvent_MagicCompoundUpdate, MitaTec.EventChannel.EventChannel_GfxMessage, CompoundResultHandle);
         if (retVar != null)
             m_EventList.Add(retVar);
         retVar = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<ItemDataInfo>("magic_compound_exchange", "magic", CompoundItemExchangeHandle);

@@ -260,7 +260,7 @@ public class SuperCompoundLeftArea : UIBase
             m_EventList.Add(handle);
         }
 
-        handle = LogicForGfxThread.EventForGfx.Subscribe<int,ulong,int>("item_combine_result", "ui", HandleCompoundResult);
+        handle = LogicForGfxThread.EventForGfx.Subscribe<int,ulong,int>(MitaTec.GfxEventTypes.GfxEvent_ItemCombineResult, MitaTec.EventChannel.EventChannel_GfxMessage, HandleCompoundResult);
         if (handle != null)
         {
             m_EventList.Add(handle);

@@ -199,11 +199,11 @@ internal class UIEquipmentDevelop : UIBase
 		}
 
         // magic
-        eventKey = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<MitaTec.MagicOperationResult>("sync_inlaymagic_result", "magic", this.InlayMagicResultHandle);
+        eventKey = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<MitaTec.MagicOperationResult>(MitaTec.GfxEventTypes.GfxEvent_MagicInWash, MitaTec.EventChannel.EventChannel_GfxMessage, this.InlayMagicResultHandle);
         if (eventKey != null)
             m_EventList.Add(eventKey);
         // refine equip result
-        eventKey = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, MitaTec.RefineOperationResult>("refine_equip_result", "magic", HandleRefineEquipResult);
+        eventKey = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, MitaTec.RefineOperationResult>(MitaTec.GfxEventTypes.GfxEvent_RefineEquipResult, MitaTec.EventChannel.EventChannel_GfxMessage, HandleRefineEquipResult);
         if (eventKey != null)
             m_EventList.Add(eventKey);
     }

@@ -68,7 +68,7 @@ public class UIFashionCompound : UIBase
             m_EventList.Add(eid);
         }
 
-        eid = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int>("compound_fashions_result", "lobby", OnCompoundFashionResult);
+        eid = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int>(MitaTec.GfxEventTypes.GfxEvent_CompoundFashionResult, MitaTec.EventChannel.EventChannel_GfxMessage, OnCompoundFashionResult);
         if (eid != null)
         {
             m_EventList.Add(eid);

@@ -118,7 +118,7 @@ public class UIFashionScript : UIBase
             m_EventList.Add(tEventSubsriber);
         }
         //返回合成时装返回消息
-        tEventSubsriber = LogicForGfxThread.EventForGfx.Subscribe<int, bool, int>("ge_compound_fashion_cloth_result", "ui", HandleComPoundFashionResult);
+        tEventSubsriber = LogicForGfxThread.EventForGfx.Subscribe<int, bool, int>(MitaTec.GfxEventTypes.GfxEvent_CompoundFashionClothSuccess, MitaTec.EventChannel.EventChannel_GfxMessage, HandleComPoundFashionResult);
         if (tEventSubsriber != null)
         {
             m_EventList.Add(tEventSubsriber);

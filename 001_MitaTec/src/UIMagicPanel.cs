@@ -93,11 +93,11 @@ public class UIMagicPanel : UIBase
             m_EventList.Add(o);
 
         //宝石
-        o = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<MitaTec.MagicOperationResult>("sync_inlaymagic_result", "magic", InlayMagicResultHandle);
+        o = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<MitaTec.MagicOperationResult>(MitaTec.GfxEventTypes.GfxEvent_MagicInWash, MitaTec.EventChannel.EventChannel_GfxMessage, InlayMagicResultHandle);
         if (o != null)
             m_EventList.Add(o);
 
-        o = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int,MitaTec.MagicOperationResult>("sync_compoundmagic_result", "magic", CompoundResultHandle);
+        o = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int,MitaTec.MagicOperationResult>(MitaTec.GfxEventTypes.GfxEvent_MagicCompoundUpdate, MitaTec.EventChannel.EventChannel_GfxMessage, CompoundResultHandle);
         if (o != null)
             m_EventList.Add(o);
     }

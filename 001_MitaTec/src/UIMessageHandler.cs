@@ -51,7 +51,7 @@ internal class UIMessageHandler
         LogicForGfxThread.EventForGfx.Subscribe<ulong, int>("ge_delete_mail", "ui", HandleDeleteMail);
         LogicForGfxThread.EventForGfx.Subscribe<ulong>("ge_deleted_mail", "ui", HandleHasBeenDeletedMail);
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_user_levelup", "property", HandleUserLevelup);
-        LogicForGfxThread.EventForGfx.Subscribe("ge_erase_vipmedal_hint_result", "medal", HandleEraseVipMedalResult);
+        LogicForGfxThread.EventForGfx.Subscribe(MitaTec.GfxEventTypes.GfxEvent_VipMedalHintErased, MitaTec.EventChannel.EventChannel_GfxMessage, HandleEraseVipMedalResult);
         // The event name carries a trailing space, so a publisher must use the same string, space
         // included, or this handler never runs.
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_superarmor_straight ", "ui", GuideSuperArmorStraight);

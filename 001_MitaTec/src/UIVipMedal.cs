@@ -60,8 +60,8 @@ public class UIVipMedal : UIBase
     {
         object ed;
 
-        ed = LogicForGfxThread.EventForGfx.Subscribe<VipMedalOpResult>("sync_vip_medal",
-            "medal",
+        ed = LogicForGfxThread.EventForGfx.Subscribe<VipMedalOpResult>(MitaTec.GfxEventTypes.GfxEvent_VipMedalResult,
+            MitaTec.EventChannel.EventChannel_GfxMessage,
             HandleActiveVipMedal);			
         // Only a non-null subscription handle is kept in m_EventList.
         if (ed != null)

@@ -134,7 +134,7 @@ public class UIWeaponScript : UIBase
             m_EventList.Add(obj);
         }
 
-        obj = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, bool, int>("ge_compound_fashion_weapon_result", "ui", HandleCompoundWeaponResult);
+        obj = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, bool, int>(MitaTec.GfxEventTypes.GfxEvent_CompoundFashionWeaponSuccess, MitaTec.EventChannel.EventChannel_GfxMessage, HandleCompoundWeaponResult);
         if (null != obj)
         {
             m_EventList.Add(obj);

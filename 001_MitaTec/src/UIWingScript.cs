@@ -107,7 +107,7 @@ public class UIWingScript : UIBase
             }
         }
         {
-            object handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, bool, int>("ge_compound_fashion_wing_result", "ui", HandleCompoundWingResult);
+            object handler = MitaTec.LogicForGfxThread.EventForGfx.Subscribe<int, bool, int>(MitaTec.GfxEventTypes.GfxEvent_CompoundFashionMountSuccess, MitaTec.EventChannel.EventChannel_GfxMessage, HandleCompoundWingResult);
             if (handler != null)
             {
                 m_EventList.Add(handler);

@@ -30,6 +30,7 @@ namespace LobbyServer
             Serve(JsonMessageID.RequestItemUse, ItemUse);
             Serve(JsonMessageID.EquipTalent, EquipTalent);
             Serve(JsonMessageID.UnequipTalent, UnequipTalent);
+            Serve(JsonMessageID.AddTalentExperience, AddTalentExperience);
         }
 
         private IEnumerable<string> RequestGems(Session session, Role role, Frame frame)
@@ -68,9 +69,10 @@ namespace LobbyServer
         private IEnumerable<string> CompoundGem(Session session, Role role, Frame frame)
         {
             bool compounded = false;
-            foreach (KeyValuePair<int, int> row in ItemTable())
+            foreach (KeyValuePair<int, ItemRow> row in ItemTable())
             {
-                if (row.Value <= 0)
+                int next = row.Value.CompoundItemId;
+                if (next <= 0)
                     continue;
                 int count = 0;
                 foreach (Item item in role.Bag)
@@ -79,7 +81,7 @@ namespace LobbyServer
                 {
                     for (int i = 0; i < c_CompoundCount; i++)
                         TakeOne(role, role.Bag.Find(item => item.ItemId == row.Key));
-                    role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = row.Value, Num = 1, Level = 1 });
+                    role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = next, Num = 1, Level = 1 });
                     compounded = true;
                 }
             }
@@ -138,6 +140,30 @@ namespace LobbyServer
                 role.Bag.Add(card);
             }
             yield return Send(JsonMessageID.UnequipTalent, Obj(), new Msg_CLC_UnequipTalentCard { Slot = msg.Slot, Result = (int)(done ? GeneralOperationResult.GOR_Succeeded : GeneralOperationResult.GOR_ERROR) });
+        }
+
+        /// <summary>The bag items given up feed the slot's card with their ItemConfig ExperienceProvide, each stack whole.</summary>
+        private IEnumerable<string> AddTalentExperience(Session session, Role role, Frame frame)
+        {
+            Msg_CL_AddTalentExperience msg = frame.Read<Msg_CL_AddTalentExperience>() ?? new Msg_CL_AddTalentExperience();
+            Item card;
+            var result = new Msg_LC_AddTalentExperienceResult { Slot = msg.Slot, Result = (int)GeneralOperationResult.GOR_ERROR };
+            if (role.Talents.TryGetValue(msg.Slot, out card))
+            {
+                foreach (ulong guid in msg.ItemGuid)
+                {
+                    Item item = role.Bag.Find(i => i.Guid == guid);
+                    ItemRow row;
+                    if (item == null || !ItemTable().TryGetValue(item.ItemId, out row))
+                        continue;
+                    card.Experience += row.ExperienceProvide * item.Num;
+                    role.Bag.Remove(item);
+                    result.ItemLefts.Add(new ItemLeftMsg { ItemGuid = guid, ItemNum = 0 });
+                }
+                result.Result = (int)GeneralOperationResult.GOR_Succeeded;
+                result.Experience = card.Experience;
+            }
+            yield return Send(JsonMessageID.AddTalentExperienceResult, Obj(), result);
         }
 
         private static bool IsSocket(int equipPos, int slotPos)

@@ -21,10 +21,11 @@ namespace LobbyServer
             public int ItemId;
             public int Num;
             public int Level;
+            public int Experience;
 
             public ItemDataMsg ToMsg(string timeFormat)
             {
-                return new ItemDataMsg { Guid = Guid, ItemId = ItemId, Num = Num, Level = Level, CreateTime = DateTime.Now.ToString(timeFormat) };
+                return new ItemDataMsg { Guid = Guid, ItemId = ItemId, Num = Num, Level = Level, Experience = Experience, CreateTime = DateTime.Now.ToString(timeFormat) };
             }
         }
 
@@ -134,7 +135,7 @@ namespace LobbyServer
                     result.m_BagItems.Add(item.ToMsg(Key.ItemTimeFormat));
                 result.Gems = GemsOf(role);
                 foreach (KeyValuePair<int, Item> talent in role.Talents)
-                    result.m_EquipTalents.Add(new TalentDataMsg { Slot = talent.Key, ItemGuid = talent.Value.Guid, ItemId = talent.Value.ItemId, Level = talent.Value.Level });
+                    result.m_EquipTalents.Add(new TalentDataMsg { Slot = talent.Key, ItemGuid = talent.Value.Guid, ItemId = talent.Value.ItemId, Level = talent.Value.Level, Experience = talent.Value.Experience });
                 foreach (ulong guid in role.Friends)
                     result.m_Friends.Add(FriendInfo(FindRole(guid)));
                 result.m_NewbieActionFlag.AddRange(role.NewbieActionFlag);
@@ -190,32 +191,45 @@ namespace LobbyServer
             return new FriendInfoForMsg { Guid = role.Guid, Nickname = role.Nickname, HeroId = role.HeroId, Level = role.Level, IsOnline = role.Online != null };
         }
 
-        private static Dictionary<int, int> s_ItemTable;
+        /// <summary>The columns of an item table row that the stand-in's rules read.</summary>
+        private sealed class ItemRow
+        {
+            public int CompoundItemId;
+            public int ExperienceProvide;
+        }
 
-        // The item table beside the program or above it, read once: each item id with its CompoundItemId (0 for none).
-        private static Dictionary<int, int> ItemTable()
+        private static Dictionary<int, ItemRow> s_ItemTable;
+
+        // The item table beside the program or above it, read once.
+        private static Dictionary<int, ItemRow> ItemTable()
         {
             if (s_ItemTable != null)
                 return s_ItemTable;
-            var table = new Dictionary<int, int>();
+            var table = new Dictionary<int, ItemRow>();
             for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
             {
                 string file = Path.Combine(dir, "Data", "ServerConfig", "ItemConfig.dba");
                 if (!File.Exists(file))
                     continue;
                 string[] lines = File.ReadAllLines(file);
-                int compound = Array.IndexOf(lines[0].Split('\t'), "CompoundItemId");
+                string[] header = lines[0].Split('\t');
                 for (int i = 1; i < lines.Length; i++)
                 {
                     string[] row = lines[i].Split('\t');
-                    int id, next;
+                    int id;
                     if (int.TryParse(row[0], out id))
-                        table[id] = compound > 0 && compound < row.Length && int.TryParse(row[compound], out next) ? next : 0;
+                        table[id] = new ItemRow { CompoundItemId = Column(header, row, "CompoundItemId"), ExperienceProvide = Column(header, row, "ExperienceProvide") };
                 }
                 break;
             }
             s_ItemTable = table;
             return table;
+        }
+
+        private static int Column(string[] header, string[] row, string name)
+        {
+            int column = Array.IndexOf(header, name), value;
+            return column >= 0 && column < row.Length && int.TryParse(row[column], out value) ? value : 0;
         }
     }
 }

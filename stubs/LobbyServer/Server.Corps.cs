@@ -20,6 +20,7 @@ namespace LobbyServer
             // claimer guid -> time of the claim
             public readonly Dictionary<ulong, DateTime> Claimers = new Dictionary<ulong, DateTime>();
             public readonly List<ulong> SignedIn = new List<ulong>();
+            public readonly List<int> OpenChapters = new List<int>();
         }
 
         // Corps are made by CorpsCreate, which no joined screen sends (its event is a hidden name): this stays empty
@@ -41,6 +42,8 @@ namespace LobbyServer
             Serve(JsonMessageID.CorpsQuit, CorpsQuit);
             Serve(JsonMessageID.CorpsDissolve, CorpsDissolve);
             Serve(JsonMessageID.CorpsSignIn, CorpsSignIn);
+            Serve(JsonMessageID.OpenCharpter, OpenChapter);
+            Serve(JsonMessageID.ResetCharpter, ResetChapter);
             Serve(JsonMessageID.QueryCorpsStar, QueryCorpsStar);
             Serve(JsonMessageID.QueryValidCorpsList, QueryValidCorpsList);
             Serve(JsonMessageID.QueryCorpsByName, QueryCorpsByName);
@@ -197,6 +200,27 @@ namespace LobbyServer
             yield return Send(JsonMessageID.CorpsSignIn, Obj(), new Msg_LC_CorpsSignIn { m_Stamina = role.Stamina, m_CorpsSignInState = true });
         }
 
+        /// <summary>A captain or the boss opens a chapter of the corps' instance; the client then asks for the corps again.</summary>
+        private IEnumerable<string> OpenChapter(Session session, Role role, Frame frame)
+        {
+            Msg_CL_OpenCharpter msg = frame.Read<Msg_CL_OpenCharpter>() ?? new Msg_CL_OpenCharpter();
+            Corps corps = CorpsOf(role);
+            if (corps == null || corps.Members[role.Guid] < CorpsTitle.Captain || corps.OpenChapters.Contains(msg.CharpterId))
+                yield break;
+            corps.OpenChapters.Add(msg.CharpterId);
+            yield return Send(JsonMessageID.CorpsOpResult, Obj(), new Msg_LC_SyncCorpsOpResult { m_Result = (int)CorpsOperateResult.Succeed_OpenCharpter, m_Nickname = role.Nickname, m_Gold = role.Gold });
+        }
+
+        /// <summary>A captain or the boss closes an open chapter again.</summary>
+        private IEnumerable<string> ResetChapter(Session session, Role role, Frame frame)
+        {
+            Msg_CL_ResetCharpter msg = frame.Read<Msg_CL_ResetCharpter>() ?? new Msg_CL_ResetCharpter();
+            Corps corps = CorpsOf(role);
+            if (corps == null || corps.Members[role.Guid] < CorpsTitle.Captain || !corps.OpenChapters.Remove(msg.CharpterId))
+                yield break;
+            yield return Send(JsonMessageID.CorpsOpResult, Obj(), new Msg_LC_SyncCorpsOpResult { m_Result = (int)CorpsOperateResult.Succeed_ResetCharpter, m_Nickname = role.Nickname, m_Gold = role.Gold });
+        }
+
         // the corps of that guid if the role is in it with at least that title
         private Corps Managed(Role role, ulong corpsGuid, CorpsTitle title)
         {
@@ -267,6 +291,8 @@ namespace LobbyServer
                 Role member = FindRole(pair.Key);
                 info.m_Members.Add(new Msg_LC_SyncCorpsInfo.CorpsMember { m_Guid = member.Guid, m_HeroId = member.HeroId, m_Nickname = member.Nickname, m_Level = member.Level, m_Title = (int)pair.Value, m_IsOnline = member.Online != null });
             }
+            foreach (int chapter in corps.OpenChapters)
+                info.Charpters.Add(new Msg_LC_SyncCorpsInfo.Charpter { Index = chapter, IsOpen = true });
             foreach (KeyValuePair<ulong, DateTime> pair in corps.Claimers)
             {
                 Role claimer = FindRole(pair.Key);

@@ -14,6 +14,25 @@ namespace MitaTec.Tests
     public class CityScreenTests
     {
         /// <summary>
+        /// Runs a job with the log caught and checks that nothing was logged as an error.
+        /// </summary>
+        private static void WithoutErrors(System.Action job)
+        {
+            var errors = new List<string>();
+            LogSystemOutputDelegation old = LogSystem.OnOutput;
+            LogSystem.OnOutput = (type, msg) => { if (type == Log_Type.LT_Error || msg.Contains("[Error]")) lock (errors) errors.Add(msg); };
+            try
+            {
+                job();
+            }
+            finally
+            {
+                LogSystem.OnOutput = old;
+            }
+            Assert.Empty(errors);
+        }
+
+        /// <summary>
         /// Settings (Data/Resources/UI/Setting.prefab): a click on the music toggle turns music off and keeps it in
         /// the preferences; the next start reads it back, and the window opened again shows it off.
         /// </summary>
@@ -30,8 +49,11 @@ namespace MitaTec.Tests
             try
             {
                 Assert.True(gv.IsMusicOpen);
-                UIManager.Instance.ShowWindowByName("Setting");
-                EngineLoop.RunFrame(0.02f);
+                WithoutErrors(() =>
+                {
+                    UIManager.Instance.ShowWindowByName("Setting");
+                    EngineLoop.RunFrame(0.02f);
+                });
                 UISettings settings = UIManager.Instance.GetWindowGoByName("Setting").GetComponent<UISettings>();
                 Assert.True(settings.tgMusic.value);
 
@@ -61,6 +83,42 @@ namespace MitaTec.Tests
                 {
                     Directory.Delete(dir, true);
                 }
+            }
+        }
+        /// <summary>
+        /// Titles (Data/Resources/UI/PlayerTitle.prefab): the role's titles, as the lobby's title reply leaves
+        /// them, listed as cells (UI/PlayerTitle/TitleItem) named from Config/TitleContentConfig.txt, the owned one
+        /// selected and shown.
+        /// </summary>
+        [Fact]
+        public void TheTitleWindowListsTheRolesTitlesFromTheTable()
+        {
+            EngineLoop.Reset();
+            RoleInfo role = new RoleInfo();
+            TestData.StartWorld(role);
+            var titles = new List<SyleDor.TitleInfo>();
+            for (int id = 1; id <= 3; ++id)
+            {
+                titles.Add(new SyleDor.TitleInfo { m_TitleId = id, m_State = (int)(id == 2 ? TitleState.ACQUIRE : TitleState.UNACQUIRE), m_AquireTime = "20260101 08.00.00" });
+            }
+            role.TitleStateInfo.SetAllTitleData(titles);
+            try
+            {
+                WithoutErrors(() =>
+                {
+                    UIManager.Instance.ShowWindowByName("PlayerTitle");
+                    EngineLoop.RunFrame(0.02f);
+                });
+                UITitleSystem window = UIManager.Instance.GetWindowGoByName("PlayerTitle").GetComponent<UITitleSystem>();
+                UITitleItem[] cells = window.gridTitleList.GetComponentsInChildren<UITitleItem>();
+                Assert.Equal(new[] { "Newcomer", "Adventurer", "Champion" }, System.Array.ConvertAll(cells, c => c.lblTitleName.text));
+                Assert.Equal(2, window.GetCurrentSelectTitle());
+                Assert.Equal("Adventurer", window.lblTitleName.text);
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
             }
         }
     }

@@ -106,20 +106,3 @@ public class UIPartnerPortrait : MonoBehaviour
         }
     }
 }
-
-/// <summary>
-/// Partner window: clicking a portrait makes that partner the current one, marked as selected among
-/// the window's portraits. (Kept beside UIPartnerPortrait, which it drives, so both join the build
-/// together.)
-/// </summary>
-public class UIPartnerPanel : UIBase
-{
-    internal void SetPartnerInfo(int partnerId)
-    {
-        UIPartnerPortrait[] portraits = GetComponentsInChildren<UIPartnerPortrait>();
-        for (int i = 0; i < portraits.Length; i++)
-        {
-            portraits[i].SetPartnerSelected(portraits[i].GetPartnerId() == partnerId);
-        }
-    }
-}

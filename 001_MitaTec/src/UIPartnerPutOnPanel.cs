@@ -80,18 +80,3 @@ public class UIPartnerPutOnPanel : UISlot {
         NGUITools.SetActive(this.gameObject, false);
     }
 }
-
-/// <summary>
-/// Partner detail window: a click on one of its equipment slots opens the put-on panel for that slot.
-/// (Kept beside UIPartnerPutOnPanel, which it drives, so both join the build together.)
-/// </summary>
-public class UIPartnerInfo : UIBase {
-    public UIPartnerPutOnPanel partnerPutOnPanel;
-
-    internal void ShowPartnerPutOnPanel(int partnerId, int itemId, int index, bool isEquiped) {
-        if (null != partnerPutOnPanel) {
-            NGUITools.SetActive(partnerPutOnPanel.gameObject, true);
-            partnerPutOnPanel.SetEquipmentInfo(partnerId, itemId, index, isEquiped);
-        }
-    }
-}

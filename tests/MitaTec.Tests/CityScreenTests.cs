@@ -14,13 +14,16 @@ namespace MitaTec.Tests
     public class CityScreenTests
     {
         /// <summary>
-        /// Runs a job with the log caught and checks that nothing was logged as an error.
+        /// Runs a job with the log caught and checks that nothing was logged as an error or a caught exception.
         /// </summary>
         private static void WithoutErrors(System.Action job)
         {
             var errors = new List<string>();
             LogSystemOutputDelegation old = LogSystem.OnOutput;
             LogSystem.OnOutput = (type, msg) => { if (type == Log_Type.LT_Error || msg.Contains("[Error]")) lock (errors) errors.Add(msg); };
+            // The screens' base class logs a caught exception through the engine's log.
+            Application.LogCallback engine = (msg, stack, type) => { if (type != LogType.Log || msg.StartsWith("Exception")) lock (errors) errors.Add(msg); };
+            Application.logMessageReceived += engine;
             try
             {
                 job();
@@ -28,6 +31,7 @@ namespace MitaTec.Tests
             finally
             {
                 LogSystem.OnOutput = old;
+                Application.logMessageReceived -= engine;
             }
             Assert.Empty(errors);
         }
@@ -114,6 +118,46 @@ namespace MitaTec.Tests
                 Assert.Equal(new[] { "Newcomer", "Adventurer", "Champion" }, System.Array.ConvertAll(cells, c => c.lblTitleName.text));
                 Assert.Equal(2, window.GetCurrentSelectTitle());
                 Assert.Equal("Adventurer", window.lblTitleName.text);
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+        /// <summary>
+        /// Partners (Data/Resources/UI/Partner.prefab), opened as the city's partner button does: the portraits
+        /// show the role's partners, the first shown in the detail with the equipment of its level's row for the
+        /// role's hero; a click on the second portrait shows that one.
+        /// </summary>
+        [Fact]
+        public void ThePartnerWindowListsTheRolesPartnersAndShowsTheChosenOne()
+        {
+            EngineLoop.Reset();
+            RoleInfo role = new RoleInfo();
+            TestData.StartWorld(role);
+            role.PartnerStateInfo.AddPartner(1, 1, 1);
+            role.PartnerStateInfo.AddPartner(2, 1, 2);
+            try
+            {
+                WithoutErrors(() =>
+                {
+                    UIManager.Instance.ToggleWindowVisible("Partner");
+                    EngineLoop.RunFrame(0.02f);
+                });
+                GameObject window = UIManager.Instance.GetWindowGoByName("Partner");
+                UIPartnerPortrait[] portraits = window.GetComponentsInChildren<UIPartnerPortrait>();
+                Assert.Equal(new[] { 1, 2, -1, -1 }, System.Array.ConvertAll(portraits, p => p.GetPartnerId()));
+                Assert.Equal("Portrait_Partner_2", portraits[1].spPortrait.spriteName);
+                UIPartnerInfo info = window.GetComponentInChildren<UIPartnerInfo>();
+                Assert.Equal("Partner", info.lblPartnerName.text);
+                Assert.Equal(new[] { 101, 102, 103 }, System.Array.ConvertAll(info.GetComponentsInChildren<UIPartnerEquipSlot>(), e => e.GetItemId()));
+
+                UICamera.Notify(portraits[1].gameObject, "OnClick", null);
+                Assert.Equal("Archer", info.lblPartnerName.text);
+                Assert.Equal(4, info.GetComponentsInChildren<UIPartnerEquipSlot>().Length);
+                Assert.True(portraits[1].goSelectedFlag.activeSelf);
+                Assert.False(portraits[0].goSelectedFlag.activeSelf);
             }
             finally
             {

@@ -1,16 +1,18 @@
 // Stand-in for the NGUI plug-in (EventDelegate): a callback, or a method of a target named as in the
-// inspector, kept in the lists that buttons, toggles, inputs and tweens execute.
+// inspector, kept in the lists that buttons, toggles, inputs and tweens execute. Its target and method name are
+// serialized, so a list set in a prefab survives Instantiate and calls the copy's target.
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
 
-    private MonoBehaviour mTarget;
-    private string mMethodName;
-    private Callback mCachedCallback;
+    [SerializeField] private MonoBehaviour mTarget;
+    [SerializeField] private string mMethodName;
+    [System.NonSerialized] private Callback mCachedCallback;
 
     public bool oneShot = false;
 

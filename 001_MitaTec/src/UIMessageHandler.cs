@@ -24,7 +24,7 @@ internal class UIMessageHandler
         LogicForGfxThread.EventForGfx.Subscribe<int, MissionOperationType, string>("ge_about_task", "task", HandleAboutTask);
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_corps_op_result", "corps", HandleShowCorpsOperationMsg);
         LogicForGfxThread.EventForGfx.Subscribe<string, int, int, SceneDifficulty>("ge_mpve_match_result", "group", HandleMatchResult);
-        LogicForGfxThread.EventForGfx.Subscribe<string, int, int, int, int, int, int, List<ItemDataInfo>, List<ArenaPartnerInfo>, List<TalentCardInfo>, List<FashionDataInfo>, GemDataInfo[], ItemDataInfo[], List<RefineInfo>>("ge_sync_player_detail", "info", HandlePlayerInfoView);
+        LogicForGfxThread.EventForGfx.Subscribe<string, int, int, int, int, int, int, List<ItemDataInfo>, List<ArenaPartnerInfo>, List<TalentCardInfo>, List<FashionDataInfo>, GemDataInfo[], ItemDataInfo[], List<RefineInfo>>("RequestPlayerDetail", "event_group_6", HandlePlayerInfoView);
         LogicForGfxThread.EventForGfx.Subscribe("ge_notice_player_offline","info", NoticePlayerOffline);
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_scene_fog_control", "setting", HandleSceneFogControl);
         LogicForGfxThread.EventForGfx.Subscribe<int>("ge_scene_effect_control", "setting", HandleSceneEffectControl);

@@ -165,5 +165,70 @@ namespace MitaTec.Tests
                 LobbyClient.Instance.CurrentRole = null;
             }
         }
+        /// <summary>
+        /// The marketplace (Data/Resources/UI/SaleBuy.prefab), opened by name as the city's sale button does,
+        /// shows its buy tab: the catalog from Config/SaleBuyCatalog.bin with its top entries shown and the
+        /// children folded; the sale tab's click shows the sale panel instead.
+        /// </summary>
+        [Fact]
+        public void TheMarketplaceOpensOnItsBuyTabWithTheCatalogFromTheTable()
+        {
+            EngineLoop.Reset();
+            TestData.StartWorld(new RoleInfo());
+            try
+            {
+                WithoutErrors(() =>
+                {
+                    UIManager.Instance.ShowWindowByName("SaleBuy");
+                    EngineLoop.RunFrame(0.02f);
+                });
+                UISaleBuyPanel window = UIManager.Instance.GetWindowGoByName("SaleBuy").GetComponent<UISaleBuyPanel>();
+                Assert.True(window.uiBuyPanel.gameObject.activeInHierarchy);
+                Assert.False(window.uiSalePanel.gameObject.activeInHierarchy);
+                UIBuyCatalogItem[] shown = window.uiBuyPanel.gridCatalog.GetComponentsInChildren<UIBuyCatalogItem>();
+                Assert.Equal(new[] { "Equipment", "Gems" }, System.Array.ConvertAll(shown, c => c.lblName.text));
+
+                WithoutErrors(() =>
+                {
+                    UICamera.Notify(window.transform.Find("Tabs/Sale").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                });
+                Assert.True(window.uiSalePanel.gameObject.activeInHierarchy);
+                Assert.False(window.uiBuyPanel.gameObject.activeInHierarchy);
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+        /// <summary>
+        /// Another player's profile (Data/Resources/UI/PlayerInfoView.prefab): in the city, the lobby's player
+        /// detail (SyncPlayerDetail) reaches the lobby client as a frame off the socket does; the profile window
+        /// opens filled with the player's name, level, score, worn equipment and partner.
+        /// </summary>
+        [Fact]
+        public void TheProfileWindowOpensFilledFromAPlayerDetailMessage()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                var detail = new SyleDor.Msg_LC_SyncPlayerDetail { m_Nick = "other", m_HeroId = 1, m_Level = 12, m_Score = 3456, m_Gems = new SyleDor.Msg_LC_SyncGems(), m_Magics = new SyleDor.Msg_LC_SyncMagics() };
+                detail.EquipInfo.Add(new SyleDor.ItemDataMsg { ItemId = 10001, Level = 3, Num = 1, CreateTime = "2026-01-01 08:00:00" });
+                detail.Partners.Add(new SyleDor.PartnerDataMsg { Id = 2, SkillStage = 1, AdditionLevel = 1 });
+                WithoutErrors(() =>
+                {
+                    Messaging2.MessageRouter.DispatchMessage(LobbyServer.Frame.Pack(JsonMessageID.SyncPlayerDetail, new LitJson.JsonData(), detail));
+                    Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("PlayerInfoView"), 2000));
+                });
+                UIPlayerInfoPanel panel = UIManager.Instance.GetWindowGoByName("PlayerInfoView").GetComponent<UIPlayerInfoPanel>();
+                Assert.Equal("other", panel.scriptEquip.lblName.text);
+                Assert.Equal("Lv.12", panel.scriptEquip.lblLv.text);
+                Assert.Equal("3456", panel.scriptEquip.lblScore.text);
+                Assert.NotEmpty(panel.scriptEquip.goEquipContainer.transform.Find("0").GetComponent<UISprite>().spriteName);
+                Assert.Empty(panel.scriptEquip.goEquipContainer.transform.Find("1").GetComponent<UISprite>().spriteName ?? "");
+                Assert.EndsWith("Archer", panel.scriptPartner.lblPartnerName.text);
+            });
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace LobbyServer
     /// under the plain names the client's readable fragments write (account, type, name). Every step is written to
     /// the console.
     /// </summary>
-    public sealed class Server
+    public sealed partial class Server
     {
         public const int DefaultCitySceneId = 1;
         public const uint ClientVersion = 16847361u;
@@ -265,6 +265,11 @@ namespace LobbyServer
                     break;
                 case JsonMessageID.GetQueueingCount:
                     yield return Send(JsonMessageID.QueueingCountResult, Obj(), new Msg_LC_QueueingCountResult { m_QueueingCount = 0 });
+                    break;
+                case JsonMessageID.RequestMatch:
+                case JsonMessageID.SinglePVE:
+                    foreach (string reply in AnswerMatch(session, id, frame))
+                        yield return reply;
                     break;
                 default:
                     Log("   (not served)");

@@ -25,6 +25,13 @@ namespace MitaTec
             z = DecodeFloat(DecodeComponent(v, c_ComponentBits * 2));
         }
 
+        public static ulong EncodePosition3D(float x, float y, float z)
+        {
+            return ((ulong)EncodeFloat(x) & c_ComponentMask)
+                | (((ulong)EncodeFloat(y) & c_ComponentMask) << c_ComponentBits)
+                | (((ulong)EncodeFloat(z) & c_ComponentMask) << (c_ComponentBits * 2));
+        }
+
         private static int DecodeComponent(ulong v, int shift)
         {
             int c = (int)((v >> shift) & c_ComponentMask);

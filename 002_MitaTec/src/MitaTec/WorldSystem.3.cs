@@ -11,6 +11,8 @@ namespace MitaTec
         #region INTERFACE
         internal void Update()
         {
+            // The room link's messages are handled every frame.
+            NetworkSystem.Instance.Tick();
             long tickNow = TimeUtility.GetLocalMilliseconds();
 
             // Runs at most once per 60 seconds. The second test also fires if the stored time is
@@ -132,6 +134,10 @@ namespace MitaTec
                             SyleDor.Msg_CRC_Create msg = new SyleDor.Msg_CRC_Create();
                             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CRC_Create, msg);
                             LogSystem.Info(@"#######Send Msg_CRC_Create.");
+                            // The room took the client in and has its create: the scene counts as entered
+                            // and loaded, and OnLoadFinish starts the game.
+                            OnSceneEnterSuccess();
+                            OnLoadFinish();
                         }
                     }
                     // Everything after the branch above runs for every setup path. The extra step

@@ -5,8 +5,6 @@ namespace TWQ16i9wPYnTp6KEr1x
 {
     /// <summary>
     /// The room-server link under the names the scene code calls it by; the work is NetworkSystem's.
-    /// The room server is not rebuilt, so the link is never connected and what it would send is
-    /// dropped.
     /// </summary>
     public sealed class WQ1dkj9DFOnokrHpENY
     {
@@ -16,11 +14,11 @@ namespace TWQ16i9wPYnTp6KEr1x
         }
 
         /// <summary>
-        /// Whether the link to the room server is up (NetworkSystem's connect state).
+        /// Whether the link to the room server is up (the room accepted the shake-hands).
         /// </summary>
         public bool YpaDRyDNHh()
         {
-            return NetworkSystem.Instance.GetConnectState() > 0;
+            return NetworkSystem.Instance.IsConnected();
         }
 
         public void OlM3TKBHi7(MessageDefine id, object msg)
@@ -29,56 +27,55 @@ namespace TWQ16i9wPYnTp6KEr1x
         }
 
         /// <summary>
-        /// The requests below go to the room server only; without a link they are dropped.
+        /// A battle the lobby started (PkModeChange): the key, the room server's ip and port, the camp and the scene.
         /// </summary>
         public void r1S3cTt5oL(uint mode, string param, int np, int gId, int sceneId)
         {
-            Drop("r1S3cTt5oL");
+            NetworkSystem.Instance.Connect(param, np, mode, gId, sceneId);
         }
 
+        /// <summary>
+        /// ey73WiZrOm, WOX3ghDEvN and hsR3oIphXB: no caller reaches them and nothing shows which room
+        /// message they send.
+        /// </summary>
         public void ey73WiZrOm()
         {
-            Drop("ey73WiZrOm");
+            LogSystem.Warn("room link ey73WiZrOm: no room message known");
         }
 
         public void WOX3ghDEvN(bool flag)
         {
-            Drop("WOX3ghDEvN");
+            LogSystem.Warn("room link WOX3ghDEvN({0}): no room message known", flag);
         }
 
         public void hsR3oIphXB(bool flag)
         {
-            Drop("hsR3oIphXB");
+            LogSystem.Warn("room link hsR3oIphXB({0}): no room message known", flag);
         }
 
         public void tIf33aKnQT(float moveDir)
         {
-            Drop("tIf33aKnQT");
+            NetworkSystem.Instance.SyncMoveStart(moveDir);
         }
 
         public void pAp3vn8607(float faceDir)
         {
-            Drop("pAp3vn8607");
+            NetworkSystem.Instance.SyncFace(faceDir);
         }
 
         public void xgt3DSARw0()
         {
-            Drop("xgt3DSARw0");
+            NetworkSystem.Instance.SyncMoveStop();
         }
 
         public void Mf03HBu2IJ(ScriptRuntime.Vector3 pos)
         {
-            Drop("Mf03HBu2IJ");
+            NetworkSystem.Instance.SyncMoveToPos(pos);
         }
 
         public void vUf3wxyxqu(int targetId, float attackRange)
         {
-            Drop("vUf3wxyxqu");
-        }
-
-        private static void Drop(string request)
-        {
-            LogSystem.Warn("room link {0}: not connected, dropped", request);
+            NetworkSystem.Instance.SyncMoveToAttack(targetId, attackRange);
         }
 
         private static WQ1dkj9DFOnokrHpENY s_Instance = new WQ1dkj9DFOnokrHpENY();

@@ -260,16 +260,16 @@ namespace LobbyServer
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
                     break;
                 }
+                case JsonMessageID.RequestMatch:
+                case JsonMessageID.SinglePVE:
+                    foreach (string reply in AnswerMatch(session, id, frame))
+                        yield return reply;
+                    break;
                 case JsonMessageID.UserHeartbeat:
                     yield return Send(JsonMessageID.UserHeartbeat, frame.Json, null);
                     break;
                 case JsonMessageID.GetQueueingCount:
                     yield return Send(JsonMessageID.QueueingCountResult, Obj(), new Msg_LC_QueueingCountResult { m_QueueingCount = 0 });
-                    break;
-                case JsonMessageID.RequestMatch:
-                case JsonMessageID.SinglePVE:
-                    foreach (string reply in AnswerMatch(session, id, frame))
-                        yield return reply;
                     break;
                 default:
                     Log("   (not served)");

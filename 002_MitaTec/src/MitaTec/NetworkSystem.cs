@@ -86,7 +86,7 @@ namespace MitaTec
 
         private void OnStatusChanged(NetConnectionStatus status, string reason)
         {
-            LogSystem.Info("NetworkSystem: room link {0} {1}", status, reason);
+            LogSystem.Info("NetworkSystem: room link {0}{1}", status, string.IsNullOrEmpty(reason) ? "" : " (" + reason + ")");
             if (NetConnectionStatus.Connected == status)
             {
                 m_ConnectState = c_StateShakingHands;

@@ -1,6 +1,7 @@
 // Stand-in for the Lidgren.Network library (the room-server connection), which no registry serves: one end of a
 // connection over a local TCP socket. Each message is a frame: 4-byte length (little-endian), 1-byte kind, payload.
-// The kinds are data, ping and pong; the pings measure the round trip, as Lidgren's own pings do.
+// The kinds are data, ping and pong; the pings measure the round trip, as Lidgren's own pings do, and each pong
+// reaches the reader as a ConnectionLatencyUpdated message.
 using System;
 using System.IO;
 using System.Net;
@@ -141,6 +142,7 @@ namespace Lidgren.Network
                     {
                         float rtt = (float)(NetTime.Now - BitConverter.ToDouble(payload, 0));
                         m_AverageRoundtripTime = m_AverageRoundtripTime == 0 ? rtt : m_AverageRoundtripTime * 0.7f + rtt * 0.3f;
+                        m_Peer.Enqueue(new NetIncomingMessage(NetIncomingMessageType.ConnectionLatencyUpdated, this, BitConverter.GetBytes(m_AverageRoundtripTime)));
                     }
                     else
                     {
@@ -172,7 +174,7 @@ namespace Lidgren.Network
         {
             lock (m_SendLock)
             {
-                if (m_Status == NetConnectionStatus.Disconnected)
+                if (m_Status == NetConnectionStatus.Disconnecting || m_Status == NetConnectionStatus.Disconnected)
                 {
                     return;
                 }

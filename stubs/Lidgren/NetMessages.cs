@@ -9,6 +9,7 @@ namespace Lidgren.Network
     {
         StatusChanged,
         Data,
+        ConnectionLatencyUpdated,
     }
 
     public enum NetDeliveryMethod
@@ -80,6 +81,11 @@ namespace Lidgren.Network
         public byte ReadByte()
         {
             return m_Reader.ReadByte();
+        }
+
+        public float ReadFloat()
+        {
+            return m_Reader.ReadSingle();
         }
 
         public string ReadString()

@@ -77,7 +77,7 @@ namespace RoomServer
                 {
                     if (msg.MessageType == NetIncomingMessageType.StatusChanged)
                         OnStatusChanged(msg.SenderConnection, (NetConnectionStatus)msg.ReadByte(), msg.ReadString());
-                    else
+                    else if (msg.MessageType == NetIncomingMessageType.Data)
                         OnData(msg);
                 }
             }

@@ -58,7 +58,7 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Once a frame: the link's status changes and the room's messages, dispatched by id, and the round trip.
+        /// Once a frame: the link's status changes, the round trip and the room's messages, dispatched by id.
         /// </summary>
         internal void Tick()
         {
@@ -73,14 +73,16 @@ namespace MitaTec
                 {
                     OnStatusChanged((NetConnectionStatus)msg.ReadByte(), msg.ReadString());
                 }
+                else if (NetIncomingMessageType.ConnectionLatencyUpdated == msg.MessageType)
+                {
+                    // the room answered the link's ping: the round trip (seconds) and the time of the answer
+                    TimeUtility.AverageRoundtripTime = (long)(msg.ReadFloat() * 1000);
+                    TimeUtility.LastResponseTime = TimeUtility.GetLocalMilliseconds();
+                }
                 else
                 {
                     OnData(msg);
                 }
-            }
-            if (null != m_NetClient && null != m_NetClient.ServerConnection)
-            {
-                TimeUtility.AverageRoundtripTime = (long)(m_NetClient.ServerConnection.AverageRoundtripTime * 1000);
             }
         }
 

@@ -14,6 +14,24 @@ namespace MitaTec.Tests
     public class CityScreenTests
     {
         /// <summary>
+        /// The world started with the role logged in, then the job; the windows unloaded and the role gone after.
+        /// </summary>
+        private static void WithRole(RoleInfo role, System.Action job)
+        {
+            EngineLoop.Reset();
+            TestData.StartWorld(role);
+            try
+            {
+                job();
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        /// <summary>
         /// Runs a job with the log caught and checks that nothing was logged as an error or a caught exception.
         /// </summary>
         private static void WithoutErrors(System.Action job)
@@ -97,17 +115,15 @@ namespace MitaTec.Tests
         [Fact]
         public void TheTitleWindowListsTheRolesTitlesFromTheTable()
         {
-            EngineLoop.Reset();
             RoleInfo role = new RoleInfo();
-            TestData.StartWorld(role);
-            var titles = new List<SyleDor.TitleInfo>();
-            for (int id = 1; id <= 3; ++id)
+            WithRole(role, () =>
             {
-                titles.Add(new SyleDor.TitleInfo { m_TitleId = id, m_State = (int)(id == 2 ? TitleState.ACQUIRE : TitleState.UNACQUIRE), m_AquireTime = "20260101 08.00.00" });
-            }
-            role.TitleStateInfo.SetAllTitleData(titles);
-            try
-            {
+                var titles = new List<SyleDor.TitleInfo>();
+                for (int id = 1; id <= 3; ++id)
+                {
+                    titles.Add(new SyleDor.TitleInfo { m_TitleId = id, m_State = (int)(id == 2 ? TitleState.ACQUIRE : TitleState.UNACQUIRE), m_AquireTime = "20260101 08.00.00" });
+                }
+                role.TitleStateInfo.SetAllTitleData(titles);
                 WithoutErrors(() =>
                 {
                     UIManager.Instance.ShowWindowByName("PlayerTitle");
@@ -118,13 +134,9 @@ namespace MitaTec.Tests
                 Assert.Equal(new[] { "Newcomer", "Adventurer", "Champion" }, System.Array.ConvertAll(cells, c => c.lblTitleName.text));
                 Assert.Equal(2, window.GetCurrentSelectTitle());
                 Assert.Equal("Adventurer", window.lblTitleName.text);
-            }
-            finally
-            {
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
-            }
+            });
         }
+
         /// <summary>
         /// Partners (Data/Resources/UI/Partner.prefab), opened as the city's partner button does: the portraits
         /// show the role's partners, the first shown in the detail with the equipment of its level's row for the
@@ -133,13 +145,11 @@ namespace MitaTec.Tests
         [Fact]
         public void ThePartnerWindowListsTheRolesPartnersAndShowsTheChosenOne()
         {
-            EngineLoop.Reset();
             RoleInfo role = new RoleInfo();
-            TestData.StartWorld(role);
-            role.PartnerStateInfo.AddPartner(1, 1, 1);
-            role.PartnerStateInfo.AddPartner(2, 1, 2);
-            try
+            WithRole(role, () =>
             {
+                role.PartnerStateInfo.AddPartner(1, 1, 1);
+                role.PartnerStateInfo.AddPartner(2, 1, 2);
                 WithoutErrors(() =>
                 {
                     UIManager.Instance.ToggleWindowVisible("Partner");
@@ -158,13 +168,9 @@ namespace MitaTec.Tests
                 Assert.Equal(4, info.GetComponentsInChildren<UIPartnerEquipSlot>().Length);
                 Assert.True(portraits[1].goSelectedFlag.activeSelf);
                 Assert.False(portraits[0].goSelectedFlag.activeSelf);
-            }
-            finally
-            {
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
-            }
+            });
         }
+
         /// <summary>
         /// The marketplace (Data/Resources/UI/SaleBuy.prefab), opened by name as the city's sale button does,
         /// shows its buy tab: the catalog from Config/SaleBuyCatalog.bin with its top entries shown and the
@@ -173,9 +179,7 @@ namespace MitaTec.Tests
         [Fact]
         public void TheMarketplaceOpensOnItsBuyTabWithTheCatalogFromTheTable()
         {
-            EngineLoop.Reset();
-            TestData.StartWorld(new RoleInfo());
-            try
+            WithRole(new RoleInfo(), () =>
             {
                 WithoutErrors(() =>
                 {
@@ -195,13 +199,9 @@ namespace MitaTec.Tests
                 });
                 Assert.True(window.uiSalePanel.gameObject.activeInHierarchy);
                 Assert.False(window.uiBuyPanel.gameObject.activeInHierarchy);
-            }
-            finally
-            {
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
-            }
+            });
         }
+
         /// <summary>
         /// Another player's profile (Data/Resources/UI/PlayerInfoView.prefab): in the city, the lobby's player
         /// detail (SyncPlayerDetail) reaches the lobby client as a frame off the socket does; the profile window

@@ -7,7 +7,7 @@ using UnityEngine;
 /// <summary>
 /// 界面管理：窗口按名字打开、关闭。窗口的预制件在资源目录的 UI/&lt;窗口名&gt;（UiConfig 表只有编号、窗口名和
 /// 返回键是否关闭），第一次打开时挂到界面相机下并留着，之后只切换显隐。卸载全部窗口前发布 ge_ui_unsubscribe，
-/// 各界面借此退订事件。场景就绪时按 WindowInfo 表加载该场景的窗口。
+/// 各界面借此退订事件。场景就绪时按 WindowInfo 表加载该场景的窗口，换了场景则先卸掉上一个场景的窗口。
 /// </summary>
 public class UIManager
 {
@@ -32,18 +32,37 @@ public class UIManager
     private List<string> m_HiddenByAll = new List<string>();
     private List<WindowInfo> m_WindowInfos = null;
     private int m_LoadingSceneId = 0;
+    // 已加载的窗口属于哪个场景
+    private int m_WindowsSceneId = 0;
 
     /// <summary>
-    /// 订阅逻辑层的场景事件：记下正在加载的场景，场景就绪时加载该场景的窗口。
+    /// 订阅逻辑层的场景事件：记下正在加载的场景，场景就绪时加载该场景的窗口。主城（纯客户端场景）就绪时有
+    /// Type_SceneIsReady；副本等场景没有，逻辑层开始场景加载后的设置时发的 Type_SceneTerminate（带场景号）即就绪。
     /// </summary>
     public void Init()
     {
         LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, sceneId => m_LoadingSceneId = sceneId);
         LogicForGfxThread.EventForGfx.Subscribe(Gfx_LogicToGfx_Event.Type_SceneIsReady, GfxForLogicThread.ModuleType_Unique, LoadSceneWindows);
+        LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneTerminate, GfxForLogicThread.ModuleType_Unique, OnSceneTerminate);
+    }
+
+    private void OnSceneTerminate(int sceneId)
+    {
+        if (sceneId != m_WindowsSceneId)
+        {
+            m_LoadingSceneId = sceneId;
+            LoadSceneWindows();
+        }
     }
 
     private void LoadSceneWindows()
     {
+        // 离开了上一个场景：先卸掉它的窗口
+        if (m_LoadingSceneId != m_WindowsSceneId)
+        {
+            UnLoadAllWindow();
+            m_WindowsSceneId = m_LoadingSceneId;
+        }
         if (null == m_WindowInfos)
         {
             m_WindowInfos = new List<WindowInfo>();

@@ -132,6 +132,8 @@ namespace MitaTec.Tests
         public void WindowOpenedByNameCountsDownWhenTheLogicSaysThePlayerDied()
         {
             EngineLoop.Reset();
+            // Scene events that other tests left queued first (a scene change unloads the windows).
+            GfxForLogicThread.TickGfx();
             // The window's prefab is Data/Resources/UI/MpvpDeadWait.prefab: its screen and two labels.
             GameObject window = UIManager.Instance.LoadWindowByName("MpvpDeadWait", null);
             Assert.NotNull(window);

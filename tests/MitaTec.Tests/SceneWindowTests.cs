@@ -27,7 +27,8 @@ namespace MitaTec.Tests
                 // With its windows in, the scene counts as entered on the logic side.
                 LogicForGfxThread.TickLogic();
                 Assert.True(world.GetRunningSceneLogicData().IsSuccessEnter());
-                GameObject tip = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("Entrance-Bag/Entrance-New").gameObject;
+                Assert.True(RunUntilEntered(world));
+                GameObject tip = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/Entrance-Bag/Entrance-New").gameObject;
                 Assert.False(tip.activeSelf);
 
                 while (!role.IsBagFull())
@@ -42,6 +43,119 @@ namespace MitaTec.Tests
                 UIManager.Instance.UnLoadAllWindow();
                 LobbyClient.Instance.CurrentRole = null;
             }
+        }
+
+        /// <summary>
+        /// At role level 1 a city button whose LevelLock row is open opens its window with its class
+        /// (Entrance-Recharge: Recharge); one whose row is above the role's level (Entrance-Partner, 5)
+        /// shows its lock and the lock tip instead; a window with no prefab (Mail) opens nothing.
+        /// </summary>
+        [Fact]
+        public void ACityButtonOpensItsWindowAndALockedOneShowsItsTip()
+        {
+            EngineLoop.Reset();
+            WorldSystem world = TestData.StartWorld(new RoleInfo());
+            UIManager.Instance.Init();
+            string tip = null;
+            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (msg, pos, offset) => tip = msg);
+            try
+            {
+                Assert.True(EnterScene(world, 1));
+                Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
+
+                UICamera.Notify(panel.Find("Entrance-Recharge").gameObject, "OnClick", null);
+                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+                Assert.NotNull(UIManager.Instance.GetWindowGoByName("Recharge").GetComponent<Recharge>());
+
+                Assert.True(panel.Find("Entrance-Partner/lock").gameObject.activeSelf);
+                UICamera.Notify(panel.Find("Entrance-Partner").gameObject, "OnClick", null);
+                Assert.Equal(string.Format(Dict.Get("StrDictionary_String_387"), 5), tip);
+                Assert.Null(UIManager.Instance.GetWindowGoByName("Partner"));
+
+                UICamera.Notify(panel.Find("Entrance-Mail").gameObject, "OnClick", null);
+                Assert.Null(UIManager.Instance.GetWindowGoByName("Mail"));
+            }
+            finally
+            {
+                LogicForGfxThread.EventForGfx.Unsubscribe(sub);
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        /// <summary>
+        /// The panel's open button runs MainCityBtnsPanel.openAndClose through the onClick list its
+        /// prefab wires, in the window's copy; a drag to the right closes the panel again.
+        /// </summary>
+        [Fact]
+        public void TheOpenButtonsPrefabWiredClickOpensThePanelInTheWindowsCopy()
+        {
+            EngineLoop.Reset();
+            WorldSystem world = TestData.StartWorld(new RoleInfo());
+            UIManager.Instance.Init();
+            try
+            {
+                Assert.True(EnterScene(world, 1));
+                MainCityBtnsPanel panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel").GetComponent<MainCityBtnsPanel>();
+
+                UICamera.Notify(panel.btnOpen, "OnClick", null);
+                Assert.True(panel.isOpen);
+                Assert.Equal("guanbi1", panel.bc1.spriteName);
+                UICamera.Notify(panel.btnOpen, "OnDrag", new Vector2(20, 0));
+                Assert.False(panel.isOpen);
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        /// <summary>
+        /// Leaving the city for a PvE scene unloads the city's windows (their screens unsubscribe through
+        /// ge_ui_unsubscribe) once the PvE scene is ready, and loads the PvE scene's rows of WindowInfo.
+        /// </summary>
+        [Fact]
+        public void LeavingTheCityForABattleUnloadsTheCityWindows()
+        {
+            EngineLoop.Reset();
+            WorldSystem world = TestData.StartWorld(new RoleInfo());
+            UIManager.Instance.Init();
+            try
+            {
+                Assert.True(EnterScene(world, 1));
+                Assert.True(UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"));
+                Assert.True(EnterScene(world, 1101));
+                Assert.Null(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"));
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        // Enters the scene as the start does: the logic's change, then world passes (at most one per 40 ms)
+        // with both sides ticked until the scene is entered and started (its after-load pass made the player).
+        private static bool EnterScene(WorldSystem world, int sceneId)
+        {
+            return world.ChangeScene(sceneId, true) && RunUntilEntered(world);
+        }
+
+        private static bool RunUntilEntered(WorldSystem world)
+        {
+            for (int i = 0; i < 100; ++i)
+            {
+                GfxForLogicThread.TickGfx();
+                LogicForGfxThread.TickLogic();
+                if (world.GetRunningSceneLogicData().IsSuccessEnter() && world.GetRunningSceneLogicData().FgAgwNjKkT())
+                {
+                    return true;
+                }
+                System.Threading.Thread.Sleep(45);
+                world.Update();
+            }
+            return false;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -9,8 +10,10 @@ namespace MitaTec.Host
 {
     // Plays Unity's part: sets the engine's paths, creates GfxGameRoot with the game's start component and runs frames
     // at 30 a second until the game quits or the frame count given on the command line runs out.
-    //   MitaTec.Host [frames] [--fast]
-    // --fast runs the frames without waiting for real time.
+    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] ...
+    // --fast runs the frames without waiting for real time. --at is the console user's input, before frame FRAME:
+    // a click sent (UICamera.Notify "OnClick") to the active object of that name or path (as GameObject.Find takes
+    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), or a key (a KeyCode name) held down for FRAMES frames.
     public static class Program
     {
         private const float c_FrameTime = 1f / 30f;
@@ -19,16 +22,17 @@ namespace MitaTec.Host
         {
             int maxFrames = -1;
             bool fast = false;
-            foreach (string a in args)
+            List<KeyValuePair<int, Action<int>>> script = new List<KeyValuePair<int, Action<int>>>();
+            for (int i = 0; i < args.Length; ++i)
             {
                 int n;
-                if (a == "--fast")
+                if (args[i] == "--fast")
                     fast = true;
-                else if (int.TryParse(a, out n))
+                else if (int.TryParse(args[i], out n))
                     maxFrames = n;
-                else
+                else if (args[i] != "--at" || i + 1 >= args.Length || !AddScripted(args[++i], script))
                 {
-                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast]");
+                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES]");
                     return 2;
                 }
             }
@@ -52,6 +56,11 @@ namespace MitaTec.Host
             int frame = 0;
             while (!EngineLoop.QuitRequested && (maxFrames < 0 || frame < maxFrames))
             {
+                foreach (KeyValuePair<int, Action<int>> step in script)
+                {
+                    if (step.Key == frame)
+                        step.Value(frame);
+                }
                 EngineLoop.RunFrame(c_FrameTime);
                 ++frame;
                 if (!fast)
@@ -66,6 +75,41 @@ namespace MitaTec.Host
             EngineLoop.Reset();
             Console.WriteLine("MitaTec.Host: {0} frames, exit", frame);
             return 0;
+        }
+
+        // One --at: FRAME:click:OBJECT or FRAME:key:KEYCODE:FRAMES.
+        private static bool AddScripted(string spec, List<KeyValuePair<int, Action<int>>> script)
+        {
+            string[] parts = spec.Split(':');
+            int at, frames;
+            KeyCode key;
+            if (parts.Length < 3 || !int.TryParse(parts[0], out at))
+                return false;
+            if (parts[1] == "click")
+            {
+                string name = string.Join(":", parts, 2, parts.Length - 2);
+                script.Add(new KeyValuePair<int, Action<int>>(at, frame =>
+                {
+                    GameObject go = GameObject.Find(name);
+                    Console.WriteLine("MitaTec.Host: frame {0}: click {1}{2}", frame, name, null == go ? ": no active object" : string.Empty);
+                    if (null != go)
+                        UICamera.Notify(go, "OnClick", null);
+                }));
+                return true;
+            }
+            if (parts[1] != "key" || parts.Length != 4 || !Enum.TryParse(parts[2], true, out key) || !int.TryParse(parts[3], out frames))
+                return false;
+            script.Add(new KeyValuePair<int, Action<int>>(at, frame =>
+            {
+                Console.WriteLine("MitaTec.Host: frame {0}: key {1} down", frame, key);
+                Input.SimulateKeyDown(key);
+            }));
+            script.Add(new KeyValuePair<int, Action<int>>(at + frames, frame =>
+            {
+                Console.WriteLine("MitaTec.Host: frame {0}: key {1} up", frame, key);
+                Input.SimulateKeyUp(key);
+            }));
+            return true;
         }
     }
 }

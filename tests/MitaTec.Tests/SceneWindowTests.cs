@@ -1,3 +1,4 @@
+using System;
 using MitaTec;
 using UnityEngine;
 using Xunit;
@@ -15,11 +16,8 @@ namespace MitaTec.Tests
         [Fact]
         public void TheCityScenesWindowOpensWhenTheSceneIsReadyAndItsScreenRuns()
         {
-            EngineLoop.Reset();
             RoleInfo role = new RoleInfo();
-            WorldSystem world = TestData.StartWorld(role);
-            UIManager.Instance.Init();
-            try
+            WithWorld(role, world =>
             {
                 Assert.True(world.ChangeScene(1, true));
                 GfxForLogicThread.TickGfx();
@@ -37,12 +35,7 @@ namespace MitaTec.Tests
                 }
                 UISystemTip.CheckBagFull(false);
                 Assert.True(tip.activeSelf);
-            }
-            finally
-            {
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
-            }
+            });
         }
 
         /// <summary>
@@ -53,33 +46,31 @@ namespace MitaTec.Tests
         [Fact]
         public void ACityButtonOpensItsWindowAndALockedOneShowsItsTip()
         {
-            EngineLoop.Reset();
-            WorldSystem world = TestData.StartWorld(new RoleInfo());
-            UIManager.Instance.Init();
             string tip = null;
             object sub = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (msg, pos, offset) => tip = msg);
             try
             {
-                Assert.True(EnterScene(world, 1));
-                Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
+                WithWorld(new RoleInfo(), world =>
+                {
+                    Assert.True(EnterScene(world, 1));
+                    Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
 
-                UICamera.Notify(panel.Find("Entrance-Recharge").gameObject, "OnClick", null);
-                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
-                Assert.NotNull(UIManager.Instance.GetWindowGoByName("Recharge").GetComponent<Recharge>());
+                    UICamera.Notify(panel.Find("Entrance-Recharge").gameObject, "OnClick", null);
+                    Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+                    Assert.NotNull(UIManager.Instance.GetWindowGoByName("Recharge").GetComponent<Recharge>());
 
-                Assert.True(panel.Find("Entrance-Partner/lock").gameObject.activeSelf);
-                UICamera.Notify(panel.Find("Entrance-Partner").gameObject, "OnClick", null);
-                Assert.Equal(string.Format(Dict.Get("StrDictionary_String_387"), 5), tip);
-                Assert.Null(UIManager.Instance.GetWindowGoByName("Partner"));
+                    Assert.True(panel.Find("Entrance-Partner/lock").gameObject.activeSelf);
+                    UICamera.Notify(panel.Find("Entrance-Partner").gameObject, "OnClick", null);
+                    Assert.Equal(string.Format(Dict.Get("StrDictionary_String_387"), 5), tip);
+                    Assert.Null(UIManager.Instance.GetWindowGoByName("Partner"));
 
-                UICamera.Notify(panel.Find("Entrance-Mail").gameObject, "OnClick", null);
-                Assert.Null(UIManager.Instance.GetWindowGoByName("Mail"));
+                    UICamera.Notify(panel.Find("Entrance-Mail").gameObject, "OnClick", null);
+                    Assert.Null(UIManager.Instance.GetWindowGoByName("Mail"));
+                });
             }
             finally
             {
                 LogicForGfxThread.EventForGfx.Unsubscribe(sub);
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
             }
         }
 
@@ -90,10 +81,7 @@ namespace MitaTec.Tests
         [Fact]
         public void TheOpenButtonsPrefabWiredClickOpensThePanelInTheWindowsCopy()
         {
-            EngineLoop.Reset();
-            WorldSystem world = TestData.StartWorld(new RoleInfo());
-            UIManager.Instance.Init();
-            try
+            WithWorld(new RoleInfo(), world =>
             {
                 Assert.True(EnterScene(world, 1));
                 MainCityBtnsPanel panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel").GetComponent<MainCityBtnsPanel>();
@@ -103,12 +91,7 @@ namespace MitaTec.Tests
                 Assert.Equal("guanbi1", panel.bc1.spriteName);
                 UICamera.Notify(panel.btnOpen, "OnDrag", new Vector2(20, 0));
                 Assert.False(panel.isOpen);
-            }
-            finally
-            {
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
-            }
+            });
         }
 
         /// <summary>
@@ -118,15 +101,25 @@ namespace MitaTec.Tests
         [Fact]
         public void LeavingTheCityForABattleUnloadsTheCityWindows()
         {
-            EngineLoop.Reset();
-            WorldSystem world = TestData.StartWorld(new RoleInfo());
-            UIManager.Instance.Init();
-            try
+            WithWorld(new RoleInfo(), world =>
             {
                 Assert.True(EnterScene(world, 1));
                 Assert.True(UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"));
                 Assert.True(EnterScene(world, 1101));
                 Assert.Null(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"));
+            });
+        }
+
+        // The world as the start leaves it, with the role logged in and UIManager listening; the windows are
+        // unloaded after.
+        private static void WithWorld(RoleInfo role, Action<WorldSystem> body)
+        {
+            EngineLoop.Reset();
+            WorldSystem world = TestData.StartWorld(role);
+            UIManager.Instance.Init();
+            try
+            {
+                body(world);
             }
             finally
             {

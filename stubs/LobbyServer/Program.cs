@@ -24,6 +24,7 @@ namespace LobbyServer
             var server = new Server(port, citySceneId);
             server.Start();
             Console.WriteLine("lobby stand-in listening on ws://127.0.0.1:" + port + "/");
+            server.RoomPort = Server.RoomPortOption(args);
             var stop = new ManualResetEventSlim();
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             stop.Wait();

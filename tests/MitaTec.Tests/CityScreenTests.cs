@@ -14,21 +14,15 @@ namespace MitaTec.Tests
     public class CityScreenTests
     {
         /// <summary>
-        /// The world started with the role logged in, then the job; the windows unloaded and the role gone after.
+        /// In the city, a click on one of its buttons (MainCityBtnsPanel's panel/NAME), caught for errors.
         /// </summary>
-        private static void WithRole(RoleInfo role, System.Action job)
+        private static void ClickInCity(string button)
         {
-            EngineLoop.Reset();
-            TestData.StartWorld(role);
-            try
+            WithoutErrors(() =>
             {
-                job();
-            }
-            finally
-            {
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
-            }
+                UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+            });
         }
 
         /// <summary>
@@ -55,48 +49,46 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Settings (Data/Resources/UI/Setting.prefab): a click on the music toggle turns music off and keeps it in
-        /// the preferences; the next start reads it back, and the window opened again shows it off.
+        /// Settings (Data/Resources/UI/Setting.prefab), opened by the city's settings button: a click on the music
+        /// toggle turns music off and keeps it in the preferences; the next start reads it back, and the window
+        /// opened again shows it off.
         /// </summary>
         [Fact]
         public void ASettingToggledInTheSettingsWindowIsReadBackOnTheNextStart()
         {
-            EngineLoop.Reset();
             string dir = Path.Combine(Path.GetTempPath(), "mitatec-setting-" + System.Guid.NewGuid().ToString("N"));
             Application.persistentDataPath = dir;
             string dataPath = Application.dataPath;
             Application.dataPath = TestData.Folder();
-            HomePath.CurHomePath = TestData.Folder();
             GlobalVariables gv = GlobalVariables.Instance;
             try
             {
-                Assert.True(gv.IsMusicOpen);
-                WithoutErrors(() =>
+                SceneWindowTests.WithWorld(new RoleInfo(), world =>
                 {
+                    Assert.True(SceneWindowTests.EnterScene(world, 1));
+                    Assert.True(gv.IsMusicOpen);
+                    ClickInCity("Entrance-Setting");
+                    UISettings settings = UIManager.Instance.GetWindowGoByName("Setting").GetComponent<UISettings>();
+                    Assert.True(settings.tgMusic.value);
+
+                    UICamera.Notify(settings.tgMusic.gameObject, "OnClick", null);
+                    Assert.False(gv.IsMusicOpen);
+                    UIManager.Instance.UnLoadAllWindow();
+
+                    // The next start: the program's defaults, then GameLogic reads the preferences back.
+                    gv.IsMusicOpen = true;
+                    EngineLoop.Reset();
+                    GameObject root = new GameObject("GfxGameRoot");
+                    root.AddComponent<GameLogic>();
+                    EngineLoop.RunFrame(0.02f);
+                    Assert.False(gv.IsMusicOpen);
                     UIManager.Instance.ShowWindowByName("Setting");
                     EngineLoop.RunFrame(0.02f);
+                    Assert.False(UIManager.Instance.GetWindowGoByName("Setting").GetComponent<UISettings>().tgMusic.value);
                 });
-                UISettings settings = UIManager.Instance.GetWindowGoByName("Setting").GetComponent<UISettings>();
-                Assert.True(settings.tgMusic.value);
-
-                UICamera.Notify(settings.tgMusic.gameObject, "OnClick", null);
-                Assert.False(gv.IsMusicOpen);
-                UIManager.Instance.UnLoadAllWindow();
-
-                // The next start: the program's defaults, then GameLogic reads the preferences back.
-                gv.IsMusicOpen = true;
-                EngineLoop.Reset();
-                GameObject root = new GameObject("GfxGameRoot");
-                root.AddComponent<GameLogic>();
-                EngineLoop.RunFrame(0.02f);
-                Assert.False(gv.IsMusicOpen);
-                UIManager.Instance.ShowWindowByName("Setting");
-                EngineLoop.RunFrame(0.02f);
-                Assert.False(UIManager.Instance.GetWindowGoByName("Setting").GetComponent<UISettings>().tgMusic.value);
             }
             finally
             {
-                UIManager.Instance.UnLoadAllWindow();
                 PlayerPrefs.DeleteAll();
                 gv.IsMusicOpen = true;
                 Application.dataPath = dataPath;
@@ -107,6 +99,7 @@ namespace MitaTec.Tests
                 }
             }
         }
+
         /// <summary>
         /// Titles (Data/Resources/UI/PlayerTitle.prefab): the role's titles, as the lobby's title reply leaves
         /// them, listed as cells (UI/PlayerTitle/TitleItem) named from Config/TitleContentConfig.txt, the owned one
@@ -116,7 +109,7 @@ namespace MitaTec.Tests
         public void TheTitleWindowListsTheRolesTitlesFromTheTable()
         {
             RoleInfo role = new RoleInfo();
-            WithRole(role, () =>
+            SceneWindowTests.WithWorld(role, world =>
             {
                 var titles = new List<SyleDor.TitleInfo>();
                 for (int id = 1; id <= 3; ++id)
@@ -138,7 +131,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Partners (Data/Resources/UI/Partner.prefab), opened as the city's partner button does: the portraits
+        /// Partners (Data/Resources/UI/Partner.prefab), opened by the city's partner button (level 5): the portraits
         /// show the role's partners, the first shown in the detail with the equipment of its level's row for the
         /// role's hero; a click on the second portrait shows that one.
         /// </summary>
@@ -146,15 +139,13 @@ namespace MitaTec.Tests
         public void ThePartnerWindowListsTheRolesPartnersAndShowsTheChosenOne()
         {
             RoleInfo role = new RoleInfo();
-            WithRole(role, () =>
+            role.Level = 5;
+            SceneWindowTests.WithWorld(role, world =>
             {
                 role.PartnerStateInfo.AddPartner(1, 1, 1);
                 role.PartnerStateInfo.AddPartner(2, 1, 2);
-                WithoutErrors(() =>
-                {
-                    UIManager.Instance.ToggleWindowVisible("Partner");
-                    EngineLoop.RunFrame(0.02f);
-                });
+                Assert.True(SceneWindowTests.EnterScene(world, 1));
+                ClickInCity("Entrance-Partner");
                 GameObject window = UIManager.Instance.GetWindowGoByName("Partner");
                 UIPartnerPortrait[] portraits = window.GetComponentsInChildren<UIPartnerPortrait>();
                 Assert.Equal(new[] { 1, 2, -1, -1 }, System.Array.ConvertAll(portraits, p => p.GetPartnerId()));
@@ -172,20 +163,19 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// The marketplace (Data/Resources/UI/SaleBuy.prefab), opened by name as the city's sale button does,
+        /// The marketplace (Data/Resources/UI/SaleBuy.prefab), opened by the city's sale button (level 22),
         /// shows its buy tab: the catalog from Config/SaleBuyCatalog.bin with its top entries shown and the
         /// children folded; the sale tab's click shows the sale panel instead.
         /// </summary>
         [Fact]
         public void TheMarketplaceOpensOnItsBuyTabWithTheCatalogFromTheTable()
         {
-            WithRole(new RoleInfo(), () =>
+            RoleInfo role = new RoleInfo();
+            role.Level = 22;
+            SceneWindowTests.WithWorld(role, world =>
             {
-                WithoutErrors(() =>
-                {
-                    UIManager.Instance.ShowWindowByName("SaleBuy");
-                    EngineLoop.RunFrame(0.02f);
-                });
+                Assert.True(SceneWindowTests.EnterScene(world, 1));
+                ClickInCity("Entrance-Sale");
                 UISaleBuyPanel window = UIManager.Instance.GetWindowGoByName("SaleBuy").GetComponent<UISaleBuyPanel>();
                 Assert.True(window.uiBuyPanel.gameObject.activeInHierarchy);
                 Assert.False(window.uiSalePanel.gameObject.activeInHierarchy);

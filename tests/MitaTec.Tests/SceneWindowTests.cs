@@ -112,7 +112,7 @@ namespace MitaTec.Tests
 
         // The world as the start leaves it, with the role logged in and UIManager listening; the windows are
         // unloaded after.
-        private static void WithWorld(RoleInfo role, Action<WorldSystem> body)
+        internal static void WithWorld(RoleInfo role, Action<WorldSystem> body)
         {
             EngineLoop.Reset();
             WorldSystem world = TestData.StartWorld(role);
@@ -130,7 +130,7 @@ namespace MitaTec.Tests
 
         // Enters the scene as the start does: the logic's change, then world passes (at most one per 40 ms)
         // with both sides ticked until the scene is entered and started (its after-load pass made the player).
-        private static bool EnterScene(WorldSystem world, int sceneId)
+        internal static bool EnterScene(WorldSystem world, int sceneId)
         {
             return world.ChangeScene(sceneId, true) && RunUntilEntered(world);
         }

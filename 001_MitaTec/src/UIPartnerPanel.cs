@@ -64,11 +64,6 @@ public class UIPartnerPanel : UIBase
         }
     }
 
-    internal int GetCurPartnerId()
-    {
-        return m_CurPartnerId;
-    }
-
     public void OnCloseButtonClick()
     {
         UIManager.Instance.HideWindowByName("Partner");

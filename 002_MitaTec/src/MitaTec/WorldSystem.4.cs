@@ -176,6 +176,7 @@ namespace MitaTec
                 WeeklyLoginConfigProvider.Instance.LoadForClient();
                 OnlineDurationRewardConfigProvider.Instance.LoadForClient();
                 PaymentConfigProvider.Instance.LoadForClient();
+                PaymentRebateConfigProvider.Instance.LoadForClient();
                 GrowthFundConfigProvider.Instance.LoadForClient();
                 ChapterStarsAwardProvider.Instance.LoadForClient();
                 FirstPayRewardConfigProvider.Instance.LoadForClient();

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// 物品图标：按物品表把图标、品质框、数量放到一个图标对象上；品质的颜色。
-/// 图标对象里第一个 UITexture 是图标，自身的 UISprite 是品质框，第一个 UILabel 是数量。
+/// 图标对象里第一个 UITexture 是图标，自身的 UISprite 是品质框，第一个 UILabel 是数量（装备提示上是名字）。
 /// </summary>
 public class DFMItemIconUtils
 {
@@ -91,7 +91,8 @@ public class DFMItemIconUtils
         UILabel numLabel = go.GetComponentInChildren<UILabel>();
         if (null != numLabel)
         {
-            numLabel.text = num >= 0 ? num.ToString() : string.Empty;
+            // 装备提示的第一个标签是名字（ItemPropertyInfo.UpdateTop 随后在名字后接强化等级）
+            numLabel.text = ItemIconType.Equip_Property == type ? GetStrByColor(config.m_PropertyRank, Dict.Get(config.m_ItemName)) : (num >= 0 ? num.ToString() : string.Empty);
         }
     }
 

@@ -36,5 +36,7 @@ namespace LobbyServer
         // them, whatever the client's getter gives for them.
         public const string TimeFormat = "#4332";
         public const string StartTimeFormat = "#14572";
+        // the create time of RoleEnterResult's items
+        public const string ItemTimeFormat = "#3310";
     }
 }

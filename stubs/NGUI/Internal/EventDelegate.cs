@@ -4,12 +4,13 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
 
-    private MonoBehaviour mTarget;
-    private string mMethodName;
+    [SerializeField] private MonoBehaviour mTarget;
+    [SerializeField] private string mMethodName;
     private Callback mCachedCallback;
 
     public bool oneShot = false;

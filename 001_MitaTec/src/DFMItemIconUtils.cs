@@ -89,7 +89,8 @@ public class DFMItemIconUtils
             frame.spriteName = SetPropertyRankFrame(config, frameType);
         }
         UILabel numLabel = go.GetComponentInChildren<UILabel>();
-        if (null != numLabel)
+        // 装备栏自己显示等级，不写数量
+        if (null != numLabel && ItemIconType.Equip_slot != type)
         {
             // 装备提示的第一个标签是名字（ItemPropertyInfo.UpdateTop 随后在名字后接强化等级）
             numLabel.text = ItemIconType.Equip_Property == type ? GetStrByColor(config.m_PropertyRank, Dict.Get(config.m_ItemName)) : (num >= 0 ? num.ToString() : string.Empty);

@@ -61,6 +61,82 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// The equipment-develop window (opened as the city's Entrance-EquipDevelop does) selects the worn weapon:
+        /// its level-up panel shows the level, the next level's attributes and the part's cost from
+        /// ItemAddupCfg.dba; the star tab shows the next star's costs from equipmentupgradestarconfig.
+        /// </summary>
+        [Fact]
+        public void EquipmentDevelopShowsTheWornPiecesNextLevelAndItsCost()
+        {
+            RoleInfo role = StartWithRole();
+            role.SetEquip(0, new ItemDataInfo(0) { ItemId = 1001, Level = 3, ItemNum = 1 });
+            try
+            {
+                UIManager.Instance.ToggleWindowVisible("EquipmentDevelop");
+                EngineLoop.RunFrame(0.02f);
+                GameObject window = UIManager.Instance.GetWindowGoByName("EquipmentDevelop");
+                UIEquipmentLevelUp levelUp = window.GetComponentInChildren<UIEquipmentLevelUp>();
+                Assert.Equal("Lv.3", levelUp.lblItemLevel.text);
+                Assert.Equal("Bronze Blade", levelUp.lblItemName.text);
+                // part 0 at level 3: 3 x 100
+                Assert.Equal("300", levelUp.lblCost.text);
+                Assert.NotEqual(string.Empty, levelUp.lblNextLevelProperty.text);
+                Assert.NotEqual(levelUp.lblCurLevelProperty.text, levelUp.lblNextLevelProperty.text);
+                Assert.Equal("Lv.3", window.transform.Find("Equips/Slot0/Level/Label").GetComponent<UILabel>().text);
+
+                UICamera.Notify(window.transform.Find("Tabs/StarsBtn").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(window.transform.Find("StarsPanel").gameObject.activeSelf);
+                Assert.False(levelUp.gameObject.activeSelf);
+                // star 0 to 1: one refine stone (60001) and 100 gold (101)
+                UICostItemSlot[] costs = window.transform.Find("StarsPanel/CostTable").GetComponentsInChildren<UICostItemSlot>();
+                Assert.Equal(2, costs.Length);
+                Assert.EndsWith("/1", costs[0].lblItemNum.text);
+                Assert.EndsWith("/100", costs[1].lblItemNum.text);
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
+        private static List<string> s_Logs;
+        private static LogSystemOutputDelegation s_OldOutput;
+
+        // The world started with a new role (level 10, 1000 gold, every equipment slot empty), the log taken.
+        private static RoleInfo StartWithRole()
+        {
+            EngineLoop.Reset();
+            RoleInfo role = new RoleInfo();
+            TestData.StartWorld(role);
+            role.Level = 10;
+            role.Money = 1000;
+            for (int i = 0; i < RoleInfo.c_MaxEquipmentNum; ++i)
+            {
+                role.SetEquip(i, new ItemDataInfo(0));
+            }
+            s_Logs = new List<string>();
+            s_OldOutput = LogSystem.OnOutput;
+            LogSystem.OnOutput = (type, msg) => { lock (s_Logs) s_Logs.Add(msg); };
+            return role;
+        }
+
+        private static void AssertNoErrors()
+        {
+            lock (s_Logs)
+                Assert.DoesNotContain(s_Logs, l => l.Contains("[Error]") || l.Contains("Exception"));
+        }
+
+        private static void EndWithRole()
+        {
+            LogSystem.OnOutput = s_OldOutput;
+            UIManager.Instance.UnLoadAllWindow();
+            LobbyClient.Instance.CurrentRole = null;
+            EngineLoop.Reset();
+        }
+
         // The shown bag cells that hold an item, in grid order.
         private static List<UIBagItemCell> FilledCells(GameObject bag)
         {

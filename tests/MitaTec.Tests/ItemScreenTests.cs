@@ -102,6 +102,48 @@ namespace MitaTec.Tests
             }
         }
 
+        /// <summary>
+        /// The gem window (opened as the city's Entrance-gemstone does) shows the twelve equipment slots with the
+        /// worn weapon selected, its five sockets locked (the unlock levels are in the hidden PlayerConstant table),
+        /// and the bag's gems as cells with their counts; a gem's click opens GemsTips with its attribute line and
+        /// the inlay button, since the gem fits the weapon's part.
+        /// </summary>
+        [Fact]
+        public void GemsShowsTheSocketsAndTheBagsGems()
+        {
+            RoleInfo role = StartWithRole();
+            role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 1002, ItemNum = 1 });
+            try
+            {
+                UIManager.Instance.ShowWindowByName("Gems");
+                EngineLoop.RunFrame(0.02f);
+                GameObject window = UIManager.Instance.GetWindowGoByName("Gems");
+                Assert.True(window.transform.Find("Equips/Slot0/Chose").gameObject.activeSelf);
+                foreach (GemsOperationSlot socket in window.GetComponentsInChildren<GemsOperationSlot>())
+                {
+                    Assert.True(socket.m_lock.activeSelf);
+                }
+                GemsItem gem = Assert.Single(window.GetComponentsInChildren<GemsItem>());
+                Assert.Equal(40001, gem.m_info.ItemId);
+                Assert.Equal("3", gem.GetComponentInChildren<UILabel>().text);
+
+                UICamera.Notify(gem.gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GemsTipsPanel tip = UIManager.Instance.GetWindowGoByName("GemsTips").GetComponent<GemsTipsPanel>();
+                Assert.True(tip.gameObject.activeSelf);
+                Assert.Equal(GemsTipsType.T_Equip, tip.m_tipsType);
+                // 40001 adds attack only: one line
+                Assert.Equal("Str_Id_3419\n", tip.m_addAbstract.text);
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
         private static List<string> s_Logs;
         private static LogSystemOutputDelegation s_OldOutput;
 
@@ -131,6 +173,7 @@ namespace MitaTec.Tests
 
         private static void EndWithRole()
         {
+            foreach (string l in s_Logs) Console.WriteLine("LOG " + l);
             LogSystem.OnOutput = s_OldOutput;
             UIManager.Instance.UnLoadAllWindow();
             LobbyClient.Instance.CurrentRole = null;

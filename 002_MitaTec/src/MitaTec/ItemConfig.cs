@@ -45,6 +45,8 @@ namespace MitaTec
         public int m_DamageType = 0;
         public int m_TalentType = 0;
         public int m_ExperienceProvide = 0;
+        // 空格子读成空表：界面不判空直接读这几列的 Count
+        private static readonly int[] s_NoIds = new int[0];
         public List<int> m_CompoundItemId;
         public List<int> m_GemType;
         public int m_GemGroup = 0;
@@ -126,10 +128,10 @@ namespace MitaTec
             m_DamageType = DBCUtil.ExtractNumeric<int>(node, "DamageType", 0);
             m_TalentType = DBCUtil.ExtractNumeric<int>(node, "TalentType", 0);
             m_ExperienceProvide = DBCUtil.ExtractNumeric<int>(node, "ExperienceProvide", 0);
-            m_CompoundItemId = DBCUtil.ExtractNumericList<int>(node, "CompoundItemId", null);
-            m_GemType = DBCUtil.ExtractNumericList<int>(node, "GemType", null);
+            m_CompoundItemId = DBCUtil.ExtractNumericList<int>(node, "CompoundItemId", s_NoIds);
+            m_GemType = DBCUtil.ExtractNumericList<int>(node, "GemType", s_NoIds);
             m_GemGroup = DBCUtil.ExtractNumeric<int>(node, "GemGroup", 0);
-            m_MagicType = DBCUtil.ExtractNumericList<int>(node, "MagicType", null);
+            m_MagicType = DBCUtil.ExtractNumericList<int>(node, "MagicType", s_NoIds);
             m_MagicAttr = DBCUtil.ExtractString(node, "MagicAttr", "");
             m_MagicScore = DBCUtil.ExtractNumeric<int>(node, "MagicScore", 0);
             m_AddHpMax = DBCUtil.ExtractNumeric<int>(node, "AddHpMax", 0);
@@ -201,10 +203,10 @@ namespace MitaTec
             m_DamageType = DBCUtil.ExtractInt(table, record.DamageTypeValue, 0);
             m_TalentType = DBCUtil.ExtractInt(table, record.TalentTypeValue, 0);
             m_ExperienceProvide = DBCUtil.ExtractInt(table, record.ExperienceProvideValue, 0);
-            m_CompoundItemId = DBCUtil.ExtractIntList(table, record.CompoundItemIdValue, null);
-            m_GemType = DBCUtil.ExtractIntList(table, record.GemTypeValue, null);
+            m_CompoundItemId = DBCUtil.ExtractIntList(table, record.CompoundItemIdValue, s_NoIds);
+            m_GemType = DBCUtil.ExtractIntList(table, record.GemTypeValue, s_NoIds);
             m_GemGroup = DBCUtil.ExtractInt(table, record.GemGroupValue, 0);
-            m_MagicType = DBCUtil.ExtractIntList(table, record.MagicTypeValue, null);
+            m_MagicType = DBCUtil.ExtractIntList(table, record.MagicTypeValue, s_NoIds);
             m_MagicAttr = DBCUtil.ExtractString(table, record.MagicAttrValue, "");
             m_MagicScore = DBCUtil.ExtractInt(table, record.MagicScoreValue, 0);
             m_AddHpMax = DBCUtil.ExtractInt(table, record.AddHpMaxValue, 0);

@@ -144,6 +144,49 @@ namespace MitaTec.Tests
             }
         }
 
+        /// <summary>
+        /// Synthesis (opened as the city's Entrance-Hecheng does): the gem tab lists the bag's rubies; the cell's
+        /// tip puts them into the first synthesis slot, the recipe of Data/data/Config/ItemCombineConfig (three
+        /// rubies) enables the buttons, and the preview lists the recipe's result, the fine ruby.
+        /// </summary>
+        [Fact]
+        public void SynthesisShowsARecipeFromTheCombineTable()
+        {
+            RoleInfo role = StartWithRole();
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3, IsCanTrade = true });
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 60001, ItemNum = 1, IsCanTrade = true });
+            try
+            {
+                UIManager.Instance.ShowWindowByName("SuperCompound");
+                EngineLoop.RunFrame(0.02f);
+                GameObject window = UIManager.Instance.GetWindowGoByName("SuperCompound");
+                UICamera.Notify(window.transform.Find("Tabs/03fushi").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                SuperCompoundCell cell = Assert.Single(window.GetComponentsInChildren<SuperCompoundCell>());
+                Assert.Equal(40001, cell.m_info.ItemId);
+
+                UICamera.Notify(cell.gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GameObject tip = UIManager.Instance.GetWindowGoByName("ItemProperty");
+                UICamera.Notify(tip.transform.Find("OperationBtn").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(40001, window.transform.Find("LeftArea/Cell0").GetComponent<SuperCompoundLeftCell>().m_info.ItemId);
+                Assert.True(window.GetComponent<SuperCompoundPanel>().m_compoundBtn.enabled);
+
+                UICamera.Notify(window.transform.Find("BtnPreview").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GameObject preview = UIManager.Instance.GetWindowGoByName("SuperCompoundPre");
+                SuperCompoundPreViewCell result = Assert.Single(preview.GetComponentsInChildren<SuperCompoundPreViewCell>());
+                Assert.Equal(40002, result.m_ic.m_ItemId);
+                AssertNoErrors();
+            }
+            finally
+            {
+                Array.Clear(SuperCompoundLeftArea.m_items, 0, SuperCompoundLeftArea.m_items.Length);
+                EndWithRole();
+            }
+        }
+
         private static List<string> s_Logs;
         private static LogSystemOutputDelegation s_OldOutput;
 

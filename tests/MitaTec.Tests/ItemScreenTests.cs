@@ -187,6 +187,80 @@ namespace MitaTec.Tests
             }
         }
 
+        /// <summary>
+        /// The talent-card window (opened as the city's Entrance-TalentCard does) shows the role's equipped card
+        /// in its slot and in the info panel, and lists the bag's cards as cells (UI/TalentCard/TalentCardCombinItem),
+        /// the red dot on the card whose stack is enough for its compound (ItemCompoundConfig: three make the next
+        /// card); a click on the bag card shows it in the info panel.
+        /// </summary>
+        [Fact]
+        public void TalentCardListsTheRolesCards()
+        {
+            RoleInfo role = StartWithRole();
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 20001, ItemNum = 3, Level = 1 });
+            role.TalentManager.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 20002, ItemNum = 1, Level = 2 });
+            try
+            {
+                UIManager.Instance.ShowWindowByName("TalentCard");
+                EngineLoop.RunFrame(0.02f);
+                GameObject window = UIManager.Instance.GetWindowGoByName("TalentCard");
+                Assert.Equal(20002, window.transform.Find("Cards/Card1").GetComponent<TalentItem>().m_card.Item.ItemId);
+                TalentCardInfoCombin info = window.GetComponentInChildren<TalentCardInfoCombin>();
+                Assert.Equal("Gold Card", info.m_name.text);
+                TalentCombinItem bagCard = Assert.Single(window.GetComponentsInChildren<TalentCombinItem>());
+                Assert.Equal(20001, bagCard.m_cardCombin.m_card.Item.ItemId);
+                Assert.True(bagCard.pointing.activeSelf);
+
+                UICamera.Notify(bagCard.gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal("Red Gem", info.m_name.text);
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// The friend window (opened as the city's Entrance-Friend does) shows its friend tab; the blacklist and
+        /// invitation tabs switch their panels and highlights, and the invitation panel lists the inviter rewards
+        /// of InviteRewardConfigClient (reward type 2) as UI/Friend/AwardItem cells.
+        /// </summary>
+        [Fact]
+        public void FriendShowsItsTabs()
+        {
+            StartWithRole();
+            try
+            {
+                UIManager.Instance.ShowWindowByName("Friend");
+                EngineLoop.RunFrame(0.02f);
+                GameObject window = UIManager.Instance.GetWindowGoByName("Friend");
+                FriendTab tabs = window.GetComponent<FriendTab>();
+                Assert.True(tabs.spPaneltArr[0].activeSelf);
+                Assert.False(tabs.spPaneltArr[1].activeSelf);
+                Assert.False(tabs.spPaneltArr[2].activeSelf);
+
+                UICamera.Notify(window.transform.Find("Tabs/Shield").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(tabs.spPaneltArr[1].activeSelf);
+                Assert.False(tabs.spPaneltArr[0].activeSelf);
+                Assert.Equal("biao-qian-an-niu2", tabs.spSelectArr[1].spriteName);
+                Assert.Equal("biao-qian-an-niu1", tabs.spSelectArr[0].spriteName);
+
+                UICamera.Notify(window.transform.Find("Tabs/Invite").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(tabs.spPaneltArr[2].activeSelf);
+                InviteItem[] rewards = tabs.spPaneltArr[2].GetComponentsInChildren<InviteItem>();
+                Assert.Equal(new[] { 2, 3, 4 }, Array.ConvertAll(rewards, r => r.m_ConfigID));
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
         private static List<string> s_Logs;
         private static LogSystemOutputDelegation s_OldOutput;
 

@@ -261,6 +261,103 @@ namespace MitaTec.Tests
             }
         }
 
+        /// <summary>
+        /// Selling from the bag: the sell window starts at the whole stack, its total is the table's selling
+        /// price times the count, the count stays between 1 and the stack, and the sale leaves for the logic
+        /// as sell_item with the stack's guid and the count.
+        /// </summary>
+        [Fact]
+        public void BagSellCountStaysWithinTheStackAndTotalsThePrice()
+        {
+            RoleInfo role = StartWithRole();
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 7, ItemId = 40001, ItemNum = 3 });
+            var sold = new List<string>();
+            object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int>("sell_item", "itembag", (guid, num) => sold.Add(guid + "x" + num));
+            try
+            {
+                UIManager.Instance.ShowWindowByName("Bag");
+                EngineLoop.RunFrame(0.02f);
+                GameObject bag = UIManager.Instance.GetWindowGoByName("Bag");
+                UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                UICamera.Notify(Assert.Single(FilledCells(bag)).gameObject, "OnClick", null);
+                UICamera.Notify(bag.transform.Find("LeftTip/BtnSell").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GameObject sell = UIManager.Instance.GetWindowGoByName("BagItemSell");
+                UIBagItemSell panel = sell.GetComponent<UIBagItemSell>();
+                // 40001 sells at 50
+                Assert.Equal("3", panel.lblSellNum.text);
+                Assert.Equal("150", panel.lblTotalMoney.text);
+                foreach (string click in new[] { "BtnSub", "BtnSub", "BtnSub" })
+                {
+                    UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
+                }
+                Assert.Equal("1", panel.lblSellNum.text);
+                Assert.Equal("50", panel.lblTotalMoney.text);
+                foreach (string click in new[] { "BtnPlus", "BtnPlus", "BtnPlus" })
+                {
+                    UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
+                }
+                Assert.Equal("3", panel.lblSellNum.text);
+                UICamera.Notify(sell.transform.Find("BtnSub").gameObject, "OnClick", null);
+
+                UICamera.Notify(sell.transform.Find("BtnSell").gameObject, "OnClick", null);
+                LogicForGfxThread.TickLogic();
+                Assert.Equal(new[] { "7x2" }, sold);
+                Assert.False(sell.activeSelf);
+                AssertNoErrors();
+            }
+            finally
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// A gem goes into the selected socket as an inlay_gem request (gem guid, equipment slot, socket) unless
+        /// another socket of that equipment holds a gem of the same group: then the screen tip refuses it and
+        /// nothing is sent.
+        /// </summary>
+        [Fact]
+        public void GemInlayIsRefusedWhenAnotherSocketHoldsTheSameGroup()
+        {
+            RoleInfo role = StartWithRole();
+            role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
+            var sent = new List<string>();
+            var tips = new List<string>();
+            object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("inlay_gem", "lobby", (guid, equip, socket) => sent.Add(guid + ":" + equip + ":" + socket));
+            object tipHandle = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (text, pos, offset) => tips.Add(text));
+            try
+            {
+                UIManager.Instance.ShowWindowByName("Gems");
+                EngineLoop.RunFrame(0.02f);
+                GameObject window = UIManager.Instance.GetWindowGoByName("Gems");
+                GameObject gem = window.GetComponentInChildren<GemsItem>().gameObject;
+                UICamera.Notify(gem, "OnClick", null);
+                GameObject tip = UIManager.Instance.GetWindowGoByName("GemsTips");
+                UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
+                LogicForGfxThread.TickLogic();
+                Assert.Equal(new[] { "2:0:0" }, sent);
+                Assert.Empty(tips);
+
+                // a fine ruby (group 1, as the ruby) in socket 1 of the weapon
+                role.Gems[0].InlayGem(1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 40002, ItemNum = 1 });
+                UICamera.Notify(gem, "OnClick", null);
+                UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
+                LogicForGfxThread.TickLogic();
+                Assert.Single(sent);
+                Assert.Equal(new[] { "Str_Id_3461" }, tips);
+            }
+            finally
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                LogicForGfxThread.EventForGfx.Unsubscribe(tipHandle);
+                EndWithRole();
+            }
+        }
+
         private static List<string> s_Logs;
         private static LogSystemOutputDelegation s_OldOutput;
 
@@ -290,7 +387,6 @@ namespace MitaTec.Tests
 
         private static void EndWithRole()
         {
-            foreach (string l in s_Logs) Console.WriteLine("LOG " + l);
             LogSystem.OnOutput = s_OldOutput;
             UIManager.Instance.UnLoadAllWindow();
             LobbyClient.Instance.CurrentRole = null;

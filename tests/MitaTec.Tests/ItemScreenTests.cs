@@ -26,9 +26,7 @@ namespace MitaTec.Tests
                 LogSystem.OnOutput = (type, msg) => { lock (logs) logs.Add(msg); };
                 try
                 {
-                    UIManager.Instance.ShowWindowByName("Bag");
-                    EngineLoop.RunFrame(0.02f);
-                    GameObject bag = UIManager.Instance.GetWindowGoByName("Bag");
+                    GameObject bag = Open("Bag");
                     // the equipment tab: the weapon and the armour, sorted by id
                     List<UIBagItemCell> cells = FilledCells(bag);
                     Assert.Equal(2, cells.Count);
@@ -111,15 +109,11 @@ namespace MitaTec.Tests
         [Fact]
         public void GemsShowsTheSocketsAndTheBagsGems()
         {
-            RoleInfo role = StartWithRole();
-            role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
+            RoleInfo role = StartWithWeaponAndRubies();
             role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 1002, ItemNum = 1 });
             try
             {
-                UIManager.Instance.ShowWindowByName("Gems");
-                EngineLoop.RunFrame(0.02f);
-                GameObject window = UIManager.Instance.GetWindowGoByName("Gems");
+                GameObject window = Open("Gems");
                 Assert.True(window.transform.Find("Equips/Slot0/Chose").gameObject.activeSelf);
                 foreach (GemsOperationSlot socket in window.GetComponentsInChildren<GemsOperationSlot>())
                 {
@@ -157,9 +151,7 @@ namespace MitaTec.Tests
             role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 60001, ItemNum = 1, IsCanTrade = true });
             try
             {
-                UIManager.Instance.ShowWindowByName("SuperCompound");
-                EngineLoop.RunFrame(0.02f);
-                GameObject window = UIManager.Instance.GetWindowGoByName("SuperCompound");
+                GameObject window = Open("SuperCompound");
                 UICamera.Notify(window.transform.Find("Tabs/03fushi").gameObject, "OnClick", null);
                 EngineLoop.RunFrame(0.02f);
                 SuperCompoundCell cell = Assert.Single(window.GetComponentsInChildren<SuperCompoundCell>());
@@ -201,9 +193,7 @@ namespace MitaTec.Tests
             role.TalentManager.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 20002, ItemNum = 1, Level = 2 });
             try
             {
-                UIManager.Instance.ShowWindowByName("TalentCard");
-                EngineLoop.RunFrame(0.02f);
-                GameObject window = UIManager.Instance.GetWindowGoByName("TalentCard");
+                GameObject window = Open("TalentCard");
                 Assert.Equal(20002, window.transform.Find("Cards/Card1").GetComponent<TalentItem>().m_card.Item.ItemId);
                 TalentCardInfoCombin info = window.GetComponentInChildren<TalentCardInfoCombin>();
                 Assert.Equal("Gold Card", info.m_name.text);
@@ -233,9 +223,7 @@ namespace MitaTec.Tests
             StartWithRole();
             try
             {
-                UIManager.Instance.ShowWindowByName("Friend");
-                EngineLoop.RunFrame(0.02f);
-                GameObject window = UIManager.Instance.GetWindowGoByName("Friend");
+                GameObject window = Open("Friend");
                 FriendTab tabs = window.GetComponent<FriendTab>();
                 Assert.True(tabs.spPaneltArr[0].activeSelf);
                 Assert.False(tabs.spPaneltArr[1].activeSelf);
@@ -275,9 +263,7 @@ namespace MitaTec.Tests
             object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int>("sell_item", "itembag", (guid, num) => sold.Add(guid + "x" + num));
             try
             {
-                UIManager.Instance.ShowWindowByName("Bag");
-                EngineLoop.RunFrame(0.02f);
-                GameObject bag = UIManager.Instance.GetWindowGoByName("Bag");
+                GameObject bag = Open("Bag");
                 UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
                 EngineLoop.RunFrame(0.02f);
                 UICamera.Notify(Assert.Single(FilledCells(bag)).gameObject, "OnClick", null);
@@ -322,18 +308,14 @@ namespace MitaTec.Tests
         [Fact]
         public void GemInlayIsRefusedWhenAnotherSocketHoldsTheSameGroup()
         {
-            RoleInfo role = StartWithRole();
-            role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
+            RoleInfo role = StartWithWeaponAndRubies();
             var sent = new List<string>();
             var tips = new List<string>();
             object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("inlay_gem", "lobby", (guid, equip, socket) => sent.Add(guid + ":" + equip + ":" + socket));
             object tipHandle = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (text, pos, offset) => tips.Add(text));
             try
             {
-                UIManager.Instance.ShowWindowByName("Gems");
-                EngineLoop.RunFrame(0.02f);
-                GameObject window = UIManager.Instance.GetWindowGoByName("Gems");
+                GameObject window = Open("Gems");
                 GameObject gem = window.GetComponentInChildren<GemsItem>().gameObject;
                 UICamera.Notify(gem, "OnClick", null);
                 GameObject tip = UIManager.Instance.GetWindowGoByName("GemsTips");
@@ -377,6 +359,23 @@ namespace MitaTec.Tests
             s_OldOutput = LogSystem.OnOutput;
             LogSystem.OnOutput = (type, msg) => { lock (s_Logs) s_Logs.Add(msg); };
             return role;
+        }
+
+        // The weapon worn in slot 0 and three rubies in the bag.
+        private static RoleInfo StartWithWeaponAndRubies()
+        {
+            RoleInfo role = StartWithRole();
+            role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
+            return role;
+        }
+
+        // Opens the window by name, as its city button's handler does, and runs a frame.
+        private static GameObject Open(string window)
+        {
+            UIManager.Instance.ShowWindowByName(window);
+            EngineLoop.RunFrame(0.02f);
+            return UIManager.Instance.GetWindowGoByName(window);
         }
 
         private static void AssertNoErrors()

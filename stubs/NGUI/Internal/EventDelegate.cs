@@ -1,5 +1,6 @@
 // Stand-in for the NGUI plug-in (EventDelegate): a callback, or a method of a target named as in the
-// inspector, kept in the lists that buttons, toggles, inputs and tweens execute.
+// inspector, kept in the lists that buttons, toggles, inputs and tweens execute. Its target and method name are
+// serialized, so a list set in a prefab survives Instantiate and calls the copy's target.
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -11,7 +12,7 @@ public class EventDelegate
 
     [SerializeField] private MonoBehaviour mTarget;
     [SerializeField] private string mMethodName;
-    private Callback mCachedCallback;
+    [System.NonSerialized] private Callback mCachedCallback;
 
     public bool oneShot = false;
 

@@ -35,14 +35,12 @@ namespace MitaTec.Tests
                     // The local host player is user 1.
                     player = world.UserManager.GetUserInfo(1);
                     npc = world.NpcManager.GetNpcInfoByUnitId(2);
-                    if (null != npc && npc.GetMovementStateInfo().IsMoving)
+                    if (null != npc)
                     {
-                        // The map's wall stands at x 5..6 below z 9. What the engine side does: the
-                        // npc's object walks to the point it heads for.
-                        Vector3 to = npc.GetMovementStateInfo().TargetPosition;
-                        Assert.True(to.X < 5 || to.X > 6 || to.Z > 9);
-                        throughGap |= to.X > 5 && to.X < 6;
-                        npc.GetMovementStateInfo().SetPosition(to);
+                        // The map's wall stands at x 5..6 below z 9: the npc walks around it.
+                        Vector3 at = npc.GetMovementStateInfo().GetPosition3D();
+                        Assert.True(at.X < 5 || at.X > 6 || at.Z > 9);
+                        throughGap |= at.X > 5 && at.X < 6;
                     }
                 }
                 Assert.True(throughGap);

@@ -202,6 +202,7 @@ namespace MitaTec
                 _Tick();
                 TickCharacters();
                 TickStateMachine();
+                TickMovement();
                 TickActivityCircler();
                 TickWeekLimitActivityCircler();
                 TickTalentDungeon();

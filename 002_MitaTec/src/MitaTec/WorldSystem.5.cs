@@ -404,6 +404,67 @@ namespace MitaTec
             GvYu9rsn1Y.m_LastCheckPointTime = TimeSnapshot.DoCheckPoint();
         }
 
+        /// <summary>
+        /// Each moving character advances at its move speed for the time since the last pass:
+        /// toward its TargetPosition, where it stops, or along its move direction when it has
+        /// none (the player's keys and joystick). A step the spatial system says it can't pass
+        /// is not taken and marks the move as blocked.
+        /// </summary>
+        void TickMovement()
+        {
+            long now = TimeUtility.GetLocalMilliseconds();
+            float seconds = m_LastMoveTickTime > 0 ? (now - m_LastMoveTickTime) / 1000.0f : 0;
+            m_LastMoveTickTime = now;
+            for (LinkedListNode<UserInfo> current = m_UserMgr.Users.FirstValue; current != null; current = current.Next)
+            {
+                MoveCharacter(current.Value, seconds);
+            }
+            for (LinkedListNode<NpcInfo> current = m_NpcMgr.Npcs.FirstValue; current != null; current = current.Next)
+            {
+                MoveCharacter(current.Value, seconds);
+            }
+        }
+
+        void MoveCharacter(CharacterInfo obj, float seconds)
+        {
+            MovementStateInfo move = obj.GetMovementStateInfo();
+            float step = obj.GetActualProperty().MoveSpeed * seconds;
+            if (!move.IsMoving || obj.IsDead() || step <= 0)
+            {
+                return;
+            }
+            Vector3 pos = move.GetPosition3D();
+            Vector3 target = move.TargetPosition;
+            bool toTarget = !Geometry.IsSamePoint(target, Vector3.Zero);
+            bool arrived = false;
+            Vector3 next;
+            if (toTarget)
+            {
+                float dist = Geometry.Distance(pos, new Vector3(target.X, pos.Y, target.Z));
+                arrived = dist <= step;
+                float part = arrived ? 1 : step / dist;
+                next = new Vector3(pos.X + (target.X - pos.X) * part, pos.Y, pos.Z + (target.Z - pos.Z) * part);
+            }
+            else
+            {
+                float dir = move.GetMoveDir();
+                next = new Vector3(pos.X + step * (float)Math.Sin(dir), pos.Y, pos.Z + step * (float)Math.Cos(dir));
+            }
+            if (null != obj.SpatialSystem && !obj.SpatialSystem.CanPass(obj.SpaceObject, next))
+            {
+                move.IsMoveMeetObstacle = true;
+                return;
+            }
+            move.IsMoveMeetObstacle = false;
+            move.SetPosition(next);
+            if (arrived)
+            {
+                move.IsMoving = false;
+            }
+        }
+
+        private long m_LastMoveTickTime = 0;
+
         void TickRecover()
         {
             // Scene coefficients scale user recovery only. NPC recovery below uses the raw

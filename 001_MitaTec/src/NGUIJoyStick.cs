@@ -39,6 +39,8 @@ public class NGUIJoyStick : MonoBehaviour
                 return;
             }
             m_IsPressed = false;
+            // A zero target tells the player's control that the stick is released.
+            GfxForLogicThread.SetJoystickInfo(0, 0, 0, 0);
             if (null != OnJoystickMoveEnd)
             {
                 OnJoystickMoveEnd(m_Position);
@@ -54,10 +56,27 @@ public class NGUIJoyStick : MonoBehaviour
             return;
         }
         m_Position += delta;
+        SetJoystickInfo();
         if (null != OnJoystickMove)
         {
             OnJoystickMove(m_Position);
         }
+    }
+
+    /// <summary>
+    /// The stick's direction on the ground (up on the screen is 0, right is a quarter turn, as
+    /// the keys W and D) and a point one step that way from the player go to the logic.
+    /// </summary>
+    private void SetJoystickInfo()
+    {
+        if (m_Position == Vector2.zero)
+        {
+            return;
+        }
+        float dir = Mathf.Atan2(m_Position.x, m_Position.y);
+        GameObject player = LogicForGfxThread.PlayerSelf;
+        Vector3 from = null != player ? player.transform.position : Vector3.zero;
+        GfxForLogicThread.SetJoystickInfo(dir, from.x + Mathf.Sin(dir), from.y, from.z + Mathf.Cos(dir));
     }
 
     private Vector2 m_Position = Vector2.zero;

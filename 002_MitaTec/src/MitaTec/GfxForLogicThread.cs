@@ -63,6 +63,7 @@ namespace MitaTec
         public static int TickGfx()
         {
             UpdateGfxTime();
+            HandleInput();
             return s_GfxActions.HandleActions(c_MaxActionsPerTick);
         }
 
@@ -171,6 +172,34 @@ namespace MitaTec
             s_MouseY = y;
         }
 
+        /// <summary>
+        /// 表现层每帧采集引擎的按键：逻辑层登记过的按键（按下状态或处理函数）按下或抬起时经FireKeyboardEvent报告。
+        /// 按键码与引擎的按键码相同。
+        /// </summary>
+        private static void HandleInput()
+        {
+            List<int> codes;
+            lock (s_InputLock) {
+                codes = new List<int>(s_KeyPressed.Keys);
+                foreach (int code in s_KeyboardHandlers.Keys) {
+                    if (!s_KeyPressed.ContainsKey(code)) {
+                        codes.Add(code);
+                    }
+                }
+            }
+            foreach (int code in codes) {
+                bool held = UnityEngine.Input.GetKey((UnityEngine.KeyCode)code);
+                if (held != s_EngineKeysHeld.Contains(code)) {
+                    if (held) {
+                        s_EngineKeysHeld.Add(code);
+                    } else {
+                        s_EngineKeysHeld.Remove(code);
+                    }
+                    FireKeyboardEvent((Keyboard.Code)code, held ? 0 : 1);
+                }
+            }
+        }
+
         private static void PublishToGfx(string ev_name, string group, object[] args)
         {
             LogicForGfxThread.EventForGfx.Publish(ev_name, group, args);
@@ -183,6 +212,7 @@ namespace MitaTec
         private static object s_InputLock = new object();
         private static Dictionary<int, MyAction<int, int>> s_KeyboardHandlers = new Dictionary<int, MyAction<int, int>>();
         private static Dictionary<int, bool> s_KeyPressed = new Dictionary<int, bool>();
+        private static HashSet<int> s_EngineKeysHeld = new HashSet<int>();
         private static Dictionary<int, MyAction<int, GestureArgs>> s_TouchHandlers = new Dictionary<int, MyAction<int, GestureArgs>>();
         private static float s_JoystickDir = 0;
         private static float s_JoystickTargetPosX = 0;

@@ -15,6 +15,8 @@ namespace MitaTec
         /// <summary>控制类效果（击飞、眩晕等）与减益效果</summary>
         public bool IsControl = false;
         public bool IsDeBuff = false;
+        /// <summary>How long the impact lasts once started (ms); 0 or less: until it is stopped.</summary>
+        public int Duration = 0;
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
@@ -23,6 +25,7 @@ namespace MitaTec
             ImpactType = DBCUtil.ExtractNumeric<int>(node, "ImpactType", 0);
             IsControl = DBCUtil.ExtractBool(node, "IsControl", false);
             IsDeBuff = DBCUtil.ExtractBool(node, "IsDeBuff", false);
+            Duration = DBCUtil.ExtractNumeric<int>(node, "Duration", 0);
             return true;
         }
 
@@ -34,6 +37,7 @@ namespace MitaTec
             ImpactType = DBCUtil.ExtractInt(table, record.ImpactTypeValue, 0);
             IsControl = DBCUtil.ExtractBool(table, record.IsControlValue, false);
             IsDeBuff = DBCUtil.ExtractBool(table, record.IsDeBuffValue, false);
+            Duration = DBCUtil.ExtractInt(table, record.DurationValue, 0);
             return true;
         }
 
@@ -45,6 +49,7 @@ namespace MitaTec
             record.ImpactTypeValue = DBCUtil.SetValue(table, ImpactType, 0);
             record.IsControlValue = DBCUtil.SetValue(table, IsControl, false);
             record.IsDeBuffValue = DBCUtil.SetValue(table, IsDeBuff, false);
+            record.DurationValue = DBCUtil.SetValue(table, Duration, 0);
             table.Records.Add(GetBytes(record));
         }
 
@@ -64,6 +69,7 @@ namespace MitaTec
             internal int ImpactTypeValue;
             internal int IsControlValue;
             internal int IsDeBuffValue;
+            internal int DurationValue;
         }
 
         private static unsafe ImpactLogicDataRecord GetRecord(BinaryTable table, int index)

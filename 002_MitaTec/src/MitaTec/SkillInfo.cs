@@ -61,6 +61,10 @@ namespace MitaTec
             SkillId = skillId;
             SkillLevel = level;
             ConfigData = SkillLogicDataProvider.Instance.GetSkillLogicData(skillId);
+            if (null != ConfigData)
+            {
+                Category = ConfigData.Category;
+            }
         }
 
         /// <summary>

@@ -386,6 +386,7 @@ namespace MitaTec
             // guards the account-data block.
             user = CreateUser(1, LobbyClient.Instance.CurrentRole.HeroId);
             SetLocalUserInfo(user);
+            LogicForGfxThread.PlayerSelfId = user.GetId();
             user.SetAIEnable(true);
             user.SetCampId(Instance.CampId);
             // The spawn point is the scene unit reserved for the player's camp; without one the
@@ -634,6 +635,10 @@ namespace MitaTec
                 // changed from the values used at spawn.
                 user.SetHp(Operate_Type.OT_Absolute, user.GetActualProperty().HpMax);
                 user.SetEnergy(Operate_Type.OT_Absolute, user.GetActualProperty().EnergyMax);
+
+                // The role's skills and the fighting score that follows the attributes.
+                SetupUserSkills(user);
+                HomeUser_Init(user);
 
             }
             #endregion

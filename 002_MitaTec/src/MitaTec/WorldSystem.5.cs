@@ -573,7 +573,15 @@ namespace MitaTec
                 UserInfo userInfo = current.Value;
                 if (userInfo.SkillController != null)
                 {
+                    SkillInfo last = userInfo.GetSkillStateInfo().GetCurSkillInfo();
+                    float lastStart = null != last ? last.StartTime : -1;
                     userInfo.SkillController.OnTick();
+                    // A skill that starts on this tick hits.
+                    SkillInfo cur = userInfo.GetSkillStateInfo().GetCurSkillInfo();
+                    if (null != cur && cur.IsSkillActivated && (cur != last || cur.StartTime != lastStart))
+                    {
+                        OnUserSkillStarted(userInfo, cur);
+                    }
                 }
                 // Attributes are recalculated only when one of the dirty flags is set, and all
                 // flags are cleared after a single Calc. A flag set again during Calc is therefore

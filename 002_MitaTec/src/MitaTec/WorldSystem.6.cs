@@ -954,9 +954,61 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// The auto fight button (ge_auto_fight): the local player's AI logic turns to the user
+        /// auto fight, or back to none, which stops it; the button hears the new state.
+        /// </summary>
+        private void OnAutoFight()
+        {
+            UserInfo user = GetLocalUserInfo();
+            if (null == user)
+            {
+                return;
+            }
+            UserAiStateInfo info = user.GetAiStateInfo();
+            bool autoFight = info.AiLogic != (int)AiStateLogicId.UserSelf_Autofight;
+            info.Reset();
+            info.SceneId = GetCurSceneId();
+            if (autoFight)
+            {
+                info.AiLogic = (int)AiStateLogicId.UserSelf_Autofight;
+            }
+            else
+            {
+                user.GetMovementStateInfo().IsMoving = false;
+                if (null != user.SkillController)
+                {
+                    user.SkillController.ClearCache();
+                }
+            }
+            LogSystem.Info("WorldSystem.OnAutoFight {0}", autoFight);
+            GfxForLogicThread.PublishGfxEvent("ge_auto_fight_state", "ui", autoFight);
+        }
+
+        /// <summary>
+        /// While the joystick steers the player, the auto fight leaves it alone.
+        /// </summary>
+        private void OnJoyStickStart()
+        {
+            SetJoyStickMoving(true);
+        }
+
+        private void OnJoyStickStop()
+        {
+            SetJoyStickMoving(false);
+        }
+
+        private void SetJoyStickMoving(bool moving)
+        {
+            UserInfo user = GetLocalUserInfo();
+            if (null != user)
+            {
+                user.GetAiStateInfo().IsJoyStickMoving = moving;
+            }
+        }
+
+        /// <summary>
         /// An npc's AI casts a skill at a target (AbstractNpcStateLogic.OnNpcSkill): the skill
-        /// starts on the npc's skill controller, and in the scenes the client runs itself the
-        /// skill's impact goes to the target here.
+        /// starts on the npc's skill controller, and its impact goes to the target.
         /// </summary>
         private void OnNpcSkill(NpcInfo npc, int skillId, CharacterInfo target)
         {
@@ -965,11 +1017,35 @@ namespace MitaTec
                 return;
             }
             npc.SkillController.ForceStartSkill(skillId);
-            SkillInfo skill = npc.GetSkillStateInfo().GetSkillInfoById(skillId);
+            SendSkillImpact(npc, skillId, target);
+        }
+
+        /// <summary>
+        /// A skill started on a user (from the skill bar or the auto fight) hits the nearest enemy
+        /// within the skill's range, as an npc's skill hits its target.
+        /// </summary>
+        private void OnUserSkillStarted(UserInfo user, SkillInfo skill)
+        {
+            CharacterInfo target = AiLogicUtility.GetNearstTargetHelper(user, CharacterRelation.RELATION_ENEMY);
+            if (null != target && null != skill.ConfigData
+                && Geometry.Distance(user.GetMovementStateInfo().GetPosition3D(), target.GetMovementStateInfo().GetPosition3D()) <= skill.ConfigData.SkillRangeMax)
+            {
+                SendSkillImpact(user, skill.SkillId, target);
+            }
+        }
+
+        /// <summary>
+        /// In the scenes the client runs itself the skill's impact goes to the target here, for
+        /// the time the impact's row gives.
+        /// </summary>
+        private void SendSkillImpact(CharacterInfo sender, int skillId, CharacterInfo target)
+        {
+            SkillInfo skill = sender.GetSkillStateInfo().GetSkillInfoById(skillId);
             if ((IsPureClientScene() || IsPveScene()) && null != target && null != skill && null != skill.ConfigData && skill.ConfigData.ImpactToTarget > 0)
             {
-                ImpactSystem.Instance.SendImpactToCharacter(npc, skill.ConfigData.ImpactToTarget, target.GetId(), skillId, -1,
-                    npc.GetMovementStateInfo().GetPosition3D(), npc.GetMovementStateInfo().GetFaceDir());
+                ImpactLogicData impact = ImpactLogicDataProvider.Instance.GetImpactLogicData(skill.ConfigData.ImpactToTarget);
+                ImpactSystem.Instance.SendImpactToCharacter(sender, skill.ConfigData.ImpactToTarget, target.GetId(), skillId, null != impact ? impact.Duration : -1,
+                    sender.GetMovementStateInfo().GetPosition3D(), sender.GetMovementStateInfo().GetFaceDir());
             }
         }
     }

@@ -433,8 +433,12 @@ namespace MitaTec
                         }
                     }
                     // ResetSkill runs once, after slots, upgrade chains and fixed skills are all
-                    // in place.
+                    // in place; the skill controller then chains the skills it now has.
                     user.ResetSkill();
+                    if (null != user.SkillController)
+                    {
+                        user.SkillController.Init();
+                    }
                 }
             }
         }

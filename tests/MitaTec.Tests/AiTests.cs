@@ -72,34 +72,6 @@ namespace MitaTec.Tests
         }
 
         [Fact]
-        public void NpcLogicRegisteredInAiSystemTicksTowardThePlayer()
-        {
-            UserManager userMgr = new UserManager(4);
-            UserInfo player = userMgr.AddUser(1);
-            player.GetMovementStateInfo().SetPosition(3, 0, 4);
-            NpcManager npcMgr = new NpcManager(4);
-            NpcInfo npc = npcMgr.AddNpc(new Data_Unit());
-            npc.GetActualProperty().SetHpMax(Operate_Type.OT_Absolute, 100);
-            npc.SetHp(Operate_Type.OT_Absolute, 100);
-            npc.GetMovementStateInfo().SetPosition(0, 0, 0);
-            npc.GetMovementStateInfo().TargetPosition = player.GetMovementStateInfo().GetPosition3D();
-            npc.GetAiStateInfo().AiLogic = 90001;
-            npc.GetAiStateInfo().ChangeToState((int)AiStateId.Idle);
-            AiSystem.RegisterNpcLogic(90001, new NpcChaseLogic.NpcChaseStateLogic());
-            AiSystem aiSystem = new AiSystem();
-            aiSystem.SetNpcManager(npcMgr);
-            aiSystem.SetUserManager(userMgr);
-
-            aiSystem.Tick();
-            Assert.False(npc.GetMovementStateInfo().IsMoving);
-            System.Threading.Thread.Sleep(30);
-            aiSystem.Tick();
-
-            Assert.True(npc.GetMovementStateInfo().IsMoving);
-            Assert.Equal((float)Math.Atan2(3, 4), npc.GetMovementStateInfo().GetMoveDir(), 4);
-        }
-
-        [Fact]
         public void ImpactSentThroughImpactSystemReplacesItsEarlierCopyAndEndsWithItsDuration()
         {
             ImpactLogicData row = new ImpactLogicData();

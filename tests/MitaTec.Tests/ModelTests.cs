@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Xunit;
 
 namespace MitaTec.Tests
@@ -87,20 +86,8 @@ namespace MitaTec.Tests
             ItemConfigProvider.Instance.LoadForClient();
             PlayerConfigProvider.Instance.LoadForClient();
             PlayerLevelupConfigProvider.Instance.LoadForClient();
-            // A score table of this test's own: 1 point per hit point, 4 per attack.
-            string table = Path.Combine(Path.GetTempPath(), "w8-AttributeScoreConfig-" + Guid.NewGuid().ToString("N") + ".txt");
-            try
-            {
-                File.WriteAllText(table,
-                    string.Join("\t", global::StringTable.Strings.Get(56980), global::StringTable.Strings.Get(64968),
-                        global::StringTable.Strings.Get(64980), global::StringTable.Strings.Get(64994)) + "\n" +
-                    "1\tHpMax\t1\t0\n3\tAd\t4\t0\n");
-                AttributeScoreConfigProvider.Instance.Load(table);
-            }
-            finally
-            {
-                File.Delete(table);
-            }
+            // The attribute-score table of Data/: 1 point for each point of an attribute.
+            AttributeScoreConfigProvider.Instance.LoadForClient();
 
             RoleInfo role = new RoleInfo();
             role.HeroId = 1;
@@ -111,7 +98,7 @@ namespace MitaTec.Tests
             int armed = FightScoreCalcUtility.Instance.CalcFightScore(role);
 
             Assert.True(bare > 0);
-            Assert.Equal(150 + 4 * 25, armed - bare);
+            Assert.Equal(150 + 25, armed - bare);
         }
 
         [Fact]
@@ -121,6 +108,7 @@ namespace MitaTec.Tests
             ItemConfigProvider.Instance.LoadForClient();
             PlayerConfigProvider.Instance.LoadForClient();
             PlayerLevelupConfigProvider.Instance.LoadForClient();
+            AttributeScoreConfigProvider.Instance.LoadForClient();
             RoleInfo role = new RoleInfo();
             role.HeroId = 1;
             role.Level = 1;
@@ -138,6 +126,7 @@ namespace MitaTec.Tests
 
             Assert.Equal(1200, bareHp);
             Assert.Equal(1350, user.GetActualProperty().HpMax);
+            Assert.True(role.FightingScore > 0);
             Assert.Equal(FightScoreCalcUtility.Instance.CalcFightScore(role), role.FightingScore);
         }
     }

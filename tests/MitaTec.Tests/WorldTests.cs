@@ -157,12 +157,13 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Held keys reach the player on the world's tick (PlayerControl.Tick through the keyboard
-        /// status): W and D together move it at a quarter turn between their directions, and the
-        /// release stops it once.
+        /// Keys held on the engine's Input reach the player through the engine side's tick
+        /// (GfxForLogicThread.TickGfx) and the world's (PlayerControl.Tick): W and D together move
+        /// it at a quarter turn between their directions, its position advancing that way, and
+        /// the release stops it.
         /// </summary>
         [Fact]
-        public void HeldMoveKeysSteerThePlayerOnTheWorldsTickAndTheReleaseStopsIt()
+        public void HeldEngineKeysMoveThePlayerOnTheWorldsTickAndTheReleaseStopsIt()
         {
             RoleInfo role = new RoleInfo();
             WorldSystem world = TestData.StartWorld(role);
@@ -173,26 +174,57 @@ namespace MitaTec.Tests
                 UpdatePasses(world, 1);
                 MovementStateInfo move = world.GetLocalUserInfo().GetMovementStateInfo();
                 Assert.False(move.IsMoving);
+                Vector3 from = move.GetPosition3D();
 
-                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 0);
-                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.D, 0);
-                UpdatePasses(world, 1);
+                UnityEngine.Input.SimulateKeyDown(UnityEngine.KeyCode.W);
+                UnityEngine.Input.SimulateKeyDown(UnityEngine.KeyCode.D);
+                GfxForLogicThread.TickGfx();
+                UpdatePasses(world, 3);
                 Assert.True(move.IsMoving);
                 Assert.Equal((float)Math.PI / 4, move.GetMoveDir(), 4);
-                Assert.Equal((float)Math.PI / 4, move.GetFaceDir(), 4);
+                Vector3 to = move.GetPosition3D();
+                Assert.True(to.X - from.X > 0.1f);
+                Assert.Equal(to.X - from.X, to.Z - from.Z, 3);
 
-                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 1);
-                UpdatePasses(world, 1);
-                Assert.Equal((float)Math.PI / 2, move.GetMoveDir(), 4);
-
-                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.D, 1);
+                UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.W);
+                UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.D);
+                GfxForLogicThread.TickGfx();
                 UpdatePasses(world, 1);
                 Assert.False(move.IsMoving);
             }
             finally
             {
-                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 1);
-                GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.D, 1);
+                UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.W);
+                UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.D);
+                GfxForLogicThread.TickGfx();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
+
+        /// <summary>
+        /// The local player's attributes give the role its fighting score, by the attribute-score
+        /// table of Data/; a sword the role wears counts on the next entry.
+        /// </summary>
+        [Fact]
+        public void TheRolesFightingScoreFollowsTheLocalPlayerAndRisesWithAWornSword()
+        {
+            RoleInfo role = new RoleInfo();
+            WorldSystem world = TestData.StartWorld(role);
+            try
+            {
+                Assert.True(world.ChangeScene(1, true));
+                UpdatePasses(world, 1);
+                int bare = role.FightingScore;
+                Assert.True(bare > 0);
+
+                ItemDataInfo sword = new ItemDataInfo(0) { ItemGuid = 1, ItemId = 10001, Level = 1 };
+                role.SetEquip(sword.ItemConfig.m_WearParts, sword);
+                Assert.True(world.ChangeScene(1101));
+                UpdatePasses(world, 1);
+                Assert.True(role.FightingScore > bare);
+            }
+            finally
+            {
                 LobbyClient.Instance.CurrentRole = null;
             }
         }

@@ -628,6 +628,8 @@ namespace MitaTec
                     CalcPvapHeroExtraAtt(user);
                 }
 
+                // The role's fighting score follows the attributes from here on.
+                HomeUser_Init(user);
                 // 重新计算基础属性
                 UserAttrCalculator.Calc(user);
 
@@ -636,9 +638,8 @@ namespace MitaTec
                 user.SetHp(Operate_Type.OT_Absolute, user.GetActualProperty().HpMax);
                 user.SetEnergy(Operate_Type.OT_Absolute, user.GetActualProperty().EnergyMax);
 
-                // The role's skills and the fighting score that follows the attributes.
+                // The role's skills.
                 SetupUserSkills(user);
-                HomeUser_Init(user);
 
             }
             #endregion

@@ -954,6 +954,24 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// The auto fight button and the joystick's start and stop; subscribed once, whatever
+        /// number of times Init runs, since the button's press toggles.
+        /// </summary>
+        private void SubscribeAutoFight()
+        {
+            foreach (object receipt in m_AutoFightReceipts)
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(receipt);
+            }
+            m_AutoFightReceipts.Clear();
+            m_AutoFightReceipts.Add(GfxForLogicThread.EventForLogic.Subscribe("ge_auto_fight", "game", new MyAction(OnAutoFight)));
+            m_AutoFightReceipts.Add(GfxForLogicThread.EventForLogic.Subscribe("ge_joy_stick_start", "game", new MyAction(OnJoyStickStart)));
+            m_AutoFightReceipts.Add(GfxForLogicThread.EventForLogic.Subscribe("ge_joy_stick_stop", "game", new MyAction(OnJoyStickStop)));
+        }
+
+        private List<object> m_AutoFightReceipts = new List<object>();
+
+        /// <summary>
         /// The auto fight button (ge_auto_fight): the local player's AI logic turns to the user
         /// auto fight, or back to none, which stops it; the button hears the new state.
         /// </summary>

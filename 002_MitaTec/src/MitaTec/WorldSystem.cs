@@ -437,9 +437,7 @@ namespace MitaTec
 			this.UserManager.OnDamage = new DamageDelegation(this.OnUserDamage);
 			this.UserManager.OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);
 			AbstractNpcStateLogic.OnNpcSkill = new MyAction<NpcInfo, int, CharacterInfo>(this.OnNpcSkill);
-			GfxForLogicThread.EventForLogic.Subscribe("ge_auto_fight", "game", new MyAction(this.OnAutoFight));
-			GfxForLogicThread.EventForLogic.Subscribe("ge_joy_stick_start", "game", new MyAction(this.OnJoyStickStart));
-			GfxForLogicThread.EventForLogic.Subscribe("ge_joy_stick_stop", "game", new MyAction(this.OnJoyStickStop));
+			this.SubscribeAutoFight();
 		}
 		
 		public bool GetLookAt(out float x, out float y, out float z)

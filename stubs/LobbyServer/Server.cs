@@ -19,7 +19,7 @@ namespace LobbyServer
     /// under the plain names the client's readable fragments write (account, type, name). Every step is written to
     /// the console.
     /// </summary>
-    public sealed class Server
+    public sealed partial class Server
     {
         public const int DefaultCitySceneId = 1;
         public const uint ClientVersion = 16847361u;
@@ -260,6 +260,11 @@ namespace LobbyServer
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
                     break;
                 }
+                case JsonMessageID.RequestMatch:
+                case JsonMessageID.SinglePVE:
+                    foreach (string reply in AnswerMatch(session, id, frame))
+                        yield return reply;
+                    break;
                 case JsonMessageID.UserHeartbeat:
                     yield return Send(JsonMessageID.UserHeartbeat, frame.Json, null);
                     break;

@@ -195,6 +195,7 @@ namespace MitaTec
                     } else {
                         s_EngineKeysHeld.Remove(code);
                     }
+                    LogSystem.Info("GfxForLogicThread: key {0} {1}", (Keyboard.Code)code, held ? "down" : "up");
                     FireKeyboardEvent((Keyboard.Code)code, held ? 0 : 1);
                 }
             }

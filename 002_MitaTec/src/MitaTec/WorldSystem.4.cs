@@ -640,6 +640,7 @@ namespace MitaTec
 
                 // The role's skills.
                 SetupUserSkills(user);
+                LogSystem.Info("WorldSystem.CreateLocalHostPlayer: hero {0}, {1} skills, fighting score {2}", role.HeroId, user.GetSkillStateInfo().GetAllSkill().Count, role.FightingScore);
 
             }
             #endregion

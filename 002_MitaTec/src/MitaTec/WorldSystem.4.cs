@@ -387,6 +387,7 @@ namespace MitaTec
             // guards the account-data block.
             user = CreateUser(1, LobbyClient.Instance.CurrentRole.HeroId);
             SetLocalUserInfo(user);
+            LogicForGfxThread.PlayerSelfId = user.GetId();
             user.SetAIEnable(true);
             user.SetCampId(Instance.CampId);
             // The spawn point is the scene unit reserved for the player's camp; without one the
@@ -628,6 +629,8 @@ namespace MitaTec
                     CalcPvapHeroExtraAtt(user);
                 }
 
+                // The role's fighting score follows the attributes from here on.
+                HomeUser_Init(user);
                 // 重新计算基础属性
                 UserAttrCalculator.Calc(user);
 
@@ -635,6 +638,10 @@ namespace MitaTec
                 // changed from the values used at spawn.
                 user.SetHp(Operate_Type.OT_Absolute, user.GetActualProperty().HpMax);
                 user.SetEnergy(Operate_Type.OT_Absolute, user.GetActualProperty().EnergyMax);
+
+                // The role's skills.
+                SetupUserSkills(user);
+                LogSystem.Info("WorldSystem.CreateLocalHostPlayer: hero {0}, {1} skills, fighting score {2}", role.HeroId, user.GetSkillStateInfo().GetAllSkill().Count, role.FightingScore);
 
             }
             #endregion

@@ -532,7 +532,8 @@ namespace MitaTec
                             // Entering a server-select scene clears the current role.
                             LobbyClient.Instance.CurrentRole = null;
                         }
-                        if (IsPureClientScene())
+                        // A PvE stage runs on the client as the city does: its windows load at once.
+                        if (IsPureClientScene() || IsPveScene())
                         {
                             GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneIsReady,
                         GfxForLogicThread.ModuleType_Unique);

@@ -316,7 +316,8 @@ RegisterMsgHandler(JsonMessageID.RefineEquip, typeof(Msg_LC_RefineEquip), new Me
 			GfxForLogicThread.PublishGfxEvent("ge_upgrade_item", "equipment", msg.m_Position, equip != null ? equip.ItemId : 0, equip != null ? equip.Level : 0, equip != null ? equip.RandomProperty : 0, result);
 		}
 
-		// Gold and exp are what the stage gave; the best grade of the scene is kept.
+		// Gold and exp are what the stage gave; the best grade of the scene is kept. The result
+		// screen (ge_pve_succeed) gets the teammates, the stars before and now, and the drops.
 		private void HandleStageClearResult(LobbyMessaging.LobbyJsonMessage message)
 		{
 			SyleDor.Msg_LC_StageClearResult msg = message.ProtoData as SyleDor.Msg_LC_StageClearResult;
@@ -326,10 +327,29 @@ RegisterMsgHandler(JsonMessageID.RefineEquip, typeof(Msg_LC_RefineEquip), new Me
 				role.Money += msg.m_Gold;
 				role.Exp += msg.m_ExpPoint;
 				role.AddCompletedSceneCount(msg.m_SceneId, 1);
-				if (msg.m_SceneStarNum > role.GetSceneInfo(msg.m_SceneId))
+				int starBefore = role.GetSceneInfo(msg.m_SceneId);
+				if (msg.m_SceneStarNum > starBefore)
 				{
 					role.SetSceneInfo(msg.m_SceneId, msg.m_SceneStarNum);
 				}
+				List<Teammate> teammates = new List<Teammate>();
+				foreach (SyleDor.Msg_LC_StageClearResult.Teammate mate in msg.m_Teammate)
+				{
+					Teammate teammate = new Teammate();
+					teammate.Nick = mate.m_Nick;
+					teammate.ResId = mate.m_ResId;
+					teammate.Money = mate.m_Money;
+					teammate.TotalDamage = (int)mate.m_TotalDamage;
+					teammate.ReliveTime = mate.m_ReliveTime;
+					teammate.HitCount = mate.m_HitCount;
+					// The stage's exp is the role's own.
+					if (mate.m_Nick == role.Nickname)
+					{
+						teammate.Exp = msg.m_ExpPoint;
+					}
+					teammates.Add(teammate);
+				}
+				GfxForLogicThread.PublishGfxEvent("ge_pve_succeed", "ui", teammates, starBefore, msg.m_SceneStarNum, msg.m_RewardItemIdList, msg.m_RewardItemNumList);
 			}
 		}
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using MitaTec;
 using SyleDor;
@@ -18,49 +20,100 @@ namespace MitaTec.Tests
         [Fact]
         public void PveSceneShowsTheBattleHudAndTheLobbysStageClearShowsTheResult()
         {
+            InCity((lobby, received) =>
+            {
+                Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
+                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
+                Assert.False(UIManager.Instance.IsWindowVisible("CommVictoryScene"));
+
+                SkillBar bar = UIManager.Instance.GetWindowGoByName("FightUI").GetComponent<SkillBar>();
+                UISprite cd = bar.skillButtons[0].transform.Find("CD").GetComponent<UISprite>();
+                Assert.Equal(0f, cd.fillAmount);
+                UICamera.Notify(bar.skillButtons[0], "OnClick", null);
+                Assert.Equal(1f, cd.fillAmount);
+
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                var result = new Msg_LC_StageClearResult { m_SceneId = 1101, m_SceneStarNum = 2, m_Gold = 70 };
+                result.m_Teammate.Add(new Msg_LC_StageClearResult.Teammate { m_Nick = role.Nickname, m_ResId = role.HeroId, m_Money = 70 });
+                result.m_RewardItemIdList.Add(FirstItemId());
+                result.m_RewardItemNumList.Add(3);
+                FromLobby(JsonMessageID.StageClearResult, result);
+                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("CommVictoryScene"), 5000));
+
+                UICommVictoryScene victory = UIManager.Instance.GetWindowGoByName("CommVictoryScene").GetComponent<UICommVictoryScene>();
+                Assert.Equal("70", victory.lblMoney.text);
+                Assert.Equal(2, role.GetSceneInfo(1101));
+                MailAward drop = victory.gridDrops.GetComponentInChildren<MailAward>();
+                Assert.Equal("3", drop.GetComponentInChildren<UILabel>().text);
+            });
+        }
+
+        /// <summary>
+        /// From the start in the city, the city's ranking route (ShowWindowByName("Ranking"), then OpenType(2))
+        /// shows the fighting score view alone and asks the lobby for that list; the list's arrival fills the
+        /// view with one cell a player, rank 1 first.
+        /// </summary>
+        [Fact]
+        public void RankingOpensWithTypeTwoAndShowsTheFightingScoreListItAskedFor()
+        {
+            InCity((lobby, received) =>
+            {
+                UIManager.Instance.ShowWindowByName("Ranking");
+                Ranking ranking = UIManager.Instance.GetWindowGoByName("Ranking").GetComponent<Ranking>();
+                ranking.OpenType(2);
+                Assert.False(ranking.views[0].activeSelf);
+                Assert.False(ranking.views[1].activeSelf);
+                Assert.True(ranking.views[2].activeSelf);
+                Assert.True(received("QueryFightingScoreRank"));
+
+                var rank = new Msg_CLC_QueryFightingScoreRank();
+                rank.RankEntities.Add(new FightingScoreEntityMsg { Guid = 2, HeroId = 1, NickName = "second", Level = 3, FightingScore = 500, Rank = 2 });
+                rank.RankEntities.Add(new FightingScoreEntityMsg { Guid = 1, HeroId = 1, NickName = "first", Level = 5, FightingScore = 900, Rank = 1 });
+                FromLobby(JsonMessageID.QueryFightingScoreRank, rank);
+                Assert.True(LobbyTests.Frames(() => ranking.views[2].GetComponentsInChildren<RankingFightScoreCell>().Length == 2, 5000));
+                RankingFightScoreCell top = ranking.views[2].GetComponent<RankingFightScoreView>().grid.GetComponentsInChildren<RankingFightScoreCell>()[0];
+                Assert.Equal("first", top.transform.Find("Label3").GetComponent<UILabel>().text);
+                Assert.Equal("900", top.transform.Find("fight_paihang").GetComponent<UILabel>().text);
+            });
+        }
+
+        // From the start (lobby stand-in) into the city, then the check, given the lobby client and whether the
+        // stand-in received a request of the role by name; no exception may be logged on the way.
+        private static void InCity(Action<tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n, Func<string, bool>> check)
+        {
             var exceptions = new List<string>();
-            System.Action<string, string, LogType> listener = (text, stack, type) => { if (type == LogType.Exception) lock (exceptions) exceptions.Add(text); };
+            Action<string, string, LogType> listener = (text, stack, type) => { if (type == LogType.Exception) lock (exceptions) exceptions.Add(text + stack); };
+            TextWriter oldOut = Console.Out;
+            var log = new StringWriter();
+            TextWriter output = TextWriter.Synchronized(log);
+            Console.SetOut(output);
             Debug.LogWritten += listener;
             try
             {
                 LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
                 {
                     Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
-                    Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
-                    Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
-                    Assert.False(UIManager.Instance.IsWindowVisible("CommVictoryScene"));
-
-                    SkillBar bar = UIManager.Instance.GetWindowGoByName("FightUI").GetComponent<SkillBar>();
-                    UISprite cd = bar.skillButtons[0].transform.Find("CD").GetComponent<UISprite>();
-                    Assert.Equal(0f, cd.fillAmount);
-                    UICamera.Notify(bar.skillButtons[0], "OnClick", null);
-                    Assert.Equal(1f, cd.fillAmount);
-
-                    RoleInfo role = LobbyClient.Instance.CurrentRole;
-                    var result = new Msg_LC_StageClearResult { m_SceneId = 1101, m_SceneStarNum = 2, m_Gold = 70 };
-                    result.m_Teammate.Add(new Msg_LC_StageClearResult.Teammate { m_Nick = role.Nickname, m_ResId = role.HeroId, m_Money = 70 });
-                    result.m_RewardItemIdList.Add(FirstItemId());
-                    result.m_RewardItemNumList.Add(3);
-                    var message = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.StageClearResult);
-                    message.ProtoData = result;
-                    MethodInfo pack = typeof(Messaging2.MessageRouter).GetMethod("PackMessage", BindingFlags.NonPublic | BindingFlags.Static);
-                    Messaging2.MessageRouter.DispatchMessage((string)pack.Invoke(null, new object[] { message }));
-                    Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("CommVictoryScene"), 5000));
-
-                    UICommVictoryScene victory = UIManager.Instance.GetWindowGoByName("CommVictoryScene").GetComponent<UICommVictoryScene>();
-                    Assert.Equal("70", victory.lblMoney.text);
-                    Assert.Equal(2, role.GetSceneInfo(1101));
-                    MailAward drop = victory.gridDrops.GetComponentInChildren<MailAward>();
-                    Assert.Equal("3", drop.GetComponentInChildren<UILabel>().text);
+                    string guid = "{\"#3776\":" + lobby.Guid;
+                    check(lobby, id => LobbyTests.Frames(() => { lock (output) return log.ToString().Contains("<- " + id + " " + guid); }, 5000));
                 });
             }
             finally
             {
                 UIManager.Instance.UnLoadAllWindow();
                 Debug.LogWritten -= listener;
+                Console.SetOut(oldOut);
             }
             lock (exceptions)
                 Assert.Empty(exceptions);
+        }
+
+        // One lobby frame as the socket hands it to the router.
+        private static void FromLobby(JsonMessageID id, object proto)
+        {
+            var message = new LobbyMessaging.LobbyJsonMessage(id);
+            message.ProtoData = proto;
+            MethodInfo pack = typeof(Messaging2.MessageRouter).GetMethod("PackMessage", BindingFlags.NonPublic | BindingFlags.Static);
+            Messaging2.MessageRouter.DispatchMessage((string)pack.Invoke(null, new object[] { message }));
         }
 
         private static int FirstItemId()

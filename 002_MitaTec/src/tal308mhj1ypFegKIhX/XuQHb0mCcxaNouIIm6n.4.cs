@@ -187,6 +187,8 @@ namespace tal308mhj1ypFegKIhX
             // The last two registrations return to group key 3052.
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11504), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction(ojyEmGPfCL));
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(11568), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3052), new MyAction(LM2EcrOCTn));
+            // The ranking window asks for the fighting score list under its own name.
+            MitaTec.GfxForLogicThread.EventForLogic.Subscribe("ge_query_fighting_score_rank", "lobby", new MyAction(QueryFightingScoreRank));
             // Runs only after every Subscribe above has been made, so anything it starts can
             // already raise these events and be heard. Moving it earlier would lose events
             // published during the registrations.

@@ -77,12 +77,34 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// From the start in the city, the city's corps route (ShowWindowByName("Corps")) shows a role with no
+        /// corps the create frame (its cost from the corps table) alone among the five right frames, and asks the
+        /// lobby for the role's corps; the ranking tab shows the ranking frame in its place.
+        /// </summary>
+        [Fact]
+        public void CorpsOpensFromTheCityAndShowsItsFrames()
+        {
+            InCity((lobby, received) =>
+            {
+                UIManager.Instance.ShowWindowByName("Corps");
+                UICorpsPanel corps = UIManager.Instance.GetWindowGoByName("Corps").GetComponent<UICorpsPanel>();
+                Assert.True(LobbyTests.Frames(() => corps.goRightFrames[0].activeSelf, 5000));
+                Assert.Equal(new[] { true, false, false, false, false }, Array.ConvertAll(corps.goRightFrames, f => f.activeSelf));
+                UICorpsCreate create = corps.goRightFrames[0].GetComponent<UICorpsCreate>();
+                Assert.Equal(CorpsConfigProvider.Instance.GetCorpsConfig(1).CostDiamond.ToString(), create.lblCostDiamond.text);
+
+                UICamera.Notify(corps.goRankingBtn, "OnClick", null);
+                Assert.Equal(new[] { false, false, false, false, true }, Array.ConvertAll(corps.goRightFrames, f => f.activeSelf));
+            });
+        }
+
         // From the start (lobby stand-in) into the city, then the check, given the lobby client and whether the
         // stand-in received a request of the role by name; no exception may be logged on the way.
         private static void InCity(Action<tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n, Func<string, bool>> check)
         {
             var exceptions = new List<string>();
-            Action<string, string, LogType> listener = (text, stack, type) => { if (type == LogType.Exception) lock (exceptions) exceptions.Add(text + stack); };
+            Action<string, string, LogType> listener = (text, stack, type) => { if (type == LogType.Exception || text.Contains("Exception")) lock (exceptions) exceptions.Add(text + stack); };
             TextWriter oldOut = Console.Out;
             var log = new StringWriter();
             TextWriter output = TextWriter.Synchronized(log);

@@ -1265,7 +1265,7 @@ namespace MitaTec
         private long m_MpveStartTime;
         private bool m_IsShowMedalHint;
         private ulong m_CorpsId;
-        private CorpsInfo m_Corps;
+        private CorpsInfo m_Corps = new CorpsInfo();
         private bool m_IsAcquireCorpsSignInPrize;
         private List<int> m_NewbieGuides = new List<int>();
         private long[] m_NewbieFlag = new long[c_MaxNewbieFlagNum];

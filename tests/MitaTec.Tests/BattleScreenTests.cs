@@ -78,6 +78,37 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// From the start in the city, the trial hub opens by its opener (DFMUtils.OpenTrial, which closing a trial
+        /// window runs) and its gold trial entry shows the trial intro of that trial, its drops from the mpve award
+        /// table for the role's hero; closing the intro brings the hub back.
+        /// </summary>
+        [Fact]
+        public void TrialHubOpensAndShowsATrialsIntroFromItsTable()
+        {
+            InCity((lobby, received) =>
+            {
+                DFMUtils.Instance.OpenTrial();
+                GameObject hub = UIManager.Instance.GetWindowGoByName("Trial");
+                Assert.True(UIManager.Instance.IsWindowVisible("Trial"));
+                UICamera.Notify(hub.transform.Find("Entries/JinBi").gameObject, "OnClick", null);
+                Assert.True(UIManager.Instance.IsWindowVisible("TrialIntro"));
+                Assert.False(UIManager.Instance.IsWindowVisible("Trial"));
+
+                TrialIntro intro = UIManager.Instance.GetWindowGoByName("TrialIntro").GetComponent<TrialIntro>();
+                Assert.True(intro.trialJinBi.activeSelf);
+                Assert.False(intro.trialSiege.activeSelf);
+                var award = (MpveAwardUIConfig)MpveAwardUIConfigProvider.Instance.MpveAwardUIConfigMgr.GetData()[(int)MatchSceneEnum.Gold];
+                List<int> drops = award.GetItemIdListByHeroId(LobbyClient.Instance.CurrentRole.HeroId)[0];
+                Assert.NotEmpty(drops);
+                Assert.Equal(drops.Count, intro.gridDrop.GetComponentsInChildren<MailAward>().Length);
+
+                UICamera.Notify(intro.transform.Find("Title/Close").gameObject, "OnClick", null);
+                Assert.False(UIManager.Instance.IsWindowVisible("TrialIntro"));
+                Assert.True(UIManager.Instance.IsWindowVisible("Trial"));
+            });
+        }
+
+        /// <summary>
         /// From the start in the city, the city's corps route (ShowWindowByName("Corps")) shows a role with no
         /// corps the create frame (its cost from the corps table) alone among the five right frames, and asks the
         /// lobby for the role's corps; the ranking tab shows the ranking frame in its place.

@@ -63,6 +63,14 @@ public static class GfxStoryCommandHandler
 		}
 	}
 	
+	/// <summary>
+	/// The names of the commands handled here; the stories register them as story commands.
+	/// </summary>
+	public static ICollection<string> CommandNames
+	{
+		get { return s_CommandHandlers.Keys; }
+	}
+	
 	public static void OnCommand( string cmd, params object[] args )
 	{
 		CommandHandlerDelegation d;

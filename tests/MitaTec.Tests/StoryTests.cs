@@ -393,5 +393,66 @@ namespace MitaTec.Tests
             Assert.Equal(new object[] { "end11", 3 }, Assert.Single(RecordCommand.Take("end11")));
             RecordCommand.Records.Clear();
         }
+
+        /// <summary>
+        /// A screens' command in a world story: showui runs on the logic tick and opens the window on
+        /// the engine's next tick, through GfxStoryCommandHandler.
+        /// </summary>
+        [Fact]
+        public void StoryCommand_ShowuiOpensTheWindowOnTheEngineSide()
+        {
+            UnityEngine.EngineLoop.Reset();
+            HomePath.CurHomePath = TestData.Folder();
+            StoryManager manager = StoryManager.Instance;
+            manager.ShieldAllStory();
+            StoryConfigManager.Instance.Clear();
+            try
+            {
+                StoryConfigManager.Instance.LoadStoryText("story(12){ onmessage(\"start\"){ showui(\"Recharge\"); }; };", 12);
+                Assert.True(manager.StartStory(12, 12));
+                manager.Tick();
+                Assert.False(UIManager.Instance.IsWindowVisible("Recharge"));
+                GfxForLogicThread.TickGfx();
+                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                manager.ShieldAllStory();
+                StoryConfigManager.Instance.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Entering the city loads its logic story (Scene.xml's LogicDslFile for scene 1), and the trial
+        /// button's story message reaches it with the place it names.
+        /// </summary>
+        [Fact]
+        public void CityStory_RunsInTheCityAndHearsTheTrialButtonsMove()
+        {
+            UnityEngine.EngineLoop.Reset();
+            WorldSystem world = TestData.StartWorld(new RoleInfo());
+            StoryManager manager = StoryManager.Instance;
+            try
+            {
+                Assert.True(world.ChangeScene(1, true));
+                // Update runs at most one pass per 40 ms; the scene's stories load on the first.
+                System.Threading.Thread.Sleep(45);
+                world.Update();
+                Assert.NotNull(manager.GetStory(1));
+                DFMUtils.Instance.StartCityPlayerMove(1);
+                LogicForGfxThread.TickLogic();
+                System.Threading.Thread.Sleep(45);
+                world.Update();
+                Assert.Equal(1, manager.GetGlobalVariables()["@@CityPlayerMoveTarget"]);
+            }
+            finally
+            {
+                manager.ShieldAllStory();
+                StoryConfigManager.Instance.Clear();
+                manager.GetGlobalVariables().Clear();
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
     }
 }

@@ -1,7 +1,8 @@
 namespace StorySystem
 {
     /// <summary>
-    /// The general commands every story may use.
+    /// The general commands every story may use, and the screens' commands that GfxStoryCommandHandler
+    /// runs on the engine side.
     /// </summary>
     public static class StoryCommonCommands
     {
@@ -14,6 +15,10 @@ namespace StorySystem
             manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, "assign", new StoryCommandFactoryHelper<CommonCommands.AssignCommand>());
             manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, "if", new StoryCommandFactoryHelper<CommonCommands.IfElseCommand>());
             manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, "while", new StoryCommandFactoryHelper<CommonCommands.WhileCommand>());
+            foreach (string name in GfxStoryCommandHandler.CommandNames)
+            {
+                manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, name, new CommonCommands.GfxCommand.Factory(name));
+            }
         }
     }
 }

@@ -596,6 +596,8 @@ internal class UIMessageHandler
         GameObject prefab = UIManager.Instance.LoadWindowByName("CommonStory", UICamera.mainCamera);
         if (null != prefab)
         {
+            // A loaded window is hidden until shown.
+            UIManager.Instance.ShowWindowByName("CommonStory");
             UICommonStory panel = prefab.GetComponent<UICommonStory>();
             if (null != panel)
             {

@@ -47,6 +47,8 @@ namespace MitaTec.Host
             GameObject root = new GameObject("GfxGameRoot");
             root.AddComponent<GameLogic>();
             root.AddComponent<PRIBEVIAConnector>();
+            // The voice SDK's answers reach the chat voice on the same object.
+            root.AddComponent<ChatVoice>();
 
             Stopwatch clock = Stopwatch.StartNew();
             int frame = 0;

@@ -111,8 +111,8 @@ public class ChatVoice : MonoBehaviour
     {
         try
         {
-            m_CachePath = System.IO.Path.Combine(Application.temporaryCachePath, "axvoice_cache_audio");
-            m_UploadUrl = PathManager.CDNUrl + "/upload_voice";
+            // The voice SDK starts with this cache directory and upload address.
+            AxVoice_Init(System.IO.Path.Combine(Application.temporaryCachePath, "axvoice_cache_audio"), PathManager.CDNUrl + "/upload_voice");
 
         }
         catch (Exception ex)

@@ -80,6 +80,7 @@ public static class PlatformSdk
                     Send("OnpaymentFailedOrderInfo", "{\"state_code\":1,\"msg\":\"unpaid\",\"data\":" + Quote(json) + "}");
                 break;
             default:
+                PlatformSdkVoice.Answer(func, json, Send);
                 break;
         }
         return null;

@@ -30,8 +30,7 @@ namespace LobbyServer
             public string Nickname;
             public int HeroId;
             public int Level;
-            // the role's bag and worn pieces (slot = index), as role entry sends them
-            public List<ItemDataMsg> Bag = new List<ItemDataMsg>();
+            // the role's worn pieces (slot = index), as role entry sends them
             public List<ItemDataMsg> Equips = new List<ItemDataMsg>();
         }
 
@@ -255,7 +254,6 @@ namespace LobbyServer
                         result.m_ExtraDiamondBox.AddRange(new bool[3]);
                         result.Gems = new Msg_LC_SyncGems();
                         result.Magics = new Msg_LC_SyncMagics();
-                        result.m_BagItems.AddRange(role.Bag);
                         result.m_Equipments.AddRange(role.Equips);
                         result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString(Key.TimeFormat), CloseTime = m_StartTime.AddYears(1).ToString(Key.TimeFormat) };
                         Enter(session, role, result);
@@ -300,7 +298,9 @@ namespace LobbyServer
             while (role.Equips.Count < RoleInfo.c_MaxEquipmentNum)
                 role.Equips.Add(new ItemDataMsg { CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) });
             foreach (int[] item in new[] { new[] { 1001, 1 }, new[] { 1002, 1 }, new[] { 40001, 3 }, new[] { 50001, 1 }, new[] { 60001, 5 }, new[] { 20001, 1 }, new[] { 10001, 2 } })
-                role.Bag.Add(NewItem(item[0], item[1]));
+                role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = item[0], Num = item[1], Level = 1 });
+            // the bag is given: the first entry adds nothing more
+            role.Started = true;
         }
 
         private ItemDataMsg NewItem(int itemId, int num)

@@ -30,8 +30,7 @@ namespace LobbyServer
             public string Nickname;
             public int HeroId;
             public int Level;
-            // the role's bag and worn pieces (slot = index), as role entry sends them
-            public List<ItemDataMsg> Bag = new List<ItemDataMsg>();
+            // the role's worn pieces (slot = index), as role entry sends them
             public List<ItemDataMsg> Equips = new List<ItemDataMsg>();
         }
 
@@ -215,7 +214,7 @@ namespace LobbyServer
                         {
                             role.Guid = m_NextGuid++;
                             roles.Add(role);
-                            GiveStartingItems(role);
+                            GiveStartingEquipment(role);
                         }
                         JsonData info = Obj();
                         info[Key.RoleGuid] = (long)role.Guid;
@@ -255,7 +254,6 @@ namespace LobbyServer
                         result.m_ExtraDiamondBox.AddRange(new bool[3]);
                         result.Gems = new Msg_LC_SyncGems();
                         result.Magics = new Msg_LC_SyncMagics();
-                        result.m_BagItems.AddRange(role.Bag);
                         result.m_Equipments.AddRange(role.Equips);
                         result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString(Key.TimeFormat), CloseTime = m_StartTime.AddYears(1).ToString(Key.TimeFormat) };
                         Enter(session, role, result);
@@ -291,21 +289,13 @@ namespace LobbyServer
             }
         }
 
-        // A new role's starting items (the tree names none; ids of Data/ServerConfig/ItemConfig.dba): a weapon worn in
-        // slot 0, and in the bag a weapon, an armour, gems, a magic stone, a refine stone, a talent card and chips.
-        // Every one of the role's equipment slots is sent (the client reads them all), an empty one as item 0.
-        private void GiveStartingItems(Role role)
+        // A new role's worn equipment (the tree names none): the weapon of Data/ServerConfig/ItemConfig.dba (1001) in
+        // slot 0. Every one of the role's equipment slots is sent (the client reads them all), an empty one as item 0.
+        private void GiveStartingEquipment(Role role)
         {
-            role.Equips.Add(NewItem(1001, 1));
+            role.Equips.Add(new ItemDataMsg { Guid = m_NextGuid++, ItemId = 1001, Level = 1, Num = 1, IsCanTrade = true, CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) });
             while (role.Equips.Count < RoleInfo.c_MaxEquipmentNum)
                 role.Equips.Add(new ItemDataMsg { CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) });
-            foreach (int[] item in new[] { new[] { 1001, 1 }, new[] { 1002, 1 }, new[] { 40001, 3 }, new[] { 50001, 1 }, new[] { 60001, 5 }, new[] { 20001, 1 }, new[] { 10001, 2 } })
-                role.Bag.Add(NewItem(item[0], item[1]));
-        }
-
-        private ItemDataMsg NewItem(int itemId, int num)
-        {
-            return new ItemDataMsg { Guid = m_NextGuid++, ItemId = itemId, Level = 1, Num = num, IsCanTrade = true, CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) };
         }
 
         private List<Role> RolesOf(Session session)

@@ -10,10 +10,10 @@ namespace MitaTec.Tests
     public class ItemScreenTests
     {
         /// <summary>
-        /// From the start against the lobby stand-in: the role entry's bag reaches the bag window (opened as the
-        /// city's Entrance-Bag does), the equipment tab lists the role's weapon and armour as cells, a click on
-        /// the weapon's cell opens the equipment tip with its name and numbers, and the gems tab's cell opens
-        /// the item tip with the gem's name and count.
+        /// From the start against the lobby stand-in: the role entry's bag reaches the bag window (the city's
+        /// Entrance-Bag button), the equipment tab lists the role's weapon and armour as cells, a click on the
+        /// weapon's cell opens the equipment tip with its name and numbers, and a click on the gems tab's second
+        /// cell opens the item tip with that gem's name and level.
         /// </summary>
         [Fact]
         public void BagListsTheRolesItemsAndACellClickOpensItsTip()
@@ -21,12 +21,15 @@ namespace MitaTec.Tests
             LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
                 Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                // the city entered again, forced: a test before may have left the world in the city, where the
+                // lobby's own change of scene is a no-op and the city's windows are not loaded again
+                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
                 var logs = new List<string>();
                 LogSystemOutputDelegation oldOutput = LogSystem.OnOutput;
                 LogSystem.OnOutput = (type, msg) => { lock (logs) logs.Add(msg); };
                 try
                 {
-                    GameObject bag = Open("Bag");
+                    GameObject bag = OpenFromCity("Entrance-Bag", "Bag");
                     // the equipment tab: the weapon and the armour, sorted by id
                     List<UIBagItemCell> cells = FilledCells(bag);
                     Assert.Equal(2, cells.Count);
@@ -40,14 +43,17 @@ namespace MitaTec.Tests
                     Assert.Contains("100", info.lblBaseInfo.text);
                     Assert.Contains("50", info.lblBaseInfo.text);
 
+                    // the gems tab: the ruby and the fine ruby
                     UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
                     EngineLoop.RunFrame(0.02f);
-                    UICamera.Notify(Assert.Single(FilledCells(bag)).gameObject, "OnClick", null);
+                    cells = FilledCells(bag);
+                    Assert.Equal(2, cells.Count);
+                    UICamera.Notify(cells[1].gameObject, "OnClick", null);
                     EngineLoop.RunFrame(0.02f);
                     ItemProperty tip = bag.transform.Find("LeftTip/ItemTip").GetComponent<ItemProperty>();
                     Assert.True(tip.gameObject.activeSelf);
-                    Assert.Contains("Ruby", tip.lblName.text);
-                    Assert.Equal("3", tip.goIcon.GetComponentInChildren<UILabel>().text);
+                    Assert.Contains("Fine Ruby", tip.lblName.text);
+                    Assert.Equal("Lv.1", tip.lblLevel.text);
                     lock (logs)
                         Assert.DoesNotContain(logs, l => l.Contains("[Error]") || l.Contains("Exception"));
                 }
@@ -60,7 +66,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// The equipment-develop window (opened as the city's Entrance-EquipDevelop does) selects the worn weapon:
+        /// The equipment-develop window (the city's Entrance-EquipDevelop button) selects the worn weapon:
         /// its level-up panel shows the level, the next level's attributes and the part's cost from
         /// ItemAddupCfg.dba; the star tab shows the next star's costs from equipmentupgradestarconfig.
         /// </summary>
@@ -71,9 +77,7 @@ namespace MitaTec.Tests
             role.SetEquip(0, new ItemDataInfo(0) { ItemId = 1001, Level = 3, ItemNum = 1 });
             try
             {
-                UIManager.Instance.ToggleWindowVisible("EquipmentDevelop");
-                EngineLoop.RunFrame(0.02f);
-                GameObject window = UIManager.Instance.GetWindowGoByName("EquipmentDevelop");
+                GameObject window = OpenFromCity("Entrance-EquipDevelop", "EquipmentDevelop");
                 UIEquipmentLevelUp levelUp = window.GetComponentInChildren<UIEquipmentLevelUp>();
                 Assert.Equal("Lv.3", levelUp.lblItemLevel.text);
                 Assert.Equal("Bronze Blade", levelUp.lblItemName.text);
@@ -101,7 +105,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// The gem window (opened as the city's Entrance-gemstone does) shows the twelve equipment slots with the
+        /// The gem window (the city's Entrance-gemstone button) shows the twelve equipment slots with the
         /// worn weapon selected, its five sockets locked (the unlock levels are in the hidden PlayerConstant table),
         /// and the bag's gems as cells with their counts; a gem's click opens GemsTips with its attribute line and
         /// the inlay button, since the gem fits the weapon's part.
@@ -113,7 +117,7 @@ namespace MitaTec.Tests
             role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 1002, ItemNum = 1 });
             try
             {
-                GameObject window = Open("Gems");
+                GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
                 Assert.True(window.transform.Find("Equips/Slot0/Chose").gameObject.activeSelf);
                 foreach (GemsOperationSlot socket in window.GetComponentsInChildren<GemsOperationSlot>())
                 {
@@ -139,7 +143,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Synthesis (opened as the city's Entrance-Hecheng does): the gem tab lists the bag's rubies; the cell's
+        /// Synthesis (the city's Entrance-Hecheng button): the gem tab lists the bag's rubies; the cell's
         /// tip puts them into the first synthesis slot, the recipe of Data/data/Config/ItemCombineConfig (three
         /// rubies) enables the buttons, and the preview lists the recipe's result, the fine ruby.
         /// </summary>
@@ -151,7 +155,7 @@ namespace MitaTec.Tests
             role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 60001, ItemNum = 1, IsCanTrade = true });
             try
             {
-                GameObject window = Open("SuperCompound");
+                GameObject window = OpenFromCity("Entrance-Hecheng", "SuperCompound");
                 UICamera.Notify(window.transform.Find("Tabs/03fushi").gameObject, "OnClick", null);
                 EngineLoop.RunFrame(0.02f);
                 SuperCompoundCell cell = Assert.Single(window.GetComponentsInChildren<SuperCompoundCell>());
@@ -180,7 +184,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// The talent-card window (opened as the city's Entrance-TalentCard does) shows the role's equipped card
+        /// The talent-card window (the city's Entrance-TalentCard button) shows the role's equipped card
         /// in its slot and in the info panel, and lists the bag's cards as cells (UI/TalentCard/TalentCardCombinItem),
         /// the red dot on the card whose stack is enough for its compound (ItemCompoundConfig: three make the next
         /// card); a click on the bag card shows it in the info panel.
@@ -193,7 +197,7 @@ namespace MitaTec.Tests
             role.TalentManager.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 20002, ItemNum = 1, Level = 2 });
             try
             {
-                GameObject window = Open("TalentCard");
+                GameObject window = OpenFromCity("Entrance-TalentCard", "TalentCard");
                 Assert.Equal(20002, window.transform.Find("Cards/Card1").GetComponent<TalentItem>().m_card.Item.ItemId);
                 TalentCardInfoCombin info = window.GetComponentInChildren<TalentCardInfoCombin>();
                 Assert.Equal("Gold Card", info.m_name.text);
@@ -213,7 +217,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// The friend window (opened as the city's Entrance-Friend does) shows its friend tab; the blacklist and
+        /// The friend window (the city's Entrance-Friend button) shows its friend tab; the blacklist and
         /// invitation tabs switch their panels and highlights, and the invitation panel lists the inviter rewards
         /// of InviteRewardConfigClient (reward type 2) as UI/Friend/AwardItem cells.
         /// </summary>
@@ -223,7 +227,7 @@ namespace MitaTec.Tests
             StartWithRole();
             try
             {
-                GameObject window = Open("Friend");
+                GameObject window = OpenFromCity("Entrance-Friend", "Friend");
                 FriendTab tabs = window.GetComponent<FriendTab>();
                 Assert.True(tabs.spPaneltArr[0].activeSelf);
                 Assert.False(tabs.spPaneltArr[1].activeSelf);
@@ -263,7 +267,7 @@ namespace MitaTec.Tests
             object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int>("sell_item", "itembag", (guid, num) => sold.Add(guid + "x" + num));
             try
             {
-                GameObject bag = Open("Bag");
+                GameObject bag = OpenFromCity("Entrance-Bag", "Bag");
                 UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
                 EngineLoop.RunFrame(0.02f);
                 UICamera.Notify(Assert.Single(FilledCells(bag)).gameObject, "OnClick", null);
@@ -315,7 +319,7 @@ namespace MitaTec.Tests
             object tipHandle = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (text, pos, offset) => tips.Add(text));
             try
             {
-                GameObject window = Open("Gems");
+                GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
                 GameObject gem = window.GetComponentInChildren<GemsItem>().gameObject;
                 UICamera.Notify(gem, "OnClick", null);
                 GameObject tip = UIManager.Instance.GetWindowGoByName("GemsTips");
@@ -343,18 +347,21 @@ namespace MitaTec.Tests
         private static List<string> s_Logs;
         private static LogSystemOutputDelegation s_OldOutput;
 
-        // The world started with a new role (level 10, 1000 gold, every equipment slot empty), the log taken.
+        // The world started with a role in the city (level 20, above every item button's level lock; 1000 gold;
+        // every equipment slot empty), the log taken from then on.
         private static RoleInfo StartWithRole()
         {
             EngineLoop.Reset();
             RoleInfo role = new RoleInfo();
-            TestData.StartWorld(role);
-            role.Level = 10;
+            WorldSystem world = TestData.StartWorld(role);
+            UIManager.Instance.Init();
+            role.Level = 20;
             role.Money = 1000;
             for (int i = 0; i < RoleInfo.c_MaxEquipmentNum; ++i)
             {
                 role.SetEquip(i, new ItemDataInfo(0));
             }
+            Assert.True(SceneWindowTests.EnterScene(world, 1));
             s_Logs = new List<string>();
             s_OldOutput = LogSystem.OnOutput;
             LogSystem.OnOutput = (type, msg) => { lock (s_Logs) s_Logs.Add(msg); };
@@ -370,10 +377,10 @@ namespace MitaTec.Tests
             return role;
         }
 
-        // Opens the window by name, as its city button's handler does, and runs a frame.
-        private static GameObject Open(string window)
+        // Clicks the city's button and runs a frame; the window it opened.
+        private static GameObject OpenFromCity(string button, string window)
         {
-            UIManager.Instance.ShowWindowByName(window);
+            UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
             EngineLoop.RunFrame(0.02f);
             return UIManager.Instance.GetWindowGoByName(window);
         }

@@ -31,6 +31,8 @@ namespace LobbyServer
             public string Nickname;
             public int HeroId;
             public int Level;
+            // the role's worn pieces (slot = index), as role entry sends them
+            public List<ItemDataMsg> Equips = new List<ItemDataMsg>();
         }
 
         private readonly int m_Port;
@@ -213,6 +215,7 @@ namespace LobbyServer
                         {
                             role.Guid = m_NextGuid++;
                             roles.Add(role);
+                            GiveStartingEquipment(role);
                         }
                         JsonData info = Obj();
                         info[Key.RoleGuid] = (long)role.Guid;
@@ -252,12 +255,18 @@ namespace LobbyServer
                         result.m_ExtraDiamondBox.AddRange(new bool[3]);
                         result.Gems = new Msg_LC_SyncGems();
                         result.Magics = new Msg_LC_SyncMagics();
+                        result.m_Equipments.AddRange(role.Equips);
                         result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString(Key.TimeFormat), CloseTime = m_StartTime.AddYears(1).ToString(Key.TimeFormat) };
                         Enter(session, role, result);
                     }
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
                     break;
                 }
+                case JsonMessageID.RequestMatch:
+                case JsonMessageID.SinglePVE:
+                    foreach (string reply in AnswerMatch(session, id, frame))
+                        yield return reply;
+                    break;
                 case JsonMessageID.UserHeartbeat:
                     yield return Send(JsonMessageID.UserHeartbeat, frame.Json, null);
                     break;
@@ -279,6 +288,15 @@ namespace LobbyServer
                         yield return reply;
                     break;
             }
+        }
+
+        // A new role's worn equipment (the tree names none): the weapon of Data/ServerConfig/ItemConfig.dba (1001) in
+        // slot 0. Every one of the role's equipment slots is sent (the client reads them all), an empty one as item 0.
+        private void GiveStartingEquipment(Role role)
+        {
+            role.Equips.Add(new ItemDataMsg { Guid = m_NextGuid++, ItemId = 1001, Level = 1, Num = 1, IsCanTrade = true, CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) });
+            while (role.Equips.Count < RoleInfo.c_MaxEquipmentNum)
+                role.Equips.Add(new ItemDataMsg { CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) });
         }
 
         private List<Role> RolesOf(Session session)

@@ -9,6 +9,409 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class ItemScreenTests
     {
+        /// <summary>
+        /// From the start against the lobby stand-in: the role entry's bag reaches the bag window (the city's
+        /// Entrance-Bag button), the equipment tab lists the role's weapon and armour as cells, a click on the
+        /// weapon's cell opens the equipment tip with its name and numbers, and a click on the gems tab's second
+        /// cell opens the item tip with that gem's name and level.
+        /// </summary>
+        [Fact]
+        public void BagListsTheRolesItemsAndACellClickOpensItsTip()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                // the city entered again, forced: a test before may have left the world in the city, where the
+                // lobby's own change of scene is a no-op and the city's windows are not loaded again
+                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+                var logs = new List<string>();
+                LogSystemOutputDelegation oldOutput = LogSystem.OnOutput;
+                LogSystem.OnOutput = (type, msg) => { lock (logs) logs.Add(msg); };
+                try
+                {
+                    GameObject bag = OpenFromCity("Entrance-Bag", "Bag");
+                    // the equipment tab: the weapon and the armour, sorted by id
+                    List<UIBagItemCell> cells = FilledCells(bag);
+                    Assert.Equal(2, cells.Count);
+                    UIBagItemCell weapon = cells[0];
+
+                    UICamera.Notify(weapon.gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    Assert.True(bag.transform.Find("LeftTip/EquipTip").gameObject.activeSelf);
+                    ItemPropertyInfo info = bag.transform.Find("LeftTip/EquipTip/SpriteBackLeft").GetComponent<ItemPropertyInfo>();
+                    Assert.Contains("Bronze Blade", info.lblName.text);
+                    Assert.Contains("100", info.lblBaseInfo.text);
+                    Assert.Contains("50", info.lblBaseInfo.text);
+
+                    // the gems tab: the ruby and the fine ruby
+                    UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    cells = FilledCells(bag);
+                    Assert.Equal(2, cells.Count);
+                    UICamera.Notify(cells[1].gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    ItemProperty tip = bag.transform.Find("LeftTip/ItemTip").GetComponent<ItemProperty>();
+                    Assert.True(tip.gameObject.activeSelf);
+                    Assert.Contains("Fine Ruby", tip.lblName.text);
+                    Assert.Equal("Lv.1", tip.lblLevel.text);
+                    lock (logs)
+                        Assert.DoesNotContain(logs, l => l.Contains("[Error]") || l.Contains("Exception"));
+                }
+                finally
+                {
+                    LogSystem.OnOutput = oldOutput;
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            });
+        }
+
+        /// <summary>
+        /// The equipment-develop window (the city's Entrance-EquipDevelop button) selects the worn weapon:
+        /// its level-up panel shows the level, the next level's attributes and the part's cost from
+        /// ItemAddupCfg.dba; the star tab shows the next star's costs from equipmentupgradestarconfig.
+        /// </summary>
+        [Fact]
+        public void EquipmentDevelopShowsTheWornPiecesNextLevelAndItsCost()
+        {
+            RoleInfo role = StartWithRole();
+            role.SetEquip(0, new ItemDataInfo(0) { ItemId = 1001, Level = 3, ItemNum = 1 });
+            try
+            {
+                GameObject window = OpenFromCity("Entrance-EquipDevelop", "EquipmentDevelop");
+                UIEquipmentLevelUp levelUp = window.GetComponentInChildren<UIEquipmentLevelUp>();
+                Assert.Equal("Lv.3", levelUp.lblItemLevel.text);
+                Assert.Equal("Bronze Blade", levelUp.lblItemName.text);
+                // part 0 at level 3: 3 x 100
+                Assert.Equal("300", levelUp.lblCost.text);
+                Assert.NotEqual(string.Empty, levelUp.lblNextLevelProperty.text);
+                Assert.NotEqual(levelUp.lblCurLevelProperty.text, levelUp.lblNextLevelProperty.text);
+                Assert.Equal("Lv.3", window.transform.Find("Equips/Slot0/Level/Label").GetComponent<UILabel>().text);
+
+                UICamera.Notify(window.transform.Find("Tabs/StarsBtn").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(window.transform.Find("StarsPanel").gameObject.activeSelf);
+                Assert.False(levelUp.gameObject.activeSelf);
+                // star 0 to 1: one refine stone (60001) and 100 gold (101)
+                UICostItemSlot[] costs = window.transform.Find("StarsPanel/CostTable").GetComponentsInChildren<UICostItemSlot>();
+                Assert.Equal(2, costs.Length);
+                Assert.EndsWith("/1", costs[0].lblItemNum.text);
+                Assert.EndsWith("/100", costs[1].lblItemNum.text);
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// The gem window (the city's Entrance-gemstone button) shows the twelve equipment slots with the
+        /// worn weapon selected, its five sockets locked (the unlock levels are in the hidden PlayerConstant table),
+        /// and the bag's gems as cells with their counts; a gem's click opens GemsTips with its attribute line and
+        /// the inlay button, since the gem fits the weapon's part.
+        /// </summary>
+        [Fact]
+        public void GemsShowsTheSocketsAndTheBagsGems()
+        {
+            RoleInfo role = StartWithWeaponAndRubies();
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 1002, ItemNum = 1 });
+            try
+            {
+                GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
+                Assert.True(window.transform.Find("Equips/Slot0/Chose").gameObject.activeSelf);
+                foreach (GemsOperationSlot socket in window.GetComponentsInChildren<GemsOperationSlot>())
+                {
+                    Assert.True(socket.m_lock.activeSelf);
+                }
+                GemsItem gem = Assert.Single(window.GetComponentsInChildren<GemsItem>());
+                Assert.Equal(40001, gem.m_info.ItemId);
+                Assert.Equal("3", gem.GetComponentInChildren<UILabel>().text);
+
+                UICamera.Notify(gem.gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GemsTipsPanel tip = UIManager.Instance.GetWindowGoByName("GemsTips").GetComponent<GemsTipsPanel>();
+                Assert.True(tip.gameObject.activeSelf);
+                Assert.Equal(GemsTipsType.T_Equip, tip.m_tipsType);
+                // 40001 adds attack only: one line
+                Assert.Equal("Str_Id_3419\n", tip.m_addAbstract.text);
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// Synthesis (the city's Entrance-Hecheng button): the gem tab lists the bag's rubies; the cell's
+        /// tip puts them into the first synthesis slot, the recipe of Data/data/Config/ItemCombineConfig (three
+        /// rubies) enables the buttons, and the preview lists the recipe's result, the fine ruby.
+        /// </summary>
+        [Fact]
+        public void SynthesisShowsARecipeFromTheCombineTable()
+        {
+            RoleInfo role = StartWithRole();
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3, IsCanTrade = true });
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 60001, ItemNum = 1, IsCanTrade = true });
+            try
+            {
+                GameObject window = OpenFromCity("Entrance-Hecheng", "SuperCompound");
+                UICamera.Notify(window.transform.Find("Tabs/03fushi").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                SuperCompoundCell cell = Assert.Single(window.GetComponentsInChildren<SuperCompoundCell>());
+                Assert.Equal(40001, cell.m_info.ItemId);
+
+                UICamera.Notify(cell.gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GameObject tip = UIManager.Instance.GetWindowGoByName("ItemProperty");
+                UICamera.Notify(tip.transform.Find("OperationBtn").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(40001, window.transform.Find("LeftArea/Cell0").GetComponent<SuperCompoundLeftCell>().m_info.ItemId);
+                Assert.True(window.GetComponent<SuperCompoundPanel>().m_compoundBtn.enabled);
+
+                UICamera.Notify(window.transform.Find("BtnPreview").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GameObject preview = UIManager.Instance.GetWindowGoByName("SuperCompoundPre");
+                SuperCompoundPreViewCell result = Assert.Single(preview.GetComponentsInChildren<SuperCompoundPreViewCell>());
+                Assert.Equal(40002, result.m_ic.m_ItemId);
+                AssertNoErrors();
+            }
+            finally
+            {
+                Array.Clear(SuperCompoundLeftArea.m_items, 0, SuperCompoundLeftArea.m_items.Length);
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// The talent-card window (the city's Entrance-TalentCard button) shows the role's equipped card
+        /// in its slot and in the info panel, and lists the bag's cards as cells (UI/TalentCard/TalentCardCombinItem),
+        /// the red dot on the card whose stack is enough for its compound (ItemCompoundConfig: three make the next
+        /// card); a click on the bag card shows it in the info panel.
+        /// </summary>
+        [Fact]
+        public void TalentCardListsTheRolesCards()
+        {
+            RoleInfo role = StartWithRole();
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 20001, ItemNum = 3, Level = 1 });
+            role.TalentManager.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 20002, ItemNum = 1, Level = 2 });
+            try
+            {
+                GameObject window = OpenFromCity("Entrance-TalentCard", "TalentCard");
+                Assert.Equal(20002, window.transform.Find("Cards/Card1").GetComponent<TalentItem>().m_card.Item.ItemId);
+                TalentCardInfoCombin info = window.GetComponentInChildren<TalentCardInfoCombin>();
+                Assert.Equal("Gold Card", info.m_name.text);
+                TalentCombinItem bagCard = Assert.Single(window.GetComponentsInChildren<TalentCombinItem>());
+                Assert.Equal(20001, bagCard.m_cardCombin.m_card.Item.ItemId);
+                Assert.True(bagCard.pointing.activeSelf);
+
+                UICamera.Notify(bagCard.gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal("Red Gem", info.m_name.text);
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// The friend window (the city's Entrance-Friend button) shows its friend tab; the blacklist and
+        /// invitation tabs switch their panels and highlights, and the invitation panel lists the inviter rewards
+        /// of InviteRewardConfigClient (reward type 2) as UI/Friend/AwardItem cells.
+        /// </summary>
+        [Fact]
+        public void FriendShowsItsTabs()
+        {
+            StartWithRole();
+            try
+            {
+                GameObject window = OpenFromCity("Entrance-Friend", "Friend");
+                FriendTab tabs = window.GetComponent<FriendTab>();
+                Assert.True(tabs.spPaneltArr[0].activeSelf);
+                Assert.False(tabs.spPaneltArr[1].activeSelf);
+                Assert.False(tabs.spPaneltArr[2].activeSelf);
+
+                UICamera.Notify(window.transform.Find("Tabs/Shield").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(tabs.spPaneltArr[1].activeSelf);
+                Assert.False(tabs.spPaneltArr[0].activeSelf);
+                Assert.Equal("biao-qian-an-niu2", tabs.spSelectArr[1].spriteName);
+                Assert.Equal("biao-qian-an-niu1", tabs.spSelectArr[0].spriteName);
+
+                UICamera.Notify(window.transform.Find("Tabs/Invite").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(tabs.spPaneltArr[2].activeSelf);
+                InviteItem[] rewards = tabs.spPaneltArr[2].GetComponentsInChildren<InviteItem>();
+                Assert.Equal(new[] { 2, 3, 4 }, Array.ConvertAll(rewards, r => r.m_ConfigID));
+                AssertNoErrors();
+            }
+            finally
+            {
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// Selling from the bag: the sell window starts at the whole stack, its total is the table's selling
+        /// price times the count, the count stays between 1 and the stack, and the sale leaves for the logic
+        /// as sell_item with the stack's guid and the count.
+        /// </summary>
+        [Fact]
+        public void BagSellCountStaysWithinTheStackAndTotalsThePrice()
+        {
+            RoleInfo role = StartWithRole();
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 7, ItemId = 40001, ItemNum = 3 });
+            var sold = new List<string>();
+            object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int>("sell_item", "itembag", (guid, num) => sold.Add(guid + "x" + num));
+            try
+            {
+                GameObject bag = OpenFromCity("Entrance-Bag", "Bag");
+                UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                UICamera.Notify(Assert.Single(FilledCells(bag)).gameObject, "OnClick", null);
+                UICamera.Notify(bag.transform.Find("LeftTip/BtnSell").gameObject, "OnClick", null);
+                EngineLoop.RunFrame(0.02f);
+                GameObject sell = UIManager.Instance.GetWindowGoByName("BagItemSell");
+                UIBagItemSell panel = sell.GetComponent<UIBagItemSell>();
+                // 40001 sells at 50
+                Assert.Equal("3", panel.lblSellNum.text);
+                Assert.Equal("150", panel.lblTotalMoney.text);
+                foreach (string click in new[] { "BtnSub", "BtnSub", "BtnSub" })
+                {
+                    UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
+                }
+                Assert.Equal("1", panel.lblSellNum.text);
+                Assert.Equal("50", panel.lblTotalMoney.text);
+                foreach (string click in new[] { "BtnPlus", "BtnPlus", "BtnPlus" })
+                {
+                    UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
+                }
+                Assert.Equal("3", panel.lblSellNum.text);
+                UICamera.Notify(sell.transform.Find("BtnSub").gameObject, "OnClick", null);
+
+                UICamera.Notify(sell.transform.Find("BtnSell").gameObject, "OnClick", null);
+                LogicForGfxThread.TickLogic();
+                Assert.Equal(new[] { "7x2" }, sold);
+                Assert.False(sell.activeSelf);
+                AssertNoErrors();
+            }
+            finally
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                EndWithRole();
+            }
+        }
+
+        /// <summary>
+        /// A gem goes into the selected socket as an inlay_gem request (gem guid, equipment slot, socket) unless
+        /// another socket of that equipment holds a gem of the same group: then the screen tip refuses it and
+        /// nothing is sent.
+        /// </summary>
+        [Fact]
+        public void GemInlayIsRefusedWhenAnotherSocketHoldsTheSameGroup()
+        {
+            RoleInfo role = StartWithWeaponAndRubies();
+            var sent = new List<string>();
+            var tips = new List<string>();
+            object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("inlay_gem", "lobby", (guid, equip, socket) => sent.Add(guid + ":" + equip + ":" + socket));
+            object tipHandle = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (text, pos, offset) => tips.Add(text));
+            try
+            {
+                GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
+                GameObject gem = window.GetComponentInChildren<GemsItem>().gameObject;
+                UICamera.Notify(gem, "OnClick", null);
+                GameObject tip = UIManager.Instance.GetWindowGoByName("GemsTips");
+                UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
+                LogicForGfxThread.TickLogic();
+                Assert.Equal(new[] { "2:0:0" }, sent);
+                Assert.Empty(tips);
+
+                // a fine ruby (group 1, as the ruby) in socket 1 of the weapon
+                role.Gems[0].InlayGem(1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 40002, ItemNum = 1 });
+                UICamera.Notify(gem, "OnClick", null);
+                UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
+                LogicForGfxThread.TickLogic();
+                Assert.Single(sent);
+                Assert.Equal(new[] { "Str_Id_3461" }, tips);
+            }
+            finally
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                LogicForGfxThread.EventForGfx.Unsubscribe(tipHandle);
+                EndWithRole();
+            }
+        }
+
+        private static List<string> s_Logs;
+        private static LogSystemOutputDelegation s_OldOutput;
+
+        // The world started with a role in the city (level 20, above every item button's level lock; 1000 gold;
+        // every equipment slot empty), the log taken from then on.
+        private static RoleInfo StartWithRole()
+        {
+            EngineLoop.Reset();
+            RoleInfo role = new RoleInfo();
+            WorldSystem world = TestData.StartWorld(role);
+            UIManager.Instance.Init();
+            role.Level = 20;
+            role.Money = 1000;
+            for (int i = 0; i < RoleInfo.c_MaxEquipmentNum; ++i)
+            {
+                role.SetEquip(i, new ItemDataInfo(0));
+            }
+            Assert.True(SceneWindowTests.EnterScene(world, 1));
+            s_Logs = new List<string>();
+            s_OldOutput = LogSystem.OnOutput;
+            LogSystem.OnOutput = (type, msg) => { lock (s_Logs) s_Logs.Add(msg); };
+            return role;
+        }
+
+        // The weapon worn in slot 0 and three rubies in the bag.
+        private static RoleInfo StartWithWeaponAndRubies()
+        {
+            RoleInfo role = StartWithRole();
+            role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
+            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
+            return role;
+        }
+
+        // Clicks the city's button and runs a frame; the window it opened.
+        private static GameObject OpenFromCity(string button, string window)
+        {
+            UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
+            EngineLoop.RunFrame(0.02f);
+            return UIManager.Instance.GetWindowGoByName(window);
+        }
+
+        private static void AssertNoErrors()
+        {
+            lock (s_Logs)
+                Assert.DoesNotContain(s_Logs, l => l.Contains("[Error]") || l.Contains("Exception"));
+        }
+
+        private static void EndWithRole()
+        {
+            LogSystem.OnOutput = s_OldOutput;
+            UIManager.Instance.UnLoadAllWindow();
+            LobbyClient.Instance.CurrentRole = null;
+            EngineLoop.Reset();
+        }
+
+        // The shown bag cells that hold an item, in grid order.
+        private static List<UIBagItemCell> FilledCells(GameObject bag)
+        {
+            List<UIBagItemCell> cells = new List<UIBagItemCell>();
+            foreach (UIBagItemCell cell in bag.GetComponentsInChildren<UIBagItemCell>())
+            {
+                if (cell.gameObject.activeInHierarchy && cell.goItem.activeSelf)
+                {
+                    cells.Add(cell);
+                }
+            }
+            return cells;
+        }
 
         [Fact]
         public void CompoundBagPutsHigherCombineMarksFirstThenHigherIds()

@@ -24,12 +24,15 @@ namespace LobbyServer
         public const int DefaultCitySceneId = 1;
         public const uint ClientVersion = 16847361u;
 
-        private sealed class Role
+        private sealed partial class Role
         {
             public ulong Guid;
             public string Nickname;
             public int HeroId;
             public int Level;
+            // the role's bag and worn pieces (slot = index), as role entry sends them
+            public List<ItemDataMsg> Bag = new List<ItemDataMsg>();
+            public List<ItemDataMsg> Equips = new List<ItemDataMsg>();
         }
 
         private readonly int m_Port;
@@ -49,6 +52,12 @@ namespace LobbyServer
             m_CitySceneId = citySceneId;
             m_ClientVersion = clientVersion;
             m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            ServeRequests();
+        }
+
+        public int Port
+        {
+            get { return m_Port; }
         }
 
         public void Start()
@@ -83,7 +92,7 @@ namespace LobbyServer
         {
             WebSocket socket = (await context.AcceptWebSocketAsync(null).ConfigureAwait(false)).WebSocket;
             Log("connection from " + context.Request.RemoteEndPoint);
-            var session = new Session();
+            var session = new Session { Socket = socket };
             var buffer = new byte[64 * 1024];
             var message = new System.IO.MemoryStream();
             try
@@ -105,8 +114,7 @@ namespace LobbyServer
                         continue;
                     foreach (string reply in Answer(session, text))
                     {
-                        byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                        await socket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Text, true, CancellationToken.None).ConfigureAwait(false);
+                        await session.Send(reply).ConfigureAwait(false);
                     }
                 }
             }
@@ -114,11 +122,12 @@ namespace LobbyServer
             {
                 Log("connection dropped: " + ex.Message);
             }
+            Leave(session);
             socket.Dispose();
             Log("connection closed" + (session.Account != null ? " (" + session.Account + ")" : ""));
         }
 
-        private sealed class Session
+        private sealed partial class Session
         {
             public string Account;
             public Role Entered;
@@ -150,26 +159,16 @@ namespace LobbyServer
                 case JsonMessageID.AccountLogin:
                 {
                     string account = Text(frame.Json, "account", Key.Account);
-                    JsonData reply = Obj();
-                    if (string.IsNullOrEmpty(account))
+                    if (m_QueueLength > 0 && !string.IsNullOrEmpty(account))
                     {
-                        reply[Key.Result] = 1;
+                        // the login waits in the queue: result 6, then GetQueueingCount counts down
+                        session.Queued = account;
+                        session.QueueLeft = m_QueueLength;
+                        yield return Send(JsonMessageID.AccountLoginResult, LoginResult(6), null);
+                        break;
                     }
-                    else
-                    {
-                        lock (m_Lock)
-                        {
-                            if (!m_Accounts.ContainsKey(account))
-                                m_Accounts.Add(account, new List<Role>());
-                        }
-                        session.Account = account;
-                        reply[Key.Result] = 0;
-                        reply[Key.LoginText1] = "";
-                        reply[Key.LoginText2] = "";
-                        reply[Key.LoginText3] = "";
-                        reply[Key.Prefix] = 0;
-                    }
-                    yield return Send(JsonMessageID.AccountLoginResult, reply, null);
+                    foreach (string reply in Login(session, account))
+                        yield return reply;
                     break;
                 }
                 case JsonMessageID.RoleList:
@@ -205,7 +204,7 @@ namespace LobbyServer
                     int heroId = (int)FirstNumber(frame.Json, "type");
                     JsonData reply = Obj();
                     List<Role> roles = RolesOf(session);
-                    if (session.Account == null || string.IsNullOrEmpty(name))
+                    if (session.Account == null || string.IsNullOrEmpty(name) || NameTaken(name))
                     {
                         reply[Key.Result] = 1;
                     }
@@ -216,6 +215,7 @@ namespace LobbyServer
                         {
                             role.Guid = m_NextGuid++;
                             roles.Add(role);
+                            GiveStartingItems(role);
                         }
                         JsonData info = Obj();
                         info[Key.RoleGuid] = (long)role.Guid;
@@ -255,7 +255,10 @@ namespace LobbyServer
                         result.m_ExtraDiamondBox.AddRange(new bool[3]);
                         result.Gems = new Msg_LC_SyncGems();
                         result.Magics = new Msg_LC_SyncMagics();
+                        result.m_BagItems.AddRange(role.Bag);
+                        result.m_Equipments.AddRange(role.Equips);
                         result.PromotionShop = new PromotionShopMsg { OpenTime = m_StartTime.ToString(Key.TimeFormat), CloseTime = m_StartTime.AddYears(1).ToString(Key.TimeFormat) };
+                        Enter(session, role, result);
                     }
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
                     break;
@@ -269,12 +272,40 @@ namespace LobbyServer
                     yield return Send(JsonMessageID.UserHeartbeat, frame.Json, null);
                     break;
                 case JsonMessageID.GetQueueingCount:
-                    yield return Send(JsonMessageID.QueueingCountResult, Obj(), new Msg_LC_QueueingCountResult { m_QueueingCount = 0 });
+                {
+                    // each query moves the login one place up; at 0 it goes through
+                    if (session.QueueLeft > 0)
+                        session.QueueLeft--;
+                    yield return Send(JsonMessageID.QueueingCountResult, Obj(), new Msg_LC_QueueingCountResult { m_QueueingCount = session.QueueLeft });
+                    if (session.QueueLeft == 0 && session.Account == null && session.Queued != null)
+                    {
+                        foreach (string reply in Login(session, session.Queued))
+                            yield return reply;
+                    }
                     break;
+                }
                 default:
-                    Log("   (not served)");
+                    foreach (string reply in AnswerRequest(session, frame))
+                        yield return reply;
                     break;
             }
+        }
+
+        // A new role's starting items (the tree names none; ids of Data/ServerConfig/ItemConfig.dba): a weapon worn in
+        // slot 0, and in the bag a weapon, an armour, gems, a magic stone, a refine stone, a talent card and chips.
+        // Every one of the role's equipment slots is sent (the client reads them all), an empty one as item 0.
+        private void GiveStartingItems(Role role)
+        {
+            role.Equips.Add(NewItem(1001, 1));
+            while (role.Equips.Count < RoleInfo.c_MaxEquipmentNum)
+                role.Equips.Add(new ItemDataMsg { CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) });
+            foreach (int[] item in new[] { new[] { 1001, 1 }, new[] { 1002, 1 }, new[] { 40001, 3 }, new[] { 50001, 1 }, new[] { 60001, 5 }, new[] { 20001, 1 }, new[] { 10001, 2 } })
+                role.Bag.Add(NewItem(item[0], item[1]));
+        }
+
+        private ItemDataMsg NewItem(int itemId, int num)
+        {
+            return new ItemDataMsg { Guid = m_NextGuid++, ItemId = itemId, Level = 1, Num = num, IsCanTrade = true, CreateTime = DateTime.Now.ToString(Key.ItemTimeFormat) };
         }
 
         private List<Role> RolesOf(Session session)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using MitaTec.Network;
+using SyleDor;
 using UnityEngine;
 using Xunit;
 
@@ -9,55 +10,51 @@ namespace MitaTec.Tests
     public class ChatTests
     {
         /// <summary>
-        /// The city's chat bar opens the chat window; on the world tab a line is refused below the
-        /// world chat's level with its tip, and above it goes to the lobby with its listed word masked.
+        /// From the start, in the city: the chat bar opens the chat window; on the world tab a new role's
+        /// line is refused below the world chat's level with its tip; on the private tab a line to the
+        /// other account's role reaches it through the lobby stand-in with its listed word masked.
         /// </summary>
         [Fact]
-        public void WorldLineFromTheCitysChatWindowIsMaskedAndNeedsTheLevel()
+        public void PrivateLineFromTheCitysChatWindowReachesTheOtherAccountMasked()
         {
-            EngineLoop.Reset();
-            RoleInfo role = new RoleInfo();
-            role.Level = 1;
-            WorldSystem world = TestData.StartWorld(role);
-            SensitiveWordManager.Instance.Init();
-            UIManager.Instance.Init();
-            ChatSystem.Instance.Init();
-            List<string> sent = new List<string>();
-            List<string> tips = new List<string>();
-            object sendReceipt = GfxForLogicThread.EventForLogic.Subscribe<int, string, string>("ge_send_chat", "lobby", (type, name, text) => sent.Add(type + " " + text));
-            object tipReceipt = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (tip, pos, at) => tips.Add(tip));
-            try
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
-                Assert.True(world.ChangeScene(1, true));
-                GfxForLogicThread.TickGfx();
-                EngineLoop.RunFrame(0.02f);
-                UICamera.Notify(UIManager.Instance.GetWindowGoByName("ChatMiniPanel"), "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-                Assert.True(UIManager.Instance.IsWindowVisible("ChatMainPanel"));
-                Assert.False(UIManager.Instance.IsWindowVisible("ChatMiniPanel"));
-                Transform panel = UIManager.Instance.GetWindowGoByName("ChatMainPanel").transform;
-                UIInput input = panel.Find("panel/input").GetComponent<UIInput>();
+                List<string> tips = new List<string>();
+                object tipReceipt = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (tip, pos, at) => tips.Add(tip));
+                try
+                {
+                    // The world may still be in the city from an earlier test, so the city is entered again
+                    // (as the lobby's scene change does on a fresh start) to load its windows.
+                    Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                    Assert.True(WorldSystem.Instance.ChangeScene(1, true));
+                    Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("ChatMiniPanel"), 5000));
+                    using (var other = RequestTests.OtherClient.Enter(server.Port, "other", "friend"))
+                    {
+                        UICamera.Notify(UIManager.Instance.GetWindowGoByName("ChatMiniPanel"), "OnClick", null);
+                        EngineLoop.RunFrame(0.02f);
+                        Assert.True(UIManager.Instance.IsWindowVisible("ChatMainPanel"));
+                        Transform panel = UIManager.Instance.GetWindowGoByName("ChatMainPanel").transform;
+                        UIInput input = panel.Find("panel/input").GetComponent<UIInput>();
 
-                input.value = "you idiot";
-                UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
-                LogicForGfxThread.TickLogic();
-                Assert.Empty(sent);
-                Assert.Equal(new string[] { ChatHelper.GetChatStatusTip(ChatStatus.CS_LevelLimit) }, tips);
+                        input.value = "you idiot";
+                        UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
+                        Assert.Equal(new string[] { ChatHelper.GetChatStatusTip(ChatStatus.CS_LevelLimit) }, tips);
 
-                role.Level = ChatSystem.c_WorldChatUnlockLevel;
-                UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
-                LogicForGfxThread.TickLogic();
-                Assert.Equal(new string[] { (int)ChatMsgType.CMT_WORLD + " you *****" }, sent);
-                Assert.Equal(string.Empty, input.value);
-            }
-            finally
-            {
-                GfxForLogicThread.EventForLogic.Unsubscribe(sendReceipt);
-                LogicForGfxThread.EventForGfx.Unsubscribe(tipReceipt);
-                ChatSystem.Instance.Release();
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
-            }
+                        UICamera.Notify(panel.Find("tabs/private").gameObject, "OnClick", null);
+                        input.value = "/friend you idiot";
+                        UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
+                        Msg_LC_ChatResult line = null;
+                        Assert.True(LobbyTests.Frames(() => (line = other.Received<Msg_LC_ChatResult>(JsonMessageID.ChatResult)) != null, 5000));
+                        Assert.Equal("you *****", line.m_Content);
+                        Assert.Equal(LobbyClient.Instance.CurrentRole.Nickname, line.m_SenderNickName);
+                        Assert.Equal("/friend ", input.value);
+                    }
+                }
+                finally
+                {
+                    LogicForGfxThread.EventForGfx.Unsubscribe(tipReceipt);
+                }
+            });
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace MitaTec.Tests
         /// A second account beside the program: logs in on its own connection, creates a role and enters it, then
         /// keeps what the lobby stand-in sends it.
         /// </summary>
-        private sealed class OtherClient : IDisposable
+        internal sealed class OtherClient : IDisposable
         {
             private readonly ClientWebSocket m_Socket = new ClientWebSocket();
             private readonly ConcurrentQueue<LobbyServer.Frame> m_Frames = new ConcurrentQueue<LobbyServer.Frame>();

@@ -403,17 +403,29 @@ namespace MitaTec.Tests
         {
             UnityEngine.EngineLoop.Reset();
             HomePath.CurHomePath = TestData.Folder();
+            RunWorldStory("story(12){ onmessage(\"start\"){ showui(\"Recharge\"); }; };", 12, () =>
+            {
+                Assert.False(UIManager.Instance.IsWindowVisible("Recharge"));
+                GfxForLogicThread.TickGfx();
+                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+            });
+        }
+
+        /// <summary>
+        /// Loads the story text as story set id, starts story id among the world's stories and ticks it
+        /// once, then the check; the windows and stories are gone afterwards.
+        /// </summary>
+        private static void RunWorldStory(string text, int id, System.Action check)
+        {
             StoryManager manager = StoryManager.Instance;
             manager.ShieldAllStory();
             StoryConfigManager.Instance.Clear();
             try
             {
-                StoryConfigManager.Instance.LoadStoryText("story(12){ onmessage(\"start\"){ showui(\"Recharge\"); }; };", 12);
-                Assert.True(manager.StartStory(12, 12));
+                StoryConfigManager.Instance.LoadStoryText(text, id);
+                Assert.True(manager.StartStory(id, id));
                 manager.Tick();
-                Assert.False(UIManager.Instance.IsWindowVisible("Recharge"));
-                GfxForLogicThread.TickGfx();
-                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+                check();
             }
             finally
             {
@@ -478,29 +490,23 @@ namespace MitaTec.Tests
             RoleInfo role = new RoleInfo();
             role.Nickname = "Ann";
             TestData.StartWorld(role);
-            StoryManager manager = StoryManager.Instance;
-            manager.ShieldAllStory();
-            StoryConfigManager.Instance.Clear();
             try
             {
-                StoryConfigManager.Instance.LoadStoryText("story(13){ onmessage(\"start\"){ commonstory(1); }; };", 13);
-                Assert.True(manager.StartStory(13, 13));
-                manager.Tick();
-                GfxForLogicThread.TickGfx();
-                Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
-                UICommonStory dialog = UIManager.Instance.GetWindowGoByName("CommonStory").GetComponent<UICommonStory>();
-                Assert.Equal("Ann comes to the city.", dialog.lblStory.text);
-                UnityEngine.EngineLoop.RunFrame(2.5f);
-                Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
-                UnityEngine.EngineLoop.RunFrame(1f);
-                UnityEngine.EngineLoop.RunFrame(0.02f);
-                Assert.Null(UIManager.Instance.GetWindowGoByName("CommonStory"));
+                RunWorldStory("story(13){ onmessage(\"start\"){ commonstory(1); }; };", 13, () =>
+                {
+                    GfxForLogicThread.TickGfx();
+                    Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
+                    UICommonStory dialog = UIManager.Instance.GetWindowGoByName("CommonStory").GetComponent<UICommonStory>();
+                    Assert.Equal("Ann comes to the city.", dialog.lblStory.text);
+                    UnityEngine.EngineLoop.RunFrame(2.5f);
+                    Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
+                    UnityEngine.EngineLoop.RunFrame(1f);
+                    UnityEngine.EngineLoop.RunFrame(0.02f);
+                    Assert.Null(UIManager.Instance.GetWindowGoByName("CommonStory"));
+                });
             }
             finally
             {
-                UIManager.Instance.UnLoadAllWindow();
-                manager.ShieldAllStory();
-                StoryConfigManager.Instance.Clear();
                 LobbyClient.Instance.CurrentRole = null;
             }
         }

@@ -436,14 +436,17 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Entering the city loads its logic story (Scene.xml's LogicDslFile for scene 1), and the trial
-        /// button's story message reaches it with the place it names.
+        /// Entering the city loads its logic story (Scene.xml's LogicDslFile for scene 1), and the city's
+        /// trial button (open from level 6) sends it the place it names.
         /// </summary>
         [Fact]
         public void CityStory_RunsInTheCityAndHearsTheTrialButtonsMove()
         {
             UnityEngine.EngineLoop.Reset();
-            WorldSystem world = TestData.StartWorld(new RoleInfo());
+            RoleInfo role = new RoleInfo();
+            role.Level = 6;
+            WorldSystem world = TestData.StartWorld(role);
+            UIManager.Instance.Init();
             StoryManager manager = StoryManager.Instance;
             try
             {
@@ -452,7 +455,9 @@ namespace MitaTec.Tests
                 System.Threading.Thread.Sleep(45);
                 world.Update();
                 Assert.NotNull(manager.GetStory(1));
-                DFMUtils.Instance.StartCityPlayerMove(1);
+                GfxForLogicThread.TickGfx();
+                UnityEngine.GameObject trial = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/Entrance-Trial").gameObject;
+                UICamera.Notify(trial, "OnClick", null);
                 LogicForGfxThread.TickLogic();
                 System.Threading.Thread.Sleep(45);
                 world.Update();
@@ -460,6 +465,7 @@ namespace MitaTec.Tests
             }
             finally
             {
+                UIManager.Instance.UnLoadAllWindow();
                 manager.ShieldAllStory();
                 StoryConfigManager.Instance.Clear();
                 manager.GetGlobalVariables().Clear();

@@ -56,16 +56,15 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// The window as the city's Entrance-Recharge button opens it (MainCityBtnsPanel.OnButtonClick): by name,
-        /// on the first-pay tab while the role has not taken the first-pay reward.
+        /// The window as a user opens it: in the city, a click on its button (MainCityBtnsPanel's
+        /// panel/Entrance-Recharge), which opens it on the first-pay tab while the role has not taken that reward.
         /// </summary>
         private static GameObject OpenFromCity()
         {
-            UIManager.Instance.ShowWindowByName("Recharge");
-            GameObject ui = UIManager.Instance.GetWindowGoByName("Recharge");
-            ui.GetComponent<Recharge>().OpenType(RechargeOpenType.FirstPay_t);
-            EngineLoop.RunFrame(0.02f);
-            return ui;
+            UIManager.Instance.Init();
+            Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+            Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Recharge");
+            return UIManager.Instance.GetWindowGoByName("Recharge");
         }
 
         private static void Click(GameObject ui, string path)
@@ -132,7 +131,8 @@ namespace MitaTec.Tests
 
         /// <summary>
         /// From the city the window opens on the first-pay tab, which shows the first-pay reward of the role's
-        /// hero from Data/Config/FirstPayRewardConfig.txt as item icons, and offers to recharge first.
+        /// hero from Data/Config/FirstPayRewardConfig.txt as item icons, and offers to recharge first: its button
+        /// (wired in the prefab) shows the recharge tab.
         /// </summary>
         [Fact]
         public void FirstPayPanelShowsItsRewardItems()
@@ -154,6 +154,10 @@ namespace MitaTec.Tests
             Assert.Equal(reward.ItemNumList(role.HeroId).ConvertAll(n => n.ToString()), shown);
             Assert.Equal(3, shown.Count);
             Assert.Equal(Dict.Get("StrDictionary_String_478"), Text(ui, "FirstPayPanel/BtnRecharge/Label"));
+            // Before any purchase its button leads to the recharge tab.
+            Click(ui, "FirstPayPanel/BtnRecharge");
+            Assert.True(Shown(ui, "RechargePanel"));
+            Assert.False(Shown(ui, "FirstPayPanel"));
             AssertNoException();
         }
 
@@ -308,9 +312,7 @@ namespace MitaTec.Tests
             Assert.Equal(Dict.Get("StrDictionary_String_883") + rule.OneFreeNum + "/" + rule.OneFreeNum, items[0].lblStatusDes.text);
             Assert.Equal(rule.OneDiamondCost.ToString(), items[0].lblOneCost.text);
 
-            // What the entry's preview button calls.
-            items[0].OnLotteryPreviewBtnClick();
-            EngineLoop.RunFrame(0.02f);
+            Click(items[0].gameObject, "BtnPreview");
             GameObject preview = UIManager.Instance.GetWindowGoByName("LotteryPreview");
             UILotteryPreviewItem[] rows = preview.GetComponentsInChildren<UILotteryPreviewItem>();
             Assert.Equal(2, rows.Length);

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// 物品图标：按物品表把图标、品质框、数量放到一个图标对象上；品质的颜色。
-/// 图标对象里第一个 UITexture 是图标，自身的 UISprite 是品质框，第一个 UILabel 是数量。
+/// 图标对象里第一个 UITexture 是图标，自身的 UISprite 是品质框，第一个 UILabel 是数量（装备提示上是名字）。
 /// </summary>
 public class DFMItemIconUtils
 {
@@ -89,9 +89,11 @@ public class DFMItemIconUtils
             frame.spriteName = SetPropertyRankFrame(config, frameType);
         }
         UILabel numLabel = go.GetComponentInChildren<UILabel>();
-        if (null != numLabel)
+        // 装备栏自己显示等级，不写数量
+        if (null != numLabel && ItemIconType.Equip_slot != type)
         {
-            numLabel.text = num >= 0 ? num.ToString() : string.Empty;
+            // 装备提示的第一个标签是名字（ItemPropertyInfo.UpdateTop 随后在名字后接强化等级）
+            numLabel.text = ItemIconType.Equip_Property == type ? GetStrByColor(config.m_PropertyRank, Dict.Get(config.m_ItemName)) : (num >= 0 ? num.ToString() : string.Empty);
         }
     }
 

@@ -263,6 +263,7 @@ namespace MitaTec
                 {
                     user.SkillController.CancelBreakSkillTask();
                     user.GetMovementStateInfo().IsMoving = false;
+                    LogSystem.Info("PlayerControl: the player stops at ({0}, {1})", moveInfo.PositionX, moveInfo.PositionZ);
                     if (WorldSystem.Instance.IsRunWithRoomServer())
                     {
                         TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().xgt3DSARw0();

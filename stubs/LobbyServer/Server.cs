@@ -68,7 +68,8 @@ namespace LobbyServer
 
         public void Stop()
         {
-            m_Listener.Stop();
+            lock (m_Listener)
+                m_Listener.Stop();
         }
 
         private async Task AcceptLoop()
@@ -123,7 +124,12 @@ namespace LobbyServer
                 Log("connection dropped: " + ex.Message);
             }
             Leave(session);
-            socket.Dispose();
+            // the connection leaves the listener before its stream closes, so Stop finds no closed stream to finish
+            lock (m_Listener)
+            {
+                context.Response.Abort();
+                socket.Dispose();
+            }
             Log("connection closed" + (session.Account != null ? " (" + session.Account + ")" : ""));
         }
 

@@ -48,6 +48,7 @@ namespace MitaTec.Tests
         [Fact]
         public void ScreenHandlerRunsOnTheGfxTickUntilTheScreenUnsubscribes()
         {
+            TestData.NewProcess();
             HomePath.CurHomePath = TestData.Folder();
             NpcConfigProvider.Instance.LoadForClient();
             StrDictionaryProvider.Instance.LoadForClient();

@@ -23,10 +23,7 @@ namespace MitaTec.Tests
                 object tipReceipt = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (tip, pos, at) => tips.Add(tip));
                 try
                 {
-                    // The world may still be in the city from an earlier test, so the city is entered again
-                    // (as the lobby's scene change does on a fresh start) to load its windows.
                     Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
-                    Assert.True(WorldSystem.Instance.ChangeScene(1, true));
                     Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("ChatMiniPanel"), 5000));
                     using (var other = RequestTests.OtherClient.Enter(server.Port, "other", "friend"))
                     {
@@ -65,7 +62,7 @@ namespace MitaTec.Tests
         [Fact]
         public void VoiceLineRecordsAndUploadsThroughTheSdkAndCarriesItsId()
         {
-            EngineLoop.Reset();
+            TestData.NewProcess();
             HomePath.CurHomePath = TestData.Folder();
             Application.temporaryCachePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mitatec-chat-" + TestData.FreePort());
             PlatformSdk.Install();
@@ -103,8 +100,7 @@ namespace MitaTec.Tests
             {
                 GfxForLogicThread.EventForLogic.Unsubscribe(sendReceipt);
                 ChatSystem.Instance.Release();
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
                 PlatformSdk.Uninstall();
             }
         }

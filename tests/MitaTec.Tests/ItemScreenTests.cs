@@ -21,9 +21,6 @@ namespace MitaTec.Tests
             LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
                 Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
-                // the city entered again, forced: a test before may have left the world in the city, where the
-                // lobby's own change of scene is a no-op and the city's windows are not loaded again
-                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
                 var logs = new List<string>();
                 LogSystemOutputDelegation oldOutput = LogSystem.OnOutput;
                 LogSystem.OnOutput = (type, msg) => { lock (logs) logs.Add(msg); };
@@ -351,7 +348,6 @@ namespace MitaTec.Tests
         // every equipment slot empty), the log taken from then on.
         private static RoleInfo StartWithRole()
         {
-            EngineLoop.Reset();
             RoleInfo role = new RoleInfo();
             WorldSystem world = TestData.StartWorld(role);
             UIManager.Instance.Init();
@@ -394,9 +390,7 @@ namespace MitaTec.Tests
         private static void EndWithRole()
         {
             LogSystem.OnOutput = s_OldOutput;
-            UIManager.Instance.UnLoadAllWindow();
-            LobbyClient.Instance.CurrentRole = null;
-            EngineLoop.Reset();
+            TestData.NewProcess();
         }
 
         // The shown bag cells that hold an item, in grid order.

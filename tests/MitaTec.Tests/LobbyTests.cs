@@ -120,7 +120,7 @@ namespace MitaTec.Tests
         // Runs the start on GfxGameRoot against a lobby stand-in that accepts the given client version, then the check.
         internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
         {
-            EngineLoop.Reset();
+            TestData.NewProcess();
             int port = TestData.FreePort();
             var server = new LobbyServer.Server(port, 1, clientVersion);
             server.Start();
@@ -139,17 +139,13 @@ namespace MitaTec.Tests
             }
             finally
             {
-                lobby.Logout();
+                TestData.NewProcess();
                 server.Stop();
-                EngineLoop.Reset();
                 PlatformSdk.Uninstall();
                 GameConfig.s_ServerListUrl = oldListUrl;
                 PRIBEVIAConnector.s_IsAutoLogin = false;
                 PRIBEVIAConnector.s_IsLogined = false;
                 PRIBEVIAConnector.s_LoginMsg = string.Empty;
-                LobbyClient.Instance.CurrentRole = null;
-                LobbyClient.Instance.AccountInfo.Account = null;
-                LobbyClient.Instance.AccountInfo.Players.Clear();
                 File.Delete(list);
             }
         }

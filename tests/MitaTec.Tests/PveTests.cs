@@ -17,8 +17,6 @@ namespace MitaTec.Tests
         [Fact]
         public void NpcOfAPureClientPveSceneWalksTheSpatialPathAroundTheWallAndItsSkillTakesThePlayersHp()
         {
-            string home = HomePath.CurHomePath;
-            RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
             try
             {
                 WorldSystem world = TestData.StartWorld(new RoleInfo());
@@ -52,8 +50,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                HomePath.CurHomePath = home;
-                LobbyClient.Instance.CurrentRole = oldRole;
+                TestData.NewProcess();
             }
         }
 
@@ -93,8 +90,6 @@ namespace MitaTec.Tests
         [Fact]
         public void PlayerSkillFromTheSkillBarTakesTheNpcsHitPointsAndItsImpactEnds()
         {
-            string home = HomePath.CurHomePath;
-            RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
             try
             {
                 UserInfo player;
@@ -115,8 +110,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                HomePath.CurHomePath = home;
-                LobbyClient.Instance.CurrentRole = oldRole;
+                TestData.NewProcess();
             }
         }
 
@@ -127,8 +121,6 @@ namespace MitaTec.Tests
         [Fact]
         public void AutoFightButtonMakesThePlayerAttackTheNpc()
         {
-            string home = HomePath.CurHomePath;
-            RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
             UnityEngine.GameObject button = new UnityEngine.GameObject("AutoFight");
             try
             {
@@ -152,8 +144,7 @@ namespace MitaTec.Tests
             finally
             {
                 UnityEngine.Object.Destroy(button);
-                HomePath.CurHomePath = home;
-                LobbyClient.Instance.CurrentRole = oldRole;
+                TestData.NewProcess();
             }
         }
     }

@@ -15,12 +15,10 @@ namespace MitaTec.Tests
     {
         private readonly List<string> m_Logs = new List<string>();
         private readonly LogSystemOutputDelegation m_OldOutput;
-        private readonly RoleInfo m_OldRole;
 
         public RechargeTests()
         {
-            EngineLoop.Reset();
-            m_OldRole = LobbyClient.Instance.CurrentRole;
+            TestData.NewProcess();
             m_OldOutput = LogSystem.OnOutput;
             LogSystem.OnOutput = (type, msg) => { lock (m_Logs) m_Logs.Add(msg); };
             Debug.LogWritten += OnDebugLog;
@@ -28,11 +26,9 @@ namespace MitaTec.Tests
 
         public void Dispose()
         {
-            UIManager.Instance.UnLoadAllWindow();
             Debug.LogWritten -= OnDebugLog;
             LogSystem.OnOutput = m_OldOutput;
-            LobbyClient.Instance.CurrentRole = m_OldRole;
-            EngineLoop.Reset();
+            TestData.NewProcess();
         }
 
         private void OnDebugLog(string text, string stack, LogType type)

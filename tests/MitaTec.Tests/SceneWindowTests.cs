@@ -114,7 +114,6 @@ namespace MitaTec.Tests
         // unloaded after.
         internal static void WithWorld(RoleInfo role, Action<WorldSystem> body)
         {
-            EngineLoop.Reset();
             WorldSystem world = TestData.StartWorld(role);
             UIManager.Instance.Init();
             try
@@ -123,8 +122,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                UIManager.Instance.UnLoadAllWindow();
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 

@@ -103,6 +103,9 @@ namespace MitaTec.Tests
         [Fact]
         public void KillNoticesShowOneAtATimeEachForItsExclusiveTime()
         {
+            // notices come in a running game: its clock is past 0
+            TestData.NewProcess();
+            EngineLoop.RunFrame(0.1f);
             GameObject panel = new GameObject("ScreenTipPanel");
             MpvpKillNoticeManager notices = new MpvpKillNoticeManager();
             notices.Init(panel, 0f);

@@ -287,9 +287,9 @@ namespace MitaTec.Tests
         [Fact]
         public void Runner_ScreenMessageRunsAGmCommandThatPublishesTheWorldsSceneId()
         {
+            TestData.NewProcess();
             HomePath.CurHomePath = TestData.Folder();
             SceneConfigProvider.Instance.Load("Config/Scene.xml");
-            RoleInfo role = LobbyClient.Instance.CurrentRole;
             // Leaving a pure-client scene that has a player keeps the player's place on the role.
             LobbyClient.Instance.CurrentRole = new RoleInfo();
             Assert.True(WorldSystem.Instance.ChangeScene(1001, true));
@@ -318,7 +318,7 @@ namespace MitaTec.Tests
             finally
             {
                 GfxForLogicThread.EventForLogic.Unsubscribe(receipt);
-                LobbyClient.Instance.CurrentRole = role;
+                TestData.NewProcess();
                 runner.StopAll();
             }
         }
@@ -401,7 +401,7 @@ namespace MitaTec.Tests
         [Fact]
         public void StoryCommand_ShowuiOpensTheWindowOnTheEngineSide()
         {
-            UnityEngine.EngineLoop.Reset();
+            TestData.NewProcess();
             HomePath.CurHomePath = TestData.Folder();
             RunWorldStory("story(12){ onmessage(\"start\"){ showui(\"Recharge\"); }; };", 12, () =>
             {
@@ -442,7 +442,6 @@ namespace MitaTec.Tests
         [Fact]
         public void CityStory_RunsInTheCityAndHearsTheTrialButtonsMove()
         {
-            UnityEngine.EngineLoop.Reset();
             RoleInfo role = new RoleInfo();
             role.Level = 6;
             WorldSystem world = TestData.StartWorld(role);
@@ -469,7 +468,7 @@ namespace MitaTec.Tests
                 manager.ShieldAllStory();
                 StoryConfigManager.Instance.Clear();
                 manager.GetGlobalVariables().Clear();
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 
@@ -492,7 +491,6 @@ namespace MitaTec.Tests
         public void StoryCommand_CommonStoryShowsTheStoryDialogForItsTime()
         {
             Assert.True(s_UiMessagesHeard);
-            UnityEngine.EngineLoop.Reset();
             RoleInfo role = new RoleInfo();
             role.Nickname = "Ann";
             TestData.StartWorld(role);
@@ -513,7 +511,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
     }

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using UnityEngine;
 
 namespace MitaTec.Tests
 {
@@ -29,6 +31,7 @@ namespace MitaTec.Tests
         /// </summary>
         public static WorldSystem StartWorld(RoleInfo role)
         {
+            NewProcess();
             HomePath.CurHomePath = Folder();
             WorldSystem world = WorldSystem.Instance;
             world.LoadConfigData();
@@ -36,6 +39,43 @@ namespace MitaTec.Tests
             role.HeroId = 1;
             LobbyClient.Instance.CurrentRole = role;
             return world;
+        }
+
+        /// <summary>
+        /// The game's statics as a new process holds them before the start runs, whatever a test before left: no
+        /// lobby connection, role or account, no windows or engine objects, the world in no scene (the last one let
+        /// go as a change of scene lets it go, its player removed) and nothing queued for either side or the world.
+        /// </summary>
+        public static void NewProcess()
+        {
+            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Logout();
+            LobbyClient.Instance.CurrentRole = null;
+            LobbyClient.Instance.AccountInfo.Account = null;
+            LobbyClient.Instance.AccountInfo.Players.Clear();
+            UIManager.Instance.UnLoadAllWindow();
+            WorldSystem world = WorldSystem.Instance;
+            world.InitWorld();
+            if (null != world.GetLocalUserInfo())
+            {
+                world.RemoveCharacter(world.PlayerSelfId);
+            }
+            FieldInfo scene = typeof(WorldSystem).GetField("L33u5KG758", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (null != world.GetRunningSceneLogicData())
+            {
+                world.GetRunningSceneLogicData().K2BWS8g3DG();
+                scene.SetValue(world, null);
+            }
+            EngineLoop.Reset();
+            Empty(typeof(GfxForLogicThread).GetField("s_GfxActions", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+            Empty(LogicForGfxThread.LogicActionQueue);
+            Empty(typeof(WorldSystem).GetField("m_DelayActionProcessor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(world));
+        }
+
+        // Drops what an action queue holds, unrun.
+        private static void Empty(object queue)
+        {
+            FieldInfo actions = typeof(ClientConcurrentActionProcessor).GetField("m_Actions", BindingFlags.NonPublic | BindingFlags.Instance);
+            actions.SetValue(queue, Activator.CreateInstance(actions.FieldType));
         }
 
         /// <summary>

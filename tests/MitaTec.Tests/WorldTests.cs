@@ -115,7 +115,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 
@@ -152,7 +152,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 
@@ -197,7 +197,7 @@ namespace MitaTec.Tests
                 UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.W);
                 UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.D);
                 GfxForLogicThread.TickGfx();
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 
@@ -236,7 +236,7 @@ namespace MitaTec.Tests
             {
                 UICamera.Notify(stick, "OnPress", false);
                 UnityEngine.Object.Destroy(stick);
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 
@@ -264,7 +264,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 
@@ -299,7 +299,7 @@ namespace MitaTec.Tests
             }
             finally
             {
-                LobbyClient.Instance.CurrentRole = null;
+                TestData.NewProcess();
             }
         }
 

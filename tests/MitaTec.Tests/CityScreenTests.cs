@@ -18,11 +18,7 @@ namespace MitaTec.Tests
         /// </summary>
         private static void ClickInCity(string button)
         {
-            WithoutErrors(() =>
-            {
-                UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-            });
+            WithoutErrors(() => SceneWindowTests.ClickInCity(button));
         }
 
         /// <summary>
@@ -200,9 +196,8 @@ namespace MitaTec.Tests
         [Fact]
         public void TheProfileWindowOpensFilledFromAPlayerDetailMessage()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 var detail = new SyleDor.Msg_LC_SyncPlayerDetail { m_Nick = "other", m_HeroId = 1, m_Level = 12, m_Score = 3456, m_Gems = new SyleDor.Msg_LC_SyncGems(), m_Magics = new SyleDor.Msg_LC_SyncMagics() };
                 detail.EquipInfo.Add(new SyleDor.ItemDataMsg { ItemId = 10001, Level = 3, Num = 1, CreateTime = "2026-01-01 08:00:00" });
                 detail.Partners.Add(new SyleDor.PartnerDataMsg { Id = 2, SkillStage = 1, AdditionLevel = 1 });

@@ -18,9 +18,8 @@ namespace MitaTec.Tests
         [Fact]
         public void BagListsTheRolesItemsAndACellClickOpensItsTip()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 var logs = new List<string>();
                 LogSystemOutputDelegation oldOutput = LogSystem.OnOutput;
                 LogSystem.OnOutput = (type, msg) => { lock (logs) logs.Add(msg); };
@@ -349,8 +348,7 @@ namespace MitaTec.Tests
         private static RoleInfo StartWithRole()
         {
             RoleInfo role = new RoleInfo();
-            WorldSystem world = TestData.StartWorld(role);
-            UIManager.Instance.Init();
+            WorldSystem world = SceneWindowTests.StartWorld(role);
             role.Level = 20;
             role.Money = 1000;
             for (int i = 0; i < RoleInfo.c_MaxEquipmentNum; ++i)
@@ -376,8 +374,7 @@ namespace MitaTec.Tests
         // Clicks the city's button and runs a frame; the window it opened.
         private static GameObject OpenFromCity(string button, string window)
         {
-            UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
-            EngineLoop.RunFrame(0.02f);
+            SceneWindowTests.ClickInCity(button);
             return UIManager.Instance.GetWindowGoByName(window);
         }
 

@@ -150,6 +150,16 @@ namespace MitaTec.Tests
             }
         }
 
+        // The start against a lobby stand-in of this client's version, into the city, then the check.
+        internal static void StartInCity(Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
+        {
+            RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(Frames(InCity, 20000));
+                check(server, lobby);
+            });
+        }
+
         internal static bool InCity()
         {
             return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1 && WorldSystem.Instance.GetLocalUserInfo() != null;

@@ -47,7 +47,7 @@ namespace MitaTec.Tests
             RoleInfo role = new RoleInfo();
             role.Nickname = "Buyer";
             role.Level = 25;
-            TestData.StartWorld(role);
+            SceneWindowTests.StartWorld(role);
             return role;
         }
 
@@ -57,9 +57,8 @@ namespace MitaTec.Tests
         /// </summary>
         private static GameObject OpenFromCity()
         {
-            UIManager.Instance.Init();
             Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
-            Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Recharge");
+            SceneWindowTests.ClickInCity("Entrance-Recharge");
             return UIManager.Instance.GetWindowGoByName("Recharge");
         }
 

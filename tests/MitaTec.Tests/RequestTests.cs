@@ -18,9 +18,8 @@ namespace MitaTec.Tests
         [Fact]
         public void ChatLineFromTheScreenReachesTheOtherAccount()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 using (var other = OtherClient.Enter(server.Port, "other", "friend"))
                 {
                     LogicForGfxThread.PublishLogicEvent("ge_send_chat", "lobby", (int)ChatMsgType.CMT_PRIVATE, "friend", "hello there");
@@ -37,9 +36,8 @@ namespace MitaTec.Tests
         [Fact]
         public void InlaidGemLeavesTheBagAndShowsInItsSocket()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
                 ItemDataInfo gem = role.Items.Find(i => i.ItemId == 20001);
                 Assert.NotNull(gem);
@@ -56,9 +54,8 @@ namespace MitaTec.Tests
         [Fact]
         public void AddFriendFromTheChatPanelPutsTheRoleInTheFriendList()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 using (var other = OtherClient.Enter(server.Port, "other", "friend"))
                 {
                     LogicForGfxThread.PublishLogicEvent("ge_add_friend_by_guid", "lobby", other.Guid);
@@ -73,9 +70,8 @@ namespace MitaTec.Tests
         [Fact]
         public void CorpsSearchFromThePanelFindsTheCorpsAnotherAccountFounded()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 using (var other = OtherClient.Enter(server.Port, "other", "friend"))
                 {
                     other.Send(JsonMessageID.CorpsCreate, new Msg_CL_CorpsCreate { m_CorpsName = "band of friends" });

@@ -114,8 +114,7 @@ namespace MitaTec.Tests
         // unloaded after.
         internal static void WithWorld(RoleInfo role, Action<WorldSystem> body)
         {
-            WorldSystem world = TestData.StartWorld(role);
-            UIManager.Instance.Init();
+            WorldSystem world = StartWorld(role);
             try
             {
                 body(world);
@@ -124,6 +123,21 @@ namespace MitaTec.Tests
             {
                 TestData.NewProcess();
             }
+        }
+
+        // The world as the start leaves it, with the role logged in and UIManager listening for the scenes.
+        internal static WorldSystem StartWorld(RoleInfo role)
+        {
+            WorldSystem world = TestData.StartWorld(role);
+            UIManager.Instance.Init();
+            return world;
+        }
+
+        // In the city, a click on one of its buttons (MainCityBtnsPanel's panel/NAME), then a frame.
+        internal static void ClickInCity(string button)
+        {
+            UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
+            EngineLoop.RunFrame(0.02f);
         }
 
         // Enters the scene as the start does: the logic's change, then world passes (at most one per 40 ms)

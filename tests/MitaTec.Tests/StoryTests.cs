@@ -444,8 +444,7 @@ namespace MitaTec.Tests
         {
             RoleInfo role = new RoleInfo();
             role.Level = 6;
-            WorldSystem world = TestData.StartWorld(role);
-            UIManager.Instance.Init();
+            WorldSystem world = SceneWindowTests.StartWorld(role);
             StoryManager manager = StoryManager.Instance;
             try
             {

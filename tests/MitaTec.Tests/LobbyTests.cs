@@ -160,9 +160,11 @@ namespace MitaTec.Tests
             });
         }
 
+        // In the city as a user is: the role entered, the player made and the scene entered (its windows in).
         internal static bool InCity()
         {
-            return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1 && WorldSystem.Instance.GetLocalUserInfo() != null;
+            return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1 && WorldSystem.Instance.GetLocalUserInfo() != null
+                && WorldSystem.Instance.GetRunningSceneLogicData().IsSuccessEnter();
         }
 
         // Runs engine frames until the condition holds or the time runs out; whether it holds.

@@ -69,7 +69,11 @@ namespace LobbyServer
         public void Stop()
         {
             lock (m_Listener)
-                m_Listener.Stop();
+            {
+                // a connection whose stream its WebSocket closed before it left the listener has nothing left to send
+                try { m_Listener.Stop(); }
+                catch (ObjectDisposedException) { }
+            }
         }
 
         private async Task AcceptLoop()
@@ -127,7 +131,8 @@ namespace LobbyServer
             // the connection leaves the listener before its stream closes, so Stop finds no closed stream to finish
             lock (m_Listener)
             {
-                context.Response.Abort();
+                try { context.Response.Abort(); }
+                catch (ObjectDisposedException) { }  // the WebSocket's own close handshake closed the stream first
                 socket.Dispose();
             }
             Log("connection closed" + (session.Account != null ? " (" + session.Account + ")" : ""));

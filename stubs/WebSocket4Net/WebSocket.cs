@@ -142,15 +142,19 @@ namespace WebSocket4Net
             }
             catch (Exception ex)
             {
-                if (!cancel.IsCancellationRequested)
+                if (!cancel.IsCancellationRequested && m_Socket == socket)
                     Error?.Invoke(this, new SuperSocket.ClientEngine.ErrorEventArgs(ex));
             }
             finally
             {
-                m_State = WebSocketState.Closed;
                 socket.Dispose();
-                if (Interlocked.Exchange(ref m_ClosedRaised, 1) == 0)
-                    Closed?.Invoke(this, EventArgs.Empty);
+                // a connection that a new Open has replaced leaves the new one's state and events alone (also above)
+                if (m_Socket == socket)
+                {
+                    m_State = WebSocketState.Closed;
+                    if (Interlocked.Exchange(ref m_ClosedRaised, 1) == 0)
+                        Closed?.Invoke(this, EventArgs.Empty);
+                }
             }
         }
 

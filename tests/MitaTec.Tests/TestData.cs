@@ -44,7 +44,8 @@ namespace MitaTec.Tests
         /// <summary>
         /// The game's statics as a new process holds them before the start runs, whatever a test before left: no
         /// lobby connection, role or account, no windows or engine objects, the world in no scene (the last one let
-        /// go as a change of scene lets it go, its player removed) and nothing queued for either side or the world.
+        /// go as a change of scene lets it go, its player removed, no world story running or story value kept) and
+        /// nothing queued for either side or the world.
         /// </summary>
         public static void NewProcess()
         {
@@ -65,6 +66,8 @@ namespace MitaTec.Tests
                 world.GetRunningSceneLogicData().K2BWS8g3DG();
                 scene.SetValue(world, null);
             }
+            StorySystem.StoryManager.Instance.ShieldAllStory();
+            StorySystem.StoryManager.Instance.GetGlobalVariables().Clear();
             EngineLoop.Reset();
             Empty(typeof(GfxForLogicThread).GetField("s_GfxActions", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             Empty(LogicForGfxThread.LogicActionQueue);

@@ -89,6 +89,7 @@ namespace LobbyServer
         {
             ServeCity();
             ServeChat();
+            ServeShop();
             ServeItems();
             ServeFriends();
             ServeCorps();
@@ -125,6 +126,7 @@ namespace LobbyServer
                         role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = itemId, Num = 1, Level = 1 });
                 }
                 role.Online = session;
+                EnterShop(role, result);
                 role.SceneId = m_CitySceneId;
                 result.m_Money = role.Money;
                 result.m_Gold = role.Gold;

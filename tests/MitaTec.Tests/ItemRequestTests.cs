@@ -1,0 +1,63 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    /// <summary>
+    /// The item and shop screens' requests from the start against the lobby stand-in: a window opened as the program
+    /// opens it, its button clicked, the stand-in's answer seen on the screen or the role.
+    /// </summary>
+    [Collection("Engine")]
+    public class ItemRequestTests
+    {
+        // LuckDraw's start button (ge_get_login_lottery): the role's one login day earned one draw; the stand-in draws a
+        // prize, and its answer uses the draw up on the client, which the wheel shows.
+        [Fact]
+        public void LuckDrawStartUsesTheDrawTheLoginDayEarned()
+        {
+            InCity(role =>
+            {
+                Assert.Equal(1, role.SumLoginDayCount);
+                GameObject ui = Open("LuckDraw");
+                UILabel left = ui.transform.Find("LeftNums").GetComponent<UILabel>();
+                Assert.Equal("1/1", left.text);
+                Click(ui, "BtnStart");
+                Assert.True(LobbyTests.Frames(() => left.text == "0/1", 5000));
+                Assert.Equal(1, role.UsedLoginDrawLotteryCount);
+            });
+        }
+
+        // From the start into the city with the stand-in's role; the windows opened are unloaded after.
+        private static void InCity(Action<RoleInfo> check)
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                // the city entered again, forced, for its windows (a test before may have left the world there)
+                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+                try
+                {
+                    check(LobbyClient.Instance.CurrentRole);
+                }
+                finally
+                {
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            });
+        }
+
+        private static GameObject Open(string window)
+        {
+            UIManager.Instance.ShowWindowByName(window);
+            EngineLoop.RunFrame(0.02f);
+            return UIManager.Instance.GetWindowGoByName(window);
+        }
+
+        private static void Click(GameObject ui, string path)
+        {
+            UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);
+            EngineLoop.RunFrame(0.02f);
+        }
+    }
+}

@@ -28,6 +28,25 @@ namespace MitaTec.Tests
             });
         }
 
+        // The growth tab's first reward clicked (collect_growth_fund) by a role of its level that the client takes to
+        // hold a fund: the stand-in's role bought none (a payment, which the stand-ins never take), and its answer
+        // tells the role so.
+        [Fact]
+        public void GrowthFundClaimWithoutAFundBoughtIsRefused()
+        {
+            InCity(role =>
+            {
+                role.Level = 10;
+                role.GrowthFundInfo.Active();
+                Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Recharge");
+                GameObject ui = UIManager.Instance.GetWindowGoByName("Recharge");
+                Click(ui, "Buttons/5grow");
+                Assert.True(ui.transform.Find("GrowthFundPanel/Items/Item0/Available").gameObject.activeSelf);
+                Click(ui, "GrowthFundPanel/Items/Item0");
+                Assert.True(LobbyTests.Frames(() => !role.GrowthFundInfo.IsHaveGrowthFund(), 5000));
+            });
+        }
+
         // From the start into the city with the stand-in's role; the windows opened are unloaded after.
         private static void InCity(Action<RoleInfo> check)
         {

@@ -1,5 +1,5 @@
-// Stand-in for the game's lobby server: a role's login lottery draws and growth fund claims, by the rules of the
-// client's own tables (Data/Config/LoginLotteryConfig.txt, LoginLotteryItemConfig.txt, GrowthFundConfig.txt).
+// Stand-in for the game's lobby server: a role's growth fund claims, by the rules of the client's own table
+// (Data/Config/GrowthFundConfig.txt).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,70 +12,20 @@ namespace LobbyServer
     {
         private sealed partial class Role
         {
-            // the days the role entered on, each counted once (the login lottery's login days)
-            public readonly HashSet<DateTime> LoginDays = new HashSet<DateTime>();
-            public int UsedLoginLottery;
             // -1: no growth fund bought (it is bought with a payment, which the stand-ins never take); else one bit
             // for each level index claimed
             public int GrowthFundValue = -1;
         }
 
-        private readonly Random m_Random = new Random();
-
         private void ServeShop()
         {
-            Serve(JsonMessageID.GetLoginLottery, GetLoginLottery);
             Serve(JsonMessageID.CollectGrowthFund, CollectGrowthFund);
         }
 
-        /// <summary>The role entry counts the day and tells the client the role's draws and fund.</summary>
+        /// <summary>The role entry tells the client the role's growth fund.</summary>
         private static void EnterShop(Role role, Msg_LC_RoleEnterResult result)
         {
-            role.LoginDays.Add(DateTime.Today);
-            result.m_SumLoginDayCount = role.LoginDays.Count;
-            result.m_UsedLoginDrawLotteryCount = role.UsedLoginLottery;
             result.m_GrowthFundValue = role.GrowthFundValue;
-        }
-
-        /// <summary>
-        /// One draw: the login days earn one draw for each GainCountCondition day reached (as the client counts them);
-        /// the prize is a row of the item table drawn by its Weight, and its items go into the bag.
-        /// </summary>
-        private IEnumerable<string> GetLoginLottery(Session session, Role role, Frame frame)
-        {
-            var result = new Msg_LC_GetLoginLotteryResult { m_ResultCode = (int)GeneralOperationResult.GOR_LOGIN_LOTTERY_NOT };
-            List<Dictionary<string, string>> config = ConfigRows("LoginLotteryConfig.txt");
-            int earned = 0;
-            if (config.Count > 0)
-            {
-                foreach (string day in config[0]["GainCountCondition"].Split(','))
-                {
-                    if (role.LoginDays.Count < int.Parse(day))
-                        break;
-                    earned++;
-                }
-            }
-            if (role.UsedLoginLottery < earned)
-            {
-                List<Dictionary<string, string>> prizes = ConfigRows("LoginLotteryItemConfig.txt");
-                int total = 0;
-                foreach (Dictionary<string, string> prize in prizes)
-                    total += int.Parse(prize["Weight"]);
-                int pick = m_Random.Next(total);
-                foreach (Dictionary<string, string> prize in prizes)
-                {
-                    pick -= int.Parse(prize["Weight"]);
-                    if (pick >= 0)
-                        continue;
-                    role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = int.Parse(prize["ItemId"]), Num = int.Parse(prize["ItemCount"]), Level = 1 });
-                    result.m_RewardId = int.Parse(prize["ID"]);
-                    result.m_ResultCode = (int)GeneralOperationResult.GOR_SUCCEED;
-                    role.UsedLoginLottery++;
-                    break;
-                }
-            }
-            result.m_UsedLoginDrawLotteryCount = role.UsedLoginLottery;
-            yield return Send(JsonMessageID.GetLoginLotteryResult, Obj(), result);
         }
 
         /// <summary>

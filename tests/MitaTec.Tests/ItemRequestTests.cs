@@ -11,23 +11,6 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class ItemRequestTests
     {
-        // LuckDraw's start button (ge_get_login_lottery): the role's one login day earned one draw; the stand-in draws a
-        // prize, and its answer uses the draw up on the client, which the wheel shows.
-        [Fact]
-        public void LuckDrawStartUsesTheDrawTheLoginDayEarned()
-        {
-            InCity(role =>
-            {
-                Assert.Equal(1, role.SumLoginDayCount);
-                GameObject ui = Open("LuckDraw");
-                UILabel left = ui.transform.Find("LeftNums").GetComponent<UILabel>();
-                Assert.Equal("1/1", left.text);
-                Click(ui, "BtnStart");
-                Assert.True(LobbyTests.Frames(() => left.text == "0/1", 5000));
-                Assert.Equal(1, role.UsedLoginDrawLotteryCount);
-            });
-        }
-
         // The growth tab's first reward clicked (collect_growth_fund) by a role of its level that the client takes to
         // hold a fund: the stand-in's role bought none (a payment, which the stand-ins never take), and its answer
         // tells the role so.

@@ -98,7 +98,6 @@ namespace tal308mhj1ypFegKIhX {
         /// </summary>
         private void SubscribeScreenRequests() {
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<ulong>("ge_item_use", "lobby", RequestItemUse);
-            MitaTec.GfxForLogicThread.EventForLogic.Subscribe("ge_get_login_lottery", "lobby", RequestGetLoginLottery);
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int, int>("ge_buy_fashion", "lobby", SendMsg_CL_BuyFashion);
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("ge_mount_fashion", "lobby", SendMsg_CL_MountFashion);
             MitaTec.GfxForLogicThread.EventForLogic.Subscribe<int>("ge_unmount_fashion", "lobby", SendMsg_CL_UnmountFashion);

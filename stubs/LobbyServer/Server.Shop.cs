@@ -53,29 +53,33 @@ namespace LobbyServer
             yield return Send(JsonMessageID.CollectGrowthFund, Obj(), new Msg_CLC_CollectGrowthFund { LevelIndex = msg.LevelIndex, GrowthFundValue = role.GrowthFundValue, Result = (int)result, Diamond = role.Gold });
         }
 
-        // The rows of a tab-separated table of Data/Config beside the program or above it, each by its column names.
+        // The rows of a tab-separated table of Data/Config, each by its column names (none when the table is not there).
         private static List<Dictionary<string, string>> ConfigRows(string name)
         {
             var rows = new List<Dictionary<string, string>>();
-            for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
+            string file = DataPath(Path.Combine("Config", name));
+            string[] lines = file != null ? File.ReadAllLines(file) : new string[0];
+            for (int i = 1; i < lines.Length; i++)
             {
-                string file = Path.Combine(dir, "Data", "Config", name);
-                if (!File.Exists(file))
-                    continue;
-                string[] lines = File.ReadAllLines(file);
-                string[] header = lines[0].Split('\t');
-                for (int i = 1; i < lines.Length; i++)
-                {
-                    string[] cells = lines[i].Split('\t');
-                    var row = new Dictionary<string, string>();
-                    for (int c = 0; c < header.Length && c < cells.Length; c++)
-                        row[header[c]] = cells[c];
-                    if (cells.Length > 1)
-                        rows.Add(row);
-                }
-                break;
+                string[] header = lines[0].Split('\t'), cells = lines[i].Split('\t');
+                var row = new Dictionary<string, string>();
+                for (int c = 0; c < header.Length && c < cells.Length; c++)
+                    row[header[c]] = cells[c];
+                if (cells.Length > 1)
+                    rows.Add(row);
             }
             return rows;
+        }
+
+        // A file under Data/ beside the program or above it (null when there is none).
+        private static string DataPath(string relative)
+        {
+            for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
+            {
+                if (File.Exists(Path.Combine(dir, "Data", relative)))
+                    return Path.Combine(dir, "Data", relative);
+            }
+            return null;
         }
     }
 }

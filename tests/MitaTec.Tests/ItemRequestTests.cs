@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -17,43 +16,28 @@ namespace MitaTec.Tests
         [Fact]
         public void GrowthFundClaimWithoutAFundBoughtIsRefused()
         {
-            InCity(role =>
-            {
-                role.Level = 10;
-                role.GrowthFundInfo.Active();
-                Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Recharge");
-                GameObject ui = UIManager.Instance.GetWindowGoByName("Recharge");
-                Click(ui, "Buttons/5grow");
-                Assert.True(ui.transform.Find("GrowthFundPanel/Items/Item0/Available").gameObject.activeSelf);
-                Click(ui, "GrowthFundPanel/Items/Item0");
-                Assert.True(LobbyTests.Frames(() => !role.GrowthFundInfo.IsHaveGrowthFund(), 5000));
-            });
-        }
-
-        // From the start into the city with the stand-in's role; the windows opened are unloaded after.
-        private static void InCity(Action<RoleInfo> check)
-        {
             LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
                 Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 // the city entered again, forced, for its windows (a test before may have left the world there)
                 Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                role.Level = 10;
+                role.GrowthFundInfo.Active();
                 try
                 {
-                    check(LobbyClient.Instance.CurrentRole);
+                    Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Recharge");
+                    GameObject ui = UIManager.Instance.GetWindowGoByName("Recharge");
+                    Click(ui, "Buttons/5grow");
+                    Assert.True(ui.transform.Find("GrowthFundPanel/Items/Item0/Available").gameObject.activeSelf);
+                    Click(ui, "GrowthFundPanel/Items/Item0");
+                    Assert.True(LobbyTests.Frames(() => !role.GrowthFundInfo.IsHaveGrowthFund(), 5000));
                 }
                 finally
                 {
                     UIManager.Instance.UnLoadAllWindow();
                 }
             });
-        }
-
-        private static GameObject Open(string window)
-        {
-            UIManager.Instance.ShowWindowByName(window);
-            EngineLoop.RunFrame(0.02f);
-            return UIManager.Instance.GetWindowGoByName(window);
         }
 
         private static void Click(GameObject ui, string path)

@@ -34,6 +34,9 @@ public class UIManager
     private int m_LoadingSceneId = 0;
     // 已加载的窗口属于哪个场景
     private int m_WindowsSceneId = 0;
+    // 场景的关卡在加载，场景的窗口等它
+    private bool m_IsLevelLoading = false;
+    private bool m_IsWindowsWaiting = false;
 
     /// <summary>
     /// 订阅逻辑层的场景事件：记下正在加载的场景，场景就绪时加载该场景的窗口。主城（纯客户端场景）就绪时有
@@ -41,6 +44,8 @@ public class UIManager
     /// </summary>
     public void Init()
     {
+        m_IsLevelLoading = false;
+        m_IsWindowsWaiting = false;
         LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, sceneId => m_LoadingSceneId = sceneId);
         LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, sceneId => UIDataCache.Instance.curSceneId = sceneId);
         LogicForGfxThread.EventForGfx.Subscribe(Gfx_LogicToGfx_Event.Type_SceneIsReady, GfxForLogicThread.ModuleType_Unique, LoadSceneWindows);
@@ -56,8 +61,34 @@ public class UIManager
         }
     }
 
+    /// <summary>
+    /// 场景的关卡开始加载：此后场景就绪时，窗口等关卡加载、预加载完（OnAfterLoadScene）再开。
+    /// </summary>
+    public void OnLevelLoading()
+    {
+        m_IsLevelLoading = true;
+    }
+
+    /// <summary>
+    /// AfterLoadSceneDelegation：场景的关卡与预加载都完成，等着的窗口这时打开。
+    /// </summary>
+    public void OnAfterLoadScene(string targetName, int targetSceneId)
+    {
+        m_IsLevelLoading = false;
+        if (m_IsWindowsWaiting)
+        {
+            m_IsWindowsWaiting = false;
+            LoadSceneWindows();
+        }
+    }
+
     private void LoadSceneWindows()
     {
+        if (m_IsLevelLoading)
+        {
+            m_IsWindowsWaiting = true;
+            return;
+        }
         // 离开了上一个场景：先卸掉它的窗口
         if (m_LoadingSceneId != m_WindowsSceneId)
         {
@@ -148,6 +179,11 @@ public class UIManager
         }
         window.name = windowName;
         window.SetActive(false);
+        // 窗口由这里卸载（换场景时），不随关卡加载销毁
+        if (null == window.transform.parent)
+        {
+            UnityEngine.Object.DontDestroyOnLoad(window);
+        }
         m_LoadedWindows[windowName] = window;
         return window;
     }

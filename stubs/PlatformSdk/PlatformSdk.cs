@@ -1,6 +1,7 @@
 // Stand-in for the platform SDK (sign-in, billing, analytics, voice) that the game reaches through AndroidJavaClass("com.ixrinia.mrd.df.Payment").CallStatic("jniCall", func, json).
-// It answers on the engine side the way the native SDK does (SendMessage to the connector on GfxGameRoot): init over, login with an account made from the device id,
-// goods from the payment table, and every payment unpaid unless a test's own call sets PaymentPaid.
+// It answers on the engine side the way the native SDK does (SendMessage to the connector on GfxGameRoot): init over, device info, login with an account made from the device id
+// (and an order id), logout, account switch (logout, then the device's next account), goods from the payment table, every payment unpaid unless a test's own call
+// sets PaymentPaid; analytics calls are logged.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -37,9 +38,20 @@ public static class PlatformSdk
             AndroidJavaBridge.OnCallStatic = null;
     }
 
+    /// <summary>
+    /// The device's hardware name and channel that getDeviceInfo answers.
+    /// </summary>
+    public static string DeviceName = Environment.OSVersion.VersionString;
+    public static string ChannelId = "orange";
+
+    /// <summary>
+    /// How many times the account was switched (doChangeAccount): each switch signs in as another account of the device.
+    /// </summary>
+    public static int AccountIndex = 0;
+
     public static string AccountId
     {
-        get { return "dev_" + DeviceId; }
+        get { return "dev_" + DeviceId + (AccountIndex > 0 ? "_" + AccountIndex : string.Empty); }
     }
 
     private static object OnCallStatic(string className, string methodName, object[] args, Type returnType)
@@ -60,7 +72,24 @@ public static class PlatformSdk
                 break;
             case "doLogin":
             case "loginClick":
-                Send("OnUserLoginSuccessWithVerifyData", "{\"uid\":\"" + AccountId + "\",\"token\":\"" + AccountId + "\",\"state_code\":0}");
+                Login();
+                break;
+            case "startLogout":
+                Send("OnUserLogout", "{\"state_code\":0}");
+                break;
+            case "doChangeAccount":
+                // the SDK signs the old account out, then another one in
+                Send("OnUserLogout", "{\"state_code\":0}");
+                AccountIndex++;
+                Login();
+                break;
+            case "getDeviceInfo":
+                Send("OnGetDeviceInfo", "{\"hardwarename\":" + Quote(DeviceName) + ",\"ip\":\"127.0.0.1\",\"channelid\":" + Quote(ChannelId) + ",\"deviceid\":" + Quote(DeviceId) + "}");
+                break;
+            case "mbiGameEvent":
+            case "talkingLogin":
+            case "talkingPay":
+                Debug.Log("PlatformSdk: analytics " + func + " " + json);
                 break;
             case "getUniqueIdentifier":
                 Send("OnGetUniqueIdentifier", DeviceId);
@@ -84,6 +113,12 @@ public static class PlatformSdk
                 break;
         }
         return null;
+    }
+
+    // The login answer: the account, its token and the order id its orders carry.
+    private static void Login()
+    {
+        Send("OnUserLoginSuccessWithVerifyData", "{\"uid\":\"" + AccountId + "\",\"token\":\"" + AccountId + "\",\"oid\":\"order_" + AccountId + "\",\"state_code\":0}");
     }
 
     /// <summary>

@@ -118,14 +118,15 @@ namespace MitaTec.Tests
         }
 
         // Runs the start on GfxGameRoot against a lobby stand-in that accepts the given client version, then the check.
-        internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
+        // serverList: the server list's text, {0} standing for the stand-in's port.
+        internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check, string serverList = "[Server]\nId=7\nUrl=ws://127.0.0.1:{0}/\n")
         {
             EngineLoop.Reset();
             int port = TestData.FreePort();
             var server = new LobbyServer.Server(port, 1, clientVersion);
             server.Start();
             string list = Path.Combine(Path.GetTempPath(), "mitatec-servers-" + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllText(list, "[Server]\nId=7\nUrl=ws://127.0.0.1:" + port + "/\n");
+            File.WriteAllText(list, string.Format(serverList, port));
             string oldListUrl = GameConfig.s_ServerListUrl;
             GameConfig.s_ServerListUrl = new Uri(list).AbsoluteUri;
             PlatformSdk.Install();
@@ -156,7 +157,8 @@ namespace MitaTec.Tests
 
         internal static bool InCity()
         {
-            return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1 && WorldSystem.Instance.GetLocalUserInfo() != null;
+            return LobbyClient.Instance.CurrentRole != null && WorldSystem.Instance.GetCurSceneId() == 1 && WorldSystem.Instance.GetLocalUserInfo() != null
+                && WorldSystem.Instance.GetRunningSceneLogicData().IsSuccessEnter();
         }
 
         // Runs engine frames until the condition holds or the time runs out; whether it holds.

@@ -35,6 +35,7 @@ namespace MitaTec.Tests
         {
             string root = Path.Combine(Path.GetTempPath(), "w7-resupdate-" + Guid.NewGuid().ToString("N"));
             EngineLoop.Reset();
+            TestData.ResetResPaths();
             new GameObject("GfxGameRoot");
             using (TestHttpServer server = new TestHttpServer())
             {
@@ -91,6 +92,55 @@ namespace MitaTec.Tests
                     Application.dataPath = null;
                     Application.persistentDataPath = null;
                     ResSheetLoader.s_SheetDir = string.Empty;
+                    TestData.ResetResPaths();
+                    try { Directory.Delete(root, true); } catch (IOException) { }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The start on GfxGameRoot finds a newer resource version on the resource server, downloads its sheet into
+        /// the data folder and records the new version before it loads the tables: the scene table the start reads
+        /// is the downloaded one.
+        /// </summary>
+        [Fact]
+        public void TheStartDownloadsANewerVersionAndRecordsItBeforeTheTablesLoad()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "mitatec-startupdate-" + Guid.NewGuid().ToString("N"));
+            EngineLoop.Reset();
+            TestData.ResetResPaths();
+            using (TestHttpServer server = new TestHttpServer())
+            {
+                try
+                {
+                    Application.dataPath = Path.Combine(root, "app");
+                    Application.persistentDataPath = Path.Combine(root, "persistent");
+                    string buildin = Path.Combine(root, "app", "StreamingAssets", "ResFile");
+                    Directory.CreateDirectory(buildin);
+                    File.WriteAllText(Path.Combine(buildin, "ClientVersion.txt"),
+                        "Version=1.0.0.0\nResServerURL=" + server.Url + "\nGroupName=dev\nPlatform=android\nIsResInnerConfigCached=True\n");
+                    string[] scenes = File.ReadAllLines(Path.Combine(TestData.Folder(), "Config", "Scene.xml"));
+                    string[] row = scenes[1].Split('\t');
+                    row[0] = row[9] = "7321";                                  // Id, SceneResId
+                    byte[] sheet = Zip("Config/Scene.xml", scenes[0] + "\n" + string.Join("\t", row) + "\n");
+                    lock (server.Files)
+                    {
+                        server.Files["/dev/android_res/ServerVersion.txt"] = Encoding.UTF8.GetBytes("Version=1.0.0.1\nResServerURL=" + server.Url + "\n");
+                        server.Files["/dev/android_res/ResVersion_ab.txt"] = Encoding.UTF8.GetBytes("AssetName\tMD5\tSize\n\nAssetName\tMD5\tSize\n\nAssetName\tMD5\tSize\n"
+                            + "sheet1.ab\t" + Md5(sheet) + "\t" + sheet.Length + "\n");
+                        server.Files["/dev/android_res/sheet1.ab"] = sheet;
+                    }
+
+                    new GameObject("GfxGameRoot").AddComponent<GameLogic>();
+                    Assert.True(TestData.RunFramesUntil(600, () => null != SceneConfigProvider.Instance.GetSceneConfigById(7321)));
+                    Assert.Contains("Version=1.0.0.1", File.ReadAllText(Path.Combine(root, "persistent", "ResFile", "ClientVersion.txt")));
+                }
+                finally
+                {
+                    EngineLoop.Reset();
+                    Application.dataPath = null;
+                    Application.persistentDataPath = null;
+                    TestData.ResetResPaths();
                     try { Directory.Delete(root, true); } catch (IOException) { }
                 }
             }

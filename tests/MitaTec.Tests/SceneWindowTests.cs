@@ -147,6 +147,7 @@ namespace MitaTec.Tests
                 }
                 System.Threading.Thread.Sleep(45);
                 world.Update();
+                EngineLoop.RunFrame(0.045f);       // the start's level load, when GameLogic runs
             }
             return false;
         }

@@ -49,8 +49,8 @@ namespace MitaTec.Tests
             {
                 GameObject root = new GameObject("GfxGameRoot");
                 root.AddComponent<GameLogic>();
-                EngineLoop.RunFrame(0.033f);           // Start loads the tables and starts the world
-                Assert.NotNull(SceneConfigProvider.Instance.GetSceneConfigById(1));
+                // Start checks the resource version, then loads the tables and starts the world
+                Assert.True(TestData.RunFramesUntil(300, () => null != SceneConfigProvider.Instance.GetSceneConfigById(1)));
 
                 // The lobby's entry to the main city.
                 LobbyClient.Instance.CurrentRole = role;
@@ -182,13 +182,124 @@ namespace MitaTec.Tests
                 Assert.Empty(calls);                    // held until the SDK says it can take events
                 GameLogic.BeginPushGameevent();
                 NormLog.Instance.Record(GameEventCode.CheckUpdate);
-                Assert.Equal(new[] { "jniCall:mbiGameEvent," + (int)GameEventCode.PlayerCG, "jniCall:mbiGameEvent," + (int)GameEventCode.CheckUpdate }, calls);
+                // (after the start's own stages held so far)
+                Assert.Equal(new[] { "jniCall:mbiGameEvent," + (int)GameEventCode.PlayerCG, "jniCall:mbiGameEvent," + (int)GameEventCode.CheckUpdate }, calls.GetRange(calls.Count - 2, 2));
             }
             finally
             {
                 AndroidJavaBridge.OnCallStatic = null;
                 NormLog.Instance.CanPush = false;
             }
+        }
+
+        [Fact]
+        public void TheCitysLevelIsLoadedAndPreloadedWhenTheCitysWindowsOpen()
+        {
+            EngineLoop.Reset();
+            string dataPath = Application.dataPath;
+            Application.dataPath = TestData.Folder();
+            UIManager.Instance.UnLoadAllWindow();
+            SceneConfigProvider.Instance.Clear();
+            try
+            {
+                new GameObject("GfxGameRoot").AddComponent<GameLogic>();
+                Assert.True(TestData.RunFramesUntil(300, () => null != SceneConfigProvider.Instance.GetSceneConfigById(1)));
+                LobbyClient.Instance.CurrentRole = new RoleInfo { HeroId = 2 };
+                Assert.True(WorldSystem.Instance.ChangeScene(1, true));
+                Assert.True(TestData.RunFramesUntil(300, () => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel")));
+
+                // the level the city's config names (Config/1_scene.xml), from Data/Scenes/1_scene.json
+                Assert.Equal("1_scene", Application.loadedLevelName);
+                Assert.NotNull(GameObject.Find("MainCity/Ground"));
+                // StaticResCacheData's rows for the city were preloaded
+                var shared = (System.Collections.IDictionary)typeof(ResourceSystem).GetField("s_SharedResources", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                Assert.True(shared.Contains("UI/Setting"));
+            }
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+                LobbyClient.Instance.CurrentRole = null;
+                Application.dataPath = dataPath;
+            }
+        }
+
+        [Fact]
+        public void TheServerPickedInTheServerListIsTheOneLoggedInTo()
+        {
+            int closed = TestData.FreePort();
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("UIServerSelect"), 10000));
+                Transform window = UIManager.Instance.GetWindowGoByName("UIServerSelect").transform;
+                // the area of servers 1--2, then the second server
+                UICamera.Notify(window.Find("contents/1").gameObject, "OnClick", null);
+                Assert.Equal("second", window.Find("servers/2/Name").GetComponent<UILabel>().text);
+                UICamera.Notify(window.Find("servers/2").gameObject, "OnClick", null);
+                // only the second server's lobby is there
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+            }, "[Server]\nId=1\nName=first\nUrl=ws://127.0.0.1:" + closed + "/\n[Server2]\nId=2\nName=second\nUrl=ws://127.0.0.1:{0}/\n");
+        }
+
+        [Fact]
+        public void AnEmptyServerListIsToldOnTheServerSelect()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("UIServerSelect"), 10000));
+                UILabel tip = UIManager.Instance.GetWindowGoByName("UIServerSelect").transform.Find("Tip").GetComponent<UILabel>();
+                Assert.Contains(GameConfig.s_ServerListUrl, tip.text);
+                Assert.False(lobby.IsConnected);
+            }, "");
+        }
+
+        [Fact]
+        public void SwitchingAccountInTheSettingsReturnsToLoginAndLogsInWithTheOtherAccount()
+        {
+            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, string, string, string, MyAction<int>, bool>("ge_show_dialog", "ui",
+                (text, title, yes, no, answer, modal) => answer(1));     // the confirm dialog (not in the tree) answered yes
+            try
+            {
+                LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+                {
+                    Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                    string first = LobbyClient.Instance.AccountInfo.Account;
+                    UIManager.Instance.ShowWindowByName("Setting");                 // the city's setting button
+                    GameObject switchId = UIManager.Instance.GetWindowGoByName("Setting").transform.Find("DynamicBtnDock/SwitchId").gameObject;
+                    Assert.True(LobbyTests.Frames(() => switchId.activeInHierarchy, 2000));     // the screen lays its buttons out
+                    UICamera.Notify(switchId, "OnClick", null);
+                    Assert.True(LobbyTests.Frames(() => LobbyTests.InCity() && LobbyClient.Instance.AccountInfo.Account != first, 20000));
+                    Assert.Equal(PlatformSdk.AccountId, LobbyClient.Instance.AccountInfo.Account);
+                });
+            }
+            finally
+            {
+                LogicForGfxThread.EventForGfx.Unsubscribe(sub);
+                PlatformSdk.AccountIndex = 0;
+            }
+        }
+
+        [Fact]
+        public void TheStartsStagesReachTheSdksAnalyticsInOrder()
+        {
+            lock (PlatformSdk.Calls) PlatformSdk.Calls.Clear();
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                List<string> calls = null;
+                Assert.True(LobbyTests.Frames(() =>
+                {
+                    lock (PlatformSdk.Calls) calls = new List<string>(PlatformSdk.Calls);
+                    return LobbyTests.InCity() && calls.Contains("mbiGameEvent " + (int)GameEventCode.EnterCity);
+                }, 20000));
+                GameEventCode[] funnel = { GameEventCode.GameStart, GameEventCode.CheckUpdate, GameEventCode.CheckResult, GameEventCode.ServerList,
+                    GameEventCode.StartLogin, GameEventCode.EndLogin, GameEventCode.VerifyToken, GameEventCode.CreateHero, GameEventCode.CreateResult, GameEventCode.EnterCity };
+                int at = 0;
+                foreach (GameEventCode code in funnel)
+                {
+                    at = calls.IndexOf("mbiGameEvent " + (int)code, at);
+                    Assert.True(at >= 0, code + " not in order");
+                }
+                Assert.Contains("talkingLogin {\"account\":\"" + PlatformSdk.AccountId + "\"}", calls);
+            });
         }
     }
 }

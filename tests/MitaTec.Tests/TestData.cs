@@ -50,6 +50,18 @@ namespace MitaTec.Tests
             return port;
         }
         /// <summary>
+        /// Forgets the resource paths ResLoadHelper worked out once from the engine's paths and the client version
+        /// (a test that sets other paths gets its own).
+        /// </summary>
+        public static void ResetResPaths()
+        {
+            foreach (var field in typeof(ResLoadHelper).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static))
+            {
+                if (field.FieldType == typeof(string) && (field.Name.EndsWith("Abs") || field.Name == "s_StreamingAssetsPath"))
+                    field.SetValue(null, string.Empty);
+            }
+        }
+        /// <summary>
         /// Runs engine frames (with a short sleep for sockets and servers) until done or maxFrames ran.
         /// </summary>
         public static bool RunFramesUntil(int maxFrames, Func<bool> done)

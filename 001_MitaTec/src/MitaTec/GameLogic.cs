@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace MitaTec
@@ -14,6 +15,11 @@ namespace MitaTec
         private static bool s_IsInitSDKOver = false;
         private static string s_DeviceName = string.Empty;
         private static bool s_IsNeedRestart = false;
+        // 正在加载（或已加载）的场景关卡，与关卡加载完后的钩子
+        private string m_LoadingLevelName = string.Empty;
+        private AfterLoadSceneDelegation m_AfterLoadScene = null;
+        private object m_SceneLoadingSub = null;
+        private bool m_IsWorldStarted = false;
 
         public static GameLogic Instance
         {
@@ -168,17 +174,9 @@ namespace MitaTec
                 if (null == CoroutineProxy.Instance) {
                     LogSystem.Error("GameLogic.Start: no GfxGameRoot for CoroutineProxy");
                 }
-                // 逻辑层：读表，再建世界与玩家操作（表读完才能建屏蔽词）
-                WorldSystem.Instance.LoadConfigData();
-                SensitiveWordManager.Instance.Init();
-                WorldSystem.Instance.Init();
-                PlayerControl.Instance.Init();
-                // 表现层：界面消息与聊天
-                UIMessageHandler.Instance.Init();
-                UIManager.Instance.Init();
-                ChatSystem.Instance.Init();
-                // 本机的GameConfig，之后取公告、渠道配置与服务器列表
-                StartCoroutine(RequestStartConfigs());
+                NormLog.Instance.Record(GameEventCode.GameStart);
+                // 先做资源更新（表格包解压到数据目录），再读表、建世界，之后取配置、服务器列表并登录
+                StartCoroutine(UpdateThenStart());
                 LogSystem.Info("GameLogic.Start");
             } catch (Exception ex) {
                 LogSystem.Error("GameLogic.Start Exception:{0}\n{1}", ex.Message, ex.StackTrace);
@@ -198,9 +196,13 @@ namespace MitaTec
                 });
                 ui.Subscribe<System.Collections.Generic.List<string>>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14372), group, names => {
                     LogSystem.Info("GameLogic lobby: create role {0}", names.Count > 0 ? names[0] : string.Empty);
+                    NormLog.Instance.Record(GameEventCode.CreateHero);
                     lobby.CreateRole((int)HeroIdEnum.ID_Warrior, names.Count > 0 ? names[0] : string.Empty);
                 });
                 ui.Subscribe<int>(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(14478), group, result => {
+                    NormLog.Instance.Record(GameEventCode.CreateResult);
+                    List<RoleInfo> roles = LobbyClient.Instance.AccountInfo.Players;
+                    if (result == 0 && roles.Count > 0) ui.Publish("ge_create_role_result_td", "sdk", roles[roles.Count - 1].Nickname);
                     LogSystem.Info("GameLogic lobby: create role result {0}", result);
                     if (result == 0) lobby.EnterRole(LobbyClient.Instance.AccountInfo.Players.Count - 1);
                     else lobby.RequestNickname();  // 名字被拒：另取名字再建
@@ -214,34 +216,163 @@ namespace MitaTec
         }
 
         /// <summary>
+        /// 资源更新（更新界面不在，由启动来做：比对版本，服务器上有新资源就下载），之后读表、建世界，
+        /// 再取配置、服务器列表并登录。
+        /// </summary>
+        private System.Collections.IEnumerator UpdateThenStart()
+        {
+            yield return UpdateResources();
+            StartWorld();
+            yield return RequestStartConfigs();
+        }
+
+        private System.Collections.IEnumerator UpdateResources()
+        {
+            if (null == CoroutineProxy.Instance) {
+                yield break;
+            }
+            NormLog.Instance.Record(GameEventCode.CheckUpdate);
+            ResAsyncInfo detect = ResUpdateControler.DetectVersion();
+            while (!detect.IsDone) yield return null;
+            NormLog.Instance.Record(GameEventCode.CheckResult);
+            if (detect.IsError) {
+                LogSystem.Warn("GameLogic: resource version not detected ({0}), going on with what is here", ResUpdateControler.s_UpdateError);
+                yield break;
+            }
+            if ("ForceDownload" == detect.Tip) {
+                // 要换包：打开下载地址并退出；没有地址时接着用现在的包
+                ResUpdateControler.OnForceDownload(true);
+            }
+            if (ResUpdateControler.s_IsNeedUpdate) {
+                ResUpdateControler.OnUpdateRes(true);
+                NormLog.Instance.Record(GameEventCode.StartUpdate);
+                ResAsyncInfo update = ResUpdateControler.StartUpdate();
+                while (!update.IsDone) yield return null;
+                NormLog.Instance.Record(GameEventCode.EndUpdate);
+                LogSystem.Info("GameLogic: resource update to {0} {1}", ResUpdateControler.s_ServerVersionInfo.Version.GetVersionStr(), update.IsError ? "failed: " + update.Tip : "done");
+            }
+            ResUpdateControler.ExitUpdate();
+        }
+
+        private void StartWorld()
+        {
+            m_IsWorldStarted = true;
+            try {
+                // 逻辑层：读表，再建世界与玩家操作（表读完才能建屏蔽词）
+                WorldSystem.Instance.LoadConfigData();
+                SensitiveWordManager.Instance.Init();
+                WorldSystem.Instance.Init();
+                PlayerControl.Instance.Init();
+                // 表现层：界面消息与聊天；换场景时先加载场景的关卡并预加载，之后界面才开场景的窗口
+                UIMessageHandler.Instance.Init();
+                UIManager.Instance.Init();
+                m_AfterLoadScene = UIManager.Instance.OnAfterLoadScene;
+                m_SceneLoadingSub = LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, LoadSceneLevel);
+                ChatSystem.Instance.Init();
+            } catch (Exception ex) {
+                LogSystem.Error("GameLogic.StartWorld Exception:{0}\n{1}", ex.Message, ex.StackTrace);
+            }
+        }
+
+        /// <summary>
+        /// 场景的关卡按场景配置的客户端场景文件名加载（ResUpdateHandler.LoadLevelAsync），再预加载场景的缓存资源
+        /// （StaticResCacheData），完了交给AfterLoadScene（界面开场景的窗口）。已是当前关卡时不再加载。
+        /// </summary>
+        private void LoadSceneLevel(int sceneId)
+        {
+            SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(sceneId);
+            string levelName = null == sc ? string.Empty : System.IO.Path.GetFileNameWithoutExtension(sc.m_ClientSceneFile);
+            if (string.IsNullOrEmpty(levelName) || levelName == m_LoadingLevelName || s_Instance != this) {
+                return;
+            }
+            m_LoadingLevelName = levelName;
+            UIManager.Instance.OnLevelLoading();
+            StartCoroutine(LoadLevelAndPreload(sc, levelName));
+        }
+
+        private System.Collections.IEnumerator LoadLevelAndPreload(SceneConfig sc, string levelName)
+        {
+            int sceneId = sc.m_Id;
+            ResAsyncInfo level = ResUpdateHandler.LoadLevelAsync(levelName);
+            while (null != level && !level.IsDone && !level.IsError) yield return null;
+            ResAsyncInfo preload = ResUpdateHandler.PreloadResByLevel(sc.m_SceneResId);
+            while (null != preload && !preload.IsDone) yield return null;
+            LogSystem.Info("GameLogic: scene {0} level {1} loaded{2}", sceneId, levelName, null != level && level.IsError ? " with errors" : string.Empty);
+            if (0 == sc.m_Type) {
+                NormLog.Instance.Record(GameEventCode.EnterCity);
+            }
+            if (levelName == m_LoadingLevelName && null != m_AfterLoadScene) {
+                m_AfterLoadScene(levelName, sceneId);
+            }
+        }
+
+        /// <summary>
         /// 先读本机的GameConfig，再按它给的地址取公告、渠道配置与服务器列表。
         /// </summary>
         private System.Collections.IEnumerator RequestStartConfigs()
         {
             yield return GameConfigLoader.LoadGameConfig();
             // 服务器列表与公告都写进GameConfigLoader.s_NoticeContent：先取服务器列表并读出，再取公告
+            GameConfigLoader.s_NoticeContent = string.Empty;
             ResAsyncInfo list = ServerConfigLoader.RequestServerList();
             while (!list.IsDone) yield return null;
             ConfigFile servers = new ConfigFile(GameConfig.s_ServerListUrl, System.Text.Encoding.UTF8.GetBytes(GameConfigLoader.s_NoticeContent));
             GameConfigLoader.RequestGameConfig();
             ChannelConfigLoader.RequestChannelConfig();
-            yield return LoginLobby(servers);
+            yield return SelectServer(servers);
         }
 
-        private System.Collections.IEnumerator LoginLobby(ConfigFile servers)
+        /// <summary>
+        /// 服务器列表：[Server]、[Server2]、[Server3]……各一台（Id、Name、Url），读到没有为止。只有一台时直接登录它；
+        /// 多台时在选服界面（UIServerSelect）里列出，登录玩家选的那台。列表取不到或是空的时在选服界面上说明。
+        /// </summary>
+        private System.Collections.IEnumerator SelectServer(ConfigFile servers)
+        {
+            List<KeyValuePair<int, string>> names = new List<KeyValuePair<int, string>>();
+            Dictionary<int, string> urls = new Dictionary<int, string>();
+            for (int i = 1; ; ++i) {
+                string section = i == 1 ? "Server" : "Server" + i;
+                string url = servers.GetSetting(section, "Url");
+                int id;
+                if (string.IsNullOrEmpty(url) || !int.TryParse(servers.GetSetting(section, "Id"), out id)) {
+                    break;
+                }
+                names.Add(new KeyValuePair<int, string>(id, servers.GetSetting(section, "Name")));
+                urls[id] = url;
+            }
+            NormLog.Instance.Record(GameEventCode.ServerList);
+            LogSystem.Info("GameLogic lobby: {0} servers in {1}", names.Count, GameConfig.s_ServerListUrl);
+            int serverId = names.Count > 0 ? names[0].Key : 0;
+            if (names.Count != 1) {
+                UIManager.Instance.ShowWindowByName("UIServerSelect");
+                GameObject window = UIManager.Instance.GetWindowGoByName("UIServerSelect");
+                UIServerSelect select = null == window ? null : window.GetComponent<UIServerSelect>();
+                if (null == select) {
+                    yield break;
+                }
+                if (names.Count == 0) {
+                    select.ShowTip(Dict.Format("ServerList_Error", GameConfig.s_ServerListUrl));
+                    yield break;
+                }
+                select.SetServerList(names);
+                while (!urls.ContainsKey(select.CurrentServerId)) yield return null;
+                serverId = select.CurrentServerId;
+            }
+            NormLog.Instance.ServerId = serverId;
+            NormLog.Instance.ServerName = names.Find(p => p.Key == serverId).Value;
+            yield return LoginLobby(urls[serverId], serverId);
+        }
+
+        private System.Collections.IEnumerator LoginLobby(string url, int serverId)
         {
             tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n lobby = tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance;
-            string url = servers.GetSetting("Server", "Url");
-            int serverId;
-            int.TryParse(servers.GetSetting("Server", "Id"), out serverId);
             LogSystem.Info("GameLogic lobby: server {0} {1}", serverId, url);
-            if (string.IsNullOrEmpty(url)) yield break;
+            NormLog.Instance.Record(GameEventCode.StartLogin);
             PRIBEVIAConnector.s_IsAutoLogin = true;
             PRIBEVIAConnector.StartLogin(true);
             while (!PRIBEVIAConnector.s_IsLogined) yield return null;
-            string account = JsonDataExtensions.JsonDataExtensions2.GetString(LitJson.JsonMapper.ToObject(PRIBEVIAConnector.s_LoginMsg), "uid");
-            LogSystem.Info("GameLogic lobby: sdk account {0}", account);
-            lobby.SetLoginInfo(account, string.Empty, string.Empty, s_DeviceName, string.Empty);
+            string account = SetSdkLoginInfo(lobby);
+            CYTalkingDataConnector.OnLogin(account);
             lobby.SetGameServer(url, serverId);
             lobby.DirectLogin();
         }
@@ -251,7 +382,24 @@ namespace MitaTec
             LogSystem.Info("GameLogic lobby: back to login");
             while (lobby.IsConnected) yield return null;
             LobbyClient.Instance.CurrentRole = null;
+            // 平台SDK登出过（或切换了账号）：用SDK再登录的账号
+            if (!PRIBEVIAConnector.s_IsLogined) PRIBEVIAConnector.StartLogin(true);
+            while (!PRIBEVIAConnector.s_IsLogined) yield return null;
+            SetSdkLoginInfo(lobby);
             lobby.DirectLogin();
+        }
+
+        /// <summary>
+        /// 平台SDK登录回来的账号（与订单号）交给大厅客户端，返回账号。
+        /// </summary>
+        private static string SetSdkLoginInfo(tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n lobby)
+        {
+            LitJson.JsonData login = LitJson.JsonMapper.ToObject(PRIBEVIAConnector.s_LoginMsg);
+            string account = JsonDataExtensions.JsonDataExtensions2.GetString(login, "uid");
+            LobbyClient.Instance.AccountInfo.OId = JsonDataExtensions.JsonDataExtensions2.GetString(login, "oid");
+            LogSystem.Info("GameLogic lobby: sdk account {0} device {1}", account, s_DeviceName);
+            lobby.SetLoginInfo(account, string.Empty, string.Empty, s_DeviceName, string.Empty);
+            return account;
         }
 
         void Update()
@@ -265,8 +413,8 @@ namespace MitaTec
                 GfxForLogicThread.TickGfx();
                 // 表现层发给逻辑层的事件与动作
                 LogicForGfxThread.TickLogic();
-                // 逻辑前台没有暂停时推进世界
-                if (!GameControler.IsLogicForegroundPaused) {
+                // 世界建好后，逻辑前台没有暂停时推进世界
+                if (m_IsWorldStarted && !GameControler.IsLogicForegroundPaused) {
                     WorldSystem.Instance.Update();
                 }
                 // 大厅：重连、排队查询与心跳
@@ -286,6 +434,7 @@ namespace MitaTec
             if (s_Instance == this) {
                 s_Instance = null;
             }
+            LogicForGfxThread.EventForGfx.Unsubscribe(m_SceneLoadingSub);
             if (LogSystem.OnOutput == (LogSystemOutputDelegation)OutputLog) {
                 LogSystem.OnOutput = null;
             }

@@ -7,9 +7,17 @@ namespace MitaTec
     {
         public static string CDNUrl = "http://127.0.0.1:8090";
         /// <summary>
-        /// 主地址取不到服务器列表时用的备用地址
+        /// 主地址取不到服务器列表时用的备用地址：配置文件给的服务器列表地址所在主机下的 alter 目录
         /// </summary>
-        public static string AlterCDNUrl = "http://127.0.0.1:8090/alter";
+        public static string AlterCDNUrl
+        {
+            get
+            {
+                System.Uri uri;
+                bool isHttp = System.Uri.TryCreate(GameConfig.s_ServerListUrl, System.UriKind.Absolute, out uri) && !uri.IsFile;
+                return (isHttp ? uri.GetLeftPart(System.UriPartial.Authority) : CDNUrl) + "/alter";
+            }
+        }
         /// <summary>
         /// 备用地址上的服务器列表文件名（不带 .txt）
         /// </summary>

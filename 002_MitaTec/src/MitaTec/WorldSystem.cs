@@ -432,7 +432,7 @@ namespace MitaTec
 			GfxForLogicThread.EventForLogic.Subscribe<int>(EventDefine.GM_DEFEAT_SCENE_BOSS, "WorldSystem", new MyAction<int>(this.OnGmDefeatSceneBoss));
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.GM_SET_SUMMON_TALENT_GEM, "WorldSystem", new MyAction(this.OnGmSetSummonTalentGem));
 			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.GM_SET_SUMMON_TALENT_GRID, "WorldSystem", new MyAction(this.OnGmSetSummonTalentGrid));
-			GfxForLogicThread.EventForLogic.Subscribe(EventDefine.LOGIC_CHANGE_SCENE, "WorldSystem", new MyAction(this.ReturnToLogin));
+			GfxForLogicThread.EventForLogic.Subscribe("ge_return_to_login", "game", new MyAction(this.ReturnToLogin));
 			NpcManager.OnDamage = new DamageDelegation(this.OnNpcDamage);
 			this.UserManager.OnDamage = new DamageDelegation(this.OnUserDamage);
 			this.UserManager.OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);

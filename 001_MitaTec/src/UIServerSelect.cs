@@ -8,16 +8,16 @@ using UnityEngine;
 public class UIServerSelect : UIBase
 {
     public TweenPosition tweenUpwards;
-    // 分区一列与当前分区的服务器，各自的行模板
+    // The column of server areas and the servers of the chosen area, with a row template for each.
     public UIGrid contentGrid;
     public UIGrid serverGrid;
     public GameObject contentItem;
     public GameObject serverItem;
-    // 列表取不到时的说明
+    // Tells why there is no server to pick (the list could not be had).
     public UILabel lblTip;
 
     /// <summary>
-    /// 选中的服务器，没选时为0。
+    /// The chosen server, 0 until one is chosen.
     /// </summary>
     public int CurrentServerId
     {
@@ -25,7 +25,8 @@ public class UIServerSelect : UIBase
     }
 
     /// <summary>
-    /// 填服务器列表（编号、名字，按列表顺序）：推荐分区（0，最后一台）与每c_CountPerContent台一个分区，先显示推荐分区。
+    /// Fills the picker from the server list (id and name, in list order): the recommended area (0, the last
+    /// server) and one area per c_CountPerContent servers; the recommended area is shown first.
     /// </summary>
     public void SetServerList(List<KeyValuePair<int, string>> servers)
     {
@@ -64,7 +65,7 @@ public class UIServerSelect : UIBase
                 items[i].SetState(items[i].GetGroupId() == groupId);
             }
         }
-        // 该分区的服务器；推荐分区是最后一台
+        // The area's servers; the recommended area holds the last one.
         ClearRows(serverGrid);
         int first = groupId > 0 ? (groupId - 1) * c_CountPerContent : m_Servers.Count - 1;
         int end = groupId > 0 ? Mathf.Min(first + c_CountPerContent, m_Servers.Count) : m_Servers.Count;

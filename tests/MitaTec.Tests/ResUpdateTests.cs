@@ -30,6 +30,17 @@ namespace MitaTec.Tests
                 return BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLowerInvariant();
         }
 
+        // The app under root/app with its built-in client version 1.0.0.0 on the resource server url, the cache under root/persistent.
+        private static void InstallVersion100(string root, string url)
+        {
+            Application.dataPath = Path.Combine(root, "app");
+            Application.persistentDataPath = Path.Combine(root, "persistent");
+            string buildin = Path.Combine(root, "app", "StreamingAssets", "ResFile");
+            Directory.CreateDirectory(buildin);
+            File.WriteAllText(Path.Combine(buildin, "ClientVersion.txt"),
+                "Version=1.0.0.0\nResServerURL=" + url + "\nGroupName=dev\nPlatform=android\nIsResInnerConfigCached=True\n");
+        }
+
         [Fact]
         public void VersionCheckDownloadsANewerSheetChecksItsMd5AndUnpacksItIntoTheDataFolder()
         {
@@ -41,13 +52,8 @@ namespace MitaTec.Tests
             {
                 try
                 {
-                    Application.dataPath = Path.Combine(root, "app");
-                    Application.persistentDataPath = Path.Combine(root, "persistent");
+                    InstallVersion100(root, server.Url);
                     ResSheetLoader.s_SheetDir = Path.Combine(root, "data");
-                    string buildin = Path.Combine(root, "app", "StreamingAssets", "ResFile");
-                    Directory.CreateDirectory(buildin);
-                    File.WriteAllText(Path.Combine(buildin, "ClientVersion.txt"),
-                        "Version=1.0.0.0\nResServerURL=" + server.Url + "\nGroupName=dev\nPlatform=android\nIsResInnerConfigCached=True\n");
 
                     byte[] sheet = Zip("Config/NewTable.txt", "Id\tName\n1\tNew\n");
                     byte[] badSheet = Zip("Config/Bad.txt", "Id\n1\n");
@@ -113,12 +119,7 @@ namespace MitaTec.Tests
             {
                 try
                 {
-                    Application.dataPath = Path.Combine(root, "app");
-                    Application.persistentDataPath = Path.Combine(root, "persistent");
-                    string buildin = Path.Combine(root, "app", "StreamingAssets", "ResFile");
-                    Directory.CreateDirectory(buildin);
-                    File.WriteAllText(Path.Combine(buildin, "ClientVersion.txt"),
-                        "Version=1.0.0.0\nResServerURL=" + server.Url + "\nGroupName=dev\nPlatform=android\nIsResInnerConfigCached=True\n");
+                    InstallVersion100(root, server.Url);
                     string[] scenes = File.ReadAllLines(Path.Combine(TestData.Folder(), "Config", "Scene.xml"));
                     string[] row = scenes[1].Split('\t');
                     row[0] = row[9] = "7321";                                  // Id, SceneResId

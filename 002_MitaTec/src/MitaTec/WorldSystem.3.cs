@@ -208,6 +208,7 @@ namespace MitaTec
                 _Tick();
                 TickCharacters();
                 TickStateMachine();
+                TickMovement();
                 TickActivityCircler();
                 TickWeekLimitActivityCircler();
                 TickTalentDungeon();

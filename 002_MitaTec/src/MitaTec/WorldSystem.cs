@@ -437,6 +437,7 @@ namespace MitaTec
 			this.UserManager.OnDamage = new DamageDelegation(this.OnUserDamage);
 			this.UserManager.OnGainMoney = new GainMoneyDelegation(this.OnUserGainMoney);
 			AbstractNpcStateLogic.OnNpcSkill = new MyAction<NpcInfo, int, CharacterInfo>(this.OnNpcSkill);
+			this.SubscribeAutoFight();
 		}
 		
 		public bool GetLookAt(out float x, out float y, out float z)

@@ -14,7 +14,7 @@ namespace MitaTec.Tests
     {
         /// <summary>
         /// From the start in the city, entering PvE scene 1101 opens its WindowInfo windows: the battle HUD
-        /// FightUI (a click on a skill button starts that button's cooldown mask) and the hidden stage result
+        /// FightUI (a click on a skill button starts that button's cooldown mask and the player's skill of that slot) and the hidden stage result
         /// CommVictoryScene, which the lobby's stage-clear result shows with the role's gold and the drops.
         /// </summary>
         [Fact]
@@ -31,6 +31,9 @@ namespace MitaTec.Tests
                 Assert.Equal(0f, cd.fillAmount);
                 UICamera.Notify(bar.skillButtons[0], "OnClick", null);
                 Assert.Equal(1f, cd.fillAmount);
+                UserInfo player = WorldSystem.Instance.GetLocalUserInfo();
+                SkillInfo skillA = player.GetSkillStateInfo().GetAllSkill().Find(s => s.Category == SkillCategory.SKILL_A);
+                Assert.True(LobbyTests.Frames(() => GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(player.GetId()) == skillA.SkillId, 3000));
 
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
                 var result = new Msg_LC_StageClearResult { m_SceneId = 1101, m_SceneStarNum = 2, m_Gold = 70 };

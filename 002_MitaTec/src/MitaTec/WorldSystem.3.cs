@@ -539,8 +539,7 @@ namespace MitaTec
                             // Entering a server-select scene clears the current role.
                             LobbyClient.Instance.CurrentRole = null;
                         }
-                        // A PvE stage runs on the client as the city does: its windows load at once.
-                        if (IsPureClientScene() || IsPveScene())
+                        if (IsPureClientScene())
                         {
                             GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneIsReady,
                         GfxForLogicThread.ModuleType_Unique);

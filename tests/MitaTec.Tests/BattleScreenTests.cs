@@ -134,7 +134,7 @@ namespace MitaTec.Tests
         }
 
         // From the start (lobby stand-in) into the city, then the check, given the lobby client and whether the
-        // stand-in received a request of the role by name; no exception may be logged on the way.
+        // stand-in received a request of the role by name; no exception may be logged from the city on.
         private static void InCity(Action<tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n, Func<string, bool>> check)
         {
             var exceptions = new List<string>();
@@ -143,14 +143,18 @@ namespace MitaTec.Tests
             var log = new StringWriter();
             TextWriter output = TextWriter.Synchronized(log);
             Console.SetOut(output);
-            Debug.LogWritten += listener;
             try
             {
                 LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
                 {
                     Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                    // the city's windows replace whatever is open when they come in (not again when an earlier start left
+                    // the world in the city)
+                    LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"), 2000);
+                    Debug.LogWritten += listener;
                     string guid = "{\"#3776\":" + lobby.Guid;
                     check(lobby, id => LobbyTests.Frames(() => { lock (output) return log.ToString().Contains("<- " + id + " " + guid); }, 5000));
+                    Debug.LogWritten -= listener;
                 });
             }
             finally

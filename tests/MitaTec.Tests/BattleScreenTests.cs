@@ -52,7 +52,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// From the start in the city, the city's ranking route (ShowWindowByName("Ranking"), then OpenType(2))
+        /// From the start in the city, the city's ranking button (ShowWindowByName("Ranking"), then OpenType(2))
         /// shows the fighting score view alone and asks the lobby for that list; the list's arrival fills the
         /// view with one cell a player, rank 1 first.
         /// </summary>
@@ -61,7 +61,7 @@ namespace MitaTec.Tests
         {
             InCity((lobby, received) =>
             {
-                UIManager.Instance.ShowWindowByName("Ranking");
+                CityClick("Entrance-Ranking");
                 Ranking ranking = UIManager.Instance.GetWindowGoByName("Ranking").GetComponent<Ranking>();
                 ranking.OpenType(2);
                 Assert.False(ranking.views[0].activeSelf);
@@ -112,7 +112,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// From the start in the city, the city's corps route (ShowWindowByName("Corps")) shows a role with no
+        /// From the start in the city, the city's corps button (ShowWindowByName("Corps")) shows a role with no
         /// corps the create frame (its cost from the corps table) alone among the five right frames, and asks the
         /// lobby for the role's corps; the ranking tab shows the ranking frame in its place.
         /// </summary>
@@ -121,7 +121,9 @@ namespace MitaTec.Tests
         {
             InCity((lobby, received) =>
             {
-                UIManager.Instance.ShowWindowByName("Corps");
+                // the corps button opens at role level 20
+                LobbyClient.Instance.CurrentRole.Level = 20;
+                CityClick("Entrance-Corps");
                 UICorpsPanel corps = UIManager.Instance.GetWindowGoByName("Corps").GetComponent<UICorpsPanel>();
                 Assert.True(LobbyTests.Frames(() => corps.goRightFrames[0].activeSelf, 5000));
                 Assert.Equal(new[] { true, false, false, false, false }, Array.ConvertAll(corps.goRightFrames, f => f.activeSelf));
@@ -148,9 +150,11 @@ namespace MitaTec.Tests
                 LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
                 {
                     Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
-                    // the city's windows replace whatever is open when they come in (not again when an earlier start left
-                    // the world in the city)
-                    LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"), 2000);
+                    // the city's windows come in with its scene; a start that found the world still in the city (left
+                    // there by an earlier start in this process) enters it again for them
+                    if (!LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"), 2000))
+                        Assert.True(WorldSystem.Instance.ChangeScene(1, true));
+                    Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"), 5000));
                     Debug.LogWritten += listener;
                     string guid = "{\"#3776\":" + lobby.Guid;
                     check(lobby, id => LobbyTests.Frames(() => { lock (output) return log.ToString().Contains("<- " + id + " " + guid); }, 5000));
@@ -165,6 +169,13 @@ namespace MitaTec.Tests
             }
             lock (exceptions)
                 Assert.Empty(exceptions);
+        }
+
+        // A click on the city panel's button.
+        private static void CityClick(string button)
+        {
+            Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
+            UICamera.Notify(panel.Find(button).gameObject, "OnClick", null);
         }
 
         // One lobby frame as the socket hands it to the router.

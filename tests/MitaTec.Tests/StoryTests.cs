@@ -403,17 +403,29 @@ namespace MitaTec.Tests
         {
             UnityEngine.EngineLoop.Reset();
             HomePath.CurHomePath = TestData.Folder();
+            RunWorldStory("story(12){ onmessage(\"start\"){ showui(\"Recharge\"); }; };", 12, () =>
+            {
+                Assert.False(UIManager.Instance.IsWindowVisible("Recharge"));
+                GfxForLogicThread.TickGfx();
+                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+            });
+        }
+
+        /// <summary>
+        /// Loads the story text as story set id, starts story id among the world's stories and ticks it
+        /// once, then the check; the windows and stories are gone afterwards.
+        /// </summary>
+        private static void RunWorldStory(string text, int id, System.Action check)
+        {
             StoryManager manager = StoryManager.Instance;
             manager.ShieldAllStory();
             StoryConfigManager.Instance.Clear();
             try
             {
-                StoryConfigManager.Instance.LoadStoryText("story(12){ onmessage(\"start\"){ showui(\"Recharge\"); }; };", 12);
-                Assert.True(manager.StartStory(12, 12));
+                StoryConfigManager.Instance.LoadStoryText(text, id);
+                Assert.True(manager.StartStory(id, id));
                 manager.Tick();
-                Assert.False(UIManager.Instance.IsWindowVisible("Recharge"));
-                GfxForLogicThread.TickGfx();
-                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+                check();
             }
             finally
             {
@@ -424,14 +436,17 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Entering the city loads its logic story (Scene.xml's LogicDslFile for scene 1), and the trial
-        /// button's story message reaches it with the place it names.
+        /// Entering the city loads its logic story (Scene.xml's LogicDslFile for scene 1), and the city's
+        /// trial button (open from level 6) sends it the place it names.
         /// </summary>
         [Fact]
         public void CityStory_RunsInTheCityAndHearsTheTrialButtonsMove()
         {
             UnityEngine.EngineLoop.Reset();
-            WorldSystem world = TestData.StartWorld(new RoleInfo());
+            RoleInfo role = new RoleInfo();
+            role.Level = 6;
+            WorldSystem world = TestData.StartWorld(role);
+            UIManager.Instance.Init();
             StoryManager manager = StoryManager.Instance;
             try
             {
@@ -440,7 +455,9 @@ namespace MitaTec.Tests
                 System.Threading.Thread.Sleep(45);
                 world.Update();
                 Assert.NotNull(manager.GetStory(1));
-                DFMUtils.Instance.StartCityPlayerMove(1);
+                GfxForLogicThread.TickGfx();
+                UnityEngine.GameObject trial = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/Entrance-Trial").gameObject;
+                UICamera.Notify(trial, "OnClick", null);
                 LogicForGfxThread.TickLogic();
                 System.Threading.Thread.Sleep(45);
                 world.Update();
@@ -448,6 +465,7 @@ namespace MitaTec.Tests
             }
             finally
             {
+                UIManager.Instance.UnLoadAllWindow();
                 manager.ShieldAllStory();
                 StoryConfigManager.Instance.Clear();
                 manager.GetGlobalVariables().Clear();
@@ -478,29 +496,23 @@ namespace MitaTec.Tests
             RoleInfo role = new RoleInfo();
             role.Nickname = "Ann";
             TestData.StartWorld(role);
-            StoryManager manager = StoryManager.Instance;
-            manager.ShieldAllStory();
-            StoryConfigManager.Instance.Clear();
             try
             {
-                StoryConfigManager.Instance.LoadStoryText("story(13){ onmessage(\"start\"){ commonstory(1); }; };", 13);
-                Assert.True(manager.StartStory(13, 13));
-                manager.Tick();
-                GfxForLogicThread.TickGfx();
-                Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
-                UICommonStory dialog = UIManager.Instance.GetWindowGoByName("CommonStory").GetComponent<UICommonStory>();
-                Assert.Equal("Ann comes to the city.", dialog.lblStory.text);
-                UnityEngine.EngineLoop.RunFrame(2.5f);
-                Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
-                UnityEngine.EngineLoop.RunFrame(1f);
-                UnityEngine.EngineLoop.RunFrame(0.02f);
-                Assert.Null(UIManager.Instance.GetWindowGoByName("CommonStory"));
+                RunWorldStory("story(13){ onmessage(\"start\"){ commonstory(1); }; };", 13, () =>
+                {
+                    GfxForLogicThread.TickGfx();
+                    Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
+                    UICommonStory dialog = UIManager.Instance.GetWindowGoByName("CommonStory").GetComponent<UICommonStory>();
+                    Assert.Equal("Ann comes to the city.", dialog.lblStory.text);
+                    UnityEngine.EngineLoop.RunFrame(2.5f);
+                    Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
+                    UnityEngine.EngineLoop.RunFrame(1f);
+                    UnityEngine.EngineLoop.RunFrame(0.02f);
+                    Assert.Null(UIManager.Instance.GetWindowGoByName("CommonStory"));
+                });
             }
             finally
             {
-                UIManager.Instance.UnLoadAllWindow();
-                manager.ShieldAllStory();
-                StoryConfigManager.Instance.Clear();
                 LobbyClient.Instance.CurrentRole = null;
             }
         }

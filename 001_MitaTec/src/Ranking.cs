@@ -68,7 +68,7 @@ public class Ranking : UIBase
     private void RefreshView()
     {
         RoleInfo role = LobbyClient.Instance.CurrentRole;
-        if (null == role || m_Type < 0 || m_Type >= views.Length || null == views[m_Type])
+        if (null == role || null == views || m_Type < 0 || m_Type >= views.Length || null == views[m_Type])
         {
             return;
         }
@@ -89,6 +89,8 @@ public class Ranking : UIBase
             case c_FightScoreType:
                 list = role.FightingScoreRank;
                 break;
+            default:
+                return;
         }
         view.m_itemDataList.Clear();
         foreach (object data in list)

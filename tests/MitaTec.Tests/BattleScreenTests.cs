@@ -13,19 +13,15 @@ namespace MitaTec.Tests
     public class BattleScreenTests
     {
         /// <summary>
-        /// From the start in the city, entering PvE scene 1101 opens its WindowInfo windows: the battle HUD
-        /// FightUI (a click on a skill button starts that button's cooldown mask and the player's skill of that slot) and the hidden stage result
-        /// CommVictoryScene, which the lobby's stage-clear result shows with the role's gold and the drops.
+        /// From the start in the city, entering PvE scene 1101 shows its battle HUD FightUI (WindowInfo); a click on
+        /// a skill button starts that button's cooldown mask and the player's skill of that slot.
         /// </summary>
         [Fact]
-        public void PveSceneShowsTheBattleHudAndTheLobbysStageClearShowsTheResult()
+        public void PveSceneShowsTheBattleHudWhoseSkillButtonReachesThePlayersSkill()
         {
             InCity((lobby, received) =>
             {
-                Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
-                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
-                Assert.False(UIManager.Instance.IsWindowVisible("CommVictoryScene"));
-
+                EnterPveScene();
                 SkillBar bar = UIManager.Instance.GetWindowGoByName("FightUI").GetComponent<SkillBar>();
                 UISprite cd = bar.skillButtons[0].transform.Find("CD").GetComponent<UISprite>();
                 Assert.Equal(0f, cd.fillAmount);
@@ -34,7 +30,20 @@ namespace MitaTec.Tests
                 UserInfo player = WorldSystem.Instance.GetLocalUserInfo();
                 SkillInfo skillA = player.GetSkillStateInfo().GetAllSkill().Find(s => s.Category == SkillCategory.SKILL_A);
                 Assert.True(LobbyTests.Frames(() => GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(player.GetId()) == skillA.SkillId, 3000));
+            });
+        }
 
+        /// <summary>
+        /// In PvE scene 1101 the stage result CommVictoryScene waits hidden; the lobby's stage-clear result shows it
+        /// with the role's gold and the drops, and keeps the scene's new stars on the role.
+        /// </summary>
+        [Fact]
+        public void WinningThePveStageShowsTheResultScreen()
+        {
+            InCity((lobby, received) =>
+            {
+                EnterPveScene();
+                Assert.False(UIManager.Instance.IsWindowVisible("CommVictoryScene"));
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
                 var result = new Msg_LC_StageClearResult { m_SceneId = 1101, m_SceneStarNum = 2, m_Gold = 70 };
                 result.m_Teammate.Add(new Msg_LC_StageClearResult.Teammate { m_Nick = role.Nickname, m_ResId = role.HeroId, m_Money = 70 });
@@ -169,6 +178,13 @@ namespace MitaTec.Tests
             }
             lock (exceptions)
                 Assert.Empty(exceptions);
+        }
+
+        // The world's change to PvE scene 1101, then frames until its battle HUD shows.
+        private static void EnterPveScene()
+        {
+            Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
+            Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
         }
 
         // A click on the city panel's button.

@@ -95,6 +95,7 @@ namespace LobbyServer
             ServeFriends();
             ServeCorps();
             ServeRole();
+            ServeRanking();
         }
 
         /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>

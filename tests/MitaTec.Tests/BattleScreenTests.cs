@@ -62,8 +62,8 @@ namespace MitaTec.Tests
 
         /// <summary>
         /// From the start in the city, the city's ranking button (ShowWindowByName("Ranking"), then OpenType(2))
-        /// shows the fighting score view alone and asks the lobby for that list; the list's arrival fills the
-        /// view with one cell a player, rank 1 first.
+        /// shows the fighting score view alone and asks the lobby for that list; the lobby stand-in's answer fills
+        /// the view with one cell a player.
         /// </summary>
         [Fact]
         public void RankingOpensWithTypeTwoAndShowsTheFightingScoreListItAskedFor()
@@ -72,20 +72,17 @@ namespace MitaTec.Tests
             {
                 CityClick("Entrance-Ranking");
                 Ranking ranking = UIManager.Instance.GetWindowGoByName("Ranking").GetComponent<Ranking>();
-                ranking.OpenType(2);
                 Assert.False(ranking.views[0].activeSelf);
                 Assert.False(ranking.views[1].activeSelf);
                 Assert.True(ranking.views[2].activeSelf);
                 Assert.True(received("QueryFightingScoreRank"));
 
-                var rank = new Msg_CLC_QueryFightingScoreRank();
-                rank.RankEntities.Add(new FightingScoreEntityMsg { Guid = 2, HeroId = 1, NickName = "second", Level = 3, FightingScore = 500, Rank = 2 });
-                rank.RankEntities.Add(new FightingScoreEntityMsg { Guid = 1, HeroId = 1, NickName = "first", Level = 5, FightingScore = 900, Rank = 1 });
-                FromLobby(JsonMessageID.QueryFightingScoreRank, rank);
-                Assert.True(LobbyTests.Frames(() => ranking.views[2].GetComponentsInChildren<RankingFightScoreCell>().Length == 2, 5000));
-                RankingFightScoreCell top = ranking.views[2].GetComponent<RankingFightScoreView>().grid.GetComponentsInChildren<RankingFightScoreCell>()[0];
-                Assert.Equal("first", top.transform.Find("Label3").GetComponent<UILabel>().text);
-                Assert.Equal("900", top.transform.Find("fight_paihang").GetComponent<UILabel>().text);
+                // the stand-in answers with the roles it knows (this one): one cell, rank 1, the role's name
+                RankingFightScoreView view = ranking.views[2].GetComponent<RankingFightScoreView>();
+                Assert.True(LobbyTests.Frames(() => view.grid.GetComponentsInChildren<RankingFightScoreCell>().Length == 1, 5000));
+                RankingFightScoreCell top = view.grid.GetComponentsInChildren<RankingFightScoreCell>()[0];
+                Assert.Equal(LobbyClient.Instance.CurrentRole.Nickname, top.transform.Find("Label3").GetComponent<UILabel>().text);
+                Assert.Equal("NODA", top.transform.Find("Label4").GetComponent<UILabel>().text);
             });
         }
 

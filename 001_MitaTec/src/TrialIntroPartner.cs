@@ -57,8 +57,6 @@ public class TrialIntroPartner : UIBase
             {
                 m_EventList.Add(id);
             }
-            // This subscription uses the "partner_combat" group, unlike the "ui" group of the
-            // other two.
             id = LogicForGfxThread.EventForGfx.Subscribe<int>("RefrashPartnerCombatResultEvent", "UI", HandleRefreshPartnerCombatResult);
            
             if (null != id)

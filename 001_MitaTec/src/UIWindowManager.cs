@@ -41,8 +41,7 @@ public class UIManager
     /// </summary>
     public void Init()
     {
-        LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, sceneId => m_LoadingSceneId = sceneId);
-        LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, sceneId => UIDataCache.Instance.curSceneId = sceneId);
+        LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneLoading, GfxForLogicThread.ModuleType_Unique, sceneId => { m_LoadingSceneId = sceneId; UIDataCache.Instance.curSceneId = sceneId; });
         LogicForGfxThread.EventForGfx.Subscribe(Gfx_LogicToGfx_Event.Type_SceneIsReady, GfxForLogicThread.ModuleType_Unique, LoadSceneWindows);
         LogicForGfxThread.EventForGfx.Subscribe<int>(Gfx_LogicToGfx_Event.Type_SceneTerminate, GfxForLogicThread.ModuleType_Unique, OnSceneTerminate);
     }

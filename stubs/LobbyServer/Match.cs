@@ -28,16 +28,6 @@ namespace LobbyServer
         /// <summary>The room stand-in's port on 127.0.0.1 (start option --room); 0: no room server, room matches are refused.</summary>
         public int RoomPort { get; set; }
 
-        /// <summary>The start option --room &lt;port&gt;: where the room stand-in listens (0 when not given).</summary>
-        public static int RoomPortOption(string[] args)
-        {
-            for (int i = 1; i + 1 < args.Length; i++)
-            {
-                if (args[i] == "--room") return int.Parse(args[i + 1]);
-            }
-            return 0;
-        }
-
         /// <summary>
         /// A single-player PvE request starts its scene on the client alone (no room). A request for a room scene joins
         /// the scene's open room: the match result lists the room's players, and the start names the room stand-in and

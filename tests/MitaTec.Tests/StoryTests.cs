@@ -472,49 +472,5 @@ namespace MitaTec.Tests
                 LobbyClient.Instance.CurrentRole = null;
             }
         }
-
-        private static readonly bool s_UiMessagesHeard = HearUiMessages();
-
-        /// <summary>
-        /// The start's UIMessageHandler.Init, once for the tests that need the screens' messages.
-        /// </summary>
-        private static bool HearUiMessages()
-        {
-            UIMessageHandler.Instance.Init();
-            return true;
-        }
-
-        /// <summary>
-        /// commonstory(1) shows StoryDlgConfig row 1 in the CommonStory window: its text (with the
-        /// role's name for "player") for its interval, after which the window closes itself.
-        /// </summary>
-        [Fact]
-        public void StoryCommand_CommonStoryShowsTheStoryDialogForItsTime()
-        {
-            Assert.True(s_UiMessagesHeard);
-            UnityEngine.EngineLoop.Reset();
-            RoleInfo role = new RoleInfo();
-            role.Nickname = "Ann";
-            TestData.StartWorld(role);
-            try
-            {
-                RunWorldStory("story(13){ onmessage(\"start\"){ commonstory(1); }; };", 13, () =>
-                {
-                    GfxForLogicThread.TickGfx();
-                    Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
-                    UICommonStory dialog = UIManager.Instance.GetWindowGoByName("CommonStory").GetComponent<UICommonStory>();
-                    Assert.Equal("Ann comes to the city.", dialog.lblStory.text);
-                    UnityEngine.EngineLoop.RunFrame(2.5f);
-                    Assert.True(UIManager.Instance.IsWindowVisible("CommonStory"));
-                    UnityEngine.EngineLoop.RunFrame(1f);
-                    UnityEngine.EngineLoop.RunFrame(0.02f);
-                    Assert.Null(UIManager.Instance.GetWindowGoByName("CommonStory"));
-                });
-            }
-            finally
-            {
-                LobbyClient.Instance.CurrentRole = null;
-            }
-        }
     }
 }

@@ -15,7 +15,6 @@ namespace StorySystem
             manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, "assign", new StoryCommandFactoryHelper<CommonCommands.AssignCommand>());
             manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, "if", new StoryCommandFactoryHelper<CommonCommands.IfElseCommand>());
             manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, "while", new StoryCommandFactoryHelper<CommonCommands.WhileCommand>());
-            manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, "commonstory", new StoryCommandFactoryHelper<CommonCommands.CommonStoryCommand>());
             foreach (string name in GfxStoryCommandHandler.CommandNames)
             {
                 manager.RegisterCommandFactory(MitaTec.StoryCommandGroupDefine.GENERAL, name, new CommonCommands.GfxCommand.Factory(name));

@@ -1,0 +1,49 @@
+using UnityEngine;
+using Xunit;
+
+namespace MitaTec.Tests
+{
+    /// <summary>
+    /// The item and shop screens' requests from the start against the lobby stand-in: a window opened as the program
+    /// opens it, its button clicked, the stand-in's answer seen on the screen or the role.
+    /// </summary>
+    [Collection("Engine")]
+    public class ItemRequestTests
+    {
+        // The growth tab's first reward clicked (collect_growth_fund) by a role of its level that the client takes to
+        // hold a fund: the stand-in's role bought none (a payment, which the stand-ins never take), and its answer
+        // tells the role so.
+        [Fact]
+        public void GrowthFundClaimWithoutAFundBoughtIsRefused()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                // the city entered again, forced, for its windows (a test before may have left the world there)
+                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                role.Level = 10;
+                role.GrowthFundInfo.Active();
+                try
+                {
+                    Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Recharge");
+                    GameObject ui = UIManager.Instance.GetWindowGoByName("Recharge");
+                    Click(ui, "Buttons/5grow");
+                    Assert.True(ui.transform.Find("GrowthFundPanel/Items/Item0/Available").gameObject.activeSelf);
+                    Click(ui, "GrowthFundPanel/Items/Item0");
+                    Assert.True(LobbyTests.Frames(() => !role.GrowthFundInfo.IsHaveGrowthFund(), 5000));
+                }
+                finally
+                {
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            });
+        }
+
+        private static void Click(GameObject ui, string path)
+        {
+            UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);
+            EngineLoop.RunFrame(0.02f);
+        }
+    }
+}

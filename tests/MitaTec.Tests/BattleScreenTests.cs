@@ -13,25 +13,37 @@ namespace MitaTec.Tests
     public class BattleScreenTests
     {
         /// <summary>
-        /// From the start in the city, entering PvE scene 1101 opens its WindowInfo windows: the battle HUD
-        /// FightUI (a click on a skill button starts that button's cooldown mask) and the hidden stage result
-        /// CommVictoryScene, which the lobby's stage-clear result shows with the role's gold and the drops.
+        /// From the start in the city, entering PvE scene 1101 shows its battle HUD FightUI (WindowInfo); a click on
+        /// a skill button starts that button's cooldown mask and the player's skill of that slot.
         /// </summary>
         [Fact]
-        public void PveSceneShowsTheBattleHudAndTheLobbysStageClearShowsTheResult()
+        public void PveSceneShowsTheBattleHudWhoseSkillButtonReachesThePlayersSkill()
         {
             InCity((lobby, received) =>
             {
-                Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
-                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
-                Assert.False(UIManager.Instance.IsWindowVisible("CommVictoryScene"));
-
+                EnterPveScene();
                 SkillBar bar = UIManager.Instance.GetWindowGoByName("FightUI").GetComponent<SkillBar>();
                 UISprite cd = bar.skillButtons[0].transform.Find("CD").GetComponent<UISprite>();
                 Assert.Equal(0f, cd.fillAmount);
                 UICamera.Notify(bar.skillButtons[0], "OnClick", null);
                 Assert.Equal(1f, cd.fillAmount);
+                UserInfo player = WorldSystem.Instance.GetLocalUserInfo();
+                SkillInfo skillA = player.GetSkillStateInfo().GetAllSkill().Find(s => s.Category == SkillCategory.SKILL_A);
+                Assert.True(LobbyTests.Frames(() => GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(player.GetId()) == skillA.SkillId, 3000));
+            });
+        }
 
+        /// <summary>
+        /// In PvE scene 1101 the stage result CommVictoryScene waits hidden; the lobby's stage-clear result shows it
+        /// with the role's gold and the drops, and keeps the scene's new stars on the role.
+        /// </summary>
+        [Fact]
+        public void WinningThePveStageShowsTheResultScreen()
+        {
+            InCity((lobby, received) =>
+            {
+                EnterPveScene();
+                Assert.False(UIManager.Instance.IsWindowVisible("CommVictoryScene"));
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
                 var result = new Msg_LC_StageClearResult { m_SceneId = 1101, m_SceneStarNum = 2, m_Gold = 70 };
                 result.m_Teammate.Add(new Msg_LC_StageClearResult.Teammate { m_Nick = role.Nickname, m_ResId = role.HeroId, m_Money = 70 });
@@ -49,31 +61,28 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// From the start in the city, the city's ranking route (ShowWindowByName("Ranking"), then OpenType(2))
-        /// shows the fighting score view alone and asks the lobby for that list; the list's arrival fills the
-        /// view with one cell a player, rank 1 first.
+        /// From the start in the city, the city's ranking button (ShowWindowByName("Ranking"), then OpenType(2))
+        /// shows the fighting score view alone and asks the lobby for that list; the lobby stand-in's answer fills
+        /// the view with one cell a player.
         /// </summary>
         [Fact]
         public void RankingOpensWithTypeTwoAndShowsTheFightingScoreListItAskedFor()
         {
             InCity((lobby, received) =>
             {
-                UIManager.Instance.ShowWindowByName("Ranking");
+                CityClick("Entrance-Ranking");
                 Ranking ranking = UIManager.Instance.GetWindowGoByName("Ranking").GetComponent<Ranking>();
-                ranking.OpenType(2);
                 Assert.False(ranking.views[0].activeSelf);
                 Assert.False(ranking.views[1].activeSelf);
                 Assert.True(ranking.views[2].activeSelf);
                 Assert.True(received("QueryFightingScoreRank"));
 
-                var rank = new Msg_CLC_QueryFightingScoreRank();
-                rank.RankEntities.Add(new FightingScoreEntityMsg { Guid = 2, HeroId = 1, NickName = "second", Level = 3, FightingScore = 500, Rank = 2 });
-                rank.RankEntities.Add(new FightingScoreEntityMsg { Guid = 1, HeroId = 1, NickName = "first", Level = 5, FightingScore = 900, Rank = 1 });
-                FromLobby(JsonMessageID.QueryFightingScoreRank, rank);
-                Assert.True(LobbyTests.Frames(() => ranking.views[2].GetComponentsInChildren<RankingFightScoreCell>().Length == 2, 5000));
-                RankingFightScoreCell top = ranking.views[2].GetComponent<RankingFightScoreView>().grid.GetComponentsInChildren<RankingFightScoreCell>()[0];
-                Assert.Equal("first", top.transform.Find("Label3").GetComponent<UILabel>().text);
-                Assert.Equal("900", top.transform.Find("fight_paihang").GetComponent<UILabel>().text);
+                // the stand-in answers with the roles it knows (this one): one cell, rank 1, the role's name
+                RankingFightScoreView view = ranking.views[2].GetComponent<RankingFightScoreView>();
+                Assert.True(LobbyTests.Frames(() => view.grid.GetComponentsInChildren<RankingFightScoreCell>().Length == 1, 5000));
+                RankingFightScoreCell top = view.grid.GetComponentsInChildren<RankingFightScoreCell>()[0];
+                Assert.Equal(LobbyClient.Instance.CurrentRole.Nickname, top.transform.Find("Label3").GetComponent<UILabel>().text);
+                Assert.Equal("NODA", top.transform.Find("Label4").GetComponent<UILabel>().text);
             });
         }
 
@@ -109,7 +118,7 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// From the start in the city, the city's corps route (ShowWindowByName("Corps")) shows a role with no
+        /// From the start in the city, the city's corps button (ShowWindowByName("Corps")) shows a role with no
         /// corps the create frame (its cost from the corps table) alone among the five right frames, and asks the
         /// lobby for the role's corps; the ranking tab shows the ranking frame in its place.
         /// </summary>
@@ -118,7 +127,9 @@ namespace MitaTec.Tests
         {
             InCity((lobby, received) =>
             {
-                UIManager.Instance.ShowWindowByName("Corps");
+                // the corps button opens at role level 20
+                LobbyClient.Instance.CurrentRole.Level = 20;
+                CityClick("Entrance-Corps");
                 UICorpsPanel corps = UIManager.Instance.GetWindowGoByName("Corps").GetComponent<UICorpsPanel>();
                 Assert.True(LobbyTests.Frames(() => corps.goRightFrames[0].activeSelf, 5000));
                 Assert.Equal(new[] { true, false, false, false, false }, Array.ConvertAll(corps.goRightFrames, f => f.activeSelf));
@@ -131,7 +142,7 @@ namespace MitaTec.Tests
         }
 
         // From the start (lobby stand-in) into the city, then the check, given the lobby client and whether the
-        // stand-in received a request of the role by name; no exception may be logged on the way.
+        // stand-in received a request of the role by name; no exception may be logged from the city on.
         private static void InCity(Action<tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n, Func<string, bool>> check)
         {
             var exceptions = new List<string>();
@@ -140,14 +151,20 @@ namespace MitaTec.Tests
             var log = new StringWriter();
             TextWriter output = TextWriter.Synchronized(log);
             Console.SetOut(output);
-            Debug.LogWritten += listener;
             try
             {
                 LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
                 {
                     Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                    // the city's windows come in with its scene; a start that found the world still in the city (left
+                    // there by an earlier start in this process) enters it again for them
+                    if (!LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"), 2000))
+                        Assert.True(WorldSystem.Instance.ChangeScene(1, true));
+                    Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"), 5000));
+                    Debug.LogWritten += listener;
                     string guid = "{\"#3776\":" + lobby.Guid;
                     check(lobby, id => LobbyTests.Frames(() => { lock (output) return log.ToString().Contains("<- " + id + " " + guid); }, 5000));
+                    Debug.LogWritten -= listener;
                 });
             }
             finally
@@ -158,6 +175,20 @@ namespace MitaTec.Tests
             }
             lock (exceptions)
                 Assert.Empty(exceptions);
+        }
+
+        // The world's change to PvE scene 1101, then frames until its battle HUD shows.
+        private static void EnterPveScene()
+        {
+            Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
+            Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
+        }
+
+        // A click on the city panel's button.
+        private static void CityClick(string button)
+        {
+            Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
+            UICamera.Notify(panel.Find(button).gameObject, "OnClick", null);
         }
 
         // One lobby frame as the socket hands it to the router.

@@ -91,10 +91,12 @@ namespace LobbyServer
         {
             ServeCity();
             ServeChat();
+            ServeShop();
             ServeItems();
             ServeFriends();
             ServeCorps();
             ServeRole();
+            ServeRanking();
         }
 
         /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>
@@ -127,6 +129,7 @@ namespace LobbyServer
                         role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = itemId, Num = 1, Level = 1 });
                 }
                 role.Online = session;
+                EnterShop(role, result);
                 role.SceneId = m_CitySceneId;
                 result.m_Money = role.Money;
                 result.m_Gold = role.Gold;

@@ -30,23 +30,30 @@ namespace MitaTec.Tests
                 return BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLowerInvariant();
         }
 
+        // The app under root/app with its built-in client version 1.0.0.0 on the resource server url, the cache under root/persistent.
+        private static void InstallVersion100(string root, string url)
+        {
+            Application.dataPath = Path.Combine(root, "app");
+            Application.persistentDataPath = Path.Combine(root, "persistent");
+            string buildin = Path.Combine(root, "app", "StreamingAssets", "ResFile");
+            Directory.CreateDirectory(buildin);
+            File.WriteAllText(Path.Combine(buildin, "ClientVersion.txt"),
+                "Version=1.0.0.0\nResServerURL=" + url + "\nGroupName=dev\nPlatform=android\nIsResInnerConfigCached=True\n");
+        }
+
         [Fact]
         public void VersionCheckDownloadsANewerSheetChecksItsMd5AndUnpacksItIntoTheDataFolder()
         {
             string root = Path.Combine(Path.GetTempPath(), "w7-resupdate-" + Guid.NewGuid().ToString("N"));
             EngineLoop.Reset();
+            TestData.ResetResPaths();
             new GameObject("GfxGameRoot");
             using (TestHttpServer server = new TestHttpServer())
             {
                 try
                 {
-                    Application.dataPath = Path.Combine(root, "app");
-                    Application.persistentDataPath = Path.Combine(root, "persistent");
+                    InstallVersion100(root, server.Url);
                     ResSheetLoader.s_SheetDir = Path.Combine(root, "data");
-                    string buildin = Path.Combine(root, "app", "StreamingAssets", "ResFile");
-                    Directory.CreateDirectory(buildin);
-                    File.WriteAllText(Path.Combine(buildin, "ClientVersion.txt"),
-                        "Version=1.0.0.0\nResServerURL=" + server.Url + "\nGroupName=dev\nPlatform=android\nIsResInnerConfigCached=True\n");
 
                     byte[] sheet = Zip("Config/NewTable.txt", "Id\tName\n1\tNew\n");
                     byte[] badSheet = Zip("Config/Bad.txt", "Id\n1\n");
@@ -91,6 +98,50 @@ namespace MitaTec.Tests
                     Application.dataPath = null;
                     Application.persistentDataPath = null;
                     ResSheetLoader.s_SheetDir = string.Empty;
+                    TestData.ResetResPaths();
+                    try { Directory.Delete(root, true); } catch (IOException) { }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The start on GfxGameRoot finds a newer resource version on the resource server, downloads its sheet into
+        /// the data folder and records the new version before it loads the tables: the scene table the start reads
+        /// is the downloaded one.
+        /// </summary>
+        [Fact]
+        public void TheStartDownloadsANewerVersionAndRecordsItBeforeTheTablesLoad()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "mitatec-startupdate-" + Guid.NewGuid().ToString("N"));
+            EngineLoop.Reset();
+            TestData.ResetResPaths();
+            using (TestHttpServer server = new TestHttpServer())
+            {
+                try
+                {
+                    InstallVersion100(root, server.Url);
+                    string[] scenes = File.ReadAllLines(Path.Combine(TestData.Folder(), "Config", "Scene.xml"));
+                    string[] row = scenes[1].Split('\t');
+                    row[0] = row[9] = "7321";                                  // Id, SceneResId
+                    byte[] sheet = Zip("Config/Scene.xml", scenes[0] + "\n" + string.Join("\t", row) + "\n");
+                    lock (server.Files)
+                    {
+                        server.Files["/dev/android_res/ServerVersion.txt"] = Encoding.UTF8.GetBytes("Version=1.0.0.1\nResServerURL=" + server.Url + "\n");
+                        server.Files["/dev/android_res/ResVersion_ab.txt"] = Encoding.UTF8.GetBytes("AssetName\tMD5\tSize\n\nAssetName\tMD5\tSize\n\nAssetName\tMD5\tSize\n"
+                            + "sheet1.ab\t" + Md5(sheet) + "\t" + sheet.Length + "\n");
+                        server.Files["/dev/android_res/sheet1.ab"] = sheet;
+                    }
+
+                    new GameObject("GfxGameRoot").AddComponent<GameLogic>();
+                    Assert.True(TestData.RunFramesUntil(600, () => null != SceneConfigProvider.Instance.GetSceneConfigById(7321)));
+                    Assert.Contains("Version=1.0.0.1", File.ReadAllText(Path.Combine(root, "persistent", "ResFile", "ClientVersion.txt")));
+                }
+                finally
+                {
+                    EngineLoop.Reset();
+                    Application.dataPath = null;
+                    Application.persistentDataPath = null;
+                    TestData.ResetResPaths();
                     try { Directory.Delete(root, true); } catch (IOException) { }
                 }
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using MitaTec;
 using SyleDor;
 using UnityEngine;
@@ -190,10 +189,7 @@ namespace MitaTec.Tests
         // One lobby frame as the socket hands it to the router.
         private static void FromLobby(JsonMessageID id, object proto)
         {
-            var message = new LobbyMessaging.LobbyJsonMessage(id);
-            message.ProtoData = proto;
-            MethodInfo pack = typeof(Messaging2.MessageRouter).GetMethod("PackMessage", BindingFlags.NonPublic | BindingFlags.Static);
-            Messaging2.MessageRouter.DispatchMessage((string)pack.Invoke(null, new object[] { message }));
+            Messaging2.MessageRouter.DispatchMessage(LobbyServer.Frame.Pack(id, new LitJson.JsonData(), proto));
         }
 
         private static int FirstItemId()

@@ -97,6 +97,7 @@ namespace LobbyServer
             ServeCorps();
             ServeRole();
             ServeRanking();
+            ServeInvite();
         }
 
         /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>

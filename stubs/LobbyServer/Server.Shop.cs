@@ -56,8 +56,14 @@ namespace LobbyServer
         // The rows of a tab-separated table of Data/Config, each by its column names (none when the table is not there).
         private static List<Dictionary<string, string>> ConfigRows(string name)
         {
+            return TableRows(Path.Combine("Config", name));
+        }
+
+        // The rows of a tab-separated table under Data/, each by its column names (none when the table is not there).
+        private static List<Dictionary<string, string>> TableRows(string relative)
+        {
             var rows = new List<Dictionary<string, string>>();
-            string file = DataPath(Path.Combine("Config", name));
+            string file = DataPath(relative);
             string[] lines = file != null ? File.ReadAllLines(file) : new string[0];
             for (int i = 1; i < lines.Length; i++)
             {

@@ -260,6 +260,8 @@ namespace LobbyServer
                         Enter(session, role, result);
                     }
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
+                    if (role != null)
+                        yield return EnterInvite(role);
                     break;
                 }
                 case JsonMessageID.RequestMatch:

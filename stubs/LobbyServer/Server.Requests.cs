@@ -98,6 +98,7 @@ namespace LobbyServer
             ServeRole();
             ServeRanking();
             ServeInvite();
+            ServePartnerCombat();
         }
 
         /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>
@@ -150,6 +151,13 @@ namespace LobbyServer
                     result.m_CorpsInfo = CorpsInfo(corps);
                 }
             }
+        }
+
+        /// <summary>The frames that follow a role's RoleEnterResult: its invitation code and its partner challenges.</summary>
+        private IEnumerable<string> AfterEnter(Role role)
+        {
+            yield return EnterInvite(role);
+            yield return EnterPartnerCombat(role);
         }
 
         private void Leave(Session session)

@@ -261,7 +261,8 @@ namespace LobbyServer
                     }
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
                     if (role != null)
-                        yield return EnterInvite(role);
+                        foreach (string after in AfterEnter(role))
+                            yield return after;
                     break;
                 }
                 case JsonMessageID.RequestMatch:

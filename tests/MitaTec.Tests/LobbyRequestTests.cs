@@ -48,6 +48,42 @@ namespace MitaTec.Tests
             });
         }
 
+        // The trial hub's partner challenge shows the three partners the stand-in drew for the role at its entry; its
+        // refresh (refresh_partner_combat), sent by a role the client takes to hold the coins, is refused by the
+        // stand-in, whose role holds none, with the coins-short tip.
+        [Fact]
+        public void PartnerChallengeShowsTheRolesPartnersAndARefreshWithoutCoinsIsRefused()
+        {
+            string tip = null;
+            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (msg, pos, offset) => tip = msg);
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                try
+                {
+                    Assert.True(LobbyTests.Frames(() => role.PartnerCombat.Partners.Count == 3, 5000));
+                    DFMUtils.Instance.OpenTrial();
+                    Click(UIManager.Instance.GetWindowGoByName("Trial"), "Entries/Partner");
+                    GameObject ui = UIManager.Instance.GetWindowGoByName("TrialIntro_Partner");
+                    Assert.True(UIManager.Instance.IsWindowVisible("TrialIntro_Partner"));
+                    int partner = PartnerCombatConfigProvider.Instance.GetPartnerCombatConfig(role.PartnerCombat.Partners[2]).PartnerId;
+                    Assert.Equal(Dict.Get(PartnerConfigProvider.Instance.GetPartnerConfig(partner).Name), ui.transform.Find("m_Names2").GetComponent<UILabel>().text);
+
+                    role.Money = int.Parse(ui.transform.Find("m_RefreshGold").GetComponent<UILabel>().text);
+                    Click(ui, "Refresh");
+                    Assert.True(LobbyTests.Frames(() => tip != null, 5000));
+                    Assert.Equal(Dict.Get("StrDictionary_String_106"), tip);
+                }
+                finally
+                {
+                    LogicForGfxThread.EventForGfx.Unsubscribe(sub);
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            });
+        }
+
         private static void Click(GameObject ui, string path)
         {
             UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);

@@ -196,8 +196,8 @@ public class UICorpsBattleCenter : UIBase
         object ret = LogicForGfxThread.EventForGfx.Subscribe("ge_ui_unsubscribe", "ui", UnSubscribe);
         m_EventList.Add(ret);
         ret = LogicForGfxThread.EventForGfx.Subscribe<int, int, int, float, int, int, bool, int, int, long, DateTime, 
-            List<CorpsFightInfo>, List<CorpsKillUserInfo>, List<CorpsKillUserInfo>>("ge_sync_corps_battle_info",
-            "ui", HandleSyncCorpsBattleInfo);
+            List<CorpsFightInfo>, List<CorpsKillUserInfo>, List<CorpsKillUserInfo>>("Logic2UI_CorpsBattleInfo",
+            "UI", HandleSyncCorpsBattleInfo);
         m_EventList.Add(ret);
 
         ret = LogicForGfxThread.EventForGfx.Subscribe<int>("Logic2UI_SignUpResult_CorpsBattle", "UI", HandleSignUpCorpsBattleResult);

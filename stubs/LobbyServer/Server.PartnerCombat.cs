@@ -28,17 +28,13 @@ namespace LobbyServer
             Serve(JsonMessageID.RefreshPartnerCombat, RefreshPartnerCombat);
         }
 
-        /// <summary>After role entry the client learns the partners the role may challenge.</summary>
-        private string EnterPartnerCombat(Role role)
+        /// <summary>The role entry tells the client the partners the role may challenge.</summary>
+        private void EnterPartnerCombat(Role role, Msg_LC_RoleEnterResult result)
         {
-            var info = new Msg_LC_PartnerCombatInfo();
-            lock (m_Lock)
-            {
-                if (role.CombatPartners.Count == 0)
-                    DrawCombatPartners(role);
-                info.m_Partners.AddRange(role.CombatPartners);
-            }
-            return Send(JsonMessageID.SyncPartnerCombatInfo, Obj(), info);
+            if (role.CombatPartners.Count == 0)
+                DrawCombatPartners(role);
+            result.m_PartnerCombatInfo = new Msg_LC_PartnerCombatInfo();
+            result.m_PartnerCombatInfo.m_Partners.AddRange(role.CombatPartners);
         }
 
         /// <summary>

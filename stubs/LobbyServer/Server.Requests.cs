@@ -99,6 +99,7 @@ namespace LobbyServer
             ServeRanking();
             ServeInvite();
             ServePartnerCombat();
+            ServeCorpsBattle();
         }
 
         /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>
@@ -132,6 +133,7 @@ namespace LobbyServer
                 }
                 role.Online = session;
                 EnterShop(role, result);
+                EnterPartnerCombat(role, result);
                 role.SceneId = m_CitySceneId;
                 result.m_Money = role.Money;
                 result.m_Gold = role.Gold;
@@ -153,11 +155,10 @@ namespace LobbyServer
             }
         }
 
-        /// <summary>The frames that follow a role's RoleEnterResult: its invitation code and its partner challenges.</summary>
+        /// <summary>The frames that follow a role's RoleEnterResult: its invitation code.</summary>
         private IEnumerable<string> AfterEnter(Role role)
         {
             yield return EnterInvite(role);
-            yield return EnterPartnerCombat(role);
         }
 
         private void Leave(Session session)

@@ -84,6 +84,32 @@ namespace MitaTec.Tests
             });
         }
 
+        // The corps battle window, opened as the corps military center opens it, asks for the battle's state
+        // (request_sync_corps_battle_info); the stand-in's answer, from the weekly windows of the corps battle table,
+        // leaves the one panel of that state shown.
+        [Fact]
+        public void CorpsBattleWindowShowsThePanelOfTheBattlesStateNow()
+        {
+            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+                try
+                {
+                    UIManager.Instance.ShowWindowByName("CorpsBattle");
+                    UICorpsBattleCenter battle = UIManager.Instance.GetWindowGoByName("CorpsBattle").GetComponent<UICorpsBattleCenter>();
+                    CorpsBattleState state = CorpsBattleConfigProvider.Instance.GetState(System.DateTime.Now);
+                    bool[] expected = { state == CorpsBattleState.Prepare, state == CorpsBattleState.Fighting, state == CorpsBattleState.Over };
+                    Assert.True(LobbyTests.Frames(() => !battle.m_PrepareUI.activeSelf || !battle.m_BattleUI.activeSelf || !battle.m_EndUI.activeSelf, 5000));
+                    Assert.Equal(expected, new[] { battle.m_PrepareUI.activeSelf, battle.m_BattleUI.activeSelf, battle.m_EndUI.activeSelf });
+                }
+                finally
+                {
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            });
+        }
+
         private static void Click(GameObject ui, string path)
         {
             UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);

@@ -40,7 +40,7 @@ namespace MitaTec.Tests
             });
         }
 
-        private static void Click(GameObject ui, string path)
+        internal static void Click(GameObject ui, string path)
         {
             UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);
             EngineLoop.RunFrame(0.02f);

@@ -97,6 +97,9 @@ namespace LobbyServer
             ServeCorps();
             ServeRole();
             ServeRanking();
+            ServeInvite();
+            ServePartnerCombat();
+            ServeCorpsBattle();
         }
 
         /// <summary>The replies to a request of an entered role (none, logged, for an id the stand-in does not serve).</summary>
@@ -130,6 +133,7 @@ namespace LobbyServer
                 }
                 role.Online = session;
                 EnterShop(role, result);
+                EnterPartnerCombat(role, result);
                 role.SceneId = m_CitySceneId;
                 result.m_Money = role.Money;
                 result.m_Gold = role.Gold;
@@ -149,6 +153,12 @@ namespace LobbyServer
                     result.m_CorpsInfo = CorpsInfo(corps);
                 }
             }
+        }
+
+        /// <summary>The frames that follow a role's RoleEnterResult: its invitation code.</summary>
+        private IEnumerable<string> AfterEnter(Role role)
+        {
+            yield return EnterInvite(role);
         }
 
         private void Leave(Session session)

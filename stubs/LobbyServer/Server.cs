@@ -271,6 +271,9 @@ namespace LobbyServer
                         Enter(session, role, result);
                     }
                     yield return Send(JsonMessageID.RoleEnterResult, reply, result);
+                    if (role != null)
+                        foreach (string after in AfterEnter(role))
+                            yield return after;
                     break;
                 }
                 case JsonMessageID.RequestMatch:

@@ -1064,7 +1064,7 @@ namespace MitaTec
                 ImpactLogicData impact = ImpactLogicDataProvider.Instance.GetImpactLogicData(skill.ConfigData.ImpactToTarget);
                 ImpactSystem.Instance.SendImpactToCharacter(sender, skill.ConfigData.ImpactToTarget, target.GetId(), skillId, null != impact ? impact.Duration : -1,
                     sender.GetMovementStateInfo().GetPosition3D(), sender.GetMovementStateInfo().GetFaceDir());
-                LogSystem.Info("WorldSystem: skill {0} of {1} hits {2} (impact {3}), hp {4}", skillId, sender.GetId(), target.GetId(), skill.ConfigData.ImpactToTarget, target.Hp);
+                LogSystem.Info("WorldSystem: skill {0} of {1} at {5} hits {2} (impact {3}), hp {4}", skillId, sender.GetId(), target.GetId(), skill.ConfigData.ImpactToTarget, target.Hp, sender.GetMovementStateInfo().GetPosition3D());
             }
         }
     }

@@ -58,103 +58,79 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Scene 1101 entered as the lobby's match answer enters it, until the player stands and
-        /// the npc has come within the hero skills' range (4).
+        /// From the start in the city, scene 1101 entered as the stage map enters a stage (ge_change_scene, then the
+        /// lobby stand-in's SinglePVE answer), until its battle HUD shows, the player stands and the npc has come
+        /// within the hero skills' range (4); then the check, given the player, the npc and FightUI.
         /// </summary>
-        private static WorldSystem EnterPveScene(out UserInfo player, out NpcInfo npc)
+        private static void InPveScene(Action<UserInfo, NpcInfo, UnityEngine.GameObject> check)
         {
-            WorldSystem world = TestData.StartWorld(new RoleInfo());
-            world.CampId = (int)CampDef.CAMP_PLAYER;
-            Assert.True(world.ChangeScene(1101, true));
-            player = null;
-            npc = null;
-            for (int i = 0; i < 200 && (null == npc || Geometry.Distance(npc.GetMovementStateInfo().GetPosition3D(), player.GetMovementStateInfo().GetPosition3D()) > 3.5f); ++i)
+            try
             {
-                Pass(world);
-                player = world.UserManager.GetUserInfo(1);
-                npc = world.NpcManager.GetNpcInfoByUnitId(2);
+                LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+                {
+                    Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                    LogicForGfxThread.PublishLogicEvent("ge_change_scene", "game", 1101);
+                    WorldSystem world = WorldSystem.Instance;
+                    UserInfo player = null;
+                    NpcInfo npc = null;
+                    Assert.True(LobbyTests.Frames(() =>
+                    {
+                        player = world.GetLocalUserInfo();
+                        npc = world.NpcManager.GetNpcInfoByUnitId(2);
+                        return world.GetCurSceneId() == 1101 && UIManager.Instance.IsWindowVisible("FightUI") && null != player && null != npc
+                            && Geometry.Distance(npc.GetMovementStateInfo().GetPosition3D(), player.GetMovementStateInfo().GetPosition3D()) <= 3.5f;
+                    }, 15000));
+                    check(player, npc, UIManager.Instance.GetWindowGoByName("FightUI"));
+                });
             }
-            Assert.NotNull(npc);
-            return world;
-        }
-
-        private static void Pass(WorldSystem world)
-        {
-            System.Threading.Thread.Sleep(45);
-            LogicForGfxThread.TickLogic();
-            world.Update();
+            finally
+            {
+                UIManager.Instance.UnLoadAllWindow();
+            }
         }
 
         /// <summary>
-        /// The skill bar's push reaches the local player's skill of that slot (the hero's fixed
+        /// The skill bar's button reaches the local player's skill of that slot (the hero's fixed
         /// skill 160211 from Data/), whose impact 160201 takes the npc's hit points by the damage
         /// rule and ends after its row's 500 ms.
         /// </summary>
         [Fact]
         public void PlayerSkillFromTheSkillBarTakesTheNpcsHitPointsAndItsImpactEnds()
         {
-            string home = HomePath.CurHomePath;
-            RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
-            try
+            InPveScene((player, npc, fightUI) =>
             {
-                UserInfo player;
-                NpcInfo npc;
-                WorldSystem world = EnterPveScene(out player, out npc);
                 int hp = npc.Hp;
-                GfxModule.Skill.GfxSkillSystem.Instance.PushSkill(LogicForGfxThread.PlayerSelf, SkillCategory.kSkillA, UnityEngine.Vector3.zero);
-                Pass(world);
+                UICamera.Notify(fightUI.GetComponent<SkillBar>().skillButtons[0], "OnClick", null);
+                Assert.True(LobbyTests.Frames(() => npc.Hp != hp, 3000));
 
                 Assert.Equal(160211, GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(player.GetId()));
                 Assert.Equal(hp - (player.GetActualProperty().AttackBase - npc.GetActualProperty().ADefenceBase), npc.Hp);
                 Assert.Equal(player.GetId(), npc.GetSkillStateInfo().GetImpactInfoById(160201).m_ImpactSenderId);
-                for (int i = 0; i < 14; ++i)
-                {
-                    Pass(world);
-                }
+                LobbyTests.Frames(() => false, 700);
                 Assert.Null(npc.GetSkillStateInfo().GetImpactInfoById(160201));
-            }
-            finally
-            {
-                HomePath.CurHomePath = home;
-                LobbyClient.Instance.CurrentRole = oldRole;
-            }
+            });
         }
 
         /// <summary>
-        /// The auto-fight button turns the local player's AI to the auto fight, which casts the
+        /// FightUI's auto-fight button turns the local player's AI to the auto fight, which casts the
         /// hero's skills at the npc until it takes damage; a second press turns it off.
         /// </summary>
         [Fact]
         public void AutoFightButtonMakesThePlayerAttackTheNpc()
         {
-            string home = HomePath.CurHomePath;
-            RoleInfo oldRole = LobbyClient.Instance.CurrentRole;
-            UnityEngine.GameObject button = new UnityEngine.GameObject("AutoFight");
-            try
+            InPveScene((player, npc, fightUI) =>
             {
-                UserInfo player;
-                NpcInfo npc;
-                WorldSystem world = EnterPveScene(out player, out npc);
-                UIAutoFight autoFight = button.AddComponent<UIAutoFight>();
-                autoFight.AutoFight();
-                for (int i = 0; i < 100 && npc.Hp == npc.GetActualProperty().HpMax; ++i)
-                {
-                    Pass(world);
-                }
+                UnityEngine.GameObject button = fightUI.transform.Find("AutoFight").gameObject;
+                UICamera.Notify(button, "OnClick", null);
+                LobbyTests.Frames(() => npc.Hp < npc.GetActualProperty().HpMax, 5000);
                 Assert.Equal((int)AiStateLogicId.UserSelf_Autofight, player.GetAiStateInfo().AiLogic);
                 Assert.True(npc.Hp < npc.GetActualProperty().HpMax);
                 Assert.Equal(player.GetId(), npc.GetSkillStateInfo().GetImpactInfoById(160201).m_ImpactSenderId);
 
-                autoFight.AutoFight();
-                Pass(world);
+                UICamera.Notify(button, "OnClick", null);
+                LobbyTests.Frames(() => 0 == player.GetAiStateInfo().AiLogic, 1000);
                 Assert.Equal(0, player.GetAiStateInfo().AiLogic);
-            }
-            finally
-            {
-                UnityEngine.Object.Destroy(button);
-                HomePath.CurHomePath = home;
-                LobbyClient.Instance.CurrentRole = oldRole;
-            }
+            });
         }
     }
 }

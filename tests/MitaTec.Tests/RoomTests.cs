@@ -40,9 +40,9 @@ namespace MitaTec.Tests
                     Msg_RC_ShakeHands_Ret ret = Receive<Msg_RC_ShakeHands_Ret>(other);
                     Assert.Equal(Msg_RC_ShakeHands_Ret.RetType.SUCCESS, ret.auth_result);
 
-                    GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 0);
+                    UnityEngine.Input.SimulateKeyDown(UnityEngine.KeyCode.W);
                     Msg_CRC_MoveStart move = Receive<Msg_CRC_MoveStart>(other);
-                    GfxForLogicThread.FireKeyboardEvent(Keyboard.Code.W, 1);
+                    UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.W);
                     Assert.Equal(player.GetId(), move.role_id);
 
                     Send(other, MessageDefine.Msg_CRC_MoveStart, new Msg_CRC_MoveStart { role_id = 99, position = move.position });
@@ -52,6 +52,7 @@ namespace MitaTec.Tests
             }
             finally
             {
+                UnityEngine.Input.SimulateKeyUp(UnityEngine.KeyCode.W);
                 if (null != other)
                 {
                     other.Disconnect("done");

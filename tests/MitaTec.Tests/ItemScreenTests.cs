@@ -378,7 +378,7 @@ namespace MitaTec.Tests
         }
 
         // Clicks the city's button and runs a frame; the window it opened.
-        private static GameObject OpenFromCity(string button, string window)
+        internal static GameObject OpenFromCity(string button, string window)
         {
             UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
             EngineLoop.RunFrame(0.02f);

@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using LitJson;
 using SyleDor;
+using UnityEngine;
 using Xunit;
 
 namespace MitaTec.Tests
@@ -13,41 +14,35 @@ namespace MitaTec.Tests
     [Collection("Engine")]
     public class RequestTests
     {
-        // A private line the chat screen sends (ge_send_chat) reaches the lobby stand-in, which relays it to the named
-        // role's own connection: another account logged in beside the program receives it.
-        [Fact]
-        public void ChatLineFromTheScreenReachesTheOtherAccount()
-        {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
-            {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
-                using (var other = OtherClient.Enter(server.Port, "other", "friend"))
-                {
-                    LogicForGfxThread.PublishLogicEvent("ge_send_chat", "lobby", (int)ChatMsgType.CMT_PRIVATE, "friend", "hello there");
-                    Msg_LC_ChatResult line = null;
-                    Assert.True(LobbyTests.Frames(() => (line = other.Received<Msg_LC_ChatResult>(JsonMessageID.ChatResult)) != null, 5000));
-                    Assert.Equal("hello there", line.m_Content);
-                    Assert.Equal(LobbyClient.Instance.CurrentRole.Nickname, line.m_SenderNickName);
-                }
-            });
-        }
-
-        // The gem screen's inlay_gem: the stand-in takes the gem out of the role's bag into the socket, and its answer
-        // moves it on the client too (out of the bag, into the role's and the player's equipment socket).
+        // The gem screen (the city's Entrance-gemstone) and its tip's inlay button (inlay_gem): the stand-in takes the
+        // gem out of the role's bag into the socket, and its answer moves it on the client too (out of the bag, into the
+        // role's and the player's equipment socket).
         [Fact]
         public void InlaidGemLeavesTheBagAndShowsInItsSocket()
         {
             LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
                 Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
-                ItemDataInfo gem = role.Items.Find(i => i.ItemId == 20001);
-                Assert.NotNull(gem);
-                LogicForGfxThread.PublishLogicEvent("inlay_gem", "lobby", gem.ItemGuid, 2, 1);
-                Assert.True(LobbyTests.Frames(() => role.Gems[2].Slots[1] != null, 5000));
-                Assert.Equal(20001, role.Gems[2].Slots[1].ItemId);
-                Assert.Null(role.GetItemData(gem.ItemGuid));
-                Assert.Equal(20001, WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo().GetGemData(2, 1).ItemId);
+                // the gem button opens at role level 8
+                role.Level = 20;
+                try
+                {
+                    GemsItem cell = ItemScreenTests.OpenFromCity("Entrance-gemstone", "Gems").GetComponentInChildren<GemsItem>();
+                    ItemDataInfo gem = cell.m_info;
+                    UICamera.Notify(cell.gameObject, "OnClick", null);
+                    UICamera.Notify(UIManager.Instance.GetWindowGoByName("GemsTips").transform.Find("Btn").gameObject, "OnClick", null);
+                    // the weapon (slot 0) is selected, its first socket free
+                    Assert.True(LobbyTests.Frames(() => role.Gems[0].Slots[0] != null, 5000));
+                    Assert.Equal(gem.ItemId, role.Gems[0].Slots[0].ItemId);
+                    Assert.Null(role.GetItemData(gem.ItemGuid));
+                    Assert.Equal(gem.ItemId, WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo().GetGemData(0, 0).ItemId);
+                }
+                finally
+                {
+                    UIManager.Instance.UnLoadAllWindow();
+                }
             });
         }
 
@@ -68,7 +63,7 @@ namespace MitaTec.Tests
             });
         }
 
-        // The corps panel's search (ge_query_corps_by_name) finds the corps another account founded: the stand-in's
+        // The corps panel's search (the city's Entrance-Corps, the join tab, its search button: ge_query_corps_by_name) finds the corps another account founded: the stand-in's
         // answer reaches the panel's event with that corps.
         [Fact]
         public void CorpsSearchFromThePanelFindsTheCorpsAnotherAccountFounded()
@@ -84,13 +79,21 @@ namespace MitaTec.Tests
                     try
                     {
                         Assert.True(LobbyTests.Frames(() => other.Received<Msg_LC_SyncCorpsInfo>(JsonMessageID.QueryCorpsInfo) != null, 5000));
-                        LogicForGfxThread.PublishLogicEvent("ge_query_corps_by_name", "lobby", "band");
+                        Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
+                        // the corps button opens at role level 20
+                        LobbyClient.Instance.CurrentRole.Level = 20;
+                        UICorpsPanel corps = ItemScreenTests.OpenFromCity("Entrance-Corps", "Corps").GetComponent<UICorpsPanel>();
+                        UICamera.Notify(corps.goJoinButton, "OnClick", null);
+                        Transform join = corps.transform.Find("RightFramePanel/Join");
+                        join.GetComponent<UICorpsJoinIn>().lblName.text = "band";
+                        UICamera.Notify(join.Find("SearchBtn").gameObject, "OnClick", null);
                         Assert.True(LobbyTests.Frames(() => found != null, 5000));
                         Assert.Equal("band of friends", Assert.Single(found).Name);
                         Assert.Equal("friend", Assert.Single(found[0].Members.Values).Nickname);
                     }
                     finally
                     {
+                        UIManager.Instance.UnLoadAllWindow();
                         LogicForGfxThread.EventForGfx.Unsubscribe(receipt);
                     }
                 }

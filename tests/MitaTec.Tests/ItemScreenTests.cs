@@ -372,7 +372,7 @@ namespace MitaTec.Tests
         }
 
         // Clicks the city's button and runs a frame; the window it opened.
-        private static GameObject OpenFromCity(string button, string window)
+        internal static GameObject OpenFromCity(string button, string window)
         {
             SceneWindowTests.ClickInCity(button);
             return UIManager.Instance.GetWindowGoByName(window);

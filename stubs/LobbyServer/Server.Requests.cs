@@ -213,36 +213,27 @@ namespace LobbyServer
 
         private static Dictionary<int, ItemRow> s_ItemTable;
 
-        // The item table beside the program or above it, read once.
+        // The item table (Data/ServerConfig/ItemConfig.dba), read once.
         private static Dictionary<int, ItemRow> ItemTable()
         {
             if (s_ItemTable != null)
                 return s_ItemTable;
             var table = new Dictionary<int, ItemRow>();
-            for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
+            foreach (Dictionary<string, string> row in TableRows(Path.Combine("ServerConfig", "ItemConfig.dba")))
             {
-                string file = Path.Combine(dir, "Data", "ServerConfig", "ItemConfig.dba");
-                if (!File.Exists(file))
-                    continue;
-                string[] lines = File.ReadAllLines(file);
-                string[] header = lines[0].Split('\t');
-                for (int i = 1; i < lines.Length; i++)
-                {
-                    string[] row = lines[i].Split('\t');
-                    int id;
-                    if (int.TryParse(row[0], out id))
-                        table[id] = new ItemRow { CompoundItemId = Column(header, row, "CompoundItemId"), ExperienceProvide = Column(header, row, "ExperienceProvide") };
-                }
-                break;
+                int id;
+                if (int.TryParse(row["ItemId"], out id))
+                    table[id] = new ItemRow { CompoundItemId = Column(row, "CompoundItemId"), ExperienceProvide = Column(row, "ExperienceProvide") };
             }
             s_ItemTable = table;
             return table;
         }
 
-        private static int Column(string[] header, string[] row, string name)
+        private static int Column(Dictionary<string, string> row, string name)
         {
-            int column = Array.IndexOf(header, name), value;
-            return column >= 0 && column < row.Length && int.TryParse(row[column], out value) ? value : 0;
+            string text;
+            int value;
+            return row.TryGetValue(name, out text) && int.TryParse(text, out value) ? value : 0;
         }
     }
 }

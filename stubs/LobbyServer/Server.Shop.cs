@@ -65,9 +65,10 @@ namespace LobbyServer
             var rows = new List<Dictionary<string, string>>();
             string file = DataPath(relative);
             string[] lines = file != null ? File.ReadAllLines(file) : new string[0];
+            string[] header = lines.Length > 0 ? lines[0].Split('\t') : new string[0];
             for (int i = 1; i < lines.Length; i++)
             {
-                string[] header = lines[0].Split('\t'), cells = lines[i].Split('\t');
+                string[] cells = lines[i].Split('\t');
                 var row = new Dictionary<string, string>();
                 for (int c = 0; c < header.Length && c < cells.Length; c++)
                     row[header[c]] = cells[c];

@@ -69,7 +69,7 @@ namespace MitaTec.Tests
         {
             InCity((lobby, received) =>
             {
-                CityClick("Entrance-Ranking");
+                SceneWindowTests.ClickInCity("Entrance-Ranking");
                 Ranking ranking = UIManager.Instance.GetWindowGoByName("Ranking").GetComponent<Ranking>();
                 Assert.False(ranking.views[0].activeSelf);
                 Assert.False(ranking.views[1].activeSelf);
@@ -128,7 +128,7 @@ namespace MitaTec.Tests
             {
                 // the corps button opens at role level 20
                 LobbyClient.Instance.CurrentRole.Level = 20;
-                CityClick("Entrance-Corps");
+                SceneWindowTests.ClickInCity("Entrance-Corps");
                 UICorpsPanel corps = UIManager.Instance.GetWindowGoByName("Corps").GetComponent<UICorpsPanel>();
                 Assert.True(LobbyTests.Frames(() => corps.goRightFrames[0].activeSelf, 5000));
                 Assert.Equal(new[] { true, false, false, false, false }, Array.ConvertAll(corps.goRightFrames, f => f.activeSelf));
@@ -177,13 +177,6 @@ namespace MitaTec.Tests
         {
             Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
             Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
-        }
-
-        // A click on the city panel's button.
-        private static void CityClick(string button)
-        {
-            Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
-            UICamera.Notify(panel.Find(button).gameObject, "OnClick", null);
         }
 
         // One lobby frame as the socket hands it to the router.

@@ -24,11 +24,11 @@ namespace MitaTec.Tests
                 role.GrowthFundInfo.Active();
                 try
                 {
-                    Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Recharge");
+                    SceneWindowTests.ClickInCity("Entrance-Recharge");
                     GameObject ui = UIManager.Instance.GetWindowGoByName("Recharge");
-                    Click(ui, "Buttons/5grow");
+                    SceneWindowTests.Click(ui, "Buttons/5grow");
                     Assert.True(ui.transform.Find("GrowthFundPanel/Items/Item0/Available").gameObject.activeSelf);
-                    Click(ui, "GrowthFundPanel/Items/Item0");
+                    SceneWindowTests.Click(ui, "GrowthFundPanel/Items/Item0");
                     Assert.True(LobbyTests.Frames(() => !role.GrowthFundInfo.IsHaveGrowthFund(), 5000));
                 }
                 finally
@@ -36,12 +36,6 @@ namespace MitaTec.Tests
                     UIManager.Instance.UnLoadAllWindow();
                 }
             });
-        }
-
-        internal static void Click(GameObject ui, string path)
-        {
-            UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);
-            EngineLoop.RunFrame(0.02f);
         }
     }
 }

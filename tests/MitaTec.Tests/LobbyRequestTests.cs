@@ -30,11 +30,11 @@ namespace MitaTec.Tests
                     Assert.True(LobbyTests.Frames(() => (code = inviter.Received<Msg_LC_InviteInfoAfterRoleEnter>(JsonMessageID.InviteInfoAfterRoleEnter)) != null, 5000));
                     try
                     {
-                        ItemRequestTests.Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/Entrance-Friend");
+                        SceneWindowTests.ClickInCity("Entrance-Friend");
                         GameObject ui = UIManager.Instance.GetWindowGoByName("Friend");
-                        ItemRequestTests.Click(ui, "Tabs/Invite");
+                        SceneWindowTests.Click(ui, "Tabs/Invite");
                         ui.transform.Find("InvitePanel/Input").GetComponent<UIInput>().value = code.m_InviteCode;
-                        ItemRequestTests.Click(ui, "InvitePanel/InputBtn");
+                        SceneWindowTests.Click(ui, "InvitePanel/InputBtn");
                         Assert.True(LobbyTests.Frames(() => role.MyInviteInfo.IsInvited, 5000));
                         Msg_LC_UpdateInviteInfo counts = null;
                         Assert.True(LobbyTests.Frames(() => (counts = inviter.Received<Msg_LC_UpdateInviteInfo>(JsonMessageID.UpdateInviteInfo)) != null, 5000));
@@ -65,14 +65,14 @@ namespace MitaTec.Tests
                 {
                     Assert.True(LobbyTests.Frames(() => role.PartnerCombat.Partners.Count == 3, 5000));
                     DFMUtils.Instance.OpenTrial();
-                    ItemRequestTests.Click(UIManager.Instance.GetWindowGoByName("Trial"), "Entries/Partner");
+                    SceneWindowTests.Click(UIManager.Instance.GetWindowGoByName("Trial"), "Entries/Partner");
                     GameObject ui = UIManager.Instance.GetWindowGoByName("TrialIntro_Partner");
                     Assert.True(UIManager.Instance.IsWindowVisible("TrialIntro_Partner"));
                     int partner = PartnerCombatConfigProvider.Instance.GetPartnerCombatConfig(role.PartnerCombat.Partners[2]).PartnerId;
                     Assert.Equal(Dict.Get(PartnerConfigProvider.Instance.GetPartnerConfig(partner).Name), ui.transform.Find("m_Names2").GetComponent<UILabel>().text);
 
                     role.Money = int.Parse(ui.transform.Find("m_RefreshGold").GetComponent<UILabel>().text);
-                    ItemRequestTests.Click(ui, "Refresh");
+                    SceneWindowTests.Click(ui, "Refresh");
                     Assert.True(LobbyTests.Frames(() => tip != null, 5000));
                     Assert.Equal(Dict.Get("StrDictionary_String_106"), tip);
                 }

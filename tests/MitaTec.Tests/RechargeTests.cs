@@ -62,12 +62,6 @@ namespace MitaTec.Tests
             return UIManager.Instance.GetWindowGoByName("Recharge");
         }
 
-        private static void Click(GameObject ui, string path)
-        {
-            UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);
-            EngineLoop.RunFrame(0.02f);
-        }
-
         private static string Text(GameObject ui, string path)
         {
             return ui.transform.Find(path).GetComponent<UILabel>().text;
@@ -96,7 +90,7 @@ namespace MitaTec.Tests
                 EngineLoop.RunFrame(0.02f);
 
                 GameObject ui = OpenFromCity();
-                Click(ui, "Buttons/1Recharge");
+                SceneWindowTests.Click(ui, "Buttons/1Recharge");
                 Assert.True(Shown(ui, "RechargePanel"));
 
                 RechargePanel panel = ui.GetComponentInChildren<RechargePanel>();
@@ -150,7 +144,7 @@ namespace MitaTec.Tests
             Assert.Equal(3, shown.Count);
             Assert.Equal(Dict.Get("StrDictionary_String_478"), Text(ui, "FirstPayPanel/BtnRecharge/Label"));
             // Before any purchase its button leads to the recharge tab.
-            Click(ui, "FirstPayPanel/BtnRecharge");
+            SceneWindowTests.Click(ui, "FirstPayPanel/BtnRecharge");
             Assert.True(Shown(ui, "RechargePanel"));
             Assert.False(Shown(ui, "FirstPayPanel"));
             AssertNoException();
@@ -168,7 +162,7 @@ namespace MitaTec.Tests
             role.Vip = 1;
             role.PaymentRebate.PurchasedDiamonds = 120;
             GameObject ui = OpenFromCity();
-            Click(ui, "Buttons/2VIP");
+            SceneWindowTests.Click(ui, "Buttons/2VIP");
 
             Assert.True(Shown(ui, "VipPanel"));
             Assert.False(Shown(ui, "FirstPayPanel"));
@@ -194,7 +188,7 @@ namespace MitaTec.Tests
         {
             StartRole();
             GameObject ui = OpenFromCity();
-            Click(ui, "Buttons/5grow");
+            SceneWindowTests.Click(ui, "Buttons/5grow");
 
             Assert.True(Shown(ui, "GrowthFundPanel"));
             Assert.False(Shown(ui, "FirstPayPanel"));
@@ -222,7 +216,7 @@ namespace MitaTec.Tests
             role.PaymentRebate.Add(rebates[0], 0);
             role.PaymentRebate.Add(rebates[1], 0);
             GameObject ui = OpenFromCity();
-            Click(ui, "Buttons/4activity");
+            SceneWindowTests.Click(ui, "Buttons/4activity");
 
             Assert.True(Shown(ui, "ActivityRechargePanel/Normal"));
             Assert.Equal(1, ui.transform.Find("ActivityRechargePanel/Grid").childCount);
@@ -307,7 +301,7 @@ namespace MitaTec.Tests
             Assert.Equal(Dict.Get("StrDictionary_String_883") + rule.OneFreeNum + "/" + rule.OneFreeNum, items[0].lblStatusDes.text);
             Assert.Equal(rule.OneDiamondCost.ToString(), items[0].lblOneCost.text);
 
-            Click(items[0].gameObject, "BtnPreview");
+            SceneWindowTests.Click(items[0].gameObject, "BtnPreview");
             GameObject preview = UIManager.Instance.GetWindowGoByName("LotteryPreview");
             UILotteryPreviewItem[] rows = preview.GetComponentsInChildren<UILotteryPreviewItem>();
             Assert.Equal(2, rows.Length);

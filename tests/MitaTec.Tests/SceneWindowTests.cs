@@ -136,7 +136,13 @@ namespace MitaTec.Tests
         // In the city, a click on one of its buttons (MainCityBtnsPanel's panel/NAME), then a frame.
         internal static void ClickInCity(string button)
         {
-            UICamera.Notify(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/" + button).gameObject, "OnClick", null);
+            Click(UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel"), "panel/" + button);
+        }
+
+        // A click on the window's child at the path, then a frame.
+        internal static void Click(GameObject ui, string path)
+        {
+            UICamera.Notify(ui.transform.Find(path).gameObject, "OnClick", null);
             EngineLoop.RunFrame(0.02f);
         }
 

@@ -70,9 +70,10 @@ namespace LobbyServer
         {
             lock (m_Listener)
             {
-                // a connection whose stream its WebSocket closed before it left the listener has nothing left to send
+                // a connection whose stream its WebSocket closed (or left unwritable) before it left the listener has nothing left to send
                 try { m_Listener.Stop(); }
                 catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
         }
 

@@ -84,16 +84,16 @@ namespace MitaTec.Tests
             NpcInfo sender = scene.AddNpc(new Data_Unit());
             NpcInfo target = scene.AddNpc(new Data_Unit());
 
-            ImpactSystem.Instance.SendImpactToCharacter(sender, row.Id, target.GetId(), 7, 20, Vector3.Zero, 0);
-            ImpactInfo impact = ImpactSystem.Instance.SendImpactToCharacter(sender, row.Id, target.GetId(), 8, 20, Vector3.Zero, 0);
+            ImpactSystem.Instance.SendImpactToCharacter(sender, row.Id, target.GetId(), 7, 500, Vector3.Zero, 0);
+            ImpactInfo impact = ImpactSystem.Instance.SendImpactToCharacter(sender, row.Id, target.GetId(), 8, 500, Vector3.Zero, 0);
 
             Assert.Single(target.GetSkillStateInfo().GetAllImpact());
             Assert.Equal(8, impact.m_SkillId);
             Assert.Equal(sender.GetId(), impact.m_ImpactSenderId);
-            Assert.Null(ImpactSystem.Instance.SendImpactToCharacter(sender, 90102, target.GetId(), 8, 20, Vector3.Zero, 0));
+            Assert.Null(ImpactSystem.Instance.SendImpactToCharacter(sender, 90102, target.GetId(), 8, 500, Vector3.Zero, 0));
             ImpactSystem.Instance.Tick(target);
             Assert.Single(target.GetSkillStateInfo().GetAllImpact());
-            System.Threading.Thread.Sleep(30);
+            System.Threading.Thread.Sleep(510);
             ImpactSystem.Instance.Tick(target);
             Assert.Empty(target.GetSkillStateInfo().GetAllImpact());
         }

@@ -48,7 +48,10 @@ namespace MitaTec.Tests
 
         public void Dispose()
         {
-            m_Listener.Close();
+            // as the lobby stand-in's stop: a kept-alive connection the client closed has nothing left to send
+            try { m_Listener.Close(); }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
     }
 }

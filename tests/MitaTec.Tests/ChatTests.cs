@@ -34,6 +34,7 @@ namespace MitaTec.Tests
                         UIInput input = panel.Find("panel/input").GetComponent<UIInput>();
 
                         input.value = "you idiot";
+                        tips.Clear();
                         UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
                         Assert.Equal(new string[] { ChatHelper.GetChatStatusTip(ChatStatus.CS_LevelLimit) }, tips);
 

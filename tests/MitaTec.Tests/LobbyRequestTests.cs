@@ -72,6 +72,7 @@ namespace MitaTec.Tests
                     Assert.Equal(Dict.Get(PartnerConfigProvider.Instance.GetPartnerConfig(partner).Name), ui.transform.Find("m_Names2").GetComponent<UILabel>().text);
 
                     role.Money = int.Parse(ui.transform.Find("m_RefreshGold").GetComponent<UILabel>().text);
+                    tip = null;
                     SceneWindowTests.Click(ui, "Refresh");
                     Assert.True(LobbyTests.Frames(() => tip != null, 5000));
                     Assert.Equal(Dict.Get("StrDictionary_String_106"), tip);

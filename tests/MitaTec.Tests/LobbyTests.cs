@@ -142,6 +142,13 @@ namespace MitaTec.Tests
             {
                 TestData.NewProcess();
                 server.Stop();
+                // the lobby's socket closes on its own thread: its closing events land here, not in the next test
+                var socket = (WebSocket4Net.WebSocket)typeof(tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n).GetField("m_WebSocket", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lobby);
+                var clock = Stopwatch.StartNew();
+                while (null != socket && socket.State != WebSocket4Net.WebSocketState.Closed && socket.State != WebSocket4Net.WebSocketState.None && clock.ElapsedMilliseconds < 3000)
+                    Thread.Sleep(10);
+                Thread.Sleep(20);
+                TestData.NewProcess();
                 PlatformSdk.Uninstall();
                 GameConfig.s_ServerListUrl = oldListUrl;
                 PRIBEVIAConnector.s_IsAutoLogin = false;

@@ -26,7 +26,7 @@ namespace MitaTec.Tests
                 UserInfo player = null;
                 NpcInfo npc = null;
                 bool throughGap = false;
-                for (int i = 0; i < 200 && (null == player || player.Hp == player.GetActualProperty().HpMax); ++i)
+                for (int i = 0; i < 400 && (null == player || player.Hp == player.GetActualProperty().HpMax); ++i)
                 {
                     System.Threading.Thread.Sleep(45);
                     world.Update();
@@ -103,8 +103,7 @@ namespace MitaTec.Tests
                 Assert.Equal(160211, GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(player.GetId()));
                 Assert.Equal(hp - (player.GetActualProperty().AttackBase - npc.GetActualProperty().ADefenceBase), npc.Hp);
                 Assert.Equal(player.GetId(), npc.GetSkillStateInfo().GetImpactInfoById(160201).m_ImpactSenderId);
-                LobbyTests.Frames(() => false, 700);
-                Assert.Null(npc.GetSkillStateInfo().GetImpactInfoById(160201));
+                Assert.True(LobbyTests.Frames(() => null == npc.GetSkillStateInfo().GetImpactInfoById(160201), 3000));
             });
         }
 

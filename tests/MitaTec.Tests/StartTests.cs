@@ -45,6 +45,7 @@ namespace MitaTec.Tests
             Application.dataPath = TestData.Folder();
             RoleInfo role = new RoleInfo();
             role.HeroId = 2;
+            SceneConfigProvider.Instance.Clear();
             try
             {
                 GameObject root = new GameObject("GfxGameRoot");

@@ -14,7 +14,9 @@ namespace MitaTec.Tests
         {
             EngineLoop.Reset();
             new GameObject("GfxGameRoot");
+            string noticeUrl = GameConfig.s_NoticeConfigUrl, channelUrl = GameConfig.s_ChannelConfigUrl;
             using (TestHttpServer server = new TestHttpServer())
+            try
             {
                 server.Files["/dev/Notice.txt"] = Encoding.UTF8.GetBytes("\uFEFFServer maintenance at 5");
                 server.Files["/dev/ChannelConfig.txt"] = Encoding.UTF8.GetBytes("; channel\r\n[Config]\r\nIsShowConformTip = True\r\nForceDownloadUrl=http://127.0.0.1/app\r\n");
@@ -28,6 +30,12 @@ namespace MitaTec.Tests
                 Assert.Equal("Server maintenance at 5", GameConfigLoader.s_NoticeContent);
                 Assert.True(ChannelConfig.s_IsShowConformTip);
                 Assert.Equal("http://127.0.0.1/app", ChannelConfig.s_ForceDownloadUrl);
+            }
+            finally
+            {
+                // the later starts fetch from the start's own addresses, not from this server once it is gone
+                GameConfig.s_NoticeConfigUrl = noticeUrl;
+                GameConfig.s_ChannelConfigUrl = channelUrl;
             }
             EngineLoop.Reset();
         }

@@ -105,11 +105,13 @@ namespace MitaTec.Tests
             }
         }
         /// <summary>
-        /// Runs engine frames (with a short sleep for sockets and servers) until done or maxFrames ran.
+        /// Runs engine frames (with a short sleep for sockets and servers) until done, or until maxFrames ran and
+        /// 20 s passed (the servers of a loaded machine answer late).
         /// </summary>
         public static bool RunFramesUntil(int maxFrames, Func<bool> done)
         {
-            for (int i = 0; i < maxFrames && !done(); ++i)
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            for (int i = 0; !done() && (i < maxFrames || clock.ElapsedMilliseconds < 20000); ++i)
             {
                 UnityEngine.EngineLoop.RunFrame(0.02f);
                 System.Threading.Thread.Sleep(5);

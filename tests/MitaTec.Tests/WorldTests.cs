@@ -286,8 +286,9 @@ namespace MitaTec.Tests
                 {
                     world.DelayExecuteAction(() => ++ran);
                 }
-                UpdatePasses(world, 1);
+                System.Threading.Thread.Sleep(45);
                 long passed = TimeUtility.GetLocalMilliseconds();
+                world.Update();
                 Assert.Equal(100, ran);
                 world.Update();
                 if (TimeUtility.GetLocalMilliseconds() - passed < 30)

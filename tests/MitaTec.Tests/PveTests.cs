@@ -108,6 +108,22 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// The skill bar's common attack button casts the hero's kAttack skill (160111 of its fixed
+        /// skills in Data/), whose impact takes the npc's hit points.
+        /// </summary>
+        [Fact]
+        public void CommonAttackButtonCastsTheHerosAttackSkillAndTakesTheNpcsHitPoints()
+        {
+            InPveScene((player, npc, fightUI) =>
+            {
+                int hp = npc.Hp;
+                UICamera.Notify(fightUI.GetComponent<SkillBar>().CommonSkillGo, "OnClick", null);
+                Assert.True(LobbyTests.Frames(() => npc.Hp < hp, 3000));
+                Assert.Equal(160111, GfxModule.Skill.GfxSkillSystem.Instance.GetRunningSkill(player.GetId()));
+            });
+        }
+
+        /// <summary>
         /// FightUI's auto-fight button turns the local player's AI to the auto fight, which casts the
         /// hero's skills at the npc until it takes damage; a second press turns it off.
         /// </summary>

@@ -56,6 +56,40 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// From the start, in the city: the chat window shows a world line of the other account's role (published
+        /// as the chat system hears lines: the lobby client publishes the lines it receives under a hidden name);
+        /// a touch on the sender's name opens the player panel on that role, and its friend button's request
+        /// reaches the lobby stand-in, whose answer puts the role in the role's friend list.
+        /// </summary>
+        [Fact]
+        public void SendersNameInAChatLineOpensThePlayerPanelWhoseFriendButtonAddsTheFriend()
+        {
+            LobbyTests.StartInCity((server, lobby) =>
+            {
+                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("ChatMiniPanel"), 5000));
+                using (var other = RequestTests.OtherClient.Enter(server.Port, "other", "friend"))
+                {
+                    SceneWindowTests.Click(UIManager.Instance.GetWindowGoByName("ChatMiniPanel"), "");
+                    GameObject chat = UIManager.Instance.GetWindowGoByName("ChatMainPanel");
+                    UILabel lines = chat.transform.Find("panel/textlist/content").GetComponent<UILabel>();
+                    GfxForLogicThread.PublishGfxEvent("ge_chat_add_msg", "chat", 1, other.Guid, "friend", 1, 0, 0ul, "", 0, 0, "hello");
+                    Assert.True(LobbyTests.Frames(() => lines.text.Contains("hello"), 5000));
+                    // the touch lands on the name in the line
+                    for (int x = 0; x < lines.width && null == lines.GetUrlAtPosition(UICamera.lastHit.point); x += 4)
+                        UICamera.lastHit.point = lines.transform.TransformPoint(new Vector3(x, -4, 0));
+                    SceneWindowTests.Click(chat, "panel/textlist/content");
+                    Assert.True(UIManager.Instance.IsWindowVisible("ChatPlayerPanel"));
+                    GameObject panel = UIManager.Instance.GetWindowGoByName("ChatPlayerPanel");
+                    Assert.Equal("friend", panel.transform.Find("nickname").GetComponent<UILabel>().text);
+
+                    SceneWindowTests.Click(panel, "friend");
+                    Assert.True(LobbyTests.Frames(() => LobbyClient.Instance.CurrentRole.Friends.ContainsKey(other.Guid), 5000));
+                    Assert.Equal("friend", LobbyClient.Instance.CurrentRole.Friends[other.Guid].Nickname);
+                }
+            });
+        }
+
+        /// <summary>
         /// Holding the chat window's voice button records through the platform SDK's voice (started
         /// by the chat voice on GfxGameRoot); releasing it after a second completes and uploads the
         /// recording, and the chat line sent carries the uploaded voice, named by its id.

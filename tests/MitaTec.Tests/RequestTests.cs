@@ -44,22 +44,6 @@ namespace MitaTec.Tests
             });
         }
 
-        // The chat player panel's ge_add_friend_by_guid: the stand-in adds the other account's role as a friend and
-        // the answer puts it in the role's friend list.
-        [Fact]
-        public void AddFriendFromTheChatPanelPutsTheRoleInTheFriendList()
-        {
-            LobbyTests.StartInCity((server, lobby) =>
-            {
-                using (var other = OtherClient.Enter(server.Port, "other", "friend"))
-                {
-                    LogicForGfxThread.PublishLogicEvent("ge_add_friend_by_guid", "lobby", other.Guid);
-                    Assert.True(LobbyTests.Frames(() => LobbyClient.Instance.CurrentRole.Friends.ContainsKey(other.Guid), 5000));
-                    Assert.Equal("friend", LobbyClient.Instance.CurrentRole.Friends[other.Guid].Nickname);
-                }
-            });
-        }
-
         // The corps panel's search (the city's Entrance-Corps, the join tab, its search button: ge_query_corps_by_name) finds the corps another account founded: the stand-in's
         // answer reaches the panel's event with that corps.
         [Fact]

@@ -10,10 +10,11 @@ namespace MitaTec.Host
 {
     // Plays Unity's part: sets the engine's paths, creates GfxGameRoot with the game's start component and runs frames
     // at 30 a second until the game quits or the frame count given on the command line runs out.
-    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] ...
+    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] ...
     // --fast runs the frames without waiting for real time. --at is the console user's input, before frame FRAME:
     // a click sent (UICamera.Notify "OnClick") to the active object of that name or path (as GameObject.Find takes
-    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), or a key (a KeyCode name) held down for FRAMES frames.
+    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), a key (a KeyCode name) held down for FRAMES frames, or a touch held on
+    // such an object for FRAMES frames (UICamera.Notify "OnPress" true, then false).
     public static class Program
     {
         private const float c_FrameTime = 1f / 30f;
@@ -32,7 +33,7 @@ namespace MitaTec.Host
                     maxFrames = n;
                 else if (args[i] != "--at" || i + 1 >= args.Length || !AddScripted(args[++i], script))
                 {
-                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES]");
+                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES]");
                     return 2;
                 }
             }
@@ -79,7 +80,7 @@ namespace MitaTec.Host
             return 0;
         }
 
-        // One --at: FRAME:click:OBJECT or FRAME:key:KEYCODE:FRAMES.
+        // One --at: FRAME:click:OBJECT, FRAME:key:KEYCODE:FRAMES or FRAME:press:OBJECT:FRAMES.
         private static bool AddScripted(string spec, List<KeyValuePair<int, Action<int>>> script)
         {
             string[] parts = spec.Split(':');
@@ -99,6 +100,13 @@ namespace MitaTec.Host
                 }));
                 return true;
             }
+            if (parts[1] == "press" && parts.Length == 4 && int.TryParse(parts[3], out frames))
+            {
+                GameObject held = null;
+                script.Add(new KeyValuePair<int, Action<int>>(at, frame => held = Press(frame, GameObject.Find(parts[2]), parts[2], true)));
+                script.Add(new KeyValuePair<int, Action<int>>(at + frames, frame => Press(frame, held, parts[2], false)));
+                return true;
+            }
             if (parts[1] != "key" || parts.Length != 4 || !Enum.TryParse(parts[2], true, out key) || !int.TryParse(parts[3], out frames))
                 return false;
             script.Add(new KeyValuePair<int, Action<int>>(at, frame =>
@@ -112,6 +120,15 @@ namespace MitaTec.Host
                 Input.SimulateKeyUp(key);
             }));
             return true;
+        }
+
+        // A touch on the object goes down or up; the object.
+        private static GameObject Press(int frame, GameObject go, string name, bool down)
+        {
+            Console.WriteLine("MitaTec.Host: frame {0}: {1} {2}{3}", frame, down ? "press" : "release", name, null == go ? ": no active object" : string.Empty);
+            if (null != go)
+                UICamera.Notify(go, "OnPress", down);
+            return go;
         }
     }
 }

@@ -111,8 +111,7 @@ public class ChatVoice : MonoBehaviour
     {
         try
         {
-            // The voice SDK starts with this cache directory and upload address.
-            AxVoice_Init(System.IO.Path.Combine(Application.temporaryCachePath, "axvoice_cache_audio"), PathManager.CDNUrl + "/upload_voice");
+            m_CachePath = System.IO.Path.Combine(Application.temporaryCachePath, "axvoice_cache_audio");
 
         }
         catch (Exception ex)

@@ -1,20 +1,24 @@
 // Stand-in for the platform SDK's voice part (axVoice), reached through PlatformSdk's jniCall: a recording is a blank
-// audio file in the cache directory axVoice_Init names, under an id of its own; an upload keeps the file under a URL
-// below the upload address; a voice made from a URL gets a new id, downloads into the cache and plays. Each step
-// answers the chat voice on GfxGameRoot the way the native SDK does (OnBeginRecord, OnCreatVoice, OnDispatchMessage
-// "type|sub|id|path or url|result").
+// audio file (an AMR header, no frames: there is no microphone) in the cache directory axVoice_Init names, under an id of
+// its own; an upload posts the file's bytes to the upload address axVoice_Init names and answers the URL the server keeps it
+// under; a voice made from a URL gets a new id, and its download fetches the URL into the cache, from where it plays. Each
+// step answers the chat voice on GfxGameRoot the way the native SDK does (OnBeginRecord, OnCreatVoice, OnDispatchMessage
+// "type|sub|id|path or url|result"), a failed upload or download with "fail".
 using System.Collections.Generic;
 using System.IO;
+using System.Net.Http;
+using System.Text;
 using System.Text.Json;
+using UnityEngine;
 
 public static class PlatformSdkVoice
 {
     private static string s_CachePath = string.Empty;
     private static string s_UploadUrl = string.Empty;
     private static uint s_NextId = 1;
-    // voice id -> file in the cache; uploaded URL -> file
+    private static readonly HttpClient s_Http = new HttpClient();
+    // voice id -> file in the cache; voice id -> URL it was made from
     private static readonly Dictionary<uint, string> s_Files = new Dictionary<uint, string>();
-    private static readonly Dictionary<string, string> s_Uploads = new Dictionary<string, string>();
     private static readonly Dictionary<uint, string> s_Created = new Dictionary<uint, string>();
 
     /// <summary>
@@ -32,7 +36,7 @@ public static class PlatformSdkVoice
                 {
                     uint id = s_NextId++;
                     string path = Path.Combine(s_CachePath, id + ".amr");
-                    File.WriteAllBytes(path, new byte[0]);
+                    File.WriteAllBytes(path, Encoding.ASCII.GetBytes("#!AMR\n"));
                     s_Files[id] = path;
                     send("OnBeginRecord", id.ToString());
                     break;
@@ -49,11 +53,10 @@ public static class PlatformSdkVoice
                 {
                     uint id = Id(json);
                     string path;
-                    bool ok = s_Files.TryGetValue(id, out path);
-                    string url = s_UploadUrl + "/" + id + ".amr";
-                    if (ok)
-                        s_Uploads[url] = path;
-                    send("OnDispatchMessage", "2|" + (ok ? "complete" : "fail") + "|" + id + "|" + url + "|" + (ok ? "true" : "false"));
+                    // the file's bytes posted to the upload address (under its name); the server answers the URL it keeps them under
+                    byte[] url = s_Files.TryGetValue(id, out path) ? Http(new HttpRequestMessage(HttpMethod.Post, s_UploadUrl + "/" + Path.GetFileName(path)) { Content = new ByteArrayContent(File.ReadAllBytes(path)) }) : null;
+                    bool ok = null != url;
+                    send("OnDispatchMessage", "2|" + (ok ? "complete" : "fail") + "|" + id + "|" + (ok ? Encoding.UTF8.GetString(url).Trim() : string.Empty) + "|" + (ok ? "true" : "false"));
                     break;
                 }
             case "creatVoice":
@@ -66,12 +69,13 @@ public static class PlatformSdkVoice
             case "downloadVoice":
                 {
                     uint id = Id(json);
-                    string url, from;
-                    bool ok = s_Created.TryGetValue(id, out url) && s_Uploads.TryGetValue(url, out from);
+                    string url;
                     string path = Path.Combine(s_CachePath, id + ".amr");
+                    byte[] voice = s_Created.TryGetValue(id, out url) ? Http(new HttpRequestMessage(HttpMethod.Get, url)) : null;
+                    bool ok = null != voice;
                     if (ok)
                     {
-                        File.WriteAllBytes(path, File.ReadAllBytes(s_Uploads[url]));
+                        File.WriteAllBytes(path, voice);
                         s_Files[id] = path;
                     }
                     send("OnDispatchMessage", "3|" + (ok ? "complete" : "fail") + "|" + id + "|" + path + "|" + (ok ? "true" : "false"));
@@ -80,6 +84,7 @@ public static class PlatformSdkVoice
             case "playVoice":
                 {
                     uint id = Id(json);
+                    Debug.Log("PlatformSdk: voice " + id + (s_Files.ContainsKey(id) ? " plays " + s_Files[id] : " has no file to play"));
                     send("OnDispatchMessage", "4|" + (s_Files.ContainsKey(id) ? "complete" : "fail") + "|" + id);
                     break;
                 }
@@ -87,6 +92,27 @@ public static class PlatformSdkVoice
                 break;
             default:
                 break;
+        }
+    }
+
+    // One HTTP call (the upload's POST, the download's GET): the answer's body, or null when it fails.
+    private static byte[] Http(HttpRequestMessage request)
+    {
+        try
+        {
+            using (HttpResponseMessage answer = s_Http.Send(request))
+            using (MemoryStream body = new MemoryStream())
+            {
+                answer.EnsureSuccessStatusCode();
+                answer.Content.ReadAsStream().CopyTo(body);
+                Debug.Log("PlatformSdk: voice " + request.Method + " " + request.RequestUri + ": " + (int)answer.StatusCode + ", " + body.Length + " bytes");
+                return body.ToArray();
+            }
+        }
+        catch (System.Exception ex)
+        {
+            Debug.Log("PlatformSdk: voice " + request.Method + " " + request.RequestUri + " failed: " + ex.Message);
+            return null;
         }
     }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using MitaTec.Network;
 using SyleDor;
 using UnityEngine;
@@ -90,54 +92,92 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Holding the chat window's voice button records through the platform SDK's voice (started
-        /// by the chat voice on GfxGameRoot); releasing it after a second completes and uploads the
-        /// recording, and the chat line sent carries the uploaded voice, named by its id.
+        /// From the start, with the chat voice on GfxGameRoot as the host puts it and the server list on a resource stand-in
+        /// of its own port: holding the city chat window's voice button for a second records a line that the SDK stand-in
+        /// uploads to that stand-in (the list's host), which keeps the recording; the line reaches the other account with
+        /// its URL there. A voice bubble of the line (no window of the tree makes one) plays it: the SDK stand-in fetches it
+        /// from the resource stand-in. With the resource stand-in stopped, the upload's failure shows its tip.
         /// </summary>
         [Fact]
-        public void VoiceLineRecordsAndUploadsThroughTheSdkAndCarriesItsId()
+        public void VoiceLineIsUploadedToTheResourceStandInAndPlayedFromThere()
         {
-            TestData.NewProcess();
-            HomePath.CurHomePath = TestData.Folder();
-            Application.temporaryCachePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mitatec-chat-" + TestData.FreePort());
-            PlatformSdk.Install();
-            RoleInfo role = new RoleInfo();
-            role.Guid = 77;
-            LobbyClient.Instance.CurrentRole = role;
-            ChatSystem.Instance.Init();
-            List<string> sent = new List<string>();
-            object sendReceipt = GfxForLogicThread.EventForLogic.Subscribe<int, string, string>("ge_send_chat", "lobby", (type, name, text) => sent.Add(text));
+            string folder = Path.Combine(Path.GetTempPath(), "mitatec-res-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "dev"));
+            var res = new ResServer.Server(TestData.FreePort(), folder);
+            res.Start();
+            string oldCache = Application.temporaryCachePath;
+            Application.temporaryCachePath = Path.Combine(folder, "cache");
+            TextWriter oldOut = Console.Out;
+            var log = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(log));
             try
             {
-                GameObject root = new GameObject("GfxGameRoot");
-                root.AddComponent<ChatVoice>();
-                EngineLoop.RunFrame(0.02f);
-                Assert.True(System.IO.Directory.Exists(ChatVoice.m_CachePath));
+                LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+                {
+                    File.WriteAllText(Path.Combine(folder, "dev", "ServerConfig.txt"), "[Server]\nId=7\nUrl=ws://127.0.0.1:" + server.Port + "/\n");
+                    GameConfig.s_ServerListUrl = res.Url + "/dev/ServerConfig.txt";
+                    GameObject.Find("GfxGameRoot").AddComponent<ChatVoice>();
+                    List<string> tips = new List<string>();
+                    List<VoiceStatus> statuses = new List<VoiceStatus>();
+                    string url = null;
+                    object tipReceipt = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (tip, pos, at) => tips.Add(tip));
+                    object statusReceipt = LogicForGfxThread.EventForGfx.Subscribe<string, VoiceStatus>("ge_chat_sync_voice_status", "chat", (voiceUrl, status) => { if (voiceUrl == url) statuses.Add(status); });
+                    try
+                    {
+                        Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                        Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("ChatMiniPanel"), 5000));
+                        using (var other = RequestTests.OtherClient.Enter(server.Port, "other", "friend"))
+                        {
+                            SceneWindowTests.Click(UIManager.Instance.GetWindowGoByName("ChatMiniPanel"), "");
+                            GameObject voice = UIManager.Instance.GetWindowGoByName("ChatMainPanel").transform.Find("panel/voice").gameObject;
+                            VoiceInfo recording = Record(voice);
+                            Msg_LC_ChatWorldResult line = null;
+                            Assert.True(LobbyTests.Frames(() => (line = other.Received<Msg_LC_ChatWorldResult>(JsonMessageID.ChatWorldResult)) != null, 5000));
+                            url = ChatHelper.GetVoiceUrl(line.m_Content);
+                            Assert.StartsWith(res.Url + "/upload_voice/", url);
+                            string stored = new Uri(url).AbsolutePath.TrimStart('/');
+                            Assert.Equal(File.ReadAllBytes(recording.m_Md5), File.ReadAllBytes(Path.Combine(folder, stored)));
 
-                UIManager.Instance.ShowWindowByName("ChatMainPanel");
-                EngineLoop.RunFrame(0.02f);
-                GameObject voice = UIManager.Instance.GetWindowGoByName("ChatMainPanel").transform.Find("panel/voice").gameObject;
-                UICamera.Notify(voice, "OnPress", true);
-                Assert.True(UIManager.Instance.IsWindowVisible("ChatRecordPanel"));
-                uint id = ChatVoice.CurRecordVoiceInfo.m_VoiceId;
-                Assert.NotEqual(0u, id);
-                System.Threading.Thread.Sleep(1100);
-                EngineLoop.RunFrame(0.02f);
-                UICamera.Notify(voice, "OnPress", false);
-                LogicForGfxThread.TickLogic();
+                            GameObject bubble = new GameObject("voice");
+                            ChatVoiceGraph graph = bubble.AddComponent<ChatVoiceGraph>();
+                            bubble.SendMessage("OnMsgInitGraph", line.m_Content.Substring(4, line.m_Content.IndexOf('>') - 4));
+                            graph.OnPressedVoiceButton();
+                            Assert.True(LobbyTests.Frames(() => statuses.Contains(VoiceStatus.NORMAL), 5000));
+                            Assert.Equal(new[] { VoiceStatus.DOWNLOADING, VoiceStatus.PLAYINGING, VoiceStatus.NORMAL }, statuses);
+                            lock (log)
+                                Assert.Contains("200 /" + stored, log.ToString());
 
-                Assert.False(UIManager.Instance.IsWindowVisible("ChatRecordPanel"));
-                string line = Assert.Single(sent);
-                Assert.Equal(ChatVoice.m_UploadUrl + "/" + id + ".amr", ChatHelper.GetVoiceUrl(line));
-                Assert.StartsWith("<vo=77#1#", line);
+                            res.Stop();
+                            tips.Clear();
+                            Record(voice);
+                            Assert.Contains(ChatHelper.GetChatStatusTip(ChatStatus.CHAT_VOICE_NOUP), tips);
+                        }
+                    }
+                    finally
+                    {
+                        LogicForGfxThread.EventForGfx.Unsubscribe(tipReceipt);
+                        LogicForGfxThread.EventForGfx.Unsubscribe(statusReceipt);
+                    }
+                });
             }
             finally
             {
-                GfxForLogicThread.EventForLogic.Unsubscribe(sendReceipt);
-                ChatSystem.Instance.Release();
-                TestData.NewProcess();
-                PlatformSdk.Uninstall();
+                res.Stop();
+                Console.SetOut(oldOut);
+                Application.temporaryCachePath = oldCache;
+                Directory.Delete(folder, true);
             }
+        }
+
+        // Holds the voice button for a second, as a user records a line; the recording.
+        private static VoiceInfo Record(GameObject voice)
+        {
+            UICamera.Notify(voice, "OnPress", true);
+            VoiceInfo recording = ChatVoice.CurRecordVoiceInfo;
+            System.Threading.Thread.Sleep(1100);
+            EngineLoop.RunFrame(0.02f);
+            UICamera.Notify(voice, "OnPress", false);
+            return recording;
         }
     }
 }

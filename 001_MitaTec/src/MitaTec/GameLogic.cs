@@ -175,7 +175,7 @@ namespace MitaTec
                     LogSystem.Error("GameLogic.Start: no GfxGameRoot for CoroutineProxy");
                 }
                 NormLog.Instance.Record(GameEventCode.GameStart);
-                // 先做资源更新（表格包解压到数据目录），再读表、建世界，之后取配置、服务器列表并登录
+                // 先读本机的GameConfig、做资源更新（表格包解压到数据目录），再读表、建世界，之后取配置、服务器列表并登录
                 StartCoroutine(UpdateThenStart());
                 LogSystem.Info("GameLogic.Start");
             } catch (Exception ex) {
@@ -216,11 +216,17 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 资源更新（更新界面不在，由启动来做：比对版本，服务器上有新资源就下载），之后读表、建世界，
+        /// 先读本机的GameConfig（资源服务器是它的服务器列表所在的主机：PathManager.CDNUrl），语音SDK随之初始化；
+        /// 再做资源更新（更新界面不在，由启动来做：比对版本，服务器上有新资源就下载），之后读表、建世界，
         /// 再取配置、服务器列表并登录。
         /// </summary>
         private System.Collections.IEnumerator UpdateThenStart()
         {
+            yield return GameConfigLoader.LoadGameConfig();
+            // 语音SDK在更新中初始化（见ChatVoice.AxVoice_Init）：聊天语音（SDK回答它）的缓存目录，上传地址在资源服务器上
+            if (null != GetComponent<ChatVoice>()) {
+                ChatVoice.AxVoice_Init(ChatVoice.m_CachePath, PathManager.CDNUrl + "/upload_voice");
+            }
             yield return UpdateResources();
             StartWorld();
             yield return RequestStartConfigs();
@@ -307,11 +313,10 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// 先读本机的GameConfig，再按它给的地址取公告、渠道配置与服务器列表。
+        /// 按本机GameConfig给的地址取公告、渠道配置与服务器列表。
         /// </summary>
         private System.Collections.IEnumerator RequestStartConfigs()
         {
-            yield return GameConfigLoader.LoadGameConfig();
             // 服务器列表与公告都写进GameConfigLoader.s_NoticeContent：先取服务器列表并读出，再取公告
             GameConfigLoader.s_NoticeContent = string.Empty;
             ResAsyncInfo list = ServerConfigLoader.RequestServerList();

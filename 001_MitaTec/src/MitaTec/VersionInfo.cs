@@ -13,7 +13,15 @@ namespace MitaTec
     public class VersionInfo
     {
         public VersionNum Version = new VersionNum("0.0.0.0");
-        public string ResServerURL = string.Empty;
+        /// <summary>
+        /// 资源服务器；版本文件没写时是配置的资源服务器（PathManager.CDNUrl），也不写回
+        /// </summary>
+        public string ResServerURL
+        {
+            get { return string.IsNullOrEmpty(m_ResServerURL) ? PathManager.CDNUrl : m_ResServerURL; }
+            set { m_ResServerURL = value; }
+        }
+        private string m_ResServerURL = string.Empty;
         public string GroupName = string.Empty;
         public string Platform = string.Empty;
         public string ForceDownloadURL = string.Empty;
@@ -74,7 +82,7 @@ namespace MitaTec
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("Version=").Append(Version.GetVersionStr()).Append('\n');
-            sb.Append("ResServerURL=").Append(ResServerURL).Append('\n');
+            sb.Append("ResServerURL=").Append(m_ResServerURL).Append('\n');
             sb.Append("GroupName=").Append(GroupName).Append('\n');
             sb.Append("Platform=").Append(Platform).Append('\n');
             sb.Append("ForceDownloadURL=").Append(ForceDownloadURL).Append('\n');

@@ -110,6 +110,32 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// The confirm dialog, loaded hidden with the city's windows, keeps the questions asked before one is
+        /// answered: it shows the first, a replaceable question takes the place of the kept one of its replaceid,
+        /// and a click hands the button's number (in the order the buttons show) to its question's callback, then
+        /// shows the next question or hides.
+        /// </summary>
+        [Fact]
+        public void TheDialogAnswersItsQuestionsInTurnAndAReplaceableOneReplacesTheKeptOne()
+        {
+            System.Collections.Generic.List<string> answers = new System.Collections.Generic.List<string>();
+            WithWorld(new RoleInfo(), world =>
+            {
+                Assert.True(EnterScene(world, 1));
+                DFMUtils.Instance.ShowDialog(UIDialogType.Type_TweButton, b => answers.Add("two " + b), "StrDictionary_String_18");
+                DFMUtils.Instance.ShowReplaceableDialog((int)ReplaceDialogId.kItemAlert, UIDialogType.Type_OneConfirmButton, b => answers.Add("old " + b), "StrDictionary_String_107");
+                DFMUtils.Instance.ShowReplaceableDialog((int)ReplaceDialogId.kItemAlert, UIDialogType.Type_OneConfirmButton, b => answers.Add("new " + b), "StrDictionary_String_107");
+                GameObject dialog = UIManager.Instance.GetWindowGoByName("Dialog");
+                Assert.True(dialog.activeSelf);
+                Assert.False(dialog.transform.Find("Button0").gameObject.activeSelf);
+                Click(dialog, "Button2");           // the two-button question's cancel
+                Click(dialog, "Button0");           // the replaceable question's one button
+                Assert.Equal(new[] { "two 2", "new 1" }, answers);
+                Assert.False(dialog.activeSelf);
+            });
+        }
+
         // The world as the start leaves it, with the role logged in and UIManager listening; the windows are
         // unloaded after.
         internal static void WithWorld(RoleInfo role, Action<WorldSystem> body)

@@ -256,8 +256,6 @@ namespace MitaTec.Tests
         [Fact]
         public void SwitchingAccountInTheSettingsReturnsToLoginAndLogsInWithTheOtherAccount()
         {
-            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, string, string, string, MyAction<int>, bool>("ge_show_dialog", "ui",
-                (text, title, yes, no, answer, modal) => answer(1));     // the confirm dialog (not in the tree) answered yes
             try
             {
                 LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
@@ -268,13 +266,15 @@ namespace MitaTec.Tests
                     GameObject switchId = UIManager.Instance.GetWindowGoByName("Setting").transform.Find("DynamicBtnDock/SwitchId").gameObject;
                     Assert.True(LobbyTests.Frames(() => switchId.activeInHierarchy, 2000));     // the screen lays its buttons out
                     UICamera.Notify(switchId, "OnClick", null);
+                    // the confirm dialog asks; its confirm button (the first shown) answers yes
+                    Assert.True(UIManager.Instance.IsWindowVisible("Dialog"));
+                    SceneWindowTests.Click(UIManager.Instance.GetWindowGoByName("Dialog"), "Button1");
                     Assert.True(LobbyTests.Frames(() => LobbyTests.InCity() && LobbyClient.Instance.AccountInfo.Account != first, 20000));
                     Assert.Equal(PlatformSdk.AccountId, LobbyClient.Instance.AccountInfo.Account);
                 });
             }
             finally
             {
-                LogicForGfxThread.EventForGfx.Unsubscribe(sub);
                 PlatformSdk.AccountIndex = 0;
             }
         }

@@ -10,10 +10,11 @@ namespace MitaTec.Host
 {
     // Plays Unity's part: sets the engine's paths, creates GfxGameRoot with the game's start component and runs frames
     // at 30 a second until the game quits or the frame count given on the command line runs out.
-    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] ...
+    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES] ...
     // --fast runs the frames without waiting for real time. --at is the console user's input, before frame FRAME:
     // a click sent (UICamera.Notify "OnClick") to the active object of that name or path (as GameObject.Find takes
-    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), or a key (a KeyCode name) held down for FRAMES frames.
+    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), a key (a KeyCode name) held down for FRAMES frames, or a drag: the
+    // object pressed and dragged by DX,DY pixels ("OnPress", "OnDrag"), released FRAMES frames later.
     public static class Program
     {
         private const float c_FrameTime = 1f / 30f;
@@ -32,7 +33,7 @@ namespace MitaTec.Host
                     maxFrames = n;
                 else if (args[i] != "--at" || i + 1 >= args.Length || !AddScripted(args[++i], script))
                 {
-                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES]");
+                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES]");
                     return 2;
                 }
             }
@@ -79,7 +80,7 @@ namespace MitaTec.Host
             return 0;
         }
 
-        // One --at: FRAME:click:OBJECT or FRAME:key:KEYCODE:FRAMES.
+        // One --at: FRAME:click:OBJECT, FRAME:key:KEYCODE:FRAMES or FRAME:drag:OBJECT:DX:DY:FRAMES.
         private static bool AddScripted(string spec, List<KeyValuePair<int, Action<int>>> script)
         {
             string[] parts = spec.Split(':');
@@ -96,6 +97,28 @@ namespace MitaTec.Host
                     Console.WriteLine("MitaTec.Host: frame {0}: click {1}{2}", frame, name, null == go ? ": no active object" : string.Empty);
                     if (null != go)
                         UICamera.Notify(go, "OnClick", null);
+                }));
+                return true;
+            }
+            int dx, dy;
+            if (parts[1] == "drag" && parts.Length == 6 && int.TryParse(parts[3], out dx) && int.TryParse(parts[4], out dy) && int.TryParse(parts[5], out frames))
+            {
+                GameObject stick = null;
+                script.Add(new KeyValuePair<int, Action<int>>(at, frame =>
+                {
+                    stick = GameObject.Find(parts[2]);
+                    Console.WriteLine("MitaTec.Host: frame {0}: drag {1} by {2},{3}{4}", frame, parts[2], dx, dy, null == stick ? ": no active object" : string.Empty);
+                    if (null != stick)
+                    {
+                        UICamera.Notify(stick, "OnPress", true);
+                        UICamera.Notify(stick, "OnDrag", new Vector2(dx, dy));
+                    }
+                }));
+                script.Add(new KeyValuePair<int, Action<int>>(at + frames, frame =>
+                {
+                    Console.WriteLine("MitaTec.Host: frame {0}: release {1}", frame, parts[2]);
+                    if (null != stick)
+                        UICamera.Notify(stick, "OnPress", false);
                 }));
                 return true;
             }

@@ -335,11 +335,11 @@ public class UIManager
     {
         if (visible)
         {
-            ShowWindowByName("Joystick");
+            ShowWindowByName("JoyStickPanel");
         }
         else
         {
-            HideWindowByName("Joystick");
+            HideWindowByName("JoyStickPanel");
         }
     }
 

@@ -140,6 +140,49 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// From the start, the city's and PvE scene 1101's WindowInfo rows show JoyStickPanel: in each, its stick
+        /// (NGUIJoyStick) pressed and dragged up and right walks the player that way, and its release stops the player.
+        /// </summary>
+        [Fact]
+        public void TheLoadedJoyStickMovesThePlayerInTheCityAndInABattle()
+        {
+            InCity((lobby, received) =>
+            {
+                DragTheStick();
+                EnterPveScene();
+                DragTheStick();
+            });
+        }
+
+        /// <summary>
+        /// From the start in the city, the Mpvp window (reached by name: its opener PvPEntrance has no class) wires its
+        /// match button to MpvpEntrance.OnMatchMpvp: the stand-in's role has 0 stamina, under the mpvp base table's
+        /// match cost, so a click gives the stamina tip and leaves the button ungrayed (no match asked).
+        /// </summary>
+        [Fact]
+        public void MpvpsMatchButtonGivesTheStaminaTipAtZeroStamina()
+        {
+            string tip = null;
+            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (msg, pos, offset) => tip = msg);
+            try
+            {
+                InCity((lobby, received) =>
+                {
+                    Assert.Equal(0, LobbyClient.Instance.CurrentRole.Vitality);
+                    UIManager.Instance.ShowWindowByName("Mpvp");
+                    MpvpEntrance mpvp = UIManager.Instance.GetWindowGoByName("Mpvp").GetComponent<MpvpEntrance>();
+                    SceneWindowTests.Click(mpvp.gameObject, "m_MatchButton");
+                    Assert.Equal(Dict.Get("StrDictionary_String_77"), tip);
+                    Assert.False(mpvp.m_MatchButton.GetComponent<UISprite>().IsGray());
+                });
+            }
+            finally
+            {
+                LogicForGfxThread.EventForGfx.Unsubscribe(sub);
+            }
+        }
+
         // From the start (lobby stand-in) into the city, then the check, given the lobby client and whether the
         // stand-in received a request of the role by name; no exception may be logged from the city on.
         private static void InCity(Action<tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n, Func<string, bool>> check)
@@ -177,6 +220,22 @@ namespace MitaTec.Tests
         {
             Assert.True(WorldSystem.Instance.ChangeScene(1101, true));
             Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("FightUI"), 5000));
+        }
+
+        // The shown JoyStickPanel's stick pressed and dragged up and right: the player walks a quarter turn right of
+        // up until the release stops it.
+        private static void DragTheStick()
+        {
+            GameObject stick = UIManager.Instance.GetWindowGoByName("JoyStickPanel");
+            Assert.True(stick.activeInHierarchy);
+            MovementStateInfo move = WorldSystem.Instance.GetLocalUserInfo().GetMovementStateInfo();
+            float fromX = move.GetPosition3D().X;
+            UICamera.Notify(stick, "OnPress", true);
+            UICamera.Notify(stick, "OnDrag", new Vector2(10, 10));
+            Assert.True(LobbyTests.Frames(() => move.GetPosition3D().X - fromX > 0.5f, 5000));
+            Assert.Equal((float)Math.PI / 4, move.GetMoveDir(), 4);
+            UICamera.Notify(stick, "OnPress", false);
+            Assert.True(LobbyTests.Frames(() => !move.IsMoving, 5000));
         }
 
         // One lobby frame as the socket hands it to the router.

@@ -189,6 +189,26 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// From the start in the city, what Entrance-Trial runs at its level (6): DFMUtils.StartCityPlayerMove, whose
+        /// ge_way_finding shows WayFinding (UIWayFinding); the window hides itself after its maxAliveTime. The call is
+        /// made here since the lobby stand-in's role is level 1, under the button's lock.
+        /// </summary>
+        [Fact]
+        public void TheTrialWalkShowsWayFindingWhichHidesItselfLater()
+        {
+            LobbyTests.StartInCity((server, lobby) =>
+            {
+                DFMUtils.Instance.StartCityPlayerMove(1);
+                GfxForLogicThread.TickGfx();
+                Assert.True(UIManager.Instance.IsWindowVisible("WayFinding"));
+                UIWayFinding window = UIManager.Instance.GetWindowGoByName("WayFinding").GetComponent<UIWayFinding>();
+                EngineLoop.RunFrame(0.02f);
+                EngineLoop.RunFrame(window.maxAliveTime);
+                Assert.False(UIManager.Instance.IsWindowVisible("WayFinding"));
+            });
+        }
+
+        /// <summary>
         /// Another player's profile (Data/Resources/UI/PlayerInfoView.prefab): in the city, the lobby's player
         /// detail (SyncPlayerDetail) reaches the lobby client as a frame off the socket does; the profile window
         /// opens filled with the player's name, level, score, worn equipment and partner.

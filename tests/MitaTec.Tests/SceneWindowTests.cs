@@ -41,7 +41,8 @@ namespace MitaTec.Tests
         /// <summary>
         /// At role level 1 a city button whose LevelLock row is open opens its window with its class
         /// (Entrance-Recharge: Recharge); one whose row is above the role's level (Entrance-Partner, 5)
-        /// shows its lock and the lock tip instead; a window with no prefab (Mail) opens nothing.
+        /// shows its lock and the lock tip instead; a window with no prefab (Mail) opens nothing. Entrance-Shop
+        /// re-points the Store that the city's rows load hidden (Store.ChangeStore), which shows it.
         /// </summary>
         [Fact]
         public void ACityButtonOpensItsWindowAndALockedOneShowsItsTip()
@@ -66,6 +67,11 @@ namespace MitaTec.Tests
 
                     UICamera.Notify(panel.Find("Entrance-Mail").gameObject, "OnClick", null);
                     Assert.Null(UIManager.Instance.GetWindowGoByName("Mail"));
+
+                    Assert.False(UIManager.Instance.IsWindowVisible("Store"));
+                    Assert.NotNull(UIManager.Instance.GetWindowGoByName("Store"));
+                    UICamera.Notify(panel.Find("Entrance-Shop").gameObject, "OnClick", null);
+                    Assert.True(UIManager.Instance.IsWindowVisible("Store"));
                 });
             }
             finally

@@ -202,45 +202,6 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// The on-screen joystick's drag reaches the player (GfxForLogicThread.SetJoystickInfo,
-        /// then PlayerControl.Tick): it moves the way the stick points, and the release stops it.
-        /// </summary>
-        [Fact]
-        public void JoystickDragMovesThePlayerAndTheReleaseStopsIt()
-        {
-            RoleInfo role = new RoleInfo();
-            WorldSystem world = TestData.StartWorld(role);
-            PlayerControl.Instance.Init();
-            UnityEngine.GameObject stick = new UnityEngine.GameObject("JoyStick");
-            stick.AddComponent<NGUIJoyStick>();
-            try
-            {
-                Assert.True(world.ChangeScene(1, true));
-                UpdatePasses(world, 1);
-                MovementStateInfo move = world.GetLocalUserInfo().GetMovementStateInfo();
-                Vector3 from = move.GetPosition3D();
-
-                UICamera.Notify(stick, "OnPress", true);
-                UICamera.Notify(stick, "OnDrag", new UnityEngine.Vector2(10, 10));
-                UpdatePasses(world, 3);
-                Vector3 to = move.GetPosition3D();
-                Assert.Equal((float)Math.PI / 4, move.GetMoveDir(), 4);
-                Assert.True(to.X - from.X > 0.1f);
-                Assert.Equal(to.X - from.X, to.Z - from.Z, 3);
-
-                UICamera.Notify(stick, "OnPress", false);
-                UpdatePasses(world, 1);
-                Assert.False(move.IsMoving);
-            }
-            finally
-            {
-                UICamera.Notify(stick, "OnPress", false);
-                UnityEngine.Object.Destroy(stick);
-                TestData.NewProcess();
-            }
-        }
-
-        /// <summary>
         /// The local player's attributes give the role its fighting score, by the attribute-score
         /// table of Data/; a sword the role wears counts on the next entry.
         /// </summary>

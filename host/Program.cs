@@ -10,11 +10,12 @@ namespace MitaTec.Host
 {
     // Plays Unity's part: sets the engine's paths, creates GfxGameRoot with the game's start component and runs frames
     // at 30 a second until the game quits or the frame count given on the command line runs out.
-    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] ...
+    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES] ...
     // --fast runs the frames without waiting for real time. --at is the console user's input, before frame FRAME:
     // a click sent (UICamera.Notify "OnClick") to the active object of that name or path (as GameObject.Find takes
-    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), a key (a KeyCode name) held down for FRAMES frames, or a touch held on
-    // such an object for FRAMES frames (UICamera.Notify "OnPress" true, then false).
+    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), a key (a KeyCode name) held down for FRAMES frames, a touch held on
+    // such an object for FRAMES frames (UICamera.Notify "OnPress" true, then false), or a drag: the object pressed and
+    // dragged by DX,DY pixels ("OnPress", "OnDrag"), released FRAMES frames later.
     public static class Program
     {
         private const float c_FrameTime = 1f / 30f;
@@ -33,7 +34,7 @@ namespace MitaTec.Host
                     maxFrames = n;
                 else if (args[i] != "--at" || i + 1 >= args.Length || !AddScripted(args[++i], script))
                 {
-                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES]");
+                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES]");
                     return 2;
                 }
             }
@@ -80,7 +81,7 @@ namespace MitaTec.Host
             return 0;
         }
 
-        // One --at: FRAME:click:OBJECT, FRAME:key:KEYCODE:FRAMES or FRAME:press:OBJECT:FRAMES.
+        // One --at: FRAME:click:OBJECT, FRAME:key:KEYCODE:FRAMES, FRAME:press:OBJECT:FRAMES or FRAME:drag:OBJECT:DX:DY:FRAMES.
         private static bool AddScripted(string spec, List<KeyValuePair<int, Action<int>>> script)
         {
             string[] parts = spec.Split(':');
@@ -100,10 +101,20 @@ namespace MitaTec.Host
                 }));
                 return true;
             }
-            if (parts[1] == "press" && parts.Length == 4 && int.TryParse(parts[3], out frames))
+            int dx, dy;
+            bool drag = parts[1] == "drag" && parts.Length == 6 && int.TryParse(parts[3], out dx) && int.TryParse(parts[4], out dy) && int.TryParse(parts[5], out frames);
+            if (drag || parts[1] == "press" && parts.Length == 4 && int.TryParse(parts[3], out frames))
             {
                 GameObject held = null;
-                script.Add(new KeyValuePair<int, Action<int>>(at, frame => held = Press(frame, GameObject.Find(parts[2]), parts[2], true)));
+                script.Add(new KeyValuePair<int, Action<int>>(at, frame =>
+                {
+                    held = Press(frame, GameObject.Find(parts[2]), parts[2], true);
+                    if (drag && null != held)
+                    {
+                        Console.WriteLine("MitaTec.Host: frame {0}: drag {1} by {2},{3}", frame, parts[2], parts[3], parts[4]);
+                        UICamera.Notify(held, "OnDrag", new Vector2(int.Parse(parts[3]), int.Parse(parts[4])));
+                    }
+                }));
                 script.Add(new KeyValuePair<int, Action<int>>(at + frames, frame => Press(frame, held, parts[2], false)));
                 return true;
             }

@@ -102,8 +102,8 @@ namespace MitaTec.Host
                 return true;
             }
             int dx, dy;
-            bool drag = parts[1] == "drag" && parts.Length == 6 && int.TryParse(parts[3], out dx) && int.TryParse(parts[4], out dy) && int.TryParse(parts[5], out frames);
-            if (drag || parts[1] == "press" && parts.Length == 4 && int.TryParse(parts[3], out frames))
+            bool drag = parts[1] == "drag" && parts.Length == 6 && int.TryParse(parts[3], out dx) && int.TryParse(parts[4], out dy);
+            if ((drag || parts[1] == "press" && parts.Length == 4) && int.TryParse(parts[parts.Length - 1], out frames))
             {
                 GameObject held = null;
                 script.Add(new KeyValuePair<int, Action<int>>(at, frame =>

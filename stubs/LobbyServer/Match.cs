@@ -81,7 +81,7 @@ namespace LobbyServer
             start.result = (int)GeneralOperationResult.LC_Succeed;
             start.server_ip = "127.0.0.1";
             start.server_port = (uint)RoomPort;
-            start.key = RoomServer.RoomKey.Issue(room.Number);
+            start.key = RoomServer.RoomKey.Issue(m_Port, room.Number);
             start.camp_id = (int)CampDef.CAMP_PLAYER;
             start.scene_type = room.SceneId;
             start.match_key = room.Number;

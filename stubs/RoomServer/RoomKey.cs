@@ -3,32 +3,22 @@
 namespace RoomServer
 {
     /// <summary>
-    /// A key is the room's number (high 16 bits) and a check of it made with a secret the two stand-ins share (low 16
-    /// bits), so the room takes only keys the lobby made.
+    /// A key is the lobby stand-in's port (high 16 bits) and the number of the room it opened (low 16 bits): lobbies
+    /// that name one room stand-in each count their rooms from 1, and their keys stay apart. The room stand-in keeps
+    /// its rooms apart by key.
     /// </summary>
     public static class RoomKey
     {
-        // chosen; nothing shows the real servers' scheme
-        private const uint c_Secret = 0x5A17C3E9u;
-
-        public static uint Issue(int room)
+        public static uint Issue(int lobbyPort, int room)
         {
-            return ((uint)room << 16) | Check(room);
+            return ((uint)lobbyPort << 16) | ((uint)room & 0xFFFFu);
         }
 
-        public static bool TryOpen(uint key, out int room)
+        public static bool TryOpen(uint key, out int lobbyPort, out int room)
         {
-            room = (int)(key >> 16);
-            return room > 0 && (key & 0xFFFFu) == Check(room);
-        }
-
-        private static uint Check(int room)
-        {
-            uint h = ((uint)room * 2654435761u) ^ c_Secret;
-            h ^= h >> 15;
-            h *= 0x2C1B3C6Du;
-            h ^= h >> 12;
-            return h & 0xFFFFu;
+            lobbyPort = (int)(key >> 16);
+            room = (int)(key & 0xFFFFu);
+            return lobbyPort > 0 && room > 0;
         }
     }
 }

@@ -9,10 +9,10 @@ using SyleDor;
 namespace RoomServer
 {
     /// <summary>
-    /// Takes a client into the room its shake-hands key names (a key the lobby stand-in made), echoes the clients'
-    /// Msg_CRC_* to the room's clients, keeps where each client's player is from its moves, and answers an attack
-    /// request with the damage and rage it causes, from its own count of each player's hp and rage. Every step is
-    /// written to the console.
+    /// Takes a client into the room its shake-hands key names (a lobby stand-in's port and room number), echoes the
+    /// clients' Msg_CRC_* to the room's clients, keeps where each client's player is from its moves, and answers an
+    /// attack request with the damage and rage it causes, from its own count of each player's hp and rage. Every step
+    /// is written to the console.
     /// </summary>
     public sealed class Server
     {
@@ -25,7 +25,8 @@ namespace RoomServer
         private sealed class Member
         {
             public NetConnection Connection;
-            public int Room;
+            // the room's key (0: in no room)
+            public uint Room;
             public int RoleId = -1;
             public float X;
             public float Z;
@@ -150,19 +151,19 @@ namespace RoomServer
         {
             if (shakeHands == null)
                 return;
-            int room;
-            bool ok = RoomKey.TryOpen(shakeHands.auth_key, out room);
+            int lobbyPort, room;
+            bool ok = RoomKey.TryOpen(shakeHands.auth_key, out lobbyPort, out room);
             var ret = new Msg_RC_ShakeHands_Ret();
             ret.auth_result = ok ? Msg_RC_ShakeHands_Ret.RetType.SUCCESS : Msg_RC_ShakeHands_Ret.RetType.ERROR;
             Send(member.Connection, MessageDefine.Msg_RC_ShakeHands_Ret, ret);
             if (ok)
             {
-                member.Room = room;
-                Log("   " + member.Connection.RemoteEndPoint + " enters room " + room);
+                member.Room = shakeHands.auth_key;
+                Log("   " + member.Connection.RemoteEndPoint + " enters room " + member.Room + " (room " + room + " of the lobby on port " + lobbyPort + ")");
             }
             else
             {
-                Log("   key " + shakeHands.auth_key + " was not made by the lobby: refused");
+                Log("   key " + shakeHands.auth_key + " names no lobby room: refused");
                 member.Connection.Disconnect("refused");
             }
         }
@@ -206,7 +207,7 @@ namespace RoomServer
             ToRoom(attacker.Room, MessageDefine.Msg_RC_ImpactRage, rage);
         }
 
-        private void ToRoom(int room, MessageDefine id, object msg)
+        private void ToRoom(uint room, MessageDefine id, object msg)
         {
             var recipients = new List<NetConnection>();
             foreach (Member member in m_Members.Values)

@@ -36,7 +36,7 @@ namespace MitaTec.Tests
                     other = new NetClient(new NetPeerConfiguration("RoomServer"));
                     other.Connect("127.0.0.1", roomPort);
                     Assert.True(LobbyTests.Frames(() => other.ConnectionStatus == NetConnectionStatus.Connected, 5000));
-                    Send(other, MessageDefine.Msg_CR_ShakeHands, new Msg_CR_ShakeHands { auth_key = RoomServer.RoomKey.Issue(LobbyClient.Instance.CurrentRole.MatchKey) });
+                    Send(other, MessageDefine.Msg_CR_ShakeHands, new Msg_CR_ShakeHands { auth_key = RoomServer.RoomKey.Issue(server.Port, LobbyClient.Instance.CurrentRole.MatchKey) });
                     Msg_RC_ShakeHands_Ret ret = Receive<Msg_RC_ShakeHands_Ret>(other);
                     Assert.Equal(Msg_RC_ShakeHands_Ret.RetType.SUCCESS, ret.auth_result);
 

@@ -38,5 +38,7 @@ namespace LobbyServer
         public const string StartTimeFormat = "#14572";
         // the time format RoleEnterResult's bag and equipment items are parsed with
         public const string ItemTimeFormat = "#3310";
+        // the time format RoleEnterResult's titles are parsed with (plain in the client)
+        public const string TitleTimeFormat = "yyyyMMdd HH.mm.ss";
     }
 }

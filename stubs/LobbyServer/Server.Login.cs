@@ -13,6 +13,21 @@ namespace LobbyServer
             public string Queued;
         }
 
+        // the accounts whose login was queued once in this process
+        private readonly HashSet<string> m_QueuedAccounts = new HashSet<string>();
+
+        /// <summary>
+        /// Whether the account's login waits in the queue: only its first in this process, since the client's
+        /// reconnect closes on the queue's answer and never polls.
+        /// </summary>
+        private bool QueueOnce(string account)
+        {
+            lock (m_Lock)
+            {
+                return m_QueuedAccounts.Add(account);
+            }
+        }
+
         /// <summary>Whether a role of any account has the name already.</summary>
         private bool NameTaken(string name)
         {

@@ -40,6 +40,8 @@ namespace LobbyServer
             public readonly Dictionary<int, Item> Gems = new Dictionary<int, Item>();
             public readonly List<ulong> Friends = new List<ulong>();
             public readonly List<ulong> Shields = new List<ulong>();
+            public readonly List<PartnerDataMsg> Partners = new List<PartnerDataMsg>();
+            public readonly List<TitleInfo> Titles = new List<TitleInfo>();
             public int SceneId;
             public float X, Z, FaceDir;
             public Session Online;
@@ -73,8 +75,8 @@ namespace LobbyServer
         private int m_QueueLength;
 
         /// <summary>
-        /// Logins wait in a queue of this length first: AccountLoginResult answers 6, then each GetQueueingCount
-        /// counts down, and at 0 the login goes through.
+        /// An account's first login waits in a queue of this length: AccountLoginResult answers 6, then each
+        /// GetQueueingCount counts down, and at 0 the login goes through.
         /// </summary>
         public int QueueLength
         {
@@ -119,7 +121,9 @@ namespace LobbyServer
 
         /// <summary>
         /// The role goes online on this connection; the first time it also gets its starting bag, one of each item
-        /// of the item table (Data/ServerConfig/ItemConfig.dba).
+        /// of the item table (Data/ServerConfig/ItemConfig.dba), each partner of the partner table
+        /// (Data/Table/ClientPartnerConfig) at level 1 and skill stage 1 (chosen: a new partner's), and each title of
+        /// the title table (Data/Config/TitleContentConfig.txt), acquired then.
         /// </summary>
         private void Enter(Session session, Role role, Msg_LC_RoleEnterResult result)
         {
@@ -130,6 +134,10 @@ namespace LobbyServer
                     role.Started = true;
                     foreach (int itemId in ItemTable().Keys)
                         role.Bag.Add(new Item { Guid = m_NextGuid++, ItemId = itemId, Num = 1, Level = 1 });
+                    foreach (Dictionary<string, string> row in TableRows(Path.Combine("Table", "ClientPartnerConfig")))
+                        role.Partners.Add(new PartnerDataMsg { Id = int.Parse(row["Id"]), AdditionLevel = 1, SkillStage = 1 });
+                    foreach (Dictionary<string, string> row in ConfigRows("TitleContentConfig.txt"))
+                        role.Titles.Add(new TitleInfo { m_TitleId = int.Parse(row["ID"]), m_State = (int)TitleState.ACQUIRE, m_AquireTime = DateTime.Now.ToString(Key.TitleTimeFormat) });
                 }
                 role.Online = session;
                 EnterShop(role, result);
@@ -146,6 +154,9 @@ namespace LobbyServer
                 foreach (ulong guid in role.Friends)
                     result.m_Friends.Add(FriendInfo(FindRole(guid)));
                 result.m_NewbieActionFlag.AddRange(role.NewbieActionFlag);
+                result.m_Partners.AddRange(role.Partners);
+                result.Titles.AddRange(role.Titles);
+                Log("   " + role.Nickname + " enters at level " + role.Level + " with " + role.Partners.Count + " partners and " + role.Titles.Count + " titles");
                 Corps corps = CorpsOf(role);
                 if (corps != null)
                 {

@@ -60,6 +60,9 @@ namespace LobbyServer
             get { return m_Port; }
         }
 
+        /// <summary>The level the roles it creates start at (start option --level; 1 without it).</summary>
+        public int RoleLevel { get; set; } = 1;
+
         public void Start()
         {
             m_Listener.Start();
@@ -171,9 +174,9 @@ namespace LobbyServer
                 case JsonMessageID.AccountLogin:
                 {
                     string account = Text(frame.Json, "account", Key.Account);
-                    if (m_QueueLength > 0 && !string.IsNullOrEmpty(account))
+                    if (m_QueueLength > 0 && !string.IsNullOrEmpty(account) && QueueOnce(account))
                     {
-                        // the login waits in the queue: result 6, then GetQueueingCount counts down
+                        // the account's first login waits in the queue: result 6, then GetQueueingCount counts down
                         session.Queued = account;
                         session.QueueLeft = m_QueueLength;
                         yield return Send(JsonMessageID.AccountLoginResult, LoginResult(6), null);
@@ -222,7 +225,7 @@ namespace LobbyServer
                     }
                     else
                     {
-                        var role = new Role { Nickname = name, HeroId = heroId, Level = 1 };
+                        var role = new Role { Nickname = name, HeroId = heroId, Level = RoleLevel };
                         lock (m_Lock)
                         {
                             role.Guid = m_NextGuid++;

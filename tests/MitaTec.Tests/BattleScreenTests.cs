@@ -124,10 +124,9 @@ namespace MitaTec.Tests
         [Fact]
         public void CorpsOpensFromTheCityAndShowsItsFrames()
         {
+            // the corps button opens at role level 20
             InCity((lobby, received) =>
             {
-                // the corps button opens at role level 20
-                LobbyClient.Instance.CurrentRole.Level = 20;
                 SceneWindowTests.ClickInCity("Entrance-Corps");
                 UICorpsPanel corps = UIManager.Instance.GetWindowGoByName("Corps").GetComponent<UICorpsPanel>();
                 Assert.True(LobbyTests.Frames(() => corps.goRightFrames[0].activeSelf, 5000));
@@ -137,12 +136,13 @@ namespace MitaTec.Tests
 
                 UICamera.Notify(corps.goRankingBtn, "OnClick", null);
                 Assert.Equal(new[] { false, false, false, false, true }, Array.ConvertAll(corps.goRightFrames, f => f.activeSelf));
-            });
+            }, 20);
         }
 
-        // From the start (lobby stand-in) into the city, then the check, given the lobby client and whether the
-        // stand-in received a request of the role by name; no exception may be logged from the city on.
-        private static void InCity(Action<tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n, Func<string, bool>> check)
+        // From the start (a lobby stand-in whose roles start at the level) into the city, then the check, given the
+        // lobby client and whether the stand-in received a request of the role by name; no exception may be logged
+        // from the city on.
+        private static void InCity(Action<tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n, Func<string, bool>> check, int level = 1)
         {
             var exceptions = new List<string>();
             Action<string, string, LogType> listener = (text, stack, type) => { if (type == LogType.Exception || text.Contains("Exception")) lock (exceptions) exceptions.Add(text + stack); };
@@ -152,15 +152,14 @@ namespace MitaTec.Tests
             Console.SetOut(output);
             try
             {
-                LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+                LobbyTests.StartInCity((server, lobby) =>
                 {
-                    Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                     Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("MainCityBtnsPanel"), 5000));
                     Debug.LogWritten += listener;
                     string guid = "{\"#3776\":" + lobby.Guid;
                     check(lobby, id => LobbyTests.Frames(() => { lock (output) return log.ToString().Contains("<- " + id + " " + guid); }, 5000));
                     Debug.LogWritten -= listener;
-                });
+                }, level);
             }
             finally
             {

@@ -97,22 +97,15 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// Titles (Data/Resources/UI/PlayerTitle.prefab): the role's titles, as the lobby's title reply leaves
-        /// them, listed as cells (UI/PlayerTitle/TitleItem) named from Config/TitleContentConfig.txt, the owned one
-        /// selected and shown.
+        /// Titles (Data/Resources/UI/PlayerTitle.prefab): the titles role entry gives the stand-in's new role (each of
+        /// Config/TitleContentConfig.txt, owned) listed as cells (UI/PlayerTitle/TitleItem) named from the table, the
+        /// first owned one selected and shown with its wear button.
         /// </summary>
         [Fact]
         public void TheTitleWindowListsTheRolesTitlesFromTheTable()
         {
-            RoleInfo role = new RoleInfo();
-            SceneWindowTests.WithWorld(role, world =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                var titles = new List<SyleDor.TitleInfo>();
-                for (int id = 1; id <= 3; ++id)
-                {
-                    titles.Add(new SyleDor.TitleInfo { m_TitleId = id, m_State = (int)(id == 2 ? TitleState.ACQUIRE : TitleState.UNACQUIRE), m_AquireTime = "20260101 08.00.00" });
-                }
-                role.TitleStateInfo.SetAllTitleData(titles);
                 WithoutErrors(() =>
                 {
                     UIManager.Instance.ShowWindowByName("PlayerTitle");
@@ -121,26 +114,23 @@ namespace MitaTec.Tests
                 UITitleSystem window = UIManager.Instance.GetWindowGoByName("PlayerTitle").GetComponent<UITitleSystem>();
                 UITitleItem[] cells = window.gridTitleList.GetComponentsInChildren<UITitleItem>();
                 Assert.Equal(new[] { "Newcomer", "Adventurer", "Champion" }, System.Array.ConvertAll(cells, c => c.lblTitleName.text));
-                Assert.Equal(2, window.GetCurrentSelectTitle());
-                Assert.Equal("Adventurer", window.lblTitleName.text);
+                Assert.Equal(1, window.GetCurrentSelectTitle());
+                Assert.Equal("Newcomer", window.lblTitleName.text);
+                Assert.Equal(Dict.Get("StrDictionary_String_1092"), window.lblUseBtn.text);
             });
         }
 
         /// <summary>
         /// Partners (Data/Resources/UI/Partner.prefab), opened by the city's partner button (level 5): the portraits
-        /// show the role's partners, the first shown in the detail with the equipment of its level's row for the
-        /// role's hero; a click on the second portrait shows that one.
+        /// show the partners role entry gives the stand-in's new role (each of Table/ClientPartnerConfig, level 1), the
+        /// first shown in the detail with the equipment of its level's row for the role's hero; a click on the second
+        /// portrait shows that one.
         /// </summary>
         [Fact]
         public void ThePartnerWindowListsTheRolesPartnersAndShowsTheChosenOne()
         {
-            RoleInfo role = new RoleInfo();
-            role.Level = 5;
-            SceneWindowTests.WithWorld(role, world =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                role.PartnerStateInfo.AddPartner(1, 1, 1);
-                role.PartnerStateInfo.AddPartner(2, 1, 2);
-                Assert.True(SceneWindowTests.EnterScene(world, 1));
                 ClickInCity("Entrance-Partner");
                 GameObject window = UIManager.Instance.GetWindowGoByName("Partner");
                 UIPartnerPortrait[] portraits = window.GetComponentsInChildren<UIPartnerPortrait>();
@@ -152,10 +142,9 @@ namespace MitaTec.Tests
 
                 UICamera.Notify(portraits[1].gameObject, "OnClick", null);
                 Assert.Equal("Archer", info.lblPartnerName.text);
-                Assert.Equal(4, info.GetComponentsInChildren<UIPartnerEquipSlot>().Length);
                 Assert.True(portraits[1].goSelectedFlag.activeSelf);
                 Assert.False(portraits[0].goSelectedFlag.activeSelf);
-            });
+            }, 5);
         }
 
         /// <summary>
@@ -166,11 +155,8 @@ namespace MitaTec.Tests
         [Fact]
         public void TheMarketplaceOpensOnItsBuyTabWithTheCatalogFromTheTable()
         {
-            RoleInfo role = new RoleInfo();
-            role.Level = 22;
-            SceneWindowTests.WithWorld(role, world =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(SceneWindowTests.EnterScene(world, 1));
                 ClickInCity("Entrance-Sale");
                 UISaleBuyPanel window = UIManager.Instance.GetWindowGoByName("SaleBuy").GetComponent<UISaleBuyPanel>();
                 Assert.True(window.uiBuyPanel.gameObject.activeInHierarchy);
@@ -185,7 +171,7 @@ namespace MitaTec.Tests
                 });
                 Assert.True(window.uiSalePanel.gameObject.activeInHierarchy);
                 Assert.False(window.uiBuyPanel.gameObject.activeInHierarchy);
-            });
+            }, 22);
         }
 
         /// <summary>

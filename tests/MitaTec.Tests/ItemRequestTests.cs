@@ -16,11 +16,9 @@ namespace MitaTec.Tests
         [Fact]
         public void GrowthFundClaimWithoutAFundBoughtIsRefused()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
-                role.Level = 10;
                 role.GrowthFundInfo.Active();
                 try
                 {
@@ -35,7 +33,7 @@ namespace MitaTec.Tests
                 {
                     UIManager.Instance.UnLoadAllWindow();
                 }
-            });
+            }, 10);
         }
     }
 }

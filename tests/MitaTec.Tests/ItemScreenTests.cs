@@ -69,10 +69,9 @@ namespace MitaTec.Tests
         [Fact]
         public void EquipmentDevelopShowsTheWornPiecesNextLevelAndItsCost()
         {
-            RoleInfo role = StartWithRole();
-            role.SetEquip(0, new ItemDataInfo(0) { ItemId = 1001, Level = 3, ItemNum = 1 });
-            try
+            WithRole(role =>
             {
+                role.SetEquip(0, new ItemDataInfo(0) { ItemId = 1001, Level = 3, ItemNum = 1 });
                 GameObject window = OpenFromCity("Entrance-EquipDevelop", "EquipmentDevelop");
                 UIEquipmentLevelUp levelUp = window.GetComponentInChildren<UIEquipmentLevelUp>();
                 Assert.Equal("Lv.3", levelUp.lblItemLevel.text);
@@ -93,11 +92,7 @@ namespace MitaTec.Tests
                 Assert.EndsWith("/1", costs[0].lblItemNum.text);
                 Assert.EndsWith("/100", costs[1].lblItemNum.text);
                 AssertNoErrors();
-            }
-            finally
-            {
-                EndWithRole();
-            }
+            });
         }
 
         /// <summary>
@@ -109,10 +104,9 @@ namespace MitaTec.Tests
         [Fact]
         public void GemsShowsTheSocketsAndTheBagsGems()
         {
-            RoleInfo role = StartWithWeaponAndRubies();
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 1002, ItemNum = 1 });
-            try
+            WithWeaponAndRubies(role =>
             {
+                role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 1002, ItemNum = 1 });
                 GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
                 Assert.True(window.transform.Find("Equips/Slot0/Chose").gameObject.activeSelf);
                 foreach (GemsOperationSlot socket in window.GetComponentsInChildren<GemsOperationSlot>())
@@ -131,11 +125,7 @@ namespace MitaTec.Tests
                 // 40001 adds attack only: one line
                 Assert.Equal("Str_Id_3419\n", tip.m_addAbstract.text);
                 AssertNoErrors();
-            }
-            finally
-            {
-                EndWithRole();
-            }
+            });
         }
 
         /// <summary>
@@ -146,37 +136,38 @@ namespace MitaTec.Tests
         [Fact]
         public void SynthesisShowsARecipeFromTheCombineTable()
         {
-            RoleInfo role = StartWithRole();
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3, IsCanTrade = true });
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 60001, ItemNum = 1, IsCanTrade = true });
-            try
+            WithRole(role =>
             {
-                GameObject window = OpenFromCity("Entrance-Hecheng", "SuperCompound");
-                UICamera.Notify(window.transform.Find("Tabs/03fushi").gameObject, "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-                SuperCompoundCell cell = Assert.Single(window.GetComponentsInChildren<SuperCompoundCell>());
-                Assert.Equal(40001, cell.m_info.ItemId);
+                role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3, IsCanTrade = true });
+                role.Items.Add(new ItemDataInfo(0) { ItemGuid = 3, ItemId = 60001, ItemNum = 1, IsCanTrade = true });
+                try
+                {
+                    GameObject window = OpenFromCity("Entrance-Hecheng", "SuperCompound");
+                    UICamera.Notify(window.transform.Find("Tabs/03fushi").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    SuperCompoundCell cell = Assert.Single(window.GetComponentsInChildren<SuperCompoundCell>());
+                    Assert.Equal(40001, cell.m_info.ItemId);
 
-                UICamera.Notify(cell.gameObject, "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-                GameObject tip = UIManager.Instance.GetWindowGoByName("ItemProperty");
-                UICamera.Notify(tip.transform.Find("OperationBtn").gameObject, "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-                Assert.Equal(40001, window.transform.Find("LeftArea/Cell0").GetComponent<SuperCompoundLeftCell>().m_info.ItemId);
-                Assert.True(window.GetComponent<SuperCompoundPanel>().m_compoundBtn.enabled);
+                    UICamera.Notify(cell.gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    GameObject tip = UIManager.Instance.GetWindowGoByName("ItemProperty");
+                    UICamera.Notify(tip.transform.Find("OperationBtn").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    Assert.Equal(40001, window.transform.Find("LeftArea/Cell0").GetComponent<SuperCompoundLeftCell>().m_info.ItemId);
+                    Assert.True(window.GetComponent<SuperCompoundPanel>().m_compoundBtn.enabled);
 
-                UICamera.Notify(window.transform.Find("BtnPreview").gameObject, "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-                GameObject preview = UIManager.Instance.GetWindowGoByName("SuperCompoundPre");
-                SuperCompoundPreViewCell result = Assert.Single(preview.GetComponentsInChildren<SuperCompoundPreViewCell>());
-                Assert.Equal(40002, result.m_ic.m_ItemId);
-                AssertNoErrors();
-            }
-            finally
-            {
-                Array.Clear(SuperCompoundLeftArea.m_items, 0, SuperCompoundLeftArea.m_items.Length);
-                EndWithRole();
-            }
+                    UICamera.Notify(window.transform.Find("BtnPreview").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    GameObject preview = UIManager.Instance.GetWindowGoByName("SuperCompoundPre");
+                    SuperCompoundPreViewCell result = Assert.Single(preview.GetComponentsInChildren<SuperCompoundPreViewCell>());
+                    Assert.Equal(40002, result.m_ic.m_ItemId);
+                    AssertNoErrors();
+                }
+                finally
+                {
+                    Array.Clear(SuperCompoundLeftArea.m_items, 0, SuperCompoundLeftArea.m_items.Length);
+                }
+            });
         }
 
         /// <summary>
@@ -188,11 +179,10 @@ namespace MitaTec.Tests
         [Fact]
         public void TalentCardListsTheRolesCards()
         {
-            RoleInfo role = StartWithRole();
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 20001, ItemNum = 3, Level = 1 });
-            role.TalentManager.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 20002, ItemNum = 1, Level = 2 });
-            try
+            WithRole(role =>
             {
+                role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 20001, ItemNum = 3, Level = 1 });
+                role.TalentManager.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 20002, ItemNum = 1, Level = 2 });
                 GameObject window = OpenFromCity("Entrance-TalentCard", "TalentCard");
                 Assert.Equal(20002, window.transform.Find("Cards/Card1").GetComponent<TalentItem>().m_card.Item.ItemId);
                 TalentCardInfoCombin info = window.GetComponentInChildren<TalentCardInfoCombin>();
@@ -205,11 +195,7 @@ namespace MitaTec.Tests
                 EngineLoop.RunFrame(0.02f);
                 Assert.Equal("Red Gem", info.m_name.text);
                 AssertNoErrors();
-            }
-            finally
-            {
-                EndWithRole();
-            }
+            });
         }
 
         /// <summary>
@@ -220,8 +206,7 @@ namespace MitaTec.Tests
         [Fact]
         public void FriendShowsItsTabs()
         {
-            StartWithRole();
-            try
+            WithRole(role =>
             {
                 GameObject window = OpenFromCity("Entrance-Friend", "Friend");
                 FriendTab tabs = window.GetComponent<FriendTab>();
@@ -242,11 +227,7 @@ namespace MitaTec.Tests
                 InviteItem[] rewards = tabs.spPaneltArr[2].GetComponentsInChildren<InviteItem>();
                 Assert.Equal(new[] { 2, 3, 4 }, Array.ConvertAll(rewards, r => r.m_ConfigID));
                 AssertNoErrors();
-            }
-            finally
-            {
-                EndWithRole();
-            }
+            });
         }
 
         /// <summary>
@@ -257,47 +238,48 @@ namespace MitaTec.Tests
         [Fact]
         public void BagSellCountStaysWithinTheStackAndTotalsThePrice()
         {
-            RoleInfo role = StartWithRole();
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 7, ItemId = 40001, ItemNum = 3 });
-            var sold = new List<string>();
-            object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int>("sell_item", "itembag", (guid, num) => sold.Add(guid + "x" + num));
-            try
+            WithRole(role =>
             {
-                GameObject bag = OpenFromCity("Entrance-Bag", "Bag");
-                UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-                UICamera.Notify(Assert.Single(FilledCells(bag)).gameObject, "OnClick", null);
-                UICamera.Notify(bag.transform.Find("LeftTip/BtnSell").gameObject, "OnClick", null);
-                EngineLoop.RunFrame(0.02f);
-                GameObject sell = UIManager.Instance.GetWindowGoByName("BagItemSell");
-                UIBagItemSell panel = sell.GetComponent<UIBagItemSell>();
-                // 40001 sells at 50
-                Assert.Equal("3", panel.lblSellNum.text);
-                Assert.Equal("150", panel.lblTotalMoney.text);
-                foreach (string click in new[] { "BtnSub", "BtnSub", "BtnSub" })
+                role.Items.Add(new ItemDataInfo(0) { ItemGuid = 7, ItemId = 40001, ItemNum = 3 });
+                var sold = new List<string>();
+                object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int>("sell_item", "itembag", (guid, num) => sold.Add(guid + "x" + num));
+                try
                 {
-                    UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
-                }
-                Assert.Equal("1", panel.lblSellNum.text);
-                Assert.Equal("50", panel.lblTotalMoney.text);
-                foreach (string click in new[] { "BtnPlus", "BtnPlus", "BtnPlus" })
-                {
-                    UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
-                }
-                Assert.Equal("3", panel.lblSellNum.text);
-                UICamera.Notify(sell.transform.Find("BtnSub").gameObject, "OnClick", null);
+                    GameObject bag = OpenFromCity("Entrance-Bag", "Bag");
+                    UICamera.Notify(bag.transform.Find("Tabs/Gems").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    UICamera.Notify(Assert.Single(FilledCells(bag)).gameObject, "OnClick", null);
+                    UICamera.Notify(bag.transform.Find("LeftTip/BtnSell").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    GameObject sell = UIManager.Instance.GetWindowGoByName("BagItemSell");
+                    UIBagItemSell panel = sell.GetComponent<UIBagItemSell>();
+                    // 40001 sells at 50
+                    Assert.Equal("3", panel.lblSellNum.text);
+                    Assert.Equal("150", panel.lblTotalMoney.text);
+                    foreach (string click in new[] { "BtnSub", "BtnSub", "BtnSub" })
+                    {
+                        UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
+                    }
+                    Assert.Equal("1", panel.lblSellNum.text);
+                    Assert.Equal("50", panel.lblTotalMoney.text);
+                    foreach (string click in new[] { "BtnPlus", "BtnPlus", "BtnPlus" })
+                    {
+                        UICamera.Notify(sell.transform.Find(click).gameObject, "OnClick", null);
+                    }
+                    Assert.Equal("3", panel.lblSellNum.text);
+                    UICamera.Notify(sell.transform.Find("BtnSub").gameObject, "OnClick", null);
 
-                UICamera.Notify(sell.transform.Find("BtnSell").gameObject, "OnClick", null);
-                LogicForGfxThread.TickLogic();
-                Assert.Equal(new[] { "7x2" }, sold);
-                Assert.False(sell.activeSelf);
-                AssertNoErrors();
-            }
-            finally
-            {
-                GfxForLogicThread.EventForLogic.Unsubscribe(handle);
-                EndWithRole();
-            }
+                    UICamera.Notify(sell.transform.Find("BtnSell").gameObject, "OnClick", null);
+                    LogicForGfxThread.TickLogic();
+                    Assert.Equal(new[] { "7x2" }, sold);
+                    Assert.False(sell.activeSelf);
+                    AssertNoErrors();
+                }
+                finally
+                {
+                    GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                }
+            });
         }
 
         /// <summary>
@@ -308,67 +290,79 @@ namespace MitaTec.Tests
         [Fact]
         public void GemInlayIsRefusedWhenAnotherSocketHoldsTheSameGroup()
         {
-            RoleInfo role = StartWithWeaponAndRubies();
-            var sent = new List<string>();
-            var tips = new List<string>();
-            object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("inlay_gem", "lobby", (guid, equip, socket) => sent.Add(guid + ":" + equip + ":" + socket));
-            object tipHandle = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (text, pos, offset) => tips.Add(text));
-            try
+            WithWeaponAndRubies(role =>
             {
-                GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
-                GameObject gem = window.GetComponentInChildren<GemsItem>().gameObject;
-                UICamera.Notify(gem, "OnClick", null);
-                GameObject tip = UIManager.Instance.GetWindowGoByName("GemsTips");
-                UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
-                LogicForGfxThread.TickLogic();
-                Assert.Equal(new[] { "2:0:0" }, sent);
-                Assert.Empty(tips);
+                var sent = new List<string>();
+                var tips = new List<string>();
+                object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("inlay_gem", "lobby", (guid, equip, socket) => sent.Add(guid + ":" + equip + ":" + socket));
+                object tipHandle = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (text, pos, offset) => tips.Add(text));
+                try
+                {
+                    GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
+                    GameObject gem = window.GetComponentInChildren<GemsItem>().gameObject;
+                    UICamera.Notify(gem, "OnClick", null);
+                    GameObject tip = UIManager.Instance.GetWindowGoByName("GemsTips");
+                    UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
+                    LogicForGfxThread.TickLogic();
+                    Assert.Equal(new[] { "2:0:0" }, sent);
+                    Assert.Empty(tips);
 
-                // a fine ruby (group 1, as the ruby) in socket 1 of the weapon
-                role.Gems[0].InlayGem(1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 40002, ItemNum = 1 });
-                UICamera.Notify(gem, "OnClick", null);
-                UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
-                LogicForGfxThread.TickLogic();
-                Assert.Single(sent);
-                Assert.Equal(new[] { "Str_Id_3461" }, tips);
-            }
-            finally
-            {
-                GfxForLogicThread.EventForLogic.Unsubscribe(handle);
-                LogicForGfxThread.EventForGfx.Unsubscribe(tipHandle);
-                EndWithRole();
-            }
+                    // a fine ruby (group 1, as the ruby) in socket 1 of the weapon
+                    role.Gems[0].InlayGem(1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 40002, ItemNum = 1 });
+                    UICamera.Notify(gem, "OnClick", null);
+                    UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
+                    LogicForGfxThread.TickLogic();
+                    Assert.Single(sent);
+                    Assert.Equal(new[] { "Str_Id_3461" }, tips);
+                }
+                finally
+                {
+                    GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                    LogicForGfxThread.EventForGfx.Unsubscribe(tipHandle);
+                }
+            });
         }
 
         private static List<string> s_Logs;
-        private static LogSystemOutputDelegation s_OldOutput;
 
-        // The world started with a role in the city (level 20, above every item button's level lock; 1000 gold;
-        // every equipment slot empty), the log taken from then on.
-        private static RoleInfo StartWithRole()
+        // From the start into the city with the lobby stand-in's role at level 20 (above every item button's level
+        // lock), as the tests' screens need it (1000 gold; the bag and every equipment slot empty), the log taken from
+        // then on; then the body.
+        private static void WithRole(Action<RoleInfo> body)
         {
-            RoleInfo role = new RoleInfo();
-            WorldSystem world = SceneWindowTests.StartWorld(role);
-            role.Level = 20;
-            role.Money = 1000;
-            for (int i = 0; i < RoleInfo.c_MaxEquipmentNum; ++i)
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                role.SetEquip(i, new ItemDataInfo(0));
-            }
-            Assert.True(SceneWindowTests.EnterScene(world, 1));
-            s_Logs = new List<string>();
-            s_OldOutput = LogSystem.OnOutput;
-            LogSystem.OnOutput = (type, msg) => { lock (s_Logs) s_Logs.Add(msg); };
-            return role;
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                role.Money = 1000;
+                role.Items.Clear();
+                for (int i = 0; i < RoleInfo.c_MaxEquipmentNum; ++i)
+                {
+                    role.SetEquip(i, new ItemDataInfo(0));
+                }
+                s_Logs = new List<string>();
+                LogSystemOutputDelegation oldOutput = LogSystem.OnOutput;
+                LogSystem.OnOutput = (type, msg) => { lock (s_Logs) s_Logs.Add(msg); };
+                try
+                {
+                    body(role);
+                }
+                finally
+                {
+                    LogSystem.OnOutput = oldOutput;
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            }, 20);
         }
 
         // The weapon worn in slot 0 and three rubies in the bag.
-        private static RoleInfo StartWithWeaponAndRubies()
+        private static void WithWeaponAndRubies(Action<RoleInfo> body)
         {
-            RoleInfo role = StartWithRole();
-            role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
-            role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
-            return role;
+            WithRole(role =>
+            {
+                role.SetEquip(0, new ItemDataInfo(0) { ItemGuid = 1, ItemId = 1001, Level = 1, ItemNum = 1 });
+                role.Items.Add(new ItemDataInfo(0) { ItemGuid = 2, ItemId = 40001, ItemNum = 3 });
+                body(role);
+            });
         }
 
         // Clicks the city's button and runs a frame; the window it opened.
@@ -382,12 +376,6 @@ namespace MitaTec.Tests
         {
             lock (s_Logs)
                 Assert.DoesNotContain(s_Logs, l => l.Contains("[Error]") || l.Contains("Exception"));
-        }
-
-        private static void EndWithRole()
-        {
-            LogSystem.OnOutput = s_OldOutput;
-            TestData.NewProcess();
         }
 
         // The shown bag cells that hold an item, in grid order.

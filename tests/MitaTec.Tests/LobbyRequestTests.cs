@@ -16,14 +16,12 @@ namespace MitaTec.Tests
         [Fact]
         public void AnotherRolesInviteCodeFromTheFriendWindowMakesTheRoleInvited()
         {
-            LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
+            // at the Friend button's LevelLock row
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                 // the city entered again, forced, for its windows (a test before may have left the world there)
                 Assert.True(SceneWindowTests.EnterScene(WorldSystem.Instance, 1));
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
-                // the Friend button's LevelLock row
-                role.Level = 3;
                 using (var inviter = RequestTests.OtherClient.Enter(server.Port, "inviter", "inviter"))
                 {
                     Msg_LC_InviteInfoAfterRoleEnter code = null;
@@ -45,7 +43,7 @@ namespace MitaTec.Tests
                         UIManager.Instance.UnLoadAllWindow();
                     }
                 }
-            });
+            }, 3);
         }
 
         // The trial hub's partner challenge shows the three partners the stand-in drew for the role at its entry; its

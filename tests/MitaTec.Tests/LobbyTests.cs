@@ -31,8 +31,9 @@ namespace MitaTec.Tests
             });
         }
 
-        // The lobby server goes away after role entry and a new one, empty, comes up on the same port: the client's
-        // Tick reconnects in the city and logs in again on its re-login path, the new server knows no role, so the
+        // The lobby server goes away after role entry and a new one, empty and with a login queue, comes up on the same
+        // port: the client's Tick reconnects in the city and logs in again on its re-login path, which closes on the
+        // queue's answer and reconnects; the new server queues only an account's first login, knows no role, so the
         // world returns to login once (the reconnect tick stopped) and the start logs in again into a new role.
         [Fact]
         public void RestartedEmptyLobbyBringsTheClientBackToLoginOnceThenIntoANewRole()
@@ -46,7 +47,7 @@ namespace MitaTec.Tests
                 RoleInfo before = LobbyClient.Instance.CurrentRole;
                 server.Stop();
                 Assert.True(Frames(() => !lobby.IsConnected, 5000));
-                var restarted = new LobbyServer.Server(server.Port, 1);
+                var restarted = new LobbyServer.Server(server.Port, 1) { QueueLength = 2 };
                 restarted.Start();
                 Console.SetOut(output);
                 try
@@ -158,11 +159,13 @@ namespace MitaTec.Tests
             }
         }
 
-        // The start against a lobby stand-in of this client's version, into the city, then the check.
-        internal static void StartInCity(Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check)
+        // The start against a lobby stand-in of this client's version whose roles start at the level, into the city,
+        // then the check.
+        internal static void StartInCity(Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check, int level = 1)
         {
             RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
+                server.RoleLevel = level;
                 Assert.True(Frames(InCity, 20000));
                 check(server, lobby);
             });

@@ -20,11 +20,10 @@ namespace MitaTec.Tests
         [Fact]
         public void InlaidGemLeavesTheBagAndShowsInItsSocket()
         {
+            // the gem button opens at role level 8
             LobbyTests.StartInCity((server, lobby) =>
             {
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
-                // the gem button opens at role level 8
-                role.Level = 20;
                 try
                 {
                     GemsItem cell = ItemScreenTests.OpenFromCity("Entrance-gemstone", "Gems").GetComponentInChildren<GemsItem>();
@@ -41,7 +40,7 @@ namespace MitaTec.Tests
                 {
                     UIManager.Instance.UnLoadAllWindow();
                 }
-            });
+            }, 8);
         }
 
         // The corps panel's search (the city's Entrance-Corps, the join tab, its search button: ge_query_corps_by_name) finds the corps another account founded: the stand-in's
@@ -49,6 +48,7 @@ namespace MitaTec.Tests
         [Fact]
         public void CorpsSearchFromThePanelFindsTheCorpsAnotherAccountFounded()
         {
+            // the corps button opens at role level 20
             LobbyTests.StartInCity((server, lobby) =>
             {
                 using (var other = OtherClient.Enter(server.Port, "other", "friend"))
@@ -59,8 +59,6 @@ namespace MitaTec.Tests
                     try
                     {
                         Assert.True(LobbyTests.Frames(() => other.Received<Msg_LC_SyncCorpsInfo>(JsonMessageID.QueryCorpsInfo) != null, 5000));
-                        // the corps button opens at role level 20
-                        LobbyClient.Instance.CurrentRole.Level = 20;
                         UICorpsPanel corps = ItemScreenTests.OpenFromCity("Entrance-Corps", "Corps").GetComponent<UICorpsPanel>();
                         UICamera.Notify(corps.goJoinButton, "OnClick", null);
                         Transform join = corps.transform.Find("RightFramePanel/Join");
@@ -76,7 +74,7 @@ namespace MitaTec.Tests
                         LogicForGfxThread.EventForGfx.Unsubscribe(receipt);
                     }
                 }
-            });
+            }, 20);
         }
 
         // Another account already holds the first name the stand-in offers: the start's role is refused, asks for

@@ -442,33 +442,14 @@ namespace MitaTec.Tests
         [Fact]
         public void CityStory_RunsInTheCityAndHearsTheTrialButtonsMove()
         {
-            RoleInfo role = new RoleInfo();
-            role.Level = 6;
-            WorldSystem world = SceneWindowTests.StartWorld(role);
-            StoryManager manager = StoryManager.Instance;
-            try
+            LobbyTests.StartInCity((server, lobby) =>
             {
-                Assert.True(world.ChangeScene(1, true));
-                // Update runs at most one pass per 40 ms; the scene's stories load on the first.
-                System.Threading.Thread.Sleep(45);
-                world.Update();
+                StoryManager manager = StoryManager.Instance;
                 Assert.NotNull(manager.GetStory(1));
-                GfxForLogicThread.TickGfx();
-                UnityEngine.GameObject trial = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel/Entrance-Trial").gameObject;
-                UICamera.Notify(trial, "OnClick", null);
-                LogicForGfxThread.TickLogic();
-                System.Threading.Thread.Sleep(45);
-                world.Update();
-                Assert.Equal(1, manager.GetGlobalVariables()["@@CityPlayerMoveTarget"]);
-            }
-            finally
-            {
-                UIManager.Instance.UnLoadAllWindow();
-                manager.ShieldAllStory();
-                StoryConfigManager.Instance.Clear();
-                manager.GetGlobalVariables().Clear();
-                TestData.NewProcess();
-            }
+                SceneWindowTests.ClickInCity("Entrance-Trial");
+                object target = null;
+                Assert.True(LobbyTests.Frames(() => manager.GetGlobalVariables().TryGetValue("@@CityPlayerMoveTarget", out target) && 1.Equals(target), 2000));
+            }, 6);
         }
     }
 }

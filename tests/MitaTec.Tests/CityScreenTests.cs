@@ -175,23 +175,22 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
-        /// From the start in the city, what Entrance-Trial runs at its level (6): DFMUtils.StartCityPlayerMove, whose
-        /// ge_way_finding shows WayFinding (UIWayFinding); the window hides itself after its maxAliveTime. The call is
-        /// made here since the lobby stand-in's role is level 1, under the button's lock.
+        /// From the start in the city at the trial's level (6), a click on Entrance-Trial walks the city player
+        /// (DFMUtils.StartCityPlayerMove), whose ge_way_finding shows WayFinding (UIWayFinding); the window hides
+        /// itself after its maxAliveTime.
         /// </summary>
         [Fact]
         public void TheTrialWalkShowsWayFindingWhichHidesItselfLater()
         {
             LobbyTests.StartInCity((server, lobby) =>
             {
-                DFMUtils.Instance.StartCityPlayerMove(1);
-                GfxForLogicThread.TickGfx();
+                ClickInCity("Entrance-Trial");
                 Assert.True(UIManager.Instance.IsWindowVisible("WayFinding"));
                 UIWayFinding window = UIManager.Instance.GetWindowGoByName("WayFinding").GetComponent<UIWayFinding>();
                 EngineLoop.RunFrame(0.02f);
                 EngineLoop.RunFrame(window.maxAliveTime);
                 Assert.False(UIManager.Instance.IsWindowVisible("WayFinding"));
-            });
+            }, 6);
         }
 
         /// <summary>

@@ -63,6 +63,9 @@ namespace LobbyServer
         /// <summary>The level the roles it creates start at (start option --level; 1 without it).</summary>
         public int RoleLevel { get; set; } = 1;
 
+        /// <summary>The gold coins the roles it creates start with (start option --money; none without it).</summary>
+        public int RoleMoney { get; set; }
+
         public void Start()
         {
             m_Listener.Start();
@@ -225,7 +228,7 @@ namespace LobbyServer
                     }
                     else
                     {
-                        var role = new Role { Nickname = name, HeroId = heroId, Level = RoleLevel };
+                        var role = new Role { Nickname = name, HeroId = heroId, Level = RoleLevel, Money = RoleMoney };
                         lock (m_Lock)
                         {
                             role.Guid = m_NextGuid++;

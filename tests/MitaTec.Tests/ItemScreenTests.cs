@@ -96,6 +96,39 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// The batch upgrade (EquipmentDevelop's BatchBtn) of the stand-in's role at level 30 with 100000 coins, its
+        /// weapon at level 1: it asks through the confirm dialog; the dialog's cancel sends nothing, its confirm hands 1
+        /// to the window's callback, which publishes equipment_upgrade_batch.
+        /// </summary>
+        [Fact]
+        public void BatchUpgradeAsksThroughTheDialogWithTheStandInsCoins()
+        {
+            int sent = 0;
+            object handle = GfxForLogicThread.EventForLogic.Subscribe("equipment_upgrade_batch", "lobby", () => ++sent);
+            try
+            {
+                LobbyTests.StartInCity((server, lobby) =>
+                {
+                    GameObject window = OpenFromCity("Entrance-EquipDevelop", "EquipmentDevelop");
+                    GameObject dialog = UIManager.Instance.GetWindowGoByName("Dialog");
+                    SceneWindowTests.Click(window, "BatchBtn");
+                    Assert.True(dialog.activeSelf);
+                    SceneWindowTests.Click(dialog, "Button2");
+                    SceneWindowTests.Click(window, "BatchBtn");
+                    SceneWindowTests.Click(dialog, "Button1");
+                    LogicForGfxThread.TickLogic();
+                    Assert.False(dialog.activeSelf);
+                    Assert.Equal(1, sent);
+                }, 30, 100000);
+            }
+            finally
+            {
+                GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                UIManager.Instance.UnLoadAllWindow();
+            }
+        }
+
+        /// <summary>
         /// The gem window (the city's Entrance-gemstone button) shows the twelve equipment slots with the
         /// worn weapon selected, its five sockets locked (the unlock levels are in the hidden PlayerConstant table),
         /// and the bag's gems as cells with their counts; a gem's click opens GemsTips with its attribute line and
@@ -326,14 +359,13 @@ namespace MitaTec.Tests
         private static List<string> s_Logs;
 
         // From the start into the city with the lobby stand-in's role at level 20 (above every item button's level
-        // lock), as the tests' screens need it (1000 gold; the bag and every equipment slot empty), the log taken from
-        // then on; then the body.
+        // lock), as the tests' screens need it (the bag and every equipment slot empty), the log taken from then on;
+        // then the body.
         private static void WithRole(Action<RoleInfo> body)
         {
             LobbyTests.StartInCity((server, lobby) =>
             {
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
-                role.Money = 1000;
                 role.Items.Clear();
                 for (int i = 0; i < RoleInfo.c_MaxEquipmentNum; ++i)
                 {

@@ -159,13 +159,14 @@ namespace MitaTec.Tests
             }
         }
 
-        // The start against a lobby stand-in of this client's version whose roles start at the level, into the city,
-        // then the check.
-        internal static void StartInCity(Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check, int level = 1)
+        // The start against a lobby stand-in of this client's version whose roles start at the level with the coins,
+        // into the city, then the check.
+        internal static void StartInCity(Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check, int level = 1, int money = 0)
         {
             RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
                 server.RoleLevel = level;
+                server.RoleMoney = money;
                 Assert.True(Frames(InCity, 20000));
                 check(server, lobby);
             });

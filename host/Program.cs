@@ -101,7 +101,7 @@ namespace MitaTec.Host
                 }));
                 return true;
             }
-            int dx, dy;
+            int dx = 0, dy = 0;
             bool drag = parts[1] == "drag" && parts.Length == 6 && int.TryParse(parts[3], out dx) && int.TryParse(parts[4], out dy);
             if ((drag || parts[1] == "press" && parts.Length == 4) && int.TryParse(parts[parts.Length - 1], out frames))
             {
@@ -111,8 +111,8 @@ namespace MitaTec.Host
                     held = Press(frame, GameObject.Find(parts[2]), parts[2], true);
                     if (drag && null != held)
                     {
-                        Console.WriteLine("MitaTec.Host: frame {0}: drag {1} by {2},{3}", frame, parts[2], parts[3], parts[4]);
-                        UICamera.Notify(held, "OnDrag", new Vector2(int.Parse(parts[3]), int.Parse(parts[4])));
+                        Console.WriteLine("MitaTec.Host: frame {0}: drag {1} by {2},{3}", frame, parts[2], dx, dy);
+                        UICamera.Notify(held, "OnDrag", new Vector2(dx, dy));
                     }
                 }));
                 script.Add(new KeyValuePair<int, Action<int>>(at + frames, frame => Press(frame, held, parts[2], false)));

@@ -80,13 +80,14 @@ namespace ResServer
             while (File.Exists(Path.Combine(folder, n + ext)))
                 ++n;
             string name = c_UploadFolder + "/" + n + ext;
-            using (FileStream file = File.Create(Path.Combine(folder, n + ext)))
+            string path = Path.Combine(folder, n + ext);
+            using (FileStream file = File.Create(path))
                 ctx.Request.InputStream.CopyTo(file);
             byte[] url = Encoding.UTF8.GetBytes(Url + "/" + name);
             ctx.Response.StatusCode = 201;
             ctx.Response.ContentLength64 = url.Length;
             ctx.Response.OutputStream.Write(url, 0, url.Length);
-            Console.WriteLine("201 POST /{0} stored as /{1} ({2} bytes)", rel, name, new FileInfo(Path.Combine(folder, n + ext)).Length);
+            Console.WriteLine("201 POST /{0} stored as /{1} ({2} bytes)", rel, name, new FileInfo(path).Length);
         }
     }
 }

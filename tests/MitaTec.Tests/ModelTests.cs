@@ -124,8 +124,8 @@ namespace MitaTec.Tests
             role.SetEquip(sword.ItemConfig.m_WearParts, sword);
             UserAttrCalculator.Calc(user);
 
-            Assert.Equal(1200, bareHp);
-            Assert.Equal(1350, user.GetActualProperty().HpMax);
+            Assert.Equal(1260, bareHp);
+            Assert.Equal(1410, user.GetActualProperty().HpMax);
             Assert.True(role.FightingScore > 0);
             Assert.Equal(FightScoreCalcUtility.Instance.CalcFightScore(role), role.FightingScore);
         }

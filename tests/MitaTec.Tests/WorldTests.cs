@@ -230,6 +230,19 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// From the start in the city, the role's fighting score counts its hero's growth per level
+        /// (Config/PlayerLevelupConfig.txt): the lobby stand-in's role scores more at level 30 than at level 1.
+        /// </summary>
+        [Fact]
+        public void TheRolesFightingScoreFromTheStartGrowsWithTheStandInsLevel()
+        {
+            int[] scores = new int[2];
+            LobbyTests.StartInCity((server, lobby) => scores[0] = LobbyClient.Instance.CurrentRole.FightingScore);
+            LobbyTests.StartInCity((server, lobby) => scores[1] = LobbyClient.Instance.CurrentRole.FightingScore, 30);
+            Assert.True(scores[1] > scores[0]);
+        }
+
+        /// <summary>
         /// Update makes at most one pass per 40 ms, and a pass runs at most 100 of the world's
         /// delayed actions: the rest wait for the next passes.
         /// </summary>

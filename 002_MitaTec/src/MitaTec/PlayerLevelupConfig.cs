@@ -5,11 +5,11 @@ using System.Runtime.InteropServices;
 namespace MitaTec
 {
     /// <summary>
-    /// 主角升级成长表的一行，按等级取。m_Add* 列读入后装进 m_AttrData。
+    /// 主角升级成长表的一行，按英雄 id 取，存每级的成长。m_Add* 列读入后装进 m_AttrData。
     /// </summary>
     public sealed class PlayerLevelupConfig : IData2
     {
-        /// <summary>等级</summary>
+        /// <summary>英雄(职业) id</summary>
         public int m_Id = 0;
         public int m_AddHpMax = 0;
         public int m_AddHpRecover = 0;

@@ -162,24 +162,15 @@ namespace MitaTec.Tests
         [Fact]
         public void MpvpsMatchButtonGivesTheStaminaTipAtZeroStamina()
         {
-            string tip = null;
-            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (msg, pos, offset) => tip = msg);
-            try
+            InCity((lobby, received) =>
             {
-                InCity((lobby, received) =>
-                {
-                    Assert.Equal(0, LobbyClient.Instance.CurrentRole.Vitality);
-                    UIManager.Instance.ShowWindowByName("Mpvp");
-                    MpvpEntrance mpvp = UIManager.Instance.GetWindowGoByName("Mpvp").GetComponent<MpvpEntrance>();
-                    SceneWindowTests.Click(mpvp.gameObject, "m_MatchButton");
-                    Assert.Equal(Dict.Get("StrDictionary_String_77"), tip);
-                    Assert.False(mpvp.m_MatchButton.GetComponent<UISprite>().IsGray());
-                });
-            }
-            finally
-            {
-                LogicForGfxThread.EventForGfx.Unsubscribe(sub);
-            }
+                Assert.Equal(0, LobbyClient.Instance.CurrentRole.Vitality);
+                UIManager.Instance.ShowWindowByName("Mpvp");
+                MpvpEntrance mpvp = UIManager.Instance.GetWindowGoByName("Mpvp").GetComponent<MpvpEntrance>();
+                SceneWindowTests.Click(mpvp.gameObject, "m_MatchButton");
+                Assert.Equal(Dict.Get("StrDictionary_String_77"), SceneWindowTests.ScreenTip());
+                Assert.False(mpvp.m_MatchButton.GetComponent<UISprite>().IsGray());
+            });
         }
 
         // From the start (a lobby stand-in whose roles start at the level) into the city, then the check, given the

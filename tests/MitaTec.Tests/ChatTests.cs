@@ -21,38 +21,28 @@ namespace MitaTec.Tests
         {
             LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
-                List<string> tips = new List<string>();
-                object tipReceipt = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (tip, pos, at) => tips.Add(tip));
-                try
+                Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
+                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("ChatMiniPanel"), 5000));
+                using (var other = RequestTests.OtherClient.Enter(server.Port, "other", "friend"))
                 {
-                    Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
-                    Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("ChatMiniPanel"), 5000));
-                    using (var other = RequestTests.OtherClient.Enter(server.Port, "other", "friend"))
-                    {
-                        UICamera.Notify(UIManager.Instance.GetWindowGoByName("ChatMiniPanel"), "OnClick", null);
-                        EngineLoop.RunFrame(0.02f);
-                        Assert.True(UIManager.Instance.IsWindowVisible("ChatMainPanel"));
-                        Transform panel = UIManager.Instance.GetWindowGoByName("ChatMainPanel").transform;
-                        UIInput input = panel.Find("panel/input").GetComponent<UIInput>();
+                    UICamera.Notify(UIManager.Instance.GetWindowGoByName("ChatMiniPanel"), "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                    Assert.True(UIManager.Instance.IsWindowVisible("ChatMainPanel"));
+                    Transform panel = UIManager.Instance.GetWindowGoByName("ChatMainPanel").transform;
+                    UIInput input = panel.Find("panel/input").GetComponent<UIInput>();
 
-                        input.value = "you idiot";
-                        tips.Clear();
-                        UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
-                        Assert.Equal(new string[] { ChatHelper.GetChatStatusTip(ChatStatus.CS_LevelLimit) }, tips);
+                    input.value = "you idiot";
+                    UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
+                    Assert.Equal(ChatHelper.GetChatStatusTip(ChatStatus.CS_LevelLimit), SceneWindowTests.ScreenTip());
 
-                        UICamera.Notify(panel.Find("tabs/private").gameObject, "OnClick", null);
-                        input.value = "/friend you idiot";
-                        UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
-                        Msg_LC_ChatResult line = null;
-                        Assert.True(LobbyTests.Frames(() => (line = other.Received<Msg_LC_ChatResult>(JsonMessageID.ChatResult)) != null, 5000));
-                        Assert.Equal("you *****", line.m_Content);
-                        Assert.Equal(LobbyClient.Instance.CurrentRole.Nickname, line.m_SenderNickName);
-                        Assert.Equal("/friend ", input.value);
-                    }
-                }
-                finally
-                {
-                    LogicForGfxThread.EventForGfx.Unsubscribe(tipReceipt);
+                    UICamera.Notify(panel.Find("tabs/private").gameObject, "OnClick", null);
+                    input.value = "/friend you idiot";
+                    UICamera.Notify(panel.Find("panel/send").gameObject, "OnClick", null);
+                    Msg_LC_ChatResult line = null;
+                    Assert.True(LobbyTests.Frames(() => (line = other.Received<Msg_LC_ChatResult>(JsonMessageID.ChatResult)) != null, 5000));
+                    Assert.Equal("you *****", line.m_Content);
+                    Assert.Equal(LobbyClient.Instance.CurrentRole.Nickname, line.m_SenderNickName);
+                    Assert.Equal("/friend ", input.value);
                 }
             });
         }

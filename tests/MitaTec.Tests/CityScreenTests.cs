@@ -194,6 +194,22 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// The screen tips (Data/Resources/UI/ScreenTip.prefab, loaded hidden with the city's windows): at the lobby
+        /// stand-in's level 1 the friend button is locked (LevelLock: 3), and its click shows the lock's text on the
+        /// tip window.
+        /// </summary>
+        [Fact]
+        public void ALockedCityButtonsClickShowsTheLocksTextOnTheTipWindow()
+        {
+            LobbyTests.StartInCity((server, lobby) =>
+            {
+                ClickInCity("Entrance-Friend");
+                Assert.True(UIManager.Instance.IsWindowVisible("ScreenTip"));
+                Assert.Equal(string.Format(Dict.Get("StrDictionary_String_387"), 3), SceneWindowTests.ScreenTip());
+            });
+        }
+
+        /// <summary>
         /// Another player's profile (Data/Resources/UI/PlayerInfoView.prefab): in the city, the lobby's player
         /// detail (SyncPlayerDetail) reaches the lobby client as a frame off the socket does; the profile window
         /// opens filled with the player's name, level, score, worn equipment and partner.

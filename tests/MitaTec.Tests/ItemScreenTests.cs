@@ -326,9 +326,7 @@ namespace MitaTec.Tests
             WithWeaponAndRubies(role =>
             {
                 var sent = new List<string>();
-                var tips = new List<string>();
                 object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong, int, int>("inlay_gem", "lobby", (guid, equip, socket) => sent.Add(guid + ":" + equip + ":" + socket));
-                object tipHandle = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (text, pos, offset) => tips.Add(text));
                 try
                 {
                     GameObject window = OpenFromCity("Entrance-gemstone", "Gems");
@@ -338,7 +336,7 @@ namespace MitaTec.Tests
                     UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
                     LogicForGfxThread.TickLogic();
                     Assert.Equal(new[] { "2:0:0" }, sent);
-                    Assert.Empty(tips);
+                    Assert.False(UIManager.Instance.IsWindowVisible("ScreenTip"));
 
                     // a fine ruby (group 1, as the ruby) in socket 1 of the weapon
                     role.Gems[0].InlayGem(1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 40002, ItemNum = 1 });
@@ -346,12 +344,11 @@ namespace MitaTec.Tests
                     UICamera.Notify(tip.transform.Find("Btn").gameObject, "OnClick", null);
                     LogicForGfxThread.TickLogic();
                     Assert.Single(sent);
-                    Assert.Equal(new[] { "Str_Id_3461" }, tips);
+                    Assert.Equal("Str_Id_3461", SceneWindowTests.ScreenTip());
                 }
                 finally
                 {
                     GfxForLogicThread.EventForLogic.Unsubscribe(handle);
-                    LogicForGfxThread.EventForGfx.Unsubscribe(tipHandle);
                 }
             });
         }

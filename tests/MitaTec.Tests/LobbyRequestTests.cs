@@ -52,8 +52,6 @@ namespace MitaTec.Tests
         [Fact]
         public void PartnerChallengeShowsTheRolesPartnersAndARefreshWithoutCoinsIsRefused()
         {
-            string tip = null;
-            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (msg, pos, offset) => tip = msg);
             LobbyTests.RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {
                 Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
@@ -70,14 +68,11 @@ namespace MitaTec.Tests
                     Assert.Equal(Dict.Get(PartnerConfigProvider.Instance.GetPartnerConfig(partner).Name), ui.transform.Find("m_Names2").GetComponent<UILabel>().text);
 
                     role.Money = int.Parse(ui.transform.Find("m_RefreshGold").GetComponent<UILabel>().text);
-                    tip = null;
                     SceneWindowTests.Click(ui, "Refresh");
-                    Assert.True(LobbyTests.Frames(() => tip != null, 5000));
-                    Assert.Equal(Dict.Get("StrDictionary_String_106"), tip);
+                    Assert.True(LobbyTests.Frames(() => SceneWindowTests.ScreenTip() == Dict.Get("StrDictionary_String_106"), 5000));
                 }
                 finally
                 {
-                    LogicForGfxThread.EventForGfx.Unsubscribe(sub);
                     UIManager.Instance.UnLoadAllWindow();
                 }
             });

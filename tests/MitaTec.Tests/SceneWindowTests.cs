@@ -178,6 +178,12 @@ namespace MitaTec.Tests
             EngineLoop.RunFrame(0.02f);
         }
 
+        // The text on the screen-tip window, which the scene's windows load hidden.
+        internal static string ScreenTip()
+        {
+            return UIManager.Instance.GetWindowGoByName("ScreenTip").GetComponent<UIScreenTipPanel>().m_ScreenTip.lblTip.text;
+        }
+
         // Enters the scene as the start does: the logic's change, then world passes (at most one per 40 ms)
         // with both sides ticked until the scene is entered and started (its after-load pass made the player).
         internal static bool EnterScene(WorldSystem world, int sceneId)

@@ -3,7 +3,8 @@ using MitaTec;
 
 /// <summary>
 /// The screen tips (window "ScreenTip"). Hears ge_screen_tip and ge_screen_tip_invoke, which show the same tip:
-/// its text at its position through the window's UIScreenTip, which keeps the last tip shown.
+/// its text at its position through the window's UIScreenTip, which keeps the last tip shown. A tip is not an opened
+/// window: it is shown without entering the windows' open order.
 /// </summary>
 public class UIScreenTipPanel : UIBase
 {
@@ -21,7 +22,7 @@ public class UIScreenTipPanel : UIBase
     private void ShowScreenTip(string tip, UIScreenTipPosEnum pos, Vector3 offset)
     {
         m_ScreenTip.ShowScreenTip(tip, pos, offset);
-        UIManager.Instance.ShowWindowByName("ScreenTip");
+        NGUITools.SetActive(gameObject, true);
         LogicForGfxThread.LogicLog("UIScreenTip: \"{0}\" at {1}", tip, pos);
     }
 }

@@ -10,12 +10,14 @@ namespace MitaTec.Host
 {
     // Plays Unity's part: sets the engine's paths, creates GfxGameRoot with the game's start component and runs frames
     // at 30 a second until the game quits or the frame count given on the command line runs out.
-    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES] ...
+    //   MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES[:TARGET]] ...
     // --fast runs the frames without waiting for real time. --at is the console user's input, before frame FRAME:
     // a click sent (UICamera.Notify "OnClick") to the active object of that name or path (as GameObject.Find takes
-    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), a key (a KeyCode name) held down for FRAMES frames, a touch held on
-    // such an object for FRAMES frames (UICamera.Notify "OnPress" true, then false), or a drag: the object pressed and
-    // dragged by DX,DY pixels ("OnPress", "OnDrag"), released FRAMES frames later.
+    // it, e.g. MainCityBtnsPanel/panel/Entrance-Bag), a key (a KeyCode name) held down for FRAMES frames, or NGUI's
+    // touch (UICamera.Press, Drag, Release): held on such an object for FRAMES frames ("OnPress" true, then false), or a
+    // drag: the object pressed, dragged by DX,DY pixels halfway through ("OnDragStart", "OnDrag") and released FRAMES
+    // frames later ("OnDragEnd", "OnPress" false) over the object TARGET, which the drop reaches ("OnDrop"; without
+    // TARGET nothing is under the finger).
     public static class Program
     {
         private const float c_FrameTime = 1f / 30f;
@@ -34,7 +36,7 @@ namespace MitaTec.Host
                     maxFrames = n;
                 else if (args[i] != "--at" || i + 1 >= args.Length || !AddScripted(args[++i], script))
                 {
-                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES]");
+                    Console.Error.WriteLine("usage: MitaTec.Host [frames] [--fast] [--at FRAME:click:OBJECT] [--at FRAME:key:KEYCODE:FRAMES] [--at FRAME:press:OBJECT:FRAMES] [--at FRAME:drag:OBJECT:DX:DY:FRAMES[:TARGET]]");
                     return 2;
                 }
             }
@@ -55,6 +57,8 @@ namespace MitaTec.Host
             root.AddComponent<PRIBEVIAConnector>();
             // The voice SDK's answers reach the chat voice on the same object.
             root.AddComponent<ChatVoice>();
+            // The NGUI root that a Unity scene holds: windows open under its camera (UICamera.mainCamera).
+            UnityEngine.Object.DontDestroyOnLoad(NGUITools.CreateUI(false));
 
             Stopwatch clock = Stopwatch.StartNew();
             int frame = 0;
@@ -81,7 +85,7 @@ namespace MitaTec.Host
             return 0;
         }
 
-        // One --at: FRAME:click:OBJECT, FRAME:key:KEYCODE:FRAMES, FRAME:press:OBJECT:FRAMES or FRAME:drag:OBJECT:DX:DY:FRAMES.
+        // One --at: FRAME:click:OBJECT, FRAME:key:KEYCODE:FRAMES, FRAME:press:OBJECT:FRAMES or FRAME:drag:OBJECT:DX:DY:FRAMES[:TARGET].
         private static bool AddScripted(string spec, List<KeyValuePair<int, Action<int>>> script)
         {
             string[] parts = spec.Split(':');
@@ -102,20 +106,35 @@ namespace MitaTec.Host
                 return true;
             }
             int dx = 0, dy = 0;
-            bool drag = parts[1] == "drag" && parts.Length == 6 && int.TryParse(parts[3], out dx) && int.TryParse(parts[4], out dy);
-            if ((drag || parts[1] == "press" && parts.Length == 4) && int.TryParse(parts[parts.Length - 1], out frames))
+            bool drag = parts[1] == "drag" && (parts.Length == 6 || parts.Length == 7) && int.TryParse(parts[3], out dx) && int.TryParse(parts[4], out dy);
+            if ((drag || parts[1] == "press" && parts.Length == 4) && int.TryParse(parts[drag ? 5 : 3], out frames))
             {
+                // a press comes up where it went down, a drag over its target
+                string target = drag && parts.Length == 7 ? parts[6] : null;
                 GameObject held = null;
                 script.Add(new KeyValuePair<int, Action<int>>(at, frame =>
                 {
-                    held = Press(frame, GameObject.Find(parts[2]), parts[2], true);
-                    if (drag && null != held)
+                    held = GameObject.Find(parts[2]);
+                    Console.WriteLine("MitaTec.Host: frame {0}: press {1}{2}", frame, parts[2], null == held ? ": no active object" : string.Empty);
+                    if (null != held)
+                        UICamera.Press(held);
+                }));
+                if (drag)
+                {
+                    script.Add(new KeyValuePair<int, Action<int>>(at + frames / 2, frame =>
                     {
                         Console.WriteLine("MitaTec.Host: frame {0}: drag {1} by {2},{3}", frame, parts[2], dx, dy);
-                        UICamera.Notify(held, "OnDrag", new Vector2(dx, dy));
-                    }
+                        if (null != held)
+                            UICamera.Drag(new Vector2(dx, dy));
+                    }));
+                }
+                script.Add(new KeyValuePair<int, Action<int>>(at + frames, frame =>
+                {
+                    GameObject over = !drag ? held : null != target ? GameObject.Find(target) : null;
+                    Console.WriteLine("MitaTec.Host: frame {0}: release {1}{2}{3}", frame, parts[2], null != target ? " on " + target : string.Empty, null == over && (!drag || null != target) ? ": no active object" : string.Empty);
+                    if (null != held)
+                        UICamera.Release(over);
                 }));
-                script.Add(new KeyValuePair<int, Action<int>>(at + frames, frame => Press(frame, held, parts[2], false)));
                 return true;
             }
             if (parts[1] != "key" || parts.Length != 4 || !Enum.TryParse(parts[2], true, out key) || !int.TryParse(parts[3], out frames))
@@ -131,15 +150,6 @@ namespace MitaTec.Host
                 Input.SimulateKeyUp(key);
             }));
             return true;
-        }
-
-        // A touch on the object goes down or up; the object.
-        private static GameObject Press(int frame, GameObject go, string name, bool down)
-        {
-            Console.WriteLine("MitaTec.Host: frame {0}: {1} {2}{3}", frame, down ? "press" : "release", name, null == go ? ": no active object" : string.Empty);
-            if (null != go)
-                UICamera.Notify(go, "OnPress", down);
-            return go;
         }
     }
 }

@@ -232,6 +232,55 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// From the start at level 30: a collection card of the talent-card window dragged through the NGUI stand-in's
+        /// touch (as the host's drag) and dropped on nothing sends no equip_talent; dropped on the empty slot Card0 it
+        /// goes out, and the lobby stand-in's EquipTalent answer puts the card in the role's slot 0.
+        /// </summary>
+        [Fact]
+        public void ACollectionCardDraggedOntoAnEmptySlotIsEquipped()
+        {
+            LobbyTests.StartInCity((server, lobby) =>
+            {
+                var sent = new List<ulong>();
+                object handle = GfxForLogicThread.EventForLogic.Subscribe<ulong>("equip_talent", "lobby", guid => sent.Add(guid));
+                try
+                {
+                    GameObject window = OpenFromCity("Entrance-TalentCard", "TalentCard");
+                    GameObject cell = window.GetComponentInChildren<TalentCombinItem>().gameObject;
+                    TalentCard card = cell.GetComponent<TalentCombinItem>().m_cardCombin.m_card;
+                    DragAndDrop(cell, null);
+                    Assert.Empty(sent);
+
+                    DragAndDrop(cell, window.transform.Find("Cards/Card0").gameObject);
+                    Assert.Equal(new[] { card.Item.ItemGuid }, sent);
+                    TalentManager talents = LobbyClient.Instance.CurrentRole.TalentManager;
+                    Assert.True(LobbyTests.Frames(() => talents.GetEquipedTalent(EquipSlot.SLOT_WEAPON) != null, 5000));
+                    Assert.Equal(card.Item.ItemId, talents.GetEquipedTalent(EquipSlot.SLOT_WEAPON).Item.ItemId);
+                }
+                finally
+                {
+                    GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            }, 30);
+        }
+
+        // The NGUI stand-in's touch as the host's drag sends it: down on the object, moved once the press is held
+        // (a drag-and-drop item waits 0.1 s), up over the target (null: nothing); then the logic's tick.
+        private static void DragAndDrop(GameObject go, GameObject target)
+        {
+            UICamera.Press(go);
+            for (int i = 0; i < 4; ++i)
+            {
+                EngineLoop.RunFrame(0.033f);
+            }
+            UICamera.Drag(new Vector2(40, -60));
+            EngineLoop.RunFrame(0.033f);
+            UICamera.Release(target);
+            LogicForGfxThread.TickLogic();
+        }
+
+        /// <summary>
         /// The friend window (the city's Entrance-Friend button) shows its friend tab; the blacklist and
         /// invitation tabs switch their panels and highlights, and the invitation panel lists the inviter rewards
         /// of InviteRewardConfigClient (reward type 2) as UI/Friend/AwardItem cells.

@@ -118,7 +118,8 @@ namespace MitaTec.Tests
             });
         }
 
-        // Runs the start on GfxGameRoot against a lobby stand-in that accepts the given client version, then the check.
+        // Runs the start on GfxGameRoot (beside NGUI's UI root, as the host) against a lobby stand-in that accepts the given
+        // client version, then the check.
         // serverList: the server list's text, {0} standing for the stand-in's port.
         internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n> check, string serverList = "[Server]\nId=7\nUrl=ws://127.0.0.1:{0}/\n")
         {
@@ -137,6 +138,7 @@ namespace MitaTec.Tests
                 GameObject root = new GameObject("GfxGameRoot");
                 root.AddComponent<GameLogic>();
                 root.AddComponent<PRIBEVIAConnector>();
+                UnityEngine.Object.DontDestroyOnLoad(NGUITools.CreateUI(false));
                 check(server, lobby);
             }
             finally

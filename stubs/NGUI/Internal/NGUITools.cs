@@ -54,6 +54,19 @@ public static class NGUITools
         return go;
     }
 
+    // A UI root as NGUI makes one: "UI Root" (UIRoot, the panel returned) and under it "Camera", the camera that
+    // UICamera makes the event camera (UICamera.mainCamera).
+    public static UIPanel CreateUI(bool advanced3D)
+    {
+        GameObject root = new GameObject(advanced3D ? "UI Root (3D)" : "UI Root");
+        root.AddComponent<UIRoot>();
+        GameObject cam = AddChild(root);
+        cam.name = "Camera";
+        cam.AddComponent<Camera>().orthographic = !advanced3D;
+        cam.AddComponent<UICamera>();
+        return root.AddComponent<UIPanel>();
+    }
+
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
         return AddChild(parent, (Object)prefab);

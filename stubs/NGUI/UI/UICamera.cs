@@ -1,6 +1,8 @@
 // Stand-in for the NGUI plug-in (UICamera): the UI event camera. No input device is read: a touch or
 // click is sent to an object by Notify(go, "OnClick", null), which calls the object's OnClick methods
-// (UIEventListener, UIButton, UIToggle, a screen's own) by Unity's SendMessage, as NGUI does.
+// (UIEventListener, UIButton, UIToggle, a screen's own) by Unity's SendMessage, as NGUI does. A touch (the
+// host's press and drag) goes down, moves and comes up through Press, Drag and Release, which keep currentTouch
+// and send its events as NGUI's UICamera does.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -101,6 +103,40 @@ public class UICamera : MonoBehaviour
         {
             mNotifying = false;
         }
+    }
+
+    // The touch goes down on the object: it is under the finger, pressed and dragged.
+    public static void Press(GameObject go)
+    {
+        currentTouchID = 0;
+        currentTouch = new MouseOrTouch();
+        hoveredObject = currentTouch.current = currentTouch.pressed = currentTouch.dragged = go;
+        Notify(go, "OnPress", true);
+    }
+
+    // The touch moves by the delta in pixels: the drag starts on its first move, then goes to the touch's dragged object.
+    public static void Drag(Vector2 delta)
+    {
+        currentTouch.delta = delta;
+        currentTouch.pos += delta;
+        currentTouch.totalDelta += delta;
+        if (!currentTouch.dragStarted)
+        {
+            currentTouch.dragStarted = true;
+            Notify(currentTouch.dragged, "OnDragStart", null);
+        }
+        Notify(currentTouch.dragged, "OnDrag", delta);
+    }
+
+    // The touch comes up over the object under the finger (null: nothing is), which a drag is dropped on.
+    public static void Release(GameObject go)
+    {
+        hoveredObject = currentTouch.current = go;
+        if (currentTouch.dragStarted) Notify(currentTouch.dragged, "OnDragEnd", null);
+        Notify(currentTouch.pressed, "OnPress", false);
+        if (currentTouch.dragStarted) Notify(go, "OnDrop", currentTouch.dragged);
+        currentTouch = null;
+        currentTouchID = -100;
     }
 
     void Awake()

@@ -47,37 +47,28 @@ namespace MitaTec.Tests
         [Fact]
         public void ACityButtonOpensItsWindowAndALockedOneShowsItsTip()
         {
-            string tip = null;
-            object sub = LogicForGfxThread.EventForGfx.Subscribe<string, UIScreenTipPosEnum, Vector3>("ge_screen_tip", "ui", (msg, pos, offset) => tip = msg);
-            try
+            WithWorld(new RoleInfo(), world =>
             {
-                WithWorld(new RoleInfo(), world =>
-                {
-                    Assert.True(EnterScene(world, 1));
-                    Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
+                Assert.True(EnterScene(world, 1));
+                Transform panel = UIManager.Instance.GetWindowGoByName("MainCityBtnsPanel").transform.Find("panel");
 
-                    UICamera.Notify(panel.Find("Entrance-Recharge").gameObject, "OnClick", null);
-                    Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
-                    Assert.NotNull(UIManager.Instance.GetWindowGoByName("Recharge").GetComponent<Recharge>());
+                UICamera.Notify(panel.Find("Entrance-Recharge").gameObject, "OnClick", null);
+                Assert.True(UIManager.Instance.IsWindowVisible("Recharge"));
+                Assert.NotNull(UIManager.Instance.GetWindowGoByName("Recharge").GetComponent<Recharge>());
 
-                    Assert.True(panel.Find("Entrance-Partner/lock").gameObject.activeSelf);
-                    UICamera.Notify(panel.Find("Entrance-Partner").gameObject, "OnClick", null);
-                    Assert.Equal(string.Format(Dict.Get("StrDictionary_String_387"), 5), tip);
-                    Assert.Null(UIManager.Instance.GetWindowGoByName("Partner"));
+                Assert.True(panel.Find("Entrance-Partner/lock").gameObject.activeSelf);
+                UICamera.Notify(panel.Find("Entrance-Partner").gameObject, "OnClick", null);
+                Assert.Equal(string.Format(Dict.Get("StrDictionary_String_387"), 5), ScreenTip());
+                Assert.Null(UIManager.Instance.GetWindowGoByName("Partner"));
 
-                    UICamera.Notify(panel.Find("Entrance-Mail").gameObject, "OnClick", null);
-                    Assert.Null(UIManager.Instance.GetWindowGoByName("Mail"));
+                UICamera.Notify(panel.Find("Entrance-Mail").gameObject, "OnClick", null);
+                Assert.Null(UIManager.Instance.GetWindowGoByName("Mail"));
 
-                    Assert.False(UIManager.Instance.IsWindowVisible("Store"));
-                    Assert.NotNull(UIManager.Instance.GetWindowGoByName("Store"));
-                    UICamera.Notify(panel.Find("Entrance-Shop").gameObject, "OnClick", null);
-                    Assert.True(UIManager.Instance.IsWindowVisible("Store"));
-                });
-            }
-            finally
-            {
-                LogicForGfxThread.EventForGfx.Unsubscribe(sub);
-            }
+                Assert.False(UIManager.Instance.IsWindowVisible("Store"));
+                Assert.NotNull(UIManager.Instance.GetWindowGoByName("Store"));
+                UICamera.Notify(panel.Find("Entrance-Shop").gameObject, "OnClick", null);
+                Assert.True(UIManager.Instance.IsWindowVisible("Store"));
+            });
         }
 
         /// <summary>

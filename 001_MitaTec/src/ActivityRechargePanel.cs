@@ -46,8 +46,8 @@ public class ActivityRechargePanel : UIBase
 
             role = LobbyClient.Instance.CurrentRole;
             List<PaymentRebateConfig> rebateDats = role.PaymentRebate.GetNeedAnnouncedData();
-            // Starts at -1 so the first new group makes it 0; it always points at the last list
-            // added, so entries join that list, not the one for their Group.
+            // Starts at -1 so the first new group makes it 0; it is then set to the list of the
+            // entry's Group, so entries join the list for their Group.
             int index = -1;
             for (int i = 0; i < rebateDats.Count; i++)
             {
@@ -57,9 +57,9 @@ public class ActivityRechargePanel : UIBase
                     activityDataList.Add(new List<PaymentRebateConfig>());
                     index++;
                 }
+                index = groupList.IndexOf(rebateDats[i].Group);
 
-                // Entries of one Group only land together if they are adjacent in the source list;
-                // a Group seen again after another group is appended to the latest list instead.
+                // Entries of one Group land together even if they are not adjacent in the source list.
                 if (activityDataList.Count > index && index >= 0)
                     activityDataList[index].Add(rebateDats[i]);
             }
@@ -80,6 +80,7 @@ public class ActivityRechargePanel : UIBase
                     activityDailyList.Add(new List<EverydayFirstPayConfig>());
                     index++;
                 }
+                index = groupListDaily.IndexOf(everydayFirstPay[i].Group);
                 if (activityDailyList.Count > index && index >= 0)
                     activityDailyList[index].Add(everydayFirstPay[i]);
             }

@@ -214,7 +214,7 @@ public class ChaosLoading : UIBase
         #region SetrState
         
         //玩家信息
-        HeroId = lootTarget.HeroId;
+        HeroId = lootTarget.HeroId % 100;
         lvl = lootTarget.Level;
         name = lootTarget.Nickname;
 

@@ -169,7 +169,7 @@ public class ChaosTitle : UIBase
     /// <summary>
     /// 属性更新
     /// </summary>
-    public void UpdateProperty(float money, float gold, int curStamina, int maxStamina, int curVitality, int maxVitality)
+    public void UpdateProperty(int money, int gold, int curStamina, int maxStamina, int curVitality, int maxVitality)
     {
         try
         {

@@ -437,7 +437,7 @@ public class ChatVoice : MonoBehaviour
                     {
                         ChatHelper.ShowChatStatusTip(ChatStatus.CHAT_VOICE_NODOWN);
                         // 刷新状态
-                        LogicForGfxThread.EventForGfx.Publish("ge_chat_sync_voice_status", "chat", download_full_file_path, VoiceStatus.FAILED);
+                        LogicForGfxThread.EventForGfx.Publish("ge_chat_sync_voice_status", "chat", m_CurCreateVoiceInfo != null ? m_CurCreateVoiceInfo.m_VoiceServerUrl : download_full_file_path, VoiceStatus.FAILED);
                         // 清理缓存
                         m_CurCreateVoiceInfo = null;
                         return;

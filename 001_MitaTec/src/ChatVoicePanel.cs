@@ -81,6 +81,7 @@ public class ChatVoicePanel : UIBase
         if (distance.magnitude >= 0.2f
             && ChatVoice.CurRecordVoiceInfo != null)
         {
+            ChatVoice.AxVoice_CompleteRecord(ChatVoice.CurRecordVoiceInfo.m_VoiceId);
             ChatVoice.CurRecordVoiceInfo.Reset();
             ChatVoice.CurRecordVoiceInfo = null;
 

@@ -69,7 +69,7 @@ public class GemsEquipMgr : UIBase
         //更新装备槽
         for (int pos = 0; pos < role.Equips.Length; pos++)
         {
-            if (m_eqiupSlots[pos] == null)
+            if (pos >= m_eqiupSlots.Length || m_eqiupSlots[pos] == null)
             { continue; }
             if (pos < m_eqiupSlots.Length)
             {

@@ -14,6 +14,7 @@ public class GemsOperationItems : UIBase
     /// holding a reference to this panel. It keeps its value when the panel is reopened.
     /// </summary>
     public static GemsOperationPos m_curGemsOperationPos;
+    private bool m_subscribed = false;
     protected override void AwakeImpl()
     {
         try
@@ -41,6 +42,7 @@ public class GemsOperationItems : UIBase
 
     private void AddSubscribe()
     {
+        m_subscribed = true;
         object temp = LogicForGfxThread.EventForGfx.Subscribe("ge_ui_unsubscribe",
                   "ui", UnSubscribe);
         if (null != temp)
@@ -67,6 +69,10 @@ public class GemsOperationItems : UIBase
     {
         try
         {
+            if (!m_subscribed)
+            {
+                this.AddSubscribe();
+            }
             
         }
         catch (System.Exception e)
@@ -80,6 +86,7 @@ public class GemsOperationItems : UIBase
         try
         {
            UnSubscribe();
+           m_subscribed = false;
         }
         catch (System.Exception e)
         {          

@@ -18,6 +18,7 @@ public class GemsPanel : UIBase
     private int numPerLine = 6;
     private List<ItemDataInfo> m_gemsList = new List<ItemDataInfo>();
     private const int m_combinNums = 3;
+    private bool m_needResubscribe = false;
     protected override void AwakeImpl()
     {    
         try
@@ -85,6 +86,11 @@ public class GemsPanel : UIBase
     {
         try
         {
+            if (m_needResubscribe)
+            {
+                m_needResubscribe = false;
+                AddSubscribe();
+            }
             // The grid is rebuilt first, then the equipment selector, then the socket row. The
             // socket row reads GemsEquipMgr.m_curSelectEquipPos.
             InitView();
@@ -102,6 +108,7 @@ public class GemsPanel : UIBase
         try
         {
            UnSubscribe();
+           m_needResubscribe = true;
         }
         catch (System.Exception e)
         {          

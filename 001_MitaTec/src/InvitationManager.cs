@@ -40,8 +40,8 @@ public class InvitationManager : UIBase
     private const int c_InviterIconId = 1;
 
     /// <summary>
-    /// List item objects are only deactivated by ClearItem, never removed, so each rebuild adds new
-    /// children and this list keeps growing.
+    /// List item objects are destroyed and removed by ClearItem before each rebuild adds new
+    /// children.
     /// </summary>
     private List<GameObject> m_RankObjList = new List<GameObject>();//Item 对象列表
     /// <summary>
@@ -103,8 +103,11 @@ public class InvitationManager : UIBase
             m_EventList.Add(_event);
         }
 
-        // This handle is not added to m_EventList.
         _event = LogicForGfxThread.EventForGfx.Subscribe("ge_invite_update", "ui", HandlerInviteUpdate);
+        if (null != _event)
+        {
+            m_EventList.Add(_event);
+        }
     }
 
     /// <summary>
@@ -578,7 +581,7 @@ public class InvitationManager : UIBase
     /// </summary>
     public void ClearItem()
     {
-        // Items are hidden, not destroyed, so objects stay in the grid under the new ones.
+        // Items are hidden and destroyed, and the list is emptied before new ones are added.
         if (null != m_RankObjList)
         {
             for (int i = 0; i < m_RankObjList.Count; ++i)
@@ -590,7 +593,9 @@ public class InvitationManager : UIBase
                     itemCode.Clear();
                 }
                 NGUITools.SetActive(TheOne, false);
+                NGUITools.Destroy(TheOne);
             }
+            m_RankObjList.Clear();
         }
     }
 

@@ -44,6 +44,8 @@ namespace MitaTec
                         sLog = sLog + exception.Message;
                     }
                     DebugHelper.Assert(false, sLog);
+                    info.IsError = true;
+                    info.Completed(true);
                     www.Dispose();
                 }
             }

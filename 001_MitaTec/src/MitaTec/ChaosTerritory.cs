@@ -347,7 +347,9 @@ namespace MitaTec
         /// </summary>
         void ShowOpenUI(LootStateInfo info)
         {
-            lblSurplusTime.text = GenerateSurplusTime(info.SessionEndTime);
+            string surplus = GenerateSurplusTime(info.SessionEndTime);
+            if (!info.IsOpen) return;
+            lblSurplusTime.text = surplus;
             NGUITools.SetActive(goLSurplusTime, true);
 
             LootDomainConfig domain = LootDomainConfigProvider.Instance.GetLootDomainConfig(info.DomainType);

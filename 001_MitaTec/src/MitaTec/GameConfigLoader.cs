@@ -52,7 +52,7 @@ namespace MitaTec
 
                 byte[] buffer;
                 Exception exception;
-                // On success the bytes are decoded to text, and only then is info marked
+                // On success the bytes are decoded to text before info is marked
                 // completed.
                 if (ResSyncLoader.CheckError(www, out buffer, out exception))
                 {
@@ -70,6 +70,8 @@ namespace MitaTec
                         sLog = sLog + exception.Message;
                     }
                     DebugHelper.Assert(false, sLog);
+                    info.IsError = true;
+                    info.Completed(true);
                     www.Dispose();
                 }
             }

@@ -76,6 +76,10 @@ namespace MitaTec
 						while (asyncList.Count < ResUpdateConfig.s_AsyncCoroutineMax && index < toUpgradeRes.Count)
 						{
 							string abName = toUpgradeRes[index++];
+							if (ResVersionProvider.Instance.GetDataByAssetBundleName(abName) == null)
+							{
+								continue;
+							}
 							ResAsyncInfo loadAssetInfo = DownLoadResByName(abName);
 							loadAssetInfo.Target = abName;
 							asyncList.Add(loadAssetInfo);
@@ -255,6 +259,14 @@ namespace MitaTec
 				{
 					info.Progress = request.progress;
 					yield return 1;
+				}
+
+				if (request.error != null)
+				{
+					string errorInfo = string.Format("下载资源：{0}，失败!原因: {1}", tmpPath, request.error);
+					info.IsError = true;
+					info.Tip = errorInfo;
+					yield break;
 				}
 
 				byte[] bytes = request.bytes;

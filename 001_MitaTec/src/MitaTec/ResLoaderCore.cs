@@ -62,7 +62,7 @@ namespace MitaTec
             sb.Append("file://");
             sb.Append(Application.dataPath);
             sb.Append("/Raw/");
-#elif UNITY_ANDROID
+#elif UNITY_ANDROID && !UNITY_EDITOR
 			sb.Append("jar:file://");
 			sb.Append(Application.dataPath);
 			sb.Append("!/assets/");

@@ -55,6 +55,13 @@ namespace MitaTec
 				// Yielding the WWW resumes once the request has finished.
 				yield return www;
 
+				if (www.error != null)
+				{
+					ResLoadHelper.ErrLog(string.Format("LoadInnerResVersionAsync加载资源：{0}, 版本信息失败!原因: {1}", url, www.error));
+					info.IsError = true;
+					yield break;
+				}
+
 				byte[] data = www.bytes;
 				www.Dispose();
 
@@ -68,6 +75,7 @@ namespace MitaTec
                     //读取表格版本信息
                     ResVersionProvider.Instance.AddSheetVersionData(stream, ResVersionMgr.VERSION_TYPE_INNER);
                 }
+				info.IsDone = true;
 			}
 			finally
 			{
@@ -191,6 +199,14 @@ namespace MitaTec
 				{
 					info.Progress = request.progress;
 					yield return 1;
+				}
+
+				if (request.error != null)
+				{
+					string errorInfo = string.Format("加载资源：{0}，失败!原因: {1}", url, request.error);
+					info.IsError = true;
+					info.Tip = errorInfo;
+					yield break;
 				}
 
 				byte[] bytes = request.bytes;

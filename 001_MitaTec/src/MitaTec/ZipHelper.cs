@@ -428,7 +428,7 @@ namespace MitaTec
                         Directory.CreateDirectory(dirName);
                     }
 
-                    if (!string.IsNullOrEmpty(tempDocFile))
+                    if (!string.IsNullOrEmpty(tempDocFile) && !theEntry.IsDirectory)
                     {
                         streamWriter = File.Create(tempDocFile);
                         if (streamWriter == null)
@@ -436,16 +436,16 @@ namespace MitaTec
                             throw new Exception("streamWriter null");
                         }
 
-                        // The buffer is sized from the entry's declared Size and filled by a
-                        // single Read.
-                        byte[] data = new byte[theEntry.Size];
+                        // Entry data is copied in 2048-byte chunks until Read returns 0 at the
+                        // end of the entry.
+                        byte[] data = new byte[2048];
 
-                        int size = zis.Read(data, 0, data.Length);
-                        if (size > 0)
+                        int size = 0;
+                        while ((size = zis.Read(data, 0, data.Length)) > 0)
                         {
                             streamWriter.Write(data, 0, size);
-                            streamWriter.Flush();
                         }
+                        streamWriter.Flush();
 
                         streamWriter.Close();
                         streamWriter = null;

@@ -77,13 +77,13 @@ public class NewUIBagScrollView<T>:NewUIScollView
                 gemsList.Sort(SortFuc1);
                 break;
             case 2:
-                gemsList.Sort(SortFuc0);
+                gemsList.Sort(SortFuc2);
                 break;
             case 3:
-                gemsList.Sort(SortFuc1);
+                gemsList.Sort(SortFuc3);
                 break;
             case 4:
-                gemsList.Sort(SortFuc0);
+                gemsList.Sort(SortFuc4);
                 break;
         }
         

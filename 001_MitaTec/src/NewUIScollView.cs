@@ -418,7 +418,7 @@ public class NewUIScollView : UIBase
     /// </summary>
     public void RefreshView()
     {
-        if (m_itemList.Count == 0 || m_itemDataList.Count <= containNums || m_itemList.Count <= containNums)
+        if (m_itemList.Count == 0 || m_itemDataList.Count <= containNums || m_IdxGcList < containNums)
         {
             InitItemList();
             return;

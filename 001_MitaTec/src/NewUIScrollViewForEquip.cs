@@ -332,12 +332,12 @@ public class NewUIScrollViewForEquip : UIBase
 	}
 	
 	/// <summary>
-	/// The base comparer returns -1 for every pair. Derived classes can override it to set the
+	/// The base comparer returns 0 for every pair. Derived classes can override it to set the
 	/// order.
 	/// </summary>
 	public virtual int CompareCard(object data1, object data2)
 	{
-		int result = -1;
+		int result = 0;
 		return result;
 	}
 	

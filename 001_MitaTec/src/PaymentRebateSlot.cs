@@ -57,7 +57,7 @@ public class PaymentRebateSlot : NewViewSlot
         {
             if (itemIndex>= items.Length)
             {
-                return;
+                break;
             }
 
             ItemConfig itemCfg = ItemConfigProvider.Instance.GetItemConfig(config.ItemIdList[i]);

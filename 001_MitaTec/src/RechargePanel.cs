@@ -272,10 +272,10 @@ public class RechargePanel : UIBase
 
             // 只用把当前的vip经验值，和下一级的 m_DiamondsRequired相减，就能算出来还需要多少。
             int unLockDiamonds = 0;
-            // The unlock target is the current level's m_DiamondsRequired. Example: with 300
+            // The unlock target is the next level's m_DiamondsRequired. Example: with 300
             // required and 120 bought, the label shows 180 still needed and the slider sits at
             // 0.4.
-            unLockDiamonds += VipConfigProvider.Instance.GetVipConfig(role.Vip).m_DiamondsRequired;
+            unLockDiamonds += VipConfigProvider.Instance.GetVipConfig(nextId).m_DiamondsRequired;
             if (needDiamond != null && ulVipExp != null && slider != null)
             {
                 needDiamond.text = (unLockDiamonds - role.PaymentRebate.PurchasedDiamonds).ToString();

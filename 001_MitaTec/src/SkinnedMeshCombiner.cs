@@ -62,7 +62,7 @@ public class SkinnedMeshCombiner : MonoBehaviour
             combineInstance = new CombineInstance();
             combineInstance.mesh = smr.sharedMesh;
             vertexCounts[i] = combineInstance.mesh.vertexCount;
-            combineInstance.transform = smr.transform.localToWorldMatrix;
+            combineInstance.transform = transform.worldToLocalMatrix * smr.transform.localToWorldMatrix;
             combineInstances.Add(combineInstance);
 
             // Destroy is deferred to the end of the frame, so sharedMesh stays readable for
@@ -75,13 +75,13 @@ public class SkinnedMeshCombiner : MonoBehaviour
         {
             // One bind pose per combined bone, in the same order as combineBones, because the
             // shifted weights index into both lists.
-            bindPoses.Add(combineBones[i].worldToLocalMatrix * transform.worldToLocalMatrix);
+            bindPoses.Add(combineBones[i].worldToLocalMatrix * transform.localToWorldMatrix);
         }
 
         SkinnedMeshRenderer skinnedMeshRenderer = this.gameObject.AddComponent<SkinnedMeshRenderer>();
         skinnedMeshRenderer.sharedMesh = new Mesh();
         // With both flags true, all submeshes merge into one and vertices are baked with each
-        // renderer's localToWorldMatrix.
+        // renderer's localToWorldMatrix, taken into this object's space to match the bind poses.
         skinnedMeshRenderer.sharedMesh.CombineMeshes(combineInstances.ToArray(), true, true);
 
         // Needs at least one child renderer with a main texture, or this index throws. Only the

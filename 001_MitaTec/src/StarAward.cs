@@ -231,7 +231,7 @@ public class StarAward : UIBase
         // Fills up to the first unreached threshold, scaled by that box's slot. With thresholds
         // 6/12/18/24 and 9 stars: rightBox 2, leftStar 12, index 4, so the value is 9/12 × 2/4 =
         // 0.375.
-        float num = (float)m_curStars / leftStar * (rightBox / index);
+        float num = (rightBox == -1 || index == 0) ? 1f : (float)m_curStars / leftStar * (rightBox / index);
         bar.value = num;
     }
 }

@@ -61,7 +61,7 @@ public class SuperCompoundPreViewCell : UIBase
         XSoulLevelConfig xlc = XSoulLevelConfigProvider.Instance.GetXSoulLevelConfig(m_ic.m_ItemId);
         RoleInfo info = LobbyClient.Instance.CurrentRole;
         int lvExp = 0;
-        int lv = 0;
+        int lv = xlc.m_MaxLevel;
         int exp = 0;
         List<UInt64> guidList = new List<UInt64>();
         ItemDataInfo[] ids = SuperCompoundLeftArea.m_items;
@@ -74,7 +74,7 @@ public class SuperCompoundPreViewCell : UIBase
         }
 
         // Levels missing from m_LevelExperience add nothing. If exp reaches every threshold up to
-        // m_MaxLevel, the loop ends without a break and lv stays 0.
+        // m_MaxLevel, the loop ends without a break and lv stays m_MaxLevel.
         for (int i = 2; i <= xlc.m_MaxLevel; i++)
         {
             int tempExp = 0;

@@ -364,8 +364,12 @@ public class TrialIntro : UIBase
 
         UpdateTimes();
 
-        // The handler is added on every SetIntroType call and removed only once in OnDestroyImpl.
-        // Repeated calls stack handlers.
+        // The handler is removed and added again on each SetIntroType call, so at most one is
+        // attached, and only for modes with the extra box.
+        if (ExtraDiamondBox != null)
+        {
+            UIEventListener.Get(ExtraDiamondBox).onClick -= extraDiamondBoxClick;
+        }
         if (sceneEnum == MatchSceneEnum.MatchJS1Boss || sceneEnum == MatchSceneEnum.MatchDF || sceneEnum == MatchSceneEnum.MatchMOBA)
         {
             if (ExtraDiamondBox != null)
@@ -613,8 +617,8 @@ public class TrialIntro : UIBase
                 lbl.text = "Lv." + needLv3;
             }
 
-            // Hard and Much unlock at or above their lock levels. Locked buttons keep whatever
-            // collider and button state the prefab gives them.
+            // Hard and Much unlock at or above their lock levels. Locked buttons get their
+            // collider and button disabled and their lock overlay shown.
             if (role.Level >= needLv2)
             {
                 hasUnlockHard2 = true;
@@ -629,6 +633,22 @@ public class TrialIntro : UIBase
                 if (transLock != null)
                 {
                     NGUITools.SetActive(transLock.gameObject, false);
+                }
+            }
+            else
+            {
+                hasUnlockHard2 = false;
+
+                BoxCollider box = transBtnHard2.GetComponent<BoxCollider>();
+                box.enabled = false;
+
+                UIButton btn = transBtnHard2.GetComponent<UIButton>();
+                btn.enabled = false;
+
+                Transform transLock = transBtnHard2.Find("lock");
+                if (transLock != null)
+                {
+                    NGUITools.SetActive(transLock.gameObject, true);
                 }
             }
 
@@ -646,6 +666,22 @@ public class TrialIntro : UIBase
                 if (transLock != null)
                 {
                     NGUITools.SetActive(transLock.gameObject, false);
+                }
+            }
+            else
+            {
+                hasUnlockHard3 = false;
+
+                BoxCollider box = transBtnHard3.GetComponent<BoxCollider>();
+                box.enabled = false;
+
+                UIButton btn = transBtnHard3.GetComponent<UIButton>();
+                btn.enabled = false;
+
+                Transform transLock = transBtnHard3.Find("lock");
+                if (transLock != null)
+                {
+                    NGUITools.SetActive(transLock.gameObject, true);
                 }
             }
         }

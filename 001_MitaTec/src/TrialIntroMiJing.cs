@@ -107,9 +107,8 @@ public class TrialIntroMiJing : UIBase
                         }
                     }
                 }
-                // Opening the screen always selects tier 0, and Click is not reset here. The
-                // highlight shows tier 0 while Click can still hold an earlier choice until a tier
-                // is clicked.
+                // Opening the screen always selects tier 0, and Click is reset to match it.
+                Click = 0;
                 Transform chose = this.transform.Find("hard0/chose");
                 if (null != chose) {
                     NGUITools.SetActive(chose.gameObject, true);

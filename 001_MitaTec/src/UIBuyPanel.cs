@@ -245,8 +245,7 @@ public class UIBuyPanel : UIBase
                 {
                     go.name = i.ToString();
                     UIBuyGoodsItem scp = go.GetComponent<UIBuyGoodsItem>();
-                    // Entries without item data are skipped, so the row keeps its previous
-                    // contents and stays visible.
+                    // Entries without item data are skipped; their rows are hidden below.
                     if (scp != null && list[i].ItemInfo != null)
                     {
                         scp.Init(list[i],false,true);
@@ -259,7 +258,7 @@ public class UIBuyPanel : UIBase
             {
                 if (i < goGoodsList.Count)
                 {
-                    NGUITools.SetActive(goGoodsList[i], i < list.Count);
+                    NGUITools.SetActive(goGoodsList[i], i < list.Count && list[i].ItemInfo != null);
                 }
             }
             tableGoods.repositionNow = true;

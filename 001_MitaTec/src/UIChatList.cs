@@ -205,6 +205,7 @@ public class UIChatList : UIBase
         }
         p.text = text;
         m_ParagraphList.Add(p);
+        if (updateVisible) Rebuild();
 	}
 
 	/// <summary>
@@ -293,7 +294,7 @@ public class UIChatList : UIBase
         {
 			Paragraph para = m_ParagraphList.buffer[i];
 
-			// Paragraphs added after the last Rebuild can still hold old or null lines until the
+			// Paragraphs added with updateVisible false can still hold old or null lines until the
 			// next rebuild.
 			for (int b = 0, bmax = para.lines.Length; maxLines > 0 && b < bmax; ++b)
             {

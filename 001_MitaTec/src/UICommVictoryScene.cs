@@ -291,7 +291,7 @@ public class UICommVictoryScene : UIBase
         {
             if (hasTurnCard)
             {
-                UIManager.Instance.HideWindowByName("VictoryPanel");
+                UIManager.Instance.HideWindowByName("CommVictoryScene");
 
                 UIManager.Instance.ShowWindowByName("CombatWin");
 

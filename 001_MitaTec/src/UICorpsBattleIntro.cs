@@ -41,8 +41,8 @@ public class UICorpsBattleIntro : UIBase
             AddRewardItem(m_RewardItemGrid, text, killRe.m_Diamond, killRe.m_ItemNum, killRe.m_Gold);
         }
 
-        // Only the kill grid is repositioned here; the extra grid's layout is left as NGUI places
-        // it.
+        // Both grids are repositioned here once their rows have been added.
+        m_RewardItemExtraGrid.Reposition();
         m_RewardItemGrid.Reposition();
     }
 

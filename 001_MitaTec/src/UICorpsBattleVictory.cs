@@ -171,7 +171,7 @@ public class UICorpsBattleVictory : UIBase
     {
         LogicForGfxThread.PublishLogicEvent("ge_return_maincity", "lobby");
 
-        UIManager.Instance.HideWindowByName("CombatWin");
+        UIManager.Instance.HideWindowByName("CorpsBattleVictory");
     }
 
     /// <summary>

@@ -43,6 +43,20 @@ public class UICorpsPveHurtRank : UIBase
             roleInfo.Corps.Battle.m_Charpters.TryGetValue(chapterId, out charpterInfo);
             // Reset so a chapter with no Top list leaves the top damage at zero.
             this.m_TopDamange = 0;
+            if (this.grid != null)
+            {
+                Transform gridTrans = this.grid.transform;
+                for (int c = gridTrans.childCount - 1; c >= 0; c--)
+                {
+                    Transform child = gridTrans.GetChild(c);
+                    UICorpsPveHurtRankCell oldCell = child.GetComponent<UICorpsPveHurtRankCell>();
+                    if (oldCell != null && oldCell != this.myCell)
+                    {
+                        child.parent = null;
+                        UnityEngine.Object.Destroy(child.gameObject);
+                    }
+                }
+            }
             if (charpterInfo != null && charpterInfo.Top != null)
             {
                 bool isBreak = false;

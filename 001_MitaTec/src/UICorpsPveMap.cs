@@ -18,21 +18,38 @@ public class UICorpsPveMap : UIBase
 
     public UILabel lblLeftTime;
 
+    private bool needResubscribe = false;
+
     protected override void OnDisableImpl()
     {
         this.UnSubscribe();
+        needResubscribe = true;
     }
 
-    protected override void AwakeImpl()
+    protected override void OnEnableImpl()
     {
-       
-        // Subscribed in Awake and unsubscribed on disable, so an instance that is re-enabled after
-        // disabling stops getting updates.
+        if (needResubscribe)
+        {
+            needResubscribe = false;
+            SubscribeChapterUpdate();
+        }
+    }
+
+    private void SubscribeChapterUpdate()
+    {
         object action = LogicForGfxThread.EventForGfx.Subscribe("ge_update_corpspve_chapter", "corps", UpdateSceneEx);
         if (this.m_EventList != null)
         {
             this.m_EventList.Add(action);
         }
+    }
+
+    protected override void AwakeImpl()
+    {
+       
+        // Subscribed in Awake and unsubscribed on disable; OnEnable subscribes again after a
+        // disable, so a re-enabled instance keeps getting updates.
+        SubscribeChapterUpdate();
     }
 
 

@@ -33,10 +33,29 @@ public class UICorpsSceneIntroduce : UIBase
         this.m_SceneId = SceneId;
         this.m_IsPreSceneFinish = isPreSceneFinish;
         SceneConfig scfg = SceneConfigProvider.Instance.GetSceneConfigById(SceneId);
-        // Rows are added without clearing earlier ones, so each call appends to the grids.
+        // Earlier rows are cleared before the grids are filled for this stage.
         if (scfg != null && scfg.m_SubType == (int)SceneTypeEnum.CorpsPveScene)
         {
+            ClearGrid(this.gridMonster, this.goMonsterItem);
+            ClearGrid(this.gridDrop, this.goDropItem);
             InitCorpsMsg();
+        }
+    }
+
+    private void ClearGrid(UIGrid grid, GameObject template)
+    {
+        if (grid == null)
+        {
+            return;
+        }
+        Transform t = grid.transform;
+        for (int i = t.childCount - 1; i >= 0; i--)
+        {
+            GameObject child = t.GetChild(i).gameObject;
+            if (child != template)
+            {
+                NGUITools.Destroy(child);
+            }
         }
     }
 

@@ -245,9 +245,9 @@ public class UIDragDropForTalentCard : MonoBehaviour
 		NGUITools.Destroy(base.gameObject);
 		if (this.opType == UIDragDropForTalentCard.TalentCardOpretionType.T_UnEquip)
 		{
-			TalentCombinItem component = surface.GetComponent<TalentCombinItem>();
+			TalentCombinItem component = (surface != null) ? surface.GetComponent<TalentCombinItem>() : null;
 			TalentItem component2 = base.GetComponent<TalentItem>();
-			TalentItem component3 = surface.GetComponent<TalentItem>();
+			TalentItem component3 = (surface != null) ? surface.GetComponent<TalentItem>() : null;
 			// Dropping on neither a slot nor a collection item unequips the card from its slot.
 			if (component3 == null && component == null)
 			{
@@ -276,7 +276,7 @@ public class UIDragDropForTalentCard : MonoBehaviour
 		}
 		else if (this.opType == UIDragDropForTalentCard.TalentCardOpretionType.T_Equip)
 		{
-			TalentItem component4 = surface.GetComponent<TalentItem>();
+			TalentItem component4 = (surface != null) ? surface.GetComponent<TalentItem>() : null;
 			if (component4 == null)
 			{
 				LogicForGfxThread.EventForGfx.Publish("refresh_talent_card_panel", "talentcard", new object[0]);

@@ -59,18 +59,14 @@ public class UIDragWindow : UIBase
         float x, y;
         x = tempTrans.position.x - m_Trans.position.x;   //x:当前chapter的tm-dw中心在x方向上超出重心的距离.
         float maxamnt_x = m_MovingRectangle.TopRight.x - m_Trans.position.x;                                     //maxamnt_x: 移动范围的右上角顶点在x方向上超出重心的距离, 它等于移动范围在x方向上超出重心的最大距离.
-        if (Mathf.Abs(x) > Mathf.Abs(maxamnt_x))
-        {
-            x = (x > 0) ? maxamnt_x : (-maxamnt_x);      //控制max , min不超过 ...
-        }
+        float minamnt_x = m_MovingRectangle.LeftBottom.x - m_Trans.position.x;
+        x = Mathf.Clamp(x, -maxamnt_x, -minamnt_x);      //控制max , min不超过 ...
         y = tempTrans.position.y - m_Trans.position.y;
         float maxamnt_y = m_MovingRectangle.TopRight.y - m_Trans.position.y;
-        if (Mathf.Abs(y) > Mathf.Abs(maxamnt_y))
-        {
-            y = (y > 0) ? maxamnt_y : (-maxamnt_y);
-        }
+        float minamnt_y = m_MovingRectangle.LeftBottom.y - m_Trans.position.y;
+        y = Mathf.Clamp(y, -maxamnt_y, -minamnt_y);
         // Shifting by the offset moves the child onto the window's old position. Each axis is
-        // limited by the window's distance to TopRight, which is used for both directions.
+        // limited so the window stays between LeftBottom and TopRight.
         m_Trans.position -= new Vector3(x, y, 0);
     }
 

@@ -471,7 +471,7 @@ public class UIEmotionLabel : UIBase
         {
             if (!string.IsNullOrEmpty(txt))
             {
-                AppendLineTxt(txt, false);
+                ProcessCommonTxt(txt);
             }
             return;
         }
@@ -489,7 +489,7 @@ public class UIEmotionLabel : UIBase
             curLineContent = GetCurLineContent();
             Vector2 curLineSize = NGUIText.CalculatePrintedSize(curLineContent);
             Vector2 labelSize = GetLabelSize();
-            if (curLineSize.x + emoTagTxtSize.x > labelSize.x)
+            if (curLineSize.x + emoTagTxtSize.x > labelSize.x && !string.IsNullOrEmpty(curLineContent))
             {
                 AppendLineTxt(string.Empty + '\n', true);
                 // The head was already appended, so the retry starts at the prefix.

@@ -98,11 +98,23 @@ public class UIFacadeDevelop : UIBase
 
             //返回用户场景时恢复触摸检测
             TouchManager.OnFingerEvent -= OnFingerEvent;
+            TouchManager.GestureEnable = true;
         }
         catch (System.Exception e)
         {
             LogicForGfxThread.LogicLog("[Error]:Exception:{0}\n{1}", e.Message, e.StackTrace);
         }
+    }
+
+    // Gestures stay off only while the screen is shown; closing it hides it and turns them back on.
+    protected override void OnEnableImpl()
+    {
+        TouchManager.GestureEnable = false;
+    }
+
+    protected override void OnDisableImpl()
+    {
+        TouchManager.GestureEnable = true;
     }
 
     #endregion 生命周期

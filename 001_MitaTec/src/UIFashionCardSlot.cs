@@ -221,9 +221,9 @@ public class UIFashionCardSlot : UISlot
             }
             else
             {
-                // An owned card that is not worn shows the owned marker but leaves m_bIsBuy as it
-                // was.
+                // An owned card that is not worn shows the owned marker and sets m_bIsBuy.
                 NGUITools.SetActive(m_spBuyed.gameObject, true);
+                m_bIsBuy = true;
             }
 
             m_bUseForever = buyed.UseForever;

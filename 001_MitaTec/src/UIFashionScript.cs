@@ -853,8 +853,8 @@ public class UIFashionScript : UIBase
 
     private void InitGridItem(List<FashionData> bagCardList)
     {
-        // ClearItem only deactivates the old slots. They stay in m_rankObjList, and the new slots
-        // are appended after them.
+        // ClearItem deactivates and destroys the old slots and empties m_rankObjList, so the new
+        // slots are the only ones in the list.
         ClearItem();
 
         for (int i = 0; i < bagCardList.Count; i++)
@@ -904,7 +904,9 @@ public class UIFashionScript : UIBase
                     scpCard.Clear();
                 }
                 NGUITools.SetActive(objItem, false);
+                NGUITools.Destroy(objItem);
             }
+            m_rankObjList.Clear();
         }
     }
 

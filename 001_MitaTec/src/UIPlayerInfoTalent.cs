@@ -46,11 +46,15 @@ public class UIPlayerInfoTalent : UIBase
             //显示已开启天赋
             for (int i = 0; i < talents.Count; i++)
             {
-                // Only slots with an item id go into m_talents, so entries there shift down past
-                // any empty slot. GetTalentCard can also add null, which InitData ignores.
+                // Every slot gets an entry in m_talents so it lines up with the toggle indexes;
+                // empty slots and cards GetTalentCard cannot build are null, which InitData ignores.
                 if (talents[i].ItemId > 0)
                 {
                     m_talents.Add(GetTalentCard(talents[i]));
+                }
+                else
+                {
+                    m_talents.Add(null);
                 }
 
                 DFMItemIconUtils.Instance.SetItemInfo(ItemIconType.Talent_card, goIcons[i], talents[i].ItemId, -1);
@@ -58,8 +62,8 @@ public class UIPlayerInfoTalent : UIBase
             //默认显示
             if (m_talents.Count > 0)
             {
-                // The first stored card is shown in the detail view by default.
-                InitData(m_talents[0]);
+                // The first filled card is shown in the detail view by default.
+                InitData(m_talents.Find(card => card != null));
             }
         }
     }

@@ -110,6 +110,7 @@ public class UISaleBuyGoodsItem : UIBase
         {
             m_StartTime = TimeUtility.GetLocalMilliseconds();
             m_NeedUpdate = true;
+            m_TempTime = -1;
             // The server time is in milliseconds; the countdown works in whole seconds from the
             // local time at Init.
             m_LeftTime = ainfo.StatusLeftTime / 1000;

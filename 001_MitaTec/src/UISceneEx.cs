@@ -234,7 +234,7 @@ public class UISceneEx : Unity3dBaseScript
 
     }
     /// <summary>
-    /// Grays each star whose list index is at or past starsLevel, and never un-grays any. For
+    /// Grays each star whose list index is at or past starsLevel, and un-grays the rest. For
     /// example, starsLevel 2 grays the third star, and 0 grays all of them. Missing star objects
     /// are left out of the list, so the indices shift down.
     /// </summary>
@@ -244,10 +244,7 @@ public class UISceneEx : Unity3dBaseScript
         {
             if (null != m_Stars[i])
             {
-                if (i >= starsLevel)
-                {
-                    m_Stars[i].SetGray(true);
-                }
+                m_Stars[i].SetGray(i >= starsLevel);
             }
         }
     }

@@ -609,7 +609,8 @@ public class UISettings : UIBase
             tgTransParents[(byte)transParentsLv - 1].value = true;
 
             GlobalVariables.SettingLevel frameLv = GlobalVariables.SettingLevel.High;
-            // Frame levels accept 1 to 4. Any other value falls back to High.
+            // Frame levels accept 1 to 4, and 4 uses the highest toggle, High. Any other value falls
+            // back to High.
             switch (mobilesSettingsRow.m_FrameLv)
             {
                 case 1:
@@ -622,7 +623,7 @@ public class UISettings : UIBase
                     frameLv = GlobalVariables.SettingLevel.High;
                     break;
                 case 4:
-                    frameLv = GlobalVariables.SettingLevel.Superb;
+                    frameLv = GlobalVariables.SettingLevel.High;
                     break;
                 default:
                     frameLv = GlobalVariables.SettingLevel.High;

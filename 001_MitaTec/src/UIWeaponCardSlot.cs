@@ -241,9 +241,9 @@ public class UIWeaponCardSlot : UISlot
             }
             else
             {
-                // This branch shows the bought marker but leaves m_bIsBuy unchanged, so it keeps
-                // its previous value.
+                // This branch shows the bought marker and sets m_bIsBuy.
                 NGUITools.SetActive(m_spBuyed.gameObject, true);
+                m_bIsBuy = true;
             }
 
             m_bUseForever = info.UseForever;

@@ -747,7 +747,11 @@ public class UIWeaponScript : UIBase
             {
                 return 1;
             }
-            return -1;
+            if (card1.m_LeftDays < card2.m_LeftDays)
+            {
+                return -1;
+            }
+            return card1.m_fashionId > card2.m_fashionId ? 1 : -1;
         }
 
         // 购买状态相同，配置表的排序index更小的优先级更大
@@ -893,7 +897,9 @@ public class UIWeaponScript : UIBase
                     pRankItemScript.Clear();
                 }
                 NGUITools.SetActive(lRankItem, false);
+                NGUITools.Destroy(lRankItem);
             }
+            m_rankObjList.Clear();
         }
     }
 

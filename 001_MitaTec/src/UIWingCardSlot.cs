@@ -268,6 +268,7 @@ public class UIWingCardSlot : UISlot
             else
             {
                 NGUITools.SetActive(m_spBuyed.gameObject, true);
+                m_bIsBuy = true;
             }
 
             m_bUseForever = fashionDataInfo.UseForever;

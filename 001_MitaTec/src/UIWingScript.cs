@@ -830,10 +830,11 @@ public class UIWingScript : UIBase
                 {
                     script.Clear();
                 }
-                // Old cards are cleared and hidden here, but their objects are kept in
-                // m_rankObjList.
+                // Old cards are cleared, hidden and destroyed here, and m_rankObjList is emptied.
                 NGUITools.SetActive(obj, false);
+                NGUITools.Destroy(obj);
             }
+            m_rankObjList.Clear();
         }
     }
 

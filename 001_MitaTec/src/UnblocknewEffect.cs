@@ -282,7 +282,7 @@ public class UnlockNewThingsLister : UIBase
                 newthings.id = data.FormRelativeSkills[1];              //低一级的技能ID
                 newthings.posArea = 1;
                 newthings.type = GetNewThingsType.T_Skill;
-                newthings.tf = GetPanelBtnsGo("Entrance-Skill").transform;
+                newthings.tf = GetPanelBtnsGo("Entrance-Skill") != null ? GetPanelBtnsGo("Entrance-Skill").transform : null;
 
                 // The name stays null for skills, so an entry with the same id and button counts
                 // as a duplicate and is not added.
@@ -296,7 +296,7 @@ public class UnlockNewThingsLister : UIBase
             newthings1.id = UIDataCache.Instance.unlickSkillList[0];    //新解锁技能ID
             newthings1.posArea = 1;
             newthings1.type = GetNewThingsType.T_Skill;
-            newthings1.tf = GetPanelBtnsGo("Entrance-Skill").transform;
+            newthings1.tf = GetPanelBtnsGo("Entrance-Skill") != null ? GetPanelBtnsGo("Entrance-Skill").transform : null;
 
             if (!newThingsList.Contains(newthings1))
             {
@@ -350,7 +350,7 @@ public class UnlockNewThingsLister : UIBase
                 newthings.id = partner.LinkId;
                 newthings.posArea = 1;
                 newthings.type = GetNewThingsType.T_Partner;
-                newthings.tf = GetPanelBtnsGo("Entrance-Partner").transform;
+                newthings.tf = GetPanelBtnsGo("Entrance-Partner") != null ? GetPanelBtnsGo("Entrance-Partner").transform : null;
                 newThingsList.Add(newthings);
             }
         }

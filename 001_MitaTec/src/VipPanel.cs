@@ -345,7 +345,7 @@ public class VipPanel : UIBase
 
             // 只用把当前的vip经验值，和下一级的 m_DiamondsRequired相减，就能算出来还需要多少。
             int unLockDiamonds = 0;
-            unLockDiamonds += VipConfigProvider.Instance.GetVipConfig(role.Vip).m_DiamondsRequired;
+            unLockDiamonds += VipConfigProvider.Instance.GetVipConfig(role.Vip + 1).m_DiamondsRequired;
             needDiamond.text = (unLockDiamonds - role.PaymentRebate.PurchasedDiamonds).ToString();
             ulVipExp.text = role.PaymentRebate.PurchasedDiamonds.ToString() + "/" + unLockDiamonds.ToString();
 
@@ -650,9 +650,9 @@ public class VipPanel : UIBase
             LogicForGfxThread.PublishLogicEvent("ge_gain_vip_reward", "vip",m_curVipLevel);
         }
 
-        // Marks the reward as taken right away, before the server reply. The result handler later
+        // A claim marks the reward as taken right away, before the server reply. The result handler later
         // recomputes hasAward for the claimed level.
-        hasAward = true;
+        if (canAward) hasAward = true;
         UpdataBtnState();
     }
 

@@ -152,7 +152,7 @@ namespace MitaTec.Tests
 
         /// <summary>
         /// The VIP tab shows the role's level, the next level and the diamonds still needed for it from
-        /// Data/Data/vip.bin (the row of the role's level), one tab per level above 0, the next level selected
+        /// Data/Data/vip.bin (the row of the next level), one tab per level above 0, the next level selected
         /// with its rewards for the role's hero.
         /// </summary>
         [Fact]
@@ -166,7 +166,7 @@ namespace MitaTec.Tests
 
             Assert.True(Shown(ui, "VipPanel"));
             Assert.False(Shown(ui, "FirstPayPanel"));
-            int need = VipConfigProvider.Instance.GetVipConfig(1).m_DiamondsRequired;
+            int need = VipConfigProvider.Instance.GetVipConfig(2).m_DiamondsRequired;
             Assert.Equal("1", Text(ui, "VipPanel/CurLevel"));
             Assert.Equal("2", Text(ui, "VipPanel/NextLevelArea/NextLevel"));
             Assert.Equal((need - 120).ToString(), Text(ui, "VipPanel/NextLevelArea/NeedDiamond"));

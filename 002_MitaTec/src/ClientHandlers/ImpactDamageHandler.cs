@@ -69,7 +69,7 @@ namespace ClientHandlers {
 			List<MitaTec.ImpactInfo> impacts = character.GetSkillStateInfo().GetAllImpact();
 			for (int index = 0; index < impacts.Count; index++) {
 				MitaTec.ImpactInfo impact = impacts[index];
-				if (impact.ConfigData.ImpactLogicId == 8) {
+				if (impact.ConfigData.ImpactLogicId == 8 && impact.m_IsActivated) {
 					MitaTec.ImpactLogic_SuperArmorShield.SuperArmorShieldInfo shieldInfo = impact.LogicDatas.GetData<MitaTec.ImpactLogic_SuperArmorShield.SuperArmorShieldInfo>();
 					if (shieldInfo != null) {
 						shieldInfo.DamageRemain += hpDelta;

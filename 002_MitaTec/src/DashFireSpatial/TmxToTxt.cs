@@ -1,6 +1,7 @@
 using ScriptRuntime;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -85,7 +86,7 @@ namespace DashFireSpatial
                 {
                     sb.Append(',');
                 }
-                sb.AppendFormat("{0},{1}", p.X / scale, p.Z / scale);
+                sb.AppendFormat(CultureInfo.InvariantCulture, "{0},{1}", p.X / scale, p.Z / scale);
             }
         }
     }

@@ -42,7 +42,7 @@ namespace 		JsonDataExtensions
 			long b = 0;
 			if (a.IsInt)		{ b = (int)a; }										// int类型，返回值。
 			else if (a.IsLong)	{ b = (long)a; }									// long类型，返回值。
-			else if (a.IsDouble){ b = (int)((float)((double)((double)a))); }        // float类型，返回值。
+			else if (a.IsDouble){ b = (long)((double)a); }        // float类型，返回值。
 			else if (a.IsBoolean) { b = (((bool)a) ? 1 : 0); }						// boolean类型，true返回1，false返回0。
 			else if (a.IsString)  { b = long.Parse((string)a); }                    // string类型，返回字符串中的数字。
 			return b;
@@ -64,7 +64,7 @@ namespace 		JsonDataExtensions
 			string b = "";
 			if (a.IsInt)		{ b = ((int)a).ToString(); }										// int类型，返回值。
 			else if (a.IsLong)	{ b = ((long)a).ToString(); }									// long类型，返回值。
-			else if (a.IsDouble){ b = ((int)((float)((double)((double)a)))).ToString(); }               // float类型，返回值。
+			else if (a.IsDouble){ b = ((double)a).ToString("R", System.Globalization.CultureInfo.InvariantCulture); }               // float类型，返回值。
 			else if (a.IsBoolean){ b = (((bool)a) ? 1 : 0).ToString(); }						// boolean类型，true返回1，false返回0。
 			else if (a.IsString)  { b = (string)a; }                    // string类型，返回字符串。
 			return b;

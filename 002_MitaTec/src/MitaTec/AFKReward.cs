@@ -98,6 +98,12 @@ namespace MitaTec
 					{
 						m_lastResetTodayAFKExpTime = m_lastResetTodayAFKExpTime.AddDays(-1);
 					}
+					if (m_lastResetTodayAFKExpTime > serverStartTime)
+					{
+						AddExp(m_todayExp);
+						m_todayExp = 0;
+						bCross24Hours = true;
+					}
 				}
 				return bCross24Hours;
 		    }

@@ -213,8 +213,8 @@ namespace MitaTec {
 			float locateTimeInSecond = TimeUtility.GetLocalMilliseconds() / 1000.0f;
 			if (bSkillExe) {
 				for (int i = beginCategory; i <= endCategory; ++i) {
-					// The normal attack is left out while special skills are allowed, so their
-					// interval window is not spent on basic attacks.
+					// The normal attack is left out of this pass; it is only considered below
+					// when no special skill can be cast.
 					if ((int)SkillCategory.kAttack != i) {
 						SkillNode head = user.SkillController.GetHead((SkillCategory)i);
 						if (head != null) {
@@ -227,7 +227,8 @@ namespace MitaTec {
 						}
 					}
 				}
-			} else {
+			}
+			if (canCastSkillList.Count == 0) {
 				SkillNode head = user.SkillController.GetHead(SkillCategory.kAttack);
 				if (head != null) {
 					SkillInfo skillInfoAttack = user.GetSkillStateInfo().GetSkillInfoById(head.SkillId);

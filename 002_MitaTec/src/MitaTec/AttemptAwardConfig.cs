@@ -636,9 +636,9 @@ namespace MitaTec
                 // The whole part always drops. With 1.5 that is 1 guaranteed unit.
                 var tempInt = (int)tempProbaility;
                 // The fractional part is a chance for one more unit. The roll takes the 100 values
-                // 0.00 to 0.99, so a fraction of 0.5 succeeds on 51 of them and a fraction of 0
-                // still succeeds on a roll of exactly 0.
-                int int2 = ((float)Helper.Random.Next(0, 100) / 100f <= (tempProbaility - tempInt)) ? 1 : 0;
+                // 0.00 to 0.99, so a fraction of 0.5 succeeds on 50 of them and a fraction of 0
+                // never succeeds.
+                int int2 = ((float)Helper.Random.Next(0, 100) / 100f < (tempProbaility - tempInt)) ? 1 : 0;
                 // The unit count is multiplied by the configured item count. Example: (1 + 1) * 3
                 // = 6.
                 int tempNum = (tempInt + int2) * m_ItemCount[i];

@@ -32,7 +32,7 @@ namespace MitaTec
 		/// Packed records are this struct's raw bytes, so adding, removing or retyping fields
 		/// breaks binary files already written.
 		/// </summary>
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
         struct AwardItemRecord
         {
             internal int Id4;

@@ -46,11 +46,12 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Only the row store is emptied; the chapter grouping in m_ChapterConfigs is kept.
+        /// Empties the row store and the chapter grouping in m_ChapterConfigs.
         /// </summary>
         public void Clear()
         {
             this.m_ChapterStarsAwardMgr.Clear();
+            this.m_ChapterConfigs.Clear();
         }
 
         public DataDictionaryMgr2<ChapterStarsAward> ChapterStarsAwardMgr

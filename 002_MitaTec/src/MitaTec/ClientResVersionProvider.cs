@@ -164,6 +164,7 @@ namespace MitaTec
                 // before the failure stay in the tables.
                 string fmt = string.Format("{0}", e);
                 LogSystem.Assert(false, fmt);
+                ret = false;
             }
             finally
             {

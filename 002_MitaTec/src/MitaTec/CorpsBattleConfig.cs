@@ -48,7 +48,7 @@ namespace MitaTec
         /// Holds thirteen offsets in the same order as the fields. Changing this layout makes
         /// binary files written earlier unreadable.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct CorpsBattleRecord
         {
             internal int IdOffset;

@@ -107,7 +107,7 @@ namespace MitaTec
         /// the raw struct bytes, so adding, removing or reordering fields makes previously written
         /// records unreadable.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct CorpsConfigBinary
         {
             public int Id;

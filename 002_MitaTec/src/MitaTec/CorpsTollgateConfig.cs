@@ -45,7 +45,7 @@ namespace MitaTec
         /// value itself. The raw bytes of a record are reinterpreted as this struct, so adding,
         /// removing or reordering fields breaks every binary file already written.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct BinaryRecord
         {
 			internal int SceneId;

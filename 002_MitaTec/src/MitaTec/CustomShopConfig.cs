@@ -65,7 +65,7 @@ namespace MitaTec
         /// Holds handles returned by DBCUtil.SetValue. The struct is reinterpreted from raw bytes,
         /// so its field order is the file format.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct BinaryRecord
         {
 			internal int Id;

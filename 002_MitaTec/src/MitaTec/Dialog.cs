@@ -123,7 +123,7 @@ namespace MitaTec
         /// bytes, so field order and types must stay identical between the writer and every reader
         /// of the same file.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct DialogRecord
         {
             //编号

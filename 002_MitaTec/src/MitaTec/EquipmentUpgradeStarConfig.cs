@@ -201,7 +201,7 @@ namespace MitaTec
         /// The record bytes are reinterpreted directly as this struct, so field order and count
         /// must match the binary file layout exactly; 25 four-byte fields make a 100-byte record.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
         private unsafe struct BinaryData
         {
             public Int32 ID;

@@ -113,7 +113,7 @@ namespace MitaTec
 		/// Each row is the raw bytes of this struct. Adding, removing or changing fields changes
 		/// the binary format, and existing binary files no longer read correctly.
 		/// </summary>
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
 		private struct FieldConfigRecord // C#结构
 		{
 			internal int Id;

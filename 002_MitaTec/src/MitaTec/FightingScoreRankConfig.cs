@@ -82,7 +82,7 @@ namespace MitaTec
 		/// <summary>
 		/// Each row is this struct's raw bytes, so changing its fields changes the binary format.
 		/// </summary>
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
 		struct FightingScoreRankRecord // C#结构
 		{
 			internal int Id6;

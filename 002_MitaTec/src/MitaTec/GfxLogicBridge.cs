@@ -84,8 +84,8 @@ namespace tal308mhj1ypFegKIhX
         }
 
         /// <summary>
-        /// This is the batch form of the single add handler. It has no GoldCash branch, so the
-        /// gold-cash id reaches the bag path here, and it does not require the player object to
+        /// This is the batch form of the single add handler. Like it, the gold-cash id raises
+        /// GoldCash, and it does not require the player object to
         /// exist.
         /// </summary>
         void __OnForLogicThread_LobbyClient_NetPackageHandler_Msg_LC_AddItemsResult(LobbyMessaging.LobbyJsonMessage package)
@@ -120,6 +120,10 @@ namespace tal308mhj1ypFegKIhX
                                     else if (ItemConfigProvider.Instance.GetDiamondId() == itemId)
                                     {
                                         currentRole.Gold += itemCount;
+                                    }
+                                    else if (ItemConfigProvider.Instance.GetGoldCashId() == itemId)
+                                    {
+                                        currentRole.GoldCash += itemCount;
                                     }
                                     else if (ItemConfigProvider.Instance.GetMonthCardId() == itemId)
                                     {
@@ -166,10 +170,10 @@ namespace tal308mhj1ypFegKIhX
             itemDataInfo.RandomProperty = random_prop;
             itemDataInfo.Experience = exp;
             itemDataInfo.IsCanTrade = can_trade;
-            // The string is parsed with the exact pattern "yyyy-MM-dd hh:mm:ss" and a null
+            // The string is parsed with the exact pattern "yyyy-MM-dd HH:mm:ss" and a null
             // provider, so the current culture is used; any other shape, or a null string, throws
             // here, before the item is piled into the bag.
-            itemDataInfo.CreateTime = DateTime.ParseExact(strDateTime, "yyyy-MM-dd hh:mm:ss", null);
+            itemDataInfo.CreateTime = DateTime.ParseExact(strDateTime, "yyyy-MM-dd HH:mm:ss", null);
             itemDataInfo.ItemConfig = ItemConfigProvider.Instance.GetItemConfig(item_id);
             role.PileItemData(itemDataInfo);
             if (itemDataInfo.ItemConfig.m_CanWear)
@@ -322,14 +326,13 @@ namespace tal308mhj1ypFegKIhX
                         if (hasEnoughItems)
                         {
                             // Each cost item is reduced and then published as its own reduce
-                            // event. The arrays are sized to the whole cost list, but every slot
-                            // holds the current item j.
+                            // event. Each array holds only the current item j.
                             for (int j = 0; j < skillLogicData.LiftCostItemList.Count; j++)
                             {
                                 currentRole.ReduceItemData(skillLogicData.LiftCostItemList[j], 0, skillLogicData.LiftCostItemNumList[j]);
-                                int[] itemIds = new int[skillLogicData.LiftCostItemList.Count];
-                                int[] randomProps = new int[skillLogicData.LiftCostItemList.Count];
-                                int[] itemNums = new int[skillLogicData.LiftCostItemList.Count];
+                                int[] itemIds = new int[1];
+                                int[] randomProps = new int[1];
+                                int[] itemNums = new int[1];
                                 for (int k = 0; k < itemIds.Length; k++)
                                 {
                                     itemIds[k] = skillLogicData.LiftCostItemList[j];

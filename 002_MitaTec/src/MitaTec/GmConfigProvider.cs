@@ -46,9 +46,10 @@ namespace MitaTec
         /// </summary>
         public void Clear()
         {
-            // Only the list is cleared; accounts already copied into the set stay, so IsGmAccount
-            // keeps answering true for them until the set is rebuilt.
+            // The list and the accounts copied into the set are both cleared, so IsGmAccount
+            // answers false until the table is loaded again.
             m_GmListMgr.Clear();
+            m_gmAccountSet.Clear();
         }
 
         public DataListMgr2<GmListConfig> GmListConfigMgr

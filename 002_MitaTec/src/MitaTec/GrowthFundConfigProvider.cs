@@ -52,8 +52,8 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Only the dictionary is emptied. The sorted list keeps its rows, so a later Load appends
-        /// the new rows next to the old ones.
+        /// Only the dictionary is emptied. The sorted list keeps its rows until a later Load
+        /// rebuilds it.
         /// </summary>
         public void Clear()
         {
@@ -84,6 +84,7 @@ namespace MitaTec
         // 转换为有序等级列表
         private void SortByNeedPlayerLv()
         {
+            m_SortedConfig.Clear();
             foreach (var pair in m_DataManager.GetData())
             {
                 GrowthFundConfig config = pair.Value as GrowthFundConfig;

@@ -14,7 +14,7 @@ namespace MitaTec
         /// fields changes the row format, and existing .byte files no longer read correctly. Field
         /// names here differ from the text-table column names read in CollectDataFromDBC.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ItemAttributeRecord
         {
             internal int AttributeId2;

@@ -278,7 +278,7 @@ namespace MitaTec
         /// <returns></returns>
         public int GetCombineTime(Dictionary<int, int> items)
         {
-            // An empty dictionary skips the loop and returns int.MaxValue.
+            // An empty dictionary returns int.MaxValue only for a recipe with no ingredients.
             int combineTime = int.MaxValue;
             foreach (var pair in items)
             {
@@ -300,6 +300,14 @@ namespace MitaTec
 
                 combineTime = combineTime < canCreateCombineTime ? combineTime : canCreateCombineTime;
             }
+            foreach (int gradeItemId in m_GradeItemIdList)
+            {
+                if (!items.ContainsKey(gradeItemId))
+                {
+                    combineTime = 0;
+                    break;
+                }
+            }
             return combineTime;
         }
 
@@ -309,6 +317,7 @@ namespace MitaTec
             // non-null and of the same length.
             if (m_remmberWeitghCount < 0)
             {
+                m_remmberWeitghCount = 0;
                 for (int i = 0; i < m_WeightList.Count; i++)
                 {
                     m_remmberWeitghCount += m_WeightList[i];

@@ -331,7 +331,7 @@ namespace MitaTec
         /// record bytes exactly. A column added or removed here must also be added or removed in
         /// CollectDataFromBinary and AddToBinary.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct _table_data_define_
         {
             // Id

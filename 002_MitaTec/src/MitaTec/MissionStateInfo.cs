@@ -168,7 +168,7 @@ namespace MitaTec
                 {
                     this.m_UnCompletedMissions.Remove(item);
                 }
-                else if (this.m_CompletedMissions.ContainsKey(item))
+                if (this.m_CompletedMissions.ContainsKey(item))
                 {
                     //remove from completed
                     this.m_CompletedMissions.Remove(item);

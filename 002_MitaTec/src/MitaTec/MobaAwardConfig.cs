@@ -621,11 +621,11 @@ namespace MitaTec
                 float itemProbality = m_ItemProbality[i] + m_ItemFactor[i] * userScore / 1000f;
                 int itemProbalityInt = (int)itemProbality;
                 // The fractional part of itemProbality is a chance of one extra multiple: the draw
-                // is k/100 for k in 0..99, and the extra unit is given when that draw is not above
+                // is k/100 for k in 0..99, and the extra unit is given when that draw is below
                 // the fraction. Example: probability 0.5, factor 0.3, score 2000 gives 0.5 + 0.6 =
                 // 1.1, so the integer part 1 is certain and one more unit comes with chance about
-                // 0.1 (draws 0.00 to 0.10, eleven of a hundred).
-                int itemProbalityDot = (Helper.Random.Next(0,100)/100.0f > (itemProbality - itemProbalityInt)) ? 0 : 1;
+                // 0.1 (draws 0.00 to 0.09, ten of a hundred).
+                int itemProbalityDot = (Helper.Random.Next(0,100)/100.0f >= (itemProbality - itemProbalityInt)) ? 0 : 1;
                 // The rolled multiple scales the configured per-slot amount; a multiple of 0 gives
                 // a count of 0, which is still added so the list stays index-aligned with the
                 // per-class id lists.
@@ -658,8 +658,8 @@ namespace MitaTec
                     // in one bag.
                     int weightLimit = GetWeightLimit(m_DropItemList, m_SelectItemList);
                     // Random.Next(n) yields 0..n-1; with n of 0 it yields 0. Because the scan
-                    // below matches on weightTotal >= weightRandom, a draw of 0 always takes the
-                    // first remaining item with a lookup, even one whose weight is 0.
+                    // below matches on weightTotal > weightRandom, an item whose weight is 0 is
+                    // never taken.
                     int weightRandom = Helper.Random.Next(weightLimit);
                     int weightTotal = 0;
                     for (int itemId = 0; itemId < m_DropItemList.Count; itemId++)
@@ -679,9 +679,9 @@ namespace MitaTec
                         }
                         weightTotal += curItem.Weight;
                         // Cumulative pick: with remaining weights 10, 30, 60 the limit is 100, a
-                        // draw of 10 stops on the first item and a draw of 11 on the second. If no
-                        // item reaches the draw, nothing is added for this roll.
-                        if (weightTotal >= weightRandom)
+                        // draw of 9 stops on the first item and a draw of 10 on the second. If no
+                        // item passes the draw, nothing is added for this roll.
+                        if (weightTotal > weightRandom)
                         {
                             m_SelectItemList.Add(m_DropItemList[itemId]);
                             break;

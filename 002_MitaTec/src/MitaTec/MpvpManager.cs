@@ -68,12 +68,20 @@ namespace MitaTec
         /// </summary>
         public void AddMatchedUser(ulong guid, string nickname, int level, int heroid)
         {
-            MpvpUserInfo newinfo = new MpvpUserInfo();
+            MpvpUserInfo newinfo = FindMatchedUser(guid);
+            bool is_new = newinfo == null;
+            if (is_new)
+            {
+                newinfo = new MpvpUserInfo();
+            }
             newinfo.Guid = guid;
             newinfo.NickName = nickname;
             newinfo.Level = level;
             newinfo.HeroId = heroid;
-            MatchUsers.Add(newinfo);
+            if (is_new)
+            {
+                MatchUsers.Add(newinfo);
+            }
         }
 
         public void UpdateUserInfo(ulong guid, int connect_status, int left_revive_count)

@@ -288,7 +288,7 @@ namespace MitaTec
         /// what existing binary tables decode to, so these fields must stay in step with
         /// MpvpRankPrizeConfig and with every file already written.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct Record
         {
             internal int m_Id;

@@ -44,7 +44,7 @@ namespace tal308mhj1ypFegKIhX
 				// not on the index order.
 				if(cache != null && cache.LastSuccessCache != null && cache.LastSuccessCache.Count == 13)
 				{
-					GfxForLogicThread.EventForLogic.Publish("LC_ExpeditionFailure", "None", cache.LastSuccessCache[0],cache.LastSuccessCache[1],cache.LastSuccessCache[2],cache.LastSuccessCache[3],cache.LastSuccessCache[4],cache.LastSuccessCache[11],cache.LastSuccessCache[12],cache.LastSuccessCache[8],cache.LastSuccessCache[9]);
+					GfxForLogicThread.EventForLogic.Publish("LC_ExpeditionSuccess", "None", cache.LastSuccessCache[0],cache.LastSuccessCache[1],cache.LastSuccessCache[2],cache.LastSuccessCache[3],cache.LastSuccessCache[4],cache.LastSuccessCache[11],cache.LastSuccessCache[12],cache.LastSuccessCache[8],cache.LastSuccessCache[9]);
 				}
 			}
 		}

@@ -112,7 +112,7 @@ namespace MitaTec
             table.Records.Add(GetBytes(bindata));
         }
         #region binary-data-struct
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct PairAwardRecord
         {
             internal int Id;
@@ -221,10 +221,10 @@ namespace MitaTec
                         {
                             curWeight += config.Weight;
                             // This walks the cumulative weights and takes the first entry whose
-                            // running sum reaches the draw. Example: weights 10, 30, 60 with a
+                            // running sum exceeds the draw. Example: weights 10, 30, 60 with a
                             // draw of 25 give sums 10 then 40, so the second entry is taken. If no
-                            // entry reaches the draw, this round adds nothing.
-                            if (curWeight >= randomWeight)
+                            // entry exceeds the draw, this round adds nothing.
+                            if (curWeight > randomWeight)
                             {
                                 m_SelectItemList.Add(m_DropItemList[k]);
                                 break;
@@ -288,10 +288,10 @@ namespace MitaTec
                 // The whole part of probability is a guaranteed multiplier, and the fraction is
                 // the chance of one more. Example: base 1.2, factor 0.5 and score 1000 give 1.7.
                 // The count is then 1 or 2 times m_ItemCount[i], the higher when the roll divided
-                // by 100 is at most 0.7.
+                // by 100 is below 0.7.
                 float probability = m_ItemProbality[i] + m_ItemFactor[i] * userScore / 1000.0f;
                 int intTimes = (int)probability;
-                int double_or_not = Helper.Random.Next(0, 100) / 100.0f <= (probability - intTimes) ? 1 : 0;
+                int double_or_not = Helper.Random.Next(0, 100) / 100.0f < (probability - intTimes) ? 1 : 0;
                 int itemCount = (intTimes + double_or_not) * m_ItemCount[i];
                 itemCountList.Add(itemCount);
             }

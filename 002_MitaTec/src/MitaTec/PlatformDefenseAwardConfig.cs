@@ -513,10 +513,10 @@ namespace MitaTec
                         {
                             x += config_1.Weight;
 
-                            // Uses >= against a value in 0..weight-1, so an item with weight 0
-                            // that comes first is picked when rnd_1 is 0. Example: weights 5 and 5
-                            // with rnd_1 = 5 pick the first item.
-                            if (x >= rnd_1)
+                            // Uses > against a value in 0..weight-1, so an item with weight 0
+                            // is never picked. Example: weights 5 and 5 with rnd_1 = 5 pick the
+                            // second item.
+                            if (x > rnd_1)
                             {
                                 selectItem_1.Add(dropBag_1[m]);
                                 break;

@@ -109,7 +109,7 @@ GemCompoundCondition = DBCUtil.ExtractInt(table, record.RawGemCompoundCondition,
 /// changes the record size and offsets and makes existing binary tables unreadable until they are
 /// rebuilt.
 /// </summary>
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         private struct RawRecord
         {
             internal int RawId;

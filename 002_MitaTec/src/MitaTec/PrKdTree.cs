@@ -78,7 +78,7 @@ namespace MitaTec
             if (m_ObjectsSize > 0)
             {
                 // The node array holds twelve nodes per object, e.g. 100 objects give 1200 nodes.
-                // It is only regrown when a larger set arrives.
+                // It is regrown when a larger set arrives, or during a build that needs more nodes.
                 if (m_TreeNode == null
                     || m_TreeNodeSize < m_ObjectsSize * 12)
                 {
@@ -234,9 +234,19 @@ namespace MitaTec
                     float x3 = xmax;
                     float y3 = ymax;
 
+                    if (nodeIndex + 2 > m_TreeNode.Length)
+                    {
+                        Array.Resize(ref m_TreeNode, m_TreeNode.Length * 2);
+                        m_TreeNodeSize = m_TreeNode.Length;
+                    }
+
                     //left node
                     m_TreeNode[node_index].ChildLeft = nodeIndex;
                     m_TreeNode[nodeIndex].Depth = 1 + lvl;
+                    m_TreeNode[nodeIndex].Begin = 0;
+                    m_TreeNode[nodeIndex].End = 0;
+                    m_TreeNode[nodeIndex].ChildLeft = 0;
+                    m_TreeNode[nodeIndex].ChildRight = 0;
                     m_TreeNode[nodeIndex].MinX = x0;
                     m_TreeNode[nodeIndex].MinZ = y0;
                     m_TreeNode[nodeIndex].MaxX = x1;
@@ -246,6 +256,10 @@ namespace MitaTec
                     //right node
                     m_TreeNode[node_index].ChildRight = nodeIndex;
                     m_TreeNode[nodeIndex].Depth = 1 + lvl;
+                    m_TreeNode[nodeIndex].Begin = 0;
+                    m_TreeNode[nodeIndex].End = 0;
+                    m_TreeNode[nodeIndex].ChildLeft = 0;
+                    m_TreeNode[nodeIndex].ChildRight = 0;
                     m_TreeNode[nodeIndex].MinX = x2;
                     m_TreeNode[nodeIndex].MinZ = y2;
                     m_TreeNode[nodeIndex].MaxX = x3;
@@ -329,7 +343,7 @@ namespace MitaTec
                                 ++mid_first;
                                 // If the left-half range was empty, mid_first overtakes i, so i
                                 // moves with it to keep [mid_first, i) valid.
-                                if (mid_first >= i)
+                                if (mid_first > i)
                                 {
                                     ++i;
                                 }

@@ -66,10 +66,10 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout is only stable within one runtime build; a binary file written by another
-        /// build may not line up.
+        /// Sequential layout keeps the declared field order, so a binary file written by another
+        /// build lines up.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct HeroDescs
         {
             public int idx_m_RefineLevel;

@@ -166,7 +166,7 @@ namespace MitaTec
         /// <summary>
         /// Field order and types must match both the binary reader and writer.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct HeroDescs
         {
             public int idx_m_Id;
@@ -239,7 +239,7 @@ namespace MitaTec
         {
             // 额外的初始化工作，放在这里
             Materials.Clear();
-            // Materials are listed from replace 2 back to the main cost, a reversed order that
+            // Materials are listed as replace 2, then the main cost, then replace 1, an order that
             // callers may rely on.
             DBCUtil.ExtractValues(Materials, 3, new RefineMaterial(m_ReplaceCostItemID_2, m_ReplaceCostNum_2),
                                                 new RefineMaterial(m_CostItemID_1, m_CostNum_1),

@@ -50,7 +50,7 @@ namespace MitaTec
         /// <summary>
         /// Field order must match both the binary reader and writer.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct HeroDescs
         {
             public int idx_BuyCount;

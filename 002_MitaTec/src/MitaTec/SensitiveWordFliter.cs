@@ -149,6 +149,7 @@ namespace MitaTec
                     {
 
                         string word = wordGroup.GetWord(index1);
+                        this.m_findTmplLen = 0;
                         // 残留不足敏感词情况
                         if (word.Length == 0 || IsFindMath(word))
                         {
@@ -203,6 +204,7 @@ namespace MitaTec
                         {
 
                             string word = wordGroup.GetWord(index1);
+                            this.m_findTmplLen = 0;
                             // 残留不足敏感词情况
                             if (word.Length == 0 || IsFindMath(word))
                             {
@@ -217,6 +219,13 @@ namespace MitaTec
                                 diwords.Add(temp);
                                 this.m_curIndex += this.m_findTmplLen;
                                 index += this.m_findTmplLen;
+                                // Once the match has moved the position on, the remaining words
+                                // of this group no longer start there. A one-character word
+                                // moves nothing, so a longer word may still match in full.
+                                if (this.m_findTmplLen > 0)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }

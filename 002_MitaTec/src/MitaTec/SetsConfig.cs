@@ -135,9 +135,9 @@ namespace MitaTec
             //// 读取属性
             DBCUtil.ExtractValues<int>(PieceList, SetsNum, new int[] { m_Piece_1,m_Piece_2, m_Piece_3, m_Piece_4, m_Piece_5, m_Piece_6, m_Piece_7, m_Piece_8, m_Piece_9, m_Piece_10 });
 
-            // m_UIItemList must be non-null here; both loaders pass null as the default, so a row
-            // without this column throws at Count.
-            for (int i = 0; i < m_UIItemList.Count;i++ )
+            // m_UIItemList may be null here; both loaders pass null as the default, so a row
+            // without this column yields no groups.
+            for (int i = 0; m_UIItemList != null && i < m_UIItemList.Count;i++ )
             {
                 // Each entry is a semicolon-separated id group, such as "101;102;103", giving one
                 // inner list [101, 102, 103].

@@ -123,7 +123,9 @@ namespace MitaTec
             // Boundaries are inclusive, so exactly the start or end instant counts as inside.
             if (nowtime < presettime)
             {
-                return false;
+                // A window that opened yesterday and crosses midnight may still be open now.
+                DateTime todayend = today.AddHours(endtime.Hour).AddMinutes(endtime.Minutes);
+                return todayend < presettime && nowtime <= todayend;
             }
             DateTime today2 = DateTime.Today;
             DateTime presettime2 = today2.AddHours(endtime.Hour);

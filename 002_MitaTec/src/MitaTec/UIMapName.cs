@@ -11,7 +11,7 @@ namespace MitaTec
         /// for its column and is turned back by DBCUtil.ExtractInt. This struct, AddToBinary and
         /// CollectDataFromBinary must name the same columns.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct NpcTypeRecord
         {
             internal Int32 SceneId2;

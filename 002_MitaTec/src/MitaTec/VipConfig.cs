@@ -421,7 +421,7 @@ namespace MitaTec
         /// <summary>
         /// 二进制结构体
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         unsafe private struct VipRecord
         {
             // VIP等级

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
 using System.Runtime.InteropServices;
@@ -235,10 +236,10 @@ private void OnLoad()
         {
             // Both dates must be a two-digit month, two-digit day and four-digit year. An empty or
             // differently shaped string makes ParseExact throw FormatException, which propagates
-            // out of the CollectData call. With a null provider the current culture applies, and
-            // "/" in the format matches that culture's date separator.
-            this.StartTime = DateTime.ParseExact(m_StartTime, "MM/dd/yyyy", null); 
-            this.EndTime = DateTime.ParseExact(m_EndTime, "MM/dd/yyyy", null);
+            // out of the CollectData call. The invariant culture is used, so "/" in the format
+            // always matches a slash whatever the machine's culture.
+            this.StartTime = DateTime.ParseExact(m_StartTime, "MM/dd/yyyy", CultureInfo.InvariantCulture); 
+            this.EndTime = DateTime.ParseExact(m_EndTime, "MM/dd/yyyy", CultureInfo.InvariantCulture);
             this.RewardItemIdList = new List<int>();
             this.RewardItemNumList = new List<int>(); 
 

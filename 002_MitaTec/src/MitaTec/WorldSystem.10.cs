@@ -521,10 +521,13 @@ namespace MitaTec
                 gridBar.Reset();
             }
 
-            // Runs even when AddUser returned null, so robotInfo must be non-null here.
-            robotInfo.FightingScore = targetResult.FightingScore;
+            // Skipped when AddUser returned null.
+            if (robotInfo != null)
+            {
+                robotInfo.FightingScore = targetResult.FightingScore;
 
-            SetFightingScore(robotInfo.GetId());
+                SetFightingScore(robotInfo.GetId());
+            }
 
             return robotInfo;
         }
@@ -786,12 +789,15 @@ namespace MitaTec
                             user.GetLegacyStateInfo().ResetLegacyData(i, false);
 
                             // The slot is reset even when the legacy id is 0, which leaves it
-                            // empty. The copied legacy carries no ItemId.
+                            // empty.
                             int legacyId = roleData.Legacys[i].ItemId;
 
                             if (legacyId > 0)
                             {
                                 ItemDataInfo legacy = new ItemDataInfo(0);
+
+                                legacy.ItemGuid = roleData.Legacys[i].ItemGuid;
+                                legacy.ItemId = legacyId;
 
                                 legacy.Level = roleData.Legacys[i].Level;
                                 legacy.ItemNum = roleData.Legacys[i].ItemNum;

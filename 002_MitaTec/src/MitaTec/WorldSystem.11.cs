@@ -799,9 +799,9 @@ namespace MitaTec
 
             int attrid = -1;
             int mixScore = 10000;
-            for (int i = 0; i < ExpeditionMonsterConfigProvider.Instance.ExpeditionMonsterConfigMgr.GetDataCount(); ++i)
+            foreach (var item in ExpeditionMonsterConfigProvider.Instance.ExpeditionMonsterConfigMgr.GetData())
             {
-                ExpeditionMonsterConfig data = ExpeditionMonsterConfigProvider.Instance.ExpeditionMonsterConfigMgr.GetDataById(i);
+                ExpeditionMonsterConfig data = item.Value as ExpeditionMonsterConfig;
                 if (data != null)
                 {
                     int needScore = data.m_FightingScore;

@@ -101,14 +101,14 @@ namespace MitaTec
             StorySystem.StoryManager storySystem = StorySystem.StoryManager.Instance;
             // The role-based globals and story set 1 exist only in pure-client and PvE scenes.
             // Each global is added only if absent, so values from an earlier load are kept.
-            // PartnerUnitId is the exception: it is added unconditionally, so Add would throw if
-            // the key already exists.
+            // PartnerUnitId is the exception: it is set on every load, replacing any earlier
+            // value.
             if (IsPureClientScene() || IsPveScene())
             {
                 RoleInfo currentRole = LobbyClient.Instance.CurrentRole;
                 if (IsPartnerScene())
                 {
-                    storySystem.GetGlobalVariables().Add(StoryVariableNames.PartnerUnitId, currentRole.PartnerCombat.GetUnitId());
+                    storySystem.GetGlobalVariables()[StoryVariableNames.PartnerUnitId] = currentRole.PartnerCombat.GetUnitId();
                 }
                 if (!storySystem.GetGlobalVariables().ContainsKey(StoryVariableNames.BaseFightScore))
                 {

@@ -308,9 +308,9 @@ public partial class WorldSystem
         }
 
         curCombatIndex = targetInfo.CurCombatIndex;
-        // Unlike the check above, the rival's index is not bounds-checked against IsEntityCreated
-        // before use. A CurCombatIndex past the end of the list throws here.
-        if (lootInfo.IsBattleStarted && !targetInfo.IsEntityCreated[curCombatIndex])
+        // The rival's index is bounds-checked against IsEntityCreated before use. A CurCombatIndex
+        // past the end of the list spawns nothing for the rival.
+        if (lootInfo.IsBattleStarted && curCombatIndex < targetInfo.IsEntityCreated.Count && !targetInfo.IsEntityCreated[curCombatIndex])
         {
             targetInfo.IsEntityCreated[curCombatIndex] = true;
             int partnerId = targetInfo.FightOrder[curCombatIndex];
@@ -733,6 +733,7 @@ public partial class WorldSystem
                         if (itemId > 0)
                         {
                             ItemDataInfo legacyItemInfo = new ItemDataInfo(0);
+                            legacyItemInfo.ItemId = itemId;
                             legacyItemInfo.Level = role.Legacys[i].Level;
                             legacyItemInfo.ItemNum = role.Legacys[i].ItemNum;
                             legacyItemInfo.RandomProperty = role.Legacys[i].RandomProperty;

@@ -262,6 +262,7 @@ internal class NpcActionDriveLogic : MitaTec.AbstractNpcStateLogic{
 							// from its owner.
 							if (Geometry.DistanceSquare(ownerPos, selfPos) > 20 * 20) {
 								ChangeToState(npc, AiStateCode.STATE_WAIT);
+								return;
 							}
 						}
 					}

@@ -44,7 +44,7 @@ namespace NpcChaseLogic
             MovementStateInfo movementStateInfo = npc.GetMovementStateInfo();
 
             movementStateInfo.IsMoving = false;
-            ChangeToState(npc, (int)AiStateId.Wander);
+            ChangeToState(npc, (int)AiStateId.Idle);
         }
 
         /// <summary>

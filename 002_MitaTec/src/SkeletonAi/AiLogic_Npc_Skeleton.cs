@@ -110,8 +110,8 @@ namespace SkeletonAi
             {
                 npcInfo.GetMovementStateInfo().IsMoving = false;
                 NotifyNpcMove(npcInfo);
-                // GetAiAction can return WALK, which no case below handles, so that action stays
-                // set with no effect.
+                // GetAiAction can return WALK, which the case below sends straight back to
+                // STAND.
                 data.CurAiAction = (int)GetAiAction();
             }
 
@@ -204,6 +204,9 @@ namespace SkeletonAi
                             data.CurAiAction = (int)AiAction.STAND;
                         }
                     }
+                    break;
+                case (int)AiAction.WALK:
+                    data.CurAiAction = (int)AiAction.STAND;
                     break;
                 default:
                     break;

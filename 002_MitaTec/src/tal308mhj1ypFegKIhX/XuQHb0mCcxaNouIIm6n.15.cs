@@ -732,7 +732,7 @@ namespace tal308mhj1ypFegKIhX {
                     {
                         if (roleInfo != null)
                         {
-                            opResult.ItemNum = opResult.Price;
+                            roleInfo.GoldCash += opResult.Price;
                         }
                     }
                         break;

@@ -641,6 +641,7 @@ namespace tal308mhj1ypFegKIhX
 
                     // 移至背包
                     ItemDataInfo newData = new ItemDataInfo(0);
+                    newData.ItemGuid = data.ItemGuid;
                     newData.ItemId = data.ItemId;
                     newData.Level = data.Level;
                     newData.ItemNum = data.ItemNum;

@@ -440,7 +440,7 @@ namespace tal308mhj1ypFegKIhX
                 {
                     // Failure path: only the schedule and reset count are synced, and only the
                     // result event is published.
-                    global::MitaTec.ExpeditionPlayerInfo expeditionInfo2 = global::MitaTec.LobbyClient.Instance.CurrentRole.GetExpeditionInfo();
+                    global::MitaTec.ExpeditionPlayerInfo expeditionInfo2 = global::MitaTec.LobbyClient.Instance.CurrentRole != null ? global::MitaTec.LobbyClient.Instance.CurrentRole.GetExpeditionInfo() : null;
                     if (expeditionInfo2 != null)
                     {
                         expeditionInfo2.Schedule = schedule;

@@ -423,6 +423,7 @@ public class ChatMainPanel : UIBase
         // complete.
         if ((go.transform.position - tmpWorldPos).magnitude >= 0.2f && null != ChatVoice.CurRecordVoiceInfo)
         {
+            ChatVoice.AxVoice_CompleteRecord(ChatVoice.CurRecordVoiceInfo.m_VoiceId);
             ChatVoice.CurRecordVoiceInfo.Reset();
             ChatVoice.CurRecordVoiceInfo = null;
             ChatHelper.ShowChatStatusTip(ChatStatus.CS_VoiceMessageCanceled);

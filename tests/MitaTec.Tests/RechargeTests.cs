@@ -230,6 +230,36 @@ namespace MitaTec.Tests
             AssertNoException();
         }
 
+        /// <summary>
+        /// A rebate of another group announced between two of one group: the two still share their group's button
+        /// and list, and the other one has a button of its own.
+        /// </summary>
+        [Fact]
+        public void ActivityTabKeepsAGroupsRebatesTogetherWhenAnotherGroupComesBetween()
+        {
+            RoleInfo role = StartRole();
+            List<PaymentRebateConfig> rebates = PaymentRebateConfigProvider.Instance.PaymentRebateConfigMgr.GetData();
+            PaymentRebateConfig other = new PaymentRebateConfig();
+            other.Id = 3;
+            other.Group = rebates[0].Group + 1;
+            other.Describe = "PaymentRebate_Group_2";
+            other.AnnounceTime = rebates[0].AnnounceTime;
+            other.StartTime = rebates[0].StartTime;
+            other.EndTime = rebates[0].EndTime;
+            other.ItemIdList = new List<int>();
+            other.ItemNumList = new List<int>();
+            role.PaymentRebate.Add(rebates[0], 0);
+            role.PaymentRebate.Add(other, 0);
+            role.PaymentRebate.Add(rebates[1], 0);
+            GameObject ui = OpenFromCity();
+            SceneWindowTests.Click(ui, "Buttons/4activity");
+
+            Assert.Equal(2, ui.transform.Find("ActivityRechargePanel/Grid").childCount);
+            Assert.Equal(rebates[0].Describe, Text(ui, "ActivityRechargePanel/Normal/Title"));
+            Assert.Equal(2, ui.transform.Find("ActivityRechargePanel/Normal/ScrollView/List").GetComponentsInChildren<PaymentRebateSlot>().Length);
+            AssertNoException();
+        }
+
         private static GameObject OpenByName(string window)
         {
             UIManager.Instance.ShowWindowByName(window);

@@ -39,6 +39,35 @@ namespace MitaTec.Tests
             }
             EngineLoop.Reset();
         }
+        /// <summary>
+        /// Notice and channel config that the server does not have: both requests still finish, marked as errors,
+        /// so nothing waiting on them stays waiting.
+        /// </summary>
+        [Fact]
+        public void NoticeAndChannelConfigThatFailToLoadStillFinish()
+        {
+            EngineLoop.Reset();
+            new GameObject("GfxGameRoot");
+            string noticeUrl = GameConfig.s_NoticeConfigUrl, channelUrl = GameConfig.s_ChannelConfigUrl;
+            using (TestHttpServer server = new TestHttpServer())
+            try
+            {
+                GameConfig.s_NoticeConfigUrl = server.Url + "/dev/Notice.txt";
+                GameConfig.s_ChannelConfigUrl = server.Url + "/dev/ChannelConfig.txt";
+
+                ResAsyncInfo notice = GameConfigLoader.RequestGameConfig();
+                ResAsyncInfo channel = ChannelConfigLoader.RequestChannelConfig();
+                Assert.True(TestData.RunFramesUntil(400, () => notice.IsDone && channel.IsDone));
+                Assert.True(notice.IsError);
+                Assert.True(channel.IsError);
+            }
+            finally
+            {
+                GameConfig.s_NoticeConfigUrl = noticeUrl;
+                GameConfig.s_ChannelConfigUrl = channelUrl;
+            }
+            EngineLoop.Reset();
+        }
         [Fact]
         public void VersionFileSectionsReadOneAfterAnotherFromOneStream()
         {

@@ -402,6 +402,30 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// The gem window closed and opened again still takes the inlay's result: its gem cells show the bag as the
+        /// result leaves it.
+        /// </summary>
+        [Fact]
+        public void GemsReopenedStillRefreshOnTheInlayResult()
+        {
+            WithWeaponAndRubies(role =>
+            {
+                OpenFromCity("Entrance-gemstone", "Gems");
+                UIManager.Instance.HideWindowByName("Gems");
+                UIManager.Instance.ShowWindowByName("Gems");
+                EngineLoop.RunFrame(0.02f);
+                GameObject window = UIManager.Instance.GetWindowGoByName("Gems");
+                Assert.Equal("3", window.GetComponentInChildren<GemsItem>().GetComponentInChildren<UILabel>().text);
+
+                role.Items.Find(item => item.ItemGuid == 2).ItemNum = 2;
+                GfxForLogicThread.PublishGfxEvent("UpdateInlayGem", "Lobby", GemOperationResult.GORT_INLAYSUCCEED);
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal("2", window.GetComponentInChildren<GemsItem>().GetComponentInChildren<UILabel>().text);
+                AssertNoErrors();
+            });
+        }
+
         private static List<string> s_Logs;
 
         // From the start into the city with the lobby stand-in's role at level 20 (above every item button's level

@@ -265,6 +265,31 @@ namespace MitaTec.Tests
             }, 30);
         }
 
+        /// <summary>
+        /// The talent-card window's equipped card (slot Card1) dragged and dropped on nothing sends unequip_talent
+        /// for its slot.
+        /// </summary>
+        [Fact]
+        public void AnEquippedCardDroppedOnNothingIsUnequipped()
+        {
+            WithRole(role =>
+            {
+                role.TalentManager.EquipTalent(EquipSlot.PART_ACCORY1, new ItemDataInfo(0) { ItemGuid = 3, ItemId = 20002, ItemNum = 1, Level = 2 });
+                var sent = new List<EquipSlot>();
+                object handle = GfxForLogicThread.EventForLogic.Subscribe<EquipSlot>("unequip_talent", "lobby", slot => sent.Add(slot));
+                try
+                {
+                    GameObject window = OpenFromCity("Entrance-TalentCard", "TalentCard");
+                    DragAndDrop(window.transform.Find("Cards/Card1").gameObject, null);
+                    Assert.Equal(new[] { EquipSlot.PART_ACCORY1 }, sent);
+                }
+                finally
+                {
+                    GfxForLogicThread.EventForLogic.Unsubscribe(handle);
+                }
+            });
+        }
+
         // The NGUI stand-in's touch as the host's drag sends it: down on the object, moved once the press is held
         // (a drag-and-drop item waits 0.1 s), up over the target (null: nothing); then the logic's tick.
         private static void DragAndDrop(GameObject go, GameObject target)

@@ -236,5 +236,32 @@ namespace MitaTec.Tests
                 Assert.EndsWith("Archer", panel.scriptPartner.lblPartnerName.text);
             });
         }
+
+        /// <summary>
+        /// The profile's talent tab for a player whose first talent slot is empty: a click on the second card's
+        /// toggle shows that slot's card (20001) in the detail view, not the next filled one (20002).
+        /// </summary>
+        [Fact]
+        public void TheProfilesTalentToggleShowsTheCardOfItsOwnSlot()
+        {
+            LobbyTests.StartInCity((server, lobby) =>
+            {
+                var detail = new SyleDor.Msg_LC_SyncPlayerDetail { m_Nick = "other", m_HeroId = 1, m_Level = 12, m_Gems = new SyleDor.Msg_LC_SyncGems(), m_Magics = new SyleDor.Msg_LC_SyncMagics() };
+                detail.Talents.Add(new SyleDor.TalentDataMsg { Slot = 0 });
+                detail.Talents.Add(new SyleDor.TalentDataMsg { Slot = 1, ItemGuid = 2, ItemId = 20001, Level = 1 });
+                detail.Talents.Add(new SyleDor.TalentDataMsg { Slot = 2, ItemGuid = 3, ItemId = 20002, Level = 1 });
+                Messaging2.MessageRouter.DispatchMessage(LobbyServer.Frame.Pack(JsonMessageID.SyncPlayerDetail, new LitJson.JsonData(), detail));
+                Assert.True(LobbyTests.Frames(() => UIManager.Instance.IsWindowVisible("PlayerInfoView"), 2000));
+                GameObject window = UIManager.Instance.GetWindowGoByName("PlayerInfoView");
+                WithoutErrors(() =>
+                {
+                    UICamera.Notify(window.transform.Find("Tabs/Talent").gameObject, "OnClick", null);
+                    UICamera.Notify(window.transform.Find("Talent/Has/Cards/1").gameObject, "OnClick", null);
+                    EngineLoop.RunFrame(0.02f);
+                });
+                UIPlayerInfoTalent talent = window.GetComponent<UIPlayerInfoPanel>().scriptTalent;
+                Assert.Equal("Red Gem", talent.scriptTalentInfo.m_name.text);
+            });
+        }
     }
 }

@@ -84,7 +84,7 @@ namespace MitaTec
             gv.Pattern = (GlobalVariables.SettingPattern)settings.m_Pattern;
             gv.SceneDetailLv = (GlobalVariables.SettingLevel)settings.m_SceneDetail;
             gv.TransParentsLv = (GlobalVariables.SettingLevel)settings.m_TransParentsLv;
-            gv.FrameLv = (GlobalVariables.SettingLevel)settings.m_FrameLv;
+            gv.FrameLv = (GlobalVariables.SettingLevel)Math.Min(settings.m_FrameLv, (int)GlobalVariables.SettingLevel.High);
             gv.DisPlayLv = (GlobalVariables.SettingDisPlayLv)settings.m_DisPlayLv;
             SaveSettings();
         }

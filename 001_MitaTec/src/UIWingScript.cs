@@ -694,7 +694,11 @@ public class UIWingScript : UIBase
             {
                 return 1;
             }
-            return -1;
+            if (card1.m_LeftDays < card2.m_LeftDays)
+            {
+                return -1;
+            }
+            return card1.m_fashionId > card2.m_fashionId ? 1 : -1;
         }
 
         //按品质

@@ -757,10 +757,11 @@ public class UIFashionScript : UIBase
                 {
                     return 1;
                 }
-                else
+                else if (card1.m_LeftDays < card2.m_LeftDays)
                 {
                     return -1;
                 }
+                return card1.m_fashionId > card2.m_fashionId ? 1 : -1;
             }
         }
         else  // 未购买的状况，先按品质排序=>再按顺序排序

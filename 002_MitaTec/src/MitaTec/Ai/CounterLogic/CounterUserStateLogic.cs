@@ -363,7 +363,7 @@ internal class CounterUserStateLogic : AbstractUserStateLogic
             UserInfo player = node.Value;
             // Advance before any continue, so skipped entries cannot stall the loop.
             node = node.Next;
-            if (player == null) continue;
+            if (player == null || player.IsDead()) continue;
             if (CharacterInfo.GetRelation(srcUser, player) != CharacterRelation.RELATION_ENEMY) continue;
             if (Geometry.DistanceSquare(srcUser.GetMovementStateInfo().GetPosition3D(), player.GetMovementStateInfo().GetPosition3D()) > interruptTargetRange * interruptTargetRange)
             {
@@ -403,6 +403,7 @@ internal class CounterUserStateLogic : AbstractUserStateLogic
                 //
                 //未到达路径点
                 //
+                curPathExist = true;
                 self.GetMovementStateInfo().TargetPosition = curPathPoint;
                 float yAngle = Geometry.GetYAngle(new Vector2(selfPos.X, selfPos.Z), new Vector2(curPathPoint.X, curPathPoint.Z));
                 // Direction and a move notice are sent only when the heading changes, so a
@@ -424,6 +425,7 @@ internal class CounterUserStateLogic : AbstractUserStateLogic
                 if (true == pathData.HavePathPoint)
                 {
                     //还有下一个路径点
+                    curPathExist = true;
                     curPathPoint = pathData.CurPathPoint;
                     self.GetMovementStateInfo().TargetPosition = curPathPoint;
                     float yAngle = Geometry.GetYAngle(new Vector2(selfPos.X, selfPos.Z), new Vector2(curPathPoint.X, curPathPoint.Z));

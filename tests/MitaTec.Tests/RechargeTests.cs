@@ -180,6 +180,27 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// On a VIP level the role has not reached, the tab's button leads to the recharge tab and stays a
+        /// recharge button: nothing was claimed, so it is neither marked claimed nor disabled.
+        /// </summary>
+        [Fact]
+        public void VipButtonOnALevelNotReachedLeadsToRechargeAndStaysUsable()
+        {
+            RoleInfo role = StartRole();
+            role.Vip = 1;
+            GameObject ui = OpenFromCity();
+            SceneWindowTests.Click(ui, "Buttons/2VIP");
+            Assert.Equal(Dict.Get("StrDictionary_String_478"), Text(ui, "VipPanel/Right/BtnRecharge/Label"));
+
+            SceneWindowTests.Click(ui, "VipPanel/Right/BtnRecharge");
+
+            Assert.True(Shown(ui, "RechargePanel"));
+            Assert.Equal(Dict.Get("StrDictionary_String_478"), Text(ui, "VipPanel/Right/BtnRecharge/Label"));
+            Assert.True(ui.transform.Find("VipPanel/Right/BtnRecharge").GetComponent<BoxCollider>().enabled);
+            AssertNoException();
+        }
+
+        /// <summary>
         /// The growth tab shows its panel: the fund's rewards from Data/Config/GrowthFundConfig.txt in level
         /// order, none available to a role without the fund, and the button to buy it.
         /// </summary>

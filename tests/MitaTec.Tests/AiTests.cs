@@ -30,6 +30,44 @@ namespace MitaTec.Tests
         }
 
         [Fact]
+        public void PursuingUserKeepsItsLivingTargetAndItsPathWithADeadEnemyCloseBy()
+        {
+            SceneContextInfo context = new SceneContextInfo();
+            UserManager users = new UserManager(16);
+            context.UserManager = users;
+            context.SpatialSystem = new DashFireSpatial.SpatialSystem();
+            users.SetSceneContext(context);
+            UserInfo self = users.AddUser(1);
+            UserInfo dead = users.AddUser(1);
+            UserInfo target = users.AddUser(1);
+            self.SetCampId(1);
+            dead.SetCampId(2);
+            target.SetCampId(2);
+            foreach (UserInfo user in new UserInfo[] { self, target })
+            {
+                user.GetActualProperty().SetHpMax(Operate_Type.OT_Absolute, 100);
+                user.SetHp(Operate_Type.OT_Absolute, 100);
+            }
+            self.GetMovementStateInfo().SetPosition(0, 0, 0);
+            dead.GetMovementStateInfo().SetPosition(2, 0, 0);
+            target.GetMovementStateInfo().SetPosition(10, 0, 0);
+            UserAiStateInfo info = self.GetAiStateInfo();
+            info.ChangeToState((int)UserState.UserState_Cast_Spell);
+            info.Target = target.GetId();
+            info.AttackRange = 3;
+            Ai.PursuitLogic.PursuitUserStateLogic logic = new Ai.PursuitLogic.PursuitUserStateLogic();
+
+            logic.Execute(self, new AiCommandDispatcher(), 200);
+            logic.Execute(self, new AiCommandDispatcher(), 200);
+
+            Assert.Equal(target.GetId(), info.Target);
+            Assert.Equal((int)UserState.UserState_Cast_Spell, info.CurState);
+            Assert.True(self.GetMovementStateInfo().IsMoving);
+            // The path found on the first tick is still followed on the second, not dropped and found again.
+            Assert.Equal(200, self.GetAiStateInfo().AiDatas.GetData<AiData_UserSelf_General>().FoundPath.UpdateTime);
+        }
+
+        [Fact]
         public void HeldNpcStaysStillWhateverItsTarget()
         {
             NpcInfo npc = new NpcInfo(10001);

@@ -76,10 +76,10 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout lets the runtime choose the field order, so these raw bytes can only be read
+        /// Sequential layout keeps the declared field order, so these raw bytes can only be read
         /// by code with this exact struct definition.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct AFKRewardRecord
         {
             internal Int32 Id2;

@@ -48,10 +48,10 @@ namespace MitaTec {
         }
 
         /// <summary>
-        /// Auto layout lets the runtime order these fields, so the bytes only fit code with this
+        /// Sequential layout keeps these fields in declared order, so the bytes only fit code with this
         /// exact struct.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct AiSkillComboRecord {
             internal Int32 Id3;
             internal Int32 Describe2;

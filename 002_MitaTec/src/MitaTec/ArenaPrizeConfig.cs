@@ -65,7 +65,7 @@ namespace MitaTec
         /// define the binary file layout. Changing them makes existing binary files unreadable. The
         /// string fields hold the Int32 returned by DBCUtil.SetValue, not the text.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ArenaPrizeConfigRecord
         {
             /// <summary>

@@ -827,7 +827,7 @@ namespace MitaTec
         /// Records are raw copies of this struct, so adding, removing or reordering fields changes
         /// the record layout. Tables written with the old field order will then read back wrongly.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct stAttemptAwardTemplate
         {
             public int m_Id;  //ID

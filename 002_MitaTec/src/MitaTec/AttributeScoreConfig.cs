@@ -27,7 +27,7 @@ namespace MitaTec
 		/// definition. Editing the fields breaks files packed earlier. Name holds an int slot that
 		/// the table resolves, not the text itself.
 		/// </summary>
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
         struct AttributeScoreRecord
         {
             internal int Id;

@@ -39,7 +39,7 @@ namespace MitaTec
 		/// with CollectDataFromBinary and AddToBinary. The two close-time strings and the long
 		/// StatusTime occupy int slots that the table resolves on read.
 		/// </summary>
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
         struct AuctionParamRecord
         {
             internal int Id;

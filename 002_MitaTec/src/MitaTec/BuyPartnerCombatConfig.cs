@@ -68,7 +68,7 @@ namespace MitaTec
             }
             return array;
         }
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct BinaryRecord
         {
             internal int BuyCount2;

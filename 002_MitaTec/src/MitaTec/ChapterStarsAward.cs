@@ -66,7 +66,7 @@ namespace MitaTec
         /// The bytes are copied raw, so reading and writing must use this same struct and field
         /// order.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct AwardRecord
         {
             internal int AwardIdOffset;

@@ -32,7 +32,7 @@ namespace MitaTec
         /// Holds offsets into the table storage for every field, strings included, so the struct
         /// stays fixed-size while the strings vary in length.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ClickNpcRecord
         {
             internal int LinkIdOffset;

@@ -88,10 +88,9 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Layout is Auto, so the byte layout is left to the runtime; tables must be written and
-        /// read by the same runtime.
+        /// Layout is Sequential, so the bytes follow the declared field order on every runtime.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct BinaryRecord
         {
             internal int m_KillCountStart;

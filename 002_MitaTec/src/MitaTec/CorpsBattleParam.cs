@@ -131,10 +131,9 @@ namespace MitaTec
 
 
         /// <summary>
-        /// Auto layout lets the runtime order the fields, so binary tables match only the runtime
-        /// that wrote them.
+        /// Sequential layout keeps the declared field order, so binary tables match on every runtime.
         /// </summary>
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         unsafe struct BinaryRecord
         {
             internal int m_Id;

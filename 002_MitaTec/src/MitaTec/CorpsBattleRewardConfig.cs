@@ -83,9 +83,9 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout leaves the field order in the binary to the runtime.
+        /// Sequential layout keeps the declared field order in the binary.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct BinaryRecord
         {
             internal int m_Id;

@@ -73,7 +73,7 @@ namespace MitaTec
         }
 
         //////////////////////////////////////////////////////////////////////////
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         private struct BinaryData
         {
             internal Int32 m_AwardId;

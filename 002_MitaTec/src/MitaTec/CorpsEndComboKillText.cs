@@ -38,7 +38,7 @@ namespace MitaTec
         /// into the binary table. The byte layout is the struct itself, so field order must stay
         /// fixed for records to remain readable.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct CorpsEndComboKillTextBinary
         {
             public int m_Id;

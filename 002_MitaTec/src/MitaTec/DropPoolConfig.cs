@@ -70,7 +70,7 @@ namespace MitaTec
 
 			return true;
 		}
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
 		private struct DropPoolRecord
 		{
 			/**

@@ -72,7 +72,7 @@ namespace MitaTec
 
 			return true;
 		}
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
 		private struct DropRuleRecord
 		{
 			/**

@@ -108,7 +108,7 @@ namespace MitaTec
         /// The struct is copied byte for byte to and from records, so its layout must stay
         /// identical between the writer and the reader.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct DynamicResCacheData_cfg
         {
             internal int i_SkillId_offset;

@@ -270,7 +270,7 @@ namespace MitaTec
         /// returned, not necessarily the raw stat. Field set and order must stay identical on the
         /// writing and reading sides.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ItemRow
         {
             internal int changeId;

@@ -66,7 +66,7 @@ namespace MitaTec
         /// floats, and they pass through the float overloads of SetValue and ExtractFloat. Field
         /// set and order must match between writer and reader.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct Row
         {
             internal int Id;

@@ -20,7 +20,7 @@ namespace MitaTec
         /// resolves back through the same table. Reading and writing share this struct, so adding,
         /// removing or reordering fields makes existing binary tables unreadable.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct EverydayFirstPayRecord
         {
             internal int Id5;

@@ -109,7 +109,7 @@ namespace MitaTec
         /// Binary row layout with one int per column. Reading and writing share it, so changing the
         /// fields invalidates existing binary tables.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct ExchangeShopRecord
         {
             internal int Id;

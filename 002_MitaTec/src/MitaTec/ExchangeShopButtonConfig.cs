@@ -91,7 +91,7 @@ namespace MitaTec
         /// Binary row layout shared by reading and writing. Changing the fields invalidates
         /// existing binary tables.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct ExchangeShopButtonRecord
         {
             internal int Id;

@@ -65,7 +65,7 @@ namespace MitaTec
         /// <summary>
         /// 二进制记录：每个字段是 DBCUtil.SetValue 的返回值，须与 AddToBinary 一致。
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ExpeditionMonsterConfigRecord
         {
             internal int IdValue;

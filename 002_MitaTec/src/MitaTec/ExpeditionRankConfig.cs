@@ -140,7 +140,7 @@ namespace MitaTec
         /// <summary>
         /// Both reading and writing go through this struct, so its fields are the on-disk format.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct RankRecord
         {
             internal int ScoreBeginValue;

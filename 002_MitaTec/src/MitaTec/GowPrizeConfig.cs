@@ -131,7 +131,7 @@ namespace MitaTec
         //辅助类型
         //-------------------------------------------
         #pragma warning disable 169, 414
-        [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Auto)]
+        [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential)]
         private struct PrizeRecord
         {
             internal int RankId2;

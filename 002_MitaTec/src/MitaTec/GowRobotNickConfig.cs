@@ -64,10 +64,10 @@ namespace MitaTec
         public string Nick;
 
         /// <summary>
-        /// With automatic layout the field order is up to the runtime, so binary tables must be
+        /// With sequential layout the fields keep their declared order, so binary tables must be
         /// written and read with this same struct.
         /// </summary>
-        [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Auto)]
+        [System.Runtime.InteropServices.StructLayoutAttribute(System.Runtime.InteropServices.LayoutKind.Sequential)]
         private struct RobotNickRecord
         {
             internal int Id7;

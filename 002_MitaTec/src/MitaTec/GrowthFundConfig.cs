@@ -15,7 +15,7 @@ namespace MitaTec
         /// Each field holds an index into the binary table's value storage, not the value itself.
         /// Reading and writing depend on this exact field order and size.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct GrowthFundConfigDBCStruct
         {
             public Int32 GrowthFundIdIndex;

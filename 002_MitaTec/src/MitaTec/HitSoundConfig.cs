@@ -15,7 +15,7 @@ namespace MitaTec
         /// Fields are indexes into the binary table's value storage. Their order and size define
         /// the record layout.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct HitSoundConfigDBCStruct
         {
             public Int32 IdIndex;

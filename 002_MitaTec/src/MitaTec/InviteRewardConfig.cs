@@ -50,7 +50,7 @@ namespace MitaTec
         /// A binary row is a raw copy of this struct's memory. Adding, removing or reordering
         /// fields changes the row format, and existing .byte files no longer read correctly.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct InviteRewardRecord
         {
             internal int InviteRewardId;

@@ -126,7 +126,7 @@ namespace MitaTec
         /// writer must therefore agree on its fields, and stored files only match while the field
         /// set stays unchanged.
         /// </summary>
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         private struct DropRecord
         {
             internal int Id;

@@ -201,7 +201,7 @@ namespace MitaTec
          /// This layout is the on-disk shape of a record, since the bytes are reinterpreted
          /// directly. Reordering or adding fields changes how existing files are read.
          /// </summary>
-         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         private struct LevelupRecord
         {
             internal int Id;

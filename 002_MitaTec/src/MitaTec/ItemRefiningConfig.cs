@@ -126,7 +126,7 @@ namespace MitaTec
         /// <summary>
         /// 二进制记录结构
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ItemRefiningRecord
         {
             /// <summary>

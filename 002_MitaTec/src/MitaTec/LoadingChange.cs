@@ -106,10 +106,10 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// With auto layout the field order in memory is up to the runtime, so the files only match
-        /// between builds that use the same layout.
+        /// With sequential layout the fields keep their declared order in memory, so the files only match
+        /// between builds that use the same fields.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct StoredData
         {
             internal int nID;

@@ -82,7 +82,7 @@ namespace MitaTec
         /// The single int field makes the record 4 bytes, and AddToBinary writes rows of exactly
         /// that size.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct StoredData
         {
             internal int nLogicId;

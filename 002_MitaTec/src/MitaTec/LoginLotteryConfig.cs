@@ -129,7 +129,7 @@ namespace MitaTec
         /// The field set must match AddToBinary and GetRecord; adding a field changes sizeof and
         /// breaks files written earlier.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct StoredData
         {
             internal int nID;

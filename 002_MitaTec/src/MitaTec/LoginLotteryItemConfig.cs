@@ -165,7 +165,7 @@ namespace MitaTec
         /// Twelve int handles; their order and count must stay in step with AddToBinary and
         /// CollectDataFromBinary.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct StoredData
         {
             internal int nID;

@@ -130,11 +130,11 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// With LayoutKind.Auto the runtime may reorder fields, so these records are only portable
-        /// between builds that lay the struct out identically. Adding, removing or reordering
-        /// fields makes existing binary files unreadable.
+        /// LayoutKind.Sequential keeps the declared field order, so these records read the same on
+        /// every runtime. Adding, removing or reordering fields makes existing binary files
+        /// unreadable.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct BinData
         {
             internal int id;

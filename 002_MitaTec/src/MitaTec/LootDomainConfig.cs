@@ -76,10 +76,10 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout makes the byte form depend on the runtime's field ordering, so any change to
+        /// Sequential layout makes the byte form follow the declared field order, so any change to
         /// this struct invalidates existing binary records.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct BinData
         {
             internal int id;

@@ -86,7 +86,7 @@ namespace MitaTec
             return Id;
         }
 
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct BinData
         {
             internal int id;

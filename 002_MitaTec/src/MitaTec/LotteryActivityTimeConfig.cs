@@ -33,11 +33,10 @@ namespace MitaTec
 
         #region "CollectDataFromBinary"
         /// <summary>
-        /// LayoutKind.Auto lets the runtime arrange these fields. Every field is an int, and
-        /// ToBytes and FromBytes share this same struct, so a read and a write in the same runtime
-        /// agree on the layout.
+        /// LayoutKind.Sequential keeps these fields in declared order. Every field is an int, and
+        /// ToBytes and FromBytes share this same struct, so a read and a write agree on the layout.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct BinLayout
         {
             internal int Id;

@@ -43,7 +43,7 @@ namespace MitaTec
         /// Eight int slots, with FlareLight stored in one of them as an int. Changing any field's
         /// type or order changes the binary record format.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct BinLayout
         {
             internal int Id;

@@ -205,7 +205,7 @@ namespace MitaTec
         /// Every field is an int, one per data field and in the same order. Values that are not
         /// ints are stored as the int that DBCUtil.SetValue returns.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct T_MorrowReward
         {
             internal int Id;

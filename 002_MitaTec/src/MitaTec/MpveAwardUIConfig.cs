@@ -110,10 +110,10 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout lets the runtime order these fields, so records must be read back with the
-        /// same struct layout that wrote them.
+        /// Sequential layout keeps these fields in declared order, so records must be read back with
+        /// the same struct that wrote them.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct AwardUIConfigRecord
         {
             /// <summary>

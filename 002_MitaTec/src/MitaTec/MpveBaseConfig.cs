@@ -85,10 +85,10 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout lets the runtime order these fields, so the reader and the writer must share
-        /// the same struct layout.
+        /// Sequential layout keeps these fields in declared order, so the reader and the writer must
+        /// share the same struct.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct BaseConfigRecord
         {
             internal int SceneId;

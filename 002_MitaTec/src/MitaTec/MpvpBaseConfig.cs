@@ -215,7 +215,7 @@ namespace MitaTec
 		/// produced by DBCUtil.SetValue. Changing the members, their order or their types changes
 		/// the record size and breaks existing binary files.
 		/// </summary>
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
 		struct MpvpBaseConfigStruct
 		{
 			public int Id;

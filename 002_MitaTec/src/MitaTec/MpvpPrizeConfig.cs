@@ -100,7 +100,7 @@ namespace MitaTec
 		/// This is the on-disk record image. IsWinPrize is kept as an int and Items as an int from
 		/// SetValue. Changing members or types invalidates existing binary files.
 		/// </summary>
-		[StructLayout(LayoutKind.Auto)]
+		[StructLayout(LayoutKind.Sequential)]
 		struct MpvpPrizeConfigStruct
 		{
 			public int Id;

@@ -124,11 +124,10 @@ namespace MitaTec
         }
         #region binary-data-struct
         /// <summary>
-        /// With LayoutKind.Auto the runtime picks field order and padding. A record's bytes can
-        /// only be read by this same struct on a runtime that lays it out the same way. Changing
-        /// the fields invalidates stored records.
+        /// With LayoutKind.Sequential the fields keep their declared order. A record's bytes can
+        /// only be read by this same struct. Changing the fields invalidates stored records.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct OnlineDurationRewardRecord
         {
             internal int Id9;

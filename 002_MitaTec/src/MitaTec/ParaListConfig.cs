@@ -71,7 +71,7 @@ namespace MitaTec
 
 
 
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ParaListRecord
         {
             internal int Id;

@@ -84,10 +84,10 @@ namespace MitaTec
 
 
         /// <summary>
-        /// Field layout is left to the runtime, so stored bytes read back correctly only under the
-        /// layout that wrote them.
+        /// Fields are laid out in declared order, so stored bytes read back correctly only with the
+        /// struct that wrote them.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct PartnerCombatRecord
         {
             internal int Id10;

@@ -11,7 +11,7 @@ namespace MitaTec
         /// Binary form of a row. Each field holds what DBCUtil.SetValue returned for that value,
         /// and is turned back only by the matching DBCUtil.Extract call.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct PartnerStageUpRecord
         {
             internal int RecordId;

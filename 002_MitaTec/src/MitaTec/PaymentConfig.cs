@@ -14,7 +14,7 @@ namespace MitaTec
         /// DBCUtil.SetValue produced for them, and must be read back with the matching Extract
         /// call.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct PaymentRecord
         {
             internal int RecordId;

@@ -101,7 +101,7 @@ namespace MitaTec
 
         //--------------------------
         // 二进制数据定义
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         struct Data_Define
         {
             public int Id;

@@ -27,7 +27,7 @@ namespace MitaTec
 			return true;
 		}
 
-		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
+		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
 		private struct BinaryRecord
 		{
 			internal int Id;

@@ -251,11 +251,10 @@ namespace MitaTec
         /// <summary>
         /// Every field is an int, so the struct is plain data that can be copied byte for byte.
         /// Strings are kept as ints returned by DBCUtil.SetValue and turned back into text by
-        /// DBCUtil.ExtractString. With LayoutKind.Auto the runtime chooses the field order, so a
-        /// written buffer reads back correctly only under the same layout. Adding, removing or
-        /// reordering fields changes every stored record.
+        /// DBCUtil.ExtractString. With LayoutKind.Sequential the fields keep their declared order.
+        /// Adding, removing or reordering fields changes every stored record.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct StructInfo
         {
             public int m_Id;

@@ -130,7 +130,7 @@ namespace MitaTec
         /// Each list or float is stored as one int slot; changing or reordering fields breaks
         /// records that were already written.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct Input
         {
             /// <summary>

@@ -206,7 +206,7 @@ namespace MitaTec
         /// Every field is an int. Adding, removing or reordering fields changes the record layout
         /// and breaks binary files that already exist.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct Input
         {
             internal int m_Id;

@@ -62,7 +62,7 @@ namespace MitaTec
         /// The two int slots are the record layout that the read and write paths share, so changing
         /// it breaks existing binary files.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct Input
         {
             /// <summary>

@@ -53,7 +53,7 @@ namespace MitaTec
         }
 
         //-----------------------------------------------------------------------------------------
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct AreaRecord
         {
             /// <summary>

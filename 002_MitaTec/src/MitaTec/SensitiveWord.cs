@@ -25,7 +25,7 @@ namespace MitaTec
         }
 
         //-----------------------------------------------------------------------------------------
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct WordRecord
         {
             /// <summary>

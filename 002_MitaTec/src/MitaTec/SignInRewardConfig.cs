@@ -107,12 +107,12 @@ namespace MitaTec
 
         /// <summary>
         /// Binary layout of one record: 65 int fields, each holding what DBCUtil.SetValue returned
-        /// for one column. Records are raw copies of this struct, and LayoutKind.Auto lets the
-        /// runtime choose the field order. Both the writer and the reader must therefore use the
-        /// same struct definition under the same runtime. Adding, removing or reordering a field
+        /// for one column. Records are raw copies of this struct, and LayoutKind.Sequential keeps
+        /// the declared field order. Both the writer and the reader must therefore use the
+        /// same struct definition. Adding, removing or reordering a field
         /// changes sizeof(ALLFIELDS) and the meaning of existing records.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ALLFIELDS
         {
             /// <summary>

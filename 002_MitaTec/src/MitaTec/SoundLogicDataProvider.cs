@@ -33,7 +33,7 @@ namespace MitaTec
         /// 60 bytes. Adding, removing or reordering fields changes that size and what existing
         /// record bytes mean.
         /// </summary>
-        [StructLayout(LayoutKind.Auto, CharSet = CharSet.Ansi)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         struct SoundRecord
         {
             internal int Id;

@@ -425,7 +425,7 @@ namespace MitaTec
         }
 
         //实体属性偏移量
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct EquipmentRow
         {
             /// <summary>

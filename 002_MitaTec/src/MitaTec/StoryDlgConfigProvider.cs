@@ -17,7 +17,7 @@ namespace MitaTec
         /// Records are raw copies of this struct: three ints and a float, 16 bytes. Changing the
         /// fields changes the record size and what stored bytes mean.
         /// </summary>
-        [StructLayout(LayoutKind.Auto, CharSet = CharSet.Ansi)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         struct StoryDlgRecord
         {
             internal int Id;

@@ -39,7 +39,7 @@ namespace MitaTec
         /// Text holds m_String, whose column in DBC files is named "String". Records are raw copies
         /// of this struct, 12 bytes.
         /// </summary>
-        [StructLayout(LayoutKind.Auto, CharSet = CharSet.Ansi)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         struct StrDictionaryRecord
         {
             internal int Id;

@@ -10,7 +10,7 @@ namespace MitaTec
         /// Binary row layout. Each int is what DBCUtil.SetValue returned for the matching field,
         /// Icon included, so the icon string travels through the table as an int.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct VipMedalRecord
         {
             internal int VipLevel;

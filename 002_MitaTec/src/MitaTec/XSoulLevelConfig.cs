@@ -539,7 +539,7 @@ namespace MitaTec
         /// reinterpret the same type, so they agree only while its fields stay the same. Adding,
         /// removing or reordering a field changes what existing records decode to.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct LevelAdapter
         {
             internal int nItemId;

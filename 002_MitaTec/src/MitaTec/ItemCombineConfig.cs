@@ -346,7 +346,7 @@ namespace MitaTec
         /// The binary form is this struct's raw bytes, so adding, removing or reordering fields
         /// changes how existing binary data decodes.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ItemCombineRecord
         {
             internal int Id;

@@ -819,11 +819,11 @@ namespace MitaTec
         }
         #region 紧致内存
         /// <summary>
-        /// LayoutKind.Auto lets the runtime order fields, so a binary row only reads back correctly
-        /// under the same runtime and the same field list; adding, removing or retyping a field
+        /// LayoutKind.Sequential keeps the declared field order, so a binary row reads back correctly
+        /// with the same field list; adding, removing or retyping a field
         /// changes every stored row.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct DataRecord
         {
             internal int Id;

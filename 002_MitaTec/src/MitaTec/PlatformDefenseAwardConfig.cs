@@ -331,11 +331,11 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout lets the runtime order fields, so the byte format holds only between builds
-        /// with the same field layout; reordering or adding fields changes what old records decode
+        /// Sequential layout keeps the declared field order, so the byte format holds between builds
+        /// with the same fields; reordering or adding fields changes what old records decode
         /// to.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct Wrapper
         {
             internal int Id;

@@ -191,7 +191,7 @@ namespace MitaTec
 
 
         //静态结构用来反序列化
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct SetsConfigInfo
         {
             public Int32 ID;

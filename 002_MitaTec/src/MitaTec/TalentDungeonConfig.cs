@@ -42,7 +42,7 @@ namespace MitaTec
             return true;
         }
 
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct TalentDungeonRecord
         {
             internal int Id13;

@@ -13,7 +13,7 @@ namespace MitaTec
         /// Binary row layout with ten id/count pairs, one per reward day. StartTimeKey and
         /// EndTimeKey hold the ints SetValue returned for the date strings.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct WeeklyLoginRecord
         {
             internal int Id14;

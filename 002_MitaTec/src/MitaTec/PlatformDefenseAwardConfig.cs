@@ -468,9 +468,8 @@ namespace MitaTec
                 int z = (int)p_1;
                 float r_1 = p_1 - z;
                 // The fractional part is the chance of one extra unit. Next(0, 100) yields 0..99,
-                // so the roll is 0.00..0.99 and uses <=, so r_1 = 0 still wins about 1 time in
-                // 100.
-                int y = (Helper.Random.Next(0, 100) / 100f <= r_1) ? 1 : 0;
+                // so the roll is 0.00..0.99 and uses <, so r_1 = 0 never wins.
+                int y = (Helper.Random.Next(0, 100) / 100f < r_1) ? 1 : 0;
                 // Rolls are multiplied by the slot's configured count; with z = 1, y = 1 and
                 // ItemNum 3 this yields 6.
                 int count_1 = (z + y) * m_ItemCount[i];

@@ -325,12 +325,12 @@ namespace MitaTec
             }
             //查找目标的ID
             int allweight = Helper.Random.Next(m_remmberWeitghCount);
-            // If no weight brings the remainder to zero or below, the first entry is used.
+            // If no weight brings the remainder below zero, the first entry is used.
             int findIndex = 0;
             for (int i = 0; i < m_ItemIdList.Count; i++)
             {
                 allweight -= m_WeightList[i];
-                if (allweight <= 0)
+                if (allweight < 0)
                 {
                     findIndex = i;
                     break;

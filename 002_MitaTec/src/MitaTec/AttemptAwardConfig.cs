@@ -683,9 +683,9 @@ namespace MitaTec
                         if (dropItem != null && !m_SelectItemList.Contains(m_DropItemList[k]))
                         {
                             tempWeight += dropItem.Weight;
-                            // The first item whose cumulative weight reaches the roll is picked.
+                            // The first item whose cumulative weight exceeds the roll is picked.
                             // If no item qualifies, this draw adds nothing.
-                            if (tempWeight >= randomValue)
+                            if (tempWeight > randomValue)
                             {
                                 m_SelectItemList.Add(m_DropItemList[k]);
                                 break;

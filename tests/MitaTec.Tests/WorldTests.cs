@@ -415,6 +415,44 @@ namespace MitaTec.Tests
         }
 
         [Fact]
+        public void FiveCharactersOnOneSpotAreAllFoundInTheCircle()
+        {
+            SpatialSystem space = new SpatialSystem();
+            for (int i = 0; i < 5; ++i)
+            {
+                NpcInfo npc = new NpcInfo(10000 + i);
+                npc.GetMovementStateInfo().SetPosition(new Vector3(10.3f, 0, 10.7f));
+                space.AddObj(npc.SpaceObject);
+            }
+            space.Tick();
+            Assert.Equal(5, space.GetObjectInCircle(new Vector3(10, 0, 10), 2f).Count);
+        }
+
+        [Fact]
+        public void ACharacterRightOfTheSplitIsFoundWhenOneOnTheSplitLineWasAddedLast()
+        {
+            // The tree of a map-less space splits first at x 512.
+            SpatialSystem space = new SpatialSystem();
+            float[] xs = { 100, 600, 200, 300, 512 };
+            NpcInfo right = null;
+            foreach (float x in xs)
+            {
+                NpcInfo npc = new NpcInfo(10000 + (int)x);
+                npc.GetMovementStateInfo().SetPosition(new Vector3(x, 0, 100));
+                space.AddObj(npc.SpaceObject);
+                if (x == 600)
+                {
+                    right = npc;
+                }
+            }
+            space.Tick();
+
+            List<ISpaceObject> found = space.GetObjectInCircle(new Vector3(600, 0, 100), 2f);
+            Assert.Single(found);
+            Assert.Same(right, found[0].RealObject);
+        }
+
+        [Fact]
         public void NpcPlacedFromASceneUnitStandsInTheSpaceUntilRemoved()
         {
             SceneContextInfo context = new SceneContextInfo();

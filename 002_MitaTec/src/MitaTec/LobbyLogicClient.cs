@@ -77,8 +77,8 @@ namespace tal308mhj1ypFegKIhX
 			corps.Guid = msg.m_Guid;
             // The server must send the creation time exactly as year/month/day 24-hour time, for
             // example "2015/3/7 09:05:00"; any other shape makes ParseExact throw and the whole
-            // conversion fails. A null provider means the current culture is used.
-            corps.CreateTime = DateTime.ParseExact(msg.m_CreateTime, @"yyyy/M/d HH:mm:ss", null);
+            // conversion fails. The invariant culture is used, so "/" always matches a slash.
+            corps.CreateTime = DateTime.ParseExact(msg.m_CreateTime, @"yyyy/M/d HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 			corps.Name = msg.m_Name;
 			corps.Level = msg.m_Level;
 			corps.Score = msg.m_Score;

@@ -593,6 +593,7 @@ namespace MitaTec
                                 // Relic items do not carry over guid, enhance star or strength
                                 // level, unlike gear.
                                 ItemDataInfo logicItem = new ItemDataInfo(0);
+                                logicItem.ItemId = nItemID;
                                 logicItem.Level = role.Legacys[i].Level;
                                 logicItem.ItemNum = role.Legacys[i].ItemNum;
                                 logicItem.RandomProperty = role.Legacys[i].RandomProperty;

@@ -41,7 +41,7 @@ namespace UserChaseLogic
             MovementStateInfo movementStateInfo = user.GetMovementStateInfo();
 
             movementStateInfo.IsMoving = false;
-            ChangeToState(user, (int)AiStateId.Wander);
+            ChangeToState(user, (int)AiStateId.Idle);
         }
 
         /// <summary>

@@ -48,6 +48,22 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// The chat filter with the listed words idiot, i, ab and ac: a one-character word found after a longer
+        /// match is masked alone, a longer word that begins with a one-character word is masked whole, and the
+        /// character after a match is not taken for the rest of another word of its group.
+        /// </summary>
+        [Fact]
+        public void ChatFilterMasksEachListedWordWholeAndNothingAfterIt()
+        {
+            SensitiveWordFliter filter = new SensitiveWordFliter();
+            filter.Load(new List<string> { "idiot", "i", "ab", "ac" });
+
+            Assert.True(filter.Check("idiot i"));
+            Assert.Equal("***** *", filter.Filter("idiot i"));
+            Assert.Equal("**c", filter.Filter("abc"));
+        }
+
+        /// <summary>
         /// From the start, in the city: the chat window shows a world line of the other account's role (published
         /// as the chat system hears lines: the lobby client publishes the lines it receives under a hidden name);
         /// a touch on the sender's name opens the player panel on that role, and its friend button's request

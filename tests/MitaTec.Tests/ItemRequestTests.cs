@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +35,30 @@ namespace MitaTec.Tests
                     UIManager.Instance.UnLoadAllWindow();
                 }
             }, 10);
+        }
+
+        // The lobby's answer to an unmount of the worn weapon (UnmountEquipmentResult, which the stand-in does not serve,
+        // handed to the router as the lobby frames it): the weapon leaves its slot and comes back to the bag under its
+        // own guid, so the bag finds it by that guid.
+        [Fact]
+        public void UnmountedWeaponComesBackToTheBagUnderItsGuid()
+        {
+            LobbyTests.StartInCity((server, lobby) =>
+            {
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                EquipmentStateInfo equipments = WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo();
+                ItemDataInfo weapon = equipments.GetEquipmentData(0);
+                Assert.Null(role.GetItemData(weapon.ItemGuid));
+                var answer = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UnmountEquipmentResult);
+                answer.ProtoData = new SyleDor.Msg_LC_UnmountEquipmentResult { m_EquipPos = 0, m_Result = (int)GeneralOperationResult.LC_Succeed };
+                MethodInfo pack = typeof(Messaging2.MessageRouter).GetMethod("PackMessage", BindingFlags.NonPublic | BindingFlags.Static);
+                Messaging2.MessageRouter.DispatchMessage((string)pack.Invoke(null, new object[] { answer }));
+
+                Assert.Null(equipments.GetEquipmentData(0));
+                ItemDataInfo back = role.GetItemData(weapon.ItemGuid);
+                Assert.NotNull(back);
+                Assert.Equal(weapon.ItemId, back.ItemId);
+            });
         }
     }
 }

@@ -428,8 +428,7 @@ public class UISalePanel : UIBase
                     UISaleGoodsItem item = go.GetComponent<UISaleGoodsItem>();
                     if (item != null && list[i].ItemInfo != null)
                     {
-                        // A listing whose ItemInfo is null leaves its slot showing whatever it
-                        // held before, yet the slot is still made visible below.
+                        // A listing whose ItemInfo is null is skipped; its slot is hidden below.
                         item.Init(list[i], true, isAuctionOpen);
                     }
                 }
@@ -439,7 +438,7 @@ public class UISalePanel : UIBase
             {
                 if(i < goSellItemsList.Count)
                 {
-                    NGUITools.SetActive(goSellItemsList[i], i < list.Count);
+                    NGUITools.SetActive(goSellItemsList[i], i < list.Count && list[i].ItemInfo != null);
                 }
             }
 

@@ -6,11 +6,11 @@ using MitaTec;
 public class MagicCompoundView : NewUIBagScrollView<ItemDataInfo>
 {
     /// <summary>
-    /// Always returns -1, so this comparison gives no real ordering.
+    /// Always returns 0, so this comparison gives no real ordering.
     /// </summary>
     public override int CompareCard(object data1, object data2)
     {
-        return -1;
+        return 0;
     }
 
     /// <summary>

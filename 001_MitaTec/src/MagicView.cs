@@ -4,10 +4,10 @@ using MitaTec;
 public class MagicView : NewUIScollView
 {
     /// <summary>
-    /// Always returns -1; the order comes from InitView's own sort.
+    /// Always returns 0; the order comes from InitView's own sort.
     /// </summary>
     public override int CompareCard(object data1, object data2)
     {
-        return -1;
+        return 0;
     }
 }

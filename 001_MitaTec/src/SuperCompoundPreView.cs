@@ -18,11 +18,11 @@ public class SuperCompoundPreView : NewUIBagScrollView<ItemConfig>
         return 0;
     }
     /// <summary>
-    /// Always returns -1, whatever the arguments.
+    /// Always returns 0, whatever the arguments.
     /// </summary>
     public override int CompareCard(object data1, object data2)
     {
-        return -1;
+        return 0;
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ public class SuperCompoundView : NewUIBagScrollView<ItemDataInfo>
     //排序 
     public override int CompareCard(object data1, object data2)
     {
-        return -1;
+        return 0;
     }
 
 

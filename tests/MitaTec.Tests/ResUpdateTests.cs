@@ -146,5 +146,42 @@ namespace MitaTec.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A sheet zipped by a tool that writes folder entries ("Config/" before "Config/NewTable.txt") unpacks:
+        /// the folder entry makes its folder and the file is written.
+        /// </summary>
+        [Fact]
+        public void ASheetWithAFolderEntryUnpacks()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "m2-sheet-" + Guid.NewGuid().ToString("N"));
+            TestData.ResetResPaths();
+            try
+            {
+                Application.persistentDataPath = Path.Combine(root, "persistent");
+                ResSheetLoader.s_SheetDir = Path.Combine(root, "data");
+                MemoryStream ms = new MemoryStream();
+                using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+                {
+                    zip.CreateEntry("Config/");
+                    using (StreamWriter w = new StreamWriter(zip.CreateEntry("Config/NewTable.txt").Open(), new UTF8Encoding(false)))
+                        w.Write("Id\tName\n1\tNew\n");
+                }
+                Directory.CreateDirectory(ResLoadHelper.GetCachedURLAbs());
+                File.WriteAllBytes(ResLoadHelper.GetFilePath(ResPathType.Cache, "sheet1.ab"), ms.ToArray());
+
+                ResAsyncInfo info = ResSheetLoader.ExtractResSheet("sheet1.ab", true);
+
+                Assert.False(info.IsError);
+                Assert.Equal("Id\tName\n1\tNew\n", File.ReadAllText(Path.Combine(root, "data", "Config", "NewTable.txt")));
+            }
+            finally
+            {
+                Application.persistentDataPath = null;
+                ResSheetLoader.s_SheetDir = string.Empty;
+                TestData.ResetResPaths();
+                try { Directory.Delete(root, true); } catch (IOException) { }
+            }
+        }
     }
 }

@@ -201,6 +201,27 @@ namespace MitaTec.Tests
         }
 
         /// <summary>
+        /// The recharge tab shows, like the VIP tab, the diamonds still needed for the next level from that
+        /// level's row of Data/Data/vip.bin.
+        /// </summary>
+        [Fact]
+        public void RechargeTabShowsTheNextLevelsNeed()
+        {
+            RoleInfo role = StartRole();
+            role.Vip = 1;
+            role.PaymentRebate.PurchasedDiamonds = 120;
+            GameObject ui = OpenFromCity();
+            SceneWindowTests.Click(ui, "Buttons/1Recharge");
+
+            Assert.True(Shown(ui, "RechargePanel"));
+            int need = VipConfigProvider.Instance.GetVipConfig(2).m_DiamondsRequired;
+            Assert.Equal("2", Text(ui, "RechargePanel/NextLevelArea/NextLevel"));
+            Assert.Equal((need - 120).ToString(), Text(ui, "RechargePanel/NextLevelArea/NeedDiamond"));
+            Assert.Equal("120/" + need, Text(ui, "RechargePanel/VipExp"));
+            AssertNoException();
+        }
+
+        /// <summary>
         /// The growth tab shows its panel: the fund's rewards from Data/Config/GrowthFundConfig.txt in level
         /// order, none available to a role without the fund, and the button to buy it.
         /// </summary>

@@ -757,10 +757,11 @@ public class UIFashionScript : UIBase
                 {
                     return 1;
                 }
-                else
+                else if (card1.m_LeftDays < card2.m_LeftDays)
                 {
                     return -1;
                 }
+                return card1.m_fashionId > card2.m_fashionId ? 1 : -1;
             }
         }
         else  // 未购买的状况，先按品质排序=>再按顺序排序
@@ -853,8 +854,8 @@ public class UIFashionScript : UIBase
 
     private void InitGridItem(List<FashionData> bagCardList)
     {
-        // ClearItem only deactivates the old slots. They stay in m_rankObjList, and the new slots
-        // are appended after them.
+        // ClearItem deactivates and destroys the old slots and empties m_rankObjList, so the new
+        // slots are the only ones in the list.
         ClearItem();
 
         for (int i = 0; i < bagCardList.Count; i++)
@@ -904,7 +905,9 @@ public class UIFashionScript : UIBase
                     scpCard.Clear();
                 }
                 NGUITools.SetActive(objItem, false);
+                NGUITools.Destroy(objItem);
             }
+            m_rankObjList.Clear();
         }
     }
 

@@ -694,7 +694,11 @@ public class UIWingScript : UIBase
             {
                 return 1;
             }
-            return -1;
+            if (card1.m_LeftDays < card2.m_LeftDays)
+            {
+                return -1;
+            }
+            return card1.m_fashionId > card2.m_fashionId ? 1 : -1;
         }
 
         //按品质
@@ -830,10 +834,11 @@ public class UIWingScript : UIBase
                 {
                     script.Clear();
                 }
-                // Old cards are cleared and hidden here, but their objects are kept in
-                // m_rankObjList.
+                // Old cards are cleared, hidden and destroyed here, and m_rankObjList is emptied.
                 NGUITools.SetActive(obj, false);
+                NGUITools.Destroy(obj);
             }
+            m_rankObjList.Clear();
         }
     }
 

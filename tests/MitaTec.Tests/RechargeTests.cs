@@ -152,7 +152,7 @@ namespace MitaTec.Tests
 
         /// <summary>
         /// The VIP tab shows the role's level, the next level and the diamonds still needed for it from
-        /// Data/Data/vip.bin (the row of the role's level), one tab per level above 0, the next level selected
+        /// Data/Data/vip.bin (the row of the next level), one tab per level above 0, the next level selected
         /// with its rewards for the role's hero.
         /// </summary>
         [Fact]
@@ -166,7 +166,7 @@ namespace MitaTec.Tests
 
             Assert.True(Shown(ui, "VipPanel"));
             Assert.False(Shown(ui, "FirstPayPanel"));
-            int need = VipConfigProvider.Instance.GetVipConfig(1).m_DiamondsRequired;
+            int need = VipConfigProvider.Instance.GetVipConfig(2).m_DiamondsRequired;
             Assert.Equal("1", Text(ui, "VipPanel/CurLevel"));
             Assert.Equal("2", Text(ui, "VipPanel/NextLevelArea/NextLevel"));
             Assert.Equal((need - 120).ToString(), Text(ui, "VipPanel/NextLevelArea/NeedDiamond"));
@@ -176,6 +176,48 @@ namespace MitaTec.Tests
             VipConfig next = VipConfigProvider.Instance.GetVipConfig(2);
             Assert.Equal(next.m_ItemNum_2.ToString(), Text(ui, "VipPanel/Right/Award1/Num"));
             Assert.Equal(next.m_ItemCount == 3, Shown(ui, "VipPanel/Right/Award2"));
+            AssertNoException();
+        }
+
+        /// <summary>
+        /// On a VIP level the role has not reached, the tab's button leads to the recharge tab and stays a
+        /// recharge button: nothing was claimed, so it is neither marked claimed nor disabled.
+        /// </summary>
+        [Fact]
+        public void VipButtonOnALevelNotReachedLeadsToRechargeAndStaysUsable()
+        {
+            RoleInfo role = StartRole();
+            role.Vip = 1;
+            GameObject ui = OpenFromCity();
+            SceneWindowTests.Click(ui, "Buttons/2VIP");
+            Assert.Equal(Dict.Get("StrDictionary_String_478"), Text(ui, "VipPanel/Right/BtnRecharge/Label"));
+
+            SceneWindowTests.Click(ui, "VipPanel/Right/BtnRecharge");
+
+            Assert.True(Shown(ui, "RechargePanel"));
+            Assert.Equal(Dict.Get("StrDictionary_String_478"), Text(ui, "VipPanel/Right/BtnRecharge/Label"));
+            Assert.True(ui.transform.Find("VipPanel/Right/BtnRecharge").GetComponent<BoxCollider>().enabled);
+            AssertNoException();
+        }
+
+        /// <summary>
+        /// The recharge tab shows, like the VIP tab, the diamonds still needed for the next level from that
+        /// level's row of Data/Data/vip.bin.
+        /// </summary>
+        [Fact]
+        public void RechargeTabShowsTheNextLevelsNeed()
+        {
+            RoleInfo role = StartRole();
+            role.Vip = 1;
+            role.PaymentRebate.PurchasedDiamonds = 120;
+            GameObject ui = OpenFromCity();
+            SceneWindowTests.Click(ui, "Buttons/1Recharge");
+
+            Assert.True(Shown(ui, "RechargePanel"));
+            int need = VipConfigProvider.Instance.GetVipConfig(2).m_DiamondsRequired;
+            Assert.Equal("2", Text(ui, "RechargePanel/NextLevelArea/NextLevel"));
+            Assert.Equal((need - 120).ToString(), Text(ui, "RechargePanel/NextLevelArea/NeedDiamond"));
+            Assert.Equal("120/" + need, Text(ui, "RechargePanel/VipExp"));
             AssertNoException();
         }
 
@@ -227,6 +269,36 @@ namespace MitaTec.Tests
             Assert.Equal(rebates[0].Diamond.ToString(), slots[0].items[0].GetComponentInChildren<UILabel>().text);
             Assert.Equal(rebates[0].Gold.ToString(), slots[0].items[1].GetComponentInChildren<UILabel>().text);
             Assert.Equal(rebates[0].ItemNumList[0].ToString(), slots[0].items[2].GetComponentInChildren<UILabel>().text);
+            AssertNoException();
+        }
+
+        /// <summary>
+        /// A rebate of another group announced between two of one group: the two still share their group's button
+        /// and list, and the other one has a button of its own.
+        /// </summary>
+        [Fact]
+        public void ActivityTabKeepsAGroupsRebatesTogetherWhenAnotherGroupComesBetween()
+        {
+            RoleInfo role = StartRole();
+            List<PaymentRebateConfig> rebates = PaymentRebateConfigProvider.Instance.PaymentRebateConfigMgr.GetData();
+            PaymentRebateConfig other = new PaymentRebateConfig();
+            other.Id = 3;
+            other.Group = rebates[0].Group + 1;
+            other.Describe = "PaymentRebate_Group_2";
+            other.AnnounceTime = rebates[0].AnnounceTime;
+            other.StartTime = rebates[0].StartTime;
+            other.EndTime = rebates[0].EndTime;
+            other.ItemIdList = new List<int>();
+            other.ItemNumList = new List<int>();
+            role.PaymentRebate.Add(rebates[0], 0);
+            role.PaymentRebate.Add(other, 0);
+            role.PaymentRebate.Add(rebates[1], 0);
+            GameObject ui = OpenFromCity();
+            SceneWindowTests.Click(ui, "Buttons/4activity");
+
+            Assert.Equal(2, ui.transform.Find("ActivityRechargePanel/Grid").childCount);
+            Assert.Equal(rebates[0].Describe, Text(ui, "ActivityRechargePanel/Normal/Title"));
+            Assert.Equal(2, ui.transform.Find("ActivityRechargePanel/Normal/ScrollView/List").GetComponentsInChildren<PaymentRebateSlot>().Length);
             AssertNoException();
         }
 

@@ -636,9 +636,9 @@ namespace MitaTec
                 // The whole part always drops. With 1.5 that is 1 guaranteed unit.
                 var tempInt = (int)tempProbaility;
                 // The fractional part is a chance for one more unit. The roll takes the 100 values
-                // 0.00 to 0.99, so a fraction of 0.5 succeeds on 51 of them and a fraction of 0
-                // still succeeds on a roll of exactly 0.
-                int int2 = ((float)Helper.Random.Next(0, 100) / 100f <= (tempProbaility - tempInt)) ? 1 : 0;
+                // 0.00 to 0.99, so a fraction of 0.5 succeeds on 50 of them and a fraction of 0
+                // never succeeds.
+                int int2 = ((float)Helper.Random.Next(0, 100) / 100f < (tempProbaility - tempInt)) ? 1 : 0;
                 // The unit count is multiplied by the configured item count. Example: (1 + 1) * 3
                 // = 6.
                 int tempNum = (tempInt + int2) * m_ItemCount[i];
@@ -683,9 +683,9 @@ namespace MitaTec
                         if (dropItem != null && !m_SelectItemList.Contains(m_DropItemList[k]))
                         {
                             tempWeight += dropItem.Weight;
-                            // The first item whose cumulative weight reaches the roll is picked.
+                            // The first item whose cumulative weight exceeds the roll is picked.
                             // If no item qualifies, this draw adds nothing.
-                            if (tempWeight >= randomValue)
+                            if (tempWeight > randomValue)
                             {
                                 m_SelectItemList.Add(m_DropItemList[k]);
                                 break;
@@ -827,7 +827,7 @@ namespace MitaTec
         /// Records are raw copies of this struct, so adding, removing or reordering fields changes
         /// the record layout. Tables written with the old field order will then read back wrongly.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct stAttemptAwardTemplate
         {
             public int m_Id;  //ID

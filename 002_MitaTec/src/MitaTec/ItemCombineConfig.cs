@@ -278,7 +278,7 @@ namespace MitaTec
         /// <returns></returns>
         public int GetCombineTime(Dictionary<int, int> items)
         {
-            // An empty dictionary skips the loop and returns int.MaxValue.
+            // An empty dictionary returns int.MaxValue only for a recipe with no ingredients.
             int combineTime = int.MaxValue;
             foreach (var pair in items)
             {
@@ -300,6 +300,14 @@ namespace MitaTec
 
                 combineTime = combineTime < canCreateCombineTime ? combineTime : canCreateCombineTime;
             }
+            foreach (int gradeItemId in m_GradeItemIdList)
+            {
+                if (!items.ContainsKey(gradeItemId))
+                {
+                    combineTime = 0;
+                    break;
+                }
+            }
             return combineTime;
         }
 
@@ -309,6 +317,7 @@ namespace MitaTec
             // non-null and of the same length.
             if (m_remmberWeitghCount < 0)
             {
+                m_remmberWeitghCount = 0;
                 for (int i = 0; i < m_WeightList.Count; i++)
                 {
                     m_remmberWeitghCount += m_WeightList[i];
@@ -316,12 +325,12 @@ namespace MitaTec
             }
             //查找目标的ID
             int allweight = Helper.Random.Next(m_remmberWeitghCount);
-            // If no weight brings the remainder to zero or below, the first entry is used.
+            // If no weight brings the remainder below zero, the first entry is used.
             int findIndex = 0;
             for (int i = 0; i < m_ItemIdList.Count; i++)
             {
                 allweight -= m_WeightList[i];
-                if (allweight <= 0)
+                if (allweight < 0)
                 {
                     findIndex = i;
                     break;
@@ -337,7 +346,7 @@ namespace MitaTec
         /// The binary form is this struct's raw bytes, so adding, removing or reordering fields
         /// changes how existing binary data decodes.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         private struct ItemCombineRecord
         {
             internal int Id;

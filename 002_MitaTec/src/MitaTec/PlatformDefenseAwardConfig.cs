@@ -331,11 +331,11 @@ namespace MitaTec
         }
 
         /// <summary>
-        /// Auto layout lets the runtime order fields, so the byte format holds only between builds
-        /// with the same field layout; reordering or adding fields changes what old records decode
+        /// Sequential layout keeps the declared field order, so the byte format holds between builds
+        /// with the same fields; reordering or adding fields changes what old records decode
         /// to.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct Wrapper
         {
             internal int Id;
@@ -468,9 +468,8 @@ namespace MitaTec
                 int z = (int)p_1;
                 float r_1 = p_1 - z;
                 // The fractional part is the chance of one extra unit. Next(0, 100) yields 0..99,
-                // so the roll is 0.00..0.99 and uses <=, so r_1 = 0 still wins about 1 time in
-                // 100.
-                int y = (Helper.Random.Next(0, 100) / 100f <= r_1) ? 1 : 0;
+                // so the roll is 0.00..0.99 and uses <, so r_1 = 0 never wins.
+                int y = (Helper.Random.Next(0, 100) / 100f < r_1) ? 1 : 0;
                 // Rolls are multiplied by the slot's configured count; with z = 1, y = 1 and
                 // ItemNum 3 this yields 6.
                 int count_1 = (z + y) * m_ItemCount[i];
@@ -513,10 +512,10 @@ namespace MitaTec
                         {
                             x += config_1.Weight;
 
-                            // Uses >= against a value in 0..weight-1, so an item with weight 0
-                            // that comes first is picked when rnd_1 is 0. Example: weights 5 and 5
-                            // with rnd_1 = 5 pick the first item.
-                            if (x >= rnd_1)
+                            // Uses > against a value in 0..weight-1, so an item with weight 0
+                            // is never picked. Example: weights 5 and 5 with rnd_1 = 5 pick the
+                            // second item.
+                            if (x > rnd_1)
                             {
                                 selectItem_1.Add(dropBag_1[m]);
                                 break;

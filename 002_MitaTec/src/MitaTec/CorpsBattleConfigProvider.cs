@@ -72,8 +72,8 @@ namespace MitaTec
                 CorpsBattleConfig cfg = cfgs[i];
                 // The day value is taken modulo 7 so a table can write Sunday as 7; e.g. 7 % 7 =
                 // 0, which is DayOfWeek.Sunday.
-                DateTime tempStart = GetDate(time, (DayOfWeek)((int)cfg.m_PrepareStartDay % 7), cfg.m_PrepareStartHour, cfg.m_PrepareStartMinute,0);
-                DateTime tempEnd = GetDate(time, (DayOfWeek)((int)cfg.m_PrepareEndDay % 7), cfg.m_PrepareEndHour, cfg.m_PrepareEndMinute,0);
+                DateTime tempStart = GetDate(time, (DayOfWeek)(cfg.m_PrepareStartDay % 7), cfg.m_PrepareStartHour, cfg.m_PrepareStartMinute,0);
+                DateTime tempEnd = GetDate(time, (DayOfWeek)(cfg.m_PrepareEndDay % 7), cfg.m_PrepareEndHour, cfg.m_PrepareEndMinute,0);
                 // Rows are checked in table order and the first start later than now wins, so rows
                 // should be sorted by start within the week.
                 if (tempStart > time)
@@ -92,8 +92,8 @@ namespace MitaTec
                 for (int i = 0; i < cfgs.Count; ++i)
                 {
                     CorpsBattleConfig cfg = cfgs[i];
-                    DateTime tempStart = GetDate(time, (DayOfWeek)((int)cfg.m_PrepareStartDay % 7), cfg.m_PrepareStartHour, cfg.m_PrepareStartMinute,0);
-                    DateTime tempEnd = GetDate(time, (DayOfWeek)((int)cfg.m_PrepareEndDay % 7), cfg.m_PrepareEndHour, cfg.m_PrepareEndMinute, 0);
+                    DateTime tempStart = GetDate(time, (DayOfWeek)(cfg.m_PrepareStartDay % 7), cfg.m_PrepareStartHour, cfg.m_PrepareStartMinute,0);
+                    DateTime tempEnd = GetDate(time, (DayOfWeek)(cfg.m_PrepareEndDay % 7), cfg.m_PrepareEndHour, cfg.m_PrepareEndMinute, 0);
                     tempStart = tempStart.AddDays(7);
                     tempEnd = tempEnd.AddDays(7);
                     if (tempStart > time)
@@ -117,8 +117,8 @@ namespace MitaTec
             for (int i = 0; i < cfgs.Count; ++i)
             {
                 CorpsBattleConfig cfg = cfgs[i];
-                DateTime tempStart = GetDate(time, (DayOfWeek)((int)cfg.m_PrepareStartDay % 7), cfg.m_PrepareStartHour, cfg.m_PrepareStartMinute,0);
-                DateTime tempEnd = GetDate(time, (DayOfWeek)((int)cfg.m_PrepareEndDay % 7), cfg.m_PrepareEndHour, cfg.m_PrepareEndMinute,0);
+                DateTime tempStart = GetDate(time, (DayOfWeek)(cfg.m_PrepareStartDay % 7), cfg.m_PrepareStartHour, cfg.m_PrepareStartMinute,0);
+                DateTime tempEnd = GetDate(time, (DayOfWeek)(cfg.m_PrepareEndDay % 7), cfg.m_PrepareEndHour, cfg.m_PrepareEndMinute,0);
                 // The start is inclusive and the end exclusive; an end day earlier in the week
                 // than its start day gives a window no time can fall in.
                 if (time >= tempStart && time < tempEnd)
@@ -137,8 +137,8 @@ namespace MitaTec
             for (int i = 0; i < cfgs.Count; ++i)
             {
                 CorpsBattleConfig cfg = cfgs[i];
-                DateTime tempStart = GetDate(time, (DayOfWeek)((int)cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute, 0);
-                DateTime tempEnd = GetDate(time, (DayOfWeek)((int)cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour, cfg.m_BattleEndMinute, 0);
+                DateTime tempStart = GetDate(time, (DayOfWeek)(cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute, 0);
+                DateTime tempEnd = GetDate(time, (DayOfWeek)(cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour, cfg.m_BattleEndMinute, 0);
                 // Both bounds are strict here, unlike IsInBattleTime, so exactly at the start this
                 // returns the given time unchanged.
                 if (tempStart < time && tempEnd > time)
@@ -161,8 +161,8 @@ namespace MitaTec
             for (int i = 0; i < cfgs.Count; ++i)
             {
                 CorpsBattleConfig cfg = cfgs[i];
-                DateTime tempStart = GetDate(time, (DayOfWeek)((int)cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute,0);
-                DateTime tempEnd = GetDate(time, (DayOfWeek)((int)cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour, cfg.m_BattleEndMinute, 0);
+                DateTime tempStart = GetDate(time, (DayOfWeek)(cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute,0);
+                DateTime tempEnd = GetDate(time, (DayOfWeek)(cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour, cfg.m_BattleEndMinute, 0);
                 if (tempStart > time)
                 {
                     startTime = tempStart;
@@ -177,8 +177,8 @@ namespace MitaTec
                 for (int i = 0; i < cfgs.Count; ++i)
                 {
                     CorpsBattleConfig cfg = cfgs[i];
-                    DateTime tempStart = GetDate(time, (DayOfWeek)((int)cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute, 0);
-                    DateTime tempEnd = GetDate(time, (DayOfWeek)((int)cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour, cfg.m_BattleEndMinute, 0);
+                    DateTime tempStart = GetDate(time, (DayOfWeek)(cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute, 0);
+                    DateTime tempEnd = GetDate(time, (DayOfWeek)(cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour, cfg.m_BattleEndMinute, 0);
                     tempStart = tempStart.AddDays(7);
                     tempEnd = tempEnd.AddDays(7);
                     if (tempStart > time)
@@ -200,8 +200,8 @@ namespace MitaTec
             for (int i = 0; i < cfgs.Count; ++i)
             {
                 CorpsBattleConfig cfg = cfgs[i];
-                DateTime tempStart = GetDate(time, (DayOfWeek)((int)cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute, 0);
-                DateTime tempEnd = GetDate(time, (DayOfWeek)((int)cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour,cfg.m_BattleEndMinute,0);
+                DateTime tempStart = GetDate(time, (DayOfWeek)(cfg.m_BattleStartDay % 7), cfg.m_BattleStartHour, cfg.m_BattleStartMinute, 0);
+                DateTime tempEnd = GetDate(time, (DayOfWeek)(cfg.m_BattleEndDay % 7), cfg.m_BattleEndHour,cfg.m_BattleEndMinute,0);
                 if (time >= tempStart && time < tempEnd)
                 {
                     return true;

@@ -89,8 +89,8 @@ namespace MitaTec
         /// </summary>
         public bool CollectDataFromDBC(DBC_Row node)
         {
-            m_Number = DBCUtil.ExtractNumeric<int>(node, "ID", (int)0);
-            m_UnitId = DBCUtil.ExtractNumeric<int>(node, "CastRole", (int)0);
+            m_Number = DBCUtil.ExtractNumeric<int>(node, "ID", 0);
+            m_UnitId = DBCUtil.ExtractNumeric<int>(node, "CastRole", 0);
             m_IntervalTime = DBCUtil.ExtractNumeric<float>(node, "PlayTime", (float)0.0);
             m_SpeakerName = DBCUtil.ExtractString(node, "UnitName", "");
             m_ImageLeftAtlas = DBCUtil.ExtractString(node, "ImgLeft", "");

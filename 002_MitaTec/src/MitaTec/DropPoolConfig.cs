@@ -126,15 +126,15 @@ namespace MitaTec
 		public bool CollectDataFromBinary(BinaryTable table, int index)
 		{
 			DropPoolRecord record = ReadRecord(table, index);
-			this.id = DBCUtil.ExtractInt(table, record.Id, (int)0);
-			this.DropPoolId = DBCUtil.ExtractInt(table, record.DropPoolId, (int)0);
+			this.id = DBCUtil.ExtractInt(table, record.Id, 0);
+			this.DropPoolId = DBCUtil.ExtractInt(table, record.DropPoolId, 0);
 			this.Comment = DBCUtil.ExtractString(table, record.Comment, "");
-			this.ItemId = DBCUtil.ExtractInt(table, record.ItemId, (int)0);
+			this.ItemId = DBCUtil.ExtractInt(table, record.ItemId, 0);
 			this.ItemName = DBCUtil.ExtractString(table, record.ItemName, "");
-			this.ItemNum = DBCUtil.ExtractInt(table, record.ItemNum, (int)0);
-			this.Weight = DBCUtil.ExtractInt(table, record.Weight, (int)0);
-			this.NotifyType = DBCUtil.ExtractInt(table, record.NotifyType, (int)0);
-			this.RollNum = DBCUtil.ExtractInt(table, record.RollNum, (int)0);
+			this.ItemNum = DBCUtil.ExtractInt(table, record.ItemNum, 0);
+			this.Weight = DBCUtil.ExtractInt(table, record.Weight, 0);
+			this.NotifyType = DBCUtil.ExtractInt(table, record.NotifyType, 0);
+			this.RollNum = DBCUtil.ExtractInt(table, record.RollNum, 0);
 			PostProcess();
 			 return true;
 		}
@@ -143,15 +143,15 @@ namespace MitaTec
 		{
 			DropPoolRecord record = new DropPoolRecord()
 			{
-				Id = DBCUtil.SetValue(table,this.id,(int)0),
-				DropPoolId = DBCUtil.SetValue(table,this.DropPoolId,(int)0),
+				Id = DBCUtil.SetValue(table,this.id,0),
+				DropPoolId = DBCUtil.SetValue(table,this.DropPoolId,0),
 				Comment = DBCUtil.SetValue(table,this.Comment,""),
-				ItemId = DBCUtil.SetValue(table,this.ItemId,(int)0),
+				ItemId = DBCUtil.SetValue(table,this.ItemId,0),
 				ItemName = DBCUtil.SetValue(table,this.ItemName,""),
-				ItemNum = DBCUtil.SetValue(table,this.ItemNum,(int)0),
-				Weight = DBCUtil.SetValue(table,this.Weight,(int)0),
-				NotifyType = DBCUtil.SetValue(table,this.NotifyType,(int)0),
-				RollNum = DBCUtil.SetValue(table,this.RollNum,(int)0),
+				ItemNum = DBCUtil.SetValue(table,this.ItemNum,0),
+				Weight = DBCUtil.SetValue(table,this.Weight,0),
+				NotifyType = DBCUtil.SetValue(table,this.NotifyType,0),
+				RollNum = DBCUtil.SetValue(table,this.RollNum,0),
 			};
 			 table.Records.Add(RecordToBytes(record));
 		}

@@ -129,15 +129,15 @@ namespace MitaTec
 		public bool CollectDataFromBinary(BinaryTable table, int index)
 		{
 			DropRuleRecord record = ReadRecord(table, index);
-			this.id = DBCUtil.ExtractInt(table, record.Id, (int)0);
-			this.DropRuleId = DBCUtil.ExtractInt(table, record.DropRuleId, (int)0);
+			this.id = DBCUtil.ExtractInt(table, record.Id, 0);
+			this.DropRuleId = DBCUtil.ExtractInt(table, record.DropRuleId, 0);
 			this.Comment = DBCUtil.ExtractString(table, record.Comment, "");
 			// A null default keeps BaseDropPoolCountDic empty when the cell is absent.
 			this.BaseDropPoolCount = DBCUtil.ExtractIntArray(table, record.BaseDropPoolCount, null);
-			this.BaseDropPoolIdWarrior = DBCUtil.ExtractInt(table, record.BaseDropPoolIdWarrior, (int)0);
-			this.BaseDropPoolIdRogue = DBCUtil.ExtractInt(table, record.BaseDropPoolIdRogue, (int)0);
-			this.BaseDropPoolIdMage = DBCUtil.ExtractInt(table, record.BaseDropPoolIdMage, (int)0);
-			this.BaseDropPoolIdGunner = DBCUtil.ExtractInt(table, record.BaseDropPoolIdGunner, (int)0);
+			this.BaseDropPoolIdWarrior = DBCUtil.ExtractInt(table, record.BaseDropPoolIdWarrior, 0);
+			this.BaseDropPoolIdRogue = DBCUtil.ExtractInt(table, record.BaseDropPoolIdRogue, 0);
+			this.BaseDropPoolIdMage = DBCUtil.ExtractInt(table, record.BaseDropPoolIdMage, 0);
+			this.BaseDropPoolIdGunner = DBCUtil.ExtractInt(table, record.BaseDropPoolIdGunner, 0);
 			this.Dic = DBCUtil.ExtractString(table, record.Dic, "");
 			this.ChatDic = DBCUtil.ExtractString(table, record.ChatDic, "");
 			PostProcess();
@@ -148,14 +148,14 @@ namespace MitaTec
 		{
 			DropRuleRecord record = new DropRuleRecord()
 			{
-				Id = DBCUtil.SetValue(table,this.id,(int)0),
-				DropRuleId = DBCUtil.SetValue(table,this.DropRuleId,(int)0),
+				Id = DBCUtil.SetValue(table,this.id,0),
+				DropRuleId = DBCUtil.SetValue(table,this.DropRuleId,0),
 				Comment = DBCUtil.SetValue(table,this.Comment,""),
 				BaseDropPoolCount = DBCUtil.SetValue(table,this.BaseDropPoolCount,(int[])null),
-				BaseDropPoolIdWarrior = DBCUtil.SetValue(table,this.BaseDropPoolIdWarrior,(int)0),
-				BaseDropPoolIdRogue = DBCUtil.SetValue(table,this.BaseDropPoolIdRogue,(int)0),
-				BaseDropPoolIdMage = DBCUtil.SetValue(table,this.BaseDropPoolIdMage,(int)0),
-				BaseDropPoolIdGunner = DBCUtil.SetValue(table,this.BaseDropPoolIdGunner,(int)0),
+				BaseDropPoolIdWarrior = DBCUtil.SetValue(table,this.BaseDropPoolIdWarrior,0),
+				BaseDropPoolIdRogue = DBCUtil.SetValue(table,this.BaseDropPoolIdRogue,0),
+				BaseDropPoolIdMage = DBCUtil.SetValue(table,this.BaseDropPoolIdMage,0),
+				BaseDropPoolIdGunner = DBCUtil.SetValue(table,this.BaseDropPoolIdGunner,0),
 				Dic = DBCUtil.SetValue(table,this.Dic,""),
 				ChatDic = DBCUtil.SetValue(table,this.ChatDic,""),
 			};

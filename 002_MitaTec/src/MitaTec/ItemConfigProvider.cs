@@ -64,7 +64,7 @@ namespace MitaTec
 
         public ItemConfig GetItemConfig(int id)
         {
-            return (ItemConfig) m_ItemConfig.GetDataById(id);
+            return m_ItemConfig.GetDataById(id);
         }
 
         private static ItemConfigProvider _Inst = new ItemConfigProvider();

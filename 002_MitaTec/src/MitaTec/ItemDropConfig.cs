@@ -56,7 +56,7 @@ namespace MitaTec
 
         public ItemDropConfig GetItemDropConfig(int id)
         {
-            return (ItemDropConfig) m_ItemDropConfig.GetDataById(id);
+            return m_ItemDropConfig.GetDataById(id);
         }
 
         private static ItemDropConfigProvider _Inst = new ItemDropConfigProvider();

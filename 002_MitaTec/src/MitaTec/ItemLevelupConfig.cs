@@ -57,7 +57,7 @@ namespace MitaTec
 
         public ItemLevelupConfig GetItemLevelupConfig(int id)
         {
-            return (ItemLevelupConfig) m_ItemLevelupConfig.GetDataById(id);
+            return m_ItemLevelupConfig.GetDataById(id);
         }
 
         private static ItemLevelupConfigProvider _Inst = new ItemLevelupConfigProvider();

@@ -35,8 +35,8 @@ namespace MitaTec
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
-            m_SceneId = DBCUtil.ExtractNumeric<int>(node, "SceneId", (int)0);
-            m_Num = DBCUtil.ExtractNumeric<int>(node, "Num", (int)0);
+            m_SceneId = DBCUtil.ExtractNumeric<int>(node, "SceneId", 0);
+            m_Num = DBCUtil.ExtractNumeric<int>(node, "Num", 0);
             m_WarriorItemIds_1 = DBCUtil.ExtractNumericList<int>(node, "WarriorItemIds_1", null);
             m_RogueItemIds_1 = DBCUtil.ExtractNumericList<int>(node, "RogueItemIds_1", null);
             m_MageItemIds_1 = DBCUtil.ExtractNumericList<int>(node, "MageItemIds_1", null);
@@ -60,8 +60,8 @@ namespace MitaTec
         {
             AwardUIConfigRecord dbc = GetBinaryData(table, index);
 
-            m_SceneId = DBCUtil.ExtractInt(table, dbc.SceneId, (int)0);
-            m_Num = DBCUtil.ExtractInt(table, dbc.Num, (int)0);
+            m_SceneId = DBCUtil.ExtractInt(table, dbc.SceneId, 0);
+            m_Num = DBCUtil.ExtractInt(table, dbc.Num, 0);
             // A missing column leaves the list null, and that null is still copied into the
             // per-class dictionaries.
             m_WarriorItemIds_1 = DBCUtil.ExtractIntList(table, dbc.WarriorItemIds1, null);
@@ -85,8 +85,8 @@ namespace MitaTec
         {
             AwardUIConfigRecord dbc = new AwardUIConfigRecord();
 
-            dbc.SceneId = DBCUtil.SetValue(table, m_SceneId, (int)0);
-            dbc.Num = DBCUtil.SetValue(table, m_Num, (int)0);
+            dbc.SceneId = DBCUtil.SetValue(table, m_SceneId, 0);
+            dbc.Num = DBCUtil.SetValue(table, m_Num, 0);
             dbc.WarriorItemIds1 = DBCUtil.SetValue(table, m_WarriorItemIds_1, null);
             dbc.RogueItemIds1 = DBCUtil.SetValue(table, m_RogueItemIds_1, null);
             dbc.MageItemIds1 = DBCUtil.SetValue(table, m_MageItemIds_1, null);

@@ -28,17 +28,17 @@ namespace MitaTec
 
         public bool CollectDataFromDBC(DBC_Row node)
         {
-            m_SceneId = DBCUtil.ExtractNumeric<int>(node, "SceneId", (int)0);
+            m_SceneId = DBCUtil.ExtractNumeric<int>(node, "SceneId", 0);
             // A missing description defaults to an empty string.
             m_Desc = DBCUtil.ExtractString(node, "Desc", "");
-            m_StartHour = DBCUtil.ExtractNumeric<int>(node, "StartHour", (int)0);
-            m_StartMinute = DBCUtil.ExtractNumeric<int>(node, "StartMinute", (int)0);
-            m_StartSecond = DBCUtil.ExtractNumeric<int>(node, "StartSecond", (int)0);
-            m_EndHour = DBCUtil.ExtractNumeric<int>(node, "EndHour", (int)0);
-            m_EndMinute = DBCUtil.ExtractNumeric<int>(node, "EndMinute", (int)0);
-            m_EndSecond = DBCUtil.ExtractNumeric<int>(node, "EndSecond", (int)0);
-            m_DareCeiling = DBCUtil.ExtractNumeric<int>(node, "DareCeiling", (int)0);
-            m_AwardCeiling = DBCUtil.ExtractNumeric<int>(node, "AwardCeiling", (int)0);
+            m_StartHour = DBCUtil.ExtractNumeric<int>(node, "StartHour", 0);
+            m_StartMinute = DBCUtil.ExtractNumeric<int>(node, "StartMinute", 0);
+            m_StartSecond = DBCUtil.ExtractNumeric<int>(node, "StartSecond", 0);
+            m_EndHour = DBCUtil.ExtractNumeric<int>(node, "EndHour", 0);
+            m_EndMinute = DBCUtil.ExtractNumeric<int>(node, "EndMinute", 0);
+            m_EndSecond = DBCUtil.ExtractNumeric<int>(node, "EndSecond", 0);
+            m_DareCeiling = DBCUtil.ExtractNumeric<int>(node, "DareCeiling", 0);
+            m_AwardCeiling = DBCUtil.ExtractNumeric<int>(node, "AwardCeiling", 0);
             return true;
         }
 
@@ -46,16 +46,16 @@ namespace MitaTec
         {
             BaseConfigRecord dbc = GetBinaryData(table, index);
 
-            m_SceneId = DBCUtil.ExtractInt(table, dbc.SceneId, (int)0);
+            m_SceneId = DBCUtil.ExtractInt(table, dbc.SceneId, 0);
             m_Desc = DBCUtil.ExtractString(table, dbc.Desc, "");
-            m_StartHour = DBCUtil.ExtractInt(table, dbc.StartHour, (int)0);
-            m_StartMinute = DBCUtil.ExtractInt(table, dbc.StartMinute, (int)0);
-            m_StartSecond = DBCUtil.ExtractInt(table, dbc.StartSecond, (int)0);
-            m_EndHour = DBCUtil.ExtractInt(table, dbc.EndHour, (int)0);
-            m_EndMinute = DBCUtil.ExtractInt(table, dbc.EndMinute, (int)0);
-            m_EndSecond = DBCUtil.ExtractInt(table, dbc.EndSecond, (int)0);
-            m_DareCeiling = DBCUtil.ExtractInt(table, dbc.DareCeiling, (int)0);
-            m_AwardCeiling = DBCUtil.ExtractInt(table, dbc.AwardCeiling, (int)0);
+            m_StartHour = DBCUtil.ExtractInt(table, dbc.StartHour, 0);
+            m_StartMinute = DBCUtil.ExtractInt(table, dbc.StartMinute, 0);
+            m_StartSecond = DBCUtil.ExtractInt(table, dbc.StartSecond, 0);
+            m_EndHour = DBCUtil.ExtractInt(table, dbc.EndHour, 0);
+            m_EndMinute = DBCUtil.ExtractInt(table, dbc.EndMinute, 0);
+            m_EndSecond = DBCUtil.ExtractInt(table, dbc.EndSecond, 0);
+            m_DareCeiling = DBCUtil.ExtractInt(table, dbc.DareCeiling, 0);
+            m_AwardCeiling = DBCUtil.ExtractInt(table, dbc.AwardCeiling, 0);
             return true;
         }
 
@@ -63,16 +63,16 @@ namespace MitaTec
         {
             BaseConfigRecord dbc = new BaseConfigRecord();
 
-            dbc.SceneId = DBCUtil.SetValue(table, m_SceneId, (int)0);
+            dbc.SceneId = DBCUtil.SetValue(table, m_SceneId, 0);
             dbc.Desc = DBCUtil.SetValue(table, m_Desc, "");
-            dbc.StartHour = DBCUtil.SetValue(table, m_StartHour, (int)0);
-            dbc.StartMinute = DBCUtil.SetValue(table, m_StartMinute, (int)0);
-            dbc.StartSecond = DBCUtil.SetValue(table, m_StartSecond, (int)0);
-            dbc.EndHour = DBCUtil.SetValue(table, m_EndHour, (int)0);
-            dbc.EndMinute = DBCUtil.SetValue(table, m_EndMinute, (int)0);
-            dbc.EndSecond = DBCUtil.SetValue(table, m_EndSecond, (int)0);
-            dbc.DareCeiling = DBCUtil.SetValue(table, m_DareCeiling, (int)0);
-            dbc.AwardCeiling = DBCUtil.SetValue(table, m_AwardCeiling, (int)0);
+            dbc.StartHour = DBCUtil.SetValue(table, m_StartHour, 0);
+            dbc.StartMinute = DBCUtil.SetValue(table, m_StartMinute, 0);
+            dbc.StartSecond = DBCUtil.SetValue(table, m_StartSecond, 0);
+            dbc.EndHour = DBCUtil.SetValue(table, m_EndHour, 0);
+            dbc.EndMinute = DBCUtil.SetValue(table, m_EndMinute, 0);
+            dbc.EndSecond = DBCUtil.SetValue(table, m_EndSecond, 0);
+            dbc.DareCeiling = DBCUtil.SetValue(table, m_DareCeiling, 0);
+            dbc.AwardCeiling = DBCUtil.SetValue(table, m_AwardCeiling, 0);
 
             byte[] result = SetBinaryData(dbc);
             table.Records.Add(result);

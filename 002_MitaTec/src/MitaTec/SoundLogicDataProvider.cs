@@ -251,7 +251,7 @@ namespace MitaTec
 
         public SoundLogicData GetSoundLogicData(int id)
         {
-            return (SoundLogicData)(m_SoundLogicData.GetDataById(id));
+            return m_SoundLogicData.GetDataById(id);
         }
 
     }

@@ -69,7 +69,7 @@ namespace MitaTec
 
         public StaticResCacheData GetStaticResCacheData(int id)
         {
-            return (StaticResCacheData)(m_StaticResCacheData.GetDataById(id));
+            return m_StaticResCacheData.GetDataById(id);
         }
 
 

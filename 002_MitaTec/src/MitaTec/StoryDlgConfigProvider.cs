@@ -157,7 +157,7 @@ namespace MitaTec
 
         public StoryDlgConfig GetStoryDlgConfig(int id)
         {
-            return (StoryDlgConfig)(m_StoryDlgConfig.GetDataById(id));
+            return m_StoryDlgConfig.GetDataById(id);
         }
 
     }

@@ -289,7 +289,7 @@ public class ChaosSetPartner : UIBase
         UILabel lblFighting = tran.GetComponent<UILabel>();
         if (null != lblFighting)
         {
-            lblFighting.text = ((int)role.FightingScore).ToString();
+            lblFighting.text = role.FightingScore.ToString();
         }
 
         tran = goEntitys[0].transform.Find("chosen");
@@ -403,7 +403,7 @@ public class ChaosSetPartner : UIBase
                 UILabel lblFighting = tran1.GetComponent<UILabel>();
                 if (null != lblFighting)
                 {
-                    lblFighting.text = ((int)role.FightingScore).ToString();
+                    lblFighting.text = role.FightingScore.ToString();
                 }
                 NGUITools.SetActive(tran1.gameObject, true);
 

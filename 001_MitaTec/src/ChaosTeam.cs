@@ -297,7 +297,7 @@ public class ChaosTeam : UIBase
         UILabel label = t.GetComponent<UILabel>();
         if (null != label)
         {
-            label.text = ((int)role.FightingScore).ToString();
+            label.text = role.FightingScore.ToString();
         }
         
         //Step 3:显示主角已选择
@@ -414,7 +414,7 @@ public class ChaosTeam : UIBase
                 UILabel label = t.GetComponent<UILabel>();
                 if (null != label)
                 {
-                    label.text = ((int)role.FightingScore).ToString();
+                    label.text = role.FightingScore.ToString();
 
                 }
                 NGUITools.SetActive(t.gameObject, true);

@@ -232,7 +232,7 @@ public class ChatSystem
             ChatVoice.UnreadVoiceSet.Add(info.VoiceUrl);
             // When auto-play applies to message type 3, any current playback is stopped and the UI
             // reset before the new clip is created, and the clip is no longer counted as unread.
-            if ((int)chatMsgType == 3 && ChatHelper.IsNeedAutoPlayVoice())
+            if (chatMsgType == 3 && ChatHelper.IsNeedAutoPlayVoice())
             {
                 ChatVoice.CurCreateVoiceInfo = null;
                 ChatVoice.AxVoice_StopVoice();

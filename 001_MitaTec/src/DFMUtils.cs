@@ -606,7 +606,7 @@ public class DFMUtils
         // Tests bit (int)mask of the shop mask; for example mask value 3 tests 1 << 3 = 8. The
         // shift is done in int, so values of 32 or more wrap modulo 32 instead of reaching the
         // upper bits of the long.
-        return ((long)GlobalVariables.Instance.ShopMask & (1 << (int)mask)) > 0;
+        return (GlobalVariables.Instance.ShopMask & (1 << (int)mask)) > 0;
     }
 
     /// <summary>

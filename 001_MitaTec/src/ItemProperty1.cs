@@ -861,7 +861,7 @@ public class ItemProperty1 : UIBase
             {
                 // The config key is the wear part times 10 plus the refine level, so part 3 at
                 // level 5 looks up 35.
-                RefineEquipConfig refineconfig = RefineEquipConfigProvider.Instance.GetRefineEquipConfig((int)(item.ItemConfig.m_WearParts * 10) + refineinfo.Level);
+                RefineEquipConfig refineconfig = RefineEquipConfigProvider.Instance.GetRefineEquipConfig(item.ItemConfig.m_WearParts * 10 + refineinfo.Level);
                 if (null != refineconfig)
                 {
                     // Refine values are not added into the totals, so the comparison ignores

@@ -160,7 +160,7 @@ public class ShieldManage : UIBase
     {
         // Adding is done in the Verification window, opened here in AddShield mode.
         UIManager.Instance.ShowWindowByName("Verification");
-        GameObject verificationObj = (GameObject)UIManager.Instance.GetWindowGoByName("Verification");
+        GameObject verificationObj = UIManager.Instance.GetWindowGoByName("Verification");
         if (null != verificationObj)
         {
             verificationObj.GetComponent<UIVerification>().InitOpenType(UIVerification.OpenType.AddShield);

@@ -1599,7 +1599,7 @@ public class TrialIntro : UIBase
             if (itemIdList != null && itemIdList.Count > 0)
             {
                 LogicForGfxThread.EventForGfx.Publish("ge_screen_tip", "ui"
-                                                      , Dict.Format("StrDictionary_String_1013", new object[] { (int)itemIdList[0] })
+                                                      , Dict.Format("StrDictionary_String_1013", new object[] { itemIdList[0] })
                                                       , UIScreenTipPosEnum.AlignTop, UnityEngine.Vector3.zero);
             }
         }

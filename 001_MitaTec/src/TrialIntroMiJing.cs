@@ -39,7 +39,7 @@ public class TrialIntroMiJing : UIBase
 
             // 发送请求精英signid数据的请求
             LogicForGfxThread.PublishLogicEvent("ge_secretarea_scene",
-            "lobby", new object[] { (int)0, false, true});
+            "lobby", new object[] { 0, false, true});
         }
         catch (Exception ex) {
             LogicForGfxThread.LogicErrorLog("Exception {0}\n{1}", ex.Message, ex.StackTrace);

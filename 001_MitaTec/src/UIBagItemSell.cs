@@ -123,7 +123,7 @@ public class UIBagItemSell : UIBase
         if (null != lblTotalMoney)
         {
             // Total is unit price times count; a price of 5 and a count of 3 shows 15.
-            lblTotalMoney.text = ((int)(m_SigMoney * m_SellNum)).ToString();
+            lblTotalMoney.text = (m_SigMoney * m_SellNum).ToString();
         }
     }
 

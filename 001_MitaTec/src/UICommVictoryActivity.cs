@@ -239,7 +239,7 @@ public class UICommVictoryActivity : UIBase
 
                     necTrs = parentTrs.Find("has/dead/shanghai");
                     UILabel lblDamage = necTrs.GetComponent<UILabel>();
-                    lblDamage.text = ((int)(list[k].TotalDamage)).ToString();
+                    lblDamage.text = list[k].TotalDamage.ToString();
                 }
             }
 

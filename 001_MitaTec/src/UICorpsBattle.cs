@@ -351,7 +351,7 @@ public class UICorpsBattleCenter : UIBase
             m_SelfCampAllLife.text = m_BlackLifeCount.ToString();
             m_EnemyCampAllLife.text = m_WhiteLifeCount.ToString();
         }
-        m_HpBar.value = (float)m_HpPercent;
+        m_HpBar.value = m_HpPercent;
 
         foreach (var fightInfo in m_FightInfos)
         {

@@ -33,8 +33,8 @@ public class UICorpsJoinIn : UIItemList
             LogicForGfxThread.PublishLogicEvent(
                 "ge_query_valid_corps_list", 
                 "lobby",
-                (int)c_CorpsStart,
-                (int)c_CorpsNumber);
+                c_CorpsStart,
+                c_CorpsNumber);
         }
     }
 

@@ -45,7 +45,7 @@ public class UICorpsMgr : UIItemList
                 // The row name works as a sort key: rank first (each step adds 10000000), then
                 // higher weekly activity gives a smaller name. Example: rank 0 with activity 300
                 // gives 10999700. Activity above 1000000 would go negative and break the order.
-                go.name = ((int)(((int)cMeberInfo.Title + 1) * 10000000 + (1000000-cMeberInfo.WeekActiveness))).ToString();
+                go.name = (((int)cMeberInfo.Title + 1) * 10000000 + (1000000-cMeberInfo.WeekActiveness)).ToString();
                 UICorpsMemberItem item = go.GetComponent<UICorpsMemberItem>();
                 if (null != item)
 					item.Init(cMeberInfo);

@@ -825,7 +825,7 @@ public class UIFashionScript : UIBase
                 continue;
             }
 
-            AddItem2BagCard((int)costumeCanSeeList[i]);
+            AddItem2BagCard(costumeCanSeeList[i]);
         }
 
         // 先排序

@@ -264,7 +264,7 @@ public class UITeamEndingPanel : UIBase
 
             if (team != null)
             {
-                team.InitData(member.ResId, member.Level, member.Nick, (int)member.TotalDamage, member.ReliveTime, member.HitCount);
+                team.InitData(member.ResId, member.Level, member.Nick, member.TotalDamage, member.ReliveTime, member.HitCount);
             }
 
             UIProgressBar bar = goHeadList[i].GetComponent<UIProgressBar>();

@@ -277,7 +277,7 @@ namespace MitaTec
                     ShowOpenUI(info);
                 // This carries the overshoot into the next period so the cadence does not drift.
                 // For example, a counter of -0.02 gives 0.98 until the next tick.
-                LastTickLogicTime = 1 - (float)Math.Abs(LastTickLogicTime);
+                LastTickLogicTime = 1 - Math.Abs(LastTickLogicTime);
             }
         }
 

@@ -31,7 +31,7 @@ namespace 		JsonDataExtensions
 			// Strings go through int.Parse, which throws on text that is not an integer.
 			if (a.IsInt)		{ b = (int)a; }										// int类型，返回值。
 			else if (a.IsLong)	{ b = (int)((long)a); }								// long类型，返回值。
-			else if (a.IsDouble){ b = (int)((float)((double)((double)a))); }        // float类型，返回值。
+			else if (a.IsDouble){ b = (int)((float)((double)a)); }        // float类型，返回值。
 			else if (a.IsBoolean) { b = (((bool)a) ? 1 : 0); }						// boolean类型，true返回1，false返回0。
 			else if (a.IsString)  { b = int.Parse((string)a); }                     // string类型，返回字符串中的数字。
 			return b;
@@ -72,7 +72,7 @@ namespace 		JsonDataExtensions
 		// 以下扩展方法无扩充数据精度的效果。一般很少扩充精度的需求。
 		internal static uint	ToUInt(this JsonData a) { return (uint)ToInt(a); }	//默认调用 int 的方法。
 		internal static ulong	ToULong(this JsonData a) { return (ulong)ToLong(a); }	//默认调用 long 的方法。
-		internal static float	ToSingle(this JsonData a) { return (float)ToFloat(a); }	//默认调用 float 的方法。
+		internal static float	ToSingle(this JsonData a) { return ToFloat(a); }	//默认调用 float 的方法。
 		// TryGetValue 系列方法。
 		internal static bool TryGetBool(this JsonData a, ref bool b)
 		{
@@ -124,7 +124,7 @@ namespace 		JsonDataExtensions
 		internal static void SetBool(this JsonData a, string b, bool c) { a[b] = c; }
 		internal static void SetInt(this JsonData a, string b, int c) { a[b] = c; }
 		internal static void SetLong(this JsonData a, string b, long c) { a[b] = c; }
-        internal static void SetDouble(this JsonData a, string b, double c) { a[b] = (double)c; }
+        internal static void SetDouble(this JsonData a, string b, double c) { a[b] = c; }
 		internal static void SetString(this JsonData a, string b, string c) { a[b] = c; }
 		internal static void SetValue(this JsonData a, string b, string c) { a[b] = c; }
 		/// <summary>
@@ -132,7 +132,7 @@ namespace 		JsonDataExtensions
 		/// </summary>
 		internal static void SetUInt(this JsonData a, string b, uint c) { a[b] = (int)c; }
 		internal static void SetULong(this JsonData a, string b, ulong c) { a[b] = (long)c; }
-		internal static void SetFloat(this JsonData a, string b, float c) { a[b] = (double)(float)c; }
+		internal static void SetFloat(this JsonData a, string b, float c) { a[b] = (double)c; }
 		// 保存类型，Int数组存字符串。
 		internal static void SetIntArray(this JsonData a, string b, int[] c)
 		{
@@ -158,11 +158,11 @@ namespace 		JsonDataExtensions
 		internal static void SetBoolAt(this JsonData a, int b, bool c) { a[b] = c; }
 		internal static void SetIntAt(this JsonData a, int b, int c) { a[b] = c; }
 		internal static void SetLongAt(this JsonData a, int b, long c) { a[b] = c; }
-        internal static void SetDoubleAt(this JsonData a, int b, double c) { a[b] = (double)c; }
+        internal static void SetDoubleAt(this JsonData a, int b, double c) { a[b] = c; }
 		internal static void SetStringAt(this JsonData a, int b, string c) { a[b] = c; }
 		internal static void SetUIntAt(this JsonData a, int b, uint c) { a[b] = (int)c; }
 		internal static void SetULongAt(this JsonData a, int b, ulong c) { a[b] = (long)c; }
-		internal static void SetFloatAt(this JsonData a, int b, float c) { a[b] = (double)(float)c; }
+		internal static void SetFloatAt(this JsonData a, int b, float c) { a[b] = (double)c; }
 		/// <summary>
 		/// The Get family returns the type's default (false, 0 or "") whenever the matching TryGet
 		/// fails.

@@ -184,7 +184,7 @@ namespace MitaTec {
 				if (user.GetSkillStateInfo().IsSkillActivated()) {
 					SkillInfo skillInfo = user.GetSkillStateInfo().GetCurSkillInfo();
 					if (skillInfo != null && user.SkillController.AutoFightCanPushSkill((SkillCategory)skillId) && !IsExistNoAttackSkillInBuffer(user) ) {
-						ExeSkill(user, target, (int)skillId);
+						ExeSkill(user, target, skillId);
 					}
 				} else {
 					if (user.SkillController.AutoFightCanPushSkill((SkillCategory)skillId) && !IsExistNoAttackSkillInBuffer(user) ) {
@@ -452,7 +452,7 @@ namespace MitaTec {
 						SkillInfo skillInfo = user.GetSkillStateInfo().GetCurSkillInfo();
 						if (skillInfo != null && user.SkillController.AutoFightCanPushSkill((SkillCategory)(skillId)))
 						{
-							ExeSkill(user, target, (int)skillId);
+							ExeSkill(user, target, skillId);
 						}
 				} else if (user.SkillController.AutoFightCanPushSkill((SkillCategory)(skillId))) {
 					ExeSkill(user, target, skillId);

@@ -77,7 +77,7 @@ namespace tal308mhj1ypFegKIhX
             {
                 UserInfo userInfo = WorldSystem.Instance.GetLocalUserInfo();
                 if (userInfo != null)
-                    userInfo.SetTitleId((int)CommonConst.Invalid_TitleId);
+                    userInfo.SetTitleId(CommonConst.Invalid_TitleId);
             }
 
             // The interface is told only in pure client scenes. In other scenes the data still

@@ -380,7 +380,7 @@ namespace tal308mhj1ypFegKIhX
 
             // On failure the event still goes out with num, addMoney and addDiamond at 0 so the UI
             // can report the result code.
-            GfxForLogicThread.PublishGfxEvent("ItemSoldEvent", "UI", result.ItemGuid, result.ItemNum, num, (int)result.Result, addMoney, addDiamond);
+            GfxForLogicThread.PublishGfxEvent("ItemSoldEvent", "UI", result.ItemGuid, result.ItemNum, num, result.Result, addMoney, addDiamond);
         }
 
         #endregion

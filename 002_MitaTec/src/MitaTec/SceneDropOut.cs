@@ -716,7 +716,7 @@ namespace MitaTec
             }
             // The seed is a value drawn with totalWeight as its bound. Subtracting weights in slot
             // order maps it onto one slot's share of that range.
-            int seed = (int)Helper.Random.Next(totalWeight);
+            int seed = Helper.Random.Next(totalWeight);
             // This indexes the hero list, the weight list and the count list by the same i, so all
             // three must keep slot order and hold at least m_ItemCount entries.
             for (int i = 0; i < m_ItemCount; i++)

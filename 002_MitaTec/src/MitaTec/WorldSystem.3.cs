@@ -554,7 +554,7 @@ namespace MitaTec
                         m_SpatialSystem.LoadPatch(sc.m_BlockInfoFile + ".ast");
                         // The obstacle scale is the reciprocal of m_TiledDataScale. For example, a
                         // scale of 2 passes 0.5, and a scale of 0 divides to infinity in float.
-                        m_SpatialSystem.LoadObstacle(sc.m_ObstacleFile ?? "", 1.0f / (float)sc.m_TiledDataScale);
+                        m_SpatialSystem.LoadObstacle(sc.m_ObstacleFile ?? "", 1.0f / sc.m_TiledDataScale);
                         LogSystem.Info(@"#######zyzInfo:{0},", sc.m_BlockInfoFile ?? "");
                         LogSystem.Info(@"#######Eclipse_CreateDataSuccess:{0},", L33u5KG758.ResId);
                         DFProfiler.Stop(DFPConst.Tick_SceneLoad);

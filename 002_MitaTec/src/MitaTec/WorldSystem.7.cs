@@ -340,7 +340,7 @@ namespace MitaTec
             }
             long now = TimeUtility.GetLocalMilliseconds();
             long bornAnimTimeMs = npcInfo.BornAnimTimeMs;
-            long endTimeMs = (long)npcInfo.BornTime + bornAnimTimeMs;
+            long endTimeMs = npcInfo.BornTime + bornAnimTimeMs;
             if (endTimeMs > now)
             {
                 return false;

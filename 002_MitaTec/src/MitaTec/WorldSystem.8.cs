@@ -381,23 +381,23 @@ namespace MitaTec
                             SkillCategory skillCategory = SkillCategory.kNone;
                             // Slot positions A, B, C, D and Block map to the matching category.
                             // Any other position leaves kNone.
-                            if ((int)(j + 1) == (int)SlotPosition.kSkillA)
+                            if (j + 1 == (int)SlotPosition.kSkillA)
                             {
                                 skillCategory = SkillCategory.kSkillA;
                             }
-                            else if ((int)(j + 1) == (int)SlotPosition.kSkillB)
+                            else if (j + 1 == (int)SlotPosition.kSkillB)
                             {
                                 skillCategory = SkillCategory.kSkillB;
                             }
-                            else if ((int)(j + 1) == (int)SlotPosition.kSkillC)
+                            else if (j + 1 == (int)SlotPosition.kSkillC)
                             {
                                 skillCategory = SkillCategory.kSkillC;
                             }
-                            else if ((int)(j + 1) == (int)SlotPosition.kSkillD)
+                            else if (j + 1 == (int)SlotPosition.kSkillD)
                             {
                                 skillCategory = SkillCategory.kSkillD;
                             }
-                            else if ((int)(j + 1) == (int)SlotPosition.kBlock)
+                            else if (j + 1 == (int)SlotPosition.kBlock)
                             {
                                 skillCategory = SkillCategory.kBlock;
                             }

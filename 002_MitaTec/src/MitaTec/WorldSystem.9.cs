@@ -472,7 +472,7 @@ public partial class WorldSystem
             NpcInfo npc = node.Value;
             if (npc.Hp > 0)
             {
-                if (npc.NpcType == (int)NpcType.Partner)
+                if (npc.NpcType == NpcType.Partner)
                 {
                     ReliveNpc(npc);
                 }
@@ -511,7 +511,7 @@ public partial class WorldSystem
         for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
-            if (npc.GetCampId() == campId && npc.Hp > 0 && npc.NpcType == (int)NpcType.Partner)
+            if (npc.GetCampId() == campId && npc.Hp > 0 && npc.NpcType == NpcType.Partner)
             {
                 var entityInfo = EntityFactory.Instance.GetNpcEntity(npc.GetId());
                 if (entityInfo != null)
@@ -551,7 +551,7 @@ public partial class WorldSystem
         for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
-            if (npc.GetCampId() == campId && npc.NpcType == (int)NpcType.Partner && npc.Hp > 0)
+            if (npc.GetCampId() == campId && npc.NpcType == NpcType.Partner && npc.Hp > 0)
             {
                 userAliveCount += 1;
             }   

@@ -573,7 +573,7 @@ namespace tal308mhj1ypFegKIhX
 				// Counts are read after the removal above, so a fully used stack reports 0 rather
 				// than its old count; the list keeps one entry per guid, in order.
 				System.Collections.Generic.List<System.Int32> itemNumInBag = new System.Collections.Generic.List<System.Int32>();
-				MitaTec.ItemDataInfo dataInfo = new MitaTec.ItemDataInfo((int)0);
+				MitaTec.ItemDataInfo dataInfo = new MitaTec.ItemDataInfo(0);
 				for(int i = 0; i < rev.m_ItemGuids.Count; i++)
 				{
 					dataInfo = role.GetItemData (rev.m_ItemGuids [i]);

@@ -592,12 +592,12 @@ namespace tal308mhj1ypFegKIhX
 						// the update branch, where the later count wins.
 						if (roleInfo.CorpsDareCount.TryGetValue(dareData.CharpterId, out dareCount))
 						{
-							dareCount = (int)dareData.CurDareCount;
+							dareCount = dareData.CurDareCount;
 							roleInfo.CorpsDareCount[dareData.CharpterId] = dareCount;
 						}
 						else
 						{
-							dareCount = (int)dareData.CurDareCount;
+							dareCount = dareData.CurDareCount;
 							roleInfo.CorpsDareCount.Add(dareData.CharpterId, dareCount);
 						}
 					}

@@ -664,8 +664,7 @@ public class DFMUtils
         ItemConfig itemConfig = ItemConfigProvider.Instance.GetItemConfig(id);
         if (itemConfig != null)
         {
-            Texture tex = ResourceSystem.GetSharedResource(itemConfig.m_ItemTrueName) as Texture;
-            return tex;
+            return ResourceSystem.GetSharedResource(itemConfig.m_ItemTrueName) as Texture;
         }
         return null;
     }

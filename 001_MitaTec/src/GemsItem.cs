@@ -134,8 +134,7 @@ public class GemsItem : UIBase
 
     private bool IsSelectItem()
     {
-        bool ret = false;
-        return ret;
+        return false;
     }
 
     public void ClearItem()

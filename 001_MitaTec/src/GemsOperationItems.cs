@@ -133,9 +133,7 @@ public class GemsOperationItems : UIBase
 
     private ulong GetGemsItemId(int index)
     {
-        ulong ret = 0;
-
-        return ret;
+        return 0;
     }
 
     private void ClickGemsOperationSlotHandle(GemsOperationPos pos)

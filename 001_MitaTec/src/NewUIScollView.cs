@@ -396,8 +396,7 @@ public class NewUIScollView : UIBase
     /// </summary>
     public virtual int CompareCard(object data1, object data2)
     {
-        int index = 0;
-        return index;
+        return 0;
     }
 
     void GridSortGod()

@@ -337,8 +337,7 @@ public class NewUIScrollViewForEquip : UIBase
 	/// </summary>
 	public virtual int CompareCard(object data1, object data2)
 	{
-		int result = 0;
-		return result;
+		return 0;
 	}
 	
 	private void GridSortGod()

@@ -1339,8 +1339,7 @@ public class NewbieGuide : UIBase
             return null;
         }
 
-        SkillBarForGunner skillBar = window.GetComponent<SkillBarForGunner>();
-        return skillBar;
+        return window.GetComponent<SkillBarForGunner>();
     }
 
     private void SetGunnerWeapon(UISkillGroupType group)

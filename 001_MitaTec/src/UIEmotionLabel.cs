@@ -333,8 +333,7 @@ public class UIEmotionLabel : UIBase
         int size = 5;
         string tag = GetEmotionReplacement(size);
         Vector2 tagSize = NGUIText.CalculatePrintedSize(tag);
-        float ret = tagSize.x / (float)size;
-        return ret;
+        return tagSize.x / (float)size;
     }
 
     /// <summary>

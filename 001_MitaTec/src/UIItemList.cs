@@ -103,8 +103,7 @@ public class UIItemList : UIBase
 
         if (goItemContainer != null && goItemPrefab != null)
         {
-            GameObject goChild = NGUITools.AddChild(goItemContainer, goItemPrefab);
-            return goChild; 
+            return NGUITools.AddChild(goItemContainer, goItemPrefab);
         }
         return null;
     }
@@ -117,8 +116,7 @@ public class UIItemList : UIBase
     {
         if (goItemContainer != null && itemPrefab != null)
         {
-            GameObject goChild = NGUITools.AddChild(goItemContainer, itemPrefab);
-            return goChild;
+            return NGUITools.AddChild(goItemContainer, itemPrefab);
         }
         return null;
     }

@@ -438,8 +438,7 @@ public class UILotteryItem : UIBase {
     string hourstr = (hour <= 9) ? ("0" + hour.ToString()) : hour.ToString();
     string minutestr = (span.Minutes > 9) ? ("" + span.Minutes) : ("0" + span.Minutes);
     string secondstr = (span.Seconds > 9) ? ("" + span.Seconds) : ("0" + span.Seconds);
-    string str = string.Format(format, hourstr, minutestr, secondstr);
-    return str;
+    return string.Format(format, hourstr, minutestr, secondstr);
   }
   private string GenerateCD(LotteryData data, LotteryRuleConfig cfg)
   {
@@ -450,7 +449,6 @@ public class UILotteryItem : UIBase {
     string hourstr = (hour <= 9) ? ("0" + hour.ToString()) : hour.ToString();
     string minutestr = (span.Minutes > 9) ? ("" + span.Minutes) : ("0" + span.Minutes);
     string secondstr = (span.Seconds > 9) ? ("" + span.Seconds) : ("0" + span.Seconds);
-    string str = string.Format(format, hourstr, minutestr, secondstr);
-    return str;
+    return string.Format(format, hourstr, minutestr, secondstr);
   }
 }

@@ -821,9 +821,7 @@ public class ItemPromotion : UIBase
             {
                 // This branch loads the item's model alone, without a body, and does not split
                 // m_Model on '|'.
-                GameObject _retobj = ResourceSystem.NewObject(ic.m_Model) as GameObject;
-
-                return _retobj;
+                return ResourceSystem.NewObject(ic.m_Model) as GameObject;
             }
         }
 

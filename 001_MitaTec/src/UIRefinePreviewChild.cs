@@ -156,9 +156,7 @@ public class UIRefinePreviewChild : MonoBehaviour
             }
         }
 
-        GameObject obj = ResourceSystem.GetSharedResource(path) as GameObject;
-
-        return obj;
+        return ResourceSystem.GetSharedResource(path) as GameObject;
     }
 
     void UpdateModelPos()

@@ -257,8 +257,7 @@ namespace MitaTec
                 }
             }
             // Ceiling means any fraction counts as a whole item. For example, 25.01 shows as 26.
-            int allAward = retNum > 0 ? (int)Math.Ceiling(retNum) : config.ItemNum;
-            return allAward;
+            return retNum > 0 ? (int)Math.Ceiling(retNum) : config.ItemNum;
         }
 
         private void TickLogic()

@@ -258,8 +258,7 @@ namespace MitaTec
 
         private EquipmentUpgradeStarConfig GetEquipmentMaxStarLevelCfg(int starLevel, int wearParts, int rank)
         {
-            EquipmentUpgradeStarConfig cfg = EquipmentUpgradeStarConfigProvider.Instance.GetDataByMultiCondtions(starLevel, wearParts, rank);
-            return cfg;
+            return EquipmentUpgradeStarConfigProvider.Instance.GetDataByMultiCondtions(starLevel, wearParts, rank);
         }
     }
 }

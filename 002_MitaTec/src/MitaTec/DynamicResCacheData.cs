@@ -68,8 +68,7 @@ namespace MitaTec
             byte[] vl = table.Records[index];
             fixed (void* vp = vl)
             {
-                DynamicResCacheData_cfg lc = *((DynamicResCacheData_cfg*)vp);
-                return lc;
+                return *((DynamicResCacheData_cfg*)vp);
             }
         }
 

@@ -97,8 +97,7 @@ namespace MitaTec
             byte[] vl = table.Records[index];
             fixed (void* vp = vl)
             {
-                EffectLogicData_cfg lc = *((EffectLogicData_cfg*)vp);
-                return lc;
+                return *((EffectLogicData_cfg*)vp);
             }
         }
 

@@ -264,8 +264,7 @@ namespace MitaTec
 
             // A positive value means the bag item would raise the score. For example, a score of
             // 5200 worn versus 5000 now returns 200.
-            int diff = score - curScore;
-            return diff;
+            return score - curScore;
         }
 
         /// <summary>
@@ -303,8 +302,7 @@ namespace MitaTec
             //还原以前数据
             role.SetMagicData(magicType, itemdataInfo);
 
-            int diff = score - curScore;
-            return diff;
+            return score - curScore;
         }
 
         /// <summary>

@@ -139,8 +139,7 @@ namespace MitaTec
 
         public ItemDataInfo Clone()
         {
-            ItemDataInfo item = (ItemDataInfo)MemberwiseClone();
-            return item;
+            return (ItemDataInfo)MemberwiseClone();
         }
 
         private ItemConfig m_ItemConfig = null;

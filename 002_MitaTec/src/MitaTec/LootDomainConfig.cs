@@ -113,8 +113,7 @@ namespace MitaTec
             int random = Helper.Random.Next(MinRate, MaxRate + 1);
             // Rates are stored in units of 1/10000, so 2500 gives 0.25. A draw of zero or below
             // yields 0.
-            float rate = random > 0 ? random/10000.0f : 0.0f;
-            return rate;
+            return random > 0 ? random/10000.0f : 0.0f;
         }
     }
 

@@ -109,8 +109,7 @@ namespace MitaTec
             {
                 // Dereferencing copies the struct out, so the returned value does not depend on
                 // the pinned array once the fixed block ends.
-                SetsConfigInfo recordNode = *(SetsConfigInfo*)pByte;
-                return recordNode;
+                return *(SetsConfigInfo*)pByte;
             }
         }
         /**

@@ -52,8 +52,7 @@ namespace MitaTec
             // The buff is applied with the character as its own sender. The returned ImpactInfo is
             // looked up afterwards by the same id and may be null if the impact was not added.
             ImpactSystem.Instance.SendImpactToCharacter(character, buffId, character.GetId(), -1, -1, position, faceDir);
-            ImpactInfo impactInfo = character.GetSkillStateInfo().GetImpactInfoById(buffId);
-            return impactInfo;
+            return character.GetSkillStateInfo().GetImpactInfoById(buffId);
         }
 
         int AdjustUserId(int userId)

@@ -54,19 +54,19 @@ namespace ClientHandlers {
 							// skill A. Slot 5 is block, and any entry beyond 5 has category kNone.
 							skill.Postions.SetCurSkillSlotPos(presetIndex, (MitaTec.SlotPosition)(slotIndex + 1));
 							category = MitaTec.SkillCategory.kNone;
-							if (slotIndex + 1 == 1) {
+							if (slotIndex + 1 == (int)MitaTec.SlotPosition.kSkillA) {
 								category = MitaTec.SkillCategory.kSkillA;
 							}
-							else if (slotIndex + 1 == 2) {
+							else if (slotIndex + 1 == (int)MitaTec.SlotPosition.kSkillB) {
 								category = MitaTec.SkillCategory.kSkillB;
 							}
-							else if (slotIndex + 1 == 3) {
+							else if (slotIndex + 1 == (int)MitaTec.SlotPosition.kSkillC) {
 								category = MitaTec.SkillCategory.kSkillC;
 							}
-							else if (slotIndex + 1 == 4) {
+							else if (slotIndex + 1 == (int)MitaTec.SlotPosition.kSkillD) {
 								category = MitaTec.SkillCategory.kSkillD;
 							}
-							else if (slotIndex + 1 == 5) {
+							else if (slotIndex + 1 == (int)MitaTec.SlotPosition.kBlock) {
 								category = MitaTec.SkillCategory.kBlock;
 							}
 							skill.Category = category;

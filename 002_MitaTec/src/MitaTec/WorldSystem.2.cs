@@ -228,8 +228,8 @@ namespace MitaTec
             if (
                 null != sceneNode
                 && null != sceneNode.GetSceneConfig()
-                && 1 == sceneNode.GetSceneConfig().m_Type
-                && 0 == sceneNode.GetSceneConfig().m_SubType
+                && ManualSceneType.MainInstance == sceneNode.GetSceneConfig().m_Type
+                && ManualSceneType.Normal == sceneNode.GetSceneConfig().m_SubType
                 )
             {
                 GfxForLogicThread.PublishGfxEvent("UI.PVE.PveEnterBattle", "", new object[] { (state>0 ? 1 : 0), 1 });

@@ -427,7 +427,7 @@ namespace MitaTec
             SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(sceneId);
             // A missing scene config is treated like type 1. The camp id is set first, then
             // GameControler.EnterToPlayMapRequest is called with the scene id.
-            if (null == sc || sc.m_Type == 1)
+            if (null == sc || sc.m_Type == ManualSceneType.MainInstance)
             {
                 Instance.CampId = gId;
                 GameControler.EnterToPlayMapRequest(sceneId);

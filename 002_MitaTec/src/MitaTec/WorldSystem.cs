@@ -634,7 +634,7 @@ namespace MitaTec
 				}
 			}
 			// NPCs of type 10 show no damage numbers or health bar.
-			if (npcInfo != null && 10 != npcInfo.NpcType)
+			if (npcInfo != null && NpcType.NT_SceneObject != npcInfo.NpcType)
 			{
 				if (this.IsRelatedToPlayerOrPartner(b, a) && GlobalVariables.Instance.IsDamageNumOpen)
 				{

@@ -459,7 +459,7 @@ namespace tal308mhj1ypFegKIhX
                 var sceneConfig = SceneConfigProvider.Instance.GetSceneConfigById(sceneType);
                 // A missing config or type 1 goes out as single PVE. That path does not set
                 // WaitMatchSceneId, so it never blocks later requests.
-                if (sceneConfig == null || sceneConfig.m_Type == 1)
+                if (sceneConfig == null || sceneConfig.m_Type == ManualSceneType.MainInstance)
                 {
                     LitJson.JsonData json = new LitJson.JsonData();
                     json.SetJsonType(LitJson.JsonType.Object);

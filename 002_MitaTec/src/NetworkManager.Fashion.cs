@@ -5,7 +5,7 @@ using MitaTec;
 using SyleDor;
 namespace tal308mhj1ypFegKIhX
 {
-internal sealed partial class XuQHb0mCcxaNouIIm6n
+internal sealed partial class LobbyNetworkSystem
 {
     void OnMessage_LC_BuyEliteCountResult(LobbyMessaging.LobbyJsonMessage a)
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 namespace tal308mhj1ypFegKIhX {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+    internal sealed partial class LobbyNetworkSystem {
         internal void RequestLiftSkill(int itemId) {
             try {
                 MitaTec.UserInfo ui = MitaTec.WorldSystem.Instance.GetLocalUserInfo();

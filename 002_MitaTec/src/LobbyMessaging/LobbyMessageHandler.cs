@@ -3,7 +3,7 @@ namespace tal308mhj1ypFegKIhX
     using System;
     using System.Collections.Generic;
 
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         private void HandleSyncVigor(LobbyMessaging.LobbyJsonMessage message)
         {

@@ -6,7 +6,7 @@ using MitaTec.Network;
 using LobbyMessaging;
 namespace tal308mhj1ypFegKIhX
 {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n
+	internal sealed partial class LobbyNetworkSystem
 	{
 		/// <summary>
 		/// Handles the server reply to a select request: on success the active companion list is
@@ -350,7 +350,7 @@ namespace tal308mhj1ypFegKIhX
 			});
 		}
 
-		public XuQHb0mCcxaNouIIm6n()
+		public LobbyNetworkSystem()
 		{
 			// This call runs before any field is set, as in every constructor here.
 			Jggl1CtKOZiSEdL6Cx6.fsWGdVtqlTwmfM9DF8s.pOQm0eLzEqcVJ();
@@ -370,10 +370,10 @@ namespace tal308mhj1ypFegKIhX
 		/// <summary>
 		/// The static constructor creates the single shared client instance.
 		/// </summary>
-		static XuQHb0mCcxaNouIIm6n()
+		static LobbyNetworkSystem()
 		{
 			Jggl1CtKOZiSEdL6Cx6.fsWGdVtqlTwmfM9DF8s.pOQm0eLzEqcVJ();
-			XuQHb0mCcxaNouIIm6n.s_Instance = new XuQHb0mCcxaNouIIm6n();
+			LobbyNetworkSystem.s_Instance = new LobbyNetworkSystem();
 		}
 	}
 }

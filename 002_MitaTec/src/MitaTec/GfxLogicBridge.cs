@@ -6,7 +6,7 @@ using MitaTec;
 
 namespace tal308mhj1ypFegKIhX
 {
-    sealed partial class XuQHb0mCcxaNouIIm6n
+    sealed partial class LobbyNetworkSystem
     {
         #region 网络消息处理
 

@@ -12,7 +12,7 @@ namespace tal308mhj1ypFegKIhX
 	/// <summary>
 	/// JsonMessage客户端消息处理器
 	/// </summary>
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
 	{
         internal void HandleItemCompoundResult(LobbyMessaging.LobbyJsonMessage message)
         {

@@ -10,7 +10,7 @@ namespace tal308mhj1ypFegKIhX
     /// <summary>
     /// 军团相关的消息处理。
     /// </summary>
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         /// <summary>
         /// Maps each interface request event to its handler, then registers the server reply

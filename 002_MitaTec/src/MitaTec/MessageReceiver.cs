@@ -10,7 +10,7 @@ using MitaTec;
 
 namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         // 请求完成任务状态
         internal void RequestFinishMissionState()
@@ -724,7 +724,7 @@ namespace PlayerSystem
         // 回大厅：回主城
         internal static void EnterLobby()
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.ReturnMainCity(false);
+            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.ReturnMainCity(false);
         }
     }
 }

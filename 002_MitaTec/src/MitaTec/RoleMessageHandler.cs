@@ -5,7 +5,7 @@ using LitJson;
 
 namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         #region 玩家角色相关
 

@@ -6,7 +6,7 @@ namespace tal308mhj1ypFegKIhX {
     using SyleDor;
     using vTa6KjtcVqQpg83Cmor;
     using V4Icv69h2R5uQUWJHG9;
-    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+    internal sealed partial class LobbyNetworkSystem {
             private 
         void RequestChangeTalentCard(MitaTec.EquipSlot slot, UInt64 guid)
         {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace tal308mhj1ypFegKIhX
 {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n
+	internal sealed partial class LobbyNetworkSystem
 	{
 		// 收到邀请请求结果
 		private void HandleRequestInviteResult(LobbyMessaging.LobbyJsonMessage arg)
@@ -615,5 +615,5 @@ namespace tal308mhj1ypFegKIhX
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3792 ), e.Message, e.StackTrace);
 			}
 		}
-	}	// !XuQHb0mCcxaNouIIm6n
+	}	// !LobbyNetworkSystem
 }

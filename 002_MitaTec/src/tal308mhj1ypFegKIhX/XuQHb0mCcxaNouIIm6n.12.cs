@@ -2,7 +2,7 @@ using System;
 
 namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         private void RequestPinviteTeam(string firstNick, string secondNick)
         {

@@ -10,7 +10,7 @@ namespace tal308mhj1ypFegKIhX
     using SyleDor;
     using vTa6KjtcVqQpg83Cmor;
 
-    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+    internal sealed partial class LobbyNetworkSystem {
         /// <summary>
         /// Creates a guild after a local diamond check. The name is passed through as given;
         /// length, empty or null names are left to the server.

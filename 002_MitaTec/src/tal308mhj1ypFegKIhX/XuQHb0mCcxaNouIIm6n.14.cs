@@ -9,7 +9,7 @@ namespace tal308mhj1ypFegKIhX
     /// <summary>
     /// 掠夺相关的模块
     /// </summary>
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         // 同步抽奖提示标识
         void HandleSyncLotteryHint(LobbyMessaging.LobbyJsonMessage a)

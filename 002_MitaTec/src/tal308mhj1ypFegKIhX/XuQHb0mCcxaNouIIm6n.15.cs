@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace tal308mhj1ypFegKIhX {
 
-    sealed partial class XuQHb0mCcxaNouIIm6n {
+    sealed partial class LobbyNetworkSystem {
 
         void RequestLootHistory()
         {

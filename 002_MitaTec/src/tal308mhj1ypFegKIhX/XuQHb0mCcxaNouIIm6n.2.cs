@@ -7,7 +7,7 @@ using MitaTec.Network;
 //--------------[LC]--------------
 namespace tal308mhj1ypFegKIhX
 {
-    sealed partial class XuQHb0mCcxaNouIIm6n
+    sealed partial class LobbyNetworkSystem
     {
         //收到大厅同步最后上线时的福利签到数据
         void I2mRo8JwII(LobbyMessaging.LobbyJsonMessage packet)

@@ -1,5 +1,5 @@
 namespace tal308mhj1ypFegKIhX {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+    internal sealed partial class LobbyNetworkSystem {
         private void HandleChatRoleInfoReturn(LobbyMessaging.LobbyJsonMessage msg) {
             SyleDor.Msg_LC_ChatRoleInfoReturn protoData = msg.ProtoData as SyleDor.Msg_LC_ChatRoleInfoReturn;
             if (protoData == null) {
@@ -618,7 +618,7 @@ namespace tal308mhj1ypFegKIhX {
             return ip;
         }
 
-        internal static XuQHb0mCcxaNouIIm6n Instance {
+        internal static LobbyNetworkSystem Instance {
             get {
                 return s_Instance;
             }

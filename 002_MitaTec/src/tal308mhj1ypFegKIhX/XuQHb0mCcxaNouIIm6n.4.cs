@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace tal308mhj1ypFegKIhX
 {
-    sealed partial class XuQHb0mCcxaNouIIm6n
+    sealed partial class LobbyNetworkSystem
     {
         /// <summary>
         /// Registers every logic-thread event this class reacts to, then hands off to DPBiZOwSL6 at

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Security.Cryptography;
 namespace tal308mhj1ypFegKIhX {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n {
+	internal sealed partial class LobbyNetworkSystem {
 		/// <summary>
 		/// Unlike the later request methods, this one has no try/catch, so errors reach the caller.
 		/// </summary>

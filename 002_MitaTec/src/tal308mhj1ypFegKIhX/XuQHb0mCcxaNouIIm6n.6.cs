@@ -1,6 +1,6 @@
 namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         /// <summary>
         /// Handles the server's reply to a create-character request; the UI is told the result code

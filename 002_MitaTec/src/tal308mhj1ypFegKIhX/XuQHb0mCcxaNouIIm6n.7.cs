@@ -8,7 +8,7 @@ using LitJson;
 
 namespace tal308mhj1ypFegKIhX
 {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n
+	internal sealed partial class LobbyNetworkSystem
 	{
 		// 角色选择后收到的回应
 		private void qJ3aiBRXXV(LobbyMessaging.LobbyJsonMessage message)

@@ -8,7 +8,7 @@ using SyleDor;
 
 namespace tal308mhj1ypFegKIhX
 {
-    sealed partial class XuQHb0mCcxaNouIIm6n
+    sealed partial class LobbyNetworkSystem
     {
         /// <summary>
         /// Applies a level change for the local role. Nothing happens when there is no local user,

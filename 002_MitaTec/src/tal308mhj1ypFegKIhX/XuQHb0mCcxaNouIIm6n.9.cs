@@ -5,7 +5,7 @@ using LitJson;
 using System.Collections.Generic;
 namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         private void HandleNewMailNotice(LobbyMessaging.LobbyJsonMessage message)
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
 		private bool m_Flag1;
 		private bool m_Flag2;
@@ -32,7 +32,7 @@ namespace tal308mhj1ypFegKIhX
 		private string m_Text9;
 		private WebSocket4Net.WebSocket m_WebSocket;
 		private global::MitaTec.IActionQueue m_ActionQueue;
-		private static XuQHb0mCcxaNouIIm6n s_Instance;
+		private static LobbyNetworkSystem s_Instance;
 		/// <summary>
 		/// Hooks each interface request to its sender. All use the same second argument. Message
 		/// handlers are registered last, after every interface subscription.

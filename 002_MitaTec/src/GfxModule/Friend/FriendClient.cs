@@ -6,7 +6,7 @@ namespace tal308mhj1ypFegKIhX
     using MitaTec.Network;
     using SyleDor;
 
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         #region Intenral method (GFX线程用)
         

@@ -9,7 +9,7 @@ using MitaTec.Network;
 
 namespace tal308mhj1ypFegKIhX
 {
-	sealed partial class XuQHb0mCcxaNouIIm6n
+	sealed partial class LobbyNetworkSystem
 	{
 		private void ShowExpeditionFailure()
 		{

@@ -6,7 +6,7 @@ using SyleDor;
 
 namespace tal308mhj1ypFegKIhX
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
 	{
 
 

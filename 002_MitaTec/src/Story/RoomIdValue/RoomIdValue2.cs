@@ -4,7 +4,7 @@ namespace Story.RoomIdValue
 {
   /// <summary>
   /// Story value that takes no arguments and yields the id list that
-  /// XuQHb0mCcxaNouIIm6n.Instance.WIMhbCLeEf() returns.
+  /// LobbyNetworkSystem.Instance.WIMhbCLeEf() returns.
   /// </summary>
   internal sealed class RoomIdValue2 : StorySystem.IStoryValue<object>
   {
@@ -79,7 +79,7 @@ namespace Story.RoomIdValue
     private void TryUpdateValue(StorySystem.StoryInstance instance)
     {
       mHaveValue = true;
-      mValue = tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.WIMhbCLeEf();
+      mValue = tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.WIMhbCLeEf();
     }
   }
 }

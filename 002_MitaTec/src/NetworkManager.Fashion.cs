@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using MitaTec;
 using SyleDor;
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
 internal sealed partial class LobbyNetworkSystem
 {

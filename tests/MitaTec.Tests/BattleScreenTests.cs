@@ -176,7 +176,7 @@ namespace MitaTec.Tests
         // From the start (a lobby stand-in whose roles start at the level) into the city, then the check, given the
         // lobby client and whether the stand-in received a request of the role by name; no exception may be logged
         // from the city on.
-        private static void InCity(Action<tal308mhj1ypFegKIhX.LobbyNetworkSystem, Func<string, bool>> check, int level = 1)
+        private static void InCity(Action<LobbyNetwork.LobbyNetworkSystem, Func<string, bool>> check, int level = 1)
         {
             var exceptions = new List<string>();
             Action<string, string, LogType> listener = (text, stack, type) => { if (type == LogType.Exception || text.Contains("Exception")) lock (exceptions) exceptions.Add(text + stack); };

@@ -121,7 +121,7 @@ namespace MitaTec.Tests
         // Runs the start on GfxGameRoot (beside NGUI's UI root, as the host) against a lobby stand-in that accepts the given
         // client version, then the check.
         // serverList: the server list's text, {0} standing for the stand-in's port.
-        internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, tal308mhj1ypFegKIhX.LobbyNetworkSystem> check, string serverList = "[Server]\nId=7\nUrl=ws://127.0.0.1:{0}/\n")
+        internal static void RunStart(uint clientVersion, Action<LobbyServer.Server, LobbyNetwork.LobbyNetworkSystem> check, string serverList = "[Server]\nId=7\nUrl=ws://127.0.0.1:{0}/\n")
         {
             TestData.NewProcess();
             int port = TestData.FreePort();
@@ -132,7 +132,7 @@ namespace MitaTec.Tests
             string oldListUrl = GameConfig.s_ServerListUrl;
             GameConfig.s_ServerListUrl = new Uri(list).AbsoluteUri;
             PlatformSdk.Install();
-            var lobby = tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance;
+            var lobby = LobbyNetwork.LobbyNetworkSystem.Instance;
             try
             {
                 GameObject root = new GameObject("GfxGameRoot");
@@ -146,7 +146,7 @@ namespace MitaTec.Tests
                 TestData.NewProcess();
                 server.Stop();
                 // the lobby's socket closes on its own thread: its closing events land here, not in the next test
-                var socket = (WebSocket4Net.WebSocket)typeof(tal308mhj1ypFegKIhX.LobbyNetworkSystem).GetField("m_WebSocket", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lobby);
+                var socket = (WebSocket4Net.WebSocket)typeof(LobbyNetwork.LobbyNetworkSystem).GetField("m_WebSocket", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lobby);
                 var clock = Stopwatch.StartNew();
                 while (null != socket && socket.State != WebSocket4Net.WebSocketState.Closed && socket.State != WebSocket4Net.WebSocketState.None && clock.ElapsedMilliseconds < 3000)
                     Thread.Sleep(10);
@@ -163,7 +163,7 @@ namespace MitaTec.Tests
 
         // The start against a lobby stand-in of this client's version whose roles start at the level with the coins,
         // into the city, then the check.
-        internal static void StartInCity(Action<LobbyServer.Server, tal308mhj1ypFegKIhX.LobbyNetworkSystem> check, int level = 1, int money = 0)
+        internal static void StartInCity(Action<LobbyServer.Server, LobbyNetwork.LobbyNetworkSystem> check, int level = 1, int money = 0)
         {
             RunStart(LobbyServer.Server.ClientVersion, (server, lobby) =>
             {

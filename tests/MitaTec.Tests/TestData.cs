@@ -49,7 +49,7 @@ namespace MitaTec.Tests
         /// </summary>
         public static void NewProcess()
         {
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.Logout();
+            LobbyNetwork.LobbyNetworkSystem.Instance.Logout();
             LobbyClient.Instance.CurrentRole = null;
             LobbyClient.Instance.AccountInfo.Account = null;
             LobbyClient.Instance.AccountInfo.Players.Clear();

@@ -183,7 +183,7 @@ namespace MitaTec
             }
             // 大厅：网络回调放进逻辑层的队列；服务器取自服务器列表，账号取自平台SDK的自动登录（登录结果记在s_LoginMsg里）。
             // 角色列表回来后没有角色就取名并创建，有了角色就进入；进入后大厅客户端把世界切到主城，之后每帧的Tick保持心跳。
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem lobby = tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance;
+            LobbyNetwork.LobbyNetworkSystem lobby = LobbyNetwork.LobbyNetworkSystem.Instance;
             if (!Messaging2.MessageRouter.IsInitialized()) {
                 lobby.Init(LogicForGfxThread.LogicActionQueue);
                 PublishSubscribeSystem ui = LogicForGfxThread.EventForGfx;
@@ -370,7 +370,7 @@ namespace MitaTec
 
         private System.Collections.IEnumerator LoginLobby(string url, int serverId)
         {
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem lobby = tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance;
+            LobbyNetwork.LobbyNetworkSystem lobby = LobbyNetwork.LobbyNetworkSystem.Instance;
             LogSystem.Info("GameLogic lobby: server {0} {1}", serverId, url);
             NormLog.Instance.Record(GameEventCode.StartLogin);
             PRIBEVIAConnector.s_IsAutoLogin = true;
@@ -382,7 +382,7 @@ namespace MitaTec
             lobby.DirectLogin();
         }
 
-        private System.Collections.IEnumerator LoginAgain(tal308mhj1ypFegKIhX.LobbyNetworkSystem lobby)
+        private System.Collections.IEnumerator LoginAgain(LobbyNetwork.LobbyNetworkSystem lobby)
         {
             LogSystem.Info("GameLogic lobby: back to login");
             while (lobby.IsConnected) yield return null;
@@ -397,7 +397,7 @@ namespace MitaTec
         /// <summary>
         /// 平台SDK登录回来的账号（与订单号）交给大厅客户端，返回账号。
         /// </summary>
-        private static string SetSdkLoginInfo(tal308mhj1ypFegKIhX.LobbyNetworkSystem lobby)
+        private static string SetSdkLoginInfo(LobbyNetwork.LobbyNetworkSystem lobby)
         {
             LitJson.JsonData login = LitJson.JsonMapper.ToObject(PRIBEVIAConnector.s_LoginMsg);
             string account = JsonDataExtensions.JsonDataExtensions2.GetString(login, "uid");
@@ -423,7 +423,7 @@ namespace MitaTec
                     WorldSystem.Instance.Update();
                 }
                 // 大厅：重连、排队查询与心跳
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.Tick();
+                LobbyNetwork.LobbyNetworkSystem.Instance.Tick();
             } catch (Exception ex) {
                 LogSystem.Error("GameLogic.Update Exception:{0}\n{1}", ex.Message, ex.StackTrace);
             }

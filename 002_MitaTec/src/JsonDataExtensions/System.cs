@@ -348,7 +348,7 @@ namespace Messaging2
 			// 将消息打包为字符串。
 			string text = PackMessage(envelope);
 			// Returns the bus's result for this single send.
-			return tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.SendRawMessage(text);
+			return LobbyNetwork.LobbyNetworkSystem.Instance.SendRawMessage(text);
 		}
 		// 发送指定消息。
 		internal static bool	   SendRepeated(LobbyMessaging.LobbyJsonMessage envelope)
@@ -359,7 +359,7 @@ namespace Messaging2
 			// always returns true.
 			for (int index = 0; index < 32; ++index)
 			{
-				tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.SendRawMessage(text);
+				LobbyNetwork.LobbyNetworkSystem.Instance.SendRawMessage(text);
 			}
 			return true;
 		}

@@ -1,4 +1,4 @@
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     using System;
     using System.Collections.Generic;

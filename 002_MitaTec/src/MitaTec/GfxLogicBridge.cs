@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     sealed partial class LobbyNetworkSystem
     {

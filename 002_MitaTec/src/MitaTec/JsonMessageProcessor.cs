@@ -6,7 +6,7 @@ using SyleDor;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     ////////////////////////////////////////////////////////
 	/// <summary>

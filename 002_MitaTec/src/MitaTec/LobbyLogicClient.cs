@@ -5,7 +5,7 @@ using ScriptRuntime;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     /// <summary>
     /// 军团相关的消息处理。

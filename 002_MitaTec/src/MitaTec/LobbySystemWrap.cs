@@ -4,7 +4,7 @@ using SyleDor;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     internal sealed partial class LobbyNetworkSystem
     {

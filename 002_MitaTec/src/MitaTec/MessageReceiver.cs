@@ -8,7 +8,7 @@ using SyleDor;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     internal sealed partial class LobbyNetworkSystem
     {
@@ -724,7 +724,7 @@ namespace PlayerSystem
         // 回大厅：回主城
         internal static void EnterLobby()
         {
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.ReturnMainCity(false);
+            LobbyNetwork.LobbyNetworkSystem.Instance.ReturnMainCity(false);
         }
     }
 }

@@ -343,7 +343,7 @@ namespace MitaTec
 
                         if (hasProblem)
                         {
-                            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.RequestExpeditionInfo();
+                            LobbyNetwork.LobbyNetworkSystem.Instance.RequestExpeditionInfo();
                         }
                     }
                 }
@@ -871,7 +871,7 @@ namespace MitaTec
             // 1表示是从副本中加载完毕
             if (1 == ID)
             {
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.IsLogining = true;
+                LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = true;
                 TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
             }
             else
@@ -882,7 +882,7 @@ namespace MitaTec
         // 远征战斗的事件响应函数：战场加载结束
         void OnExpeditionSceneLoaded(int ID)
         {
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.IsLogining = false;
+            LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
             // Records the local load time in milliseconds.
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
@@ -892,7 +892,7 @@ namespace MitaTec
         // 远征战斗的事件响应函数：战场加载结束
         void OnExpeditionSceneLoadedEx(int ID)
         {
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.IsLogining = false;
+            LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
             // Differs from OnExpeditionSceneLoaded only in passing true to the second toggle.
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
@@ -901,7 +901,7 @@ namespace MitaTec
         // 远征k级战斗的事件响应函数：战场加载结束
         void OnExpeditionKLevelSceneLoaded(int ID)
         {
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.IsLogining = false;
+            LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
             TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);

@@ -429,7 +429,7 @@ namespace MitaTec
             }
             else
             {
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.QuitRoom(true);
+                LobbyNetwork.LobbyNetworkSystem.Instance.QuitRoom(true);
             }
         }
 
@@ -513,7 +513,7 @@ namespace MitaTec
                     // scenes.
                     if (IsFieldScene())
                     {
-                        tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.EnterField(m_CurSceneId, 0);
+                        LobbyNetwork.LobbyNetworkSystem.Instance.EnterField(m_CurSceneId, 0);
                         return;
                     }
                     ClientStorySystem.Instance.SendMessage("scene_start", 0);
@@ -574,7 +574,7 @@ namespace MitaTec
         internal void DisconnectAll()
         {
             NetworkSystem.Instance.Close();
-            tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.Disconnect();
+            LobbyNetwork.LobbyNetworkSystem.Instance.Disconnect();
         }
 
         public void ReturnToLogin()
@@ -593,7 +593,7 @@ namespace MitaTec
                 // reconnect tick), and only then is the UI told to show login. Any exception is
                 // logged and the UI event is not sent.
                 NetworkSystem.Instance.QuitBattle(false);
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.Logout();
+                LobbyNetwork.LobbyNetworkSystem.Instance.Logout();
                 GfxForLogicThread.PublishGfxEvent("UI.Login.ReturnToLogin", "");
             }
             catch (System.Exception ex)

@@ -21,7 +21,7 @@ namespace MitaTec
                 || IlPu4CXE41 > tickNow)
             {
                 IlPu4CXE41 = tickNow;
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.PushDelayData();
+                LobbyNetwork.LobbyNetworkSystem.Instance.PushDelayData();
             }
 
             // Caps the rest of Update to one pass per 40 ms, about 25 per second. As above, a
@@ -545,7 +545,7 @@ namespace MitaTec
                         GfxForLogicThread.ModuleType_Unique);
                         }
 
-                        tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.ChangeScene(resId);
+                        LobbyNetwork.LobbyNetworkSystem.Instance.ChangeScene(resId);
                         SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(L33u5KG758.ResId);
                         // A missing block file becomes an empty string. The patch file name
                         // appends ".ast" to that name, and a null name just yields ".ast".

@@ -323,7 +323,7 @@ namespace MitaTec
             // While disconnected or waiting in the lobby queue, sends are skipped and no timer
             // advances. Sending therefore resumes on a fresh 1-second boundary once the connection
             // is usable.
-            if (!tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.IsConnected || tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.IsQueueing)
+            if (!LobbyNetwork.LobbyNetworkSystem.Instance.IsConnected || LobbyNetwork.LobbyNetworkSystem.Instance.IsQueueing)
             {
                 return;
             }

@@ -834,7 +834,7 @@ namespace MitaTec
                         loadNum = 5;
 
                     JsonMessageWithGuid loadUser = new JsonMessageWithGuid(JsonMessageID.RequestUsers);
-                    JsonMessageUtil.SetString(loadUser.Json, "kSessionGuid", tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.Guid.ToString());
+                    JsonMessageUtil.SetString(loadUser.Json, "kSessionGuid", LobbyNetwork.LobbyNetworkSystem.Instance.Guid.ToString());
 
                     SyleDor.Msg_CL_RequestUsers msg = new SyleDor.Msg_CL_RequestUsers();
                     msg.m_Count = loadNum;

@@ -77,7 +77,7 @@ namespace Nlbimn1OATZiQeAeQNP
       // The result is fetched again on every Evaluate, so each evaluation reflects the bus at that
       // moment.
       mHaveValue = true;
-      mValue = tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.ahgh6ggAOG();
+      mValue = LobbyNetwork.LobbyNetworkSystem.Instance.ahgh6ggAOG();
     }
   }
 }

@@ -347,7 +347,7 @@ namespace RoleFourIntCommands
                 int equipSlot = _params.Param3Value;
                 int itemId = _params.Param4Value;
 
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.O5dieXRvSs(type, equipType, equipSlot, itemId);
+                LobbyNetwork.LobbyNetworkSystem.Instance.O5dieXRvSs(type, equipType, equipSlot, itemId);
             }
             return false;
         }
@@ -363,7 +363,7 @@ namespace RoleSingleIntCommands
             if (MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
                 int level = _params.Param1Value;
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.BlhizKEleX(level);
+                LobbyNetwork.LobbyNetworkSystem.Instance.BlhizKEleX(level);
             }
 
             return false;
@@ -396,7 +396,7 @@ namespace RoleNoArgCommands
         {
             if (MitaTec.LobbyClient.Instance.CurrentRole != null)
             {
-                tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.ag2rAI5T5E();
+                LobbyNetwork.LobbyNetworkSystem.Instance.ag2rAI5T5E();
             }
 
             return false;

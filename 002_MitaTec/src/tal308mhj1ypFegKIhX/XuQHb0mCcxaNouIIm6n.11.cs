@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
 	internal sealed partial class LobbyNetworkSystem
 	{

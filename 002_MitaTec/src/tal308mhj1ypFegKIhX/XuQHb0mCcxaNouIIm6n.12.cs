@@ -1,6 +1,6 @@
 using System;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     internal sealed partial class LobbyNetworkSystem
     {

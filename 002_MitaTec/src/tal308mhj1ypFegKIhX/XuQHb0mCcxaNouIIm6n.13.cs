@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     using System;
     using System.Collections.Generic;

@@ -4,7 +4,7 @@ using MitaTec;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec.Network;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     /// <summary>
     /// 掠夺相关的模块

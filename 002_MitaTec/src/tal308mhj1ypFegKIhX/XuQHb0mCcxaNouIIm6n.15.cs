@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace tal308mhj1ypFegKIhX {
+namespace LobbyNetwork {
 
     sealed partial class LobbyNetworkSystem {
 

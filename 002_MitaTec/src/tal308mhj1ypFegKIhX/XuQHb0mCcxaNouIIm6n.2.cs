@@ -5,7 +5,7 @@ using MitaTec;
 using MitaTec.Network;
 
 //--------------[LC]--------------
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     sealed partial class LobbyNetworkSystem
     {

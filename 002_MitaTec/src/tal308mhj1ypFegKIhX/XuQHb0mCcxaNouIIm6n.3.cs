@@ -1,4 +1,4 @@
-namespace tal308mhj1ypFegKIhX {
+namespace LobbyNetwork {
     internal sealed partial class LobbyNetworkSystem {
         private void HandleChatRoleInfoReturn(LobbyMessaging.LobbyJsonMessage msg) {
             SyleDor.Msg_LC_ChatRoleInfoReturn protoData = msg.ProtoData as SyleDor.Msg_LC_ChatRoleInfoReturn;

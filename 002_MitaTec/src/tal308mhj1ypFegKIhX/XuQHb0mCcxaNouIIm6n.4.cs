@@ -1,9 +1,9 @@
 using MitaTec;
-using tal308mhj1ypFegKIhX;
+using LobbyNetwork;
 using System;
 using System.Collections.Generic;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     sealed partial class LobbyNetworkSystem
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Security.Cryptography;
-namespace tal308mhj1ypFegKIhX {
+namespace LobbyNetwork {
 	internal sealed partial class LobbyNetworkSystem {
 		/// <summary>
 		/// Unlike the later request methods, this one has no try/catch, so errors reach the caller.

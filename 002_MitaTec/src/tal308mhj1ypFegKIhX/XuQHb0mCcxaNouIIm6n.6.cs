@@ -1,4 +1,4 @@
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     internal sealed partial class LobbyNetworkSystem
     {

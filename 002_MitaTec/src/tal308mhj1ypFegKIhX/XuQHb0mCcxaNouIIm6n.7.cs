@@ -1,12 +1,12 @@
 using SyleDor;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec;
-using tal308mhj1ypFegKIhX;
+using LobbyNetwork;
 using System;
 using System.Collections.Generic;
 using LitJson;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
 	internal sealed partial class LobbyNetworkSystem
 	{

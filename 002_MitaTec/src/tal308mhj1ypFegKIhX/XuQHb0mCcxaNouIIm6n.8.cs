@@ -6,7 +6,7 @@ using UnityEngine;
 using MitaTec;
 using SyleDor;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     sealed partial class LobbyNetworkSystem
     {

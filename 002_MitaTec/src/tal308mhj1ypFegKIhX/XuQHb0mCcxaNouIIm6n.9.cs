@@ -3,7 +3,7 @@ using MitaTec;
 using SyleDor;
 using LitJson;
 using System.Collections.Generic;
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     internal sealed partial class LobbyNetworkSystem
     {

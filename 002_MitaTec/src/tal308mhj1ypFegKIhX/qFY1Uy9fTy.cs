@@ -1,6 +1,6 @@
 // Stand-in for the obfuscator's hidden-string holder qFY1Uy9fTy (event names of the team/friend handlers): each field
 // holds a fixed token made from its own name, never the text. No decoder.
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     internal static class qFY1Uy9fTy
     {

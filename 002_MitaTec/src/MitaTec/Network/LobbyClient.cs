@@ -7,7 +7,7 @@ using V4Icv69h2R5uQUWJHG9;
 
 using MitaTec.Network;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
 	sealed partial class LobbyNetworkSystem
 	{

@@ -4,7 +4,7 @@ using MitaTec;
 using SyleDor;
 
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     internal sealed partial class LobbyNetworkSystem
 	{

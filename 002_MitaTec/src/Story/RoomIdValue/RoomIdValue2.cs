@@ -79,7 +79,7 @@ namespace Story.RoomIdValue
     private void TryUpdateValue(StorySystem.StoryInstance instance)
     {
       mHaveValue = true;
-      mValue = tal308mhj1ypFegKIhX.LobbyNetworkSystem.Instance.WIMhbCLeEf();
+      mValue = LobbyNetwork.LobbyNetworkSystem.Instance.WIMhbCLeEf();
     }
   }
 }

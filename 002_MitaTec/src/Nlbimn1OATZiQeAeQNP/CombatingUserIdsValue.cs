@@ -4,7 +4,7 @@ namespace Nlbimn1OATZiQeAeQNP
 {
   /// <summary>
   /// Story value that takes no arguments and yields the list that
-  /// LobbyNetworkSystem.Instance.ahgh6ggAOG() returns.
+  /// LobbyNetworkSystem.Instance.GetAliveUserIds() returns.
   /// </summary>
   internal sealed class CombatingUserIdsValue : StorySystem.IStoryValue<object>
   {
@@ -77,7 +77,7 @@ namespace Nlbimn1OATZiQeAeQNP
       // The result is fetched again on every Evaluate, so each evaluation reflects the bus at that
       // moment.
       mHaveValue = true;
-      mValue = LobbyNetwork.LobbyNetworkSystem.Instance.ahgh6ggAOG();
+      mValue = LobbyNetwork.LobbyNetworkSystem.Instance.GetAliveUserIds();
     }
   }
 }

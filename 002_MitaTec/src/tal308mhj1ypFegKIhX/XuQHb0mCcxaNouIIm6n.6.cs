@@ -38,7 +38,7 @@ namespace LobbyNetwork
         /// <summary>
         /// Ids of the users of the world that are still alive in the fight.
         /// </summary>
-        internal System.Collections.Generic.List<object> ahgh6ggAOG()
+        internal System.Collections.Generic.List<object> GetAliveUserIds()
         {
             System.Collections.Generic.List<object> ids = new System.Collections.Generic.List<object>();
             MitaTec.WorldSystem.Instance.UserManager.Users.VisitValues(user => {
@@ -53,7 +53,7 @@ namespace LobbyNetwork
         /// <summary>
         /// Ids of all users of the world.
         /// </summary>
-        internal System.Collections.Generic.List<object> WIMhbCLeEf()
+        internal System.Collections.Generic.List<object> GetAllUserIds()
         {
             System.Collections.Generic.List<object> ids = new System.Collections.Generic.List<object>();
             MitaTec.WorldSystem.Instance.UserManager.Users.VisitValues(user => ids.Add(user.GetId()));

@@ -4,7 +4,7 @@ namespace Story.RoomIdValue
 {
   /// <summary>
   /// Story value that takes no arguments and yields the id list that
-  /// LobbyNetworkSystem.Instance.WIMhbCLeEf() returns.
+  /// LobbyNetworkSystem.Instance.GetAllUserIds() returns.
   /// </summary>
   internal sealed class RoomIdValue2 : StorySystem.IStoryValue<object>
   {
@@ -79,7 +79,7 @@ namespace Story.RoomIdValue
     private void TryUpdateValue(StorySystem.StoryInstance instance)
     {
       mHaveValue = true;
-      mValue = LobbyNetwork.LobbyNetworkSystem.Instance.WIMhbCLeEf();
+      mValue = LobbyNetwork.LobbyNetworkSystem.Instance.GetAllUserIds();
     }
   }
 }

@@ -24,7 +24,7 @@ namespace MitaTec
         private int m_LastSelectedTarget;
         private long m_LastTickTime;
         private long m_ElapsedTime;
-        private XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg m_KeyboardStatus;
+        private XOIDQe9kJdqima26tcf.KeyboardStatus m_KeyboardStatus;
         private Vector2 m_LastMousePos;
         private Vector2 m_CurMousePos;
         private float m_TwoPi;
@@ -73,7 +73,7 @@ namespace MitaTec
             m_LastMoveDir = -1f;
             m_LastSelectedTarget = -1;
             m_TwoPi = 6.2831855f;
-            m_KeyboardStatus = new XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg();
+            m_KeyboardStatus = new XOIDQe9kJdqima26tcf.KeyboardStatus();
             EnableMoveInput = true;
             EnableRotateInput = true;
             EnableSkillInput = true;
@@ -202,7 +202,7 @@ namespace MitaTec
             // tick.
             if (!m_IsJoystickControl)
             {
-                m_KeyboardStatus.TRw73aSWgI(EnableMoveInput);
+                m_KeyboardStatus.UpdateKeyState(EnableMoveInput);
             }
             var moveInfo = user.GetMovementStateInfo();
             bool skillMoveEnded = false;
@@ -210,11 +210,11 @@ namespace MitaTec
             {
                 skillMoveEnded = true;
             }
-            if (m_KeyboardStatus.dHO7f2qqkN() == XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg.MBClbjsOIM4PaUmOeBF.nVCfSJ1DMFWAd1e1OOr || m_KeyboardStatus.U3U7tLem1C() == XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg.MBClbjsOIM4PaUmOeBF.nVCfSJ1DMFWAd1e1OOr)
+            if (m_KeyboardStatus.GetKeyState() == XOIDQe9kJdqima26tcf.KeyboardStatus.KeyState.Pressed || m_KeyboardStatus.GetJoystickState() == XOIDQe9kJdqima26tcf.KeyboardStatus.KeyState.Pressed)
             {
                 // The block runs only when the input changed or movement is just starting. While
                 // input stays the same, direction and facing are left alone.
-                if (m_KeyboardStatus.BnX7xywUvF() || m_KeyboardStatus.mZa7A2PLKL() || !m_LastMoving)
+                if (m_KeyboardStatus.IsKeyChanged() || m_KeyboardStatus.IsJoystickChanged() || !m_LastMoving)
                 {
                     // Any move, pathing, patrol or pursuit command is dropped first, so direct
                     // input takes over from a queued order.
@@ -222,7 +222,7 @@ namespace MitaTec
                     user.SkillController.AddBreakSkillTask();
                     // Only the move direction is snapped; facing below uses the raw angle, so the
                     // character can face finely while the move direction changes in pi/8 steps.
-                    var moveDir = QuantizeDir(m_KeyboardStatus.e947pavhbH());
+                    var moveDir = QuantizeDir(m_KeyboardStatus.GetDirection());
                     // A move order is sent only when movement starts or the snapped direction
                     // changes. Small stick wobbles inside one pi/8 step send nothing.
                     if (!m_LastMoving || !Geometry.IsSameFloat(moveDir, m_LastMoveDir))
@@ -239,19 +239,19 @@ namespace MitaTec
                     {
                         // After a skill has moved the character, facing is set again even if the
                         // stick did not move, since the skill may have turned the character.
-                        if (skillMoveEnded || !m_LastMoving || !Geometry.IsSameFloat(m_KeyboardStatus.e947pavhbH(), m_LastDir))
+                        if (skillMoveEnded || !m_LastMoving || !Geometry.IsSameFloat(m_KeyboardStatus.GetDirection(), m_LastDir))
                         {
-                            moveInfo.SetFaceDir(m_KeyboardStatus.e947pavhbH());
-                            moveInfo.SetWantFaceDir(m_KeyboardStatus.e947pavhbH());
+                            moveInfo.SetFaceDir(m_KeyboardStatus.GetDirection());
+                            moveInfo.SetWantFaceDir(m_KeyboardStatus.GetDirection());
                             if (WorldSystem.Instance.IsRunWithRoomServer())
                             {
-                                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().pAp3vn8607(m_KeyboardStatus.e947pavhbH());
+                                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().pAp3vn8607(m_KeyboardStatus.GetDirection());
                             }
                         }
                     }
                     // These are updated only in this branch. The release branch reads m_LastDir,
                     // so it still holds the last direction that was really entered.
-                    m_LastDir = m_KeyboardStatus.e947pavhbH();
+                    m_LastDir = m_KeyboardStatus.GetDirection();
                     m_LastMoveDir = moveDir;
                 }
                 m_LastMoving = true;
@@ -499,17 +499,17 @@ namespace MitaTec
             }
             // A zero target position means the stick is released. Any other value means it is
             // held.
-            XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg.MBClbjsOIM4PaUmOeBF keyState = (XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg.MBClbjsOIM4PaUmOeBF)(Geometry.IsSamePoint(Vector3.Zero, targetPos) ? XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg.MBClbjsOIM4PaUmOeBF.jFZfqMApfIVTcOvtWl0 : XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg.MBClbjsOIM4PaUmOeBF.nVCfSJ1DMFWAd1e1OOr);
+            XOIDQe9kJdqima26tcf.KeyboardStatus.KeyState keyState = (XOIDQe9kJdqima26tcf.KeyboardStatus.KeyState)(Geometry.IsSamePoint(Vector3.Zero, targetPos) ? XOIDQe9kJdqima26tcf.KeyboardStatus.KeyState.Released : XOIDQe9kJdqima26tcf.KeyboardStatus.KeyState.Pressed);
             // A change is flagged when the state flips or the angle moves away from the last
             // entered facing. Tick reads this flag to decide whether to send new orders.
-            m_KeyboardStatus.KAw7uyUgbK(m_KeyboardStatus.U3U7tLem1C() != keyState || !Geometry.IsSameFloat(m_LastDir, dir));
-            m_KeyboardStatus.dOP70N6N4v(keyState);
-            m_KeyboardStatus.o0q7XVeEw8(dir);
+            m_KeyboardStatus.SetJoystickChanged(m_KeyboardStatus.GetJoystickState() != keyState || !Geometry.IsSameFloat(m_LastDir, dir));
+            m_KeyboardStatus.SetJoystickState(keyState);
+            m_KeyboardStatus.SetDirection(dir);
             // On release the state is set again to the released value and joystick control is
             // dropped. Keyboard status then goes back to updating itself in Tick.
             if (Geometry.IsSamePoint(Vector3.Zero, targetPos))
             {
-                m_KeyboardStatus.dOP70N6N4v(XOIDQe9kJdqima26tcf.Ufwkia9XlLJ13eggSmg.MBClbjsOIM4PaUmOeBF.jFZfqMApfIVTcOvtWl0);
+                m_KeyboardStatus.SetJoystickState(XOIDQe9kJdqima26tcf.KeyboardStatus.KeyState.Released);
                 m_IsJoystickControl = false;
             }
             else

@@ -29,7 +29,7 @@ namespace MitaTec.Tests
                     Assert.True(LobbyTests.Frames(LobbyTests.InCity, 20000));
                     lobby.RequestMatch(c_RoomSceneId, SceneDifficulty.Easy);
                     WorldSystem world = WorldSystem.Instance;
-                    Assert.True(LobbyTests.Frames(() => world.GetCurSceneId() == c_RoomSceneId && world.GetRunningSceneLogicData().FgAgwNjKkT(), 10000));
+                    Assert.True(LobbyTests.Frames(() => world.GetCurSceneId() == c_RoomSceneId && world.GetRunningSceneLogicData().IsStarted(), 10000));
                     Assert.True(NetworkSystem.Instance.IsConnected());
                     UserInfo player = world.GetLocalUserInfo();
 

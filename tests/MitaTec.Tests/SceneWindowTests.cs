@@ -188,7 +188,7 @@ namespace MitaTec.Tests
             {
                 GfxForLogicThread.TickGfx();
                 LogicForGfxThread.TickLogic();
-                if (world.GetRunningSceneLogicData().IsSuccessEnter() && world.GetRunningSceneLogicData().FgAgwNjKkT())
+                if (world.GetRunningSceneLogicData().IsSuccessEnter() && world.GetRunningSceneLogicData().IsStarted())
                 {
                     return true;
                 }

@@ -63,7 +63,7 @@ namespace MitaTec.Tests
             FieldInfo scene = typeof(WorldSystem).GetField("L33u5KG758", BindingFlags.NonPublic | BindingFlags.Instance);
             if (null != world.GetRunningSceneLogicData())
             {
-                world.GetRunningSceneLogicData().K2BWS8g3DG();
+                world.GetRunningSceneLogicData().Release();
                 scene.SetValue(world, null);
             }
             StorySystem.StoryManager.Instance.ShieldAllStory();

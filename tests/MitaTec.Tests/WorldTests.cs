@@ -40,20 +40,20 @@ namespace MitaTec.Tests
             SceneConfigProvider.Instance.Load("Config/Scene.xml");
             SceneDropOutProvider.Instance.Load("Config/SceneDropOut.xml");
 
-            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK scene = new hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK();
-            scene.H7gWfwXc7R(1);
+            hyKVlS1zWGNUAwyPND1.RunningScene scene = new hyKVlS1zWGNUAwyPND1.RunningScene();
+            scene.LoadScene(1);
             Assert.NotNull(scene.PinWKVgH0Z());
             Assert.Equal(1, scene.ResId);
             Assert.True(scene.IsPureClientScene());
             Assert.False(scene.IsPveScene());
-            Assert.False(scene.e1PgfKnvj3());
+            Assert.False(scene.IsLoading());
             // Loaded, waiting for the after-load setup, not started yet.
-            Assert.True(scene.LxLgBV4bfB());
-            Assert.False(scene.FgAgwNjKkT());
-            scene.IhmW0TkI8J();
-            scene.SvrgxCanIE(false);
-            Assert.True(scene.FgAgwNjKkT());
-            Assert.False(scene.LxLgBV4bfB());
+            Assert.True(scene.NeedAfterLoad());
+            Assert.False(scene.IsStarted());
+            scene.SetStarted();
+            scene.SetNeedAfterLoad(false);
+            Assert.True(scene.IsStarted());
+            Assert.False(scene.NeedAfterLoad());
 
             // The scene's SceneLogic table (Config/SceneLogic/SceneLogic_1.txt) as LoadSceneLogic adds it.
             SceneLogicInfoManager infos = new SceneLogicInfoManager(16);
@@ -75,12 +75,12 @@ namespace MitaTec.Tests
             system.Tick();
             Assert.Equal(2, logic.Calls);
 
-            scene.H7gWfwXc7R(1001);
+            scene.LoadScene(1001);
             Assert.True(scene.IsPveScene());
-            Assert.False(scene.FgAgwNjKkT());
-            scene.H7gWfwXc7R(4242);
+            Assert.False(scene.IsStarted());
+            scene.LoadScene(4242);
             Assert.Null(scene.PinWKVgH0Z());
-            Assert.False(scene.LxLgBV4bfB());
+            Assert.False(scene.NeedAfterLoad());
         }
 
         /// <summary>
@@ -306,8 +306,8 @@ namespace MitaTec.Tests
                     "Id\tLinkId\tCampId\tPos\tRotAngle\n20\t5\t2\t1,0,1\t0\n10\t1\t1\t2,0,2\t0\n11\t2\t1\t3,0,3\t0\n12\t3\t1\t4,0,4\t0\n");
                 HomePath.CurHomePath = dir;
                 SceneConfigProvider.Instance.Load("Config/Scene.xml");
-                hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK scene = new hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK();
-                scene.H7gWfwXc7R(77);
+                hyKVlS1zWGNUAwyPND1.RunningScene scene = new hyKVlS1zWGNUAwyPND1.RunningScene();
+                scene.LoadScene(77);
 
                 Assert.Equal(10, GlobalVariables.GetUnitIdByCampId(1));
                 Assert.Equal(20, GlobalVariables.GetUnitIdByCampId(2));

@@ -168,10 +168,10 @@ namespace MitaTec
         /// </summary>
         internal void StartGame()
         {
-            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK scene = WorldSystem.Instance.GetRunningSceneLogicData();
-            if (null != scene && !scene.FgAgwNjKkT())
+            hyKVlS1zWGNUAwyPND1.RunningScene scene = WorldSystem.Instance.GetRunningSceneLogicData();
+            if (null != scene && !scene.IsStarted())
             {
-                scene.IhmW0TkI8J();
+                scene.SetStarted();
                 LogSystem.Info("NetworkSystem.StartGame: room scene {0} started", scene.ResId);
             }
         }

@@ -222,7 +222,7 @@ namespace MitaTec
             FLAWEiSfGW = true;
 
             // PVE场景并且为第一关则发送开始战斗消息
-            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK sceneNode = GetRunningSceneLogicData();
+            hyKVlS1zWGNUAwyPND1.RunningScene sceneNode = GetRunningSceneLogicData();
             // The PVE start event is published only for scene config type 1 with subtype 0. The
             // first argument is 1 only for a positive state, so a negative state also sends 0.
             if (
@@ -541,7 +541,7 @@ namespace MitaTec
         // 检查当前场景是否为服务器指定的目标场景
         internal void CheckTargetScene()
         {
-            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK sceneNode = GetRunningSceneLogicData();
+            hyKVlS1zWGNUAwyPND1.RunningScene sceneNode = GetRunningSceneLogicData();
             if (null != sceneNode && sceneNode.IsSuccessEnter())
             {
                 // Being in the server's target scene in a room-server game means the client stayed

@@ -43,9 +43,9 @@ namespace MitaTec
             {
                 return;
             }
-            // This one-time setup runs only when both scene checks pass. SvrgxCanIE(false) at the
+            // This one-time setup runs only when both scene checks pass. SetNeedAfterLoad(false) at the
             // end of the block is called on the same object, so it has to stay last.
-            if (L33u5KG758 != null && !L33u5KG758.e1PgfKnvj3() && L33u5KG758.LxLgBV4bfB())
+            if (L33u5KG758 != null && !L33u5KG758.IsLoading() && L33u5KG758.NeedAfterLoad())
             {
                 // Scene setup here covers pure client, PvE and server-select scenes, plus the case
                 // reported by the network-side check.
@@ -85,7 +85,7 @@ namespace MitaTec
                             info.SetLevel(16);    //测试
                             info.SetHp(Operate_Type.OT_Absolute, 999999);
                         }
-                        L33u5KG758.IhmW0TkI8J();
+                        L33u5KG758.SetStarted();
                         SyleDor.Msg_CR_Observer msg = new SyleDor.Msg_CR_Observer();
                         TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CR_Observer, msg);
                         LogSystem.Info(@"#######Send Msg_CR_Observer.");
@@ -120,7 +120,7 @@ namespace MitaTec
                                 }
                             }
                         }
-                        L33u5KG758.IhmW0TkI8J();
+                        L33u5KG758.SetStarted();
                         InitStory();
                         LoadSceneLogic();
                     }
@@ -154,13 +154,13 @@ namespace MitaTec
                             EnableAllNpcAi();
                         }
                     }
-                    L33u5KG758.SvrgxCanIE(false);
+                    L33u5KG758.SetNeedAfterLoad(false);
                     DFProfiler.Stop(DFPConst.Tick_AfterSceneLoad);
                 }
             }
             // While this scene check is false, ReturnToLogin runs once every 60 seconds. Between
             // those runs the tick stops early once wtPu2JEKDf is more than 10 seconds old.
-            if (!L33u5KG758.FgAgwNjKkT())
+            if (!L33u5KG758.IsStarted())
             {
                 if (tickNow > muLubqxVeU + 60 * 1000)
                 {
@@ -179,7 +179,7 @@ namespace MitaTec
             // Handles at most 100 queued actions per pass, so a long backlog is spread over
             // several frames.
             m_DelayActionProcessor.HandleActions(100);
-            if (L33u5KG758.FgAgwNjKkT())
+            if (L33u5KG758.IsStarted())
             {
                 // CheckUserNetState runs again here every 10 seconds, in addition to its one-time
                 // call during scene setup.
@@ -419,7 +419,7 @@ namespace MitaTec
         {
             // While the scene check is false, the request is requeued with the same arguments and
             // retried later, so a PvP request is never handled mid-load.
-            if (L33u5KG758 != null && !L33u5KG758.FgAgwNjKkT())
+            if (L33u5KG758 != null && !L33u5KG758.IsStarted())
             {
                 this.QueueAction<uint, string, int, int, int>(new MyAction<uint, string, int, int, int>(PkModeChange), mode, param, np, gId, sceneId);
                 return;
@@ -478,7 +478,7 @@ namespace MitaTec
                         }
                         // Without isForce, a switch is refused until the current level has
                         // finished loading. Server-select scenes are exempt.
-                        if (!L33u5KG758.FgAgwNjKkT() && !IsServerSelectScene())
+                        if (!L33u5KG758.IsStarted() && !IsServerSelectScene())
                         {
                             LogSystem.Info("######Need terminate for level {0} beginload to complete. #####", resId);
                             return false;
@@ -486,7 +486,7 @@ namespace MitaTec
                     }
                     // This check applies even with isForce, so a level that is still loading is
                     // never torn down.
-                    if (L33u5KG758.e1PgfKnvj3())
+                    if (L33u5KG758.IsLoading())
                     {
                         LogSystem.Info("####Level {0} is loading and please infirm later....####", resId);
                         return false;
@@ -511,7 +511,7 @@ namespace MitaTec
                         ayPuJH4c0u = -1;
                     }
                     InitWorld();
-                    L33u5KG758.K2BWS8g3DG();
+                    L33u5KG758.Release();
                     L33u5KG758 = null;
                 }
                 else
@@ -521,7 +521,7 @@ namespace MitaTec
                 // Restarts the 60-second timer used by Update, so its first run for the new scene
                 // waits a full minute.
                 muLubqxVeU = TimeUtility.GetLocalMilliseconds();
-                L33u5KG758 = new hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK();
+                L33u5KG758 = new hyKVlS1zWGNUAwyPND1.RunningScene();
                 // The property key is copied only when it is positive, so a zero or negative value
                 // leaves the existing key in place.
                 if (LobbyClient.Instance.PropertyKey > 0)
@@ -530,7 +530,7 @@ namespace MitaTec
                 }
                 if (null != L33u5KG758)
                 {
-                    L33u5KG758.H7gWfwXc7R(resId);
+                    L33u5KG758.LoadScene(resId);
                     if (L33u5KG758.PinWKVgH0Z() != null)
                     {
 
@@ -581,7 +581,7 @@ namespace MitaTec
             return 0;
         }
 
-        internal hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK GetRunningSceneLogicData()
+        internal hyKVlS1zWGNUAwyPND1.RunningScene GetRunningSceneLogicData()
         {
             return L33u5KG758;
         }

@@ -126,7 +126,7 @@ namespace MitaTec
                 }
                 storySystem.LoadStories(1, new string[0]);
             }
-            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK curScene = GetRunningSceneLogicData();
+            hyKVlS1zWGNUAwyPND1.RunningScene curScene = GetRunningSceneLogicData();
             // Sets 100 and 102 are always loaded, empty when the scene has no logic DSL files, so
             // later lookups of those ids find a loaded set.
             if (curScene != null && curScene.GetSceneConfig().m_LogicDslFile != null)

@@ -7,16 +7,16 @@ namespace hyKVlS1zWGNUAwyPND1
     /// <summary>
     /// The running scene of WorldSystem (its field L33u5KG758): the SceneConfig row, the scene's
     /// data (units and scene logic, MapDataProvider), its drop table, and how far it has come:
-    /// loaded (H7gWfwXc7R), waiting for the after-load setup of WorldSystem.Update (LxLgBV4bfB,
-    /// cleared with SvrgxCanIE(false)), started (IhmW0TkI8J / FgAgwNjKkT), entered on the server
-    /// side (SetSuccessEnter), released (K2BWS8g3DG).
+    /// loaded (LoadScene), waiting for the after-load setup of WorldSystem.Update (NeedAfterLoad,
+    /// cleared with SetNeedAfterLoad(false)), started (SetStarted / IsStarted), entered on the server
+    /// side (SetSuccessEnter), released (Release).
     /// The kind of scene comes from the row's Type (and SubType where said): 0 the main city
     /// (played on the client alone), 1 a PvE instance, 4 the login/server-select scene (ReturnToLogin
     /// waits for no enter there), 2/3/5/6 the battles run by the room server (PkModeChange sends
     /// exactly these to it). Which of 2/3/5/6 is PvP, multi-player PvE, multi-player PvP and corps
     /// battle is not shown by any caller: the order below is a guess.
     /// </summary>
-    public sealed class ahdfRA1S6DHKFD8gHRK
+    public sealed class RunningScene
     {
         // SceneConfig.m_Type values. The four room-server numbers are assigned by guess (see above).
         private const int c_TypeMainCity = 0;
@@ -41,7 +41,7 @@ namespace hyKVlS1zWGNUAwyPND1
         /// Loads the scene resId: its row, its data and its drop table. A scene without a row
         /// leaves the data null, which WorldSystem.ChangeScene reads as a failed load.
         /// </summary>
-        public void H7gWfwXc7R(int resId)
+        public void LoadScene(int resId)
         {
             m_IsLoading = true;
             m_ResId = resId;
@@ -74,9 +74,9 @@ namespace hyKVlS1zWGNUAwyPND1
         }
 
         /// <summary>
-        /// True while H7gWfwXc7R runs.
+        /// True while LoadScene runs.
         /// </summary>
-        public bool e1PgfKnvj3()
+        public bool IsLoading()
         {
             return m_IsLoading;
         }
@@ -84,12 +84,12 @@ namespace hyKVlS1zWGNUAwyPND1
         /// <summary>
         /// True from a successful load until the after-load setup clears it.
         /// </summary>
-        public bool LxLgBV4bfB()
+        public bool NeedAfterLoad()
         {
             return m_NeedAfterLoad;
         }
 
-        public void SvrgxCanIE(bool needAfterLoad)
+        public void SetNeedAfterLoad(bool needAfterLoad)
         {
             m_NeedAfterLoad = needAfterLoad;
         }
@@ -97,12 +97,12 @@ namespace hyKVlS1zWGNUAwyPND1
         /// <summary>
         /// Marks the scene started: WorldSystem ticks the world only from then on.
         /// </summary>
-        public void IhmW0TkI8J()
+        public void SetStarted()
         {
             m_IsStarted = true;
         }
 
-        public bool FgAgwNjKkT()
+        public bool IsStarted()
         {
             return m_IsStarted;
         }
@@ -110,7 +110,7 @@ namespace hyKVlS1zWGNUAwyPND1
         /// <summary>
         /// Lets go of the scene before WorldSystem drops it.
         /// </summary>
-        public void K2BWS8g3DG()
+        public void Release()
         {
             m_IsStarted = false;
             m_NeedAfterLoad = false;

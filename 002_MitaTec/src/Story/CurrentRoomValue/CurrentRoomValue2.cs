@@ -4,7 +4,7 @@ using ScriptableData;
 namespace Story.CurrentRoomValue
 {
   /// <summary>
-  /// Yields the value from FgAgwNjKkT() on the room that WorldSystem.Instance.GetRunningSceneLogicData() returns.
+  /// Yields the value from IsStarted() on the room that WorldSystem.Instance.GetRunningSceneLogicData() returns.
   /// </summary>
   internal sealed class CurrentRoomValue2 : StorySystem.IStoryValue<object>
   {
@@ -76,12 +76,12 @@ namespace Story.CurrentRoomValue
     {
       // HaveValue turns true even when no room exists.
       mHaveValue = true;
-      hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK combatRoom = WorldSystem.Instance.GetRunningSceneLogicData();
+      hyKVlS1zWGNUAwyPND1.RunningScene combatRoom = WorldSystem.Instance.GetRunningSceneLogicData();
       // With no room, mValue is left as it was: null, or a result from an earlier evaluation or
       // from the clone source.
       if (null != combatRoom)
       {
-        mValue = combatRoom.FgAgwNjKkT();
+        mValue = combatRoom.IsStarted();
       }
     }
   }

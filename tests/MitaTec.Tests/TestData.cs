@@ -60,7 +60,7 @@ namespace MitaTec.Tests
             {
                 world.RemoveCharacter(world.PlayerSelfId);
             }
-            FieldInfo scene = typeof(WorldSystem).GetField("L33u5KG758", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo scene = typeof(WorldSystem).GetField("m_RunningScene", BindingFlags.NonPublic | BindingFlags.Instance);
             if (null != world.GetRunningSceneLogicData())
             {
                 world.GetRunningSceneLogicData().Release();

@@ -153,7 +153,7 @@ namespace MitaTec
             // not in, and any camp other than 3 puts the robot in 3.
             int targetCampId = (Instance.CampId == 3 ? 4 : 3);
             robotInfo.SetCampId(targetCampId);
-            Data_Unit unit = L33u5KG758.GetSceneData().GetUnit(GlobalVariables.GetUnitIdByCampId(targetCampId));
+            Data_Unit unit = m_RunningScene.GetSceneData().GetUnit(GlobalVariables.GetUnitIdByCampId(targetCampId));
             if (unit != null)
             {
                 robotInfo.GetAiStateInfo().AiLogic = unit.m_AiLogic;
@@ -162,7 +162,7 @@ namespace MitaTec
                 robotInfo.GetMovementStateInfo().SetFaceDir(unit.m_RotAngle);
             }
 
-            Data_Unit teamUint = L33u5KG758.GetSceneData().GetUnit(GlobalVariables.GetUnitIdByCampId(Instance.CampId));
+            Data_Unit teamUint = m_RunningScene.GetSceneData().GetUnit(GlobalVariables.GetUnitIdByCampId(Instance.CampId));
             if (teamUint != null)
             {
                 // The player is handed to AI only in the arena subtype. In other subtypes the
@@ -541,7 +541,7 @@ namespace MitaTec
             // position.
             if (ids.Count < index + 1)
                 return;
-            Data_Unit unit = L33u5KG758.GetSceneData().GetUnit(ids[index]);
+            Data_Unit unit = m_RunningScene.GetSceneData().GetUnit(ids[index]);
 
             if (unit != null)
             {
@@ -610,7 +610,7 @@ namespace MitaTec
             user.SetAIEnable(true);
             user.SetCampId(Instance.CampId);
 
-            Data_Unit unit = L33u5KG758.GetSceneData().GetUnit(GlobalVariables.GetUnitIdByCampId(Instance.CampId));
+            Data_Unit unit = m_RunningScene.GetSceneData().GetUnit(GlobalVariables.GetUnitIdByCampId(Instance.CampId));
             if (unit != null)
             {
                 user.GetMovementStateInfo().SetPosition(unit.m_Pos);

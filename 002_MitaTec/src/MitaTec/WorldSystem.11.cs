@@ -146,7 +146,7 @@ namespace MitaTec
                             if (unitId > 0)
                             {
                                 // 如果单位
-                                foreach (var item in L33u5KG758.eUZWgreBdp().m_UnitMgr.GetData())
+                                foreach (var item in m_RunningScene.eUZWgreBdp().m_UnitMgr.GetData())
                                 {
                                     Data_Unit unitData = item.Value as Data_Unit;
                                     if (unitData.GetId() == unitId)
@@ -389,7 +389,7 @@ namespace MitaTec
                                 if (unitId > 0)
                                 {
                                     // 如果单位
-                                    foreach (var item in L33u5KG758.eUZWgreBdp().m_UnitMgr.GetData())
+                                    foreach (var item in m_RunningScene.eUZWgreBdp().m_UnitMgr.GetData())
                                     {
                                         Data_Unit unitData = item.Value as Data_Unit;
                                         if (unitData.GetId() == unitId)

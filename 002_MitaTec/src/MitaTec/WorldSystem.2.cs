@@ -494,7 +494,7 @@ namespace MitaTec
         {
             // Nothing happens until the current scene node exists and reports a successful enter,
             // so an early call is ignored rather than queued.
-            if (null != L33u5KG758 && L33u5KG758.IsSuccessEnter())
+            if (null != m_RunningScene && m_RunningScene.IsSuccessEnter())
             {
                 if (IsRunWithRoomServer())
                 {
@@ -565,9 +565,9 @@ namespace MitaTec
 
         internal void OnSceneEnterSuccess()
         {
-            if (null != L33u5KG758)
+            if (null != m_RunningScene)
             {
-                L33u5KG758.SetSuccessEnter();
+                m_RunningScene.SetSuccessEnter();
             }
         }
 
@@ -584,7 +584,7 @@ namespace MitaTec
                 // While a scene whose config type is not 4 is still entering, the request is
                 // re-queued instead of tearing down. The method then retries on each queued run
                 // until the enter succeeds.
-                if (null != L33u5KG758 && L33u5KG758.GetSceneConfig().m_Type != 4 && !L33u5KG758.IsSuccessEnter())
+                if (null != m_RunningScene && m_RunningScene.GetSceneConfig().m_Type != 4 && !m_RunningScene.IsSuccessEnter())
                 {
                     QueueAction(new MyAction(ReturnToLogin));
                     return;
@@ -612,50 +612,50 @@ namespace MitaTec
         {
             // With no scene node the scene counts as pure client and as server-select, while every
             // other query answers false.
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return true;
             }
             else
             {
-                return L33u5KG758.IsPureClientScene();
+                return m_RunningScene.IsPureClientScene();
             }
         }
         //服务器判定 是否为pve场景
         public bool IsPveScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsPveScene();
+                return m_RunningScene.IsPveScene();
             }
         }
 
         //服务器判定 是否为新手场景
         public bool IsNewbieScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsNewbieScene();
+                return m_RunningScene.IsNewbieScene();
             }
         }
         //服务器判定 是否为pvp场景
         public bool IsPvapScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsPvapScene();
+                return m_RunningScene.IsPvapScene();
             }
         }
         /// <summary>
@@ -664,61 +664,61 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsLootScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsLootScene();
+                return m_RunningScene.IsLootScene();
             }
         }
         //服务器判定 是否为多人pve
         public bool IsMultiPveScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsMultiPveScene();
+                return m_RunningScene.IsMultiPveScene();
             }
         }
         //服务器判定 是否为多人pvp
         public bool IsMpvpScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsMpvpScene();
+                return m_RunningScene.IsMpvpScene();
             }
         }
         //服务器判定 是否为pvp
         public bool IsPvpScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsPvpScene();
+                return m_RunningScene.IsPvpScene();
             }
         }
         //服务器判定 是否为军团战场景
         public bool IsCorpsBattleScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsCorpsBattleScene();
+                return m_RunningScene.IsCorpsBattleScene();
             }
         }
         /// <summary>
@@ -727,13 +727,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsExpeditionScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsExpeditionScene();
+                return m_RunningScene.IsExpeditionScene();
             }
         }
 
@@ -743,13 +743,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsSecretArea()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsSecretArea();
+                return m_RunningScene.IsSecretArea();
             }
         }
 
@@ -759,13 +759,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsStoryScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsStory();
+                return m_RunningScene.IsStory();
             }
         }
         /// <summary>
@@ -774,13 +774,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsELiteScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsElite();
+                return m_RunningScene.IsElite();
             }
         }
         /// <summary>
@@ -789,13 +789,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsPartnerScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsPartner();
+                return m_RunningScene.IsPartner();
             }
         }
         /// <summary>
@@ -804,13 +804,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsAttemptScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             } 
             else
             {
-                return L33u5KG758.IsAttempt();
+                return m_RunningScene.IsAttempt();
             }
             
         }
@@ -820,13 +820,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsGoldScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             } 
             else
             {
-                return L33u5KG758.IsRob();
+                return m_RunningScene.IsRob();
             }
         }
         /// <summary>
@@ -835,37 +835,37 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsPlatformDefense()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsPlatformDefense();
+                return m_RunningScene.IsPlatformDefense();
             }
         }
 
         public bool IsMoba()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsMoba();
+                return m_RunningScene.IsMoba();
             }
         }
 
         public bool IsPair()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsPair();
+                return m_RunningScene.IsPair();
             }
         }
 
@@ -875,13 +875,13 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsCorpsScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             else
             {
-                return L33u5KG758.IsCorpsScene();
+                return m_RunningScene.IsCorpsScene();
             }
         }
 
@@ -891,24 +891,24 @@ namespace MitaTec
         /// <returns></returns>
         public bool IsFieldScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return false;
             }
             
-            return L33u5KG758.IsFieldScene();
+            return m_RunningScene.IsFieldScene();
         }
 
         //服务器判定 是否为服务器选择场景，需要统一输入第一个
         public bool IsServerSelectScene()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return true;
             }
             else
             {
-                return L33u5KG758.IsServerSelectScene();
+                return m_RunningScene.IsServerSelectScene();
             }
         }
 
@@ -1001,9 +1001,9 @@ namespace MitaTec
         /// </summary>
         internal int GetCurrentFightType()
         {
-            if (null != L33u5KG758 && null != L33u5KG758.GetSceneConfig())
+            if (null != m_RunningScene && null != m_RunningScene.GetSceneConfig())
             {
-                return L33u5KG758.GetSceneConfig().m_Type;
+                return m_RunningScene.GetSceneConfig().m_Type;
             }
             return -1;
         }

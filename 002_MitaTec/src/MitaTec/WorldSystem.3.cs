@@ -37,15 +37,15 @@ namespace MitaTec
             }
             TimeSnapshot.Start();
             TimeSnapshot.DoCheckPoint();
-            // Without a scene object there is nothing to tick. The later calls on L33u5KG758 rely
+            // Without a scene object there is nothing to tick. The later calls on m_RunningScene rely
             // on this early return.
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return;
             }
             // This one-time setup runs only when both scene checks pass. SetNeedAfterLoad(false) at the
             // end of the block is called on the same object, so it has to stay last.
-            if (L33u5KG758 != null && !L33u5KG758.IsLoading() && L33u5KG758.NeedAfterLoad())
+            if (m_RunningScene != null && !m_RunningScene.IsLoading() && m_RunningScene.NeedAfterLoad())
             {
                 // Scene setup here covers pure client, PvE and server-select scenes, plus the case
                 // reported by the network-side check.
@@ -53,7 +53,7 @@ namespace MitaTec
                 {
                     DFProfiler.Start(DFPConst.Tick_AfterSceneLoad);
                     GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneTerminate,
-                        GfxForLogicThread.ModuleType_Unique, L33u5KG758.ResId);
+                        GfxForLogicThread.ModuleType_Unique, m_RunningScene.ResId);
                     StorySystem.StoryConfigManager.Instance.Clear();
                     V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().ftpOQSWIsB();
                     // Calls UowOKI1trO for each index 1 through 10 with an empty argument array.
@@ -85,7 +85,7 @@ namespace MitaTec
                             info.SetLevel(16);    //测试
                             info.SetHp(Operate_Type.OT_Absolute, 999999);
                         }
-                        L33u5KG758.SetStarted();
+                        m_RunningScene.SetStarted();
                         SyleDor.Msg_CR_Observer msg = new SyleDor.Msg_CR_Observer();
                         TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CR_Observer, msg);
                         LogSystem.Info(@"#######Send Msg_CR_Observer.");
@@ -120,7 +120,7 @@ namespace MitaTec
                                 }
                             }
                         }
-                        L33u5KG758.SetStarted();
+                        m_RunningScene.SetStarted();
                         InitStory();
                         LoadSceneLogic();
                     }
@@ -154,13 +154,13 @@ namespace MitaTec
                             EnableAllNpcAi();
                         }
                     }
-                    L33u5KG758.SetNeedAfterLoad(false);
+                    m_RunningScene.SetNeedAfterLoad(false);
                     DFProfiler.Stop(DFPConst.Tick_AfterSceneLoad);
                 }
             }
             // While this scene check is false, ReturnToLogin runs once every 60 seconds. Between
             // those runs the tick stops early once wtPu2JEKDf is more than 10 seconds old.
-            if (!L33u5KG758.IsStarted())
+            if (!m_RunningScene.IsStarted())
             {
                 if (tickNow > muLubqxVeU + 60 * 1000)
                 {
@@ -179,7 +179,7 @@ namespace MitaTec
             // Handles at most 100 queued actions per pass, so a long backlog is spread over
             // several frames.
             m_DelayActionProcessor.HandleActions(100);
-            if (L33u5KG758.IsStarted())
+            if (m_RunningScene.IsStarted())
             {
                 // CheckUserNetState runs again here every 10 seconds, in addition to its one-time
                 // call during scene setup.
@@ -419,7 +419,7 @@ namespace MitaTec
         {
             // While the scene check is false, the request is requeued with the same arguments and
             // retried later, so a PvP request is never handled mid-load.
-            if (L33u5KG758 != null && !L33u5KG758.IsStarted())
+            if (m_RunningScene != null && !m_RunningScene.IsStarted())
             {
                 this.QueueAction<uint, string, int, int, int>(new MyAction<uint, string, int, int, int>(PkModeChange), mode, param, np, gId, sceneId);
                 return;
@@ -465,20 +465,20 @@ namespace MitaTec
                 DFProfiler.Start(DFPConst.Tick_SceneLoad);
                 GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneLoading,
                     GfxForLogicThread.ModuleType_Unique, resId);
-                if (L33u5KG758 != null)
+                if (m_RunningScene != null)
                 {
                     if (!isForce)
                     {
                         // A repeat request for the current level is a no-op, except in
                         // server-select and multi-PvE scenes, which always reload.
-                        if (L33u5KG758.ResId == resId && !IsServerSelectScene() && !IsMultiPveScene())
+                        if (m_RunningScene.ResId == resId && !IsServerSelectScene() && !IsMultiPveScene())
                         {
                             LogSystem.Info("######Already in level {0}######", resId);
                             return true;
                         }
                         // Without isForce, a switch is refused until the current level has
                         // finished loading. Server-select scenes are exempt.
-                        if (!L33u5KG758.IsStarted() && !IsServerSelectScene())
+                        if (!m_RunningScene.IsStarted() && !IsServerSelectScene())
                         {
                             LogSystem.Info("######Need terminate for level {0} beginload to complete. #####", resId);
                             return false;
@@ -486,7 +486,7 @@ namespace MitaTec
                     }
                     // This check applies even with isForce, so a level that is still loading is
                     // never torn down.
-                    if (L33u5KG758.IsLoading())
+                    if (m_RunningScene.IsLoading())
                     {
                         LogSystem.Info("####Level {0} is loading and please infirm later....####", resId);
                         return false;
@@ -502,7 +502,7 @@ namespace MitaTec
                             isNeedResetHp = true;
                         }
                         LobbyClient.Instance.CurrentRole.LastPositionInMainCity = m_PlayerSelf.GetMovementStateInfo().GetPosition3D();
-                        LobbyClient.Instance.CurrentRole.LastMainCityId = L33u5KG758.ResId;
+                        LobbyClient.Instance.CurrentRole.LastMainCityId = m_RunningScene.ResId;
                     }
                     // ayPuJH4c0u is reset to -1 unless the player goes from a pure client scene to
                     // a type 0 scene.
@@ -511,8 +511,8 @@ namespace MitaTec
                         ayPuJH4c0u = -1;
                     }
                     InitWorld();
-                    L33u5KG758.Release();
-                    L33u5KG758 = null;
+                    m_RunningScene.Release();
+                    m_RunningScene = null;
                 }
                 else
                 {
@@ -521,17 +521,17 @@ namespace MitaTec
                 // Restarts the 60-second timer used by Update, so its first run for the new scene
                 // waits a full minute.
                 muLubqxVeU = TimeUtility.GetLocalMilliseconds();
-                L33u5KG758 = new hyKVlS1zWGNUAwyPND1.RunningScene();
+                m_RunningScene = new hyKVlS1zWGNUAwyPND1.RunningScene();
                 // The property key is copied only when it is positive, so a zero or negative value
                 // leaves the existing key in place.
                 if (LobbyClient.Instance.PropertyKey > 0)
                 {
                     CharacterProperty.Key = LobbyClient.Instance.PropertyKey;
                 }
-                if (null != L33u5KG758)
+                if (null != m_RunningScene)
                 {
-                    L33u5KG758.LoadScene(resId);
-                    if (L33u5KG758.PinWKVgH0Z() != null)
+                    m_RunningScene.LoadScene(resId);
+                    if (m_RunningScene.PinWKVgH0Z() != null)
                     {
 
                         if (IsServerSelectScene())
@@ -546,7 +546,7 @@ namespace MitaTec
                         }
 
                         LobbyNetwork.LobbyNetworkSystem.Instance.ChangeScene(resId);
-                        SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(L33u5KG758.ResId);
+                        SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(m_RunningScene.ResId);
                         // A missing block file becomes an empty string. The patch file name
                         // appends ".ast" to that name, and a null name just yields ".ast".
                         m_SpatialSystem.Init(sc.m_BlockInfoFile ?? "");
@@ -556,7 +556,7 @@ namespace MitaTec
                         // scale of 2 passes 0.5, and a scale of 0 divides to infinity in float.
                         m_SpatialSystem.LoadObstacle(sc.m_ObstacleFile ?? "", 1.0f / sc.m_TiledDataScale);
                         LogSystem.Info(@"#######zyzInfo:{0},", sc.m_BlockInfoFile ?? "");
-                        LogSystem.Info(@"#######Eclipse_CreateDataSuccess:{0},", L33u5KG758.ResId);
+                        LogSystem.Info(@"#######Eclipse_CreateDataSuccess:{0},", m_RunningScene.ResId);
                         DFProfiler.Stop(DFPConst.Tick_SceneLoad);
                         return true;
                     }
@@ -574,16 +574,16 @@ namespace MitaTec
         /// </summary>
         public int GetCurSceneId()
         {
-            if (null != L33u5KG758)
+            if (null != m_RunningScene)
             {
-                return L33u5KG758.ResId;
+                return m_RunningScene.ResId;
             }
             return 0;
         }
 
         internal hyKVlS1zWGNUAwyPND1.RunningScene GetRunningSceneLogicData()
         {
-            return L33u5KG758;
+            return m_RunningScene;
         }
 
         internal void UpdateRemoteObserver(ulong aid, int roleId, string name,

@@ -392,7 +392,7 @@ namespace MitaTec
             user.SetCampId(Instance.CampId);
             // The spawn point is the scene unit reserved for the player's camp; without one the
             // hero keeps its default position and stats.
-            Data_Unit myHeroData = L33u5KG758.GetActiveScene().GetUnit(GlobalVariables.GetUnitIdByCampId(Instance.CampId));
+            Data_Unit myHeroData = m_RunningScene.GetActiveScene().GetUnit(GlobalVariables.GetUnitIdByCampId(Instance.CampId));
             if (null != myHeroData)
             {
                 user.GetMovementStateInfo().SetPosition(myHeroData.m_Pos);
@@ -689,16 +689,16 @@ namespace MitaTec
                 RoleInfo info = LobbyClient.Instance.CurrentRole;
                 // Status 1 sends the completion time and status 2 sends the hit count for the
                 // current wave; any other status sends nothing.
-                int Status = info.GetSceneInfo(L33u5KG758.ResId);
+                int Status = info.GetSceneInfo(m_RunningScene.ResId);
                 if (Status == 1)
                 {
                     GfxForLogicThread.PublishGfxEvent(
-                       GfxEventId.REFRESH_CURENTWAVEID, Utility.FROM_LOGIC_TO_GFX, 2, L33u5KG758.GetCurSceneInfo().m_CompletedTime, 0, 0);
+                       GfxEventId.REFRESH_CURENTWAVEID, Utility.FROM_LOGIC_TO_GFX, 2, m_RunningScene.GetCurSceneInfo().m_CompletedTime, 0, 0);
                 }
                 else if(Status == 2)
                 {
                     GfxForLogicThread.PublishGfxEvent(
-                       GfxEventId.REFRESH_CURENTWAVEID, Utility.FROM_LOGIC_TO_GFX, 0, 0, L33u5KG758.GetCurSceneInfo().m_CompletedHitCount, 0);
+                       GfxEventId.REFRESH_CURENTWAVEID, Utility.FROM_LOGIC_TO_GFX, 0, 0, m_RunningScene.GetCurSceneInfo().m_CompletedHitCount, 0);
                 }
             }
             LogSystem.Info("WorldSystem.CreateLocalHostPlayer End.");

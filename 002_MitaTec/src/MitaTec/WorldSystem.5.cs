@@ -197,7 +197,7 @@ namespace MitaTec
             // The saved main-city position is restored only when returning to the same main city.
             // The pawn is moved as well, because setting the logic position alone leaves the
             // visual in place.
-            if (currentRole.LastMainCityId == L33u5KG758.ResId && m_PlayerSelf != null)
+            if (currentRole.LastMainCityId == m_RunningScene.ResId && m_PlayerSelf != null)
             {
                 m_PlayerSelf.GetMovementStateInfo().SetPosition(currentRole.LastPositionInMainCity);
                 GameActor aimObject = GameActorManager.Instance.GetActor(m_PlayerSelfId);
@@ -210,11 +210,11 @@ namespace MitaTec
 
         void LoadSceneLogic()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return;
             }
-            MyDictionary<int, object> sceneLogicConfig = L33u5KG758.GetDataTable().m_SceneLogicMgr.GetData();
+            MyDictionary<int, object> sceneLogicConfig = m_RunningScene.GetDataTable().m_SceneLogicMgr.GetData();
             foreach (KeyValuePair<int, object> kvp in sceneLogicConfig)
             {
                 SceneLogicConfig cfg = kvp.Value as SceneLogicConfig;
@@ -470,11 +470,11 @@ namespace MitaTec
             // property values.
             float hpRecoverFactor = 1f;
             float energyRecoverFactor = 1f;
-            if (L33u5KG758 != null)
+            if (m_RunningScene != null)
             {
-                if (L33u5KG758.GetSceneConfig() != null)
+                if (m_RunningScene.GetSceneConfig() != null)
                 {
-                    SceneConfig sceneConfig = L33u5KG758.GetSceneConfig();
+                    SceneConfig sceneConfig = m_RunningScene.GetSceneConfig();
                     hpRecoverFactor = sceneConfig.m_RecoverHpCoefficient;
                     energyRecoverFactor = sceneConfig.m_RecoverMpCoefficient;
                 }

@@ -216,26 +216,26 @@ namespace MitaTec
 
                 UserInfo user_info = Instance.GetLocalUserInfo();
 
-                SceneDropOut sceneDropOutData = L33u5KG758.GetSceneDropOut();
+                SceneDropOut sceneDropOutData = m_RunningScene.GetSceneDropOut();
                 // Without scene drop data no pickups spawn, even if the unit has drop amounts.
                 if (sceneDropOutData != null)
                 {
-                    if (L33u5KG758.GetGoldDrop(npcInfo.GetUnitId()) > 0)
+                    if (m_RunningScene.GetGoldDrop(npcInfo.GetUnitId()) > 0)
                     {
                         DropEnterWorld(DropOutType.GOLD, sceneDropOutData.m_GoldModel,
-                            sceneDropOutData.m_GoldParticle, L33u5KG758.GetGoldDrop(npcInfo.GetUnitId()), npcInfo);
+                            sceneDropOutData.m_GoldParticle, m_RunningScene.GetGoldDrop(npcInfo.GetUnitId()), npcInfo);
                     }
 
-                    if (L33u5KG758.GetLifeDrop(npcInfo.GetUnitId()) > 0)
+                    if (m_RunningScene.GetLifeDrop(npcInfo.GetUnitId()) > 0)
                     {
                         DropEnterWorld(DropOutType.HP, sceneDropOutData.m_HpModel,
-                            sceneDropOutData.m_HpParticle, L33u5KG758.GetLifeDrop(npcInfo.GetUnitId()), npcInfo);
+                            sceneDropOutData.m_HpParticle, m_RunningScene.GetLifeDrop(npcInfo.GetUnitId()), npcInfo);
                     }
 
-                    if (L33u5KG758.GetMagicDrop(npcInfo.GetUnitId()) > 0)
+                    if (m_RunningScene.GetMagicDrop(npcInfo.GetUnitId()) > 0)
                     {
                         DropEnterWorld(DropOutType.MP, sceneDropOutData.m_MpModel,
-                            sceneDropOutData.m_MpParticle, L33u5KG758.GetMagicDrop(npcInfo.GetUnitId()), npcInfo);
+                            sceneDropOutData.m_MpParticle, m_RunningScene.GetMagicDrop(npcInfo.GetUnitId()), npcInfo);
                     }
                 }
             }
@@ -541,7 +541,7 @@ namespace MitaTec
         internal int CreateNpc(int unitId)//:returns:int
         {
             int npcId = 0;
-            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+            Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit); 
@@ -565,7 +565,7 @@ namespace MitaTec
         internal int CreateNpcEx(int unitId, float fScale)//:returns:int;//需要逐渐地创建与移动
         {
             int npcId = 0;
-            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+            Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 Vector3 cPos;
@@ -598,7 +598,7 @@ namespace MitaTec
         internal int CreateNpcWithPos(int unitId, float x, float y, float z, float fDir)//:returns:int;//直接创建在指定的位置
         {
             int npcId = 0;
-            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+            Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
@@ -622,7 +622,7 @@ namespace MitaTec
         internal NpcInfo CreateNpc(int npcId, int unitId)//:returns:NpcInfo;//供脚本使用的;
         {
             NpcInfo npcInfo = null;
-            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+            Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 npcInfo = m_NpcMgr.AddNpc(npcId, unit);
@@ -666,7 +666,7 @@ namespace MitaTec
         internal int CreateNpcByConfigTableIdAsHardNess(int unitId, int linkTableId, int level)
         {
             int npcId = 0;
-            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+            Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
@@ -717,7 +717,7 @@ namespace MitaTec
         internal int CreateNpcByConfigTableIdWithPosAsHardNess(int unitId, int linkTableId, int level, Vector3 pos, float fDir)
         {
             int npcId = 0;
-            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+            Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);
@@ -769,7 +769,7 @@ namespace MitaTec
         internal int CreateNpcWithPosAsHardNess(int unitId, int linkTableId, int level, Vector3 pos)
         {
             int npcId = 0;
-            Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+            Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
             if (unit != null)
             {
                 NpcInfo npcInfo = m_NpcMgr.AddNpc(unit);

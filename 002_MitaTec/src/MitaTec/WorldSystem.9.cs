@@ -387,7 +387,7 @@ public partial class WorldSystem
         // The spawn point comes from the unit table entry for the camp. If no entry exists, the
         // user keeps its current position, but its skill is still interrupted.
         int unitId = GlobalVariables.GetUnitIdByCampId(userInfo.GetCampId());
-        Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+        Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
         if (unit != null)
         {
             userInfo.GetMovementStateInfo().SetPosition(unit.m_Pos);
@@ -417,7 +417,7 @@ public partial class WorldSystem
         }
 
         int unitId = GlobalVariables.GetUnitIdByCampId(npcInfo.GetCampId());
-        Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+        Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
         if (unit != null)
         {
             npcInfo.GetMovementStateInfo().SetPosition(unit.m_Pos);

@@ -133,7 +133,7 @@ namespace MitaTec
 		private static HighlightPromptDelegation s_OnHighlightPrompt;
 
 		// The running scene: its config, units and load state; null until ChangeScene.
-		private hyKVlS1zWGNUAwyPND1.RunningScene L33u5KG758;
+		private hyKVlS1zWGNUAwyPND1.RunningScene m_RunningScene;
 
 		// Timing checkpoints of the stages of one Update pass.
 		private WorldStateInfo GvYu9rsn1Y;

@@ -5,7 +5,7 @@ using MitaTec;
 namespace hyKVlS1zWGNUAwyPND1
 {
     /// <summary>
-    /// The running scene of WorldSystem (its field L33u5KG758): the SceneConfig row, the scene's
+    /// The running scene of WorldSystem (its field m_RunningScene): the SceneConfig row, the scene's
     /// data (units and scene logic, MapDataProvider), its drop table, and how far it has come:
     /// loaded (LoadScene), waiting for the after-load setup of WorldSystem.Update (NeedAfterLoad,
     /// cleared with SetNeedAfterLoad(false)), started (SetStarted / IsStarted), entered on the server

@@ -219,7 +219,7 @@ namespace MitaTec
                 O3uWvcwnAG = true;
             }
             UpdateCameraActive();
-            FLAWEiSfGW = true;
+            m_ForceUpdateCameraState = true;
 
             // PVE场景并且为第一关则发送开始战斗消息
             hyKVlS1zWGNUAwyPND1.RunningScene sceneNode = GetRunningSceneLogicData();
@@ -925,11 +925,11 @@ namespace MitaTec
         {
             get
             { 
-                return UZkWXbHR7M;
+                return m_CurMpvpHealthBarUserId;
             }
             set
             {
-                UZkWXbHR7M = value;
+                m_CurMpvpHealthBarUserId = value;
             }
         }
 

@@ -63,12 +63,12 @@ namespace MitaTec
                     PlayerControl.Instance.Reset();
                     O3uWvcwnAG = false;
                     AgPW3om4SE = false;
-                    WhbWDXipZh = false;
+                    m_IsStageClearing = false;
                     IY9WOvqdCU = false;
                     x9TWcEbcSk = true;
-                    FLAWEiSfGW = true;
+                    m_ForceUpdateCameraState = true;
                     WwBWGRsaCS = true;
-                    AiXWpo66Ua = 0;
+                    m_SkillBufferId = 0;
                     // There are three setup paths. The first sends Msg_CR_Observer, the second is
                     // local or PvE play, and the third may send Msg_CRC_Create to a room server.
                     // Each path calls CreateLocalHostPlayer, and the order of calls within a path
@@ -297,12 +297,12 @@ namespace MitaTec
 
         internal void SwitchTarget()
         {
-            // Target cycling works only when F5buYPQbWo is set. Each call flips A6du67T7PC, and
+            // Target cycling works only when m_HeroShootState is set. Each call flips m_IsChangeWeapon, and
             // the target is re-resolved and announced only when the flag turns on.
-            if (F5buYPQbWo)
+            if (m_HeroShootState)
             {
-                A6du67T7PC = !A6du67T7PC;
-                if (A6du67T7PC)
+                m_IsChangeWeapon = !m_IsChangeWeapon;
+                if (m_IsChangeWeapon)
                 {
                     LinkedListNode<UserInfo> user = null;
                     user = UserManager.Users.FirstValue;
@@ -310,7 +310,7 @@ namespace MitaTec
                     // itself.
                     while (user != null)
                     {
-                        if (user.Value != m_PlayerSelf && user.Value.GetId() == fvlujxEtu5)
+                        if (user.Value != m_PlayerSelf && user.Value.GetId() == m_CurDashIndex)
                         {
                             break;
                         }
@@ -332,12 +332,12 @@ namespace MitaTec
                     }
                     if (user != null)
                     {
-                        fvlujxEtu5 = user.Value.GetId();
+                        m_CurDashIndex = user.Value.GetId();
                         // The id is stored even for a dead user, but only a living user with a
                         // view gets the UI message.
                         if (!user.Value.IsDead())
                         {
-                            VZe9cP94ngmZmEEZjpr.zSbtpF95G0IwwnYCLov data = euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().r1SZdSZTCA(fvlujxEtu5);
+                            VZe9cP94ngmZmEEZjpr.zSbtpF95G0IwwnYCLov data = euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().r1SZdSZTCA(m_CurDashIndex);
                             if (data != null)
                             {
                                 GfxForLogicThread.SendMessage(Gfx_LogicToGfx_Event.Type_Message,
@@ -352,9 +352,9 @@ namespace MitaTec
 
         internal bool LockTarget()
         {
-            if (F5buYPQbWo)
+            if (m_HeroShootState)
             {
-                if (A6du67T7PC)
+                if (m_IsChangeWeapon)
                 {
                     LinkedListNode<UserInfo> user = null;
                     user = UserManager.Users.FirstValue;
@@ -363,7 +363,7 @@ namespace MitaTec
                         // Unlike SwitchTarget, this loop steps past the current target so that the
                         // next user is chosen. At the end of the list the fallback below wraps to
                         // the first user that is not m_PlayerSelf.
-                        if (user.Value != m_PlayerSelf && user.Value.GetId() == fvlujxEtu5)
+                        if (user.Value != m_PlayerSelf && user.Value.GetId() == m_CurDashIndex)
                         {
                             user = user.Next;
                             break;
@@ -384,7 +384,7 @@ namespace MitaTec
                     }
                     if (user != null)
                     {
-                        fvlujxEtu5 = user.Value.GetId();
+                        m_CurDashIndex = user.Value.GetId();
                     }
                 }
                 // In this mode the method returns true even when no target was found or changed,
@@ -504,11 +504,11 @@ namespace MitaTec
                         LobbyClient.Instance.CurrentRole.LastPositionInMainCity = m_PlayerSelf.GetMovementStateInfo().GetPosition3D();
                         LobbyClient.Instance.CurrentRole.LastMainCityId = m_RunningScene.ResId;
                     }
-                    // ayPuJH4c0u is reset to -1 unless the player goes from a pure client scene to
+                    // m_WaitMatchSceneId is reset to -1 unless the player goes from a pure client scene to
                     // a type 0 scene.
                     if (!isNeedResetHp)
                     {
-                        ayPuJH4c0u = -1;
+                        m_WaitMatchSceneId = -1;
                     }
                     InitWorld();
                     m_RunningScene.Release();

@@ -62,11 +62,11 @@ namespace MitaTec
             m_LastSendTime = 0;
             vF1uU4fRAZ = 0;
             // Every counter here returns to zero except this one, which starts at 2 and
-            // UZkWXbHR7M, which starts at -1; keep these starting values when adding fields.
+            // m_CurMpvpHealthBarUserId, which starts at -1; keep these starting values when adding fields.
             zutWy0BFwJ = 2;
             IZLWdCTeTL = 0;
             o5XWo29Xw2 = 0;
-            UZkWXbHR7M = -1;
+            m_CurMpvpHealthBarUserId = -1;
         
             // Item, bullet-time and story state are global singletons, so they must be cleared
             // here too or they survive into the next scene.

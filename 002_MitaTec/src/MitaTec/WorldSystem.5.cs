@@ -389,9 +389,9 @@ namespace MitaTec
                         uNSueBQFvD = (uNSueBQFvD + 1) % MateCount;
                     }
                 }
-                // The tick counter wraps at jBXWslWCSu, so the %10 and %5 checks only stay in step
+                // The tick counter wraps at m_MaxCityUsers, so the %10 and %5 checks only stay in step
                 // if that modulus is a multiple of 10.
-                vF1uU4fRAZ = (vF1uU4fRAZ + 1) % jBXWslWCSu;
+                vF1uU4fRAZ = (vF1uU4fRAZ + 1) % m_MaxCityUsers;
             }
         }
 

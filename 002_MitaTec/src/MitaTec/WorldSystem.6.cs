@@ -536,14 +536,14 @@ namespace MitaTec
                 {
                     // entity holds the wanted combat state. It enters combat only when the view
                     // allows a switch and a live combat NPC exists. It leaves combat when none
-                    // remain and WwBWGRsaCS is set, or when FLAWEiSfGW forces a switch.
+                    // remain and WwBWGRsaCS is set, or when m_ForceUpdateCameraState forces a switch.
                     bool entity = x9TWcEbcSk;
                     ///主动副本切换
                     if (AbleToSwitchCameraState() && NpcManager.HasCombatNpcAlive())
                     {
                         entity = true;
                     }
-                    else if ((!NpcManager.HasCombatNpcAlive()&& WwBWGRsaCS) || FLAWEiSfGW)
+                    else if ((!NpcManager.HasCombatNpcAlive()&& WwBWGRsaCS) || m_ForceUpdateCameraState)
                     {
                         entity = false;
                         WwBWGRsaCS = false;
@@ -551,9 +551,9 @@ namespace MitaTec
 
                     // Camera messages are sent only when the state actually changes or a switch is
                     // forced. Sending them every frame would restart the camera transition.
-                    if (x9TWcEbcSk != entity || FLAWEiSfGW)
+                    if (x9TWcEbcSk != entity || m_ForceUpdateCameraState)
                     {
-                        FLAWEiSfGW = false;
+                        m_ForceUpdateCameraState = false;
                         x9TWcEbcSk = entity;
 
                         CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
@@ -609,7 +609,7 @@ namespace MitaTec
             
             // Any forced switch not already consumed above toggles the state and applies a fixed
             // transition time of 10.
-            if (FLAWEiSfGW && !(IsPureClientScene()))
+            if (m_ForceUpdateCameraState && !(IsPureClientScene()))
             {
                 CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                 if (cfg == null || cfg.IsActive == false)
@@ -617,7 +617,7 @@ namespace MitaTec
                     return;
                 }
                 x9TWcEbcSk = !x9TWcEbcSk;
-                FLAWEiSfGW = false;
+                m_ForceUpdateCameraState = false;
 
                 float[] dis = new float[2];
                 float[] height = new float[2];
@@ -824,12 +824,12 @@ namespace MitaTec
             // between 24 and 26 keeps the count from swinging back and forth.
             if (m_GuidToObjId.Count < 5 || TimeUtility.GfxFps >= 26f)
             {
-                if (m_GuidToObjId.Count < jBXWslWCSu)
+                if (m_GuidToObjId.Count < m_MaxCityUsers)
                 {
                     // At most 5 are requested per call. For example, a target of 12 with 4 loaded
                     // asks for 5, not 8. Already-loaded ids are sent so the lobby does not return
                     // them again.
-                    int loadNum = jBXWslWCSu - m_GuidToObjId.Count;
+                    int loadNum = m_MaxCityUsers - m_GuidToObjId.Count;
                     if (loadNum > 5)
                         loadNum = 5;
 

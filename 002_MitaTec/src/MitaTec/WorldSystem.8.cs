@@ -312,8 +312,8 @@ namespace MitaTec
 
         internal void ClientRespondMoveMeetObstacle(float svr_cur_post_x, float svr_cur_post_z)
         {
-            // When A6du67T7PC is set, the server-corrected position is ignored.
-            if (!A6du67T7PC)
+            // When m_IsChangeWeapon is set, the server-corrected position is ignored.
+            if (!m_IsChangeWeapon)
             {
                 PlayerControl.Instance.RespondResultPosition(svr_cur_post_x, svr_cur_post_z);
             }

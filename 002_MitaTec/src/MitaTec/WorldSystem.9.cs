@@ -86,10 +86,10 @@ public partial class WorldSystem
     //核心战斗阵营设置
     internal int CampId
     {
-        get { return uEWW1gakGw; }
+        get { return m_CampId; }
         set
         {
-            uEWW1gakGw = value;
+            m_CampId = value;
         }
     }
 
@@ -126,31 +126,31 @@ public partial class WorldSystem
     //英雄的开火状态，避免连击
     internal bool HeroShootState
     {
-        get { return F5buYPQbWo; }
+        get { return m_HeroShootState; }
     }
     internal bool IsChangeWeapon
     {
-        get { return A6du67T7PC; }
-        set { A6du67T7PC = value; }
+        get { return m_IsChangeWeapon; }
+        set { m_IsChangeWeapon = value; }
     }
     internal int CurDashIndex
     {
-        get { return fvlujxEtu5; }
-        set { fvlujxEtu5 = value; }
+        get { return m_CurDashIndex; }
+        set { m_CurDashIndex = value; }
     }
     //英雄控制状态
     internal bool IsHeroControlActive
     {
-        get { return lAdWIvoA15; }
-        set { lAdWIvoA15 = value; }
+        get { return m_IsHeroControlActive; }
+        set { m_IsHeroControlActive = value; }
     }
     
     public int WaitMatchSceneId
     {
-        get { return ayPuJH4c0u; }
+        get { return m_WaitMatchSceneId; }
         set
         {
-            ayPuJH4c0u = value;
+            m_WaitMatchSceneId = value;
             var runningData = LobbyClient.Instance.CurrentRole;
             if (runningData != null)
             {
@@ -163,27 +163,27 @@ public partial class WorldSystem
 
     public bool IsStageClearing
     {
-        get { return WhbWDXipZh; }
-        set { WhbWDXipZh = value; }
+        get { return m_IsStageClearing; }
+        set { m_IsStageClearing = value; }
     }
 
     public int MaxCityUsers
     {
-        get { return jBXWslWCSu; }
-        set { jBXWslWCSu = value; }
+        get { return m_MaxCityUsers; }
+        set { m_MaxCityUsers = value; }
     }
 
     internal int SkillBufferId
     {
-        get { return AiXWpo66Ua; }
-        set { AiXWpo66Ua = value; }
+        get { return m_SkillBufferId; }
+        set { m_SkillBufferId = value; }
     }
 
     //是否需要更新英雄摄像机状态
     public bool ForceUpdateCamerState
     {
-        get { return FLAWEiSfGW; }
-        set { FLAWEiSfGW = value; }
+        get { return m_ForceUpdateCameraState; }
+        set { m_ForceUpdateCameraState = value; }
     }
 
     private WorldSystem()
@@ -209,13 +209,13 @@ public partial class WorldSystem
         m_RoomStoryFile = "";
 
         m_SceneContext = new SceneContextInfo();
-        ayPuJH4c0u = -1;
+        m_WaitMatchSceneId = -1;
         GvYu9rsn1Y = new WorldStateInfo();
         m_GuidToObjId = new Dictionary<ulong, int>();
         m_PendingGuids = new List<ulong>();
         // City user cap ranges from 5 up to 30 as PlayerNumPercent goes from 0 to 1. For example,
         // 0.4 gives 5 + 10 = 15.
-        jBXWslWCSu = 5 + (int)(25f * GlobalVariables.Instance.PlayerNumPercent);
+        m_MaxCityUsers = 5 + (int)(25f * GlobalVariables.Instance.PlayerNumPercent);
         zutWy0BFwJ = 2;
         VOSWiFyJbF = new List<int>();
         m_DelayActionProcessor = new ClientDelayActionProcessor();
@@ -225,7 +225,7 @@ public partial class WorldSystem
         GXWW8CwVid = 1000;
         dmqWTg698j = 8;
         RQ1WlBmRqU = 1;
-        UZkWXbHR7M = -1;
+        m_CurMpvpHealthBarUserId = -1;
 
         m_SceneContext.OnHighlightPrompt = HandleHighlightPrompt;
         m_SceneContext.SpatialSystem = m_SpatialSystem;

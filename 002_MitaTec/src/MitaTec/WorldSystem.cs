@@ -178,7 +178,7 @@ namespace MitaTec
 		private bool x9TWcEbcSk;
 
 		// Forces UpdateCameraState to apply the camera setting (ForceUpdateCamerState).
-		private bool FLAWEiSfGW;
+		private bool m_ForceUpdateCameraState;
 
 		// Camera control set by SetCameraSate.
 		private bool O3uWvcwnAG;
@@ -190,25 +190,25 @@ namespace MitaTec
 		private bool WwBWGRsaCS;
 
 		// IsStageClearing.
-		private bool WhbWDXipZh;
+		private bool m_IsStageClearing;
 
 		// Set when an NPC dies, read by _Tick.
 		private bool IY9WOvqdCU;
 
 		// HeroShootState: target switching by SwitchTarget and LockTarget.
-		private bool F5buYPQbWo;
+		private bool m_HeroShootState;
 
 		// IsChangeWeapon.
-		private bool A6du67T7PC;
+		private bool m_IsChangeWeapon;
 
 		// IsHeroControlActive.
-		private bool lAdWIvoA15;
+		private bool m_IsHeroControlActive;
 
 		// Whether the debug cell meshes exist.
 		private bool pStWRQV0A3;
 
 		// CurDashIndex: id of the user SwitchTarget and LockTarget remember.
-		private int fvlujxEtu5;
+		private int m_CurDashIndex;
 
 		// Next user id tried for a remote observer.
 		private int zutWy0BFwJ;
@@ -217,7 +217,7 @@ namespace MitaTec
 		private int IZLWdCTeTL;
 
 		// MaxCityUsers.
-		private int jBXWslWCSu;
+		private int m_MaxCityUsers;
 
 		// Step counter of TickSendPosition.
 		private int vF1uU4fRAZ;
@@ -229,16 +229,16 @@ namespace MitaTec
 		private int NE0WhBQMnp;
 
 		// CurMpvpHealthBarUserId.
-		private int UZkWXbHR7M;
+		private int m_CurMpvpHealthBarUserId;
 
 		// WaitMatchSceneId.
-		private int ayPuJH4c0u;
+		private int m_WaitMatchSceneId;
 
 		// SkillBufferId.
-		private int AiXWpo66Ua;
+		private int m_SkillBufferId;
 
 		// CampId.
-		private int uEWW1gakGw;
+		private int m_CampId;
 
 		private int GXWW8CwVid;
 

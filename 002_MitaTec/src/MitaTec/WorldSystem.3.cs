@@ -65,7 +65,7 @@ namespace MitaTec
                     AgPW3om4SE = false;
                     m_IsStageClearing = false;
                     IY9WOvqdCU = false;
-                    x9TWcEbcSk = true;
+                    m_IsCameraInCombat = true;
                     m_ForceUpdateCameraState = true;
                     WwBWGRsaCS = true;
                     m_SkillBufferId = 0;
@@ -175,7 +175,7 @@ namespace MitaTec
                     }
                 }
             }
-            GvYu9rsn1Y.UTRgYZRnqn = TimeSnapshot.DoCheckPoint();
+            m_WorldStateInfo.UTRgYZRnqn = TimeSnapshot.DoCheckPoint();
             // Handles at most 100 queued actions per pass, so a long backlog is spread over
             // several frames.
             m_DelayActionProcessor.HandleActions(100);
@@ -191,16 +191,16 @@ namespace MitaTec
 
                 euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().SpZoq13kaO();
 
-                GvYu9rsn1Y.NVvg6UEtU9 = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.NVvg6UEtU9 = TimeSnapshot.DoCheckPoint();
 
                 PlayerControl.Instance.Tick();
 
-                GvYu9rsn1Y.CsjgjqtXiJ = TimeSnapshot.DoCheckPoint();
-                // The GvYu9rsn1Y fields store timing checkpoints between the stages of the tick.
+                m_WorldStateInfo.CsjgjqtXiJ = TimeSnapshot.DoCheckPoint();
+                // The m_WorldStateInfo fields store timing checkpoints between the stages of the tick.
                 // Keep each checkpoint next to the stage it measures.
-                GvYu9rsn1Y.MoygJLVAwK = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.MoygJLVAwK = TimeSnapshot.DoCheckPoint();
                 m_SpatialSystem.Tick();
-                GvYu9rsn1Y.wH8g9LJ2R0 = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.wH8g9LJ2R0 = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene() && !IsLootScene())
                 {
                     m_AiSystem.AlwaysClientTick();
@@ -213,9 +213,9 @@ namespace MitaTec
                 TickWeekLimitActivityCircler();
                 TickTalentDungeon();
                 UpdateLootScene();
-                GvYu9rsn1Y.frRgqjPuEx = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.frRgqjPuEx = TimeSnapshot.DoCheckPoint();
                 UpdateUserForceImpact();
-                GvYu9rsn1Y.smSgUnmgKI = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.smSgUnmgKI = TimeSnapshot.DoCheckPoint();
                 UpdateAutoFindRoadStuck();
                 UpdatePlayerForceFollow();
                 // The exception is caught and logged so that a failure in UpdateCameraState does
@@ -228,7 +228,7 @@ namespace MitaTec
                 {
                     LogSystem.Error("Exception:{0}\n{1}", e.Message, e.StackTrace);
                 }
-                GvYu9rsn1Y.UQ9geUYBs9 = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.UQ9geUYBs9 = TimeSnapshot.DoCheckPoint();
                 CheckUserVectorCollision();
                 if (IsPureClientScene())
                 {
@@ -247,18 +247,18 @@ namespace MitaTec
                 }
                 V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().QwHO4USaem();
                 StoryCommandRunner.StoryCommandRunner2.Instance.Tick();
-                GvYu9rsn1Y.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene())
                 {
                     m_SceneLogicSystem.Tick();
                 }
-                GvYu9rsn1Y.Ewygn8Gjhc = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.Ewygn8Gjhc = TimeSnapshot.DoCheckPoint();
                 long totalelapse = TimeSnapshot.End();
                 // totalelapse is read as microseconds, so the log fires only for frames longer
                 // than 30000 us, which is 30 ms.
                 if (totalelapse > 30000)
                 {
-                    LogSystem.Info("TotalTime:{0} us.", GvYu9rsn1Y.N6Mg2pHK8H(totalelapse));
+                    LogSystem.Info("TotalTime:{0} us.", m_WorldStateInfo.N6Mg2pHK8H(totalelapse));
                 }
             }
         }

@@ -400,7 +400,7 @@ namespace MitaTec
             m_AiSystem.Tick();
             // The checkpoint time is recorded after the state machine tick, so the next
             // measurement covers the whole tick.
-            GvYu9rsn1Y.m_LastCheckPointTime = TimeSnapshot.DoCheckPoint();
+            m_WorldStateInfo.m_LastCheckPointTime = TimeSnapshot.DoCheckPoint();
         }
 
         /// <summary>

@@ -537,7 +537,7 @@ namespace MitaTec
                     // entity holds the wanted combat state. It enters combat only when the view
                     // allows a switch and a live combat NPC exists. It leaves combat when none
                     // remain and WwBWGRsaCS is set, or when m_ForceUpdateCameraState forces a switch.
-                    bool entity = x9TWcEbcSk;
+                    bool entity = m_IsCameraInCombat;
                     ///主动副本切换
                     if (AbleToSwitchCameraState() && NpcManager.HasCombatNpcAlive())
                     {
@@ -551,10 +551,10 @@ namespace MitaTec
 
                     // Camera messages are sent only when the state actually changes or a switch is
                     // forced. Sending them every frame would restart the camera transition.
-                    if (x9TWcEbcSk != entity || m_ForceUpdateCameraState)
+                    if (m_IsCameraInCombat != entity || m_ForceUpdateCameraState)
                     {
                         m_ForceUpdateCameraState = false;
-                        x9TWcEbcSk = entity;
+                        m_IsCameraInCombat = entity;
 
                         CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                         // A missing or inactive config leaves the state already updated without
@@ -569,7 +569,7 @@ namespace MitaTec
                         float[] dis = new float[2];
                         float[] height = new float[2];
                         float[] agl = new float[2];
-                        if (x9TWcEbcSk)
+                        if (m_IsCameraInCombat)
                         {
                             if (IsNewbieScene())
                             {
@@ -616,7 +616,7 @@ namespace MitaTec
                 {
                     return;
                 }
-                x9TWcEbcSk = !x9TWcEbcSk;
+                m_IsCameraInCombat = !m_IsCameraInCombat;
                 m_ForceUpdateCameraState = false;
 
                 float[] dis = new float[2];
@@ -660,14 +660,14 @@ namespace MitaTec
             {
                 // In pure client scenes the camera follows whether any combat NPC exists, dead or
                 // alive, and only the main-city values are used.
-                if (NpcManager.HasCombatNpc() != x9TWcEbcSk)
+                if (NpcManager.HasCombatNpc() != m_IsCameraInCombat)
                 {
                     CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                     if (cfg == null || cfg.IsActive == false)
                     {
                         return;
                     }
-                    x9TWcEbcSk = !x9TWcEbcSk;
+                    m_IsCameraInCombat = !m_IsCameraInCombat;
                     float[] dis = new float[2];
                     float[] height = new float[2];
                     float[] agl = new float[2];

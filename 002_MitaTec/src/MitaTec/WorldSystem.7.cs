@@ -354,7 +354,7 @@ namespace MitaTec
         /// </summary>
         private void UpdateCells(bool visible)
         {
-            if (!pStWRQV0A3)
+            if (!m_IsCellMeshBuilt)
             {
                 if (m_SpatialSystem != null && m_PlayerSelf != null)
                 {
@@ -410,7 +410,7 @@ namespace MitaTec
                                     {
                                         int meshDataId = UniqueIdGenerator.Instance.NextId();
                                         GfxForLogicThread.CreateGameObjectWithMeshData(meshDataId, vertexBuffer, indexBuffer, GFDef.strcmp(42700), true);
-                                        VOSWiFyJbF.Add(meshDataId);
+                                        m_CellMeshIds.Add(meshDataId);
                                         vertexBuffer = new List<float>();
                                         indexBuffer = new List<int>();
                                     }
@@ -423,16 +423,16 @@ namespace MitaTec
                         {
                             int meshDataId = UniqueIdGenerator.Instance.NextId();
                             GfxForLogicThread.CreateGameObjectWithMeshData(meshDataId, vertexBuffer, indexBuffer, GFDef.strcmp(42700), true);
-                            VOSWiFyJbF.Add(meshDataId);
+                            m_CellMeshIds.Add(meshDataId);
                         }
 
-                        pStWRQV0A3 = true;
+                        m_IsCellMeshBuilt = true;
                     }
                 }
             }
             else
             {
-                foreach (int cellGameObjectId in VOSWiFyJbF)
+                foreach (int cellGameObjectId in m_CellMeshIds)
                 {
                     GfxForLogicThread.SetGameObjectVisible(cellGameObjectId, visible);
                 }
@@ -445,11 +445,11 @@ namespace MitaTec
         /// </summary>
         private void DeleteCells()
         {
-            foreach (int cellGameObjectId in VOSWiFyJbF)
+            foreach (int cellGameObjectId in m_CellMeshIds)
             {
                 GfxForLogicThread.DestroyGameObject(cellGameObjectId, true);
             }
-            pStWRQV0A3 = false;
+            m_IsCellMeshBuilt = false;
         }
         /// <summary>
         /// NPCs are searched first. Users are searched only when no NPC has the id, so an NPC hides

@@ -470,10 +470,10 @@ namespace MitaTec
         #endregion
         private void AdjustSceneId(ref int _sceneId)
         {
-            // NE0WhBQMnp is replaced when it is unknown or not type 0. During the scan, every
+            // m_DefaultSceneId is replaced when it is unknown or not type 0. During the scan, every
             // type-0 entry overwrites it, so the last one enumerated wins. If none exist, it keeps
             // its old value.
-            SceneConfig data = SceneConfigProvider.Instance.GetSceneConfigById(NE0WhBQMnp);
+            SceneConfig data = SceneConfigProvider.Instance.GetSceneConfigById(m_DefaultSceneId);
             //如果不是单人副本ID，则另外选择一个单人副本ID
             if (data == null || data.m_Type != 0)
             {
@@ -482,19 +482,19 @@ namespace MitaTec
                     data = kvp.Value as SceneConfig;
                     if (data != null && data.m_Type == 0)
                     {
-                        NE0WhBQMnp = data.m_Id;
+                        m_DefaultSceneId = data.m_Id;
                     }
                 }
             }
             {
-                // A requested scene that is unknown or not type 0 falls back to NE0WhBQMnp. The
+                // A requested scene that is unknown or not type 0 falls back to m_DefaultSceneId. The
                 // warning logs both ids.
                 SceneConfig sceneConfig = SceneConfigProvider.Instance.GetSceneConfigById(_sceneId);
                 //如果不是默认场景，则降级到默认场景
                 if (sceneConfig == null || sceneConfig.m_Type != 0)
                 {
-                    LogSystem.Warn("send instance switch message, {0}-->{1}", _sceneId, NE0WhBQMnp);
-                    _sceneId = NE0WhBQMnp;
+                    LogSystem.Warn("send instance switch message, {0}-->{1}", _sceneId, m_DefaultSceneId);
+                    _sceneId = m_DefaultSceneId;
                 }
             }
 

@@ -210,18 +210,18 @@ public partial class WorldSystem
 
         m_SceneContext = new SceneContextInfo();
         m_WaitMatchSceneId = -1;
-        GvYu9rsn1Y = new WorldStateInfo();
+        m_WorldStateInfo = new WorldStateInfo();
         m_GuidToObjId = new Dictionary<ulong, int>();
         m_PendingGuids = new List<ulong>();
         // City user cap ranges from 5 up to 30 as PlayerNumPercent goes from 0 to 1. For example,
         // 0.4 gives 5 + 10 = 15.
         m_MaxCityUsers = 5 + (int)(25f * GlobalVariables.Instance.PlayerNumPercent);
         zutWy0BFwJ = 2;
-        VOSWiFyJbF = new List<int>();
+        m_CellMeshIds = new List<int>();
         m_DelayActionProcessor = new ClientDelayActionProcessor();
-        x9TWcEbcSk = true;
+        m_IsCameraInCombat = true;
         m_bDefaultActive = true;
-        NE0WhBQMnp = 1010;
+        m_DefaultSceneId = 1010;
         GXWW8CwVid = 1000;
         dmqWTg698j = 8;
         RQ1WlBmRqU = 1;

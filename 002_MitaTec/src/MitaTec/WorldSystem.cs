@@ -136,13 +136,13 @@ namespace MitaTec
 		private hyKVlS1zWGNUAwyPND1.RunningScene m_RunningScene;
 
 		// Timing checkpoints of the stages of one Update pass.
-		private WorldStateInfo GvYu9rsn1Y;
+		private WorldStateInfo m_WorldStateInfo;
 
 		// The scroll messages from the config and the week-limited activity counters.
 		private List<IWorldSystemFunc> WCJuBiuVpA;
 
 		// Ids of the debug cell meshes shown by UpdateCells.
-		private List<int> VOSWiFyJbF;
+		private List<int> m_CellMeshIds;
 
 		// Last time Update ran its 60-second network step.
 		private long IlPu4CXE41;
@@ -175,7 +175,7 @@ namespace MitaTec
 		private long jKLWMjI5TL;
 
 		// Whether the camera is in its combat setting.
-		private bool x9TWcEbcSk;
+		private bool m_IsCameraInCombat;
 
 		// Forces UpdateCameraState to apply the camera setting (ForceUpdateCamerState).
 		private bool m_ForceUpdateCameraState;
@@ -205,7 +205,7 @@ namespace MitaTec
 		private bool m_IsHeroControlActive;
 
 		// Whether the debug cell meshes exist.
-		private bool pStWRQV0A3;
+		private bool m_IsCellMeshBuilt;
 
 		// CurDashIndex: id of the user SwitchTarget and LockTarget remember.
 		private int m_CurDashIndex;
@@ -226,7 +226,7 @@ namespace MitaTec
 		private int uNSueBQFvD;
 
 		// Single-player scene that AdjustSceneId falls back to.
-		private int NE0WhBQMnp;
+		private int m_DefaultSceneId;
 
 		// CurMpvpHealthBarUserId.
 		private int m_CurMpvpHealthBarUserId;

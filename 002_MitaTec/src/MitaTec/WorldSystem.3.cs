@@ -162,9 +162,9 @@ namespace MitaTec
             // those runs the tick stops early once wtPu2JEKDf is more than 10 seconds old.
             if (!m_RunningScene.IsStarted())
             {
-                if (tickNow > muLubqxVeU + 60 * 1000)
+                if (tickNow > m_LastReturnToLoginTime + 60 * 1000)
                 {
-                    muLubqxVeU = tickNow;
+                    m_LastReturnToLoginTime = tickNow;
                     ReturnToLogin();
                 }
                 else
@@ -183,9 +183,9 @@ namespace MitaTec
             {
                 // CheckUserNetState runs again here every 10 seconds, in addition to its one-time
                 // call during scene setup.
-                if (qXsunshsJQ + 10 * 1000 < tickNow)
+                if (m_LastNetStateCheckTime + 10 * 1000 < tickNow)
                 {
-                    qXsunshsJQ = tickNow;
+                    m_LastNetStateCheckTime = tickNow;
                     CheckUserNetState();
                 }
 
@@ -520,7 +520,7 @@ namespace MitaTec
                 }
                 // Restarts the 60-second timer used by Update, so its first run for the new scene
                 // waits a full minute.
-                muLubqxVeU = TimeUtility.GetLocalMilliseconds();
+                m_LastReturnToLoginTime = TimeUtility.GetLocalMilliseconds();
                 m_RunningScene = new hyKVlS1zWGNUAwyPND1.RunningScene();
                 // The property key is copied only when it is positive, so a zero or negative value
                 // leaves the existing key in place.

@@ -65,7 +65,7 @@ namespace MitaTec
             // m_CurMpvpHealthBarUserId, which starts at -1; keep these starting values when adding fields.
             zutWy0BFwJ = 2;
             IZLWdCTeTL = 0;
-            o5XWo29Xw2 = 0;
+            m_LastStuckCheckTime = 0;
             m_CurMpvpHealthBarUserId = -1;
         
             // Item, bullet-time and story state are global singletons, so they must be cleared

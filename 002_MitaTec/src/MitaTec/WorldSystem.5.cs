@@ -244,9 +244,9 @@ namespace MitaTec
             long curTime = TimeUtility.GetLocalMilliseconds();
             const int kCheckInterval = 1000;
             // The check runs at most once per second.
-            if (WNQuQxAZjb + kCheckInterval < curTime)
+            if (m_LastActivityCirclerTime + kCheckInterval < curTime)
             {
-                WNQuQxAZjb = curTime;
+                m_LastActivityCirclerTime = curTime;
                 if (m_PlayerSelf != null)
                 {
                     bool check = false;
@@ -276,9 +276,9 @@ namespace MitaTec
         {
             long curTime = TimeUtility.GetLocalMilliseconds();
             // The outer gate runs the scan at most once every 60 seconds of local time.
-            if (curTime > cvbuSINxik + 60000)
+            if (curTime > m_LastWeekLimitActivityTime + 60000)
             {
-                cvbuSINxik = curTime;
+                m_LastWeekLimitActivityTime = curTime;
                 DateTime dateTime = DateTime.Now;
                 for (int i = 0, icnt = WCJuBiuVpA.Count; i < icnt; i++)
                 {
@@ -482,9 +482,9 @@ namespace MitaTec
             long curTime = TimeUtility.GetLocalMilliseconds();
             // Recovery is applied in 5-second steps. Fractions are truncated, so 3.9 HP per step
             // restores 3. A value of 0.0001 or below is skipped entirely.
-            if (curTime > UDWWmJYrhc + 5000)
+            if (curTime > m_LastRecoverTime + 5000)
             {
-                UDWWmJYrhc = curTime;
+                m_LastRecoverTime = curTime;
                 for (LinkedListNode<UserInfo> current = m_UserMgr.Users.FirstValue; current != null; current = current.Next)
                 {
                     UserInfo userInfo = current.Value;

@@ -455,9 +455,9 @@ namespace MitaTec
         {
             long cur_time = TimeUtility.GetLocalMilliseconds();
             // Stuck correction runs at most once every 5000 ms of local time.
-            if (cur_time > o5XWo29Xw2 + 5000)
+            if (cur_time > m_LastStuckCheckTime + 5000)
             {
-                o5XWo29Xw2 = cur_time;
+                m_LastStuckCheckTime = cur_time;
 
                 /// <summary>
                 /// 如果玩家在使用技能移动中，不适合进行位置矫正。
@@ -726,9 +726,9 @@ namespace MitaTec
             }
 
             long temTime = TimeUtility.GetLocalMilliseconds();
-            if (temTime - 3000 > t1cWa762uN)
+            if (temTime - 3000 > m_LastForceFollowTime)
             {
-                t1cWa762uN = temTime;
+                m_LastForceFollowTime = temTime;
                 if (IsExpeditionScene() == false)
                 {
                     GfxForLogicThread.EventForLogic.Publish("NewAi", "AiChangeState", new object[0]);
@@ -803,10 +803,10 @@ namespace MitaTec
                 long currTime = TimeUtility.GetLocalMilliseconds();
                 // Stop requests caused by obstacles are limited to one every 100 ms while the
                 // player keeps pushing into a wall.
-                if (jKLWMjI5TL + 100 <= currTime)
+                if (m_LastObstacleStopTime + 100 <= currTime)
                 {
                     SendMsgMoveMeetObstacel(true);
-                    jKLWMjI5TL = TimeUtility.GetLocalMilliseconds();
+                    m_LastObstacleStopTime = TimeUtility.GetLocalMilliseconds();
                 }
             }
         }

@@ -148,31 +148,31 @@ namespace MitaTec
 		private long IlPu4CXE41;
 
 		// Last time ReturnToLogin ran while the scene was not entered.
-		private long muLubqxVeU;
+		private long m_LastReturnToLoginTime;
 
 		// Local time the current battle scene finished loading.
 		private long wtPu2JEKDf;
 
 		// Last time CheckUserNetState ran in its 10-second step.
-		private long qXsunshsJQ;
+		private long m_LastNetStateCheckTime;
 
 		// Last time TickActivityCircler ran.
-		private long WNQuQxAZjb;
+		private long m_LastActivityCirclerTime;
 
 		// Last time TickWeekLimitActivityCircler ran.
-		private long cvbuSINxik;
+		private long m_LastWeekLimitActivityTime;
 
 		// Last time TickRecover applied a recovery step.
-		private long UDWWmJYrhc;
+		private long m_LastRecoverTime;
 
 		// Last time UpdateAutoFindRoadStuck checked the positions.
-		private long o5XWo29Xw2;
+		private long m_LastStuckCheckTime;
 
 		// Last time UpdatePlayerForceFollow asked the partner to follow.
-		private long t1cWa762uN;
+		private long m_LastForceFollowTime;
 
 		// Last time CheckUserVectorCollision asked to stop a blocked move.
-		private long jKLWMjI5TL;
+		private long m_LastObstacleStopTime;
 
 		// Whether the camera is in its combat setting.
 		private bool m_IsCameraInCombat;

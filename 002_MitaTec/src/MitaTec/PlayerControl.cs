@@ -232,7 +232,7 @@ namespace MitaTec
                         moveInfo.TargetPosition = Vector3.Zero;
                         if (WorldSystem.Instance.IsRunWithRoomServer())
                         {
-                            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().tIf33aKnQT(moveDir);
+                            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SyncMoveStart(moveDir);
                         }
                     }
                     if (EnableRotateInput)
@@ -245,7 +245,7 @@ namespace MitaTec
                             moveInfo.SetWantFaceDir(m_KeyboardStatus.GetDirection());
                             if (WorldSystem.Instance.IsRunWithRoomServer())
                             {
-                                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().pAp3vn8607(m_KeyboardStatus.GetDirection());
+                                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SyncFace(m_KeyboardStatus.GetDirection());
                             }
                         }
                     }
@@ -266,7 +266,7 @@ namespace MitaTec
                     LogSystem.Info("PlayerControl: the player stops at ({0}, {1})", moveInfo.PositionX, moveInfo.PositionZ);
                     if (WorldSystem.Instance.IsRunWithRoomServer())
                     {
-                        TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().xgt3DSARw0();
+                        TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SyncMoveStop();
                     }
                     if (EnableRotateInput)
                     {
@@ -278,7 +278,7 @@ namespace MitaTec
                             moveInfo.SetWantFaceDir(m_LastDir);
                             if (WorldSystem.Instance.IsRunWithRoomServer())
                             {
-                                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().pAp3vn8607(m_LastDir);
+                                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SyncFace(m_LastDir);
                             }
                         }
                     }
@@ -726,7 +726,7 @@ namespace MitaTec
                                     {
                                         if (InputType.Touch == args.inputType)
                                         {
-                                            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().Mf03HBu2IJ(new Vector3(args.airWelGamePosX, args.airWelGamePosY, args.airWelGamePosZ));
+                                            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SyncMoveToPos(new Vector3(args.airWelGamePosX, args.airWelGamePosY, args.airWelGamePosZ));
                                         }
                                         else
                                         {
@@ -741,7 +741,7 @@ namespace MitaTec
                                     }
                                     else
                                     {
-                                        TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().vUf3wxyxqu(args.selectedObjID, args.attackRange);
+                                        TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SyncMoveToAttack(args.selectedObjID, args.attackRange);
                                     }
                                 }
                             }

@@ -872,7 +872,7 @@ namespace MitaTec
             if (1 == ID)
             {
                 LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = true;
-                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
+                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(true);
             }
             else
             {
@@ -883,7 +883,7 @@ namespace MitaTec
         void OnExpeditionSceneLoaded(int ID)
         {
             LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
-            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
+            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(false);
             // Records the local load time in milliseconds.
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             //每次进远征都强制所有玩家飞回同一点
@@ -894,7 +894,7 @@ namespace MitaTec
         {
             LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
             // Differs from OnExpeditionSceneLoaded only in passing true to the second toggle.
-            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
+            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(true);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);
         }
@@ -902,7 +902,7 @@ namespace MitaTec
         void OnExpeditionKLevelSceneLoaded(int ID)
         {
             LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
-            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
+            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(false);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);
         }

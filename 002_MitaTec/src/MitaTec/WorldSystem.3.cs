@@ -49,7 +49,7 @@ namespace MitaTec
             {
                 // Scene setup here covers pure client, PvE and server-select scenes, plus the case
                 // reported by the network-side check.
-                if (IsPureClientScene() || IsPveScene() || IsServerSelectScene() || TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().YpaDRyDNHh())
+                if (IsPureClientScene() || IsPveScene() || IsServerSelectScene() || TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().IsConnected())
                 {
                     DFProfiler.Start(DFPConst.Tick_AfterSceneLoad);
                     GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneTerminate,
@@ -87,7 +87,7 @@ namespace MitaTec
                         }
                         m_RunningScene.SetStarted();
                         SyleDor.Msg_CR_Observer msg = new SyleDor.Msg_CR_Observer();
-                        TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CR_Observer, msg);
+                        TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CR_Observer, msg);
                         LogSystem.Info(@"#######Send Msg_CR_Observer.");
                     }
                     else if (IsPureClientScene() || IsPveScene())
@@ -132,7 +132,7 @@ namespace MitaTec
                         if (IsRunWithRoomServer())
                         {
                             SyleDor.Msg_CRC_Create msg = new SyleDor.Msg_CRC_Create();
-                            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CRC_Create, msg);
+                            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CRC_Create, msg);
                             LogSystem.Info(@"#######Send Msg_CRC_Create.");
                             // The room took the client in and has its create: the scene counts as entered
                             // and loaded, and OnLoadFinish starts the game.
@@ -272,7 +272,7 @@ namespace MitaTec
             {
                 SyleDor.Msg_CR_SwitchDebug msg = new SyleDor.Msg_CR_SwitchDebug();
                 msg.is_debug = GlobalVariables.Instance.IsDebug;
-                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CR_SwitchDebug, msg);
+                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CR_SwitchDebug, msg);
             }
             if (!GlobalVariables.Instance.IsDebug)
             {
@@ -409,7 +409,7 @@ namespace MitaTec
                 {
                     SyleDor.Msg_CRC_InteractObject msg = new SyleDor.Msg_CRC_InteractObject();
                     msg.receiver_id = lockid;
-                    TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CRC_InteractObject, msg);
+                    TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CRC_InteractObject, msg);
                 }
             }
             return bRet;
@@ -438,7 +438,7 @@ namespace MitaTec
             if (sc.m_Type == 3 || sc.m_Type == 2
                 || sc.m_Type == 5 || sc.m_Type == 6)
             {
-                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().r1S3cTt5oL(mode, param, np, gId, sceneId);
+                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().Connect(mode, param, np, gId, sceneId);
                 GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_BattleLoadTimeTick,
                     GfxForLogicThread.ModuleType_Unique, true);
                 return;

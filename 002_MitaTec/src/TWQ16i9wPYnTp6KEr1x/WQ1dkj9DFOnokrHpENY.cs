@@ -6,9 +6,9 @@ namespace TWQ16i9wPYnTp6KEr1x
     /// <summary>
     /// The room-server link under the names the scene code calls it by; the work is NetworkSystem's.
     /// </summary>
-    public sealed class WQ1dkj9DFOnokrHpENY
+    public sealed class NetworkSystemProxy
     {
-        public static WQ1dkj9DFOnokrHpENY pq13ncKUEW()
+        public static NetworkSystemProxy GetInstance()
         {
             return s_Instance;
         }
@@ -16,12 +16,12 @@ namespace TWQ16i9wPYnTp6KEr1x
         /// <summary>
         /// Whether the link to the room server is up (the room accepted the shake-hands).
         /// </summary>
-        public bool YpaDRyDNHh()
+        public bool IsConnected()
         {
             return NetworkSystem.Instance.IsConnected();
         }
 
-        public void OlM3TKBHi7(MessageDefine id, object msg)
+        public void SendMessage(MessageDefine id, object msg)
         {
             NetworkSystem.Instance.SendMessage(id, msg);
         }
@@ -29,7 +29,7 @@ namespace TWQ16i9wPYnTp6KEr1x
         /// <summary>
         /// A battle the lobby started (PkModeChange): the key, the room server's ip and port, the camp and the scene.
         /// </summary>
-        public void r1S3cTt5oL(uint mode, string param, int np, int gId, int sceneId)
+        public void Connect(uint mode, string param, int np, int gId, int sceneId)
         {
             NetworkSystem.Instance.Connect(param, np, mode, gId, sceneId);
         }
@@ -53,31 +53,31 @@ namespace TWQ16i9wPYnTp6KEr1x
             LogSystem.Warn("room link hsR3oIphXB({0}): no room message known", flag);
         }
 
-        public void tIf33aKnQT(float moveDir)
+        public void SyncMoveStart(float moveDir)
         {
             NetworkSystem.Instance.SyncMoveStart(moveDir);
         }
 
-        public void pAp3vn8607(float faceDir)
+        public void SyncFace(float faceDir)
         {
             NetworkSystem.Instance.SyncFace(faceDir);
         }
 
-        public void xgt3DSARw0()
+        public void SyncMoveStop()
         {
             NetworkSystem.Instance.SyncMoveStop();
         }
 
-        public void Mf03HBu2IJ(ScriptRuntime.Vector3 pos)
+        public void SyncMoveToPos(ScriptRuntime.Vector3 pos)
         {
             NetworkSystem.Instance.SyncMoveToPos(pos);
         }
 
-        public void vUf3wxyxqu(int targetId, float attackRange)
+        public void SyncMoveToAttack(int targetId, float attackRange)
         {
             NetworkSystem.Instance.SyncMoveToAttack(targetId, attackRange);
         }
 
-        private static WQ1dkj9DFOnokrHpENY s_Instance = new WQ1dkj9DFOnokrHpENY();
+        private static NetworkSystemProxy s_Instance = new NetworkSystemProxy();
     }
 }

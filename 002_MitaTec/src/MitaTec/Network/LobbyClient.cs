@@ -52,10 +52,10 @@ namespace LobbyNetwork
 		{
 			try
 			{
-				TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().ey73WiZrOm();
+				TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().ey73WiZrOm();
 				if(WorldSystem.Instance.IsMpvpScene())
 				{
-					TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().WOX3ghDEvN(true);
+					TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().WOX3ghDEvN(true);
 				}
 			}
 			catch(Exception ex)

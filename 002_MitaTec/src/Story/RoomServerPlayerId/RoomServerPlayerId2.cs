@@ -4,7 +4,7 @@ using ScriptableData;
 namespace Story.RoomServerPlayerId
 {
   /// <summary>
-  /// Yields the value from WQ1dkj9DFOnokrHpENY.pq13ncKUEW().YpaDRyDNHh() when a room server is
+  /// Yields the value from NetworkSystemProxy.GetInstance().IsConnected() when a room server is
   /// used, and otherwise 0.
   /// </summary>
   internal sealed class RoomServerPlayerId2 : StorySystem.IStoryValue<object>
@@ -80,7 +80,7 @@ namespace Story.RoomServerPlayerId
       // get a number.
       if (WorldSystem.Instance.IsRunWithRoomServer())
       {
-        mValue = TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().YpaDRyDNHh();
+        mValue = TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().IsConnected();
       }
       else
       {

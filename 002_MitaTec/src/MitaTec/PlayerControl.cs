@@ -319,7 +319,7 @@ namespace MitaTec
                     aiInfo.AiDatas.RemoveData<AiData_ForPursuitCommand>();
                     aiInfo.AiDatas.RemoveData<AiData_ForPatrolCommand>();
                     aiInfo.ChangeToState((int) UserStateType.kControl);
-                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27778), new object[0]);
+                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(27778), new object[0]);
                 }
             }
         }

@@ -48,7 +48,7 @@ namespace MitaTec
                         // the stage and the end notices are sent once, when the timer starts.
                         if (tollgateData.FlushNum <= 0)
                         {
-                            V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43216), new object[0]);
+                            V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43216), new object[0]);
                             GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43258), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520), new object[] { false });
                         }
                     }
@@ -283,7 +283,7 @@ namespace MitaTec
                             expeditionInfo.LastSuccessCache.Add(partnerHp);
                             expeditionInfo.IsSuccess = true;
 
-                            V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43044), new object[] { 0 });
+                            V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43044), new object[] { 0 });
                         }
                         else
                         {

@@ -55,11 +55,11 @@ namespace MitaTec
                     GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneTerminate,
                         GfxForLogicThread.ModuleType_Unique, m_RunningScene.ResId);
                     StorySystem.StoryConfigManager.Instance.Clear();
-                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().ftpOQSWIsB();
-                    // Calls UowOKI1trO for each index 1 through 10 with an empty argument array.
+                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().ShieldAllStory();
+                    // Calls ActivateStoryByFlag for each index 1 through 10 with an empty argument array.
                     // Keep the 1..10 range in step with whatever that call expects.
                     for (int i = 1; i <= 10; ++i)
-                        V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().UowOKI1trO(i, new string[0]);
+                        V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().ActivateStoryByFlag(i, new string[0]);
                     PlayerControl.Instance.Reset();
                     O3uWvcwnAG = false;
                     AgPW3om4SE = false;
@@ -114,9 +114,9 @@ namespace MitaTec
                                 // this check runs.
                                 if ((int)role.SecretAreaTrialInfo.SecretAreaFightNow > -1 && (int)role.SecretAreaTrialInfo.SecretAreaFightNow <= 2)
                                 {
-                                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().cW9OUFCCFK().Add("@SecretAreaFightNow", (int)role.SecretAreaTrialInfo.SecretAreaFightNow);
-                                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().cW9OUFCCFK().Add("@SecretAreaOrSiege", role.SecretAreaTrialInfo.SecretAreafightSegments[(int)role.SecretAreaTrialInfo.SecretAreaFightNow]);
-                                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().cW9OUFCCFK().Add("@SecretAreaLocalRoleLevel", role.Level);
+                                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().GetGlobalVariables().Add("@SecretAreaFightNow", (int)role.SecretAreaTrialInfo.SecretAreaFightNow);
+                                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().GetGlobalVariables().Add("@SecretAreaOrSiege", role.SecretAreaTrialInfo.SecretAreafightSegments[(int)role.SecretAreaTrialInfo.SecretAreaFightNow]);
+                                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().GetGlobalVariables().Add("@SecretAreaLocalRoleLevel", role.Level);
                                 }
                             }
                         }
@@ -245,7 +245,7 @@ namespace MitaTec
                 {
                     TickExpedition();
                 }
-                V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().QwHO4USaem();
+                V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().Tick();
                 StoryCommandRunner.StoryCommandRunner2.Instance.Tick();
                 m_WorldStateInfo.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene())
@@ -621,7 +621,7 @@ namespace MitaTec
                     {
                         MovementStateInfo mi = u.GetMovementStateInfo();
                         mi.SetWantFaceDir(fx);
-                        V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox("FindRemoteObserver",
+                        V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage("FindRemoteObserver",
                             new object[] { uid, x, z });
                     }
                 }
@@ -773,7 +773,7 @@ namespace MitaTec
                         float dist = Geometry.DistanceSquare(mi.GetPosition3D(), new ScriptRuntime.Vector3(x, 0.0f, z));
                         if (dist >= 4.0f)
                         {
-                            V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox("FindRemoteObserver",
+                            V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage("FindRemoteObserver",
                                 new object[] { uid, x, z });
                         }
                         else

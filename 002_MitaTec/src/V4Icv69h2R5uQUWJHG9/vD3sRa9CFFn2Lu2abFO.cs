@@ -5,12 +5,12 @@ namespace V4Icv69h2R5uQUWJHG9
     /// <summary>
     /// The story system under the names the scene code calls it by; the work is StoryManager's.
     /// </summary>
-    public sealed class vD3sRa9CFFn2Lu2abFO
+    public sealed class StoryManagerProxy
     {
         /// <summary>
         /// Starts the story with the id (StoryManager.ActivateStoryByFlag).
         /// </summary>
-        public void UowOKI1trO(int storyId, params object[] args)
+        public void ActivateStoryByFlag(int storyId, params object[] args)
         {
             StorySystem.StoryManager.Instance.ActivateStoryByFlag(storyId, args);
         }
@@ -18,7 +18,7 @@ namespace V4Icv69h2R5uQUWJHG9
         /// <summary>
         /// Sends the running stories a message.
         /// </summary>
-        public void emkObB6aox(string msgId, params object[] args)
+        public void SendMessage(string msgId, params object[] args)
         {
             StorySystem.StoryManager.Instance.SendMessage(msgId, args);
         }
@@ -26,7 +26,7 @@ namespace V4Icv69h2R5uQUWJHG9
         /// <summary>
         /// The global story variables.
         /// </summary>
-        public Dictionary<string, object> cW9OUFCCFK()
+        public Dictionary<string, object> GetGlobalVariables()
         {
             return StorySystem.StoryManager.Instance.GetGlobalVariables();
         }
@@ -34,7 +34,7 @@ namespace V4Icv69h2R5uQUWJHG9
         /// <summary>
         /// Stops every running story (StoryManager.ShieldAllStory).
         /// </summary>
-        public void ftpOQSWIsB()
+        public void ShieldAllStory()
         {
             StorySystem.StoryManager.Instance.ShieldAllStory();
         }
@@ -42,15 +42,15 @@ namespace V4Icv69h2R5uQUWJHG9
         /// <summary>
         /// Ticks the running stories.
         /// </summary>
-        public void QwHO4USaem()
+        public void Tick()
         {
             StorySystem.StoryManager.Instance.Tick();
         }
 
-        public static vD3sRa9CFFn2Lu2abFO gFQOzts7Ae()
+        public static StoryManagerProxy GetInstance()
         {
             return s_Instance;
         }
-        private static vD3sRa9CFFn2Lu2abFO s_Instance = new vD3sRa9CFFn2Lu2abFO();
+        private static StoryManagerProxy s_Instance = new StoryManagerProxy();
     }
 }

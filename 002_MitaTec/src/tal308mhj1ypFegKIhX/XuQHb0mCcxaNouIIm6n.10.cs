@@ -89,7 +89,7 @@ namespace LobbyNetwork {
         {
             if (bNext)
             {
-                vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(18148), new object[0]);
+                StoryManagerProxy.GetInstance().SendMessage(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(18148), new object[0]);
             }
             else
             {

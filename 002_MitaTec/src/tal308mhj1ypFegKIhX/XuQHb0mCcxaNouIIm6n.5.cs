@@ -26,7 +26,7 @@ namespace LobbyNetwork {
 		private void BeginPvapFight() {
 			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			if (MitaTec.WorldSystem.Instance.IsPvapScene()) {
-				V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13652));
+				V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13652));
 				if (role.PvapSubType == MitaTec.PvapScene_SubType.kArena) {
 					// Tests role for null only after the PvapSubType read above, so a null role
 					// already fails there; the check in each branch guards just the calls below

@@ -171,7 +171,7 @@ namespace LobbyNetwork
 		}
 		private void PublishSocialMessage(ProxyPublishData proxy)
 		{
-			vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox( "socialmessage", new object[] { proxy.m_EventName, proxy.m_Group, proxy.m_Args } );
+			StoryManagerProxy.GetInstance().SendMessage( "socialmessage", new object[] { proxy.m_EventName, proxy.m_Group, proxy.m_Args } );
 		}
 		private void JoinAccount(string accountName, string accountSession)
 		{

@@ -3,9 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using MitaTec;
 using SyleDor;
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-internal sealed partial class XuQHb0mCcxaNouIIm6n
+internal sealed partial class LobbyNetworkSystem
 {
     void OnMessage_LC_BuyEliteCountResult(LobbyMessaging.LobbyJsonMessage a)
     {

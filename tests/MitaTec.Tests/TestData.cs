@@ -49,7 +49,7 @@ namespace MitaTec.Tests
         /// </summary>
         public static void NewProcess()
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Logout();
+            LobbyNetwork.LobbyNetworkSystem.Instance.Logout();
             LobbyClient.Instance.CurrentRole = null;
             LobbyClient.Instance.AccountInfo.Account = null;
             LobbyClient.Instance.AccountInfo.Players.Clear();
@@ -60,10 +60,10 @@ namespace MitaTec.Tests
             {
                 world.RemoveCharacter(world.PlayerSelfId);
             }
-            FieldInfo scene = typeof(WorldSystem).GetField("L33u5KG758", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo scene = typeof(WorldSystem).GetField("m_RunningScene", BindingFlags.NonPublic | BindingFlags.Instance);
             if (null != world.GetRunningSceneLogicData())
             {
-                world.GetRunningSceneLogicData().K2BWS8g3DG();
+                world.GetRunningSceneLogicData().Release();
                 scene.SetValue(world, null);
             }
             StorySystem.StoryManager.Instance.ShieldAllStory();

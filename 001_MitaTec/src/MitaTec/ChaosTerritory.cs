@@ -257,8 +257,7 @@ namespace MitaTec
                 }
             }
             // Ceiling means any fraction counts as a whole item. For example, 25.01 shows as 26.
-            int allAward = retNum > 0 ? (int)Math.Ceiling(retNum) : config.ItemNum;
-            return allAward;
+            return retNum > 0 ? (int)Math.Ceiling(retNum) : config.ItemNum;
         }
 
         private void TickLogic()
@@ -277,7 +276,7 @@ namespace MitaTec
                     ShowOpenUI(info);
                 // This carries the overshoot into the next period so the cadence does not drift.
                 // For example, a counter of -0.02 gives 0.98 until the next tick.
-                LastTickLogicTime = 1 - (float)Math.Abs(LastTickLogicTime);
+                LastTickLogicTime = 1 - Math.Abs(LastTickLogicTime);
             }
         }
 

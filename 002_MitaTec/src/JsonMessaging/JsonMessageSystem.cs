@@ -4,9 +4,9 @@ using MitaTec;
 using MitaTec.Network;
 using SyleDor;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n
+	internal sealed partial class LobbyNetworkSystem
 	{
 		#region 允许进入隐藏关卡结果
 		private void HandleSecretAreaTrialResult(LobbyMessaging.LobbyJsonMessage message )

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-namespace tal308mhj1ypFegKIhX {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+namespace LobbyNetwork {
+    internal sealed partial class LobbyNetworkSystem {
         internal void RequestLiftSkill(int itemId) {
             try {
                 MitaTec.UserInfo ui = MitaTec.WorldSystem.Instance.GetLocalUserInfo();

@@ -1,9 +1,9 @@
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     using System;
     using System.Collections.Generic;
 
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         private void HandleSyncVigor(LobbyMessaging.LobbyJsonMessage message)
         {

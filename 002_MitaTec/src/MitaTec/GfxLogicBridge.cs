@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-    sealed partial class XuQHb0mCcxaNouIIm6n
+    sealed partial class LobbyNetworkSystem
     {
         #region 网络消息处理
 

@@ -6,13 +6,13 @@ using SyleDor;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     ////////////////////////////////////////////////////////
 	/// <summary>
 	/// JsonMessage客户端消息处理器
 	/// </summary>
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
 	{
         internal void HandleItemCompoundResult(LobbyMessaging.LobbyJsonMessage message)
         {

@@ -5,12 +5,12 @@ using ScriptRuntime;
 
 using MitaTec;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     /// <summary>
     /// 军团相关的消息处理。
     /// </summary>
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         /// <summary>
         /// Maps each interface request event to its handler, then registers the server reply

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using MitaTec;
 using LitJson;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         #region 玩家角色相关
 
@@ -380,7 +380,7 @@ namespace tal308mhj1ypFegKIhX
 
             // On failure the event still goes out with num, addMoney and addDiamond at 0 so the UI
             // can report the result code.
-            GfxForLogicThread.PublishGfxEvent("ItemSoldEvent", "UI", result.ItemGuid, result.ItemNum, num, (int)result.Result, addMoney, addDiamond);
+            GfxForLogicThread.PublishGfxEvent("ItemSoldEvent", "UI", result.ItemGuid, result.ItemNum, num, result.Result, addMoney, addDiamond);
         }
 
         #endregion

@@ -133,52 +133,52 @@ namespace MitaTec
 		private static HighlightPromptDelegation s_OnHighlightPrompt;
 
 		// The running scene: its config, units and load state; null until ChangeScene.
-		private hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK L33u5KG758;
+		private hyKVlS1zWGNUAwyPND1.RunningScene m_RunningScene;
 
 		// Timing checkpoints of the stages of one Update pass.
-		private WorldStateInfo GvYu9rsn1Y;
+		private WorldStateInfo m_WorldStateInfo;
 
 		// The scroll messages from the config and the week-limited activity counters.
 		private List<IWorldSystemFunc> WCJuBiuVpA;
 
 		// Ids of the debug cell meshes shown by UpdateCells.
-		private List<int> VOSWiFyJbF;
+		private List<int> m_CellMeshIds;
 
 		// Last time Update ran its 60-second network step.
 		private long IlPu4CXE41;
 
 		// Last time ReturnToLogin ran while the scene was not entered.
-		private long muLubqxVeU;
+		private long m_LastReturnToLoginTime;
 
 		// Local time the current battle scene finished loading.
 		private long wtPu2JEKDf;
 
 		// Last time CheckUserNetState ran in its 10-second step.
-		private long qXsunshsJQ;
+		private long m_LastNetStateCheckTime;
 
 		// Last time TickActivityCircler ran.
-		private long WNQuQxAZjb;
+		private long m_LastActivityCirclerTime;
 
 		// Last time TickWeekLimitActivityCircler ran.
-		private long cvbuSINxik;
+		private long m_LastWeekLimitActivityTime;
 
 		// Last time TickRecover applied a recovery step.
-		private long UDWWmJYrhc;
+		private long m_LastRecoverTime;
 
 		// Last time UpdateAutoFindRoadStuck checked the positions.
-		private long o5XWo29Xw2;
+		private long m_LastStuckCheckTime;
 
 		// Last time UpdatePlayerForceFollow asked the partner to follow.
-		private long t1cWa762uN;
+		private long m_LastForceFollowTime;
 
 		// Last time CheckUserVectorCollision asked to stop a blocked move.
-		private long jKLWMjI5TL;
+		private long m_LastObstacleStopTime;
 
 		// Whether the camera is in its combat setting.
-		private bool x9TWcEbcSk;
+		private bool m_IsCameraInCombat;
 
 		// Forces UpdateCameraState to apply the camera setting (ForceUpdateCamerState).
-		private bool FLAWEiSfGW;
+		private bool m_ForceUpdateCameraState;
 
 		// Camera control set by SetCameraSate.
 		private bool O3uWvcwnAG;
@@ -190,25 +190,25 @@ namespace MitaTec
 		private bool WwBWGRsaCS;
 
 		// IsStageClearing.
-		private bool WhbWDXipZh;
+		private bool m_IsStageClearing;
 
 		// Set when an NPC dies, read by _Tick.
 		private bool IY9WOvqdCU;
 
 		// HeroShootState: target switching by SwitchTarget and LockTarget.
-		private bool F5buYPQbWo;
+		private bool m_HeroShootState;
 
 		// IsChangeWeapon.
-		private bool A6du67T7PC;
+		private bool m_IsChangeWeapon;
 
 		// IsHeroControlActive.
-		private bool lAdWIvoA15;
+		private bool m_IsHeroControlActive;
 
 		// Whether the debug cell meshes exist.
-		private bool pStWRQV0A3;
+		private bool m_IsCellMeshBuilt;
 
 		// CurDashIndex: id of the user SwitchTarget and LockTarget remember.
-		private int fvlujxEtu5;
+		private int m_CurDashIndex;
 
 		// Next user id tried for a remote observer.
 		private int zutWy0BFwJ;
@@ -217,7 +217,7 @@ namespace MitaTec
 		private int IZLWdCTeTL;
 
 		// MaxCityUsers.
-		private int jBXWslWCSu;
+		private int m_MaxCityUsers;
 
 		// Step counter of TickSendPosition.
 		private int vF1uU4fRAZ;
@@ -226,19 +226,19 @@ namespace MitaTec
 		private int uNSueBQFvD;
 
 		// Single-player scene that AdjustSceneId falls back to.
-		private int NE0WhBQMnp;
+		private int m_DefaultSceneId;
 
 		// CurMpvpHealthBarUserId.
-		private int UZkWXbHR7M;
+		private int m_CurMpvpHealthBarUserId;
 
 		// WaitMatchSceneId.
-		private int ayPuJH4c0u;
+		private int m_WaitMatchSceneId;
 
 		// SkillBufferId.
-		private int AiXWpo66Ua;
+		private int m_SkillBufferId;
 
 		// CampId.
-		private int uEWW1gakGw;
+		private int m_CampId;
 
 		private int GXWW8CwVid;
 
@@ -634,7 +634,7 @@ namespace MitaTec
 				}
 			}
 			// NPCs of type 10 show no damage numbers or health bar.
-			if (npcInfo != null && 10 != npcInfo.NpcType)
+			if (npcInfo != null && NpcType.NT_SceneObject != npcInfo.NpcType)
 			{
 				if (this.IsRelatedToPlayerOrPartner(b, a) && GlobalVariables.Instance.IsDamageNumOpen)
 				{

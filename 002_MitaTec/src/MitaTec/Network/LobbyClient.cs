@@ -7,9 +7,9 @@ using V4Icv69h2R5uQUWJHG9;
 
 using MitaTec.Network;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-	sealed partial class XuQHb0mCcxaNouIIm6n
+	sealed partial class LobbyNetworkSystem
 	{
 		private void ShowExpeditionFailure()
 		{
@@ -52,10 +52,10 @@ namespace tal308mhj1ypFegKIhX
 		{
 			try
 			{
-				TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().ey73WiZrOm();
+				TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().ey73WiZrOm();
 				if(WorldSystem.Instance.IsMpvpScene())
 				{
-					TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().WOX3ghDEvN(true);
+					TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().WOX3ghDEvN(true);
 				}
 			}
 			catch(Exception ex)
@@ -171,7 +171,7 @@ namespace tal308mhj1ypFegKIhX
 		}
 		private void PublishSocialMessage(ProxyPublishData proxy)
 		{
-			vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox( "socialmessage", new object[] { proxy.m_EventName, proxy.m_Group, proxy.m_Args } );
+			StoryManagerProxy.GetInstance().SendMessage( "socialmessage", new object[] { proxy.m_EventName, proxy.m_Group, proxy.m_Args } );
 		}
 		private void JoinAccount(string accountName, string accountSession)
 		{
@@ -459,7 +459,7 @@ namespace tal308mhj1ypFegKIhX
                 var sceneConfig = SceneConfigProvider.Instance.GetSceneConfigById(sceneType);
                 // A missing config or type 1 goes out as single PVE. That path does not set
                 // WaitMatchSceneId, so it never blocks later requests.
-                if (sceneConfig == null || sceneConfig.m_Type == 1)
+                if (sceneConfig == null || sceneConfig.m_Type == ManualSceneType.MainInstance)
                 {
                     LitJson.JsonData json = new LitJson.JsonData();
                     json.SetJsonType(LitJson.JsonType.Object);

@@ -4,9 +4,9 @@ using MitaTec;
 using SyleDor;
 
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
 	{
 
 

@@ -6,9 +6,9 @@ using UnityEngine;
 using MitaTec;
 using SyleDor;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-    sealed partial class XuQHb0mCcxaNouIIm6n
+    sealed partial class LobbyNetworkSystem
     {
         /// <summary>
         /// Applies a level change for the local role. Nothing happens when there is no local user,

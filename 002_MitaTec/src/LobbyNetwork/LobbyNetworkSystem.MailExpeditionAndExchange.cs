@@ -3,9 +3,9 @@ using MitaTec;
 using SyleDor;
 using LitJson;
 using System.Collections.Generic;
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         private void HandleNewMailNotice(LobbyMessaging.LobbyJsonMessage message)
         {

@@ -1,8 +1,8 @@
 using System;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         private void RequestPinviteTeam(string firstNick, string secondNick)
         {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Security.Cryptography;
-namespace tal308mhj1ypFegKIhX {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n {
+namespace LobbyNetwork {
+	internal sealed partial class LobbyNetworkSystem {
 		/// <summary>
 		/// Unlike the later request methods, this one has no try/catch, so errors reach the caller.
 		/// </summary>
@@ -26,7 +26,7 @@ namespace tal308mhj1ypFegKIhX {
 		private void BeginPvapFight() {
 			MitaTec.RoleInfo role = MitaTec.LobbyClient.Instance.CurrentRole;
 			if (MitaTec.WorldSystem.Instance.IsPvapScene()) {
-				V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13652));
+				V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(13652));
 				if (role.PvapSubType == MitaTec.PvapScene_SubType.kArena) {
 					// Tests role for null only after the PvapSubType read above, so a null role
 					// already fails there; the check in each branch guards just the calls below

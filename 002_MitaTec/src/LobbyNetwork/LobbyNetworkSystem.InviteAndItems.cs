@@ -2,9 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n
+	internal sealed partial class LobbyNetworkSystem
 	{
 		// 收到邀请请求结果
 		private void HandleRequestInviteResult(LobbyMessaging.LobbyJsonMessage arg)
@@ -573,7 +573,7 @@ namespace tal308mhj1ypFegKIhX
 				// Counts are read after the removal above, so a fully used stack reports 0 rather
 				// than its old count; the list keeps one entry per guid, in order.
 				System.Collections.Generic.List<System.Int32> itemNumInBag = new System.Collections.Generic.List<System.Int32>();
-				MitaTec.ItemDataInfo dataInfo = new MitaTec.ItemDataInfo((int)0);
+				MitaTec.ItemDataInfo dataInfo = new MitaTec.ItemDataInfo(0);
 				for(int i = 0; i < rev.m_ItemGuids.Count; i++)
 				{
 					dataInfo = role.GetItemData (rev.m_ItemGuids [i]);
@@ -615,5 +615,5 @@ namespace tal308mhj1ypFegKIhX
 				MitaTec.LogSystem.Error(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3( 3792 ), e.Message, e.StackTrace);
 			}
 		}
-	}	// !XuQHb0mCcxaNouIIm6n
+	}	// !LobbyNetworkSystem
 }

@@ -86,10 +86,10 @@ public partial class WorldSystem
     //核心战斗阵营设置
     internal int CampId
     {
-        get { return uEWW1gakGw; }
+        get { return m_CampId; }
         set
         {
-            uEWW1gakGw = value;
+            m_CampId = value;
         }
     }
 
@@ -126,31 +126,31 @@ public partial class WorldSystem
     //英雄的开火状态，避免连击
     internal bool HeroShootState
     {
-        get { return F5buYPQbWo; }
+        get { return m_HeroShootState; }
     }
     internal bool IsChangeWeapon
     {
-        get { return A6du67T7PC; }
-        set { A6du67T7PC = value; }
+        get { return m_IsChangeWeapon; }
+        set { m_IsChangeWeapon = value; }
     }
     internal int CurDashIndex
     {
-        get { return fvlujxEtu5; }
-        set { fvlujxEtu5 = value; }
+        get { return m_CurDashIndex; }
+        set { m_CurDashIndex = value; }
     }
     //英雄控制状态
     internal bool IsHeroControlActive
     {
-        get { return lAdWIvoA15; }
-        set { lAdWIvoA15 = value; }
+        get { return m_IsHeroControlActive; }
+        set { m_IsHeroControlActive = value; }
     }
     
     public int WaitMatchSceneId
     {
-        get { return ayPuJH4c0u; }
+        get { return m_WaitMatchSceneId; }
         set
         {
-            ayPuJH4c0u = value;
+            m_WaitMatchSceneId = value;
             var runningData = LobbyClient.Instance.CurrentRole;
             if (runningData != null)
             {
@@ -163,27 +163,27 @@ public partial class WorldSystem
 
     public bool IsStageClearing
     {
-        get { return WhbWDXipZh; }
-        set { WhbWDXipZh = value; }
+        get { return m_IsStageClearing; }
+        set { m_IsStageClearing = value; }
     }
 
     public int MaxCityUsers
     {
-        get { return jBXWslWCSu; }
-        set { jBXWslWCSu = value; }
+        get { return m_MaxCityUsers; }
+        set { m_MaxCityUsers = value; }
     }
 
     internal int SkillBufferId
     {
-        get { return AiXWpo66Ua; }
-        set { AiXWpo66Ua = value; }
+        get { return m_SkillBufferId; }
+        set { m_SkillBufferId = value; }
     }
 
     //是否需要更新英雄摄像机状态
     public bool ForceUpdateCamerState
     {
-        get { return FLAWEiSfGW; }
-        set { FLAWEiSfGW = value; }
+        get { return m_ForceUpdateCameraState; }
+        set { m_ForceUpdateCameraState = value; }
     }
 
     private WorldSystem()
@@ -209,23 +209,23 @@ public partial class WorldSystem
         m_RoomStoryFile = "";
 
         m_SceneContext = new SceneContextInfo();
-        ayPuJH4c0u = -1;
-        GvYu9rsn1Y = new WorldStateInfo();
+        m_WaitMatchSceneId = -1;
+        m_WorldStateInfo = new WorldStateInfo();
         m_GuidToObjId = new Dictionary<ulong, int>();
         m_PendingGuids = new List<ulong>();
         // City user cap ranges from 5 up to 30 as PlayerNumPercent goes from 0 to 1. For example,
         // 0.4 gives 5 + 10 = 15.
-        jBXWslWCSu = 5 + (int)(25f * GlobalVariables.Instance.PlayerNumPercent);
+        m_MaxCityUsers = 5 + (int)(25f * GlobalVariables.Instance.PlayerNumPercent);
         zutWy0BFwJ = 2;
-        VOSWiFyJbF = new List<int>();
+        m_CellMeshIds = new List<int>();
         m_DelayActionProcessor = new ClientDelayActionProcessor();
-        x9TWcEbcSk = true;
+        m_IsCameraInCombat = true;
         m_bDefaultActive = true;
-        NE0WhBQMnp = 1010;
+        m_DefaultSceneId = 1010;
         GXWW8CwVid = 1000;
         dmqWTg698j = 8;
         RQ1WlBmRqU = 1;
-        UZkWXbHR7M = -1;
+        m_CurMpvpHealthBarUserId = -1;
 
         m_SceneContext.OnHighlightPrompt = HandleHighlightPrompt;
         m_SceneContext.SpatialSystem = m_SpatialSystem;
@@ -387,7 +387,7 @@ public partial class WorldSystem
         // The spawn point comes from the unit table entry for the camp. If no entry exists, the
         // user keeps its current position, but its skill is still interrupted.
         int unitId = GlobalVariables.GetUnitIdByCampId(userInfo.GetCampId());
-        Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+        Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
         if (unit != null)
         {
             userInfo.GetMovementStateInfo().SetPosition(unit.m_Pos);
@@ -417,7 +417,7 @@ public partial class WorldSystem
         }
 
         int unitId = GlobalVariables.GetUnitIdByCampId(npcInfo.GetCampId());
-        Data_Unit unit = L33u5KG758.GetUnitProvider().GetUnit(unitId);
+        Data_Unit unit = m_RunningScene.GetUnitProvider().GetUnit(unitId);
         if (unit != null)
         {
             npcInfo.GetMovementStateInfo().SetPosition(unit.m_Pos);
@@ -472,7 +472,7 @@ public partial class WorldSystem
             NpcInfo npc = node.Value;
             if (npc.Hp > 0)
             {
-                if (npc.NpcType == (int)NpcType.Partner)
+                if (npc.NpcType == NpcType.Partner)
                 {
                     ReliveNpc(npc);
                 }
@@ -511,7 +511,7 @@ public partial class WorldSystem
         for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
-            if (npc.GetCampId() == campId && npc.Hp > 0 && npc.NpcType == (int)NpcType.Partner)
+            if (npc.GetCampId() == campId && npc.Hp > 0 && npc.NpcType == NpcType.Partner)
             {
                 var entityInfo = EntityFactory.Instance.GetNpcEntity(npc.GetId());
                 if (entityInfo != null)
@@ -551,7 +551,7 @@ public partial class WorldSystem
         for (LinkedListNode<NpcInfo> node = m_NpcMgr.Npcs.FirstValue; node != null; node = node.Next)
         {
             NpcInfo npc = node.Value;
-            if (npc.GetCampId() == campId && npc.NpcType == (int)NpcType.Partner && npc.Hp > 0)
+            if (npc.GetCampId() == campId && npc.NpcType == NpcType.Partner && npc.Hp > 0)
             {
                 userAliveCount += 1;
             }   

@@ -4,12 +4,12 @@ using MitaTec;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec.Network;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
     /// <summary>
     /// 掠夺相关的模块
     /// </summary>
-    internal sealed partial class XuQHb0mCcxaNouIIm6n
+    internal sealed partial class LobbyNetworkSystem
     {
         // 同步抽奖提示标识
         void HandleSyncLotteryHint(LobbyMessaging.LobbyJsonMessage a)

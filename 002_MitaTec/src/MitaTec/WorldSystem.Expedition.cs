@@ -48,7 +48,7 @@ namespace MitaTec
                         // the stage and the end notices are sent once, when the timer starts.
                         if (tollgateData.FlushNum <= 0)
                         {
-                            V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43216), new object[0]);
+                            V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43216), new object[0]);
                             GfxForLogicThread.PublishGfxEvent(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43258), vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(2520), new object[] { false });
                         }
                     }
@@ -146,7 +146,7 @@ namespace MitaTec
                             if (unitId > 0)
                             {
                                 // 如果单位
-                                foreach (var item in L33u5KG758.eUZWgreBdp().m_UnitMgr.GetData())
+                                foreach (var item in m_RunningScene.eUZWgreBdp().m_UnitMgr.GetData())
                                 {
                                     Data_Unit unitData = item.Value as Data_Unit;
                                     if (unitData.GetId() == unitId)
@@ -283,7 +283,7 @@ namespace MitaTec
                             expeditionInfo.LastSuccessCache.Add(partnerHp);
                             expeditionInfo.IsSuccess = true;
 
-                            V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43044), new object[] { 0 });
+                            V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage(vTa6KjtcVqQpg83Cmor.COgVDEt3nRuXAWltj3I.BycMlY98Yu3(43044), new object[] { 0 });
                         }
                         else
                         {
@@ -343,7 +343,7 @@ namespace MitaTec
 
                         if (hasProblem)
                         {
-                            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.RequestExpeditionInfo();
+                            LobbyNetwork.LobbyNetworkSystem.Instance.RequestExpeditionInfo();
                         }
                     }
                 }
@@ -389,7 +389,7 @@ namespace MitaTec
                                 if (unitId > 0)
                                 {
                                     // 如果单位
-                                    foreach (var item in L33u5KG758.eUZWgreBdp().m_UnitMgr.GetData())
+                                    foreach (var item in m_RunningScene.eUZWgreBdp().m_UnitMgr.GetData())
                                     {
                                         Data_Unit unitData = item.Value as Data_Unit;
                                         if (unitData.GetId() == unitId)
@@ -871,8 +871,8 @@ namespace MitaTec
             // 1表示是从副本中加载完毕
             if (1 == ID)
             {
-                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = true;
-                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
+                LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = true;
+                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(true);
             }
             else
             {
@@ -882,8 +882,8 @@ namespace MitaTec
         // 远征战斗的事件响应函数：战场加载结束
         void OnExpeditionSceneLoaded(int ID)
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = false;
-            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
+            LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
+            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(false);
             // Records the local load time in milliseconds.
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             //每次进远征都强制所有玩家飞回同一点
@@ -892,17 +892,17 @@ namespace MitaTec
         // 远征战斗的事件响应函数：战场加载结束
         void OnExpeditionSceneLoadedEx(int ID)
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = false;
+            LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
             // Differs from OnExpeditionSceneLoaded only in passing true to the second toggle.
-            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(true);
+            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(true);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);
         }
         // 远征k级战斗的事件响应函数：战场加载结束
         void OnExpeditionKLevelSceneLoaded(int ID)
         {
-            tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsLogining = false;
-            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().hsR3oIphXB(false);
+            LobbyNetwork.LobbyNetworkSystem.Instance.IsLogining = false;
+            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().hsR3oIphXB(false);
             wtPu2JEKDf = TimeUtility.GetLocalMilliseconds();
             this.QueueAction<int, bool, bool>(ChangeScene, LobbyClient.Instance.CurrentRole.CitySceneId, true);
         }

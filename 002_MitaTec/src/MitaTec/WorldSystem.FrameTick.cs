@@ -455,9 +455,9 @@ namespace MitaTec
         {
             long cur_time = TimeUtility.GetLocalMilliseconds();
             // Stuck correction runs at most once every 5000 ms of local time.
-            if (cur_time > o5XWo29Xw2 + 5000)
+            if (cur_time > m_LastStuckCheckTime + 5000)
             {
-                o5XWo29Xw2 = cur_time;
+                m_LastStuckCheckTime = cur_time;
 
                 /// <summary>
                 /// 如果玩家在使用技能移动中，不适合进行位置矫正。
@@ -536,14 +536,14 @@ namespace MitaTec
                 {
                     // entity holds the wanted combat state. It enters combat only when the view
                     // allows a switch and a live combat NPC exists. It leaves combat when none
-                    // remain and WwBWGRsaCS is set, or when FLAWEiSfGW forces a switch.
-                    bool entity = x9TWcEbcSk;
+                    // remain and WwBWGRsaCS is set, or when m_ForceUpdateCameraState forces a switch.
+                    bool entity = m_IsCameraInCombat;
                     ///主动副本切换
                     if (AbleToSwitchCameraState() && NpcManager.HasCombatNpcAlive())
                     {
                         entity = true;
                     }
-                    else if ((!NpcManager.HasCombatNpcAlive()&& WwBWGRsaCS) || FLAWEiSfGW)
+                    else if ((!NpcManager.HasCombatNpcAlive()&& WwBWGRsaCS) || m_ForceUpdateCameraState)
                     {
                         entity = false;
                         WwBWGRsaCS = false;
@@ -551,10 +551,10 @@ namespace MitaTec
 
                     // Camera messages are sent only when the state actually changes or a switch is
                     // forced. Sending them every frame would restart the camera transition.
-                    if (x9TWcEbcSk != entity || FLAWEiSfGW)
+                    if (m_IsCameraInCombat != entity || m_ForceUpdateCameraState)
                     {
-                        FLAWEiSfGW = false;
-                        x9TWcEbcSk = entity;
+                        m_ForceUpdateCameraState = false;
+                        m_IsCameraInCombat = entity;
 
                         CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                         // A missing or inactive config leaves the state already updated without
@@ -569,7 +569,7 @@ namespace MitaTec
                         float[] dis = new float[2];
                         float[] height = new float[2];
                         float[] agl = new float[2];
-                        if (x9TWcEbcSk)
+                        if (m_IsCameraInCombat)
                         {
                             if (IsNewbieScene())
                             {
@@ -609,15 +609,15 @@ namespace MitaTec
             
             // Any forced switch not already consumed above toggles the state and applies a fixed
             // transition time of 10.
-            if (FLAWEiSfGW && !(IsPureClientScene()))
+            if (m_ForceUpdateCameraState && !(IsPureClientScene()))
             {
                 CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                 if (cfg == null || cfg.IsActive == false)
                 {
                     return;
                 }
-                x9TWcEbcSk = !x9TWcEbcSk;
-                FLAWEiSfGW = false;
+                m_IsCameraInCombat = !m_IsCameraInCombat;
+                m_ForceUpdateCameraState = false;
 
                 float[] dis = new float[2];
                 float[] height = new float[2];
@@ -660,14 +660,14 @@ namespace MitaTec
             {
                 // In pure client scenes the camera follows whether any combat NPC exists, dead or
                 // alive, and only the main-city values are used.
-                if (NpcManager.HasCombatNpc() != x9TWcEbcSk)
+                if (NpcManager.HasCombatNpc() != m_IsCameraInCombat)
                 {
                     CameraConfig cfg = CameraConfigProvider.Instance.GetCameraConfig(m_PlayerSelf.CurFormId);
                     if (cfg == null || cfg.IsActive == false)
                     {
                         return;
                     }
-                    x9TWcEbcSk = !x9TWcEbcSk;
+                    m_IsCameraInCombat = !m_IsCameraInCombat;
                     float[] dis = new float[2];
                     float[] height = new float[2];
                     float[] agl = new float[2];
@@ -726,9 +726,9 @@ namespace MitaTec
             }
 
             long temTime = TimeUtility.GetLocalMilliseconds();
-            if (temTime - 3000 > t1cWa762uN)
+            if (temTime - 3000 > m_LastForceFollowTime)
             {
-                t1cWa762uN = temTime;
+                m_LastForceFollowTime = temTime;
                 if (IsExpeditionScene() == false)
                 {
                     GfxForLogicThread.EventForLogic.Publish("NewAi", "AiChangeState", new object[0]);
@@ -803,10 +803,10 @@ namespace MitaTec
                 long currTime = TimeUtility.GetLocalMilliseconds();
                 // Stop requests caused by obstacles are limited to one every 100 ms while the
                 // player keeps pushing into a wall.
-                if (jKLWMjI5TL + 100 <= currTime)
+                if (m_LastObstacleStopTime + 100 <= currTime)
                 {
                     SendMsgMoveMeetObstacel(true);
-                    jKLWMjI5TL = TimeUtility.GetLocalMilliseconds();
+                    m_LastObstacleStopTime = TimeUtility.GetLocalMilliseconds();
                 }
             }
         }
@@ -824,17 +824,17 @@ namespace MitaTec
             // between 24 and 26 keeps the count from swinging back and forth.
             if (m_GuidToObjId.Count < 5 || TimeUtility.GfxFps >= 26f)
             {
-                if (m_GuidToObjId.Count < jBXWslWCSu)
+                if (m_GuidToObjId.Count < m_MaxCityUsers)
                 {
                     // At most 5 are requested per call. For example, a target of 12 with 4 loaded
                     // asks for 5, not 8. Already-loaded ids are sent so the lobby does not return
                     // them again.
-                    int loadNum = jBXWslWCSu - m_GuidToObjId.Count;
+                    int loadNum = m_MaxCityUsers - m_GuidToObjId.Count;
                     if (loadNum > 5)
                         loadNum = 5;
 
                     JsonMessageWithGuid loadUser = new JsonMessageWithGuid(JsonMessageID.RequestUsers);
-                    JsonMessageUtil.SetString(loadUser.Json, "kSessionGuid", tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.Guid.ToString());
+                    JsonMessageUtil.SetString(loadUser.Json, "kSessionGuid", LobbyNetwork.LobbyNetworkSystem.Instance.Guid.ToString());
 
                     SyleDor.Msg_CL_RequestUsers msg = new SyleDor.Msg_CL_RequestUsers();
                     msg.m_Count = loadNum;

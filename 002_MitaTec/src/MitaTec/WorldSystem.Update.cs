@@ -21,7 +21,7 @@ namespace MitaTec
                 || IlPu4CXE41 > tickNow)
             {
                 IlPu4CXE41 = tickNow;
-                tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.PushDelayData();
+                LobbyNetwork.LobbyNetworkSystem.Instance.PushDelayData();
             }
 
             // Caps the rest of Update to one pass per 40 ms, about 25 per second. As above, a
@@ -37,38 +37,38 @@ namespace MitaTec
             }
             TimeSnapshot.Start();
             TimeSnapshot.DoCheckPoint();
-            // Without a scene object there is nothing to tick. The later calls on L33u5KG758 rely
+            // Without a scene object there is nothing to tick. The later calls on m_RunningScene rely
             // on this early return.
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return;
             }
-            // This one-time setup runs only when both scene checks pass. SvrgxCanIE(false) at the
+            // This one-time setup runs only when both scene checks pass. SetNeedAfterLoad(false) at the
             // end of the block is called on the same object, so it has to stay last.
-            if (L33u5KG758 != null && !L33u5KG758.e1PgfKnvj3() && L33u5KG758.LxLgBV4bfB())
+            if (m_RunningScene != null && !m_RunningScene.IsLoading() && m_RunningScene.NeedAfterLoad())
             {
                 // Scene setup here covers pure client, PvE and server-select scenes, plus the case
                 // reported by the network-side check.
-                if (IsPureClientScene() || IsPveScene() || IsServerSelectScene() || TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().YpaDRyDNHh())
+                if (IsPureClientScene() || IsPveScene() || IsServerSelectScene() || TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().IsConnected())
                 {
                     DFProfiler.Start(DFPConst.Tick_AfterSceneLoad);
                     GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneTerminate,
-                        GfxForLogicThread.ModuleType_Unique, L33u5KG758.ResId);
+                        GfxForLogicThread.ModuleType_Unique, m_RunningScene.ResId);
                     StorySystem.StoryConfigManager.Instance.Clear();
-                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().ftpOQSWIsB();
-                    // Calls UowOKI1trO for each index 1 through 10 with an empty argument array.
+                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().ShieldAllStory();
+                    // Calls ActivateStoryByFlag for each index 1 through 10 with an empty argument array.
                     // Keep the 1..10 range in step with whatever that call expects.
                     for (int i = 1; i <= 10; ++i)
-                        V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().UowOKI1trO(i, new string[0]);
+                        V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().ActivateStoryByFlag(i, new string[0]);
                     PlayerControl.Instance.Reset();
                     O3uWvcwnAG = false;
                     AgPW3om4SE = false;
-                    WhbWDXipZh = false;
+                    m_IsStageClearing = false;
                     IY9WOvqdCU = false;
-                    x9TWcEbcSk = true;
-                    FLAWEiSfGW = true;
+                    m_IsCameraInCombat = true;
+                    m_ForceUpdateCameraState = true;
                     WwBWGRsaCS = true;
-                    AiXWpo66Ua = 0;
+                    m_SkillBufferId = 0;
                     // There are three setup paths. The first sends Msg_CR_Observer, the second is
                     // local or PvE play, and the third may send Msg_CRC_Create to a room server.
                     // Each path calls CreateLocalHostPlayer, and the order of calls within a path
@@ -85,9 +85,9 @@ namespace MitaTec
                             info.SetLevel(16);    //测试
                             info.SetHp(Operate_Type.OT_Absolute, 999999);
                         }
-                        L33u5KG758.IhmW0TkI8J();
+                        m_RunningScene.SetStarted();
                         SyleDor.Msg_CR_Observer msg = new SyleDor.Msg_CR_Observer();
-                        TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CR_Observer, msg);
+                        TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CR_Observer, msg);
                         LogSystem.Info(@"#######Send Msg_CR_Observer.");
                     }
                     else if (IsPureClientScene() || IsPveScene())
@@ -114,13 +114,13 @@ namespace MitaTec
                                 // this check runs.
                                 if ((int)role.SecretAreaTrialInfo.SecretAreaFightNow > -1 && (int)role.SecretAreaTrialInfo.SecretAreaFightNow <= 2)
                                 {
-                                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().cW9OUFCCFK().Add("@SecretAreaFightNow", (int)role.SecretAreaTrialInfo.SecretAreaFightNow);
-                                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().cW9OUFCCFK().Add("@SecretAreaOrSiege", role.SecretAreaTrialInfo.SecretAreafightSegments[(int)role.SecretAreaTrialInfo.SecretAreaFightNow]);
-                                    V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().cW9OUFCCFK().Add("@SecretAreaLocalRoleLevel", role.Level);
+                                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().GetGlobalVariables().Add("@SecretAreaFightNow", (int)role.SecretAreaTrialInfo.SecretAreaFightNow);
+                                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().GetGlobalVariables().Add("@SecretAreaOrSiege", role.SecretAreaTrialInfo.SecretAreafightSegments[(int)role.SecretAreaTrialInfo.SecretAreaFightNow]);
+                                    V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().GetGlobalVariables().Add("@SecretAreaLocalRoleLevel", role.Level);
                                 }
                             }
                         }
-                        L33u5KG758.IhmW0TkI8J();
+                        m_RunningScene.SetStarted();
                         InitStory();
                         LoadSceneLogic();
                     }
@@ -132,7 +132,7 @@ namespace MitaTec
                         if (IsRunWithRoomServer())
                         {
                             SyleDor.Msg_CRC_Create msg = new SyleDor.Msg_CRC_Create();
-                            TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CRC_Create, msg);
+                            TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CRC_Create, msg);
                             LogSystem.Info(@"#######Send Msg_CRC_Create.");
                             // The room took the client in and has its create: the scene counts as entered
                             // and loaded, and OnLoadFinish starts the game.
@@ -154,17 +154,17 @@ namespace MitaTec
                             EnableAllNpcAi();
                         }
                     }
-                    L33u5KG758.SvrgxCanIE(false);
+                    m_RunningScene.SetNeedAfterLoad(false);
                     DFProfiler.Stop(DFPConst.Tick_AfterSceneLoad);
                 }
             }
             // While this scene check is false, ReturnToLogin runs once every 60 seconds. Between
             // those runs the tick stops early once wtPu2JEKDf is more than 10 seconds old.
-            if (!L33u5KG758.FgAgwNjKkT())
+            if (!m_RunningScene.IsStarted())
             {
-                if (tickNow > muLubqxVeU + 60 * 1000)
+                if (tickNow > m_LastReturnToLoginTime + 60 * 1000)
                 {
-                    muLubqxVeU = tickNow;
+                    m_LastReturnToLoginTime = tickNow;
                     ReturnToLogin();
                 }
                 else
@@ -175,32 +175,32 @@ namespace MitaTec
                     }
                 }
             }
-            GvYu9rsn1Y.UTRgYZRnqn = TimeSnapshot.DoCheckPoint();
+            m_WorldStateInfo.UTRgYZRnqn = TimeSnapshot.DoCheckPoint();
             // Handles at most 100 queued actions per pass, so a long backlog is spread over
             // several frames.
             m_DelayActionProcessor.HandleActions(100);
-            if (L33u5KG758.FgAgwNjKkT())
+            if (m_RunningScene.IsStarted())
             {
                 // CheckUserNetState runs again here every 10 seconds, in addition to its one-time
                 // call during scene setup.
-                if (qXsunshsJQ + 10 * 1000 < tickNow)
+                if (m_LastNetStateCheckTime + 10 * 1000 < tickNow)
                 {
-                    qXsunshsJQ = tickNow;
+                    m_LastNetStateCheckTime = tickNow;
                     CheckUserNetState();
                 }
 
                 euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().SpZoq13kaO();
 
-                GvYu9rsn1Y.NVvg6UEtU9 = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.NVvg6UEtU9 = TimeSnapshot.DoCheckPoint();
 
                 PlayerControl.Instance.Tick();
 
-                GvYu9rsn1Y.CsjgjqtXiJ = TimeSnapshot.DoCheckPoint();
-                // The GvYu9rsn1Y fields store timing checkpoints between the stages of the tick.
+                m_WorldStateInfo.CsjgjqtXiJ = TimeSnapshot.DoCheckPoint();
+                // The m_WorldStateInfo fields store timing checkpoints between the stages of the tick.
                 // Keep each checkpoint next to the stage it measures.
-                GvYu9rsn1Y.MoygJLVAwK = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.MoygJLVAwK = TimeSnapshot.DoCheckPoint();
                 m_SpatialSystem.Tick();
-                GvYu9rsn1Y.wH8g9LJ2R0 = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.wH8g9LJ2R0 = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene() && !IsLootScene())
                 {
                     m_AiSystem.AlwaysClientTick();
@@ -213,9 +213,9 @@ namespace MitaTec
                 TickWeekLimitActivityCircler();
                 TickTalentDungeon();
                 UpdateLootScene();
-                GvYu9rsn1Y.frRgqjPuEx = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.frRgqjPuEx = TimeSnapshot.DoCheckPoint();
                 UpdateUserForceImpact();
-                GvYu9rsn1Y.smSgUnmgKI = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.smSgUnmgKI = TimeSnapshot.DoCheckPoint();
                 UpdateAutoFindRoadStuck();
                 UpdatePlayerForceFollow();
                 // The exception is caught and logged so that a failure in UpdateCameraState does
@@ -228,7 +228,7 @@ namespace MitaTec
                 {
                     LogSystem.Error("Exception:{0}\n{1}", e.Message, e.StackTrace);
                 }
-                GvYu9rsn1Y.UQ9geUYBs9 = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.UQ9geUYBs9 = TimeSnapshot.DoCheckPoint();
                 CheckUserVectorCollision();
                 if (IsPureClientScene())
                 {
@@ -245,20 +245,20 @@ namespace MitaTec
                 {
                     TickExpedition();
                 }
-                V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().QwHO4USaem();
+                V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().Tick();
                 StoryCommandRunner.StoryCommandRunner2.Instance.Tick();
-                GvYu9rsn1Y.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.fdqgLa9MjH = TimeSnapshot.DoCheckPoint();
                 if (!IsPvapScene())
                 {
                     m_SceneLogicSystem.Tick();
                 }
-                GvYu9rsn1Y.Ewygn8Gjhc = TimeSnapshot.DoCheckPoint();
+                m_WorldStateInfo.Ewygn8Gjhc = TimeSnapshot.DoCheckPoint();
                 long totalelapse = TimeSnapshot.End();
                 // totalelapse is read as microseconds, so the log fires only for frames longer
                 // than 30000 us, which is 30 ms.
                 if (totalelapse > 30000)
                 {
-                    LogSystem.Info("TotalTime:{0} us.", GvYu9rsn1Y.N6Mg2pHK8H(totalelapse));
+                    LogSystem.Info("TotalTime:{0} us.", m_WorldStateInfo.N6Mg2pHK8H(totalelapse));
                 }
             }
         }
@@ -272,7 +272,7 @@ namespace MitaTec
             {
                 SyleDor.Msg_CR_SwitchDebug msg = new SyleDor.Msg_CR_SwitchDebug();
                 msg.is_debug = GlobalVariables.Instance.IsDebug;
-                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CR_SwitchDebug, msg);
+                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CR_SwitchDebug, msg);
             }
             if (!GlobalVariables.Instance.IsDebug)
             {
@@ -297,12 +297,12 @@ namespace MitaTec
 
         internal void SwitchTarget()
         {
-            // Target cycling works only when F5buYPQbWo is set. Each call flips A6du67T7PC, and
+            // Target cycling works only when m_HeroShootState is set. Each call flips m_IsChangeWeapon, and
             // the target is re-resolved and announced only when the flag turns on.
-            if (F5buYPQbWo)
+            if (m_HeroShootState)
             {
-                A6du67T7PC = !A6du67T7PC;
-                if (A6du67T7PC)
+                m_IsChangeWeapon = !m_IsChangeWeapon;
+                if (m_IsChangeWeapon)
                 {
                     LinkedListNode<UserInfo> user = null;
                     user = UserManager.Users.FirstValue;
@@ -310,7 +310,7 @@ namespace MitaTec
                     // itself.
                     while (user != null)
                     {
-                        if (user.Value != m_PlayerSelf && user.Value.GetId() == fvlujxEtu5)
+                        if (user.Value != m_PlayerSelf && user.Value.GetId() == m_CurDashIndex)
                         {
                             break;
                         }
@@ -332,12 +332,12 @@ namespace MitaTec
                     }
                     if (user != null)
                     {
-                        fvlujxEtu5 = user.Value.GetId();
+                        m_CurDashIndex = user.Value.GetId();
                         // The id is stored even for a dead user, but only a living user with a
                         // view gets the UI message.
                         if (!user.Value.IsDead())
                         {
-                            VZe9cP94ngmZmEEZjpr.zSbtpF95G0IwwnYCLov data = euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().r1SZdSZTCA(fvlujxEtu5);
+                            VZe9cP94ngmZmEEZjpr.zSbtpF95G0IwwnYCLov data = euKpujm7LLUTWX3RUU8.LVvWiBmBeFVbSTS7eUs.wyYZ1Uc0li().r1SZdSZTCA(m_CurDashIndex);
                             if (data != null)
                             {
                                 GfxForLogicThread.SendMessage(Gfx_LogicToGfx_Event.Type_Message,
@@ -352,9 +352,9 @@ namespace MitaTec
 
         internal bool LockTarget()
         {
-            if (F5buYPQbWo)
+            if (m_HeroShootState)
             {
-                if (A6du67T7PC)
+                if (m_IsChangeWeapon)
                 {
                     LinkedListNode<UserInfo> user = null;
                     user = UserManager.Users.FirstValue;
@@ -363,7 +363,7 @@ namespace MitaTec
                         // Unlike SwitchTarget, this loop steps past the current target so that the
                         // next user is chosen. At the end of the list the fallback below wraps to
                         // the first user that is not m_PlayerSelf.
-                        if (user.Value != m_PlayerSelf && user.Value.GetId() == fvlujxEtu5)
+                        if (user.Value != m_PlayerSelf && user.Value.GetId() == m_CurDashIndex)
                         {
                             user = user.Next;
                             break;
@@ -384,7 +384,7 @@ namespace MitaTec
                     }
                     if (user != null)
                     {
-                        fvlujxEtu5 = user.Value.GetId();
+                        m_CurDashIndex = user.Value.GetId();
                     }
                 }
                 // In this mode the method returns true even when no target was found or changed,
@@ -409,7 +409,7 @@ namespace MitaTec
                 {
                     SyleDor.Msg_CRC_InteractObject msg = new SyleDor.Msg_CRC_InteractObject();
                     msg.receiver_id = lockid;
-                    TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().OlM3TKBHi7(MessageDefine.Msg_CRC_InteractObject, msg);
+                    TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().SendMessage(MessageDefine.Msg_CRC_InteractObject, msg);
                 }
             }
             return bRet;
@@ -419,7 +419,7 @@ namespace MitaTec
         {
             // While the scene check is false, the request is requeued with the same arguments and
             // retried later, so a PvP request is never handled mid-load.
-            if (L33u5KG758 != null && !L33u5KG758.FgAgwNjKkT())
+            if (m_RunningScene != null && !m_RunningScene.IsStarted())
             {
                 this.QueueAction<uint, string, int, int, int>(new MyAction<uint, string, int, int, int>(PkModeChange), mode, param, np, gId, sceneId);
                 return;
@@ -427,7 +427,7 @@ namespace MitaTec
             SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(sceneId);
             // A missing scene config is treated like type 1. The camp id is set first, then
             // GameControler.EnterToPlayMapRequest is called with the scene id.
-            if (null == sc || sc.m_Type == 1)
+            if (null == sc || sc.m_Type == ManualSceneType.MainInstance)
             {
                 Instance.CampId = gId;
                 GameControler.EnterToPlayMapRequest(sceneId);
@@ -438,7 +438,7 @@ namespace MitaTec
             if (sc.m_Type == 3 || sc.m_Type == 2
                 || sc.m_Type == 5 || sc.m_Type == 6)
             {
-                TWQ16i9wPYnTp6KEr1x.WQ1dkj9DFOnokrHpENY.pq13ncKUEW().r1S3cTt5oL(mode, param, np, gId, sceneId);
+                TWQ16i9wPYnTp6KEr1x.NetworkSystemProxy.GetInstance().Connect(mode, param, np, gId, sceneId);
                 GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_BattleLoadTimeTick,
                     GfxForLogicThread.ModuleType_Unique, true);
                 return;
@@ -465,20 +465,20 @@ namespace MitaTec
                 DFProfiler.Start(DFPConst.Tick_SceneLoad);
                 GfxForLogicThread.PublishGfxEvent(Gfx_LogicToGfx_Event.Type_SceneLoading,
                     GfxForLogicThread.ModuleType_Unique, resId);
-                if (L33u5KG758 != null)
+                if (m_RunningScene != null)
                 {
                     if (!isForce)
                     {
                         // A repeat request for the current level is a no-op, except in
                         // server-select and multi-PvE scenes, which always reload.
-                        if (L33u5KG758.ResId == resId && !IsServerSelectScene() && !IsMultiPveScene())
+                        if (m_RunningScene.ResId == resId && !IsServerSelectScene() && !IsMultiPveScene())
                         {
                             LogSystem.Info("######Already in level {0}######", resId);
                             return true;
                         }
                         // Without isForce, a switch is refused until the current level has
                         // finished loading. Server-select scenes are exempt.
-                        if (!L33u5KG758.FgAgwNjKkT() && !IsServerSelectScene())
+                        if (!m_RunningScene.IsStarted() && !IsServerSelectScene())
                         {
                             LogSystem.Info("######Need terminate for level {0} beginload to complete. #####", resId);
                             return false;
@@ -486,7 +486,7 @@ namespace MitaTec
                     }
                     // This check applies even with isForce, so a level that is still loading is
                     // never torn down.
-                    if (L33u5KG758.e1PgfKnvj3())
+                    if (m_RunningScene.IsLoading())
                     {
                         LogSystem.Info("####Level {0} is loading and please infirm later....####", resId);
                         return false;
@@ -502,17 +502,17 @@ namespace MitaTec
                             isNeedResetHp = true;
                         }
                         LobbyClient.Instance.CurrentRole.LastPositionInMainCity = m_PlayerSelf.GetMovementStateInfo().GetPosition3D();
-                        LobbyClient.Instance.CurrentRole.LastMainCityId = L33u5KG758.ResId;
+                        LobbyClient.Instance.CurrentRole.LastMainCityId = m_RunningScene.ResId;
                     }
-                    // ayPuJH4c0u is reset to -1 unless the player goes from a pure client scene to
+                    // m_WaitMatchSceneId is reset to -1 unless the player goes from a pure client scene to
                     // a type 0 scene.
                     if (!isNeedResetHp)
                     {
-                        ayPuJH4c0u = -1;
+                        m_WaitMatchSceneId = -1;
                     }
                     InitWorld();
-                    L33u5KG758.K2BWS8g3DG();
-                    L33u5KG758 = null;
+                    m_RunningScene.Release();
+                    m_RunningScene = null;
                 }
                 else
                 {
@@ -520,18 +520,18 @@ namespace MitaTec
                 }
                 // Restarts the 60-second timer used by Update, so its first run for the new scene
                 // waits a full minute.
-                muLubqxVeU = TimeUtility.GetLocalMilliseconds();
-                L33u5KG758 = new hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK();
+                m_LastReturnToLoginTime = TimeUtility.GetLocalMilliseconds();
+                m_RunningScene = new hyKVlS1zWGNUAwyPND1.RunningScene();
                 // The property key is copied only when it is positive, so a zero or negative value
                 // leaves the existing key in place.
                 if (LobbyClient.Instance.PropertyKey > 0)
                 {
                     CharacterProperty.Key = LobbyClient.Instance.PropertyKey;
                 }
-                if (null != L33u5KG758)
+                if (null != m_RunningScene)
                 {
-                    L33u5KG758.H7gWfwXc7R(resId);
-                    if (L33u5KG758.PinWKVgH0Z() != null)
+                    m_RunningScene.LoadScene(resId);
+                    if (m_RunningScene.PinWKVgH0Z() != null)
                     {
 
                         if (IsServerSelectScene())
@@ -545,8 +545,8 @@ namespace MitaTec
                         GfxForLogicThread.ModuleType_Unique);
                         }
 
-                        tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.ChangeScene(resId);
-                        SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(L33u5KG758.ResId);
+                        LobbyNetwork.LobbyNetworkSystem.Instance.ChangeScene(resId);
+                        SceneConfig sc = SceneConfigProvider.Instance.GetSceneConfigById(m_RunningScene.ResId);
                         // A missing block file becomes an empty string. The patch file name
                         // appends ".ast" to that name, and a null name just yields ".ast".
                         m_SpatialSystem.Init(sc.m_BlockInfoFile ?? "");
@@ -554,9 +554,9 @@ namespace MitaTec
                         m_SpatialSystem.LoadPatch(sc.m_BlockInfoFile + ".ast");
                         // The obstacle scale is the reciprocal of m_TiledDataScale. For example, a
                         // scale of 2 passes 0.5, and a scale of 0 divides to infinity in float.
-                        m_SpatialSystem.LoadObstacle(sc.m_ObstacleFile ?? "", 1.0f / (float)sc.m_TiledDataScale);
+                        m_SpatialSystem.LoadObstacle(sc.m_ObstacleFile ?? "", 1.0f / sc.m_TiledDataScale);
                         LogSystem.Info(@"#######zyzInfo:{0},", sc.m_BlockInfoFile ?? "");
-                        LogSystem.Info(@"#######Eclipse_CreateDataSuccess:{0},", L33u5KG758.ResId);
+                        LogSystem.Info(@"#######Eclipse_CreateDataSuccess:{0},", m_RunningScene.ResId);
                         DFProfiler.Stop(DFPConst.Tick_SceneLoad);
                         return true;
                     }
@@ -574,16 +574,16 @@ namespace MitaTec
         /// </summary>
         public int GetCurSceneId()
         {
-            if (null != L33u5KG758)
+            if (null != m_RunningScene)
             {
-                return L33u5KG758.ResId;
+                return m_RunningScene.ResId;
             }
             return 0;
         }
 
-        internal hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK GetRunningSceneLogicData()
+        internal hyKVlS1zWGNUAwyPND1.RunningScene GetRunningSceneLogicData()
         {
-            return L33u5KG758;
+            return m_RunningScene;
         }
 
         internal void UpdateRemoteObserver(ulong aid, int roleId, string name,
@@ -621,7 +621,7 @@ namespace MitaTec
                     {
                         MovementStateInfo mi = u.GetMovementStateInfo();
                         mi.SetWantFaceDir(fx);
-                        V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox("FindRemoteObserver",
+                        V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage("FindRemoteObserver",
                             new object[] { uid, x, z });
                     }
                 }
@@ -773,7 +773,7 @@ namespace MitaTec
                         float dist = Geometry.DistanceSquare(mi.GetPosition3D(), new ScriptRuntime.Vector3(x, 0.0f, z));
                         if (dist >= 4.0f)
                         {
-                            V4Icv69h2R5uQUWJHG9.vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox("FindRemoteObserver",
+                            V4Icv69h2R5uQUWJHG9.StoryManagerProxy.GetInstance().SendMessage("FindRemoteObserver",
                                 new object[] { uid, x, z });
                         }
                         else

@@ -1,11 +1,11 @@
 using MitaTec;
-using tal308mhj1ypFegKIhX;
+using LobbyNetwork;
 using System;
 using System.Collections.Generic;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-    sealed partial class XuQHb0mCcxaNouIIm6n
+    sealed partial class LobbyNetworkSystem
     {
         /// <summary>
         /// Registers every logic-thread event this class reacts to, then hands off to DPBiZOwSL6 at

@@ -1,4 +1,4 @@
-namespace tal308mhj1ypFegKIhX {
+namespace LobbyNetwork {
     using System;
     using System.Collections.Generic;
     using UnityEngine;
@@ -6,7 +6,7 @@ namespace tal308mhj1ypFegKIhX {
     using SyleDor;
     using vTa6KjtcVqQpg83Cmor;
     using V4Icv69h2R5uQUWJHG9;
-    internal sealed partial class XuQHb0mCcxaNouIIm6n {
+    internal sealed partial class LobbyNetworkSystem {
             private 
         void RequestChangeTalentCard(MitaTec.EquipSlot slot, UInt64 guid)
         {
@@ -89,7 +89,7 @@ namespace tal308mhj1ypFegKIhX {
         {
             if (bNext)
             {
-                vD3sRa9CFFn2Lu2abFO.gFQOzts7Ae().emkObB6aox(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(18148), new object[0]);
+                StoryManagerProxy.GetInstance().SendMessage(COgVDEt3nRuXAWltj3I.BycMlY98Yu3(18148), new object[0]);
             }
             else
             {

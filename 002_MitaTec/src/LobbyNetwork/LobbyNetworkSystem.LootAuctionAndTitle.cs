@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-namespace tal308mhj1ypFegKIhX {
+namespace LobbyNetwork {
 
-    sealed partial class XuQHb0mCcxaNouIIm6n {
+    sealed partial class LobbyNetworkSystem {
 
         void RequestLootHistory()
         {

@@ -1,14 +1,14 @@
 using SyleDor;
 using vTa6KjtcVqQpg83Cmor;
 using MitaTec;
-using tal308mhj1ypFegKIhX;
+using LobbyNetwork;
 using System;
 using System.Collections.Generic;
 using LitJson;
 
-namespace tal308mhj1ypFegKIhX
+namespace LobbyNetwork
 {
-	internal sealed partial class XuQHb0mCcxaNouIIm6n
+	internal sealed partial class LobbyNetworkSystem
 	{
 		// 角色选择后收到的回应
 		private void qJ3aiBRXXV(LobbyMessaging.LobbyJsonMessage message)
@@ -592,12 +592,12 @@ namespace tal308mhj1ypFegKIhX
 						// the update branch, where the later count wins.
 						if (roleInfo.CorpsDareCount.TryGetValue(dareData.CharpterId, out dareCount))
 						{
-							dareCount = (int)dareData.CurDareCount;
+							dareCount = dareData.CurDareCount;
 							roleInfo.CorpsDareCount[dareData.CharpterId] = dareCount;
 						}
 						else
 						{
-							dareCount = (int)dareData.CurDareCount;
+							dareCount = dareData.CurDareCount;
 							roleInfo.CorpsDareCount.Add(dareData.CharpterId, dareCount);
 						}
 					}

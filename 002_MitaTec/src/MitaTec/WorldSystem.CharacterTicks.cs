@@ -52,8 +52,7 @@ namespace MitaTec
             // The buff is applied with the character as its own sender. The returned ImpactInfo is
             // looked up afterwards by the same id and may be null if the impact was not added.
             ImpactSystem.Instance.SendImpactToCharacter(character, buffId, character.GetId(), -1, -1, position, faceDir);
-            ImpactInfo impactInfo = character.GetSkillStateInfo().GetImpactInfoById(buffId);
-            return impactInfo;
+            return character.GetSkillStateInfo().GetImpactInfoById(buffId);
         }
 
         int AdjustUserId(int userId)
@@ -127,7 +126,7 @@ namespace MitaTec
                 }
                 storySystem.LoadStories(1, new string[0]);
             }
-            hyKVlS1zWGNUAwyPND1.ahdfRA1S6DHKFD8gHRK curScene = GetRunningSceneLogicData();
+            hyKVlS1zWGNUAwyPND1.RunningScene curScene = GetRunningSceneLogicData();
             // Sets 100 and 102 are always loaded, empty when the scene has no logic DSL files, so
             // later lookups of those ids find a loaded set.
             if (curScene != null && curScene.GetSceneConfig().m_LogicDslFile != null)
@@ -198,7 +197,7 @@ namespace MitaTec
             // The saved main-city position is restored only when returning to the same main city.
             // The pawn is moved as well, because setting the logic position alone leaves the
             // visual in place.
-            if (currentRole.LastMainCityId == L33u5KG758.ResId && m_PlayerSelf != null)
+            if (currentRole.LastMainCityId == m_RunningScene.ResId && m_PlayerSelf != null)
             {
                 m_PlayerSelf.GetMovementStateInfo().SetPosition(currentRole.LastPositionInMainCity);
                 GameActor aimObject = GameActorManager.Instance.GetActor(m_PlayerSelfId);
@@ -211,11 +210,11 @@ namespace MitaTec
 
         void LoadSceneLogic()
         {
-            if (L33u5KG758 == null)
+            if (m_RunningScene == null)
             {
                 return;
             }
-            MyDictionary<int, object> sceneLogicConfig = L33u5KG758.GetDataTable().m_SceneLogicMgr.GetData();
+            MyDictionary<int, object> sceneLogicConfig = m_RunningScene.GetDataTable().m_SceneLogicMgr.GetData();
             foreach (KeyValuePair<int, object> kvp in sceneLogicConfig)
             {
                 SceneLogicConfig cfg = kvp.Value as SceneLogicConfig;
@@ -245,9 +244,9 @@ namespace MitaTec
             long curTime = TimeUtility.GetLocalMilliseconds();
             const int kCheckInterval = 1000;
             // The check runs at most once per second.
-            if (WNQuQxAZjb + kCheckInterval < curTime)
+            if (m_LastActivityCirclerTime + kCheckInterval < curTime)
             {
-                WNQuQxAZjb = curTime;
+                m_LastActivityCirclerTime = curTime;
                 if (m_PlayerSelf != null)
                 {
                     bool check = false;
@@ -277,9 +276,9 @@ namespace MitaTec
         {
             long curTime = TimeUtility.GetLocalMilliseconds();
             // The outer gate runs the scan at most once every 60 seconds of local time.
-            if (curTime > cvbuSINxik + 60000)
+            if (curTime > m_LastWeekLimitActivityTime + 60000)
             {
-                cvbuSINxik = curTime;
+                m_LastWeekLimitActivityTime = curTime;
                 DateTime dateTime = DateTime.Now;
                 for (int i = 0, icnt = WCJuBiuVpA.Count; i < icnt; i++)
                 {
@@ -324,7 +323,7 @@ namespace MitaTec
             // While disconnected or waiting in the lobby queue, sends are skipped and no timer
             // advances. Sending therefore resumes on a fresh 1-second boundary once the connection
             // is usable.
-            if (!tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsConnected || tal308mhj1ypFegKIhX.XuQHb0mCcxaNouIIm6n.Instance.IsQueueing)
+            if (!LobbyNetwork.LobbyNetworkSystem.Instance.IsConnected || LobbyNetwork.LobbyNetworkSystem.Instance.IsQueueing)
             {
                 return;
             }
@@ -390,9 +389,9 @@ namespace MitaTec
                         uNSueBQFvD = (uNSueBQFvD + 1) % MateCount;
                     }
                 }
-                // The tick counter wraps at jBXWslWCSu, so the %10 and %5 checks only stay in step
+                // The tick counter wraps at m_MaxCityUsers, so the %10 and %5 checks only stay in step
                 // if that modulus is a multiple of 10.
-                vF1uU4fRAZ = (vF1uU4fRAZ + 1) % jBXWslWCSu;
+                vF1uU4fRAZ = (vF1uU4fRAZ + 1) % m_MaxCityUsers;
             }
         }
 
@@ -401,7 +400,7 @@ namespace MitaTec
             m_AiSystem.Tick();
             // The checkpoint time is recorded after the state machine tick, so the next
             // measurement covers the whole tick.
-            GvYu9rsn1Y.m_LastCheckPointTime = TimeSnapshot.DoCheckPoint();
+            m_WorldStateInfo.m_LastCheckPointTime = TimeSnapshot.DoCheckPoint();
         }
 
         /// <summary>
@@ -471,11 +470,11 @@ namespace MitaTec
             // property values.
             float hpRecoverFactor = 1f;
             float energyRecoverFactor = 1f;
-            if (L33u5KG758 != null)
+            if (m_RunningScene != null)
             {
-                if (L33u5KG758.GetSceneConfig() != null)
+                if (m_RunningScene.GetSceneConfig() != null)
                 {
-                    SceneConfig sceneConfig = L33u5KG758.GetSceneConfig();
+                    SceneConfig sceneConfig = m_RunningScene.GetSceneConfig();
                     hpRecoverFactor = sceneConfig.m_RecoverHpCoefficient;
                     energyRecoverFactor = sceneConfig.m_RecoverMpCoefficient;
                 }
@@ -483,9 +482,9 @@ namespace MitaTec
             long curTime = TimeUtility.GetLocalMilliseconds();
             // Recovery is applied in 5-second steps. Fractions are truncated, so 3.9 HP per step
             // restores 3. A value of 0.0001 or below is skipped entirely.
-            if (curTime > UDWWmJYrhc + 5000)
+            if (curTime > m_LastRecoverTime + 5000)
             {
-                UDWWmJYrhc = curTime;
+                m_LastRecoverTime = curTime;
                 for (LinkedListNode<UserInfo> current = m_UserMgr.Users.FirstValue; current != null; current = current.Next)
                 {
                     UserInfo userInfo = current.Value;

@@ -46,8 +46,7 @@ public class ActivityRechargePanel : UIBase
 
             role = LobbyClient.Instance.CurrentRole;
             List<PaymentRebateConfig> rebateDats = role.PaymentRebate.GetNeedAnnouncedData();
-            // Starts at -1 so the first new group makes it 0; it is then set to the list of the
-            // entry's Group, so entries join the list for their Group.
+            // Set to the list of the entry's Group, so entries join the list for their Group.
             int index = -1;
             for (int i = 0; i < rebateDats.Count; i++)
             {
@@ -55,7 +54,6 @@ public class ActivityRechargePanel : UIBase
                 {
                     groupList.Add(rebateDats[i].Group);
                     activityDataList.Add(new List<PaymentRebateConfig>());
-                    index++;
                 }
                 index = groupList.IndexOf(rebateDats[i].Group);
 
@@ -69,7 +67,6 @@ public class ActivityRechargePanel : UIBase
             InitVipItem();
 
             //今日重储
-            index = -1;
             List<int> groupListDaily = new List<int>();
             List<EverydayFirstPayConfig> everydayFirstPay = role.EveryDayFirstPayActivity.ConfigList;
             for (int i = 0; i < everydayFirstPay.Count; i++)
@@ -78,7 +75,6 @@ public class ActivityRechargePanel : UIBase
                 {
                     groupListDaily.Add(everydayFirstPay[i].Group);
                     activityDailyList.Add(new List<EverydayFirstPayConfig>());
-                    index++;
                 }
                 index = groupListDaily.IndexOf(everydayFirstPay[i].Group);
                 if (activityDailyList.Count > index && index >= 0)

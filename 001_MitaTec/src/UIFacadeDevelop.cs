@@ -98,7 +98,6 @@ public class UIFacadeDevelop : UIBase
 
             //返回用户场景时恢复触摸检测
             TouchManager.OnFingerEvent -= OnFingerEvent;
-            TouchManager.GestureEnable = true;
         }
         catch (System.Exception e)
         {

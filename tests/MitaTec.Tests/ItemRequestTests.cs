@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -49,10 +48,8 @@ namespace MitaTec.Tests
                 EquipmentStateInfo equipments = WorldSystem.Instance.GetLocalUserInfo().GetEquipmentStateInfo();
                 ItemDataInfo weapon = equipments.GetEquipmentData(0);
                 Assert.Null(role.GetItemData(weapon.ItemGuid));
-                var answer = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.UnmountEquipmentResult);
-                answer.ProtoData = new SyleDor.Msg_LC_UnmountEquipmentResult { m_EquipPos = 0, m_Result = (int)GeneralOperationResult.LC_Succeed };
-                MethodInfo pack = typeof(Messaging2.MessageRouter).GetMethod("PackMessage", BindingFlags.NonPublic | BindingFlags.Static);
-                Messaging2.MessageRouter.DispatchMessage((string)pack.Invoke(null, new object[] { answer }));
+                var answer = new SyleDor.Msg_LC_UnmountEquipmentResult { m_EquipPos = 0, m_Result = (int)GeneralOperationResult.LC_Succeed };
+                Messaging2.MessageRouter.DispatchMessage(LobbyServer.Frame.Pack(JsonMessageID.UnmountEquipmentResult, new LitJson.JsonData(), answer));
 
                 Assert.Null(equipments.GetEquipmentData(0));
                 ItemDataInfo back = role.GetItemData(weapon.ItemGuid);

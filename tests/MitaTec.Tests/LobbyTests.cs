@@ -238,11 +238,9 @@ namespace MitaTec.Tests
             {
                 RoleInfo role = LobbyClient.Instance.CurrentRole;
                 Assert.Null(role.GetItemData(900001UL));
-                var reply = new LobbyMessaging.LobbyJsonMessage(JsonMessageID.AddItemResult);
-                reply.ProtoData = new Msg_LC_AddItemResult { m_ItemGuid = 900001, m_ItemId = 20002, m_ItemCount = 2,
+                var reply = new Msg_LC_AddItemResult { m_ItemGuid = 900001, m_ItemId = 20002, m_ItemCount = 2,
                     m_Result = (int)GeneralOperationResult.LC_Succeed, m_CreateTime = "2026-01-01 15:30:00" };
-                MethodInfo pack = typeof(Messaging2.MessageRouter).GetMethod("PackMessage", BindingFlags.NonPublic | BindingFlags.Static);
-                Messaging2.MessageRouter.DispatchMessage((string)pack.Invoke(null, new object[] { reply }));
+                Messaging2.MessageRouter.DispatchMessage(LobbyServer.Frame.Pack(JsonMessageID.AddItemResult, new LitJson.JsonData(), reply));
                 Assert.True(Frames(() => null != role.GetItemData(900001UL), 2000));
                 Assert.Equal(20002, role.GetItemData(900001UL).ItemId);
                 Assert.Equal(2, role.GetItemData(900001UL).ItemNum);

@@ -119,7 +119,7 @@ namespace MitaTec
         /// the int ones. Any change to field types or order breaks binary files that were already
         /// written.
         /// </summary>
-        [StructLayout(LayoutKind.Auto)]
+        [StructLayout(LayoutKind.Sequential)]
         struct EffectLogicData_cfg
         {
             internal int i_EffectId_offset;

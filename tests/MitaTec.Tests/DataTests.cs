@@ -106,5 +106,24 @@ namespace MitaTec.Tests
             Assert.Equal(4, DBCUtil.ExtractNumeric<int>(dbc.GetRowByIndex(1), "GetUpEvent", 4));
             Assert.Equal(6, DBCUtil.ExtractNumeric<int>(dbc.GetRowByIndex(0), "NoSuchColumn", 6));
         }
+
+        [Fact]
+        public void AttemptAwardRowReadsTheWarriorItemOfEverySlot()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mitatec-AttemptAward-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.WriteAllText(file, "id\tDropOutItemNum\tWarriorItemId_1\tWarriorItemId_4\tRogueItemId_4\n1\t4\t101\t104\t204\n");
+                AttemptAwardConfigProvider provider = new AttemptAwardConfigProvider();
+                provider.Load(file);
+                BaseAwardConfig award = provider.GetAttemptAwardConfig(1).m_AwardConfig;
+                Assert.Equal(new[] { 101, 0, 0, 104 }, award.GetItemIdListByHeroId(1));
+                Assert.Equal(new[] { 0, 0, 0, 204 }, award.GetItemIdListByHeroId(2));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -213,7 +213,7 @@ namespace MitaTec
             m_ItemProbality_3     = DBCUtil.ExtractNumeric( node, "ItemProbality_3",          0f);
             m_ItemFactor_3        = DBCUtil.ExtractNumeric( node, "ItemFactor_3",             0f);
 
-            m_WarriorItemId_4     = DBCUtil.ExtractNumeric( node, "DropItemID_4",          0);
+            m_WarriorItemId_4     = DBCUtil.ExtractNumeric( node, "WarriorItemId_4",          0);
             m_RogueItemId_4       = DBCUtil.ExtractNumeric( node, "RogueItemId_4",            0);
             m_MageItemId_4        = DBCUtil.ExtractNumeric( node, "MageItemId_4",             0);
             m_GunnerItemId_4      = DBCUtil.ExtractNumeric( node, "GunnerItemId_4",           0);
@@ -221,7 +221,7 @@ namespace MitaTec
             m_ItemProbality_4     = DBCUtil.ExtractNumeric( node, "ItemProbality_4",          0f);
             m_ItemFactor_4        = DBCUtil.ExtractNumeric( node, "ItemFactor_4",             0f);
 
-            m_WarriorItemId_5     = DBCUtil.ExtractNumeric( node, "DropItemID_5",          0);
+            m_WarriorItemId_5     = DBCUtil.ExtractNumeric( node, "WarriorItemId_5",          0);
             m_RogueItemId_5       = DBCUtil.ExtractNumeric( node, "RogueItemId_5",            0);
             m_MageItemId_5        = DBCUtil.ExtractNumeric( node, "MageItemId_5",             0);
             m_GunnerItemId_5      = DBCUtil.ExtractNumeric( node, "GunnerItemId_5",           0);
@@ -229,7 +229,7 @@ namespace MitaTec
             m_ItemProbality_5     = DBCUtil.ExtractNumeric( node, "ItemProbality_5",          0f);
             m_ItemFactor_5        = DBCUtil.ExtractNumeric( node, "ItemFactor_5",             0f);
 
-            m_WarriorItemId_6     = DBCUtil.ExtractNumeric( node, "DropItemID_6",          0);
+            m_WarriorItemId_6     = DBCUtil.ExtractNumeric( node, "WarriorItemId_6",          0);
             m_RogueItemId_6       = DBCUtil.ExtractNumeric( node, "RogueItemId_6",            0);
             m_MageItemId_6        = DBCUtil.ExtractNumeric( node, "MageItemId_6",             0);
             m_GunnerItemId_6      = DBCUtil.ExtractNumeric( node, "GunnerItemId_6",           0);
@@ -237,7 +237,7 @@ namespace MitaTec
             m_ItemProbality_6     = DBCUtil.ExtractNumeric( node, "ItemProbality_6",          0f);
             m_ItemFactor_6        = DBCUtil.ExtractNumeric( node, "ItemFactor_6",             0f);
 
-            m_WarriorItemId_7     = DBCUtil.ExtractNumeric( node, "DropItemID_7",          0);
+            m_WarriorItemId_7     = DBCUtil.ExtractNumeric( node, "WarriorItemId_7",          0);
             m_RogueItemId_7       = DBCUtil.ExtractNumeric( node, "RogueItemId_7",            0);
             m_MageItemId_7        = DBCUtil.ExtractNumeric( node, "MageItemId_7",             0);
             m_GunnerItemId_7      = DBCUtil.ExtractNumeric( node, "GunnerItemId_7",           0);
@@ -245,7 +245,7 @@ namespace MitaTec
             m_ItemProbality_7     = DBCUtil.ExtractNumeric( node, "ItemProbality_7",          0f);
             m_ItemFactor_7        = DBCUtil.ExtractNumeric( node, "ItemFactor_7",             0f);
 
-            m_WarriorItemId_8     = DBCUtil.ExtractNumeric( node, "DropItemID_8",          0);
+            m_WarriorItemId_8     = DBCUtil.ExtractNumeric( node, "WarriorItemId_8",          0);
             m_RogueItemId_8       = DBCUtil.ExtractNumeric( node, "RogueItemId_8",            0);
             m_MageItemId_8        = DBCUtil.ExtractNumeric( node, "MageItemId_8",             0);
             m_GunnerItemId_8      = DBCUtil.ExtractNumeric( node, "GunnerItemId_8",           0);
@@ -253,7 +253,7 @@ namespace MitaTec
             m_ItemProbality_8     = DBCUtil.ExtractNumeric( node, "ItemProbality_8",          0f);
             m_ItemFactor_8        = DBCUtil.ExtractNumeric( node, "ItemFactor_8",             0f);
 
-            m_WarriorItemId_9     = DBCUtil.ExtractNumeric( node, "DropItemID_9",          0);
+            m_WarriorItemId_9     = DBCUtil.ExtractNumeric( node, "WarriorItemId_9",          0);
             m_RogueItemId_9       = DBCUtil.ExtractNumeric( node, "RogueItemId_9",            0);
             m_MageItemId_9        = DBCUtil.ExtractNumeric( node, "MageItemId_9",             0);
             m_GunnerItemId_9      = DBCUtil.ExtractNumeric( node, "GunnerItemId_9",           0);
@@ -261,7 +261,7 @@ namespace MitaTec
             m_ItemProbality_9     = DBCUtil.ExtractNumeric( node, "ItemProbality_9",          0f);
             m_ItemFactor_9        = DBCUtil.ExtractNumeric( node, "ItemFactor_9",             0f);
 
-            m_WarriorItemId_10    = DBCUtil.ExtractNumeric( node, "DropItemID_10",         0);
+            m_WarriorItemId_10    = DBCUtil.ExtractNumeric( node, "WarriorItemId_10",         0);
             m_RogueItemId_10      = DBCUtil.ExtractNumeric( node, "RogueItemId_10",           0);
             m_MageItemId_10       = DBCUtil.ExtractNumeric( node, "MageItemId_10",            0);
             m_GunnerItemId_10     = DBCUtil.ExtractNumeric( node, "GunnerItemId_10",          0);
@@ -269,7 +269,7 @@ namespace MitaTec
             m_ItemProbality_10    = DBCUtil.ExtractNumeric( node, "ItemProbality_10",         0f);
             m_ItemFactor_10       = DBCUtil.ExtractNumeric( node, "ItemFactor_10",            0f);
 
-            m_WarriorItemId_11    = DBCUtil.ExtractNumeric( node, "DropItemID_11",         0);
+            m_WarriorItemId_11    = DBCUtil.ExtractNumeric( node, "WarriorItemId_11",         0);
             m_RogueItemId_11      = DBCUtil.ExtractNumeric( node, "RogueItemId_11",           0);
             m_MageItemId_11       = DBCUtil.ExtractNumeric( node, "MageItemId_11",            0);
             m_GunnerItemId_11     = DBCUtil.ExtractNumeric( node, "GunnerItemId_11",          0);
@@ -277,7 +277,7 @@ namespace MitaTec
             m_ItemProbality_11    = DBCUtil.ExtractNumeric( node, "ItemProbality_11",         0f);
             m_ItemFactor_11       = DBCUtil.ExtractNumeric( node, "ItemFactor_11",            0f);
 
-            m_WarriorItemId_12    = DBCUtil.ExtractNumeric( node, "DropItemID_12",         0);
+            m_WarriorItemId_12    = DBCUtil.ExtractNumeric( node, "WarriorItemId_12",         0);
             m_RogueItemId_12      = DBCUtil.ExtractNumeric( node, "RogueItemId_12",           0);
             m_MageItemId_12       = DBCUtil.ExtractNumeric( node, "MageItemId_12",            0);
             m_GunnerItemId_12     = DBCUtil.ExtractNumeric( node, "GunnerItemId_12",          0);

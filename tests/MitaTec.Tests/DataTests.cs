@@ -125,5 +125,23 @@ namespace MitaTec.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void ExpeditionMonsterMaxScoreLooksAtEveryRowWhateverItsId()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mitatec-ExpeditionMonster-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.WriteAllText(file, "Id\tType\tFightingScore\n1\t2\t300\n5\t2\t900\n7\t1\t400\n");
+                ExpeditionMonsterConfigProvider provider = new ExpeditionMonsterConfigProvider();
+                provider.Load(file);
+                Assert.Equal(900, provider.GetMaxScoreByType(MonsterType.Boss));
+                Assert.Equal(400, provider.GetMaxScoreByType(MonsterType.Elite));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -65,16 +65,15 @@ namespace MitaTec
 		}
 
         /// <summary>
-        /// Only ids 0 through count-1 are looked up, and a null entry is skipped. The result starts
-        /// at 0, so it is 0 when nothing matches and never negative. Scores 30, 80 and 50 for one
-        /// type give 80.
+        /// Every row is looked at, whatever its id. The result starts at 0, so it is 0 when nothing
+        /// matches and never negative. Scores 30, 80 and 50 for one type give 80.
         /// </summary>
         public int GetMaxScoreByType(MonsterType type)
         {
             int result = 0;
-            for (int i = 0; i < m_DataMgr.GetDataCount(); i++)
+            foreach (var item in m_DataMgr.GetData())
             {
-                ExpeditionMonsterConfig config = m_DataMgr.GetDataById(i);
+                ExpeditionMonsterConfig config = item.Value as ExpeditionMonsterConfig;
                 if (config != null && type == config.m_Type)
                 {
                     result = result < config.m_FightingScore ? config.m_FightingScore : result;

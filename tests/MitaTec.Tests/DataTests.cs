@@ -143,5 +143,23 @@ namespace MitaTec.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void UpgradeStarLookupFindsRowsAfterAGapInTheIds()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mitatec-UpgradeStar-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.WriteAllText(file, "id\tcolqh\tcolwearparts\tcollinkid\n1\t1\t0\t7\n3\t2\t0\t7\n");
+                EquipmentUpgradeStarConfigProvider provider = new EquipmentUpgradeStarConfigProvider();
+                provider.Load(file);
+                Assert.Equal(1, provider.GetDataByMultiCondtions(1, 0, 7).m_Id);
+                Assert.Equal(3, provider.GetDataByMultiCondtions(2, 0, 7).m_Id);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -100,16 +100,15 @@ namespace MitaTec
         {
             // Clear Before Load
             m_dataDict.Clear();
-            // Only ids 1 through the row count are indexed; rows with higher ids are left out.
-            for (int i = 1; i <= m_EquipmentUpgradeStarConfigMgr.GetDataCount(); i++)
+            foreach (var item in m_EquipmentUpgradeStarConfigMgr.GetData())
             {
-                var c = m_EquipmentUpgradeStarConfigMgr.GetDataById(i);
+                var c = item.Value as EquipmentUpgradeStarConfig;
                 if (c != null)
                 {
                     var key = c.m_EnhanceLv * 1000000 +
                         c.m_WearParts * 10000 + c.m_LinkId;
-                    // When keys duplicate, the row with the lowest id wins and later rows are
-                    // ignored rather than throwing.
+                    // When keys duplicate, the row read first wins and later rows are ignored
+                    // rather than throwing.
                     if (!m_dataDict.ContainsKey(key))
                         m_dataDict.Add(key, c);
                 }

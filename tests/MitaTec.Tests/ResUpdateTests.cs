@@ -183,5 +183,14 @@ namespace MitaTec.Tests
                 try { Directory.Delete(root, true); } catch (IOException) { }
             }
         }
+
+        [Fact]
+        public void ResourceRecordFindsAnAssetByItsFileNameWithExtension()
+        {
+            ClientResVersionProvider record = new ClientResVersionProvider();
+            Assert.True(record.CollectDataFromDBC(Encoding.UTF8.GetBytes("AssetName\tFileName\tShortName\tMD5\tSize\tDependency\nbag.ab\tBag.xml\tBag\tabc\t10\t\n")));
+            Assert.Equal("bag.ab", record.GetDataByAssetName("Bag.xml").m_AssetBundleName);
+            Assert.Equal("bag.ab", record.GetDataByAssetShortName("Bag").m_AssetBundleName);
+        }
     }
 }

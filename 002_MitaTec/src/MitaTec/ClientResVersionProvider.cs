@@ -6,8 +6,8 @@ namespace MitaTec
 {
     /// <summary>
     /// Three tables are kept in step: bundle data by bundle name, matched case-sensitively, and two
-    /// maps from the lower-cased short name to a bundle name. A later entry with the same key
-    /// replaces the earlier one.
+    /// maps from the lower-cased original file name and short name to a bundle name. A later entry
+    /// with the same key replaces the earlier one.
     /// </summary>
     public class ClientResVersionProvider
     {
@@ -85,12 +85,12 @@ namespace MitaTec
                     }
                     m_Datas.Add(data.m_AssetBundleName, data);
 
-                    // Both name maps are keyed by the lower-cased short name, not by m_AssetName.
-                    if (m_OriAssetNameDatas.ContainsKey(data.m_AssetShortName.ToLower()))
+                    // The name maps are keyed by the lower-cased original file name and short name.
+                    if (m_OriAssetNameDatas.ContainsKey(data.m_AssetName.ToLower()))
                     {
-                        m_OriAssetNameDatas.Remove(data.m_AssetShortName.ToLower());
+                        m_OriAssetNameDatas.Remove(data.m_AssetName.ToLower());
                     }
-                    m_OriAssetNameDatas.Add(data.m_AssetShortName.ToLower(), data.m_AssetBundleName);
+                    m_OriAssetNameDatas.Add(data.m_AssetName.ToLower(), data.m_AssetBundleName);
 
                     if (m_AssetShortNameDatas.ContainsKey(data.m_AssetShortName.ToLower()))
                     {
@@ -138,11 +138,11 @@ namespace MitaTec
                         }
                         m_Datas.Add(data.m_AssetBundleName, data);
 
-                        if (m_OriAssetNameDatas.ContainsKey(data.m_AssetShortName.ToLower()))
+                        if (m_OriAssetNameDatas.ContainsKey(data.m_AssetName.ToLower()))
                         {
-                            m_OriAssetNameDatas.Remove(data.m_AssetShortName.ToLower());
+                            m_OriAssetNameDatas.Remove(data.m_AssetName.ToLower());
                         }
-                        m_OriAssetNameDatas.Add(data.m_AssetShortName.ToLower(), data.m_AssetBundleName);
+                        m_OriAssetNameDatas.Add(data.m_AssetName.ToLower(), data.m_AssetBundleName);
 
                         if (m_AssetShortNameDatas.ContainsKey(data.m_AssetShortName.ToLower()))
                         {
@@ -246,11 +246,11 @@ namespace MitaTec
             m_Datas.Add(cdata.m_AssetBundleName, cdata);
 
             //原始资源数据
-            if (m_OriAssetNameDatas.ContainsKey(cdata.m_AssetShortName.ToLower()))
+            if (m_OriAssetNameDatas.ContainsKey(cdata.m_AssetName.ToLower()))
             {
-                m_OriAssetNameDatas.Remove(cdata.m_AssetShortName.ToLower());
+                m_OriAssetNameDatas.Remove(cdata.m_AssetName.ToLower());
             }
-            m_OriAssetNameDatas.Add(cdata.m_AssetShortName.ToLower(), cdata.m_AssetBundleName);
+            m_OriAssetNameDatas.Add(cdata.m_AssetName.ToLower(), cdata.m_AssetBundleName);
 
             //资源短名数据
             if (m_AssetShortNameDatas.ContainsKey(cdata.m_AssetShortName.ToLower()))

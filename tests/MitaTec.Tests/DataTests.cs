@@ -106,5 +106,60 @@ namespace MitaTec.Tests
             Assert.Equal(4, DBCUtil.ExtractNumeric<int>(dbc.GetRowByIndex(1), "GetUpEvent", 4));
             Assert.Equal(6, DBCUtil.ExtractNumeric<int>(dbc.GetRowByIndex(0), "NoSuchColumn", 6));
         }
+
+        [Fact]
+        public void AttemptAwardRowReadsTheWarriorItemOfEverySlot()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mitatec-AttemptAward-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.WriteAllText(file, "id\tDropOutItemNum\tWarriorItemId_1\tWarriorItemId_4\tRogueItemId_4\n1\t4\t101\t104\t204\n");
+                AttemptAwardConfigProvider provider = new AttemptAwardConfigProvider();
+                provider.Load(file);
+                BaseAwardConfig award = provider.GetAttemptAwardConfig(1).m_AwardConfig;
+                Assert.Equal(new[] { 101, 0, 0, 104 }, award.GetItemIdListByHeroId(1));
+                Assert.Equal(new[] { 0, 0, 0, 204 }, award.GetItemIdListByHeroId(2));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ExpeditionMonsterMaxScoreLooksAtEveryRowWhateverItsId()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mitatec-ExpeditionMonster-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.WriteAllText(file, "Id\tType\tFightingScore\n1\t2\t300\n5\t2\t900\n7\t1\t400\n");
+                ExpeditionMonsterConfigProvider provider = new ExpeditionMonsterConfigProvider();
+                provider.Load(file);
+                Assert.Equal(900, provider.GetMaxScoreByType(MonsterType.Boss));
+                Assert.Equal(400, provider.GetMaxScoreByType(MonsterType.Elite));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void UpgradeStarLookupFindsRowsAfterAGapInTheIds()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mitatec-UpgradeStar-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                File.WriteAllText(file, "id\tcolqh\tcolwearparts\tcollinkid\n1\t1\t0\t7\n3\t2\t0\t7\n");
+                EquipmentUpgradeStarConfigProvider provider = new EquipmentUpgradeStarConfigProvider();
+                provider.Load(file);
+                Assert.Equal(1, provider.GetDataByMultiCondtions(1, 0, 7).m_Id);
+                Assert.Equal(3, provider.GetDataByMultiCondtions(2, 0, 7).m_Id);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -62,6 +62,33 @@ namespace MitaTec.Tests
             }
         }
 
+        // The room's damage message carries the target's hp and energy after the hit, as the room encodes it: both are
+        // the player's from then on.
+        [Fact]
+        public void TheRoomsDamageSetsThePlayersHpAndEnergy()
+        {
+            try
+            {
+                WorldSystem world = TestData.StartWorld(new RoleInfo());
+                Assert.True(world.ChangeScene(1, true));
+                for (int i = 0; i < 2; ++i)
+                {
+                    System.Threading.Thread.Sleep(45);
+                    world.Update();
+                }
+                UserInfo player = world.GetLocalUserInfo();
+                Msg_RC_ImpactDamage damage = new Msg_RC_ImpactDamage { role_id = player.GetId(), attacker_id = 99, hp = player.Hp - 80, energy = player.Energy - 30 };
+                MessageDefine id;
+                ClientHandlers.ImpactDamageHandler.Execute(MessageTable.Decode(MessageTable.Encode(MessageDefine.Msg_RC_ImpactDamage, damage), out id), null);
+                Assert.Equal(damage.hp, player.Hp);
+                Assert.Equal(damage.energy, player.Energy);
+            }
+            finally
+            {
+                TestData.NewProcess();
+            }
+        }
+
         private static void Send(NetClient client, MessageDefine id, object msg)
         {
             NetOutgoingMessage om = client.CreateMessage();

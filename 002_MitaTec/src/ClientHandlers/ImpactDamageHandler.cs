@@ -5,8 +5,8 @@ using Protection;
 
 namespace ClientHandlers {
 	/// <summary>
-	/// Applies server-authoritative HP and the damage flags to a character, then handles shield
-	/// bookkeeping and kill bonuses.
+	/// Applies server-authoritative HP, energy and the damage flags to a character, then handles
+	/// shield bookkeeping and kill bonuses.
 	/// </summary>
 	class ImpactDamageHandler {
 		internal static void Execute(object msg, NetConnection conn) {
@@ -14,11 +14,12 @@ namespace ClientHandlers {
 			if (message != null) {
 				MitaTec.CharacterInfo target = MitaTec.WorldSystem.Instance.SceneInfo.GetCharacterInfoById(message.role_id);
 				if (target != null) {
-					// Deltas must be taken before SetHp overwrites Hp. For example, a local 500
-					// and a message hp of 420 give hpDelta -80.
+					// Deltas must be taken before SetHp and SetEnergy overwrite them. For example, a
+					// local 500 and a message hp of 420 give hpDelta -80.
 					int hpDelta = message.hp - target.Hp;
 					int energyDelta = message.energy - target.Energy;
 					target.SetHp(MitaTec.Operate_Type.OT_Absolute, message.hp);
+					target.SetEnergy(MitaTec.Operate_Type.OT_Absolute, message.energy);
 					bool isKilled = false;
 					bool hasStatus4 = false;
 					bool hasStatus2 = false;

@@ -286,7 +286,8 @@ namespace MitaTec
             }
 
             // The AI state is reset and synced before the new logic is chosen, so the server first
-            // sees the cleared state.
+            // sees the cleared state. The mode is read before the reset clears it.
+            bool inCameraControl = IsUserInCameraControlState();
             UserAiStateInfo tempAIState = m_PlayerSelf.GetAiStateInfo();
             tempAIState.Reset();
             NetworkSystem.Instance.SyncAiState();
@@ -294,7 +295,7 @@ namespace MitaTec
             // This toggles the mode: outside camera control the player enters it, bound to the
             // current scene, and otherwise the player drops to ordinary user AI with movement
             // stopped. AI stays enabled either way.
-            if (!IsUserInCameraControlState())
+            if (!inCameraControl)
             {
                 tempAIState.AiLogic = (int)AILogicType.AI_LOGIC_TYPE_CAMERA_CONTROL;
                 tempAIState.SceneId = GetCurSceneId();

@@ -459,10 +459,10 @@ namespace MitaTec
                                     // from the player.
                                     float faceDir = player.GetMovementStateInfo().GetFaceDir() - 3.1415927f;
                                     // Mirror positions and AI come from the config at
-                                    // ActiveTollgate, not ActiveTollgate + 1. If no usable
-                                    // position is found, the mirror spawns where the player
-                                    // stands.
-                                    ExpeditionTollgateConfig config = ExpeditionTollgateConfigProvider.Instance.GetExpeditionTollgateConfig(expeditionInfo.ActiveTollgate);
+                                    // ActiveTollgate + 1, as the monsters' positions do. If no
+                                    // usable position is found, the mirror spawns where the
+                                    // player stands.
+                                    ExpeditionTollgateConfig config = ExpeditionTollgateConfigProvider.Instance.GetExpeditionTollgateConfig(expeditionInfo.ActiveTollgate + 1);
                                     if (config != null && config.m_Pos != null)
                                     {
                                         userInfo.GetAiStateInfo().AiLogic = config.m_ImageAiLogic;

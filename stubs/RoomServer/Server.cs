@@ -16,9 +16,10 @@ namespace RoomServer
     /// </summary>
     public sealed class Server
     {
-        // Chosen (no message tells the room a player's hp or the damage of a plain attack): every player enters with
-        // this hp, an attack in range takes this much, and gives the attacker this much rage.
+        // Chosen (no message tells the room a player's hp, energy or the damage of a plain attack): every player enters
+        // with this hp and energy, an attack in range takes this much hp, and gives the attacker this much rage.
         public const int EnterHp = 1000;
+        public const int EnterEnergy = 100;
         public const int AttackDamage = 100;
         public const int AttackRage = 10;
 
@@ -199,6 +200,7 @@ namespace RoomServer
             damage.role_id = target.RoleId;
             damage.attacker_id = attacker.RoleId;
             damage.hp = target.Hp;
+            damage.energy = EnterEnergy;
             damage.damage_status = target.Hp == 0 ? 1 : 0;
             ToRoom(attacker.Room, MessageDefine.Msg_RC_ImpactDamage, damage);
             var rage = new Msg_RC_ImpactRage();

@@ -247,5 +247,19 @@ namespace MitaTec.Tests
             });
         }
 
+        // A successful draw whose result lists no lottery leaves the role's lotteries as they were.
+        [Fact]
+        public void DrawResultKeepsTheLotteriesItDoesNotList()
+        {
+            StartInCity((server, lobby) =>
+            {
+                RoleInfo role = LobbyClient.Instance.CurrentRole;
+                role.Lottery[1] = new LotteryData();
+                var reply = new Msg_LC_DrawRewardResult { m_Result = (int)LotteryOpResult.Success, m_LotteryType = 2 };
+                Messaging2.MessageRouter.DispatchMessage(LobbyServer.Frame.Pack(JsonMessageID.LuckyDraw, new LitJson.JsonData(), reply));
+                Assert.True(role.Lottery.ContainsKey(1));
+            });
+        }
+
     }
 }

@@ -381,19 +381,13 @@ namespace LobbyNetwork
                 role.Gold = m_Diamond;
                 role.GoldCash = m_DiamondCash;
                 List<int> rewardIds = msg.m_RewardId;
-                // Clearing the map here means every later TryGetValue in this loop misses unless
-                // the same id appears twice in m_Lottery, so entries are rebuilt from the message
-                // and any id the server omits is dropped from the client state.
-                role.Lottery.Clear();
+                // Lotteries the message lists are updated or added; the others are kept.
                 foreach (Msg_LC_DrawRewardResult.LotteryInfo info in msg.m_Lottery) {
                     LotteryData data = null;
-                    // Only reached with a hit when m_Lottery repeats an id; the later entry then
-                    // overwrites the fields of the earlier one instead of throwing on a duplicate
-                    // Add.
                     if (role.Lottery.TryGetValue(info.m_Id, out data)) {
                         // ParseExact throws FormatException on a time string that does not match
                         // the format, and nothing in this handler catches it, so the role would be
-                        // left with currency updated and the lottery map partly rebuilt.
+                        // left with currency updated and the lottery map partly updated.
                         data.LastDrawTime = DateTime.ParseExact(info.m_LastDrawTime, COgVDEt3nRuXAWltj3I.BycMlY98Yu3(3310), null);
                         data.IsShowHint = info.m_IsShowHint;
                         data.CurFreeCount = info.m_CurFreeCount;

@@ -178,10 +178,8 @@ namespace LobbyNetwork
                 {
                     roleInfo.Exp = msg.m_Exp;
                 }
+                GfxForLogicThread.PublishGfxEvent("RefreshAFKReward", "Local", msg.m_ResultCode);
             }
-
-            // This event is published even when msg is null, since it sits outside the null check.
-            GfxForLogicThread.PublishGfxEvent("RefreshAFKReward", "Local", msg.m_ResultCode);
         }
 
         void L8BRD5v7QM(LobbyMessaging.LobbyJsonMessage packet)

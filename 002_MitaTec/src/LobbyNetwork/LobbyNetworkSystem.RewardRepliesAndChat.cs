@@ -187,9 +187,11 @@ namespace LobbyNetwork
             Msg_LC_GetAFKMpveChestResult msg = packet.ProtoData as Msg_LC_GetAFKMpveChestResult;
             List<int> rewardItemTypes = new List<int>();
             List<int> rewardItemNums = new List<int>();
+            if (msg == null)
+            {
+                return;
+            }
 
-            // Unlike the other AFK handlers, there is no null check on msg before the role and
-            // currency fields are written; the later msg != null test comes after these writes.
             RoleInfo roleInfo = MitaTec.LobbyClient.Instance.CurrentRole;
             roleInfo.Money = msg.m_Money;
             roleInfo.Gold = msg.m_Gold;

@@ -395,7 +395,7 @@ namespace LobbyNetwork
 				// why.
 				if(WorldSystem.Instance.WaitMatchSceneId > 0)
 				{
-				    GfxForLogicThread.PublishGfxEvent("LC_ExpeditionResult", "cause:int, diamond:bool, value:int,min:int,max:int,highest:int,rank:int", GeneralOperationResult.LC_Failure_InMatching);
+				    GfxForLogicThread.PublishGfxEvent("LC_ExpeditionResult", "result:int", GeneralOperationResult.LC_Failure_InMatching);
 					return;
 				}
 				var sceneConfig = SceneConfigProvider.Instance.GetSceneConfigById( sceneId );

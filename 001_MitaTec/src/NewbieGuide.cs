@@ -296,8 +296,9 @@ public class NewbieGuide : UIBase
     {
         // Publishing this event lets the logic thread restore the player's skills. The static
         // skill-bar hooks are nulled, not just unsubscribed, so no other listener on them survives
-        // this window.
+        // this window. A step left while frozen is unfrozen, as its own finish does.
         LogicForGfxThread.PublishLogicEvent("ge_reset_skill_after_newbie_scene", "newbie");
+        LockGameFrame(false);
         SkillBar.OnButtonClickedHandler = null;
         SkillBar.OnCommomButtonClickHandler = null;
         SkillBar.OnCastSkillCdHandler = null;

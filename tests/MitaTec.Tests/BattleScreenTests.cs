@@ -173,6 +173,55 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// The beginner guide's defence step freezes the game (slowed clock, logic paused); the guide destroyed
+        /// during it, as on leaving the scene, leaves the game running again.
+        /// </summary>
+        [Fact]
+        public void GuideDestroyedDuringItsDefenceStepUnfreezesTheGame()
+        {
+            NewbieGuide guide = StartGuide(30f, 1);
+            try
+            {
+                GfxForLogicThread.PublishGfxEvent("ge_guide_defence1", "ui");
+                GfxForLogicThread.TickGfx();
+                Assert.True(GameControler.IsLogicForegroundPaused);
+                UnityEngine.Object.Destroy(guide.gameObject);
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(1f, Time.timeScale);
+                Assert.False(GameControler.IsLogicForegroundPaused);
+            }
+            finally
+            {
+                EndGuide();
+            }
+        }
+
+        // The beginner guide beside the battle HUD FightUI of a role of the hero, its steps timing out after limit
+        // seconds (the story's "ge_set_slowly_data").
+        private static NewbieGuide StartGuide(float limit, int heroId)
+        {
+            TestData.NewProcess();
+            GfxForLogicThread.TickGfx();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = heroId;
+            LobbyClient.Instance.CurrentRole = role;
+            UIManager.Instance.ShowWindowByName("FightUI");
+            Assert.True(UIManager.Instance.IsWindowVisible("FightUI"));
+            NewbieGuide guide = new GameObject("NewbieGuide").AddComponent<NewbieGuide>();
+            EngineLoop.RunFrame(0.02f);
+            GfxForLogicThread.PublishGfxEvent("ge_set_slowly_data", "ui", limit, 0.03f);
+            GfxForLogicThread.TickGfx();
+            return guide;
+        }
+
+        // The game unfrozen and the guide, its window and role gone, whatever the test left.
+        private static void EndGuide()
+        {
+            GameControler.PauseLogicForeground(false);
+            TestData.NewProcess();
+        }
+
         // From the start (a lobby stand-in whose roles start at the level) into the city, then the check, given the
         // lobby client and whether the stand-in received a request of the role by name; no exception may be logged
         // from the city on.

@@ -42,6 +42,7 @@ public class NewbieGuide : UIBase
     private bool m_CurrentGuideEnd;
 
     private float m_GuideLimitTime = 30.0f;
+    private float m_GuideEndTime;
     private float m_GameFrame = 0.03f;
 
     //点击A技能后，冻结屏幕前的等待间隔
@@ -1201,9 +1202,8 @@ public class NewbieGuide : UIBase
     /// </summary>
     void NewbieGuideCoundDown()
     {
-        // m_GuideLimitTime is compared as an absolute time here, so HandleSetNewbieGuideCountDown
-        // must already have added the clock to it.
-        if (m_GuideCountDownStarted && TimeUtility.GetLocalMilliseconds() / 1000f > m_GuideLimitTime)
+        // m_GuideEndTime is the absolute deadline that HandleSetNewbieGuideCountDown set.
+        if (m_GuideCountDownStarted && TimeUtility.GetLocalMilliseconds() / 1000f > m_GuideEndTime)
         {
             m_GuideCountDownStarted = false;
             HandleNewbieGuideExceedLimitTime();
@@ -1212,11 +1212,9 @@ public class NewbieGuide : UIBase
 
     private void HandleSetNewbieGuideCountDown(NewbieGuideTypeEnum guideType)
     {
-        // The limit is turned into an absolute deadline by adding the current time in seconds to
-        // m_GuideLimitTime. The field itself is changed, so a second call adds the clock again.
-        // For example, 30 at t=100 gives 130; a later call at t=200 gives 330, not 230. A fresh
-        // relative limit only returns when "ge_set_slowly_data" writes it again.
-        m_GuideLimitTime += TimeUtility.GetLocalMilliseconds() / 1000f;
+        // The deadline is the current time in seconds plus the limit, which stays a duration. For
+        // example, 30 at t=100 gives 130; a later call at t=200 gives 230.
+        m_GuideEndTime = m_GuideLimitTime + TimeUtility.GetLocalMilliseconds() / 1000f;
         m_GuideCountDownStarted = true;
         m_CurrentGuideType = guideType;
     }

@@ -197,6 +197,32 @@ namespace MitaTec.Tests
             }
         }
 
+        /// <summary>
+        /// Each step of the beginner guide finishes by itself once the story's limit has passed: defence 1, then
+        /// defence 2, in a game whose clock has run some seconds.
+        /// </summary>
+        [Fact]
+        public void EachGuideStepFinishesByItselfAfterTheLimit()
+        {
+            while (TimeUtility.GetLocalMilliseconds() < 5000)
+                System.Threading.Thread.Sleep(100);
+            StartGuide(0.2f, 1);
+            try
+            {
+                foreach (string step in new[] { "ge_guide_defence1", "ge_guide_defence2" })
+                {
+                    GfxForLogicThread.PublishGfxEvent(step, "ui");
+                    GfxForLogicThread.TickGfx();
+                    Assert.True(GameControler.IsLogicForegroundPaused);
+                    Assert.True(LobbyTests.Frames(() => !GameControler.IsLogicForegroundPaused, 2000));
+                }
+            }
+            finally
+            {
+                EndGuide();
+            }
+        }
+
         // The beginner guide beside the battle HUD FightUI of a role of the hero, its steps timing out after limit
         // seconds (the story's "ge_set_slowly_data").
         private static NewbieGuide StartGuide(float limit, int heroId)

@@ -1244,7 +1244,7 @@ public class NewbieGuide : UIBase
                 m_CurrentGuideType = NewbieGuideTypeEnum.Type_None;
                 break;
             // This mirrors the successful segment-2 press in HandleSkillBarClicked, apart from
-            // pushing the skill, clearing the countdown and reactivating the common button.
+            // pushing the skill and clearing the countdown.
             case NewbieGuideTypeEnum.Type_GuideSkillSeg2:
             case NewbieGuideTypeEnum.Type_GuideSkillSeg2_CastSkill:
                 LockGameFrame(false);
@@ -1259,6 +1259,7 @@ public class NewbieGuide : UIBase
 
                 HandleSetSkillBtnGray(0, 1);
                 HandleSetJoyStickEnable(true);
+                UIBeginnerGuide.Instance.SetCommonSkillBtnActive(true);
                 break;
             case NewbieGuideTypeEnum.Type_GuideDefence1:
                 m_DefenceIndex = 0;

@@ -223,6 +223,31 @@ namespace MitaTec.Tests
             }
         }
 
+        /// <summary>
+        /// A gunner's segment-2 guide left to time out: the reload is acted out, its end hides the common attack
+        /// button for the cast-skill step, and that step timing out shows the button again.
+        /// </summary>
+        [Fact]
+        public void GunnersGuideTimingOutAfterTheReloadShowsTheCommonAttackAgain()
+        {
+            StartGuide(0.2f, 4);
+            try
+            {
+                GameObject common = UIBeginnerGuide.Instance.GetCommomSkillBtn();
+                GfxForLogicThread.PublishGfxEvent("ge_guide_skill_segment2", "ui");
+                GfxForLogicThread.TickGfx();
+                Assert.True(LobbyTests.Frames(() => null == SkillBarForGunner.SwitchWeaponHandler, 2000));
+                GfxForLogicThread.PublishGfxEvent("user_change_form", "ui", 0, 0);
+                GfxForLogicThread.TickGfx();
+                Assert.False(common.activeSelf);
+                Assert.True(LobbyTests.Frames(() => common.activeSelf, 2000));
+            }
+            finally
+            {
+                EndGuide();
+            }
+        }
+
         // The beginner guide beside the battle HUD FightUI of a role of the hero, its steps timing out after limit
         // seconds (the story's "ge_set_slowly_data").
         private static NewbieGuide StartGuide(float limit, int heroId)

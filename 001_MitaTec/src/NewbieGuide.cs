@@ -42,6 +42,7 @@ public class NewbieGuide : UIBase
     private bool m_CurrentGuideEnd;
 
     private float m_GuideLimitTime = 30.0f;
+    private float m_GuideEndTime;
     private float m_GameFrame = 0.03f;
 
     //点击A技能后，冻结屏幕前的等待间隔
@@ -296,8 +297,9 @@ public class NewbieGuide : UIBase
     {
         // Publishing this event lets the logic thread restore the player's skills. The static
         // skill-bar hooks are nulled, not just unsubscribed, so no other listener on them survives
-        // this window.
+        // this window. A step left while frozen is unfrozen, as its own finish does.
         LogicForGfxThread.PublishLogicEvent("ge_reset_skill_after_newbie_scene", "newbie");
+        LockGameFrame(false);
         SkillBar.OnButtonClickedHandler = null;
         SkillBar.OnCommomButtonClickHandler = null;
         SkillBar.OnCastSkillCdHandler = null;
@@ -1200,9 +1202,8 @@ public class NewbieGuide : UIBase
     /// </summary>
     void NewbieGuideCoundDown()
     {
-        // m_GuideLimitTime is compared as an absolute time here, so HandleSetNewbieGuideCountDown
-        // must already have added the clock to it.
-        if (m_GuideCountDownStarted && TimeUtility.GetLocalMilliseconds() / 1000f > m_GuideLimitTime)
+        // m_GuideEndTime is the absolute deadline that HandleSetNewbieGuideCountDown set.
+        if (m_GuideCountDownStarted && TimeUtility.GetLocalMilliseconds() / 1000f > m_GuideEndTime)
         {
             m_GuideCountDownStarted = false;
             HandleNewbieGuideExceedLimitTime();
@@ -1211,11 +1212,9 @@ public class NewbieGuide : UIBase
 
     private void HandleSetNewbieGuideCountDown(NewbieGuideTypeEnum guideType)
     {
-        // The limit is turned into an absolute deadline by adding the current time in seconds to
-        // m_GuideLimitTime. The field itself is changed, so a second call adds the clock again.
-        // For example, 30 at t=100 gives 130; a later call at t=200 gives 330, not 230. A fresh
-        // relative limit only returns when "ge_set_slowly_data" writes it again.
-        m_GuideLimitTime += TimeUtility.GetLocalMilliseconds() / 1000f;
+        // The deadline is the current time in seconds plus the limit, which stays a duration. For
+        // example, 30 at t=100 gives 130; a later call at t=200 gives 230.
+        m_GuideEndTime = m_GuideLimitTime + TimeUtility.GetLocalMilliseconds() / 1000f;
         m_GuideCountDownStarted = true;
         m_CurrentGuideType = guideType;
     }
@@ -1245,7 +1244,7 @@ public class NewbieGuide : UIBase
                 m_CurrentGuideType = NewbieGuideTypeEnum.Type_None;
                 break;
             // This mirrors the successful segment-2 press in HandleSkillBarClicked, apart from
-            // pushing the skill, clearing the countdown and reactivating the common button.
+            // pushing the skill and clearing the countdown.
             case NewbieGuideTypeEnum.Type_GuideSkillSeg2:
             case NewbieGuideTypeEnum.Type_GuideSkillSeg2_CastSkill:
                 LockGameFrame(false);
@@ -1260,6 +1259,7 @@ public class NewbieGuide : UIBase
 
                 HandleSetSkillBtnGray(0, 1);
                 HandleSetJoyStickEnable(true);
+                UIBeginnerGuide.Instance.SetCommonSkillBtnActive(true);
                 break;
             case NewbieGuideTypeEnum.Type_GuideDefence1:
                 m_DefenceIndex = 0;

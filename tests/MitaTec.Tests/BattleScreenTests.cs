@@ -173,6 +173,106 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// The beginner guide's defence step freezes the game (slowed clock, logic paused); the guide destroyed
+        /// during it, as on leaving the scene, leaves the game running again.
+        /// </summary>
+        [Fact]
+        public void GuideDestroyedDuringItsDefenceStepUnfreezesTheGame()
+        {
+            NewbieGuide guide = StartGuide(30f, 1);
+            try
+            {
+                GfxForLogicThread.PublishGfxEvent("ge_guide_defence1", "ui");
+                GfxForLogicThread.TickGfx();
+                Assert.True(GameControler.IsLogicForegroundPaused);
+                UnityEngine.Object.Destroy(guide.gameObject);
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(1f, Time.timeScale);
+                Assert.False(GameControler.IsLogicForegroundPaused);
+            }
+            finally
+            {
+                EndGuide();
+            }
+        }
+
+        /// <summary>
+        /// Each step of the beginner guide finishes by itself once the story's limit has passed: defence 1, then
+        /// defence 2, in a game whose clock has run some seconds.
+        /// </summary>
+        [Fact]
+        public void EachGuideStepFinishesByItselfAfterTheLimit()
+        {
+            while (TimeUtility.GetLocalMilliseconds() < 5000)
+                System.Threading.Thread.Sleep(100);
+            StartGuide(0.2f, 1);
+            try
+            {
+                foreach (string step in new[] { "ge_guide_defence1", "ge_guide_defence2" })
+                {
+                    GfxForLogicThread.PublishGfxEvent(step, "ui");
+                    GfxForLogicThread.TickGfx();
+                    Assert.True(GameControler.IsLogicForegroundPaused);
+                    Assert.True(LobbyTests.Frames(() => !GameControler.IsLogicForegroundPaused, 2000));
+                }
+            }
+            finally
+            {
+                EndGuide();
+            }
+        }
+
+        /// <summary>
+        /// A gunner's segment-2 guide left to time out: the reload is acted out, its end hides the common attack
+        /// button for the cast-skill step, and that step timing out shows the button again.
+        /// </summary>
+        [Fact]
+        public void GunnersGuideTimingOutAfterTheReloadShowsTheCommonAttackAgain()
+        {
+            StartGuide(0.2f, 4);
+            try
+            {
+                GameObject common = UIBeginnerGuide.Instance.GetCommomSkillBtn();
+                GfxForLogicThread.PublishGfxEvent("ge_guide_skill_segment2", "ui");
+                GfxForLogicThread.TickGfx();
+                Assert.True(LobbyTests.Frames(() => null == SkillBarForGunner.SwitchWeaponHandler, 2000));
+                GfxForLogicThread.PublishGfxEvent("user_change_form", "ui", 0, 0);
+                GfxForLogicThread.TickGfx();
+                Assert.False(common.activeSelf);
+                Assert.True(LobbyTests.Frames(() => common.activeSelf, 2000));
+            }
+            finally
+            {
+                EndGuide();
+            }
+        }
+
+        // The beginner guide beside the battle HUD FightUI of a role of the hero, its steps timing out after limit
+        // seconds (the story's "ge_set_slowly_data").
+        private static NewbieGuide StartGuide(float limit, int heroId)
+        {
+            TestData.NewProcess();
+            GfxForLogicThread.TickGfx();
+            RoleInfo role = new RoleInfo();
+            role.HeroId = heroId;
+            LobbyClient.Instance.CurrentRole = role;
+            UIManager.Instance.ShowWindowByName("FightUI");
+            Assert.True(UIManager.Instance.IsWindowVisible("FightUI"));
+            NewbieGuide guide = new GameObject("NewbieGuide").AddComponent<NewbieGuide>();
+            EngineLoop.RunFrame(0.02f);
+            GfxForLogicThread.PublishGfxEvent("ge_set_slowly_data", "ui", limit, 0.03f);
+            GfxForLogicThread.TickGfx();
+            return guide;
+        }
+
+        // The game unfrozen and the guide, its window and role gone, whatever the test left.
+        private static void EndGuide()
+        {
+            GameControler.PauseLogicForeground(false);
+            TestData.NewProcess();
+        }
+
         // From the start (a lobby stand-in whose roles start at the level) into the city, then the check, given the
         // lobby client and whether the stand-in received a request of the role by name; no exception may be logged
         // from the city on.

@@ -1188,10 +1188,8 @@ public class NewbieGuide : UIBase
     private void SetDelayInvokeParam(VoidDelegate voidDelegateHandle, IntDelegate intDelegateHandle, float delayTime, int intParam)
     {
         m_IsInvoking = true;
-        // Adds onto the existing m_InvokeTime rather than replacing it, so the deadline is the old
-        // value plus now plus delayTime. Every other scheduling site assigns m_InvokeTime
-        // directly.
-        m_InvokeTime += TimeUtility.GetLocalMilliseconds() / 1000f + delayTime;
+        // The deadline is now plus delayTime, as every other scheduling site assigns it.
+        m_InvokeTime = TimeUtility.GetLocalMilliseconds() / 1000f + delayTime;
         VoidDelayInvokeHandle = voidDelegateHandle;
         IntDelayInvokeHandle = intDelegateHandle;
         m_DelayInvokeParam = intParam;

@@ -197,7 +197,7 @@ public class ChaosRecord : UIBase
             }
         }
 
-        // This hides the "lose" label that UpdateResult has just set active.
+        // This hides the "lose" label; UpdateResult, which runs after this, shows it again.
         tran = go.transform.Find("lose");
         if (null != tran)
         {
@@ -255,8 +255,8 @@ public class ChaosRecord : UIBase
             GameObject go = NGUITools.AddChild(goHistoryGrid, goCell);
             if (go != null)
             {
-                UpdateResult(go, isSuccess);
                 UpdateInfo(go, e);
+                UpdateResult(go, isSuccess);
             }
 
             GridSort();

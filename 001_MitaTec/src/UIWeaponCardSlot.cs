@@ -220,9 +220,9 @@ public class UIWeaponCardSlot : UISlot
         FashionDataInfo info = role.GetBuyedFashion(card_id);
         if (null != info)
         {
-            // Ownership is always checked against the humanoid slot here, whatever the item's wear
+            // Ownership is always checked against the weapon slot here, whatever the item's wear
             // part.
-            FashionDataInfo dressed_fashion = role.FashionDressedByEnumIdx(FashionInfo.EnumFashionIndex.FashionIndex_Humanoid);
+            FashionDataInfo dressed_fashion = role.FashionDressedByEnumIdx(FashionInfo.EnumFashionIndex.FashionIndex_Weapon);
             // When m_spDressed is null the card falls back to the bought marker and is not flagged
             // as dressed.
             if (null != dressed_fashion && dressed_fashion.ItemID == info.ItemID)

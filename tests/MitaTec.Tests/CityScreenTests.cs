@@ -263,5 +263,31 @@ namespace MitaTec.Tests
                 Assert.Equal("Red Gem", talent.scriptTalentInfo.m_name.text);
             });
         }
+
+        /// <summary>
+        /// The appearance window's weapon card (UI/Appearance/ItemWeapons, made and filled as UIWeaponScript makes it)
+        /// for a weapon fashion (70001, worn part 22) the role bought and wears shows as worn.
+        /// </summary>
+        [Fact]
+        public void AWeaponCardOfTheWornWeaponFashionShowsAsWorn()
+        {
+            RoleInfo role = new RoleInfo();
+            TestData.StartWorld(role);
+            try
+            {
+                FashionDataInfo weapon = new FashionDataInfo { ItemID = 70001, UseForever = true };
+                role.AddBuyedFashion(weapon);
+                role.SetDressedFashion(weapon, FashionInfo.EnumFashionIndex.E_Fashion_Invalid);
+                GameObject card = NGUITools.AddChild(new GameObject("Grid"), ResourceSystem.GetSharedResource("UI/Appearance/ItemWeapons") as GameObject);
+                UIWeaponCardSlot slot = card.GetComponent<UIWeaponCardSlot>();
+                Assert.True(slot.Init(70001, card));
+                Assert.True(slot.m_spDressed.activeSelf);
+                Assert.True(slot.m_bIsDressed);
+            }
+            finally
+            {
+                LobbyClient.Instance.CurrentRole = null;
+            }
+        }
     }
 }

@@ -13,11 +13,12 @@ public class MailAward : UIBase
     public GameObject m_time;
 
     /// <summary>
-    /// Id-only path: m_ItemInfo keeps any earlier value, which OnClick checks first.
+    /// Id-only path: m_ItemInfo is dropped, since OnClick checks it first.
     /// </summary>
     public void InitInfo(int itemID)
     {
         m_ItemId = itemID;
+        m_ItemInfo = null;
         ItemConfig itemConfig = ItemConfigProvider.Instance.GetItemConfig(m_ItemId);
         if (itemConfig != null && m_time != null)
             NGUITools.SetActive(m_time, itemConfig.m_Timeout > 0);
@@ -26,6 +27,7 @@ public class MailAward : UIBase
     public void InitInfo(ItemDataInfo item)
     {
         m_ItemInfo = item;
+        m_ItemId = item != null ? item.ItemId : 0;
         if (m_ItemInfo != null && m_ItemInfo.ItemConfig != null && m_time != null)
             NGUITools.SetActive(m_time, m_ItemInfo.ItemConfig.m_Timeout > 0);
     }

@@ -19,9 +19,14 @@ public class GemsEquipSlot : UIBase
     {
         m_equipPos = pos;
         ItemDataInfo item = GetItemDataInfo();
-        // For an empty slot, all socket markers are hidden and no icon is set.
+        // For an empty slot, the item and its icon are cleared and all socket markers are hidden.
         if (item == null)
         {
+            m_itemID = 0;
+            m_itemGuid = 0;
+            UITexture icon = GetComponentInChildren<UITexture>();
+            if (icon != null)
+                icon.mainTexture = null;
             HideGems();
             return;
         }

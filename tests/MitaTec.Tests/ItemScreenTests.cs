@@ -451,6 +451,34 @@ namespace MitaTec.Tests
             });
         }
 
+        /// <summary>
+        /// The gem window's slot of the stand-in's worn weapon, after the lobby's unmount of that weapon, holds no item
+        /// when the window is opened again.
+        /// </summary>
+        [Fact]
+        public void GemsSlotOfAnUnmountedWeaponIsEmptyWhenReopened()
+        {
+            LobbyTests.StartInCity((server, lobby) =>
+            {
+                try
+                {
+                    GemsEquipSlot slot = OpenFromCity("Entrance-gemstone", "Gems").transform.Find("Equips/Slot0").GetComponent<GemsEquipSlot>();
+                    Assert.NotEqual(0, slot.m_itemID);
+                    UIManager.Instance.HideWindowByName("Gems");
+                    var answer = new SyleDor.Msg_LC_UnmountEquipmentResult { m_EquipPos = 0, m_Result = (int)GeneralOperationResult.LC_Succeed };
+                    Messaging2.MessageRouter.DispatchMessage(LobbyServer.Frame.Pack(JsonMessageID.UnmountEquipmentResult, new LitJson.JsonData(), answer));
+                    UIManager.Instance.ShowWindowByName("Gems");
+                    EngineLoop.RunFrame(0.02f);
+                    Assert.Equal(0, slot.m_itemID);
+                    Assert.Equal(0UL, slot.m_itemGuid);
+                }
+                finally
+                {
+                    UIManager.Instance.UnLoadAllWindow();
+                }
+            }, 20);
+        }
+
         private static List<string> s_Logs;
 
         // From the start into the city with the lobby stand-in's role at level 20 (above every item button's level

@@ -110,51 +110,39 @@ namespace MitaTec.Tests
         [Fact]
         public void AttemptAwardRowReadsTheWarriorItemOfEverySlot()
         {
-            string file = Path.Combine(Path.GetTempPath(), "mitatec-AttemptAward-" + Guid.NewGuid().ToString("N") + ".txt");
-            try
-            {
-                File.WriteAllText(file, "id\tDropOutItemNum\tWarriorItemId_1\tWarriorItemId_4\tRogueItemId_4\n1\t4\t101\t104\t204\n");
-                AttemptAwardConfigProvider provider = new AttemptAwardConfigProvider();
-                provider.Load(file);
-                BaseAwardConfig award = provider.GetAttemptAwardConfig(1).m_AwardConfig;
-                Assert.Equal(new[] { 101, 0, 0, 104 }, award.GetItemIdListByHeroId(1));
-                Assert.Equal(new[] { 0, 0, 0, 204 }, award.GetItemIdListByHeroId(2));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            AttemptAwardConfigProvider provider = new AttemptAwardConfigProvider();
+            LoadTable("id\tDropOutItemNum\tWarriorItemId_1\tWarriorItemId_4\tRogueItemId_4\n1\t4\t101\t104\t204\n", file => provider.Load(file));
+            BaseAwardConfig award = provider.GetAttemptAwardConfig(1).m_AwardConfig;
+            Assert.Equal(new[] { 101, 0, 0, 104 }, award.GetItemIdListByHeroId(1));
+            Assert.Equal(new[] { 0, 0, 0, 204 }, award.GetItemIdListByHeroId(2));
         }
 
         [Fact]
         public void ExpeditionMonsterMaxScoreLooksAtEveryRowWhateverItsId()
         {
-            string file = Path.Combine(Path.GetTempPath(), "mitatec-ExpeditionMonster-" + Guid.NewGuid().ToString("N") + ".txt");
-            try
-            {
-                File.WriteAllText(file, "Id\tType\tFightingScore\n1\t2\t300\n5\t2\t900\n7\t1\t400\n");
-                ExpeditionMonsterConfigProvider provider = new ExpeditionMonsterConfigProvider();
-                provider.Load(file);
-                Assert.Equal(900, provider.GetMaxScoreByType(MonsterType.Boss));
-                Assert.Equal(400, provider.GetMaxScoreByType(MonsterType.Elite));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            ExpeditionMonsterConfigProvider provider = new ExpeditionMonsterConfigProvider();
+            LoadTable("Id\tType\tFightingScore\n1\t2\t300\n5\t2\t900\n7\t1\t400\n", file => provider.Load(file));
+            Assert.Equal(900, provider.GetMaxScoreByType(MonsterType.Boss));
+            Assert.Equal(400, provider.GetMaxScoreByType(MonsterType.Elite));
         }
 
         [Fact]
         public void UpgradeStarLookupFindsRowsAfterAGapInTheIds()
         {
-            string file = Path.Combine(Path.GetTempPath(), "mitatec-UpgradeStar-" + Guid.NewGuid().ToString("N") + ".txt");
+            EquipmentUpgradeStarConfigProvider provider = new EquipmentUpgradeStarConfigProvider();
+            LoadTable("id\tcolqh\tcolwearparts\tcollinkid\n1\t1\t0\t7\n3\t2\t0\t7\n", file => provider.Load(file));
+            Assert.Equal(1, provider.GetDataByMultiCondtions(1, 0, 7).m_Id);
+            Assert.Equal(3, provider.GetDataByMultiCondtions(2, 0, 7).m_Id);
+        }
+
+        // Writes the text as a table file, hands its path to load, and deletes it again.
+        private static void LoadTable(string text, Action<string> load)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mitatec-table-" + Guid.NewGuid().ToString("N") + ".txt");
             try
             {
-                File.WriteAllText(file, "id\tcolqh\tcolwearparts\tcollinkid\n1\t1\t0\t7\n3\t2\t0\t7\n");
-                EquipmentUpgradeStarConfigProvider provider = new EquipmentUpgradeStarConfigProvider();
-                provider.Load(file);
-                Assert.Equal(1, provider.GetDataByMultiCondtions(1, 0, 7).m_Id);
-                Assert.Equal(3, provider.GetDataByMultiCondtions(2, 0, 7).m_Id);
+                File.WriteAllText(file, text);
+                load(file);
             }
             finally
             {
